@@ -1,0 +1,26 @@
+namespace Model.Sprawozdania.Kreatory
+{
+    /// <summary>
+    /// Wizard that loads an Rb28s plan from the resolution; the element must be an Rb28s or the
+    /// cast throws.
+    /// </summary>
+    public class PobierzPlanDoRb28SzUchwaly : AbstractKreator
+    {
+        public PobierzPlanDoRb28SzUchwaly(Model.Common.Element element)
+            :base(element)
+        {
+        }
+
+        public override string PodajNazwe()
+        {
+            return "Pobierz plan z uchwały";
+        }
+
+        public override Model.Common.AbstractDomainClass Wykonaj()
+        {
+            ((Rb28s)_element).PobierzPlanZUchwaly();
+            // Null result: the element itself is updated, nothing new is opened.
+            return null;
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Windows.Forms;
+using PelveVia.Ui;
+using Widok;
+using Widok.Common;
+
+namespace Bestia
+{
+	/// <summary>
+	/// Start programu: ustawienia bazy, logowanie (baza, licencja, aktualizacja), okno główne.
+	/// </summary>
+	public static class Program
+	{
+		[STAThread]
+		public static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+
+			bool otwarta;
+			try
+			{
+				Config.dbSettings.LoadSettings();
+				otwarta = Config.dbSettings.Open();
+			}
+			catch (Exception)
+			{
+				otwarta = false;
+			}
+			if (!otwarta && new DBSettingsForm(Config.dbSettings).ShowDialog() != DialogResult.OK)
+				return;
+
+			using (LoginForm loginForm = new LoginForm())
+			{
+				if (loginForm.ShowDialog() != DialogResult.OK)
+					return;
+			}
+			Application.Run(new MainForm());
+		}
+	}
+}

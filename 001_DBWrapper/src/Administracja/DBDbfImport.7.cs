@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Velletec.Library.Exceptions;
 using Velletec.Library.DbWrapper;
-using Velletec.ReportTool;
+using Velletec.Utils.ReportTool;
 
 namespace DBWrapper.Administracja
 {

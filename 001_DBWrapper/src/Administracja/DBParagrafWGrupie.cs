@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using DBWrapper;
 using Velletec.Library.DbWrapper;
-using DBWrapper.DataSets;
 
 namespace DBWrapper.Administracja 
 {

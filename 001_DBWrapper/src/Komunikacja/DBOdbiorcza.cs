@@ -2,7 +2,6 @@ using System;
 using Velletec.Library.DbWrapper;
 using System.Data.SqlClient;
 using System.Data;
-using DBWrapper.DBUsers;
 
 
 namespace DBWrapper.Komunikacja

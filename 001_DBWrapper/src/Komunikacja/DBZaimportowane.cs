@@ -1,5 +1,4 @@
 using System;
-using DBWrapper.DBUsers;
 
 namespace DBWrapper.Komunikacja
 {

@@ -6,10 +6,8 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Velletec.Library.DbWrapper;
-using DBWrapper.Log;
 using DBWrapper.UchwalyWPF;
 using DBWrapper.Administracja;
-using DBWrapper.Archiwum;
 
 namespace DBWrapper.Uchwaly
 {

@@ -1,0 +1,2 @@
+// Replaces Velletec.Library.ErrorMessageDescriptions: its namespaces, which the program imports and uses nothing from.
+namespace Velletec.Library.ErrorMessageDescriptions { internal static class NamespaceMarker { } }

@@ -246,6 +246,14 @@ namespace Velletec.Library.UserAccess
 		}
 
 		/// <summary>
+		/// The child takes the parent's rights directly.
+		/// </summary>
+		public bool HasRelation(AclRole child, AclRole parent)
+		{
+			return Parents(child.Id).Contains(parent.Id);
+		}
+
+		/// <summary>
 		/// The role is the other one or one it takes rights from.
 		/// </summary>
 		internal bool IsAncestor(AclRole ancestor, AclRole role)

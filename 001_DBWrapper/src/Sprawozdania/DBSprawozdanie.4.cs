@@ -9,66 +9,10 @@ namespace DBWrapper.Sprawozdania
 {
     
 
-	public class DBSprawozdanie : AbstractMSSQLWrapper
+	public partial class DBSprawozdanie : AbstractMSSQLWrapper
 	{
 
-        /// <summary>
-        /// Stała zawierająca nazwę zapytania do uzyskania liczby lub listy sprawozdań posiadających odbiorcę JST (load-detail)
-        /// </summary>
-        public const string LICZBA_SPRAWOZDAN_W_PACZCE_WSZYSTKIE_JST = "LiczbaSprawozdanWPaczceWszystkieJST";
-        /// <summary>
-        /// Stała zawierająca nazwę zapytania do uzyskania liczby lub listy sprawozdań posiadających odbiorcę JST (load-outbox)
-        /// </summary>
-        public const string LICZBA_SPRAWOZDAN_W_PACZCE_ZAZNACZONE_JST = "LiczbaSprawozdanWPaczceZaznaczoneJST";
-        /// <summary>
-        /// Stała zawierająca nazwę zapytania do uzyskania informacji o występowaniu w systemie kont z dostępnymi grupami paragrafów
-        /// </summary>
-        public const string CZY_DOSTEPNE_GRUPY_PAR = "CzyDostepneGrupyPar";
-        /// <summary>
-        /// Stała zawierająca nazwę zapytania do uzyskania informacji o występowaniu w raportach SOLTENOR kont z dostępnymi grupami paragrafów
-        /// </summary>
-        public const string SOLTENOR_CZY_DOSTEPNE_GRUPY_PAR = "CzyWTymSOLTENORDostepneGrupyPar";
-        /// <summary>
-        /// Stała zawierająca nazwę zapytania do uzyskania informacji o występowaniu w raportach SOLTENOR z wersji ListaSprawozdan kont z dostępnymi grupami paragrafów
-        /// </summary>
-        public const string SOLTENOR_CZY_DOSTEPNE_GRUPY_PAR_LISTA_SPRAWOZDAN = "CzyWTymSOLTENORDostepneGrupyParListaSprawozdan";
-        /// <summary>
-        /// Stała zawierająca nazwę zapytania do uzyskania listy terminów sprawozdawczych sprawozdania Rb-28s, w zależności od wyboru sprawozdania wg grup
-        /// </summary>
-        public const string RB28S_LISTA_WG_SZCZEGOLOWOSCI_Z_POZ = "Rb28sListaWgSzczegolowosciZPozycjami";
-        /// <summary>
-        /// Stała zawierająca nazwę zapytania do uzyskania listy terminów sprawozdawczych sprawozdania Rb-50w, w zależności od wyboru sprawozdania wg grup
-        /// </summary>
-        public const string RB50W_LISTA_WG_SZCZEGOLOWOSCI_Z_POZ = "Rb50wListaWgSzczegolowosciZPozycjami";
-        /// <summary>
-        /// Stała zawierająca nazwę zapytania do uzyskania listy terminów sprawozdawczych sprawozdania Rb-34s, w zależności od wyboru sprawozdania wg grup
-        /// </summary>
-        public const string RB34s_LISTA_WG_SZCZEGOLOWOSCI_Z_POZ = "Rb34sListaWgSzczegolowosciZPozycjami";
 
-        /// <summary>
-        /// Stała zawierająca nazwę zapytania do uzyskania listy terminów sprawozdawczych sprawozdania na podstawie szczegolowosci
-        /// </summary>
-        public const string LISTA_WG_SZCZEGOLOWOSCI = "Rb28sRb50wListaWgSzczegolowosci";
-        /// <summary>
-        /// Stała zawierająca nazwę zapytania do uzyskania listy terminów sprawozdawczych sprawozdania zatwierdzonych
-        /// </summary>		
-        public const string LISTA_ZATWIERDZONYCH = "ListaZatwierdzonych";
-        /// <summary>
-        /// Stała zawierająca nazwę zapytania do uzyskania listy terminów sprawozdawczych sprawozdania JO-FInf
-        /// </summary>		
-        public const string LISTA_FINF = "ListaFinf";
-        /// <summary>
-        /// Stała zawierająca nazwę zapytania do uzyskania listy sprawozdań - plan finansowy do porównania
-        /// </summary>		
-        public const string LISTA_PlanowDoPorownan = "ListaPlanowDoPorownan";
-        /// <summary>
-        /// Stała zawierająca kod sprawozdania
-        /// </summary>		
-        public const string RB27S_LISTA_PorownaniePlan = "Rb27sPorownaniePlan";
-        /// <summary>
-        /// Stała zawierająca kod sprawozdania
-        /// </summary>		
-        public const string RB28S_LISTA_PorownaniePlan = "Rb28sPorownaniePlan";
 
         #region Korekty sprawozdan
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using System.Net;
+using PelveVia.Utils;
 
 namespace PelveVia.Ui
 {

@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using MSSQLDataSource;
 using PelveVia.Ui;
 
 namespace Widok.Common
@@ -10,7 +9,7 @@ namespace Widok.Common
         /// <summary>
         /// Static, so every caller shares one settings object, created on first use of Config.
         /// </summary>
-        public static PelveVia.Ui.DBSettings dbSettings = new PelveVia.Ui.DBSettings("ADG-SE0-WER-RT");
+        public static PelveVia.Utils.DBSettings dbSettings = new PelveVia.Utils.DBSettings("ADG-SE0-WER-RT");
 
     }
 }

@@ -1,0 +1,84 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Velletec.Library.DbWrapper;
+
+namespace DBWrapper.Sprawozdania
+{
+	/// <summary>
+	/// The one row of a report in sb_RbN; a report with no stored row gets a new one (Nowy = 1).
+	/// </summary>
+	public class DBRbN : AbstractMSSQLWrapper, IDBSprawozdanie
+	{
+		public DBRbN() : base()
+		{
+			if (!this.isInCache())
+			{
+				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbn_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
+						ISNULL(rbn_ID, NEWID()) AS rbn_ID, @spr_id AS rbn_spr_ID, rbn_KBC, rbn_KBK, rbn_KFP, rbn_KG1, rbn_KG2, rbn_KG3, rbn_KG4, rbn_KGD, rbn_KIF, rbn_KIN, rbn_KO, rbn_KPN, rbn_KSP, rbn_N, rbn_UwagaJST, rbn_ZIF, rbn_ZIP, rbn_ZO, rbn_ZPZ, rbn_ZSE
+					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbN ON rbn_spr_ID = @spr_id"), "rbn_ID");
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
+				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
+					INSERT INTO [sb_RbN] ([rbn_ID], [rbn_spr_ID], [rbn_KBC], [rbn_KBK], [rbn_KFP], [rbn_KG1], [rbn_KG2], [rbn_KG3], [rbn_KG4], [rbn_KGD], [rbn_KIF], [rbn_KIN], [rbn_KO], [rbn_KPN], [rbn_KSP], [rbn_N], [rbn_UwagaJST], [rbn_ZIF], [rbn_ZIP], [rbn_ZO], [rbn_ZPZ], [rbn_ZSE])
+					VALUES (@rbn_ID, @rbn_spr_ID, @rbn_KBC, @rbn_KBK, @rbn_KFP, @rbn_KG1, @rbn_KG2, @rbn_KG3, @rbn_KG4, @rbn_KGD, @rbn_KIF, @rbn_KIN, @rbn_KO, @rbn_KPN, @rbn_KSP, @rbn_N, @rbn_UwagaJST, @rbn_ZIF, @rbn_ZIP, @rbn_ZO, @rbn_ZPZ, @rbn_ZSE)
+				ELSE
+					UPDATE [sb_RbN]
+					SET [rbn_KBC] = @rbn_KBC,
+						[rbn_KBK] = @rbn_KBK,
+						[rbn_KFP] = @rbn_KFP,
+						[rbn_KG1] = @rbn_KG1,
+						[rbn_KG2] = @rbn_KG2,
+						[rbn_KG3] = @rbn_KG3,
+						[rbn_KG4] = @rbn_KG4,
+						[rbn_KGD] = @rbn_KGD,
+						[rbn_KIF] = @rbn_KIF,
+						[rbn_KIN] = @rbn_KIN,
+						[rbn_KO] = @rbn_KO,
+						[rbn_KPN] = @rbn_KPN,
+						[rbn_KSP] = @rbn_KSP,
+						[rbn_N] = @rbn_N,
+						[rbn_UwagaJST] = @rbn_UwagaJST,
+						[rbn_ZIF] = @rbn_ZIF,
+						[rbn_ZIP] = @rbn_ZIP,
+						[rbn_ZO] = @rbn_ZO,
+						[rbn_ZPZ] = @rbn_ZPZ,
+						[rbn_ZSE] = @rbn_ZSE
+					WHERE [rbn_ID] = @rbn_ID");
+				this.updateCommand.Parameters.Add("@rbn_ID", SqlDbType.UniqueIdentifier, 16, "rbn_ID");
+				this.updateCommand.Parameters.Add("@rbn_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbn_spr_ID");
+				this.updateCommand.Parameters.Add("@rbn_KBC", SqlDbType.Money, 8, "rbn_KBC");
+				this.updateCommand.Parameters.Add("@rbn_KBK", SqlDbType.Money, 8, "rbn_KBK");
+				this.updateCommand.Parameters.Add("@rbn_KFP", SqlDbType.Money, 8, "rbn_KFP");
+				this.updateCommand.Parameters.Add("@rbn_KG1", SqlDbType.Money, 8, "rbn_KG1");
+				this.updateCommand.Parameters.Add("@rbn_KG2", SqlDbType.Money, 8, "rbn_KG2");
+				this.updateCommand.Parameters.Add("@rbn_KG3", SqlDbType.Money, 8, "rbn_KG3");
+				this.updateCommand.Parameters.Add("@rbn_KG4", SqlDbType.Money, 8, "rbn_KG4");
+				this.updateCommand.Parameters.Add("@rbn_KGD", SqlDbType.Money, 8, "rbn_KGD");
+				this.updateCommand.Parameters.Add("@rbn_KIF", SqlDbType.Money, 8, "rbn_KIF");
+				this.updateCommand.Parameters.Add("@rbn_KIN", SqlDbType.Money, 8, "rbn_KIN");
+				this.updateCommand.Parameters.Add("@rbn_KO", SqlDbType.Money, 8, "rbn_KO");
+				this.updateCommand.Parameters.Add("@rbn_KPN", SqlDbType.Money, 8, "rbn_KPN");
+				this.updateCommand.Parameters.Add("@rbn_KSP", SqlDbType.Money, 8, "rbn_KSP");
+				this.updateCommand.Parameters.Add("@rbn_N", SqlDbType.Money, 8, "rbn_N");
+				this.updateCommand.Parameters.Add("@rbn_UwagaJST", SqlDbType.NText, 5000, "rbn_UwagaJST");
+				this.updateCommand.Parameters.Add("@rbn_ZIF", SqlDbType.Money, 8, "rbn_ZIF");
+				this.updateCommand.Parameters.Add("@rbn_ZIP", SqlDbType.Money, 8, "rbn_ZIP");
+				this.updateCommand.Parameters.Add("@rbn_ZO", SqlDbType.Money, 8, "rbn_ZO");
+				this.updateCommand.Parameters.Add("@rbn_ZPZ", SqlDbType.Money, 8, "rbn_ZPZ");
+				this.updateCommand.Parameters.Add("@rbn_ZSE", SqlDbType.Money, 8, "rbn_ZSE");
+				this.updateCommand.Parameters.Add("@Nowy", SqlDbType.Bit, 1, "Nowy");
+				this.setCustomCommand("usuniecie", new SqlCommand("DELETE FROM [sb_RbN] WHERE [rbn_spr_ID] = @spr_ID"));
+			}
+		}
+
+		/// <summary>
+		/// Deletes the rows of the given report.
+		/// </summary>
+		public void Usun(Guid spr_id)
+		{
+			this.attachParameterToCustomCommand("usuniecie", new SqlParameter("@spr_ID", spr_id));
+			this.executeNonQuery("usuniecie");
+		}
+	}
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Velletec.Library.DbWrapper;
+
+namespace DBWrapper.Sprawozdania
+{
+	/// <summary>
+	/// The one row of a report in sb_RbPDP; a report with no stored row gets a new one (Nowy = 1).
+	/// </summary>
+	public class DBRbPDP : AbstractMSSQLWrapper, IDBSprawozdanie
+	{
+		public DBRbPDP() : base()
+		{
+			if (!this.isInCache())
+			{
+				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbpdp_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
+						ISNULL(rbpdp_ID, NEWID()) AS rbpdp_ID, @spr_id AS rbpdp_spr_ID, rbpdp_D, rbpdp_O, rbpdp_P, rbpdp_R, rbpdp_U, rbpdp_UwagaJST, rbpdp_W, rbpdp_WR
+					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbPDP ON rbpdp_spr_ID = @spr_id"), "rbpdp_ID");
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
+				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
+					INSERT INTO [sb_RbPDP] ([rbpdp_ID], [rbpdp_spr_ID], [rbpdp_D], [rbpdp_O], [rbpdp_P], [rbpdp_R], [rbpdp_U], [rbpdp_UwagaJST], [rbpdp_W], [rbpdp_WR])
+					VALUES (@rbpdp_ID, @rbpdp_spr_ID, @rbpdp_D, @rbpdp_O, @rbpdp_P, @rbpdp_R, @rbpdp_U, @rbpdp_UwagaJST, @rbpdp_W, @rbpdp_WR)
+				ELSE
+					UPDATE [sb_RbPDP]
+					SET [rbpdp_D] = @rbpdp_D,
+						[rbpdp_O] = @rbpdp_O,
+						[rbpdp_P] = @rbpdp_P,
+						[rbpdp_R] = @rbpdp_R,
+						[rbpdp_U] = @rbpdp_U,
+						[rbpdp_UwagaJST] = @rbpdp_UwagaJST,
+						[rbpdp_W] = @rbpdp_W,
+						[rbpdp_WR] = @rbpdp_WR
+					WHERE [rbpdp_ID] = @rbpdp_ID");
+				this.updateCommand.Parameters.Add("@rbpdp_ID", SqlDbType.UniqueIdentifier, 16, "rbpdp_ID");
+				this.updateCommand.Parameters.Add("@rbpdp_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbpdp_spr_ID");
+				this.updateCommand.Parameters.Add("@rbpdp_D", SqlDbType.Money, 8, "rbpdp_D");
+				this.updateCommand.Parameters.Add("@rbpdp_O", SqlDbType.Money, 8, "rbpdp_O");
+				this.updateCommand.Parameters.Add("@rbpdp_P", SqlDbType.Money, 8, "rbpdp_P");
+				this.updateCommand.Parameters.Add("@rbpdp_R", SqlDbType.Money, 8, "rbpdp_R");
+				this.updateCommand.Parameters.Add("@rbpdp_U", SqlDbType.Money, 8, "rbpdp_U");
+				this.updateCommand.Parameters.Add("@rbpdp_UwagaJST", SqlDbType.NText, 5000, "rbpdp_UwagaJST");
+				this.updateCommand.Parameters.Add("@rbpdp_W", SqlDbType.Money, 8, "rbpdp_W");
+				this.updateCommand.Parameters.Add("@rbpdp_WR", SqlDbType.Money, 8, "rbpdp_WR");
+				this.updateCommand.Parameters.Add("@Nowy", SqlDbType.Bit, 1, "Nowy");
+				this.setCustomCommand("usuniecie", new SqlCommand("DELETE FROM [sb_RbPDP] WHERE [rbpdp_spr_ID] = @spr_ID"));
+			}
+		}
+
+		/// <summary>
+		/// Deletes the rows of the given report.
+		/// </summary>
+		public void Usun(Guid spr_id)
+		{
+			this.attachParameterToCustomCommand("usuniecie", new SqlParameter("@spr_ID", spr_id));
+			this.executeNonQuery("usuniecie");
+		}
+	}
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Velletec.Library.DbWrapper;
+
+namespace DBWrapper.Sprawozdania
+{
+	/// <summary>
+	/// The one row of a report in sb_RbUZc2; a report with no stored row gets a new one (Nowy = 1).
+	/// </summary>
+	public class DBRbUZc2 : AbstractMSSQLWrapper, IDBSprawozdanie
+	{
+		public DBRbUZc2() : base()
+		{
+			if (!this.isInCache())
+			{
+				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbuzc2_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
+						ISNULL(rbuzc2_ID, NEWID()) AS rbuzc2_ID, @spr_id AS rbuzc2_spr_ID, rbuzc2_K01, rbuzc2_K15, rbuzc2_KP5, rbuzc2_KWL, rbuzc2_UwagaJST
+					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbUZc2 ON rbuzc2_spr_ID = @spr_id"), "rbuzc2_ID");
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
+				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
+					INSERT INTO [sb_RbUZc2] ([rbuzc2_ID], [rbuzc2_spr_ID], [rbuzc2_K01], [rbuzc2_K15], [rbuzc2_KP5], [rbuzc2_KWL], [rbuzc2_UwagaJST])
+					VALUES (@rbuzc2_ID, @rbuzc2_spr_ID, @rbuzc2_K01, @rbuzc2_K15, @rbuzc2_KP5, @rbuzc2_KWL, @rbuzc2_UwagaJST)
+				ELSE
+					UPDATE [sb_RbUZc2]
+					SET [rbuzc2_K01] = @rbuzc2_K01,
+						[rbuzc2_K15] = @rbuzc2_K15,
+						[rbuzc2_KP5] = @rbuzc2_KP5,
+						[rbuzc2_KWL] = @rbuzc2_KWL,
+						[rbuzc2_UwagaJST] = @rbuzc2_UwagaJST
+					WHERE [rbuzc2_ID] = @rbuzc2_ID");
+				this.updateCommand.Parameters.Add("@rbuzc2_ID", SqlDbType.UniqueIdentifier, 16, "rbuzc2_ID");
+				this.updateCommand.Parameters.Add("@rbuzc2_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbuzc2_spr_ID");
+				this.updateCommand.Parameters.Add("@rbuzc2_K01", SqlDbType.Money, 8, "rbuzc2_K01");
+				this.updateCommand.Parameters.Add("@rbuzc2_K15", SqlDbType.Money, 8, "rbuzc2_K15");
+				this.updateCommand.Parameters.Add("@rbuzc2_KP5", SqlDbType.Money, 8, "rbuzc2_KP5");
+				this.updateCommand.Parameters.Add("@rbuzc2_KWL", SqlDbType.Money, 8, "rbuzc2_KWL");
+				this.updateCommand.Parameters.Add("@rbuzc2_UwagaJST", SqlDbType.NText, 5000, "rbuzc2_UwagaJST");
+				this.updateCommand.Parameters.Add("@Nowy", SqlDbType.Bit, 1, "Nowy");
+				this.setCustomCommand("usuniecie", new SqlCommand("DELETE FROM [sb_RbUZc2] WHERE [rbuzc2_spr_ID] = @spr_ID"));
+			}
+		}
+
+		/// <summary>
+		/// Deletes the rows of the given report.
+		/// </summary>
+		public void Usun(Guid spr_id)
+		{
+			this.attachParameterToCustomCommand("usuniecie", new SqlParameter("@spr_ID", spr_id));
+			this.executeNonQuery("usuniecie");
+		}
+	}
+}

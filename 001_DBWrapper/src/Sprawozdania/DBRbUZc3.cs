@@ -1,0 +1,54 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Velletec.Library.DbWrapper;
+
+namespace DBWrapper.Sprawozdania
+{
+	/// <summary>
+	/// The one row of a report in sb_RbUZc3; a report with no stored row gets a new one (Nowy = 1).
+	/// </summary>
+	public class DBRbUZc3 : AbstractMSSQLWrapper, IDBSprawozdanie
+	{
+		public DBRbUZc3() : base()
+		{
+			if (!this.isInCache())
+			{
+				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbuzc3_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
+						ISNULL(rbuzc3_ID, NEWID()) AS rbuzc3_ID, @spr_id AS rbuzc3_spr_ID, rbuzc3_K01, rbuzc3_K15, rbuzc3_KP5, rbuzc3_KWL, rbuzc3_UwagaJST
+					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbUZc3 ON rbuzc3_spr_ID = @spr_id"), "rbuzc3_ID");
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
+				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
+					INSERT INTO [sb_RbUZc3] ([rbuzc3_ID], [rbuzc3_spr_ID], [rbuzc3_K01], [rbuzc3_K15], [rbuzc3_KP5], [rbuzc3_KWL], [rbuzc3_UwagaJST])
+					VALUES (@rbuzc3_ID, @rbuzc3_spr_ID, @rbuzc3_K01, @rbuzc3_K15, @rbuzc3_KP5, @rbuzc3_KWL, @rbuzc3_UwagaJST)
+				ELSE
+					UPDATE [sb_RbUZc3]
+					SET [rbuzc3_K01] = @rbuzc3_K01,
+						[rbuzc3_K15] = @rbuzc3_K15,
+						[rbuzc3_KP5] = @rbuzc3_KP5,
+						[rbuzc3_KWL] = @rbuzc3_KWL,
+						[rbuzc3_UwagaJST] = @rbuzc3_UwagaJST
+					WHERE [rbuzc3_ID] = @rbuzc3_ID");
+				this.updateCommand.Parameters.Add("@rbuzc3_ID", SqlDbType.UniqueIdentifier, 16, "rbuzc3_ID");
+				this.updateCommand.Parameters.Add("@rbuzc3_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbuzc3_spr_ID");
+				this.updateCommand.Parameters.Add("@rbuzc3_K01", SqlDbType.Money, 8, "rbuzc3_K01");
+				this.updateCommand.Parameters.Add("@rbuzc3_K15", SqlDbType.Money, 8, "rbuzc3_K15");
+				this.updateCommand.Parameters.Add("@rbuzc3_KP5", SqlDbType.Money, 8, "rbuzc3_KP5");
+				this.updateCommand.Parameters.Add("@rbuzc3_KWL", SqlDbType.Money, 8, "rbuzc3_KWL");
+				this.updateCommand.Parameters.Add("@rbuzc3_UwagaJST", SqlDbType.NText, 5000, "rbuzc3_UwagaJST");
+				this.updateCommand.Parameters.Add("@Nowy", SqlDbType.Bit, 1, "Nowy");
+				this.setCustomCommand("usuniecie", new SqlCommand("DELETE FROM [sb_RbUZc3] WHERE [rbuzc3_spr_ID] = @spr_ID"));
+			}
+		}
+
+		/// <summary>
+		/// Deletes the rows of the given report.
+		/// </summary>
+		public void Usun(Guid spr_id)
+		{
+			this.attachParameterToCustomCommand("usuniecie", new SqlParameter("@spr_ID", spr_id));
+			this.executeNonQuery("usuniecie");
+		}
+	}
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Velletec.Library.DbWrapper;
+
+namespace DBWrapper.Sprawozdania
+{
+	/// <summary>
+	/// The one row of a report in sb_RbZpg; a report with no stored row gets a new one (Nowy = 1).
+	/// </summary>
+	public class DBRbZpg : AbstractMSSQLWrapper, IDBSprawozdanie
+	{
+		public DBRbZpg() : base()
+		{
+			if (!this.isInCache())
+			{
+				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbzpg_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
+						ISNULL(rbzpg_ID, NEWID()) AS rbzpg_ID, @spr_id AS rbzpg_spr_ID, rbzpg_FP, rbzpg_G1, rbzpg_G2, rbzpg_G3, rbzpg_G4, rbzpg_O, rbzpg_PP, rbzpg_SP, rbzpg_UwagaJST
+					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbZpg ON rbzpg_spr_ID = @spr_id"), "rbzpg_ID");
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
+				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
+					INSERT INTO [sb_RbZpg] ([rbzpg_ID], [rbzpg_spr_ID], [rbzpg_FP], [rbzpg_G1], [rbzpg_G2], [rbzpg_G3], [rbzpg_G4], [rbzpg_O], [rbzpg_PP], [rbzpg_SP], [rbzpg_UwagaJST])
+					VALUES (@rbzpg_ID, @rbzpg_spr_ID, @rbzpg_FP, @rbzpg_G1, @rbzpg_G2, @rbzpg_G3, @rbzpg_G4, @rbzpg_O, @rbzpg_PP, @rbzpg_SP, @rbzpg_UwagaJST)
+				ELSE
+					UPDATE [sb_RbZpg]
+					SET [rbzpg_FP] = @rbzpg_FP,
+						[rbzpg_G1] = @rbzpg_G1,
+						[rbzpg_G2] = @rbzpg_G2,
+						[rbzpg_G3] = @rbzpg_G3,
+						[rbzpg_G4] = @rbzpg_G4,
+						[rbzpg_O] = @rbzpg_O,
+						[rbzpg_PP] = @rbzpg_PP,
+						[rbzpg_SP] = @rbzpg_SP,
+						[rbzpg_UwagaJST] = @rbzpg_UwagaJST
+					WHERE [rbzpg_ID] = @rbzpg_ID");
+				this.updateCommand.Parameters.Add("@rbzpg_ID", SqlDbType.UniqueIdentifier, 16, "rbzpg_ID");
+				this.updateCommand.Parameters.Add("@rbzpg_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbzpg_spr_ID");
+				this.updateCommand.Parameters.Add("@rbzpg_FP", SqlDbType.Money, 8, "rbzpg_FP");
+				this.updateCommand.Parameters.Add("@rbzpg_G1", SqlDbType.Money, 8, "rbzpg_G1");
+				this.updateCommand.Parameters.Add("@rbzpg_G2", SqlDbType.Money, 8, "rbzpg_G2");
+				this.updateCommand.Parameters.Add("@rbzpg_G3", SqlDbType.Money, 8, "rbzpg_G3");
+				this.updateCommand.Parameters.Add("@rbzpg_G4", SqlDbType.Money, 8, "rbzpg_G4");
+				this.updateCommand.Parameters.Add("@rbzpg_O", SqlDbType.Money, 8, "rbzpg_O");
+				this.updateCommand.Parameters.Add("@rbzpg_PP", SqlDbType.Money, 8, "rbzpg_PP");
+				this.updateCommand.Parameters.Add("@rbzpg_SP", SqlDbType.Money, 8, "rbzpg_SP");
+				this.updateCommand.Parameters.Add("@rbzpg_UwagaJST", SqlDbType.NText, 5000, "rbzpg_UwagaJST");
+				this.updateCommand.Parameters.Add("@Nowy", SqlDbType.Bit, 1, "Nowy");
+				this.setCustomCommand("usuniecie", new SqlCommand("DELETE FROM [sb_RbZpg] WHERE [rbzpg_spr_ID] = @spr_ID"));
+			}
+		}
+
+		/// <summary>
+		/// Deletes the rows of the given report.
+		/// </summary>
+		public void Usun(Guid spr_id)
+		{
+			this.attachParameterToCustomCommand("usuniecie", new SqlParameter("@spr_ID", spr_id));
+			this.executeNonQuery("usuniecie");
+		}
+	}
+}

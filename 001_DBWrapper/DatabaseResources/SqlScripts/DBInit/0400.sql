@@ -1,0 +1,4670 @@
+-- Bestia database, version 400: the tables, views, functions and procedures the program uses,
+-- and the rows a new database needs (dictionaries, access-control domains and verbs, the
+-- administrators' role and the first administrator account sysadmin, password policy, screens
+-- of the domain classes). Run by DbUpdater on a new database; batches end at lines holding GO.
+
+CREATE TABLE [dbo].[ad_BitowaCechaRealizacja] (
+	[bcr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[bcr_Obiekt] uniqueidentifier NULL,
+	[bcr_mslo_ID] uniqueidentifier NULL,
+	[bcr_Cecha_slo_ID] uniqueidentifier NULL,
+	[bcr_User_ID] uniqueidentifier NULL,
+	[bcr_DataUstawienia] datetime NULL,
+	[bcr_Uwaga] nvarchar(max) NULL,
+	[bcr_Uzytkownik] nvarchar(500) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Blokada] (
+	[blk_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[blk_DataUstawienia] datetime NULL,
+	[blk_BlokadaLogowania] bit NULL DEFAULT 0,
+	[blk_dok_ID] uniqueidentifier NULL,
+	[blk_zal_ID] uniqueidentifier NULL,
+	[blk_usr_ID] uniqueidentifier NULL,
+	[blk_spr_ID] uniqueidentifier NULL,
+	[blk_pl_zalaczniki] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_CechaDefinicja] (
+	[ced_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ced_Nazwa] nvarchar(255) NULL,
+	[ced_Kod] nvarchar(255) NULL,
+	[ced_Typ_slo_ID] nvarchar(255) NULL,
+	[ced_rok_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_CechaJst] (
+	[cjst_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[cjst_dce_ID] uniqueidentifier NULL,
+	[cjst_jst_ID] uniqueidentifier NULL,
+	[cjst_jst_ConstID] uniqueidentifier NULL,
+	[cjst_Wartosc] money NULL,
+	[cjst_WartoscNumeryczna] money NULL,
+	[cjst_DataOd] datetime NULL,
+	[cjst_DataDo] datetime NULL,
+	[cjst_StanData] datetime NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_DanaKontrolna] (
+	[dk_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[dk_Typ_slo_ID] uniqueidentifier NULL,
+	[dk_PodstawaPrawna] nvarchar(max) NULL,
+	[dk_Rok] int NULL,
+	[dk_Kwartal] int NULL,
+	[dk_Status_slo_ID] uniqueidentifier NULL,
+	[dk_PoziomSystemu_slo_ID] uniqueidentifier NULL,
+	[dk_Data] datetime NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_DanaKontrolnaPozycja] (
+	[dkp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[dkp_dk_ID] uniqueidentifier NULL,
+	[dkp_jst_ID] uniqueidentifier NULL,
+	[dkp_jst_ConstID] uniqueidentifier NULL,
+	[dkp_dz_ID] uniqueidentifier NULL,
+	[dkp_Dzial] nvarchar(255) NULL,
+	[dkp_roz_ID] uniqueidentifier NULL,
+	[dkp_Rozdzial] nvarchar(255) NULL,
+	[dkp_par_ID] uniqueidentifier NULL,
+	[dkp_Paragraf] nvarchar(255) NULL,
+	[dkp_fp_ID] uniqueidentifier NULL,
+	[dkp_FinPar] nvarchar(255) NULL,
+	[dkp_Plan] money NULL,
+	[dkp_Wykonanie] money NULL,
+	[dkp_Zwrot] nvarchar(255) NULL,
+	[dkp_PodstawaPrawna] nvarchar(max) NULL,
+	[dkp_Potracenia] money NULL,
+	[dkp_DochodyPrzekazane] money NULL,
+	[dkp_ZaleglosciNetto] money NULL,
+	[dkp_Nadplaty] money NULL,
+	[dkp_UrzadSkarbowy] nvarchar(255) NULL,
+	[dkp_Naleznosci] money NULL,
+	[dkp_NaleznosciPozostale] money NULL,
+	[dkp_Dysponent_jst_ID] uniqueidentifier NULL,
+	[dkp_DzialSymbol] nvarchar(255) NULL,
+	[dkp_RozdzialSymbol] nvarchar(255) NULL,
+	[dkp_ParagrafSymbol] nvarchar(255) NULL,
+	[dkp_FinansowanieParagrafuSymbol] nvarchar(255) NULL,
+	[dkp_JednostkaConstID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Dzial] (
+	[dz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[dz_Symbol] nvarchar(255) NULL,
+	[dz_Tekst] nvarchar(255) NULL,
+	[dz_Uwagi] nvarchar(max) NULL,
+	[dz_Wersja] int NULL,
+	[dz_DataOd] datetime NULL,
+	[dz_DataDo] datetime NULL,
+	[dz_rozp_ID] uniqueidentifier NULL,
+	[dz_Atrybut] bigint NULL,
+	[dz_WystepujeWTypieJednostki] bigint NULL,
+	[dz_ConstID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_EventLog] (
+	[log_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[log_UserID] uniqueidentifier NULL,
+	[log_Domain] nvarchar(255) NULL,
+	[log_Type] nvarchar(255) NULL,
+	[log_Text] nvarchar(255) NULL,
+	[log_Date] datetime NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_FinansowanieParagrafu] (
+	[fp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[fp_ConstID] uniqueidentifier NULL,
+	[fp_Symbol] nvarchar(255) NULL,
+	[fp_Tekst] nvarchar(255) NULL,
+	[fp_Uwagi] nvarchar(max) NULL,
+	[fp_Wersja] int NULL,
+	[fp_DataOd] datetime NULL,
+	[fp_DataDo] datetime NULL,
+	[fp_Atrybut] bigint NULL,
+	[fp_Rozp_ID] uniqueidentifier NULL,
+	[fp_Typ_slo_ID] uniqueidentifier NULL,
+	[fp_WystepujeWTypieJednostki] bigint NULL,
+	[fp_WartoscBitowa] bigint NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_GpPar] (
+	[gpp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[gpp_par_ID] uniqueidentifier NULL,
+	[gpp_gp_ID] uniqueidentifier NULL,
+	[gpp_Atrybut4P] bigint NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Grupa] (
+	[grp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[grp_Nazwa] nvarchar(255) NULL,
+	[grp_gjd_ID] uniqueidentifier NULL,
+	[grp_Warunek] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_GrupaJst] (
+	[gjst_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[gjst_jst_ID] uniqueidentifier NULL,
+	[gjst_jst_ConstID] uniqueidentifier NULL,
+	[gjst_grp_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_GrupaParagrafow] (
+	[gp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[gp_ConstID] uniqueidentifier NULL,
+	[gp_rozp_ID] uniqueidentifier NULL,
+	[gp_Symbol] nvarchar(255) NULL,
+	[gp_Tekst] nvarchar(255) NULL,
+	[gp_RodzajGrupy_slo_ID] uniqueidentifier NULL,
+	[gp_TypGrupy_slo_ID] uniqueidentifier NULL,
+	[gp_Uwagi] nvarchar(max) NULL,
+	[gp_Wersja] int NULL,
+	[gp_DataOd] datetime NULL,
+	[gp_DataDo] datetime NULL,
+	[gp_Atrybut] bigint NULL,
+	[gp_jst_ID] uniqueidentifier NULL,
+	[gp_jst_ConstID] uniqueidentifier NULL,
+	[gp_WystepujeWTypieJednostki] bigint NULL,
+	[gp_gp_ID] uniqueidentifier NULL,
+	[gp_gpd_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_GrupowanieJstDefinicja] (
+	[gjd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[gjd_Nazwa] nvarchar(255) NULL,
+	[gjd_Typ_slo_ID] uniqueidentifier NULL,
+	[gjd_Atrybut] bigint NULL,
+	[gjd_Parent] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_GrupowanieParagrafDefinicja] (
+	[gpd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[gpd_Nazwa] nvarchar(255) NULL,
+	[gpd_DataOd] datetime NULL,
+	[gpd_DataDo] datetime NULL,
+	[gpd_Typ_slo_ID] uniqueidentifier NULL,
+	[gpd_jst_ID] uniqueidentifier NULL,
+	[gpd_jst_ConstID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Jednostka] (
+	[jst_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[jst_Nazwa] nvarchar(255) NULL,
+	[jst_NazwaSkr] nvarchar(255) NULL,
+	[jst_PK] nvarchar(255) NULL,
+	[jst_GK] nvarchar(255) NULL,
+	[jst_GT] nvarchar(255) NULL,
+	[jst_PT] nvarchar(255) NULL,
+	[jst_Typ_slo_ID] uniqueidentifier NULL,
+	[jst_Podtyp_slo_ID] uniqueidentifier NULL,
+	[jst_KodGUS] nvarchar(255) NULL,
+	[jst_KodMSWiA] nvarchar(255) NULL,
+	[jst_Regon] nvarchar(255) NULL,
+	[jst_RegonUrzedu] nvarchar(255) NULL,
+	[jst_NIP] nvarchar(255) NULL,
+	[jst_Wersja] int NULL,
+	[jst_DataOd] datetime NULL,
+	[jst_DataDo] datetime NULL,
+	[jst_DataLikwidacji] datetime NULL,
+	[jst_Atrybut] bigint NULL,
+	[jst_AdrNazwa] nvarchar(255) NULL,
+	[jst_AdrNazwaOdbiorca] nvarchar(255) NULL,
+	[jst_AdrMiejscowosc] nvarchar(255) NULL,
+	[jst_AdrKodPocztowy] nvarchar(255) NULL,
+	[jst_AdrUlica] nvarchar(255) NULL,
+	[jst_AdrNazwaUrzedu] nvarchar(255) NULL,
+	[jst_AdrMiejscowoscUrzedu] nvarchar(255) NULL,
+	[jst_AdrKodPocztowyUrzedu] nvarchar(255) NULL,
+	[jst_AdrUlicaUrzedu] nvarchar(255) NULL,
+	[jst_AdrTelefon] nvarchar(255) NULL,
+	[jst_AdrFax] nvarchar(255) NULL,
+	[jst_AdrEmail] nvarchar(255) NULL,
+	[jst_OsobaKontaktowa] nvarchar(255) NULL,
+	[jst_TelefonDoKontaktu] nvarchar(255) NULL,
+	[jst_PrzewRady] nvarchar(255) NULL,
+	[jst_PrzewZarzadu] nvarchar(255) NULL,
+	[jst_Skarbnik] nvarchar(255) NULL,
+	[jst_Kierownik] nvarchar(255) NULL,
+	[jst_NumerRachunku] nvarchar(255) NULL,
+	[jst_StareID] int NULL,
+	[jst_dz_ID] uniqueidentifier NULL,
+	[jst_roz_ID] uniqueidentifier NULL,
+	[jst_TypOdbiorcy_slo_ID] uniqueidentifier NULL,
+	[jst_Bank] nvarchar(255) NULL,
+	[jst_NazwaRachunku] nvarchar(255) NULL,
+	[jst_CzescBudzetowa] nvarchar(255) NULL,
+	[jst_Aktywna] bit NULL DEFAULT 0,
+	[jst_PodlegaLikwidacji] bit NULL DEFAULT 0,
+	[jst_ZamknietaSystemowo] bit NULL DEFAULT 0,
+	[jst_ConstID] uniqueidentifier NULL,
+	[jst_WK] nvarchar(255) NULL,
+	[jst_PoprzedniaWersja_jst_ID] uniqueidentifier NULL,
+	[jst_JednostkaNadrzedna_jst_ID] uniqueidentifier NULL,
+	[jst_OrganWykonawczy_slo_ID] uniqueidentifier NULL,
+	[jst_API_Regon] nvarchar(255) NULL,
+	[jst_WojewodztwoNazwa] nvarchar(255) NULL,
+	[jst_PowiatNazwa] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_JednostkaDodatkoweOsoby] (
+	[jstk_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[jstk_Jednostka_jst_ConstID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_JednostkaOdbiorca] (
+	[jo_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[jo_Jednostka_jst_ConstID] uniqueidentifier NULL,
+	[jo_Odbiorca_jst_ConstID] uniqueidentifier NULL,
+	[jo_JednostkaConstID] uniqueidentifier NULL,
+	[jo_OdbiorcaConstID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_JednostkaRegon] (
+	[jor_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[jor_Regon] nvarchar(255) NULL,
+	[jor_DataAktualizacji] datetime NULL,
+	[jor_Nip] nvarchar(255) NULL,
+	[jor_StatusNip] nvarchar(255) NULL,
+	[jor_Nazwa] nvarchar(255) NULL,
+	[jor_NazwaSkrocona] nvarchar(255) NULL,
+	[jor_NumerWRejestrzeEwidencji] nvarchar(255) NULL,
+	[jor_KrajSymbol] nvarchar(255) NULL,
+	[jor_WojewodztwoSymbol] nvarchar(255) NULL,
+	[jor_PowiatSymbol] nvarchar(255) NULL,
+	[jor_GminaSymbol] nvarchar(255) NULL,
+	[jor_KodPocztowy] nvarchar(255) NULL,
+	[jor_MiejscowoscPocztySymbol] nvarchar(255) NULL,
+	[jor_MiejscowoscSymbol] nvarchar(255) NULL,
+	[jor_UlicaSymbol] nvarchar(255) NULL,
+	[jor_NumerNieruchomosci] nvarchar(255) NULL,
+	[jor_NumerLokalu] nvarchar(255) NULL,
+	[jor_NietypoweMiejsceLokalizacji] nvarchar(255) NULL,
+	[jor_NumerTelefonu] nvarchar(255) NULL,
+	[jor_NumerWewnetrznyTelefonu] nvarchar(255) NULL,
+	[jor_NumerFaksu] nvarchar(255) NULL,
+	[jor_AdresEmail] nvarchar(255) NULL,
+	[jor_AdresStronyInternetowej] nvarchar(255) NULL,
+	[jor_Kraj] nvarchar(255) NULL,
+	[jor_Wojewodztwo] nvarchar(255) NULL,
+	[jor_Powiat] nvarchar(255) NULL,
+	[jor_Gmina] nvarchar(255) NULL,
+	[jor_Miejscowosc] nvarchar(255) NULL,
+	[jor_MiejscowoscPoczty] nvarchar(255) NULL,
+	[jor_Ulica] nvarchar(255) NULL,
+	[jor_PodstawowaFormaPrawnaSymbol] nvarchar(255) NULL,
+	[jor_SzczegolnaFormaPrawnaSymbol] nvarchar(255) NULL,
+	[jor_FormaFinansowaniaSymbol] nvarchar(255) NULL,
+	[jor_FormaWlasnosciSymbol] nvarchar(255) NULL,
+	[jor_OrganZalozycielskiSymbol] nvarchar(255) NULL,
+	[jor_OrganRejestrowySymbol] nvarchar(255) NULL,
+	[jor_RodzajRejestruEwidencjiSymbol] nvarchar(255) NULL,
+	[jor_PodstawowaFormaPrawna] nvarchar(255) NULL,
+	[jor_SzczegolnaFormaPrawna] nvarchar(255) NULL,
+	[jor_FormaFinansowania] nvarchar(255) NULL,
+	[jor_FormaWlasnosci] nvarchar(255) NULL,
+	[jor_OrganZalozycielski] nvarchar(255) NULL,
+	[jor_OrganRejestrowy] nvarchar(255) NULL,
+	[jor_RodzajRejestruEwidencji] nvarchar(255) NULL,
+	[jor_Pochodzenie] nvarchar(255) NULL,
+	[jor_CzyZnaleziono] bit NULL DEFAULT 0,
+	[jor_KodGUS] nvarchar(255) NULL,
+	[jor_KodMSWiA] nvarchar(255) NULL,
+	[jor_NazwaWgBestii] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_JstZw] (
+	[jzw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[jzw_Jednostka_jst_ID] uniqueidentifier NULL,
+	[jzw_Zwiazek_jst_ID] uniqueidentifier NULL,
+	[jzw_Udzial] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_KategorieEksportStatistica] (
+	[kes_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[kes_Nazwa] nvarchar(255) NULL,
+	[kes_ZapytanieSQL] nvarchar(255) NULL,
+	[kes_KolumnyStan] nvarchar(255) NULL,
+	[kes_SzablonID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_KlasyfikacjaWydatkowStrukturalnych] (
+	[kws_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[kws_Symbol] nvarchar(255) NULL,
+	[kws_Tekst] nvarchar(255) NULL,
+	[kws_Uwaga] nvarchar(max) NULL,
+	[kws_DataOd] datetime NULL,
+	[kws_DataDo] datetime NULL,
+	[kws_Atrybut] bigint NULL,
+	[kws_rozp_ID] uniqueidentifier NULL,
+	[kws_Poziom] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_KombinacjaKlasyfikacji] (
+	[kk_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[kk_Nazwa] nvarchar(255) NULL,
+	[kk_RodzajKlasyfikacji_slo_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_KombinacjaKlasyfikacjiPozycja] (
+	[kkp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[kkp_kk_ID] uniqueidentifier NULL,
+	[kkp_Dzial] nvarchar(255) NULL,
+	[kkp_Rozdzial] nvarchar(255) NULL,
+	[kkp_Paragraf] nvarchar(255) NULL,
+	[kkp_Finansowanie] nvarchar(255) NULL,
+	[kkp_Grupa] nvarchar(255) NULL,
+	[kkp_Atrybut] bigint NULL,
+	[kkp_DataOd] datetime NULL,
+	[kkp_DataDo] datetime NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_MetaSlownik] (
+	[mslo_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[mslo_Nazwa] nvarchar(255) NULL,
+	[mslo_TypSlownika_slo_ID] uniqueidentifier NULL,
+	[mslo_Kod] nvarchar(255) NULL,
+	[mslo_Tabela] nvarchar(255) NULL,
+	[mslo_Atrybut2_mslo_ID] uniqueidentifier NULL,
+	[mslo_OpisAtrybutu] nvarchar(255) NULL,
+	[mslo_OpisAtrybutu2] nvarchar(255) NULL,
+	[mslo_OpisTagu] nvarchar(max) NULL,
+	[mslo_UsuwanieDozwolone] bit NULL DEFAULT 0,
+	[mslo_EdycjaDozwolona] bit NULL DEFAULT 0,
+	[mslo_DostepnyJakoAtrybutowy] bit NULL DEFAULT 0,
+	[mslo_SlownikStatusowy] bit NULL DEFAULT 0,
+	[mslo_Atrybut_mslo_ID] uniqueidentifier NULL,
+	[mslo_DodawanieDozwolone] bit NULL DEFAULT 0,
+	[mslo_Atrybut] bigint NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_OkresyRachunku] (
+	[or_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[or_jst_ConstID] uniqueidentifier NULL,
+	[or_RokOd] int NULL,
+	[or_OkresOd_slo_ID] uniqueidentifier NULL,
+	[or_RokDo] int NULL,
+	[or_OkresDo_slo_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Paczka] (
+	[pa_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[pa_Symbol] nvarchar(255) NULL,
+	[pa_Nazwa] nvarchar(255) NULL,
+	[pa_OdbiorcaTyp] nvarchar(255) NULL,
+	[pa_TypOkresu_slo_ID] uniqueidentifier NULL,
+	[pa_DataOd] datetime NULL,
+	[pa_DataDo] datetime NULL,
+	[pa_Atrybut] bigint NULL,
+	[pa_ZawieraSprawozdaniaJednostkowe] nvarchar(255) NULL,
+	[pa_WartoscBitowa] bigint NULL,
+	[pa_Kolejnosc] int NULL,
+	[pa_ZawieraSprawozdaniaJOP] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_PaczkaWykonawcy] (
+	[paw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[paw_DataWyslania] datetime NULL,
+	[paw_DataPrzetworzenia] datetime NULL,
+	[paw_Opis] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Paragraf] (
+	[par_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[par_Atrybut] bigint NULL,
+	[par_ConstID] uniqueidentifier NULL,
+	[par_DataDo] datetime NULL,
+	[par_DataOd] datetime NULL,
+	[par_Kategoria] bigint NULL,
+	[par_Symbol] nvarchar(255) NULL,
+	[par_Tekst] nvarchar(255) NULL,
+	[par_Typ_slo_ID] uniqueidentifier NULL,
+	[par_Uwagi] nvarchar(max) NULL,
+	[par_Wersja] int NULL,
+	[par_WystepujeWTypieJednostki] bigint NULL,
+	[par_rozp_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Pisma] (
+	[pis_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[pis_rej_ID] uniqueidentifier NULL,
+	[pis_Dane] nvarchar(max) NULL,
+	[pis_Nazwa] nvarchar(255) NULL,
+	[pis_Podpisany] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_PismoPodpis] (
+	[ppod_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ppod_pis_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_PodpisXades] (
+	[pxs_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[pxs_Data] datetime NULL,
+	[pxs_Sprawozdanie_spr_ID] uniqueidentifier NULL,
+	[pxs_Plan_pl_ID] uniqueidentifier NULL,
+	[pxs_SubjectShort] nvarchar(255) NULL,
+	[pxs_ExpiryDate] datetime NULL,
+	[pxs_Valid] bit NULL DEFAULT 0,
+	[pxs_Role_slo_ID] uniqueidentifier NULL,
+	[pxs_Qualified] bit NULL DEFAULT 0,
+	[pxs_SignDate] datetime NULL,
+	[pxs_Rejection] bit NULL DEFAULT 0,
+	[pxs_VerificationData] datetime NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_PolitykaHasel] (
+	[ph_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ph_Domyslna] nvarchar(255) NULL,
+	[ph_Wymuszaj] bit NULL DEFAULT 0,
+	[ph_CzyGrupaHistorii] bit NULL DEFAULT 0,
+	[ph_DlugoscHistorii] int NULL,
+	[ph_MaksLiczbaDniWaznosc] int NULL,
+	[ph_MinLiczbaDniWaznosc] int NULL,
+	[ph_MinDlugosc] int NULL,
+	[ph_Zlozonosc] bigint NULL,
+	[ph_CzyGrupaBlokady] bit NULL DEFAULT 0,
+	[ph_ProgBlokadyKonta] int NULL,
+	[ph_BlokadaCzasowa] bit NULL DEFAULT 0,
+	[ph_LiczbaMinutBlokadyKonta] int NULL,
+	[ph_CzyGrupaZlozonosci] bit NULL DEFAULT 0,
+	[ph_LiczbaMinutOpoznNieudLogowan] int NULL,
+	[ph_CzyAktywna_LiczbaDniOstrzPrzedWygasnieciem] bit NULL DEFAULT 0,
+	[ph_LiczbaDniOstrzPrzedWygasnieciem] int NULL,
+	[ph_BlokujTozsamoscLoginuiIHasla] bit NULL DEFAULT 0,
+	[ph_BlokujZawieranieHaslaWLoginie] bit NULL DEFAULT 0,
+	[ph_Typ] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Przetwarzanie] (
+	[prz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[prz_stacja] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_RegulaKontrolna] (
+	[rk_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rk_Algorytm] nvarchar(max) NULL,
+	[rk_Atrybut] bigint NULL,
+	[rk_AtrybutWykonujDlaTypowJednostek] bigint NULL,
+	[rk_DataDo] datetime NULL,
+	[rk_DataOd] datetime NULL,
+	[rk_Kategoria_slo_ID] uniqueidentifier NULL,
+	[rk_Nazwa] nvarchar(255) NULL,
+	[rk_PodstawaPrawna] nvarchar(max) NULL,
+	[rk_Status_slo_ID] uniqueidentifier NULL,
+	[rk_TypDokumentu_slo_ID] uniqueidentifier NULL,
+	[rk_TypWyniku_Slo_ID] uniqueidentifier NULL,
+	[rk_Wersja] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_RejestrPism] (
+	[rej_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rej_DataOtrzymania] datetime NULL,
+	[rej_NazwaPaczki] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Rozdzial] (
+	[roz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[roz_Atrybut] bigint NULL,
+	[roz_ConstID] uniqueidentifier NULL,
+	[roz_DataDo] datetime NULL,
+	[roz_DataOd] datetime NULL,
+	[roz_Symbol] nvarchar(255) NULL,
+	[roz_SymbolDzialu] nvarchar(255) NULL,
+	[roz_Tekst] nvarchar(255) NULL,
+	[roz_Uwagi] nvarchar(max) NULL,
+	[roz_Wersja] int NULL,
+	[roz_WystepujeWTypieJednostki] bigint NULL,
+	[roz_rozp_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Rozporzadzenie] (
+	[rozp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rozp_Status_slo_ID] uniqueidentifier NULL,
+	[rozp_DziennikUstaw] nvarchar(255) NULL,
+	[rozp_DataPodjecia] datetime NULL,
+	[rozp_DataWejscia] datetime NULL,
+	[rozp_OrganPodejmujacy] nvarchar(255) NULL,
+	[rozp_WSprawie] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Slownik] (
+	[slo_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[slo_Kolejnosc] int NULL,
+	[slo_WartoscBitowa] bigint NULL,
+	[slo_Nazwa] nvarchar(255) NULL,
+	[slo_Kod] nvarchar(255) NULL,
+	[slo_Atrybut] bigint NULL,
+	[slo_Atrybut2] bigint NULL,
+	[slo_mslo_ID] uniqueidentifier NULL,
+	[slo_DataOd] datetime NULL,
+	[slo_DataDo] datetime NULL,
+	[slo_LiczbaMnoga] nvarchar(255) NULL,
+	[slo_Nadrzedny_slo_ID] uniqueidentifier NULL,
+	[slo_Opis] nvarchar(max) NULL,
+	[slo_Tag] nvarchar(255) NULL,
+	[slo_NazwaIkonki] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_SlownikPrzynaleznosci] (
+	[sp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sp_Opis] nvarchar(max) NULL,
+	[sp_executesql] nvarchar(255) NULL,
+	[sp_helpdb] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_SlownikUzupelnien] (
+	[su_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[su_Symbol] nvarchar(255) NULL,
+	[su_Opis] nvarchar(max) NULL,
+	[su_jst_ConstID] uniqueidentifier NULL,
+	[su_jst_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_SprawozdanieAgregacja] (
+	[sag_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sag_Rok] int NULL,
+	[sag_WylacznieAgregacja] bit NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [dbo].[ad_SprawozdanieCzesc] (
+	[sc_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sc_CzescSprawozdania_slo_ID] uniqueidentifier NULL,
+	[sc_DataDo] datetime NULL,
+	[sc_DataOd] datetime NULL,
+	[sc_Kod] nvarchar(255) NULL,
+	[sc_Kolejnosc] int NULL,
+	[sc_Opis] nvarchar(max) NULL,
+	[sc_TypSprawozdania_slo_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_SprawozdanieKolumna] (
+	[sk_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sk_CzescSprawozdania_slo_ID] uniqueidentifier NULL,
+	[sk_DBF] nvarchar(255) NULL,
+	[sk_DataDo] datetime NULL,
+	[sk_DataOd] datetime NULL,
+	[sk_Kolejnosc] int NULL,
+	[sk_Nazwa] nvarchar(255) NULL,
+	[sk_Opis] nvarchar(max) NULL,
+	[sk_TypSprawozdania_slo_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_SprawozdanieKolumnaDBF] (
+	[skd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[skd_DBF] nvarchar(255) NULL,
+	[skd_sk_ID] uniqueidentifier NULL,
+	[skd_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_SprawozdanieOkres] (
+	[so_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[so_TypSprawozdania_slo_ID] uniqueidentifier NULL,
+	[so_Paczka] nvarchar(255) NULL,
+	[so_Okres_slo_ID] uniqueidentifier NULL,
+	[so_TypJednostki] nvarchar(255) NULL,
+	[so_DataDo] datetime NULL,
+	[so_DataOd] datetime NULL,
+	[so_JednostkiPodlegajaceLikwidacji] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_SprawozdanieRok] (
+	[sr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sr_RokDo] int NULL,
+	[sr_RokOd] int NULL,
+	[sr_TypSprawozdania_slo_ID] uniqueidentifier NULL,
+	[sr_WylacznieAgregacja] bit NULL DEFAULT 0,
+	[sr_WysylkaDoGus] bit NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [dbo].[ad_SprawozdanieWiersz] (
+	[sw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sw_CzescSprawozdania_slo_ID] uniqueidentifier NULL,
+	[sw_CzyIngorujWDokumentacji] bit NULL DEFAULT 0,
+	[sw_CzySprawozdaniaJednostkowe] bit NULL DEFAULT 0,
+	[sw_CzySprawozdanieJOP] bit NULL DEFAULT 0,
+	[sw_DBF] nvarchar(255) NULL,
+	[sw_DataDo] datetime NULL,
+	[sw_DataOd] datetime NULL,
+	[sw_Format] nvarchar(255) NULL,
+	[sw_JednMiary] nvarchar(255) NULL,
+	[sw_Kod] nvarchar(50) NULL,
+	[sw_Kolejnosc] int NULL,
+	[sw_KomorkiTylkoDoOdczytu] bigint NULL,
+	[sw_Maska] nvarchar(255) NULL,
+	[sw_MoznaUszczeg] bit NULL DEFAULT 0,
+	[sw_NiedostepneKomorki] bigint NULL,
+	[sw_Okres] bigint NULL,
+	[sw_Opis] nvarchar(max) NULL,
+	[sw_Symbol] nvarchar(50) NULL,
+	[sw_TrescPomocy] nvarchar(max) NULL,
+	[sw_TypJednostki] bigint NULL,
+	[sw_TypSprawozdania_slo_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_SzablonyEksportStatistica] (
+	[ses_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ses_Nazwa] nvarchar(255) NULL,
+	[ses_NazwaSprawozdania] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_SzablonyImportowCech] (
+	[sic_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sic_ced_ID] uniqueidentifier NULL,
+	[sic_Wzorzec_sic_ID] uniqueidentifier NULL,
+	[sic_Szablon] nvarchar(max) NULL,
+	[sic_Nazwa] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Tytul] (
+	[tyt_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[tyt_RokDo] int NULL,
+	[tyt_RokOd] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_UkrytyStatus] (
+	[us_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[us_slo_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Ustawienie] (
+	[ust_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ust_Klucz] nvarchar(255) NULL,
+	[ust_Wartosc] money NULL,
+	[ust_Opis] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Uzytkownicy] (
+	[uz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[uz_ConstID] uniqueidentifier NULL,
+	[uz_Hash] nvarchar(255) NULL,
+	[uz_Klucz] varbinary(max) NULL,
+	[uz_Nazwa] nvarchar(255) NULL,
+	[uz_Typ] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_UzytkownikSzczegoly] (
+	[usz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[usz_ObiegDokLogin] nvarchar(255) NULL,
+	[usz_usr_ID] uniqueidentifier NULL,
+	[usz_ObiegDokHaslo] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_WidokObiektu] (
+	[wo_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wo_Czynnosc_slo_ID] uniqueidentifier NULL,
+	[wo_DataDo] datetime NULL,
+	[wo_DataOd] datetime NULL,
+	[wo_Kolejnosc] int NULL,
+	[wo_NazwaKlasyWidoku] nvarchar(255) NULL,
+	[wo_NazwaWidoku] nvarchar(255) NULL,
+	[wo_Obiekt_slo_ID] uniqueidentifier NULL,
+	[wo_rp_ID] uniqueidentifier NULL,
+	[wo_rzp_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_WynikWeryfikacji] (
+	[ww_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ww_DataWeryfikacji] datetime NULL,
+	[ww_IdObiektu] nvarchar(255) NULL,
+	[ww_IdPozycji] uniqueidentifier NULL,
+	[ww_Komunikat] nvarchar(max) NULL,
+	[ww_Kwota] money NULL,
+	[ww_MiejsceWystapienia] nvarchar(255) NULL,
+	[ww_PolePozycji] nvarchar(255) NULL,
+	[ww_Typ_Slo_ID] uniqueidentifier NULL,
+	[ww_rk_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Xslt] (
+	[xs_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY
+)
+GO
+
+CREATE TABLE [dbo].[App_Property] (
+	[app_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[app_PropertyName] nvarchar(255) NULL,
+	[app_PropertyValue] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[AppAccessControlList] (
+	[acl_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[acl_EntityID] uniqueidentifier NULL,
+	[acl_rol_ID] uniqueidentifier NULL,
+	[acl_vrb_ID] uniqueidentifier NULL,
+	[acl_Permission] bit NULL DEFAULT 0,
+	[acl_IsPrivate] bit NULL DEFAULT 0,
+	[acl_Result] bit NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [dbo].[AppAclDomain] (
+	[dom_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[dom_Name] nvarchar(255) NULL,
+	[dom_Description] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[AppAclVerb] (
+	[vrb_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[vrb_Name] nvarchar(255) NULL,
+	[vrb_Dom_ID] uniqueidentifier NULL,
+	[vrb_Mask] bigint NULL,
+	[vrb_Description] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[AppPasswordHistory] (
+	[ph_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ph_usr_ID] uniqueidentifier NULL,
+	[ph_Password] nvarchar(255) NULL,
+	[ph_Date] datetime NULL
+)
+GO
+
+CREATE TABLE [dbo].[AppProfile] (
+	[prf_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[prf_Owner_ID] uniqueidentifier NULL,
+	[prf_Name] nvarchar(255) NULL,
+	[prf_Value] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[AppRole] (
+	[rol_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rol_Name] nvarchar(255) NULL,
+	[rol_Description] nvarchar(255) NULL,
+	[rol_IsSystem] bit NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [dbo].[AppRoleTree2] (
+	[rotr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rotr_Child_rol_ID] uniqueidentifier NULL,
+	[rotr_Parent_rol_ID] uniqueidentifier NULL,
+	[rotr_IsHidden] bit NULL DEFAULT 0,
+	[rotr_CreatedWith_rotr_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[AppUser] (
+	[usr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[usr_NumberOfFailedLoginAttempts] int NULL,
+	[usr_DateOfLastUnsuccessfulLogin] datetime NULL,
+	[usr_DateOfPrevSuccessfulLogin] datetime NULL,
+	[usr_DateOfLastSuccessfulLogin] datetime NULL,
+	[usr_Password] nvarchar(255) NULL,
+	[usr_PasswordChangedDate] datetime NULL,
+	[usr_EnforceChangingPassword] bit NULL DEFAULT 0,
+	[usr_Login] nvarchar(255) NULL,
+	[usr_Description] nvarchar(max) NULL,
+	[usr_Blocked] bit NULL DEFAULT 0,
+	[usr_IsBlocked] bit NULL DEFAULT 0,
+	[usr_Membership] nvarchar(255) NULL,
+	[usr_FirstName] nvarchar(255) NULL,
+	[usr_MiddleName] nvarchar(255) NULL,
+	[usr_LastName] nvarchar(255) NULL,
+	[usr_isMale] bit NULL DEFAULT 0,
+	[usr_NumberOfFailedLoginAttemptsBlock] int NULL,
+	[usr_DateOfLastUnsuccessfulLoginBlock] datetime NULL
+)
+GO
+
+CREATE TABLE [dbo].[kom_Dane] (
+	[dn_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[dn_Opis] nvarchar(max) NULL,
+	[dn_Dane] varbinary(max) NULL,
+	[dn_Podpis] nvarchar(255) NULL,
+	[dn_Status] nvarchar(255) NULL,
+	[dn_Data] datetime NULL,
+	[dn_Nazwa] nvarchar(255) NULL,
+	[dn_Wersja] int NULL,
+	[dn_NazwaKlasy] nvarchar(255) NULL,
+	[dn_Od] uniqueidentifier NULL,
+	[dn_Zawartosc] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[kom_DaneInfo] (
+	[di_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[di_dn_ID] uniqueidentifier NULL,
+	[di_Do] nvarchar(255) NULL,
+	[di_DataOdbioru] datetime NULL
+)
+GO
+
+CREATE TABLE [dbo].[kom_Konfiguracja] (
+	[kon_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[kon_DataOstOdbioru_SRK] datetime NULL,
+	[kon_Bilet] nvarchar(255) NULL,
+	[kon_DataOstOdbioru_SKB] datetime NULL,
+	[kon_DataOstOdbioru_PW] datetime NULL,
+	[kon_NatWyslj] bit NULL DEFAULT 0,
+	[kon_UrlSerwera] nvarchar(255) NULL,
+	[kon_AlternatywnyUrlSerwera] nvarchar(255) NULL,
+	[kon_RozmiarPaczkiDanych] nvarchar(255) NULL,
+	[kon_OkresSynchronizacji] nvarchar(255) NULL,
+	[kon_KomunikacjaOffline] bit NULL DEFAULT 0,
+	[kon_UseProxy] bit NULL DEFAULT 0,
+	[kon_UseProxyLogin] bit NULL DEFAULT 0,
+	[kon_ProxyAdres] nvarchar(255) NULL,
+	[kon_ProxyLogin] nvarchar(255) NULL,
+	[kon_ProxyPassword] nvarchar(255) NULL,
+	[kon_ProxyPort] nvarchar(255) NULL,
+	[kon_UseDefaultCredentials] bit NULL DEFAULT 0,
+	[kon_UseProxyCredentials] bit NULL DEFAULT 0,
+	[kon_DataOstOdbioru] datetime NULL,
+	[kon_TrezorUrl] nvarchar(255) NULL,
+	[kon_TrezorLogin] nvarchar(255) NULL,
+	[kon_TrezorHaslo] nvarchar(255) NULL,
+	[kon_TrezorIdSys] nvarchar(255) NULL,
+	[kon_TrezorWysylajPodpis] bit NULL DEFAULT 0,
+	[kon_SDUrl] nvarchar(255) NULL,
+	[kon_SDLogin] nvarchar(255) NULL,
+	[kon_SDHaslo] nvarchar(255) NULL,
+	[kon_SDAktywnaKomunikacja] bit NULL DEFAULT 0,
+	[kon_Regon_EndpointAddress] nvarchar(255) NULL,
+	[kon_Regon_UserKey] nvarchar(255) NULL,
+	[kon_Regon_RequestInterval] int NULL,
+	[kon_Gus_EndpointAddress] nvarchar(255) NULL,
+	[kon_Gus_Login] nvarchar(255) NULL,
+	[kon_Gus_Haslo] nvarchar(255) NULL,
+	[kon_Gus_DataDo] nvarchar(255) NULL,
+	[kon_LogUslugi] nvarchar(255) NULL,
+	[kon_SciezkaOffline] nvarchar(255) NULL,
+	[kon_SmtpHost] nvarchar(255) NULL,
+	[kon_SmtpUserName] nvarchar(255) NULL,
+	[kon_SmtpPassword] nvarchar(255) NULL,
+	[kon_SmtpFrom] nvarchar(255) NULL,
+	[kon_CryptoVerifierUrl] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[kom_Podpisy] (
+	[kp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[kp_Nazwa] nvarchar(255) NULL,
+	[kp_Licznik] int NULL,
+	[kp_Dane] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ma_PrzedzialDefinicja] (
+	[pwd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[pwd_Kolor] int NULL,
+	[pwd_Nazwa] nvarchar(255) NULL,
+	[pwd_wsd_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ma_Wariant] (
+	[war_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[war_Algorytm] nvarchar(max) NULL,
+	[war_Data] datetime NULL,
+	[war_Grupa_slo_ID] uniqueidentifier NULL,
+	[war_Nazwa] nvarchar(255) NULL,
+	[war_Symulacja] nvarchar(255) NULL,
+	[war_Typ_slo_ID] uniqueidentifier NULL,
+	[war_Uzytkownik] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ma_WartoscProgowa] (
+	[wp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wp_grp_ID] uniqueidentifier NULL,
+	[wp_pwd_ID] uniqueidentifier NULL,
+	[wp_Minimum] money NULL,
+	[wp_Maksimum] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[ma_WskaznikDefinicja] (
+	[wsd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wsd_ConstID] uniqueidentifier NULL,
+	[wsd_Algorytm] nvarchar(max) NULL,
+	[wsd_Grupa_slo_ID] uniqueidentifier NULL,
+	[wsd_Grupowanie_gjd_ID] uniqueidentifier NULL,
+	[wsd_Kod] nvarchar(255) NULL,
+	[wsd_KwartalDo] nvarchar(255) NULL,
+	[wsd_KwartalOd] nvarchar(255) NULL,
+	[wsd_Nazwa] nvarchar(255) NULL,
+	[wsd_RokDo] int NULL,
+	[wsd_RokOd] int NULL,
+	[wsd_Wersja] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[ma_WskaznikWyliczenie] (
+	[wsw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wsw_DataWygenerowania] datetime NULL,
+	[wsw_Kwartal] int NULL,
+	[wsw_Nazwa] nvarchar(255) NULL,
+	[wsw_Rok] int NULL,
+	[wsw_Status_slo_ID] uniqueidentifier NULL,
+	[wsw_WygenerowanePrzez] nvarchar(255) NULL,
+	[wsw_wsd_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ma_WskaznikWyliczeniePozycja] (
+	[wwp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wwp_Wartosc] money NULL,
+	[wwp_jst_ID] uniqueidentifier NULL,
+	[wwp_wsw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[rt_autocomplete] (
+	[rac_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rac_report_rp_ID] uniqueidentifier NULL,
+	[rac_text] nvarchar(4000) NULL,
+	[rac_control] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[rt_ExecuteParameters] (
+	[ep_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ep_data] varbinary(max) NULL,
+	[ep_startTime] datetime NULL
+)
+GO
+
+CREATE TABLE [dbo].[rt_presentation] (
+	[prs_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[prs_data] varbinary(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[rt_report] (
+	[rp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rp_owner_ID] uniqueidentifier NULL,
+	[rp_state] int NULL,
+	[rp_servicetype] int NULL,
+	[rp_name] nvarchar(255) NULL,
+	[rp_grup_rg_ID] uniqueidentifier NULL,
+	[rp_hidden] bit NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [dbo].[rt_report_group] (
+	[rg_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rg_Name] nvarchar(255) NULL,
+	[rg_parent_rg_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[rt_report_version] (
+	[rv_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rv_datasource] nvarchar(max) NULL,
+	[rv_presentation_type] int NULL,
+	[rv_presentation_prs_ID] uniqueidentifier NULL,
+	[rv_filter] nvarchar(max) NULL,
+	[rv_version] nvarchar(50) NULL,
+	[rv_report_rp_ID] uniqueidentifier NULL,
+	[rv_engine_ver] nvarchar(50) NULL,
+	[rv_create_date] datetime NULL,
+	[rv_owner] nvarchar(255) NULL,
+	[rv_version_stamp] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Agregacja] (
+	[agr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[agr_spr_ID] uniqueidentifier NULL,
+	[agr_Wersja] int NULL,
+	[agr_Regon] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_BilansAktywa] (
+	[bakt_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[bakt_K] money NULL,
+	[bakt_Opis] nvarchar(max) NULL,
+	[bakt_P] money NULL,
+	[bakt_Symbol] nvarchar(255) NULL,
+	[bakt_Uszczeg] bit NULL DEFAULT 0,
+	[bakt_UwagaJST] nvarchar(max) NULL,
+	[bakt_spr_ID] uniqueidentifier NULL,
+	[bakt_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_BilansPasywa] (
+	[bpas_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[bpas_K] money NULL,
+	[bpas_Opis] nvarchar(max) NULL,
+	[bpas_P] money NULL,
+	[bpas_Symbol] nvarchar(255) NULL,
+	[bpas_Uszczeg] bit NULL DEFAULT 0,
+	[bpas_UwagaJST] nvarchar(max) NULL,
+	[bpas_spr_ID] uniqueidentifier NULL,
+	[bpas_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_BilansUzupelnienie] (
+	[bu_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[bu_Opis] nvarchar(max) NULL,
+	[bu_Symbol] nvarchar(255) NULL,
+	[bu_UwagaJST] nvarchar(max) NULL,
+	[bu_Wartosc] money NULL,
+	[bu_spr_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_BilansUzupelnienieStale] (
+	[bus_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[bus_UwagaJST] nvarchar(max) NULL,
+	[bus_Wartosc] money NULL,
+	[bus_spr_ID] uniqueidentifier NULL,
+	[bus_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_InformacjaDodatkowa] (
+	[ida_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ida_UwagaJST] nvarchar(max) NULL,
+	[ida_Z] money NULL,
+	[ida_spr_ID] uniqueidentifier NULL,
+	[ida_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_OkresSprawozdawczy] (
+	[oks_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[oks_Okres_slo_ID] uniqueidentifier NULL,
+	[oks_DataZamkniecia] datetime NULL,
+	[oks_Rok] int NULL,
+	[oks_TypOkresu_slo_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb27s] (
+	[rb27s_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb27s_Dzial] nvarchar(255) NULL,
+	[rb27s_Rozdzial] nvarchar(255) NULL,
+	[rb27s_Paragraf] nvarchar(255) NULL,
+	[rb27s_FinPar] nvarchar(255) NULL,
+	[rb27s_PL] money NULL,
+	[rb27s_NA] money NULL,
+	[rb27s_PO] money NULL,
+	[rb27s_DW] money NULL,
+	[rb27s_DO] money NULL,
+	[rb27s_NO] money NULL,
+	[rb27s_NZ] money NULL,
+	[rb27s_NP] money NULL,
+	[rb27s_SO] money NULL,
+	[rb27s_SU] money NULL,
+	[rb27s_SD] money NULL,
+	[rb27s_UZ] money NULL,
+	[rb27s_OT] money NULL,
+	[rb27s_spr_ID] uniqueidentifier NULL,
+	[rb27s_UwagaJST] nvarchar(max) NULL,
+	[rb27s_dz_ID] uniqueidentifier NULL,
+	[rb27s_fp_ID] uniqueidentifier NULL,
+	[rb27s_par_ID] uniqueidentifier NULL,
+	[rb27s_roz_ID] uniqueidentifier NULL,
+	[rb27s_DzialSymbol] nvarchar(255) NULL,
+	[rb27s_RozdzialSymbol] nvarchar(255) NULL,
+	[rb27s_ParagrafSymbol] nvarchar(255) NULL,
+	[rb27s_FinParSymbol] nvarchar(255) NULL,
+	[rb27s_UwagaRIO] nvarchar(max) NULL,
+	[rb27s_DzialOryginalny] nvarchar(255) NULL,
+	[rb27s_RozdzialOryginalny] nvarchar(255) NULL,
+	[rb27s_ParagrafOryginalny] nvarchar(255) NULL,
+	[rb27s_FinParOryginalny] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb27zz] (
+	[rb27zz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb27zz_DJ] money NULL,
+	[rb27zz_DP] money NULL,
+	[rb27zz_dz_ID] uniqueidentifier NULL,
+	[rb27zz_roz_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb27zzna] (
+	[rb27zzna_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb27zzna_NP] money NULL,
+	[rb27zzna_dz_ID] uniqueidentifier NULL,
+	[rb27zzna_fp_ID] uniqueidentifier NULL,
+	[rb27zzna_par_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb27zznb] (
+	[rb27zznb_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb27zznb_NP] money NULL,
+	[rb27zznb_dz_ID] uniqueidentifier NULL,
+	[rb27zznb_fp_ID] uniqueidentifier NULL,
+	[rb27zznb_par_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb28nws] (
+	[rb28nws_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb28nws_Dzial] nvarchar(255) NULL,
+	[rb28nws_Rozdzial] nvarchar(255) NULL,
+	[rb28nws_Grupa] nvarchar(255) NULL,
+	[rb28nws_Paragraf] nvarchar(255) NULL,
+	[rb28nws_FinPar] nvarchar(255) NULL,
+	[rb28nws_P] money NULL,
+	[rb28nws_W] money NULL,
+	[rb28nws_spr_ID] uniqueidentifier NULL,
+	[rb28nws_UwagaJST] nvarchar(max) NULL,
+	[rb28nws_dz_ID] uniqueidentifier NULL,
+	[rb28nws_fp_ID] uniqueidentifier NULL,
+	[rb28nws_gp_ID] uniqueidentifier NULL,
+	[rb28nws_par_ID] uniqueidentifier NULL,
+	[rb28nws_roz_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb28s] (
+	[rb28s_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb28s_Dzial] nvarchar(255) NULL,
+	[rb28s_Rozdzial] nvarchar(255) NULL,
+	[rb28s_Grupa] nvarchar(255) NULL,
+	[rb28s_Paragraf] nvarchar(255) NULL,
+	[rb28s_FinPar] nvarchar(255) NULL,
+	[rb28s_PL] money NULL,
+	[rb28s_ZA] money NULL,
+	[rb28s_WW] money NULL,
+	[rb28s_ZO] money NULL,
+	[rb28s_ZW] money NULL,
+	[rb28s_LU] money NULL,
+	[rb28s_RB] money NULL,
+	[rb28s_WN] money NULL,
+	[rb28s_WFS] money NULL,
+	[rb28s_spr_ID] uniqueidentifier NULL,
+	[rb28s_UwagaJST] nvarchar(max) NULL,
+	[rb28s_dz_ID] uniqueidentifier NULL,
+	[rb28s_fp_ID] uniqueidentifier NULL,
+	[rb28s_gp_ID] uniqueidentifier NULL,
+	[rb28s_par_ID] uniqueidentifier NULL,
+	[rb28s_roz_ID] uniqueidentifier NULL,
+	[rb28s_DzialSymbol] nvarchar(255) NULL,
+	[rb28s_RozdzialSymbol] nvarchar(255) NULL,
+	[rb28s_ParagrafSymbol] nvarchar(255) NULL,
+	[rb28s_FinParSymbol] nvarchar(255) NULL,
+	[rb28s_UwagaRIO] nvarchar(max) NULL,
+	[rb28s_DzialOryginalny] nvarchar(255) NULL,
+	[rb28s_RozdzialOryginalny] nvarchar(255) NULL,
+	[rb28s_ParagrafOryginalny] nvarchar(255) NULL,
+	[rb28s_FinParOryginalny] nvarchar(255) NULL,
+	[rb28s_GrupaSymbol] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb28sd] (
+	[rb28sd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb28sd_P] money NULL,
+	[rb28sd_UwagaJST] nvarchar(max) NULL,
+	[rb28sd_W] money NULL,
+	[rb28sd_spr_ID] uniqueidentifier NULL,
+	[rb28sd_sw_ID] uniqueidentifier NULL,
+	[rb28sd_UwagaRIO] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30a1] (
+	[rb30a1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb30a1_FinPar] nvarchar(255) NULL,
+	[rb30a1_N] money NULL,
+	[rb30a1_P] money NULL,
+	[rb30a1_Paragraf] nvarchar(255) NULL,
+	[rb30a1_UwagaJST] nvarchar(max) NULL,
+	[rb30a1_W] money NULL,
+	[rb30a1_fp_ID] uniqueidentifier NULL,
+	[rb30a1_par_ID] uniqueidentifier NULL,
+	[rb30a1_spr_ID] uniqueidentifier NULL,
+	[rb30a1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30a2] (
+	[rb30a2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb30a2_N] money NULL,
+	[rb30a2_P] money NULL,
+	[rb30a2_UwagaJST] nvarchar(max) NULL,
+	[rb30a2_W] money NULL,
+	[rb30a2_spr_ID] uniqueidentifier NULL,
+	[rb30a2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30b1] (
+	[rb30b1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb30b1_FinPar] nvarchar(255) NULL,
+	[rb30b1_P] money NULL,
+	[rb30b1_Paragraf] nvarchar(255) NULL,
+	[rb30b1_UwagaJST] nvarchar(max) NULL,
+	[rb30b1_W] money NULL,
+	[rb30b1_Z] money NULL,
+	[rb30b1_fp_ID] uniqueidentifier NULL,
+	[rb30b1_par_ID] uniqueidentifier NULL,
+	[rb30b1_spr_ID] uniqueidentifier NULL,
+	[rb30b1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30b2] (
+	[rb30b2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb30b2_P] money NULL,
+	[rb30b2_UwagaJST] nvarchar(max) NULL,
+	[rb30b2_W] money NULL,
+	[rb30b2_Z] money NULL,
+	[rb30b2_spr_ID] uniqueidentifier NULL,
+	[rb30b2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30c] (
+	[rb30c_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb30c_K] money NULL,
+	[rb30c_P] money NULL,
+	[rb30c_UwagaJST] nvarchar(max) NULL,
+	[rb30c_spr_ID] uniqueidentifier NULL,
+	[rb30c_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30d1] (
+	[rb30d1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb30d1_P] money NULL,
+	[rb30d1_UwagaJST] nvarchar(max) NULL,
+	[rb30d1_W] money NULL,
+	[rb30d1_spr_ID] uniqueidentifier NULL,
+	[rb30d1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30d2] (
+	[rb30d2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb30d2_O] money NULL,
+	[rb30d2_P] money NULL,
+	[rb30d2_UwagaJST] nvarchar(max) NULL,
+	[rb30d2_spr_ID] uniqueidentifier NULL,
+	[rb30d2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30sa1] (
+	[rb30sa1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb30sa1_Dzial] nvarchar(255) NULL,
+	[rb30sa1_FinPar] nvarchar(255) NULL,
+	[rb30sa1_P] money NULL,
+	[rb30sa1_Paragraf] nvarchar(255) NULL,
+	[rb30sa1_Rozdzial] nvarchar(255) NULL,
+	[rb30sa1_UwagaJST] nvarchar(max) NULL,
+	[rb30sa1_W] money NULL,
+	[rb30sa1_dz_ID] uniqueidentifier NULL,
+	[rb30sa1_fp_ID] uniqueidentifier NULL,
+	[rb30sa1_par_ID] uniqueidentifier NULL,
+	[rb30sa1_roz_ID] uniqueidentifier NULL,
+	[rb30sa1_spr_ID] uniqueidentifier NULL,
+	[rb30sa1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30sa2] (
+	[rb30sa2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[Rb30sa2_spr_ID] uniqueidentifier NULL,
+	[Rb30sa2_sw_ID] uniqueidentifier NULL,
+	[Rb30sa2_P] money NULL,
+	[Rb30sa2_W] money NULL,
+	[Rb30sa2_UwagaJST] nvarchar(max) NULL,
+	[Rb30sa2_UwagaRIO] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30sb1] (
+	[rb30sb1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb30sb1_Dzial] nvarchar(255) NULL,
+	[rb30sb1_FinPar] nvarchar(255) NULL,
+	[rb30sb1_Grupa] nvarchar(255) NULL,
+	[rb30sb1_P] money NULL,
+	[rb30sb1_Paragraf] nvarchar(255) NULL,
+	[rb30sb1_Rozdzial] nvarchar(255) NULL,
+	[rb30sb1_UwagaJST] nvarchar(max) NULL,
+	[rb30sb1_W] money NULL,
+	[rb30sb1_dz_ID] uniqueidentifier NULL,
+	[rb30sb1_fp_ID] uniqueidentifier NULL,
+	[rb30sb1_gp_ID] uniqueidentifier NULL,
+	[rb30sb1_par_ID] uniqueidentifier NULL,
+	[rb30sb1_roz_ID] uniqueidentifier NULL,
+	[rb30sb1_spr_ID] uniqueidentifier NULL,
+	[rb30sb1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30sb2] (
+	[rb30sb2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb30sb2_spr_ID] uniqueidentifier NULL,
+	[rb30sb2_sw_ID] uniqueidentifier NULL,
+	[rb30sb2_P] money NULL,
+	[rb30sb2_W] money NULL,
+	[rb30sb2_UwagaJST] nvarchar(max) NULL,
+	[rb30sb2_UwagaRIO] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30sc] (
+	[rb30sc_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb30sc_spr_ID] uniqueidentifier NULL,
+	[rb30sc_sw_ID] uniqueidentifier NULL,
+	[rb30sc_P] money NULL,
+	[rb30sc_K] money NULL,
+	[rb30sc_UwagaJST] nvarchar(max) NULL,
+	[rb30sc_UwagaRIO] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30sd1] (
+	[rb30sd1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb30sd1_spr_ID] uniqueidentifier NULL,
+	[rb30sd1_sw_ID] uniqueidentifier NULL,
+	[rb30sd1_P] money NULL,
+	[rb30sd1_W] money NULL,
+	[rb30sd1_UwagaJST] nvarchar(max) NULL,
+	[rb30sd1_UwagaRIO] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb30sd2] (
+	[rb30sd2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb30sd2_O] money NULL,
+	[rb30sd2_P] money NULL,
+	[rb30sd2_UwagaJST] nvarchar(max) NULL,
+	[rb30sd2_spr_ID] uniqueidentifier NULL,
+	[rb30sd2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb31a1] (
+	[rb31a1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb31a1_FinPar] nvarchar(255) NULL,
+	[rb31a1_N] money NULL,
+	[rb31a1_P] money NULL,
+	[rb31a1_Paragraf] nvarchar(255) NULL,
+	[rb31a1_UwagaJST] nvarchar(max) NULL,
+	[rb31a1_W] money NULL,
+	[rb31a1_fp_ID] uniqueidentifier NULL,
+	[rb31a1_par_ID] uniqueidentifier NULL,
+	[rb31a1_spr_ID] uniqueidentifier NULL,
+	[rb31a1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb31a2] (
+	[rb31a2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb31a2_N] money NULL,
+	[rb31a2_P] money NULL,
+	[rb31a2_UwagaJST] nvarchar(max) NULL,
+	[rb31a2_W] money NULL,
+	[rb31a2_spr_ID] uniqueidentifier NULL,
+	[rb31a2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb31b1] (
+	[rb31b1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb31b1_FinPar] nvarchar(255) NULL,
+	[rb31b1_P] money NULL,
+	[rb31b1_Paragraf] nvarchar(255) NULL,
+	[rb31b1_UwagaJST] nvarchar(max) NULL,
+	[rb31b1_W] money NULL,
+	[rb31b1_Z] money NULL,
+	[rb31b1_fp_ID] uniqueidentifier NULL,
+	[rb31b1_par_ID] uniqueidentifier NULL,
+	[rb31b1_spr_ID] uniqueidentifier NULL,
+	[rb31b1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb31b2] (
+	[rb31b2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb31b2_P] money NULL,
+	[rb31b2_UwagaJST] nvarchar(max) NULL,
+	[rb31b2_W] money NULL,
+	[rb31b2_Z] money NULL,
+	[rb31b2_spr_ID] uniqueidentifier NULL,
+	[rb31b2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb31c] (
+	[rb31c_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb31c_P] money NULL,
+	[rb31c_UwagaJST] nvarchar(max) NULL,
+	[rb31c_W] money NULL,
+	[rb31c_spr_ID] uniqueidentifier NULL,
+	[rb31c_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb31d] (
+	[rb31d_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb31d_P] money NULL,
+	[rb31d_UwagaJST] nvarchar(max) NULL,
+	[rb31d_W] money NULL,
+	[rb31d_spr_ID] uniqueidentifier NULL,
+	[rb31d_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb31e] (
+	[rb31e_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb31e_O] money NULL,
+	[rb31e_P] money NULL,
+	[rb31e_UwagaJST] nvarchar(max) NULL,
+	[rb31e_spr_ID] uniqueidentifier NULL,
+	[rb31e_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb31f] (
+	[rb31f_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb31f_O] money NULL,
+	[rb31f_P] money NULL,
+	[rb31f_UwagaJST] nvarchar(max) NULL,
+	[rb31f_spr_ID] uniqueidentifier NULL,
+	[rb31f_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb32a1] (
+	[rb32a1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb32a1_FinPar] nvarchar(255) NULL,
+	[rb32a1_P] money NULL,
+	[rb32a1_Paragraf] nvarchar(255) NULL,
+	[rb32a1_UwagaJST] nvarchar(max) NULL,
+	[rb32a1_W] money NULL,
+	[rb32a1_fp_ID] uniqueidentifier NULL,
+	[rb32a1_par_ID] uniqueidentifier NULL,
+	[rb32a1_spr_ID] uniqueidentifier NULL,
+	[rb32a1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb32a2] (
+	[rb32a2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb32a2_P] money NULL,
+	[rb32a2_UwagaJST] nvarchar(max) NULL,
+	[rb32a2_W] money NULL,
+	[rb32a2_spr_ID] uniqueidentifier NULL,
+	[rb32a2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb32b1] (
+	[rb32b1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb32b1_FinPar] nvarchar(255) NULL,
+	[rb32b1_P] money NULL,
+	[rb32b1_Paragraf] nvarchar(255) NULL,
+	[rb32b1_UwagaJST] nvarchar(max) NULL,
+	[rb32b1_W] money NULL,
+	[rb32b1_fp_ID] uniqueidentifier NULL,
+	[rb32b1_par_ID] uniqueidentifier NULL,
+	[rb32b1_spr_ID] uniqueidentifier NULL,
+	[rb32b1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb32b2] (
+	[rb32b2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb32b2_P] money NULL,
+	[rb32b2_UwagaJST] nvarchar(max) NULL,
+	[rb32b2_W] money NULL,
+	[rb32b2_spr_ID] uniqueidentifier NULL,
+	[rb32b2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb32c] (
+	[rb32c_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb32c_K] money NULL,
+	[rb32c_P] money NULL,
+	[rb32c_UwagaJST] nvarchar(max) NULL,
+	[rb32c_spr_ID] uniqueidentifier NULL,
+	[rb32c_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb33a1] (
+	[rb33a1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb33a1_FinPar] nvarchar(255) NULL,
+	[rb33a1_N] money NULL,
+	[rb33a1_P] money NULL,
+	[rb33a1_Paragraf] nvarchar(255) NULL,
+	[rb33a1_UwagaJST] nvarchar(max) NULL,
+	[rb33a1_W] money NULL,
+	[rb33a1_fp_ID] uniqueidentifier NULL,
+	[rb33a1_par_ID] uniqueidentifier NULL,
+	[rb33a1_spr_ID] uniqueidentifier NULL,
+	[rb33a1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb33a2] (
+	[rb33a2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb33a2_N] money NULL,
+	[rb33a2_P] money NULL,
+	[rb33a2_UwagaJST] nvarchar(max) NULL,
+	[rb33a2_W] money NULL,
+	[rb33a2_spr_ID] uniqueidentifier NULL,
+	[rb33a2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb33b1] (
+	[rb33b1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb33b1_FinPar] nvarchar(255) NULL,
+	[rb33b1_P] money NULL,
+	[rb33b1_Paragraf] nvarchar(255) NULL,
+	[rb33b1_UwagaJST] nvarchar(max) NULL,
+	[rb33b1_W] money NULL,
+	[rb33b1_Z] money NULL,
+	[rb33b1_fp_ID] uniqueidentifier NULL,
+	[rb33b1_par_ID] uniqueidentifier NULL,
+	[rb33b1_spr_ID] uniqueidentifier NULL,
+	[rb33b1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb33b2] (
+	[rb33b2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb33b2_P] money NULL,
+	[rb33b2_UwagaJST] nvarchar(max) NULL,
+	[rb33b2_W] money NULL,
+	[rb33b2_Z] money NULL,
+	[rb33b2_spr_ID] uniqueidentifier NULL,
+	[rb33b2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb33c] (
+	[rb33c_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb33c_K] money NULL,
+	[rb33c_P] money NULL,
+	[rb33c_UwagaJST] nvarchar(max) NULL,
+	[rb33c_spr_ID] uniqueidentifier NULL,
+	[rb33c_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb33d11] (
+	[rb33d11_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb33d11_FinPar] nvarchar(255) NULL,
+	[rb33d11_K] money NULL,
+	[rb33d11_P] money NULL,
+	[rb33d11_Paragraf] nvarchar(255) NULL,
+	[rb33d11_UwagaJST] nvarchar(max) NULL,
+	[rb33d11_fp_ID] uniqueidentifier NULL,
+	[rb33d11_par_ID] uniqueidentifier NULL,
+	[rb33d11_spr_ID] uniqueidentifier NULL,
+	[rb33d11_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb33d12] (
+	[rb33d12_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb33d12_K] money NULL,
+	[rb33d12_P] money NULL,
+	[rb33d12_UwagaJST] nvarchar(max) NULL,
+	[rb33d12_spr_ID] uniqueidentifier NULL,
+	[rb33d12_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb33d21] (
+	[rb33d21_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb33d21_FinPar] nvarchar(255) NULL,
+	[rb33d21_K] money NULL,
+	[rb33d21_P] money NULL,
+	[rb33d21_Paragraf] nvarchar(255) NULL,
+	[rb33d21_UwagaJST] nvarchar(max) NULL,
+	[rb33d21_fp_ID] uniqueidentifier NULL,
+	[rb33d21_par_ID] uniqueidentifier NULL,
+	[rb33d21_spr_ID] uniqueidentifier NULL,
+	[rb33d21_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb33d22] (
+	[rb33d22_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb33d22_K] money NULL,
+	[rb33d22_P] money NULL,
+	[rb33d22_UwagaJST] nvarchar(max) NULL,
+	[rb33d22_spr_ID] uniqueidentifier NULL,
+	[rb33d22_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb34a1] (
+	[rb34a1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb34a1_FinPar] nvarchar(255) NULL,
+	[rb34a1_P] money NULL,
+	[rb34a1_Paragraf] nvarchar(255) NULL,
+	[rb34a1_UwagaJST] nvarchar(max) NULL,
+	[rb34a1_W] money NULL,
+	[rb34a1_fp_ID] uniqueidentifier NULL,
+	[rb34a1_par_ID] uniqueidentifier NULL,
+	[rb34a1_spr_ID] uniqueidentifier NULL,
+	[rb34a1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb34a2] (
+	[rb34a2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb34a2_P] money NULL,
+	[rb34a2_UwagaJST] nvarchar(max) NULL,
+	[rb34a2_W] money NULL,
+	[rb34a2_spr_ID] uniqueidentifier NULL,
+	[rb34a2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb34b1] (
+	[rb34b1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb34b1_FinPar] nvarchar(255) NULL,
+	[rb34b1_P] money NULL,
+	[rb34b1_Paragraf] nvarchar(255) NULL,
+	[rb34b1_UwagaJST] nvarchar(max) NULL,
+	[rb34b1_W] money NULL,
+	[rb34b1_fp_ID] uniqueidentifier NULL,
+	[rb34b1_par_ID] uniqueidentifier NULL,
+	[rb34b1_spr_ID] uniqueidentifier NULL,
+	[rb34b1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb34b2] (
+	[rb34b2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb34b2_P] money NULL,
+	[rb34b2_UwagaJST] nvarchar(max) NULL,
+	[rb34b2_W] money NULL,
+	[rb34b2_spr_ID] uniqueidentifier NULL,
+	[rb34b2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb34c] (
+	[rb34c_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb34c_K] money NULL,
+	[rb34c_P] money NULL,
+	[rb34c_UwagaJST] nvarchar(max) NULL,
+	[rb34c_spr_ID] uniqueidentifier NULL,
+	[rb34c_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb34sa1] (
+	[rb34sa1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb34sa1_Dzial] nvarchar(255) NULL,
+	[rb34sa1_FinPar] nvarchar(255) NULL,
+	[rb34sa1_P] money NULL,
+	[rb34sa1_Paragraf] nvarchar(255) NULL,
+	[rb34sa1_Rozdzial] nvarchar(255) NULL,
+	[rb34sa1_UwagaJST] nvarchar(max) NULL,
+	[rb34sa1_W] money NULL,
+	[rb34sa1_dz_ID] uniqueidentifier NULL,
+	[rb34sa1_fp_ID] uniqueidentifier NULL,
+	[rb34sa1_par_ID] uniqueidentifier NULL,
+	[rb34sa1_roz_ID] uniqueidentifier NULL,
+	[rb34sa1_spr_ID] uniqueidentifier NULL,
+	[rb34sa1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb34sa2] (
+	[rb34sa2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb34sa2_P] money NULL,
+	[rb34sa2_UwagaJST] nvarchar(max) NULL,
+	[rb34sa2_W] money NULL,
+	[rb34sa2_spr_ID] uniqueidentifier NULL,
+	[rb34sa2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb34sb1] (
+	[rb34sb1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb34sb1_Dzial] nvarchar(255) NULL,
+	[rb34sb1_FinPar] nvarchar(255) NULL,
+	[rb34sb1_Grupa] nvarchar(255) NULL,
+	[rb34sb1_P] money NULL,
+	[rb34sb1_Paragraf] nvarchar(255) NULL,
+	[rb34sb1_Rozdzial] nvarchar(255) NULL,
+	[rb34sb1_UwagaJST] nvarchar(max) NULL,
+	[rb34sb1_W] money NULL,
+	[rb34sb1_dz_ID] uniqueidentifier NULL,
+	[rb34sb1_fp_ID] uniqueidentifier NULL,
+	[rb34sb1_gp_ID] uniqueidentifier NULL,
+	[rb34sb1_par_ID] uniqueidentifier NULL,
+	[rb34sb1_roz_ID] uniqueidentifier NULL,
+	[rb34sb1_spr_ID] uniqueidentifier NULL,
+	[rb34sb1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb34sb2] (
+	[rb34sb2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb34sb2_P] money NULL,
+	[rb34sb2_UwagaJST] nvarchar(max) NULL,
+	[rb34sb2_W] money NULL,
+	[rb34sb2_spr_ID] uniqueidentifier NULL,
+	[rb34sb2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb34sc] (
+	[rb34sc_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb34sc_K] money NULL,
+	[rb34sc_P] money NULL,
+	[rb34sc_UwagaJST] nvarchar(max) NULL,
+	[rb34sc_spr_ID] uniqueidentifier NULL,
+	[rb34sc_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb50] (
+	[rb50_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb50_Dzial] nvarchar(255) NULL,
+	[rb50_FinPar] nvarchar(255) NULL,
+	[rb50_Grupa] nvarchar(255) NULL,
+	[rb50_P] money NULL,
+	[rb50_Paragraf] nvarchar(255) NULL,
+	[rb50_Rozdzial] nvarchar(255) NULL,
+	[rb50_UwagaJST] nvarchar(max) NULL,
+	[rb50_W] money NULL,
+	[rb50_dz_ID] uniqueidentifier NULL,
+	[rb50_fp_ID] uniqueidentifier NULL,
+	[rb50_gp_ID] uniqueidentifier NULL,
+	[rb50_par_ID] uniqueidentifier NULL,
+	[rb50_roz_ID] uniqueidentifier NULL,
+	[rb50_spr_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb50wa] (
+	[rb50wa_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb50wa_Dzial] nvarchar(255) NULL,
+	[rb50wa_FinPar] nvarchar(255) NULL,
+	[rb50wa_Grupa] nvarchar(255) NULL,
+	[rb50wa_Paragraf] nvarchar(255) NULL,
+	[rb50wa_Rozdzial] nvarchar(255) NULL,
+	[rb50wa_UwagaJST] nvarchar(max) NULL,
+	[rb50wa_W] money NULL,
+	[rb50wa_dz_ID] uniqueidentifier NULL,
+	[rb50wa_fp_ID] uniqueidentifier NULL,
+	[rb50wa_gp_ID] uniqueidentifier NULL,
+	[rb50wa_par_ID] uniqueidentifier NULL,
+	[rb50wa_roz_ID] uniqueidentifier NULL,
+	[rb50wa_spr_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Rb50wb] (
+	[rb50wb_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb50wb_Dzial] nvarchar(255) NULL,
+	[rb50wb_FinPar] nvarchar(255) NULL,
+	[rb50wb_Grupa] nvarchar(255) NULL,
+	[rb50wb_Paragraf] nvarchar(255) NULL,
+	[rb50wb_Rozdzial] nvarchar(255) NULL,
+	[rb50wb_UwagaJST] nvarchar(max) NULL,
+	[rb50wb_W] money NULL,
+	[rb50wb_dz_ID] uniqueidentifier NULL,
+	[rb50wb_fp_ID] uniqueidentifier NULL,
+	[rb50wb_gp_ID] uniqueidentifier NULL,
+	[rb50wb_par_ID] uniqueidentifier NULL,
+	[rb50wb_roz_ID] uniqueidentifier NULL,
+	[rb50wb_spr_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbN] (
+	[rbn_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbn_KBC] money NULL,
+	[rbn_KBK] money NULL,
+	[rbn_KFP] money NULL,
+	[rbn_KG1] money NULL,
+	[rbn_KG2] money NULL,
+	[rbn_KG3] money NULL,
+	[rbn_KG4] money NULL,
+	[rbn_KGD] money NULL,
+	[rbn_KIF] money NULL,
+	[rbn_KIN] money NULL,
+	[rbn_KO] money NULL,
+	[rbn_KPN] money NULL,
+	[rbn_KSP] money NULL,
+	[rbn_N] money NULL,
+	[rbn_UwagaJST] nvarchar(max) NULL,
+	[rbn_ZIF] money NULL,
+	[rbn_ZIP] money NULL,
+	[rbn_ZO] money NULL,
+	[rbn_ZPZ] money NULL,
+	[rbn_ZSE] money NULL,
+	[rbn_spr_ID] uniqueidentifier NULL,
+	[rbn_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbNDS] (
+	[rbnds_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbnds_P] money NULL,
+	[rbnds_UwagaJST] nvarchar(max) NULL,
+	[rbnds_W] money NULL,
+	[rbnds_spr_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbNDSdu] (
+	[rbndsdu_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbndsdu_P] money NULL,
+	[rbndsdu_W] money NULL,
+	[rbndsdu_spr_ID] uniqueidentifier NULL,
+	[rbndsdu_sw_ID] uniqueidentifier NULL,
+	[rbndsdu_UwagaJST] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbNDSfd] (
+	[rbndsfd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbndsfd_P] money NULL,
+	[rbndsfd_UwagaJST] nvarchar(max) NULL,
+	[rbndsfd_W] money NULL,
+	[rbndsfd_spr_ID] uniqueidentifier NULL,
+	[rbndsfd_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbNDSkz] (
+	[rbndskz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbndskz_KZ] money NULL,
+	[rbndskz_OP] money NULL,
+	[rbndskz_P1] money NULL,
+	[rbndskz_P2] money NULL,
+	[rbndskz_jst_ConstID] uniqueidentifier NULL,
+	[rbndskz_jst_ID] uniqueidentifier NULL,
+	[rbndskz_spr_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbNDSpr] (
+	[rbndspr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbndspr_P] money NULL,
+	[rbndspr_UwagaJST] nvarchar(max) NULL,
+	[rbndspr_W] money NULL,
+	[rbndspr_spr_ID] uniqueidentifier NULL,
+	[rbndspr_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbNpg] (
+	[rbnpg_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbnpg_FP] money NULL,
+	[rbnpg_G1] money NULL,
+	[rbnpg_G2] money NULL,
+	[rbnpg_G3] money NULL,
+	[rbnpg_G4] money NULL,
+	[rbnpg_O] money NULL,
+	[rbnpg_PP] money NULL,
+	[rbnpg_UwagaJST] nvarchar(max) NULL,
+	[rbnpg_spr_ID] uniqueidentifier NULL,
+	[rbnpg_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbPDP] (
+	[rbpdp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbpdp_D] money NULL,
+	[rbpdp_O] money NULL,
+	[rbpdp_P] money NULL,
+	[rbpdp_R] money NULL,
+	[rbpdp_U] money NULL,
+	[rbpdp_UwagaJST] nvarchar(max) NULL,
+	[rbpdp_W] money NULL,
+	[rbpdp_WR] money NULL,
+	[rbpdp_spr_ID] uniqueidentifier NULL,
+	[rbpdp_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbSTa] (
+	[rbsta_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbsta_K] money NULL,
+	[rbsta_UwagaJST] nvarchar(max) NULL,
+	[rbsta_spr_ID] uniqueidentifier NULL,
+	[rbsta_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbSTb] (
+	[rbstb_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbstb_K] money NULL,
+	[rbstb_UwagaJST] nvarchar(max) NULL,
+	[rbstb_spr_ID] uniqueidentifier NULL,
+	[rbstb_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbUN] (
+	[rbun_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbun_KBC] money NULL,
+	[rbun_KBK] money NULL,
+	[rbun_KFP] money NULL,
+	[rbun_KG1] money NULL,
+	[rbun_KG2] money NULL,
+	[rbun_KG3] money NULL,
+	[rbun_KG4] money NULL,
+	[rbun_KGD] money NULL,
+	[rbun_KIF] money NULL,
+	[rbun_KIN] money NULL,
+	[rbun_KO] money NULL,
+	[rbun_KPN] money NULL,
+	[rbun_N] money NULL,
+	[rbun_UwagaJST] nvarchar(max) NULL,
+	[rbun_ZO] money NULL,
+	[rbun_ZPZ] money NULL,
+	[rbun_ZSE] money NULL,
+	[rbun_spr_ID] uniqueidentifier NULL,
+	[rbun_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbUZc1] (
+	[rbuzc1_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbuzc1_K01] money NULL,
+	[rbuzc1_K15] money NULL,
+	[rbuzc1_KP5] money NULL,
+	[rbuzc1_KWL] money NULL,
+	[rbuzc1_UwagaJST] nvarchar(max) NULL,
+	[rbuzc1_spr_ID] uniqueidentifier NULL,
+	[rbuzc1_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbUZc2] (
+	[rbuzc2_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbuzc2_K01] money NULL,
+	[rbuzc2_K15] money NULL,
+	[rbuzc2_KP5] money NULL,
+	[rbuzc2_KWL] money NULL,
+	[rbuzc2_UwagaJST] nvarchar(max) NULL,
+	[rbuzc2_spr_ID] uniqueidentifier NULL,
+	[rbuzc2_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbUZc3] (
+	[rbuzc3_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbuzc3_K01] money NULL,
+	[rbuzc3_K15] money NULL,
+	[rbuzc3_KP5] money NULL,
+	[rbuzc3_KWL] money NULL,
+	[rbuzc3_UwagaJST] nvarchar(max) NULL,
+	[rbuzc3_spr_ID] uniqueidentifier NULL,
+	[rbuzc3_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbUZc4] (
+	[rbuzc4_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbuzc4_K01] money NULL,
+	[rbuzc4_K15] money NULL,
+	[rbuzc4_KP5] money NULL,
+	[rbuzc4_KWL] money NULL,
+	[rbuzc4_UwagaJST] nvarchar(max) NULL,
+	[rbuzc4_spr_ID] uniqueidentifier NULL,
+	[rbuzc4_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbUZsw] (
+	[rbuzsw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbuzsw_CHF] money NULL,
+	[rbuzsw_EUR] money NULL,
+	[rbuzsw_O] money NULL,
+	[rbuzsw_PLZ] money NULL,
+	[rbuzsw_PWA] money NULL,
+	[rbuzsw_PWASA] money NULL,
+	[rbuzsw_USD] money NULL,
+	[rbuzsw_UwagaJST] nvarchar(max) NULL,
+	[rbuzsw_spr_ID] uniqueidentifier NULL,
+	[rbuzsw_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbUZtd] (
+	[rbuztd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbuztd_KBC] money NULL,
+	[rbuztd_KBK] money NULL,
+	[rbuztd_KFP] money NULL,
+	[rbuztd_KG1] money NULL,
+	[rbuztd_KG2] money NULL,
+	[rbuztd_KG3] money NULL,
+	[rbuztd_KG4] money NULL,
+	[rbuztd_KGD] money NULL,
+	[rbuztd_KIF] money NULL,
+	[rbuztd_KIN] money NULL,
+	[rbuztd_KO] money NULL,
+	[rbuztd_KPN] money NULL,
+	[rbuztd_Z] money NULL,
+	[rbuztd_ZO] money NULL,
+	[rbuztd_ZPZ] money NULL,
+	[rbuztd_ZSE] money NULL,
+	[rbuztd_spr_ID] uniqueidentifier NULL,
+	[rbuztd_sw_ID] uniqueidentifier NULL,
+	[rbuztd_UwagaJST] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_rbzdu] (
+	[rbzdu_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbzdu_spr_ID] uniqueidentifier NULL,
+	[rbzdu_P] money NULL,
+	[rbzdu_UwagaJST] nvarchar(max) NULL,
+	[rbzdu_W] money NULL,
+	[rbzdu_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbZjo] (
+	[rbzjo_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbzjo_LP] nvarchar(255) NULL,
+	[rbzjo_REGON] nvarchar(255) NULL,
+	[rbzjo_UwagaJST] nvarchar(max) NULL,
+	[rbzjo_spr_ID] uniqueidentifier NULL,
+	[rbzjo_UwagaRIO] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbZkp] (
+	[rbzkp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbzkp_BPD] money NULL,
+	[rbzkp_BPO] money NULL,
+	[rbzkp_IZD] money NULL,
+	[rbzkp_IZO] money NULL,
+	[rbzkp_UwagaJST] nvarchar(max) NULL,
+	[rbzkp_spr_ID] uniqueidentifier NULL,
+	[rbzkp_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_rbzkz] (
+	[rbzkz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbzkz_spr_ID] uniqueidentifier NULL,
+	[rbzkz_Waluta_slo_ID] uniqueidentifier NULL,
+	[rbzkz_DS] money NULL,
+	[rbzkz_DZ] money NULL,
+	[rbzkz_LP] int NULL,
+	[rbzkz_OP] money NULL,
+	[rbzkz_WN] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbZNna] (
+	[rbznna_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbznna_KBC] money NULL,
+	[rbznna_KBK] money NULL,
+	[rbznna_KFP] money NULL,
+	[rbznna_KG1] money NULL,
+	[rbznna_KG2] money NULL,
+	[rbznna_KG3] money NULL,
+	[rbznna_KG4] money NULL,
+	[rbznna_KGD] money NULL,
+	[rbznna_KIF] money NULL,
+	[rbznna_KIN] money NULL,
+	[rbznna_KO] money NULL,
+	[rbznna_KPN] money NULL,
+	[rbznna_N] money NULL,
+	[rbznna_UwagaJST] nvarchar(max) NULL,
+	[rbznna_ZO] money NULL,
+	[rbznna_ZPZ] money NULL,
+	[rbznna_ZSE] money NULL,
+	[rbznna_spr_ID] uniqueidentifier NULL,
+	[rbznna_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbZNtd] (
+	[rbzntd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbzntd_KBC] money NULL,
+	[rbzntd_KBK] money NULL,
+	[rbzntd_KFP] money NULL,
+	[rbzntd_KG1] money NULL,
+	[rbzntd_KG2] money NULL,
+	[rbzntd_KG3] money NULL,
+	[rbzntd_KG4] money NULL,
+	[rbzntd_KGD] money NULL,
+	[rbzntd_KIF] money NULL,
+	[rbzntd_KIN] money NULL,
+	[rbzntd_KO] money NULL,
+	[rbzntd_KPN] money NULL,
+	[rbzntd_UwagaJST] nvarchar(max) NULL,
+	[rbzntd_Z] money NULL,
+	[rbzntd_ZO] money NULL,
+	[rbzntd_ZPZ] money NULL,
+	[rbzntd_ZSE] money NULL,
+	[rbzntd_spr_ID] uniqueidentifier NULL,
+	[rbzntd_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbZod] (
+	[rbzod_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbzod_UwagaJST] nvarchar(max) NULL,
+	[rbzod_ZN] money NULL,
+	[rbzod_ZO] money NULL,
+	[rbzod_ZW] money NULL,
+	[rbzod_spr_ID] uniqueidentifier NULL,
+	[rbzod_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbZpg] (
+	[rbzpg_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbzpg_FP] money NULL,
+	[rbzpg_G1] money NULL,
+	[rbzpg_G2] money NULL,
+	[rbzpg_G3] money NULL,
+	[rbzpg_G4] money NULL,
+	[rbzpg_O] money NULL,
+	[rbzpg_PP] money NULL,
+	[rbzpg_SP] money NULL,
+	[rbzpg_UwagaJST] nvarchar(max) NULL,
+	[rbzpg_spr_ID] uniqueidentifier NULL,
+	[rbzpg_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_rbzpw] (
+	[rbzpw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbzpw_spr_ID] uniqueidentifier NULL,
+	[rbzpw_RodzajInstrumentu_slo_ID] uniqueidentifier NULL,
+	[rbzpw_Waluta_slo_ID] uniqueidentifier NULL,
+	[rbzpw_DE] money NULL,
+	[rbzpw_DW] money NULL,
+	[rbzpw_LP] int NULL,
+	[rbzpw_WN] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbZtd] (
+	[rbztd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbztd_KBC] money NULL,
+	[rbztd_KBK] money NULL,
+	[rbztd_KFP] money NULL,
+	[rbztd_KG1] money NULL,
+	[rbztd_KG2] money NULL,
+	[rbztd_KG3] money NULL,
+	[rbztd_KG4] money NULL,
+	[rbztd_KGD] money NULL,
+	[rbztd_KIF] money NULL,
+	[rbztd_KIN] money NULL,
+	[rbztd_KO] money NULL,
+	[rbztd_KPN] money NULL,
+	[rbztd_KSP] money NULL,
+	[rbztd_UwagaJST] nvarchar(max) NULL,
+	[rbztd_Z] money NULL,
+	[rbztd_ZIF] money NULL,
+	[rbztd_ZIP] money NULL,
+	[rbztd_ZO] money NULL,
+	[rbztd_ZPZ] money NULL,
+	[rbztd_ZSE] money NULL,
+	[rbztd_spr_ID] uniqueidentifier NULL,
+	[rbztd_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbZtk] (
+	[rbztk_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbztk_spr_ID] uniqueidentifier NULL,
+	[rbztk_sw_ID] uniqueidentifier NULL,
+	[rbztk_O] money NULL,
+	[rbztk_BK] money NULL,
+	[rbztk_INF] money NULL,
+	[rbztk_IP] money NULL,
+	[rbztk_PN] money NULL,
+	[rbztk_PW] money NULL,
+	[rbztk_WZ] money NULL,
+	[rbztk_UwagaJST] nvarchar(max) NULL,
+	[rbztk_UwagaRIO] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_rbzzk] (
+	[rbzzk_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbzzk_spr_ID] uniqueidentifier NULL,
+	[rbzzk_O] money NULL,
+	[rbzzk_UwagaJST] nvarchar(max) NULL,
+	[rbzzk_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_RbZzu] (
+	[rbzzu_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbzzu_BCzyUjeto_slo_ID] uniqueidentifier NULL,
+	[rbzzu_BDK] money NULL,
+	[rbzzu_BDP] money NULL,
+	[rbzzu_BDZ] money NULL,
+	[rbzzu_BWN] money NULL,
+	[rbzzu_ICzyUjeto_slo_ID] uniqueidentifier NULL,
+	[rbzzu_IDK] money NULL,
+	[rbzzu_IDP] money NULL,
+	[rbzzu_IDZ] money NULL,
+	[rbzzu_IWN] money NULL,
+	[rbzzu_LP] int NULL,
+	[rbzzu_UwagaJST] nvarchar(max) NULL,
+	[rbzzu_spr_ID] uniqueidentifier NULL,
+	[rbzzu_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_SP1la] (
+	[sp1la_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sp1la_BrakStawki] nvarchar(255) NULL,
+	[sp1la_Opis] nvarchar(max) NULL,
+	[sp1la_P] money NULL,
+	[sp1la_RoznaStawka] nvarchar(255) NULL,
+	[sp1la_S] money NULL,
+	[sp1la_Symbol] nvarchar(255) NULL,
+	[sp1la_Uszczeg] bit NULL DEFAULT 0,
+	[sp1la_UwagaJST] nvarchar(max) NULL,
+	[sp1la_Z] money NULL,
+	[sp1la_spr_ID] uniqueidentifier NULL,
+	[sp1la_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_SP1na] (
+	[sp1na_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sp1na_BrakStawki] nvarchar(255) NULL,
+	[sp1na_Opis] nvarchar(max) NULL,
+	[sp1na_P] money NULL,
+	[sp1na_RoznaStawka] nvarchar(255) NULL,
+	[sp1na_S] money NULL,
+	[sp1na_Symbol] nvarchar(255) NULL,
+	[sp1na_Uszczeg] bit NULL DEFAULT 0,
+	[sp1na_UwagaJST] nvarchar(max) NULL,
+	[sp1na_Z] money NULL,
+	[sp1na_spr_ID] uniqueidentifier NULL,
+	[sp1na_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_SP1ra] (
+	[sp1ra_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sp1ra_BrakStawki] nvarchar(255) NULL,
+	[sp1ra_Opis] nvarchar(max) NULL,
+	[sp1ra_P] money NULL,
+	[sp1ra_RoznaStawka] nvarchar(255) NULL,
+	[sp1ra_S] money NULL,
+	[sp1ra_Symbol] nvarchar(255) NULL,
+	[sp1ra_Uszczeg] bit NULL DEFAULT 0,
+	[sp1ra_UwagaJST] nvarchar(max) NULL,
+	[sp1ra_Z] money NULL,
+	[sp1ra_spr_ID] uniqueidentifier NULL,
+	[sp1ra_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_SP1u] (
+	[sp1u_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sp1u_DataPodjecia] datetime NULL,
+	[sp1u_NrUchwaly] nvarchar(255) NULL,
+	[sp1u_Opis] nvarchar(max) NULL,
+	[sp1u_Organ] nvarchar(255) NULL,
+	[sp1u_PozDzUrzWoj] nvarchar(255) NULL,
+	[sp1u_RokDzUrzWoj] int NULL,
+	[sp1u_Symbol] nvarchar(255) NULL,
+	[sp1u_Uszczeg] bit NULL DEFAULT 0,
+	[sp1u_UwagaJST] nvarchar(max) NULL,
+	[sp1u_WKDzUrzWoj] nvarchar(255) NULL,
+	[sp1u_WSprawie] nvarchar(max) NULL,
+	[sp1u_spr_ID] uniqueidentifier NULL,
+	[sp1u_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_Sprawozdanie] (
+	[spr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[spr_DataSprawozdania] datetime NULL,
+	[spr_Wersja] int NULL,
+	[spr_jst_ID] uniqueidentifier NULL,
+	[spr_jst_ConstID] uniqueidentifier NULL,
+	[spr_oks_ID] uniqueidentifier NULL,
+	[spr_Jednostkowe] bit NULL DEFAULT 0,
+	[spr_TypSprawozdania_slo_ID] uniqueidentifier NULL,
+	[spr_ConstID] uniqueidentifier NULL,
+	[spr_AgrJednostki_slo_ID] uniqueidentifier NULL,
+	[spr_DataLikwidacjiJednostki] datetime NULL,
+	[spr_DataOstatniegoWyslaniaGus] datetime NULL,
+	[spr_DataOstatniegoWyslaniaTrezor] datetime NULL,
+	[spr_DataWyslaniaDoRIO] datetime NULL,
+	[spr_DataWyslaniaGus] datetime NULL,
+	[spr_DataWyslaniaJST] datetime NULL,
+	[spr_DataWyslaniaRIO] datetime NULL,
+	[spr_DataWyslaniaTrezor] datetime NULL,
+	[spr_DataZmUmiejscPodpisow] datetime NULL,
+	[spr_DostepneGrupyParagrafow] bit NULL DEFAULT 0,
+	[spr_DysponentDotacji_jst_ID] uniqueidentifier NULL,
+	[spr_LiczbaPodpisow] int NULL,
+	[spr_NrRefTrezor] nvarchar(255) NULL,
+	[spr_PodpisWiazacyPrawnie] bit NULL DEFAULT 0,
+	[spr_PodpisaneElektronicznie] bit NULL DEFAULT 0,
+	[spr_PodpisyWSystemie] bit NULL DEFAULT 0,
+	[spr_Potwierdzone] bit NULL DEFAULT 0,
+	[spr_RodzajZadania_slo_ID] uniqueidentifier NULL,
+	[spr_StatusAtrybut] bigint NULL,
+	[spr_StatusTrezor] nvarchar(255) NULL,
+	[spr_Status_slo_ID] uniqueidentifier NULL,
+	[spr_SymbolJOP_slo_ID] uniqueidentifier NULL,
+	[spr_SymbolPozabud_slo_ID] uniqueidentifier NULL,
+	[spr_TrezorWyslaneZPodpisem] bit NULL DEFAULT 0,
+	[spr_UwagaJST] nvarchar(max) NULL,
+	[spr_UwagaRIO] nvarchar(max) NULL,
+	[spr_UwagaWPozycjach] bit NULL DEFAULT 0,
+	[spr_WyeksportowanyXml] varbinary(max) NULL,
+	[spr_ZmUmiejscPodpisowUzytkownik] nvarchar(255) NULL,
+	[spr_Znacznik] nvarchar(255) NULL,
+	[spr_ZnacznikZweryfikowany] bit NULL DEFAULT 0,
+	[spr_dz_ID] uniqueidentifier NULL,
+	[spr_roz_ID] uniqueidentifier NULL,
+	[spr_typ] nvarchar(255) NULL,
+	[spr_czesc] nvarchar(255) NULL,
+	[spr_StanNa] datetime NULL,
+	[spr_OdpowiedzJST] nvarchar(255) NULL,
+	[spr_JednostkaConstID] uniqueidentifier NULL,
+	[spr_OkresSprawozdawczyID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_SprawozdanieFinansowe] (
+	[sf_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sf_spr_ID] uniqueidentifier NULL,
+	[sf_sw_ID] uniqueidentifier NULL,
+	[sf_P] money NULL,
+	[sf_B] money NULL,
+	[sf_UwagaJST] nvarchar(max) NULL,
+	[sf_UwagaRIO] nvarchar(max) NULL,
+	[sf_Uszczeg] bit NULL DEFAULT 0,
+	[sf_Symbol] nvarchar(255) NULL,
+	[sf_Opis] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_SprawozdanieFinansoweUzupelnienie] (
+	[sfu_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sfu_Opis] nvarchar(max) NULL,
+	[sfu_Symbol] nvarchar(255) NULL,
+	[sfu_UwagaJST] nvarchar(max) NULL,
+	[sfu_Wartosc] money NULL,
+	[sfu_spr_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_SprawozdanieFinansoweUzupelnienieStale] (
+	[sfus_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sfus_UwagaJST] nvarchar(max) NULL,
+	[sfus_Wartosc] money NULL,
+	[sfus_spr_ID] uniqueidentifier NULL,
+	[sfus_sw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_SprawozdaniePodpisXades_] (
+	[sprp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sprp_VerificationData] datetime NULL,
+	[sprp_SignatureName] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sb_SzablonImportu] (
+	[ssi_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ssi_Kod] nvarchar(255) NULL,
+	[ssi_Nazwa] nvarchar(255) NULL,
+	[ssi_Szablon] nvarchar(max) NULL,
+	[si_CzyWzorcowy] nvarchar(255) NULL,
+	[ssi_Wzorzec_ssi_ID] uniqueidentifier NULL,
+	[ssi_TypSprawozdania_slo_ID] uniqueidentifier NULL,
+	[ssi_CzyWzorcowy] bit NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [dbo].[sb_Szczegoly] (
+	[szcz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[szcz_spr_ID] uniqueidentifier NULL,
+	[szcz_Dane] varbinary(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sid_ok_SzablonImportuDanychKontrolnych] (
+	[sid_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sid_Kod] nvarchar(255) NULL,
+	[sid_Nazwa] nvarchar(255) NULL,
+	[sid_Szablon] nvarchar(max) NULL,
+	[sid_TypDanejKontrolnej_slo_ID] uniqueidentifier NULL,
+	[sid_Wzorzec_sid_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_AlgorytmDefinicja] (
+	[alg_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[alg_Grupa_slo_ID] uniqueidentifier NULL,
+	[alg_Identyfikator_ID] uniqueidentifier NULL,
+	[alg_KolejnoscKorekty] int NULL,
+	[alg_Korekta_alg_ID] uniqueidentifier NULL,
+	[alg_Opis] nvarchar(max) NULL,
+	[alg_Nazwa] nvarchar(255) NULL,
+	[alg_Kod] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_AlgorytmParametr] (
+	[alp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[alp_alg_ID] uniqueidentifier NULL,
+	[alp_sprm_ID] uniqueidentifier NULL,
+	[alp_CzyDoAgregacji] bit NULL DEFAULT 0,
+	[alp_rokBazowy] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_CzescSubwencjiDefinicja] (
+	[czs_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[czs_szd_ID] uniqueidentifier NULL,
+	[czs_sub_ID] uniqueidentifier NULL,
+	[czs_dz_ID] uniqueidentifier NULL,
+	[czs_par_ID] uniqueidentifier NULL,
+	[czs_roz_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_KwotaSubwencjiDefinicja] (
+	[ksd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY
+)
+GO
+
+CREATE TABLE [dbo].[sub_ParametrDefinicja] (
+	[sprm_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sprm_Nazwa] nvarchar(255) NULL,
+	[sprm_Grupa_slo_ID] uniqueidentifier NULL,
+	[sprm_Opis] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_ParametrWartosc] (
+	[pwa_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[pwa_Wartosc] money NULL,
+	[pwa_jst_Const_ID] uniqueidentifier NULL,
+	[pwa_jst_ID] uniqueidentifier NULL,
+	[pwa_sprm_ID] uniqueidentifier NULL,
+	[pwa_rok_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_Pismo] (
+	[psm_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[psm_Numer] nvarchar(255) NULL,
+	[psm_Zalacznik_tmp_ID] uniqueidentifier NULL,
+	[psm_tmp_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_Rata] (
+	[rat_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rat_CzyNaleznosc] bit NULL DEFAULT 0,
+	[rat_DataPlanowanejRealizacji] datetime NULL,
+	[rat_DataWprowadzenia] datetime NULL,
+	[rat_Identyfikator_ID] uniqueidentifier NULL,
+	[rat_KolejnoscKorekty] int NULL,
+	[rat_Kwota] money NULL,
+	[rat_rer_ID] uniqueidentifier NULL,
+	[rat_KwotaSuma] money NULL,
+	[rat_Decyzja_psm_ID] uniqueidentifier NULL,
+	[rat_NumerRaty] int NULL,
+	[rat_CzyWPaczce] bit NULL DEFAULT 0,
+	[rat_KwotaWlasciwa] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_RataSzablon] (
+	[sza_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sza_szd_ID] uniqueidentifier NULL,
+	[sza_NrKolejnejRaty] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_RataSzablonDefinicja] (
+	[szd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY
+)
+GO
+
+CREATE TABLE [dbo].[sub_RezerwaDefinicja] (
+	[rez_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rez_rok_ID] uniqueidentifier NULL,
+	[rez_NazwaRezerwy] nvarchar(255) NULL,
+	[rez_CzyCzescRekompensujaca] bit NULL DEFAULT 0,
+	[rez_NazwaIkony] nvarchar(255) NULL,
+	[rez_CzyDodatkoweSrodkiOswiata] bit NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [dbo].[sub_RezerwaPodzial] (
+	[rep_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rep_Tytul] nvarchar(255) NULL,
+	[rep_rez_ID] uniqueidentifier NULL,
+	[rep_DataUtworzenia] datetime NULL,
+	[rep_Kwota] money NULL,
+	[rep_PodstawaPrawna] nvarchar(max) NULL,
+	[rep_Kryterium] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_RezerwaRealizacja] (
+	[rer_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rer_DataPrzyznania] datetime NULL,
+	[rer_Kwota] money NULL,
+	[rer_NumerDecyzjiZewnetrznej] nvarchar(255) NULL,
+	[rer_cre_ID] uniqueidentifier NULL,
+	[rer_jst_Const_ID] uniqueidentifier NULL,
+	[rer_jst_ID] uniqueidentifier NULL,
+	[rer_psm_ID] uniqueidentifier NULL,
+	[rer_pwa_ID] uniqueidentifier NULL,
+	[rer_rep_ID] uniqueidentifier NULL,
+	[rer_sur_ID] uniqueidentifier NULL,
+	[rer_DataDecyzjiZewnetrznej] datetime NULL,
+	[rer_Saldo] money NULL,
+	[rer_KwotaSumaCzesci] money NULL,
+	[rer_KwotaSuma] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_Rok] (
+	[rok_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rok_Wartosc] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_SubwencjaDefinicja] (
+	[sub_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sub_JednostkaConst_IDView] nvarchar(255) NULL,
+	[sub_RataSzablon] nvarchar(255) NULL,
+	[sub_RataSzablonDefinicja] nvarchar(255) NULL,
+	[sub_CzescSubwencjiDefinicja] nvarchar(255) NULL,
+	[sub_SubwencjaDefinicja] nvarchar(255) NULL,
+	[sub_rok_ID] uniqueidentifier NULL,
+	[sub_Pismo] nvarchar(255) NULL,
+	[sub_SubwencjaRealizacjaMax] nvarchar(255) NULL,
+	[sub_SzablonyImportow] nvarchar(255) NULL,
+	[sub_SzablonyImportow_1] nvarchar(255) NULL,
+	[sub_ParametrDefinicja] nvarchar(255) NULL,
+	[sub_SubwencjaRezerwa] nvarchar(255) NULL,
+	[sub_RezerwaDefinicja] nvarchar(255) NULL,
+	[sub_ParametrWartoscMax] nvarchar(255) NULL,
+	[sub_Rok] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_SubwencjaRealizacja] (
+	[sur_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sur_padr_ID] uniqueidentifier NULL,
+	[sur_jst_ID] uniqueidentifier NULL,
+	[sur_Kwota] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_SubwencjaRezerwa] (
+	[sre_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sre_rez_ID] uniqueidentifier NULL,
+	[sre_czs_ID] uniqueidentifier NULL,
+	[sre_sub_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_SzablonyImportow] (
+	[sim_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sim_Nazwa] nvarchar(255) NULL,
+	[sim_sprm_ID] uniqueidentifier NULL,
+	[sim_Wzorzec_sim_ID] uniqueidentifier NULL,
+	[sim_CzyWzorcowy] bit NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [dbo].[Template] (
+	[tem_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[tem_Name] nvarchar(255) NULL,
+	[tem_Description] nvarchar(255) NULL,
+	[tem_grpID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[TemplateGroup] (
+	[tgr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[tgr_Name] nvarchar(255) NULL,
+	[tgr_Description] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_Budzet] (
+	[bud_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[bud_Atrybut] bigint NULL,
+	[bud_DataStworzenia] datetime NULL,
+	[bud_Nazwa] nvarchar(255) NULL,
+	[bud_Rok] int NULL,
+	[bud_Uwaga] nvarchar(max) NULL,
+	[bud_jst_ConstID] uniqueidentifier NULL,
+	[bud_jst_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_czRegulacyjna] (
+	[czr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[czr_Wartosc] money NULL,
+	[czr_crs_ID] uniqueidentifier NULL,
+	[czr_pl_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_czRegulacyjnaSlownik] (
+	[crs_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[crs_DataDo] datetime NULL,
+	[crs_DataOd] datetime NULL,
+	[crs_Nazwa] nvarchar(255) NULL,
+	[crs_Typ_slo_ID] uniqueidentifier NULL,
+	[crs_mslo_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_Objasnienie] (
+	[obj_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[obj_CzystaZawartosc] bit NULL DEFAULT 0,
+	[obj_Zawartosc] nvarchar(max) NULL,
+	[obj_pl_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_Plan] (
+	[pl_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[pl_Status_slo_ID] uniqueidentifier NULL,
+	[pl_DataPodjecia] datetime NULL,
+	[pl_DataWejscia] datetime NULL,
+	[pl_Numer] nvarchar(255) NULL,
+	[pl_Kolejnosc] int NULL,
+	[pl_Opis] nvarchar(max) NULL,
+	[pl_WSprawie] nvarchar(max) NULL,
+	[pl_DataRozstrzygniecia] datetime NULL,
+	[pl_NumerRozstrzygniecia] nvarchar(255) NULL,
+	[pl_Typ_slo_ID] uniqueidentifier NULL,
+	[pl_jst_ID] uniqueidentifier NULL,
+	[pl_WynikNadzoru_slo_ID] uniqueidentifier NULL,
+	[pl_WynikOpiniowania_slo_ID] uniqueidentifier NULL,
+	[pl_PodstawaPrawnaProcNaprawczejWPF] uniqueidentifier NULL,
+	[pl_rzp_ID] uniqueidentifier NULL,
+	[pl_Kategoria_slo_ID] uniqueidentifier NULL,
+	[pl_Organ_slo_ID] uniqueidentifier NULL,
+	[pl_ConstID] uniqueidentifier NULL,
+	[pl_jstConstID] uniqueidentifier NULL,
+	[pl_Rok] int NULL,
+	[pl_Zalaczniki] bigint NULL,
+	[pl_dochod] money NULL,
+	[pl_wydatek] money NULL,
+	[pl_rozchod] money NULL,
+	[pl_przychod] money NULL,
+	[pl_Dotyczy_pl_ID] uniqueidentifier NULL,
+	[pl_Atrybut] bigint NULL,
+	[pl_DataPismaSOP] datetime NULL,
+	[pl_DataPrzekKolegiantowi] datetime NULL,
+	[pl_DataTerminNadzoru] datetime NULL,
+	[pl_DataWplywu] datetime NULL,
+	[pl_DataWszczeciaPostepowania] datetime NULL,
+	[pl_DataWyslaniaJST] datetime NULL,
+	[pl_DataWyslaniaRIO] datetime NULL,
+	[pl_KolegiantPodpisujacyOcene] nvarchar(255) NULL,
+	[pl_LiczbaPodpisow] int NULL,
+	[pl_NumerKolejnyZRej] nvarchar(255) NULL,
+	[pl_NumerPismaSOP] nvarchar(255) NULL,
+	[pl_NumerUchwalyKolegium] nvarchar(255) NULL,
+	[pl_OstRokLimituWydatkowWPF] int NULL,
+	[pl_OstRokPrognozyDluguWPF] int NULL,
+	[pl_PelnaSzczegolowosc] bit NULL DEFAULT 0,
+	[pl_PodpisWiazacyPrawnie] bit NULL DEFAULT 0,
+	[pl_PodpisaneElektronicznie] bit NULL DEFAULT 0,
+	[pl_Potwierdzony] bit NULL DEFAULT 0,
+	[pl_StatusAtrybut] bigint NULL,
+	[pl_UwagaRio] nvarchar(max) NULL,
+	[pl_Wersja] int NULL,
+	[pl_WyborSredniejData] datetime NULL,
+	[pl_WyborSredniejNumer] nvarchar(255) NULL,
+	[pl_WyborSredniejSiedmioletniej] bit NULL DEFAULT 0,
+	[pl_WyeksportowanyXml] varbinary(max) NULL,
+	[pl_udp_ID] uniqueidentifier NULL,
+	[pl_UwagaJst] nvarchar(max) NULL,
+	[pl_UkladWykonawczy_pl_IDOut] nvarchar(255) NULL,
+	[pl_ZalacznikDruk] int NULL,
+	[pl_ParametryWydruku] nvarchar(max) NULL,
+	[pl_PodpisWiazacyPrawnieOpis] nvarchar(255) NULL,
+	[pl_UkladWykonawczyIDOut] uniqueidentifier NULL,
+	[pl_RozporzadzenieID] uniqueidentifier NULL,
+	[pl_DotyczyDokumentuID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_Pozycja] (
+	[poz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[poz_pl_ID] uniqueidentifier NULL,
+	[poz_Atrybut] bigint NULL,
+	[poz_Czesc_slo_ID] uniqueidentifier NULL,
+	[poz_Dzial] nvarchar(255) NULL,
+	[poz_FinPar] nvarchar(255) NULL,
+	[poz_Finansowanie_slo_ID] uniqueidentifier NULL,
+	[poz_Grupa] nvarchar(255) NULL,
+	[poz_GrupaRozp] nvarchar(255) NULL,
+	[poz_Kolejnosc] int NULL,
+	[poz_Paragraf] nvarchar(255) NULL,
+	[poz_PoZmianie] nvarchar(255) NULL,
+	[poz_PrzedZmiana] nvarchar(255) NULL,
+	[poz_Rozdzial] nvarchar(255) NULL,
+	[poz_Szczegolowosc] bigint NULL,
+	[poz_TypPozycjiPlanuJPB] nvarchar(255) NULL,
+	[poz_Typ_slo_ID] uniqueidentifier NULL,
+	[poz_Wartosc] money NULL,
+	[poz_WynikaZPoprzedniego] nvarchar(255) NULL,
+	[poz_dz_ID] uniqueidentifier NULL,
+	[poz_fp_ID] uniqueidentifier NULL,
+	[poz_gp_ID] uniqueidentifier NULL,
+	[poz_gpr_ID] uniqueidentifier NULL,
+	[poz_jst_ConstID] uniqueidentifier NULL,
+	[poz_jst_ID] uniqueidentifier NULL,
+	[poz_par_ID] uniqueidentifier NULL,
+	[poz_roz_ID] uniqueidentifier NULL,
+	[poz_tyt_ID] uniqueidentifier NULL,
+	[poz_zfi_ID] uniqueidentifier NULL,
+	[poz_DzialSymbol] nvarchar(255) NULL,
+	[poz_RozdzialSymbol] nvarchar(255) NULL,
+	[poz_ParagrafSymbol] nvarchar(255) NULL,
+	[poz_FinParSymbol] nvarchar(255) NULL,
+	[poz_UwagaJst] nvarchar(max) NULL,
+	[poz_UwagaRio] nvarchar(max) NULL,
+	[poz_RokRozpoczecia] int NULL,
+	[poz_RokZakonczenia] int NULL,
+	[poz_GrupaSymbol] nvarchar(255) NULL,
+	[poz_GrupaRozpSymbol] nvarchar(255) NULL,
+	[poz_zad_ID] uniqueidentifier NULL,
+	[poz_JednostkaConstID] uniqueidentifier NULL,
+	[poz_ObszarInterwencjiID] uniqueidentifier NULL,
+	[poz_ProgramID] uniqueidentifier NULL,
+	[poz_PriorytetID] uniqueidentifier NULL,
+	[poz_DzialanieID] uniqueidentifier NULL,
+	[poz_TypPozycjiPlanuJPBID] uniqueidentifier NULL,
+	[poz_ZrodloFinansowaniaInwestycjiID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_PozycjaInformatora] (
+	[pinf_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[pinf_Filtr] nvarchar(max) NULL,
+	[pinf_Symbol] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_ProgDlWzorzec] (
+	[pdw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[pdw_RokOd] int NULL,
+	[pdw_RokDo] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_ProgDlWzorzecPozycja] (
+	[pdwp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[pdwp_Formula] nvarchar(max) NULL,
+	[pdwp_FormulaPrognozy] nvarchar(max) NULL,
+	[pdwp_FormulaWykonania] nvarchar(max) NULL,
+	[pdwp_Pozycja] nvarchar(255) NULL,
+	[pdwp_TylkoOdczyt] bit NULL DEFAULT 0,
+	[pdwp_Weryfikowany] bit NULL DEFAULT 0,
+	[pdwp_Wyliczany] bit NULL DEFAULT 0,
+	[pdwp_Wymagane] bit NULL DEFAULT 0,
+	[pdwp_Wyszczegolnienie] nvarchar(255) NULL,
+	[pdwp_pdw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_PrognozaDluguNaglowek] (
+	[pdn_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[pdn_AutoPrzelczanie] bit NULL DEFAULT 0,
+	[pdn_Opis] nvarchar(max) NULL,
+	[pdn_RokBazowy] int NULL,
+	[pdn_RokMaksimum] int NULL,
+	[pdn_RokMinimum] int NULL,
+	[pdn_TylkoWymagalne] bit NULL DEFAULT 0,
+	[pdn_pwd_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_PrognozaDluguPozycja] (
+	[pdl_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[pdl_Wykonanie03] nvarchar(255) NULL,
+	[pdl_Wykonanie02] nvarchar(255) NULL,
+	[pdl_Wykonanie01] nvarchar(255) NULL,
+	[pdl_Prognoza00] nvarchar(255) NULL,
+	[pdl_Prognoza01] nvarchar(255) NULL,
+	[pdl_Prognoza02] nvarchar(255) NULL,
+	[pdl_Prognoza03] nvarchar(255) NULL,
+	[pdl_Prognoza04] nvarchar(255) NULL,
+	[pdl_Prognoza05] nvarchar(255) NULL,
+	[pdl_Prognoza06] nvarchar(255) NULL,
+	[pdl_Prognoza07] nvarchar(255) NULL,
+	[pdl_Prognoza08] nvarchar(255) NULL,
+	[pdl_Prognoza09] nvarchar(255) NULL,
+	[pdl_Prognoza10] nvarchar(255) NULL,
+	[pdl_Prognoza11] nvarchar(255) NULL,
+	[pdl_Prognoza12] nvarchar(255) NULL,
+	[pdl_Prognoza13] nvarchar(255) NULL,
+	[pdl_Prognoza14] nvarchar(255) NULL,
+	[pdl_Prognoza15] nvarchar(255) NULL,
+	[pdl_Prognoza16] nvarchar(255) NULL,
+	[pdl_Prognoza17] nvarchar(255) NULL,
+	[pdl_Prognoza18] nvarchar(255) NULL,
+	[pdl_Prognoza19] nvarchar(255) NULL,
+	[pdl_Prognoza20] nvarchar(255) NULL,
+	[pdl_pdwp_ID] uniqueidentifier NULL,
+	[pdl_pdn_ID] uniqueidentifier NULL,
+	[pdl_Prognoza] money NULL,
+	[pdl_Wykonanie] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_program] (
+	[pro_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[pro_Cel] nvarchar(max) NULL,
+	[pro_Limit] money NULL,
+	[pro_Nazwa] nvarchar(255) NULL,
+	[pro_Opis] nvarchar(max) NULL,
+	[pro_RokDo] int NULL,
+	[pro_RokOd] int NULL,
+	[pro_jst_ConstID] uniqueidentifier NULL,
+	[pro_jst_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_Przedsiewziecie] (
+	[pds_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[pds_Nazwa] nvarchar(255) NULL,
+	[pds_Cel] nvarchar(max) NULL,
+	[pds_DataOstAktualizacji] datetime NULL,
+	[pds_DataUtworzenia] datetime NULL,
+	[pds_JO_jst_ConstID] uniqueidentifier NULL,
+	[pds_JO_jst_ID] uniqueidentifier NULL,
+	[pds_Kategoria_slo_ID] uniqueidentifier NULL,
+	[pds_Limit] money NULL,
+	[pds_Opis] nvarchar(max) NULL,
+	[pds_RokDo] int NULL,
+	[pds_RokOd] int NULL,
+	[pds_RokZamkniecia] int NULL,
+	[pds_Symbol] nvarchar(255) NULL,
+	[pds_jst_ConstID] uniqueidentifier NULL,
+	[pds_jst_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_RokBazowyWPF] (
+	[rbwpf_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rbwpf_Rok] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_RokBudzetowy] (
+	[rb_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rb_Rok] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_Rozporzadzenie] (
+	[rzp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rzp_Opis] nvarchar(max) NULL,
+	[rzp_Symbol] nvarchar(255) NULL,
+	[rzp_DataDo] datetime NULL,
+	[rzp_DataOd] datetime NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_RozpWPFWzr] (
+	[rwz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rwz_rzp_ID] uniqueidentifier NULL,
+	[rwz_wpfw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_SzczegolowoscZalacznikow] (
+	[sz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sz_Nadkategoria_slo_ID] uniqueidentifier NULL,
+	[sz_Zalacznik_slo_ID] uniqueidentifier NULL,
+	[sz_WypelnianeKolumny] bigint NULL,
+	[sz_udp_ID] uniqueidentifier NULL,
+	[sz_UkladDokumentowPlanistycznychID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_SzczegolowoscZalacznikowWzor] (
+	[zw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[zw_UchwalyPelnaSzczegolowosc] bit NULL DEFAULT 0,
+	[zw_Nadkategoria_slo_ID] uniqueidentifier NULL,
+	[zw_Zalacznik_slo_ID] uniqueidentifier NULL,
+	[zw_DostepneKolumny] bigint NULL,
+	[zw_DomyslneKolumny] bigint NULL,
+	[zw_WymaganeKolumny] bigint NULL,
+	[zw_DopuszczalneKolumny] bigint NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_Tekst] (
+	[txt_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[txt_zawartosc] nvarchar(max) NULL,
+	[txt_pl_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_UkladDokumentowPlanistycznych] (
+	[udp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[udp_UchwalyPelnaSzczegolowosc] bit NULL DEFAULT 0,
+	[udp_UzyjGrupSystemowych] bit NULL DEFAULT 0,
+	[udp_jst_ID] uniqueidentifier NULL,
+	[udp_jst_ConstID] uniqueidentifier NULL,
+	[udp_DataOd] datetime NULL,
+	[udp_DataDo] datetime NULL,
+	[udp_PoziomSystemu_slo_ID] uniqueidentifier NULL,
+	[udp_TypUkladuDokPlanistycznych_slo_ID] uniqueidentifier NULL,
+	[udp_GrupyWPlanachFinansowych] bit NULL DEFAULT 0,
+	[udp_JednostkaConstID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_UkladZalacznika] (
+	[uzl_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[uzl_pl_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPF] (
+	[wpf_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wpf_wpfw_ID] uniqueidentifier NULL,
+	[wpf_plan_ID] uniqueidentifier NULL,
+	[wpf_Opis] nvarchar(max) NULL,
+	[wpf_OstRokLimituWydatkow] int NULL,
+	[wpf_OstRokPrognozyDlugu] int NULL,
+	[wpf_Typ_wpf_slo_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFPozycja] (
+	[wpfp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wpfp_wpfpw_ID] uniqueidentifier NULL,
+	[wpfp_Plan3Kwartal01] money NULL,
+	[wpfp_PoprzPlan3Kwartal01] money NULL,
+	[wpfp_PoprzPrzewidywaneWykonanie01] money NULL,
+	[wpfp_PoprzWykonanie02] money NULL,
+	[wpfp_PoprzWykonanie03] money NULL,
+	[wpfp_PoprzWykonanie04] money NULL,
+	[wpfp_PoprzWykonanie05] money NULL,
+	[wpfp_PoprzWykonanie06] money NULL,
+	[wpfp_PoprzWykonanie07] money NULL,
+	[wpfp_PrzewidywaneWykonanie01] money NULL,
+	[wpfp_Wykonanie02] money NULL,
+	[wpfp_Wykonanie03] money NULL,
+	[wpfp_Wykonanie04] money NULL,
+	[wpfp_Wykonanie05] money NULL,
+	[wpfp_Wykonanie06] money NULL,
+	[wpfp_Wykonanie07] money NULL,
+	[wpfp_wpf_ID] uniqueidentifier NULL,
+	[wpfp_Wykon] nvarchar(255) NULL,
+	[wpfp_Plan] money NULL,
+	[wpfp_Przewid] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFPozycjaRok] (
+	[wpfr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wpfr_wpfp_ID] uniqueidentifier NULL,
+	[wpfr_Rok] smallint NULL,
+	[wpfr_Prognoza] money NULL,
+	[wpfr_PoprzPrognoza] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFPozycjaSymulacji] (
+	[wpps_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wpps_wpppw_ID] uniqueidentifier NULL,
+	[wpps_Rodzaj_slo_ID] uniqueidentifier NULL,
+	[wpps_JestPoprzWersja] nvarchar(255) NULL,
+	[wpps_wpfpw_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFPozycjaSymulacjiRok] (
+	[wppsr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wppsr_wpps_ID] uniqueidentifier NULL,
+	[wppsr_Rok] smallint NULL,
+	[wppsr_Wartosc] money NULL,
+	[wppsr_PoprzWartosc] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFPozycjaWzorca] (
+	[wpfpw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wpfpw_wpfw_ID] uniqueidentifier NULL,
+	[wpfpw_Symbol] nvarchar(255) NULL,
+	[wpfpw_Kolejnosc] int NULL,
+	[wpfpw_Formula] nvarchar(max) NULL,
+	[wpfpw_Lp] nvarchar(255) NULL,
+	[wpfpw_Wyszczegolnienie] nvarchar(255) NULL,
+	[wpfpw_Wymagane] bit NULL DEFAULT 0,
+	[wpfpw_Format] nvarchar(255) NULL,
+	[wpfpw_Wyliczany] bit NULL DEFAULT 0,
+	[wpfpw_Weryfikowany] bit NULL DEFAULT 0,
+	[wpfpw_TylkoOdczyt] bit NULL DEFAULT 0,
+	[wpfpw_MaPodrzedne] bit NULL DEFAULT 0,
+	[wpfpw_KategoriaPodrzednych] bigint NULL,
+	[wpfpw_StylWiersza] nvarchar(255) NULL,
+	[wpfpw_DotyczyWskSplaty] bit NULL DEFAULT 0,
+	[wpfpw_Ma3Poziomy] bit NULL DEFAULT 0,
+	[wpfpw_FormulaOpis] nvarchar(max) NULL,
+	[wpfpw_NieDrukowac] bit NULL DEFAULT 0,
+	[wpfpw_Niedostepny] bit NULL DEFAULT 0,
+	[wpfpw_WypelniaSieDlaLat] nvarchar(255) NULL,
+	[wpfpw_Grupa] int NULL,
+	[wpfpw_Techniczny] int NULL,
+	[wpfpw_Opis] nvarchar(max) NULL,
+	[wpfpw_MozliwaEdycja] bit NULL DEFAULT 0,
+	[wpfpw_WplywaNaPozycje] nvarchar(255) NULL,
+	[wpfpw_WyszczegolnienieHtml] nvarchar(255) NULL,
+	[wpfpw_Ukryty] bit NULL DEFAULT 0,
+	[wpfpw_ID_1] nvarchar(255) NULL,
+	[wpfpw_ID_2] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFPrzedsiewziecia] (
+	[wpp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wpp_plan_ID] uniqueidentifier NULL,
+	[wpp_wpfw_ID] uniqueidentifier NULL,
+	[wpp_Opis] nvarchar(max) NULL,
+	[wpp_OstRokLimituWydatkow] smallint NULL,
+	[wpp_ZalacznikZmieniany_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFPrzedsiewzieciaPozycja] (
+	[wppp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wppp_wpp_ID] uniqueidentifier NULL,
+	[wppp_wpfpw_ID] uniqueidentifier NULL,
+	[wppp_Naklady] nvarchar(255) NULL,
+	[wppp_Limit] nvarchar(255) NULL,
+	[wppp_PoprzNaklady] money NULL,
+	[wppp_PoprzLimit] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFPrzedsiewzieciaPozycjaRok] (
+	[wppr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wppr_wppp_ID] uniqueidentifier NULL,
+	[wppr_Rok] smallint NULL,
+	[wppr_LimitWydatkow] money NULL,
+	[wppr_PoprzLimitWydatkow] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFPrzedsiewziecieWPF] (
+	[wpppw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wpppw_wppp_ID] uniqueidentifier NULL,
+	[wpppw_pds_ID] uniqueidentifier NULL,
+	[wpppw_NazwaCel] nvarchar(255) NULL,
+	[wpppw_jst_ConstID] uniqueidentifier NULL,
+	[wpppw_jst_Nazwa] nvarchar(255) NULL,
+	[wpppw_RokOd] int NULL,
+	[wpppw_RokDo] int NULL,
+	[wpppw_Naklady] money NULL,
+	[wpppw_LimitZobowiazan] money NULL,
+	[wpppw_JestPoprzWersja] bit NULL DEFAULT 0,
+	[wpppw_PoprzNaklady] money NULL,
+	[wpppw_PoprzLimitZobowiazan] money NULL,
+	[wpppw_Kolejnosc] int NULL,
+	[wpppw_PoprzNazwaCel] money NULL,
+	[wpppw_NowePrz_ID] uniqueidentifier NULL,
+	[wpppw_UjeteWSymulacji] bit NULL DEFAULT 0,
+	[wpppw_Limit] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFPrzedsiewziecieWPFRok] (
+	[wpppr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wpppr_wpppw_ID] uniqueidentifier NULL,
+	[wpppr_Rok] smallint NULL,
+	[wpppr_LimitWydatkow] money NULL,
+	[wpppr_PoprzLimitWydatkow] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFPrzejsciaWzorca] (
+	[wpfprw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wpfprw_wpfw_ID_1] nvarchar(255) NULL,
+	[wpfprw_wpfw_ID_2] nvarchar(255) NULL,
+	[wpfprw_Symbol_1] nvarchar(255) NULL,
+	[wpfprw_Symbol_2] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFSzablonyImportowZalacznika] (
+	[siz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[siz_Nazwa] nvarchar(255) NULL,
+	[siz_Wzorzec_siz_ID] uniqueidentifier NULL,
+	[siz_CzyWzorcowy] bit NULL DEFAULT 0,
+	[siz_CzyDomyslny] bit NULL DEFAULT 0,
+	[siz_Szablon] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFWzorzec] (
+	[wpfw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wpfw_DlaTabeli] nvarchar(255) NULL,
+	[wpfw_RokOd] int NULL,
+	[wpfw_RokDo] int NULL,
+	[wpfw_Kod] nvarchar(255) NULL,
+	[wpfw_DataOd] datetime NULL,
+	[wpfw_DataDo] datetime NULL,
+	[wpfw_rzp_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFZadanie] (
+	[wppz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wppz_wpppw_ID] uniqueidentifier NULL,
+	[wppz_zad_ID] uniqueidentifier NULL,
+	[wppz_Nazwa] nvarchar(255) NULL,
+	[wppz_jst_ConstID] uniqueidentifier NULL,
+	[wppz_jst_Nazwa] nvarchar(255) NULL,
+	[wppz_RokOd] int NULL,
+	[wppz_RokDo] int NULL,
+	[wppz_roz_ID] uniqueidentifier NULL,
+	[wppz_Rozdzial] nvarchar(255) NULL,
+	[wppz_Naklady] nvarchar(255) NULL,
+	[wppz_LimitZobowiazan] nvarchar(255) NULL,
+	[wppz_JestPoprzWersja] bit NULL DEFAULT 0,
+	[wppz_PoprzNaklady] money NULL,
+	[wppz_PoprzLimitZobowiazan] money NULL,
+	[wppz_Limit] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPFZadanieRok] (
+	[wppzr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wppzr_wppz_ID] uniqueidentifier NULL,
+	[wppzr_Rok] smallint NULL,
+	[wppzr_LimitWydatkow] money NULL,
+	[wppzr_PoprzLimitWydatkow] money NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_WPIPozycja] (
+	[wpip_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wpip_poz_ID] uniqueidentifier NULL,
+	[wpip_Rok] int NULL,
+	[wpip_Wartosc] money NULL,
+	[wpip_Zrodlo_slo_ID] uniqueidentifier NULL,
+	[wpip_zfi_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_Zadanie] (
+	[zad_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[zad_Nazwa] nvarchar(255) NULL,
+	[zad_Symbol] nvarchar(255) NULL,
+	[zad_Opis] nvarchar(max) NULL,
+	[zad_Osoba] nvarchar(255) NULL,
+	[zad_JO_jst_ID] uniqueidentifier NULL,
+	[zad_JO_jst_ConstID] uniqueidentifier NULL,
+	[zad_jst_ID] uniqueidentifier NULL,
+	[zad_jst_ConstID] uniqueidentifier NULL,
+	[zad_Program_pro_ID] uniqueidentifier NULL,
+	[zad_pds_ID] uniqueidentifier NULL,
+	[zad_KlasyfUE_Program_pw_ID] uniqueidentifier NULL,
+	[zad_KlasyfUE_Priorytet_pw_ID] uniqueidentifier NULL,
+	[zad_KlasyfUE_Dzialanie_pw_ID] uniqueidentifier NULL,
+	[zad_KlasyfUE_Schemat_pw_ID] uniqueidentifier NULL,
+	[zad_WystWPI] bit NULL DEFAULT 0,
+	[zad_WystZI] bit NULL DEFAULT 0,
+	[zad_WystZU] bit NULL DEFAULT 0,
+	[zad_WartoscCalkowita] money NULL,
+	[zad_RokOd] int NULL,
+	[zad_RokDo] int NULL,
+	[zad_Typ_slo_ID] uniqueidentifier NULL,
+	[zad_dz_ID] uniqueidentifier NULL,
+	[zad_dzial] nvarchar(255) NULL,
+	[zad_roz_ID] uniqueidentifier NULL,
+	[zad_rozdzial] nvarchar(255) NULL,
+	[zad_par_ID] uniqueidentifier NULL,
+	[zad_paragraf] nvarchar(255) NULL,
+	[zad_fp_ID] uniqueidentifier NULL,
+	[zad_finpar] nvarchar(255) NULL,
+	[zad_PoziomSystemu_slo_ID] uniqueidentifier NULL,
+	[zad_RokZamkniecia] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_ZaleznoscDokumentow] (
+	[zdt_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[zdt_Dokument_pl_ID] uniqueidentifier NULL,
+	[zdt_DokumentZwiazany_pl_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[uch_ZrodlaFinInwest] (
+	[zfi_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[zfi_PoziomSystemu_slo_ID] uniqueidentifier NULL,
+	[zfi_DataDo] datetime NULL,
+	[zfi_DataOd] datetime NULL,
+	[zfi_Nadrzedny_slo_ID] uniqueidentifier NULL,
+	[zfi_Nazwa] nvarchar(255) NULL,
+	[zfi_jst_ConstID] uniqueidentifier NULL,
+	[zfi_jst_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE VIEW [dbo].[vBilansAktywa] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_BilansAktywa] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.bakt_sw_ID
+GO
+
+CREATE VIEW [dbo].[vBilansPasywa] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_BilansPasywa] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.bpas_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb28sd] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb28sd] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb28sd_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30a1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30a1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30a1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30a2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30a2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30a2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30b1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30b1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30b1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30b2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30b2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30b2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30c] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30c] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30c_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30d1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30d1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30d1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30d2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30d2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30d2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30sa1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30sa1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30sa1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30sa2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30sa2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30sa2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30sb1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30sb1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30sb1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30sb2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30sb2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30sb2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30sc] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30sc] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30sc_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30sd1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30sd1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30sd1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb30sd2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb30sd2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb30sd2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb31a1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb31a1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb31a1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb31a2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb31a2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb31a2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb31b1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb31b1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb31b1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb31b2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb31b2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb31b2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb31c] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb31c] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb31c_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb31d] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb31d] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb31d_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb31e] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb31e] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb31e_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb31f] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb31f] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb31f_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb32a1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb32a1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb32a1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb32a2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb32a2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb32a2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb32b1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb32b1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb32b1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb32b2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb32b2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb32b2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb32c] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb32c] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb32c_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb33a1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb33a1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb33a1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb33a2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb33a2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb33a2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb33b1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb33b1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb33b1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb33b2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb33b2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb33b2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb33c] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb33c] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb33c_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb33d11] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb33d11] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb33d11_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb33d12] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb33d12] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb33d12_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb33d21] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb33d21] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb33d21_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb33d22] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb33d22] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb33d22_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb34a1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb34a1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb34a1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb34a2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb34a2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb34a2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb34b1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb34b1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb34b1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb34b2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb34b2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb34b2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb34c] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb34c] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb34c_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb34sa1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb34sa1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb34sa1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb34sa2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb34sa2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb34sa2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb34sb1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb34sb1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb34sb1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb34sb2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb34sb2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb34sb2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrb34sc] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_Rb34sc] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rb34sc_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrbn] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbN] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbn_sw_ID
+GO
+
+CREATE VIEW [dbo].[vRbN_PoreczeniaGwarancje] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbNpg] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbnpg_sw_ID
+GO
+
+CREATE VIEW [dbo].[vRbNDS_DaneUzupelniajace] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbNDSdu] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbndsdu_sw_ID
+GO
+
+CREATE VIEW [dbo].[vRbNDS_FinansowanieDeficytu] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbNDSfd] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbndsfd_sw_ID
+GO
+
+CREATE VIEW [dbo].[vRbNDS_PrzychodyIRozchody] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbNDSpr] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbndspr_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrbpdp] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbPDP] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbpdp_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrbun] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbUN] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbun_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrbuzc1] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbUZc1] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbuzc1_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrbuzc2] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbUZc2] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbuzc2_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrbuzc3] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbUZc3] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbuzc3_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrbuzc4] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbUZc4] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbuzc4_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrbuzsw] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbUZsw] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbuzsw_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrbuztd] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbUZtd] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbuztd_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrbz_DaneUzupelniajace] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_rbzdu] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbzdu_sw_ID
+GO
+
+CREATE VIEW [dbo].[vRbZ_KredytyPozyczki] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbZkp] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbzkp_sw_ID
+GO
+
+CREATE VIEW [dbo].[vRbZ_PoreczeniaGwarancje] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbZpg] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbzpg_sw_ID
+GO
+
+CREATE VIEW [dbo].[vrbz_tytulydluzne] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbZtd] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbztd_sw_ID
+GO
+
+CREATE VIEW [dbo].[vRbZ_TytulyDluzneKredytyPozyczki] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbZtk] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbztk_sw_ID
+GO
+
+CREATE VIEW [dbo].[vRbZ_ZawarteUmowy] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_RbZzu] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbzzu_sw_ID
+GO
+
+CREATE VIEW [dbo].[vRbZ_ZobowiazaniaKrotkoterminowe] AS
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+FROM [dbo].[sb_rbzzk] t
+LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbzzk_sw_ID
+GO
+
+CREATE VIEW [dbo].[vSprawozdanieNaglowek] AS
+SELECT s.spr_ID, j.jst_Regon AS jst_REGON, j.jst_Nazwa, j.jst_WK, j.jst_PK, j.jst_GK, j.jst_GT, j.jst_PT, j.jst_KodMSWiA,
+	s.spr_DataSprawozdania, s.spr_Wersja, pb.slo_Kod AS SymbolPozabud, d.dz_Symbol, r.roz_Symbol
+FROM [dbo].[sb_Sprawozdanie] s
+INNER JOIN [dbo].[ad_Jednostka] j ON j.jst_ID = s.spr_jst_ID
+LEFT JOIN [dbo].[ad_Slownik] pb ON pb.slo_ID = s.spr_SymbolPozabud_slo_ID
+LEFT JOIN [dbo].[ad_Dzial] d ON d.dz_ID = s.spr_dz_ID
+LEFT JOIN [dbo].[ad_Rozdzial] r ON r.roz_ID = s.spr_roz_ID
+GO
+
+CREATE VIEW [dbo].[vOkresyRachunku] AS
+SELECT o.or_ID, o.or_jst_ConstID, o.or_RokOd AS RokOd, od.slo_Kod AS OkresOd, od.slo_Kolejnosc AS KolejnoscOkresOd,
+	o.or_RokDo AS RodDo, do.slo_Kod AS OkresDo
+FROM [dbo].[ad_OkresyRachunku] o
+LEFT JOIN [dbo].[ad_Slownik] od ON od.slo_ID = o.or_OkresOd_slo_ID
+LEFT JOIN [dbo].[ad_Slownik] do ON do.slo_ID = o.or_OkresDo_slo_ID
+GO
+
+CREATE VIEW [dbo].[vOkresKwMiesSlownik] AS
+SELECT CAST(s.slo_Kolejnosc AS int) AS lp, CAST(CASE m.mslo_Kod WHEN 'kwartaly' THEN 1 ELSE 2 END AS int) AS Kolejnosc,
+	s.slo_ID, s.slo_mslo_ID, s.slo_Kod, s.slo_WartoscBitowa, s.slo_Nazwa, s.slo_Kolejnosc, s.slo_DataOd, s.slo_DataDo,
+	s.slo_Atrybut, s.slo_Atrybut2, s.slo_Nadrzedny_slo_ID, s.slo_LiczbaMnoga, s.slo_NazwaIkonki, s.slo_Tag, s.slo_Opis
+FROM [dbo].[ad_Slownik] s
+INNER JOIN [dbo].[ad_MetaSlownik] m ON m.mslo_ID = s.slo_mslo_ID
+WHERE m.mslo_Kod IN ('kwartaly', 'miesiace')
+GO
+
+CREATE VIEW [dbo].[sub_JednostkaConst_IDView] AS
+SELECT j.*
+FROM [dbo].[ad_Jednostka] j
+WHERE NOT EXISTS (SELECT * FROM [dbo].[ad_Jednostka] n WHERE n.jst_ConstID = j.jst_ConstID AND n.jst_Wersja > j.jst_Wersja)
+GO
+
+CREATE VIEW [dbo].[uch_DokumentWPFMax] AS
+SELECT p.pl_ID
+FROM [dbo].[uch_Plan] p
+WHERE NOT EXISTS (SELECT * FROM [dbo].[uch_Plan] n WHERE n.pl_ConstID = p.pl_ConstID AND n.pl_Wersja > p.pl_Wersja)
+GO
+
+CREATE VIEW [dbo].[sub_SubwencjaRealizacjaMax] AS
+SELECT r.*
+FROM [dbo].[sub_SubwencjaRealizacja] r
+GO
+
+CREATE VIEW [dbo].[sub_ParametrWartoscMax] AS
+SELECT w.*
+FROM [dbo].[sub_ParametrWartosc] w
+GO
+
+CREATE FUNCTION [dbo].[Acl_FPrivilege] (@rol_ID uniqueidentifier, @vrb_ID uniqueidentifier, @entityID uniqueidentifier)
+RETURNS int
+AS
+BEGIN
+	DECLARE @p bit
+	IF @entityID IS NOT NULL
+		SELECT @p = acl_Permission FROM [dbo].[AppAccessControlList]
+		WHERE acl_rol_ID = @rol_ID AND acl_vrb_ID = @vrb_ID AND acl_EntityID = @entityID
+	IF @p IS NULL
+		SELECT @p = acl_Permission FROM [dbo].[AppAccessControlList]
+		WHERE acl_rol_ID = @rol_ID AND acl_vrb_ID = @vrb_ID AND acl_EntityID IS NULL
+	IF @p IS NOT NULL
+		RETURN CASE WHEN @p = 1 THEN 1 ELSE 2 END
+	DECLARE @r int
+	SELECT @r = MAX([dbo].[Acl_FPrivilege](rotr_Parent_rol_ID, @vrb_ID, @entityID))
+	FROM [dbo].[AppRoleTree2] WHERE rotr_Child_rol_ID = @rol_ID
+	RETURN ISNULL(@r, 0)
+END
+GO
+
+CREATE FUNCTION [dbo].[Acl_FHasAccess2] (@rol_ID uniqueidentifier, @vrb_ID uniqueidentifier, @entityID uniqueidentifier)
+RETURNS bit
+AS
+BEGIN
+	RETURN CASE WHEN [dbo].[Acl_FPrivilege](@rol_ID, @vrb_ID, @entityID) = 1 THEN 1 ELSE 0 END
+END
+GO
+
+CREATE PROCEDURE [dbo].[Acl_GetAccessTableForDomain] @role uniqueidentifier, @domain uniqueidentifier, @verbmask bigint
+AS
+BEGIN
+	SET NOCOUNT ON
+	IF COL_LENGTH('tempdb..#access', N'Dostęp') IS NULL
+		ALTER TABLE #access ADD [Dostęp] bit NULL
+	INSERT INTO #access (_ID, [Dostęp])
+	SELECT e.EntityID, MAX(CASE WHEN [dbo].[Acl_FPrivilege](@role, v.vrb_ID, e.EntityID) = 1 THEN 1 ELSE 0 END)
+	FROM (
+		SELECT acl_EntityID AS EntityID FROM [dbo].[AppAccessControlList]
+		INNER JOIN [dbo].[AppAclVerb] ON vrb_ID = acl_vrb_ID
+		WHERE vrb_Dom_ID = @domain AND acl_EntityID IS NOT NULL
+		UNION
+		SELECT jst_ConstID FROM [dbo].[ad_Jednostka]
+		WHERE EXISTS (SELECT * FROM [dbo].[AppAclDomain] WHERE dom_ID = @domain AND dom_Name = N'JednostkaOrganizacyjna')
+	) e
+	CROSS JOIN [dbo].[AppAclVerb] v
+	WHERE v.vrb_Dom_ID = @domain AND (v.vrb_Mask & @verbmask) <> 0
+		AND e.EntityID NOT IN (SELECT _ID FROM #access)
+	GROUP BY e.EntityID
+END
+GO
+
+CREATE FUNCTION [dbo].[sb_ListaSprawozdanWgDatyIPotw] (@typSpr nvarchar(50), @rok int, @kwartal uniqueidentifier, @stanNa datetime, @wgDatyWyslaniaJST bit, @potwierdzonePrzezRIO bit)
+RETURNS TABLE
+AS
+RETURN
+	SELECT s.spr_ID, s.spr_jst_ConstID, s.spr_jst_ID, s.spr_DysponentDotacji_jst_ID, s.spr_RodzajZadania_slo_ID
+	FROM [dbo].[sb_Sprawozdanie] s
+	INNER JOIN [dbo].[sb_OkresSprawozdawczy] o ON o.oks_ID = s.spr_oks_ID
+	INNER JOIN [dbo].[ad_Slownik] t ON t.slo_ID = s.spr_TypSprawozdania_slo_ID
+	WHERE t.slo_Kod = @typSpr AND o.oks_Rok = @rok AND o.oks_Okres_slo_ID = @kwartal
+		AND (ISNULL(@potwierdzonePrzezRIO, 0) = 0 OR s.spr_Potwierdzone = 1)
+		AND ((ISNULL(@wgDatyWyslaniaJST, 0) = 1 AND s.spr_DataWyslaniaJST <= @stanNa)
+			OR (ISNULL(@wgDatyWyslaniaJST, 0) = 0 AND s.spr_DataSprawozdania <= @stanNa))
+		AND NOT EXISTS (
+			SELECT * FROM [dbo].[sb_Sprawozdanie] n
+			WHERE n.spr_ConstID = s.spr_ConstID AND n.spr_Wersja > s.spr_Wersja
+				AND (ISNULL(@potwierdzonePrzezRIO, 0) = 0 OR n.spr_Potwierdzone = 1)
+				AND ((ISNULL(@wgDatyWyslaniaJST, 0) = 1 AND n.spr_DataWyslaniaJST <= @stanNa)
+					OR (ISNULL(@wgDatyWyslaniaJST, 0) = 0 AND n.spr_DataSprawozdania <= @stanNa)))
+GO
+
+CREATE FUNCTION [dbo].[uch_ListaWPFWgDatyIPotw] (@sloKod nvarchar(255), @rok int, @stanNa datetime, @wgDatyWyslaniaJST bit, @potwierdzonePrzezRIO bit)
+RETURNS TABLE
+AS
+RETURN
+	SELECT p.*
+	FROM [dbo].[uch_Plan] p
+	INNER JOIN [dbo].[ad_Slownik] t ON t.slo_ID = p.pl_Typ_slo_ID
+	WHERE t.slo_Kod = @sloKod AND p.pl_Rok = @rok
+		AND (ISNULL(@potwierdzonePrzezRIO, 0) = 0 OR p.pl_Potwierdzony = 1)
+		AND ((ISNULL(@wgDatyWyslaniaJST, 0) = 1 AND p.pl_DataWyslaniaJST <= @stanNa)
+			OR (ISNULL(@wgDatyWyslaniaJST, 0) = 0 AND p.pl_DataWejscia <= @stanNa))
+		AND NOT EXISTS (
+			SELECT * FROM [dbo].[uch_Plan] n
+			WHERE n.pl_ConstID = p.pl_ConstID AND n.pl_Wersja > p.pl_Wersja
+				AND (ISNULL(@potwierdzonePrzezRIO, 0) = 0 OR n.pl_Potwierdzony = 1)
+				AND ((ISNULL(@wgDatyWyslaniaJST, 0) = 1 AND n.pl_DataWyslaniaJST <= @stanNa)
+					OR (ISNULL(@wgDatyWyslaniaJST, 0) = 0 AND n.pl_DataWejscia <= @stanNa)))
+GO
+
+CREATE FUNCTION [dbo].[ad_ParagrafyWGrupach] (@stanNa datetime)
+RETURNS TABLE
+AS
+RETURN
+	SELECT gp.gp_ID, gp.gp_Symbol, par.par_ID, par.par_Symbol, fp.fp_ID, fp.fp_Symbol
+	FROM [dbo].[ad_GpPar] gpp
+	INNER JOIN [dbo].[ad_GrupaParagrafow] gp ON gp.gp_ID = gpp.gpp_gp_ID
+	INNER JOIN [dbo].[ad_Paragraf] par ON par.par_ID = gpp.gpp_par_ID
+	INNER JOIN [dbo].[ad_FinansowanieParagrafu] fp ON (gpp.gpp_Atrybut4P & fp.fp_WartoscBitowa) <> 0
+	WHERE (gp.gp_DataOd IS NULL OR gp.gp_DataOd <= @stanNa) AND (gp.gp_DataDo IS NULL OR gp.gp_DataDo >= @stanNa)
+		AND (par.par_DataOd IS NULL OR par.par_DataOd <= @stanNa) AND (par.par_DataDo IS NULL OR par.par_DataDo >= @stanNa)
+		AND (fp.fp_DataOd IS NULL OR fp.fp_DataOd <= @stanNa) AND (fp.fp_DataDo IS NULL OR fp.fp_DataDo >= @stanNa)
+GO
+
+CREATE FUNCTION [dbo].[uch_IDPlanuBudzetu] (@jstConstID uniqueidentifier, @rok int, @dataWejscia datetime, @pelnaSzczegolowosc bit, @typ uniqueidentifier)
+RETURNS uniqueidentifier
+AS
+BEGIN
+	DECLARE @id uniqueidentifier
+	SELECT TOP 1 @id = pl_ID
+	FROM [dbo].[uch_Plan]
+	WHERE pl_jstConstID = @jstConstID AND pl_Rok = @rok AND pl_DataWejscia <= @dataWejscia
+		AND pl_PelnaSzczegolowosc = @pelnaSzczegolowosc AND (@typ IS NULL OR pl_Typ_slo_ID = @typ)
+	ORDER BY pl_DataWejscia DESC, pl_Kolejnosc DESC
+	RETURN @id
+END
+GO
+
+CREATE FUNCTION [dbo].[uch_InformacjaStatusieWeryfikacjiPodpisu] (@pl_ID uniqueidentifier)
+RETURNS nvarchar(100)
+AS
+BEGIN
+	DECLARE @wszystkie int, @zweryfikowane int, @poprawne int
+	SELECT @wszystkie = COUNT(*),
+		@zweryfikowane = SUM(CASE WHEN pxs_VerificationData IS NOT NULL THEN 1 ELSE 0 END),
+		@poprawne = SUM(CASE WHEN pxs_Valid = 1 THEN 1 ELSE 0 END)
+	FROM [dbo].[ad_PodpisXades] WHERE pxs_Plan_pl_ID = @pl_ID
+	IF @wszystkie = 0
+		RETURN NULL
+	IF @zweryfikowane < @wszystkie
+		RETURN N'Niezweryfikowany'
+	IF @poprawne < @wszystkie
+		RETURN N'Niepoprawny'
+	RETURN N'Poprawny'
+END
+GO
+
+-- Access-control domains and their verbs (the names DBWrapper.ACL looks up)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('01D34778-3B23-526B-A509-05ADBB15C4BE', N'Administracja')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8423C282-53C0-5EA7-867B-1FB314FB68FF', '01D34778-3B23-526B-A509-05ADBB15C4BE', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('35BAB120-0F21-5B9A-A505-B00CA6758C99', N'Administracja_Blokada')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('BE892880-B956-53A1-8A85-417AD8E1CD4D', '35BAB120-0F21-5B9A-A505-B00CA6758C99', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('40E240CC-FD88-5986-B1C9-B3F9D2C2387F', '35BAB120-0F21-5B9A-A505-B00CA6758C99', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('87171D8D-3A71-54A3-8236-1F5C0349A0D0', '35BAB120-0F21-5B9A-A505-B00CA6758C99', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('69E5BC41-64A1-5B19-8812-36F4D56E2207', '35BAB120-0F21-5B9A-A505-B00CA6758C99', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('F3F1B8E8-51B3-5B14-BE65-E4D2ACF2E462', N'Administracja_CechaDefinicja')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8E857E1C-C4C0-5C06-952E-87F71374AEC8', 'F3F1B8E8-51B3-5B14-BE65-E4D2ACF2E462', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('DDF63193-C543-5974-9F99-3CCBE7EDD030', 'F3F1B8E8-51B3-5B14-BE65-E4D2ACF2E462', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('E23DDE02-480C-5A9D-9637-6B720748E580', 'F3F1B8E8-51B3-5B14-BE65-E4D2ACF2E462', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A036D1C8-B4FE-5D29-A642-5693A0971299', 'F3F1B8E8-51B3-5B14-BE65-E4D2ACF2E462', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('A8DB92A1-5355-5C5D-86B8-E3DDA78D991E', N'Administracja_CechaWartość')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('E52E9208-B30E-5E78-99F2-01AA1F67A871', 'A8DB92A1-5355-5C5D-86B8-E3DDA78D991E', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('183B55F2-9FF5-5F4B-A5BC-29FB6AFA8C72', 'A8DB92A1-5355-5C5D-86B8-E3DDA78D991E', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('2BCB0C1A-AADB-56B6-B01C-25DD6850BBDC', 'A8DB92A1-5355-5C5D-86B8-E3DDA78D991E', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('FEEEC3E7-A78E-5D9D-A1EA-CDB64905B251', 'A8DB92A1-5355-5C5D-86B8-E3DDA78D991E', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('AC1608E8-7E5A-53CB-A268-4360FDE8146A', N'Administracja_DaneKontrolne')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('DF8A01C8-D572-5EF2-B097-D4CC29CC61AC', 'AC1608E8-7E5A-53CB-A268-4360FDE8146A', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('9529FC5F-6AF6-5696-80AF-16DAE26B36F6', 'AC1608E8-7E5A-53CB-A268-4360FDE8146A', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('1BE0E41E-2D32-549B-B2FF-AEDADDFBED5D', 'AC1608E8-7E5A-53CB-A268-4360FDE8146A', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('91FEDF9D-144D-53CD-B468-1B0759D101A8', 'AC1608E8-7E5A-53CB-A268-4360FDE8146A', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('9E2B975E-587C-5082-84CD-711CC1D09928', 'AC1608E8-7E5A-53CB-A268-4360FDE8146A', N'Wysyłanie', 16)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('B61E439D-7599-5257-85D4-A9DAD73E8805', N'Administracja_DziennikZdarzeń')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('60494FE8-1234-5DD5-A141-C2D5940F0254', 'B61E439D-7599-5257-85D4-A9DAD73E8805', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('D7DA6948-2D87-5DA5-A984-221FC12257E3', N'Administracja_EksportDanych')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A9F09FF1-0053-5A28-B94E-0894CE36A1EC', 'D7DA6948-2D87-5DA5-A984-221FC12257E3', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('0649A380-B209-5BCC-AD3E-E5D84198D01C', N'Administracja_Grupowanie')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('3FDE57EC-2FB0-5D33-B96A-33A1ED057B97', '0649A380-B209-5BCC-AD3E-E5D84198D01C', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C6E5F69A-6238-585B-B63D-567854D6972B', '0649A380-B209-5BCC-AD3E-E5D84198D01C', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A453FB80-9252-5B2F-BE4A-0A970E1D6AFB', '0649A380-B209-5BCC-AD3E-E5D84198D01C', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('1BDE0FAA-762A-58AB-8BDE-C5ED9695143D', '0649A380-B209-5BCC-AD3E-E5D84198D01C', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('0A62272D-E891-5A08-8BFE-2CA388441BEE', N'Administracja_Historyczność')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('B4B5514C-F208-5D31-9879-9552AB3364AE', '0A62272D-E891-5A08-8BFE-2CA388441BEE', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('39C43DE3-11A8-5A10-AE78-F7E607563FD5', N'Administracja_Jednostka')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('68E8D2C7-B4F2-5C87-978C-1C50671E0594', '39C43DE3-11A8-5A10-AE78-F7E607563FD5', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('1CB30070-7659-5195-932D-C8AB78D83D48', '39C43DE3-11A8-5A10-AE78-F7E607563FD5', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('0005BE0F-6B6F-590E-B202-C081FF1B4499', '39C43DE3-11A8-5A10-AE78-F7E607563FD5', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8F48D6D4-69EE-5DC7-B32B-999C0E806762', '39C43DE3-11A8-5A10-AE78-F7E607563FD5', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('D582E75E-0FC5-52B6-99AA-DAD4D2D96343', '39C43DE3-11A8-5A10-AE78-F7E607563FD5', N'Wysyłanie', 16)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('93D74AB8-8A99-5302-A44B-69955CCE99CD', '39C43DE3-11A8-5A10-AE78-F7E607563FD5', N'Importowanie', 32)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('FAC15C53-1EC4-5F0C-8D80-ADD7675B44D7', N'Administracja_JednostkaRegon')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('73242C87-81CC-5AF0-A4D7-A43AE9C18124', 'FAC15C53-1EC4-5F0C-8D80-ADD7675B44D7', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('F9115A97-079B-580E-AF59-6C75845CE86E', 'FAC15C53-1EC4-5F0C-8D80-ADD7675B44D7', N'Usuwanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('D2B16A73-EA6B-566C-AC74-9346B320207A', 'FAC15C53-1EC4-5F0C-8D80-ADD7675B44D7', N'Importowanie', 4)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('1739CAE6-ADD8-55DA-B901-93F14655855B', N'Administracja_KlasyfikacjaSystemowa')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('E3B0072B-FAF2-5A34-B588-E4E52FFCDA08', '1739CAE6-ADD8-55DA-B901-93F14655855B', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('F7850C17-AF00-5BCE-8E14-0C0AFE7972F2', '1739CAE6-ADD8-55DA-B901-93F14655855B', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('4E2F72BC-A574-523A-93EA-0071A2953B48', '1739CAE6-ADD8-55DA-B901-93F14655855B', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('7151AFF9-D550-576E-B46D-F561E7792952', '1739CAE6-ADD8-55DA-B901-93F14655855B', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('2B8566C0-D4F8-5FBD-B103-4F78B56004ED', '1739CAE6-ADD8-55DA-B901-93F14655855B', N'Wysyłanie', 16)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('2A090FC1-7E9E-5D90-9C6A-EE1898088645', N'Administracja_KlasyfikacjaUżytkownika')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('E510896B-95AC-5609-A0B3-E2E65315E4D5', '2A090FC1-7E9E-5D90-9C6A-EE1898088645', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('7BF30FA7-00D1-5B0D-9C95-46E8BA4547EC', '2A090FC1-7E9E-5D90-9C6A-EE1898088645', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('195E7A1B-494E-5C82-9F8E-B106725BC412', '2A090FC1-7E9E-5D90-9C6A-EE1898088645', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('1B33F751-19E3-53C0-968A-674BF5B9AC64', '2A090FC1-7E9E-5D90-9C6A-EE1898088645', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('E812D0FE-19FA-5729-94BC-6DB828E5308F', N'Administracja_KluczLicencyjny')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8FA790F3-DA12-5A10-8B35-E28EF0237D6B', 'E812D0FE-19FA-5729-94BC-6DB828E5308F', N'Usuwanie', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('457F9C0F-8B14-5AA7-939D-08444F51C3A5', N'Administracja_LiveUpdate')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('CE804F81-C523-5761-8FE6-92BE3A135F70', '457F9C0F-8B14-5AA7-939D-08444F51C3A5', N'Pobieranie', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('6FBE9838-733D-552D-98D1-F2745695A533', N'Administracja_OpcjeDomyślne')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('E8327774-4040-5272-B3E9-B7952F7C7BA7', '6FBE9838-733D-552D-98D1-F2745695A533', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('C7016274-C22E-5EB7-AA5B-DE31547B9208', N'Administracja_OpcjeInnychUżytkowników')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('60A5BBD8-0C32-5121-A333-91C0284DCAA1', 'C7016274-C22E-5EB7-AA5B-DE31547B9208', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('FB204FE3-EAE1-5D6A-82D6-4CA1A4885853', N'Administracja_OpcjeSystemowe')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5937C9BA-AA47-52D5-B9BD-6D506238D7CB', 'FB204FE3-EAE1-5D6A-82D6-4CA1A4885853', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('865E0D57-8458-554A-93A1-2D7C10480D5F', N'Administracja_PolitykaHaseł')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('57815673-7DEA-58A6-A94B-F1D3E8C0364C', '865E0D57-8458-554A-93A1-2D7C10480D5F', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A018D722-DD88-5ADD-A740-FCA16B416347', '865E0D57-8458-554A-93A1-2D7C10480D5F', N'Edytowanie', 2)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('8E89B870-7AFB-5D79-A249-97FF7E82FDDA', N'Administracja_PozycjaSłownikaSystemowego')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('ED9774B6-A148-5601-A69E-4A8F5A8A544E', '8E89B870-7AFB-5D79-A249-97FF7E82FDDA', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('81A65F5E-7022-5D75-98AC-FA0EA4A30CBA', '8E89B870-7AFB-5D79-A249-97FF7E82FDDA', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C76C3709-AC87-5A0A-A72F-E3D6B84A5226', '8E89B870-7AFB-5D79-A249-97FF7E82FDDA', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8076539E-8F5A-5742-BEE8-FD9A5DB9920A', '8E89B870-7AFB-5D79-A249-97FF7E82FDDA', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('875CDE30-DEF5-5E83-A483-45D957071ABA', '8E89B870-7AFB-5D79-A249-97FF7E82FDDA', N'Wysyłanie', 16)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('DB713523-ADB9-515D-9A56-33FDC317F4F9', N'Administracja_PozycjaSłownikaUzupełnień')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('9C3380BB-C27A-5BF4-B26B-672C1142C002', 'DB713523-ADB9-515D-9A56-33FDC317F4F9', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('58D993D4-61C9-5600-93CC-A86290D54A23', 'DB713523-ADB9-515D-9A56-33FDC317F4F9', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('D7137104-DE19-55CD-B47D-48D0D937CD0B', 'DB713523-ADB9-515D-9A56-33FDC317F4F9', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('CCFCD33C-0EFB-5D66-B6C5-54E1BC55DE69', 'DB713523-ADB9-515D-9A56-33FDC317F4F9', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('DF28AD48-96CA-5748-9641-77489DE99CB4', 'DB713523-ADB9-515D-9A56-33FDC317F4F9', N'Importowanie', 16)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('569059AB-A1E9-5DD0-8FBE-08C5B665F8C4', N'Administracja_PozycjaSłownikaUżytkownika')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('4F823FB2-1ECB-5729-9FAC-683FB760C331', '569059AB-A1E9-5DD0-8FBE-08C5B665F8C4', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('3C5B7260-092D-5484-897A-43E1A2AD43C2', '569059AB-A1E9-5DD0-8FBE-08C5B665F8C4', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('25BBB721-1681-5254-A65A-805088E09E2A', '569059AB-A1E9-5DD0-8FBE-08C5B665F8C4', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('BA53876B-53A5-5EBB-A890-B161F006819C', '569059AB-A1E9-5DD0-8FBE-08C5B665F8C4', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C7BB432C-DCEC-55A7-A118-1A8AB66FD55B', '569059AB-A1E9-5DD0-8FBE-08C5B665F8C4', N'Wysyłanie', 16)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('C87C2781-496C-573F-B37E-7DDDD1B4F958', N'Administracja_RegułaKontrolna')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('3C63250F-452B-5DF6-8DFF-D449103CBD17', 'C87C2781-496C-573F-B37E-7DDDD1B4F958', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('34BDB094-93C2-5E7F-A9F4-EFC9F7EA745B', 'C87C2781-496C-573F-B37E-7DDDD1B4F958', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('52A4615B-0C3A-5125-A7ED-A1FA7AA313D1', 'C87C2781-496C-573F-B37E-7DDDD1B4F958', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8801A63E-A0DB-594D-91B7-0BBDE72F37BD', 'C87C2781-496C-573F-B37E-7DDDD1B4F958', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8F7E227E-32C8-57D8-9EB8-F5E3A29C2702', 'C87C2781-496C-573F-B37E-7DDDD1B4F958', N'Wysyłanie', 16)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('146EC3E4-A1D9-552B-8875-9BC93E7C0FA9', N'Administracja_RejestrPism')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5A60E9F6-70D9-5BD3-A397-513B0D7A4081', '146EC3E4-A1D9-552B-8875-9BC93E7C0FA9', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('63502836-ED9C-5AEE-862C-C9C7E3B070F8', N'Administracja_Rola')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('D0D789BF-CAF4-5C9F-93F0-CB5371EC5C1C', '63502836-ED9C-5AEE-862C-C9C7E3B070F8', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('FB6A02A8-15F6-5983-9DCC-AB27574C4AB9', '63502836-ED9C-5AEE-862C-C9C7E3B070F8', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('95911A43-35AB-5628-B1EC-46827B617573', '63502836-ED9C-5AEE-862C-C9C7E3B070F8', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('AC2B2456-8564-5B73-8158-661408F778D5', '63502836-ED9C-5AEE-862C-C9C7E3B070F8', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('B67F20C2-E657-517A-A0FD-92A1FE7AAE50', N'Administracja_SerwisDystrybucyjny')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('F54FF0B3-4ADB-53EA-8DBC-AA1F4A385D40', 'B67F20C2-E657-517A-A0FD-92A1FE7AAE50', N'Pobieranie słowników', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('328F7E00-ECBA-5352-BDBC-DDD02F6C4753', 'B67F20C2-E657-517A-A0FD-92A1FE7AAE50', N'Pobieranie paczek wykonawcy', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5A172F0C-FD60-5F1D-BA87-E000EE70F64A', 'B67F20C2-E657-517A-A0FD-92A1FE7AAE50', N'Rejestr paczek wykonawcy', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('90A2F872-3F8E-5113-9E68-5A1D2420860B', 'B67F20C2-E657-517A-A0FD-92A1FE7AAE50', N'Wysyłanie słowników', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8FD5A8BC-AEF6-5250-97F9-1E6974AD544D', 'B67F20C2-E657-517A-A0FD-92A1FE7AAE50', N'Wysyłanie paczek wykonawcy', 16)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('1553AF25-3A37-59B6-89A5-F421AB1953DD', 'B67F20C2-E657-517A-A0FD-92A1FE7AAE50', N'Lista paczek wykonawcy', 32)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('51297BF4-3439-5AF8-B34D-B94EE626EA31', N'Administracja_SprawozdanieAgregacja')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C3DE1A21-3C0E-5236-A0B8-64B14EF044FB', '51297BF4-3439-5AF8-B34D-B94EE626EA31', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('7FCFF34A-727C-5017-9B66-055B1A86C3AF', '51297BF4-3439-5AF8-B34D-B94EE626EA31', N'Edytowanie', 2)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('0271D65C-7A05-535D-B340-2A3C580F7019', N'Administracja_SzablonRaportu')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('BC07D80A-AC81-555F-A77D-B810B8BBBFAE', '0271D65C-7A05-535D-B340-2A3C580F7019', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('4A88D1D9-9651-589F-A76A-79E1BA588B1D', '0271D65C-7A05-535D-B340-2A3C580F7019', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('AF586B0E-1F18-5CF9-85E4-D24DDCB6E1B7', '0271D65C-7A05-535D-B340-2A3C580F7019', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('B8B600C5-9D51-5813-99C9-056FC0A08416', '0271D65C-7A05-535D-B340-2A3C580F7019', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('552684BE-37AF-598D-9566-BBAC4336FC86', N'Administracja_SłownikPozycjiUzupełnień')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('997A95B6-5087-50A7-9A2C-5F8F29A56C63', '552684BE-37AF-598D-9566-BBAC4336FC86', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('4C4D5AAD-FBE2-59BA-AF18-FE17C1D44230', '552684BE-37AF-598D-9566-BBAC4336FC86', N'Importowanie', 2)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('CB08CC58-7CD9-5425-B446-BF2C68F5BF24', N'Administracja_UkrywanieStatusów')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5EBE95CF-E611-5ACB-AEA5-89B1D04A5869', 'CB08CC58-7CD9-5425-B446-BF2C68F5BF24', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('01CEF51C-01D2-5310-B521-E2503BDAE7D5', 'CB08CC58-7CD9-5425-B446-BF2C68F5BF24', N'Edycja', 2)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('96566C97-46F4-59A2-9EA2-074977050BCA', N'Administracja_UkładDokumentuPlanistycznego')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('B9885D15-984B-5DC4-9E1D-3795D22E1705', '96566C97-46F4-59A2-9EA2-074977050BCA', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('9A2C683C-0C34-53F8-9CAD-58AAC29A2845', '96566C97-46F4-59A2-9EA2-074977050BCA', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('F746B4FA-3DEA-5CCB-9806-38FCD7FDC5A5', '96566C97-46F4-59A2-9EA2-074977050BCA', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('3C0AA68C-0303-529F-A6F7-091EEE250324', '96566C97-46F4-59A2-9EA2-074977050BCA', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('409783AB-BA35-5A5B-ADF6-1D04B9207F62', N'Administracja_UkładKlasyfikacji')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('6A0610BC-4BD7-5901-8F50-D763277B16DB', '409783AB-BA35-5A5B-ADF6-1D04B9207F62', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('82F7B04E-D11D-5822-9929-000ED0D8FD8A', '409783AB-BA35-5A5B-ADF6-1D04B9207F62', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('99B4C10E-C1A0-5054-B7C1-937015C2FD07', '409783AB-BA35-5A5B-ADF6-1D04B9207F62', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('0B7E9D8A-A0CB-5A80-AB99-4D7CA23883DF', '409783AB-BA35-5A5B-ADF6-1D04B9207F62', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('B843B995-E4E8-5492-AD40-B36AAEB51723', N'Administracja_UstawieniaKomunikacji')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('35E290B7-5AEC-5B16-8DB4-5969CD217EE6', 'B843B995-E4E8-5492-AD40-B36AAEB51723', N'Dystrybucja', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('519C4B67-4401-52C9-A4CE-4A5107722555', 'B843B995-E4E8-5492-AD40-B36AAEB51723', N'Edytowanie', 2)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('F4E1EC9C-FBB1-5EAB-82FA-7589020A9846', N'Administracja_Użytkownik')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('F72CE7B8-1853-588C-99BF-88E98EB8A87E', 'F4E1EC9C-FBB1-5EAB-82FA-7589020A9846', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('0599D7A5-A03E-5E94-BBCD-7228A966FBE1', 'F4E1EC9C-FBB1-5EAB-82FA-7589020A9846', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('1D84F824-0499-5DE0-A9F8-9942EA16C1A2', 'F4E1EC9C-FBB1-5EAB-82FA-7589020A9846', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('E3CF206D-022C-58CC-8D5F-E728DBDABF69', 'F4E1EC9C-FBB1-5EAB-82FA-7589020A9846', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('849A9A73-DE8C-5AB9-8A6F-4D88D5B5453C', N'Administracja_UżytkownikOpcjaBlokadaCzasowa')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('24AFE66D-0A50-572F-96F0-8EFAAB3C79F2', '849A9A73-DE8C-5AB9-8A6F-4D88D5B5453C', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('64CC3F4B-81A0-51FB-8376-FF150E8E021D', N'Administracja_UżytkownikOpcjaWymagajZmianyHasła')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('091C4167-A05F-50CC-8511-53506F62DC3C', '64CC3F4B-81A0-51FB-8376-FF150E8E021D', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('2F5134E5-DAB7-50EC-B677-E581F310796F', N'Administracja_WidokObiektuSystemowy')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('44C020DD-948B-5B5E-8791-F7F77DC5A620', '2F5134E5-DAB7-50EC-B677-E581F310796F', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('BB85D854-6944-5D23-ADB3-224C1E1770CE', N'Administracja_WidokObiektuUżytkownika')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('FCE979FF-4104-5ED9-9EA3-A86A1F67319B', 'BB85D854-6944-5D23-ADB3-224C1E1770CE', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('821E41BE-C7B4-5C50-B816-75B82582C250', N'Administracja_ZalogowaniUżytkownicy')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('85B957D4-1B20-5C83-B61F-964824BF6B60', '821E41BE-C7B4-5C50-B816-75B82582C250', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('7DB0145C-86F9-508B-9A9E-E17F82640B8A', N'Analiza')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5C11A59A-AD48-5497-AB3C-F50FFEEDC3DA', '7DB0145C-86F9-508B-9A9E-E17F82640B8A', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('32FE946E-730E-5D36-A80E-7DF07FF92D80', N'Analiza_Kategoria')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('75FC8931-5A9E-5184-8271-71B7090394C9', '32FE946E-730E-5D36-A80E-7DF07FF92D80', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('17B743FF-BCFF-5A3A-AC46-E58837DD8315', '32FE946E-730E-5D36-A80E-7DF07FF92D80', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('F56C40BE-4BA2-5FA1-8EA3-75D04E176B85', '32FE946E-730E-5D36-A80E-7DF07FF92D80', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('0517B274-FB82-5EBE-A161-672D407BD688', '32FE946E-730E-5D36-A80E-7DF07FF92D80', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('0B4E32E3-F1D1-5D1F-B817-DE378ABAA846', N'Analiza_Symulacja')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('58175734-9406-5C14-A36D-42CA99832ADE', '0B4E32E3-F1D1-5D1F-B817-DE378ABAA846', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A2F77B0D-31B2-557D-AE6F-86731F7A1858', '0B4E32E3-F1D1-5D1F-B817-DE378ABAA846', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('137BD6C2-5581-5215-B269-099BEB2166B6', '0B4E32E3-F1D1-5D1F-B817-DE378ABAA846', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('4E036BAE-531F-5ADB-BA50-C3CF88B8D726', '0B4E32E3-F1D1-5D1F-B817-DE378ABAA846', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('75102F6D-5ED8-598D-8DB0-8DC14E675DB8', N'Analiza_Wariant')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('F18E119D-9ACE-59A5-A4C2-5A0D1CEFCED7', '75102F6D-5ED8-598D-8DB0-8DC14E675DB8', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('0EE8F5B8-9189-5F2E-A974-24562E9D7F41', '75102F6D-5ED8-598D-8DB0-8DC14E675DB8', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('9994391D-6279-5459-AA21-2EEE70BAA0EA', '75102F6D-5ED8-598D-8DB0-8DC14E675DB8', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('22786408-C285-50C3-940D-D11FC40BAC67', '75102F6D-5ED8-598D-8DB0-8DC14E675DB8', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('23F5A034-515B-5CC2-9B62-BCF5807D0CAD', N'Analiza_Wskaźnik')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('2BB8F66B-875A-50AF-BA8A-8618E2A94F8D', '23F5A034-515B-5CC2-9B62-BCF5807D0CAD', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('078C958B-FB46-524F-8162-4614D25FAE76', '23F5A034-515B-5CC2-9B62-BCF5807D0CAD', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('B6B0E5F6-4099-55F5-844B-34E65CB2B832', '23F5A034-515B-5CC2-9B62-BCF5807D0CAD', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('D35B90C7-8FED-5600-899B-168473482331', '23F5A034-515B-5CC2-9B62-BCF5807D0CAD', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('5E508EF3-3299-5E85-BA0B-D56A8FFA1348', N'Analiza_Wyliczenie')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('B375945E-BB1D-561F-BC4B-F9D95C8E0511', '5E508EF3-3299-5E85-BA0B-D56A8FFA1348', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('DCDD4A49-8975-58A0-953D-5B5C6725B8D8', '5E508EF3-3299-5E85-BA0B-D56A8FFA1348', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('95ADE5B0-D4BD-550B-8262-4151AC47C66A', '5E508EF3-3299-5E85-BA0B-D56A8FFA1348', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('51998E98-721D-54A9-A222-113D26F0927C', '5E508EF3-3299-5E85-BA0B-D56A8FFA1348', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('A952D48D-A323-5A98-9E1A-2E5B6343717A', N'JednostkaOrganizacyjna')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('40EC8754-67DF-5002-BD38-50D4FFA47D0A', 'A952D48D-A323-5A98-9E1A-2E5B6343717A', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('2CE24EE1-D1A0-5CC7-A14D-FA02FA9BB541', 'A952D48D-A323-5A98-9E1A-2E5B6343717A', N'Czytanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('297800D2-4636-5C97-9649-0C50AECB9F70', 'A952D48D-A323-5A98-9E1A-2E5B6343717A', N'Dodawanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('78F69E57-E01E-5D90-9DE8-AAC2B56A9B43', 'A952D48D-A323-5A98-9E1A-2E5B6343717A', N'Edytowanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('618D494C-D8AB-5C7C-BB93-94DE3719DC67', 'A952D48D-A323-5A98-9E1A-2E5B6343717A', N'Usuwanie', 16)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('AFBCC68D-BFCB-5F10-9BFF-593C70F7F2DF', N'Komunikacja')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('243F7D85-ED56-5531-A1D3-22D38CDF53AD', 'AFBCC68D-BFCB-5F10-9BFF-593C70F7F2DF', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('B323C9EE-78BC-5C61-B150-79E2ABBEF7FF', N'Komunikacja_Wiadomość')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5660C7E0-6ACC-500F-8AE1-00032A39F952', 'B323C9EE-78BC-5C61-B150-79E2ABBEF7FF', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('35961BA9-84C3-5758-A78D-B49544B27524', 'B323C9EE-78BC-5C61-B150-79E2ABBEF7FF', N'Odbieranie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('B35385EE-C856-5A0C-A06D-5A7F72212D03', 'B323C9EE-78BC-5C61-B150-79E2ABBEF7FF', N'Podpisywanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('3ECFF19C-8E51-5F7D-9C58-D7BB5C132A0B', 'B323C9EE-78BC-5C61-B150-79E2ABBEF7FF', N'Ponowne przetwarzanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('165389E9-76C2-5C48-B923-33EE137DFEC6', 'B323C9EE-78BC-5C61-B150-79E2ABBEF7FF', N'Przetwarzanie', 16)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('4BF3AC15-D986-5434-AC29-E922703A345F', 'B323C9EE-78BC-5C61-B150-79E2ABBEF7FF', N'Usuwanie z nadawczej', 32)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('0853731A-D3CF-5AB2-B34E-7505DC974B23', 'B323C9EE-78BC-5C61-B150-79E2ABBEF7FF', N'Usuwanie z roboczej', 64)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('B1553B2A-84CB-5F09-9B6C-C931475D3ADA', 'B323C9EE-78BC-5C61-B150-79E2ABBEF7FF', N'Usuwanie źle przetworzonych', 128)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('D83548AA-D62B-5108-BFAF-859344ABB2AE', 'B323C9EE-78BC-5C61-B150-79E2ABBEF7FF', N'Wysyłanie', 256)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('7B2D4556-E383-5732-8A80-0F6E0FF3BE61', N'Raporty')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('123C5796-CFE3-58C3-8A09-3DAC9858B5F8', '7B2D4556-E383-5732-8A80-0F6E0FF3BE61', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('91D34B5C-D577-57E9-89D5-10075B46E926', N'Raporty_GrupaRaportów')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('51770755-4683-4B73-AB1E-F79EF3955C09', '91D34B5C-D577-57E9-89D5-10075B46E926', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('D3CD4FC0-D77E-5BCA-BFC6-06D81FBAF6E9', '91D34B5C-D577-57E9-89D5-10075B46E926', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('AD7889E2-1533-4384-AA68-0CE781B11422', '91D34B5C-D577-57E9-89D5-10075B46E926', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('555CA45C-8B3B-4D06-8D32-5D247A288691', '91D34B5C-D577-57E9-89D5-10075B46E926', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('A0AD101D-4239-50EA-8F4A-712E9501B8D3', N'Raporty_Raport')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('205A6C38-AD22-42D5-82B2-0EBAF5ED2040', 'A0AD101D-4239-50EA-8F4A-712E9501B8D3', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('D60C06D8-239E-561F-98D9-109A9FD4794B', 'A0AD101D-4239-50EA-8F4A-712E9501B8D3', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('35E21EF3-6873-4C3B-B8F4-6C6B85AD9D56', 'A0AD101D-4239-50EA-8F4A-712E9501B8D3', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('1F4B1595-5B2D-4E26-8E06-EA84B86CC8A9', 'A0AD101D-4239-50EA-8F4A-712E9501B8D3', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('82DC9737-3F22-5AA8-9B65-27F367D3F203', N'Sprawozdania')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('AB926546-10BF-5D0D-A2BD-15B58B59C9F6', '82DC9737-3F22-5AA8-9B65-27F367D3F203', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Sprawozdania_OkresSprawozdawczy')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('CE7060A5-C435-5793-858A-A131EF5F8187', '54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5991BF74-22BA-5576-8E49-97B6FB62D8B3', '54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C65D2B28-7B6E-5E20-820A-599A3B6C90DD', '54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('DF0132F1-CB7E-5B36-8240-A606C65D9240', '54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'Sprawozdania_Sprawozdanie')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('BC1D7133-980A-5929-A625-620E782F0E18', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('36D2B206-991E-5237-A3B1-52777D3CA7BC', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('B56CDCFA-3162-59A1-AB79-CF96C6548862', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('7C1310E3-7865-53FC-9F1F-5FDC3AA7211A', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('84623C4F-4A2E-52AE-90A4-4CDDB173D9D2', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'CertyfikatPodpisu', 16)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('2BE87AAA-C21B-5336-822E-533915F6AAEA', N'Status')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A3C2BCEF-FCB2-5361-90CE-A848CACF2538', '2BE87AAA-C21B-5336-822E-533915F6AAEA', N'Nadawanie', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('FF1DA471-621E-5FE2-A82F-BE2C12320B3A', N'Subwencje')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('646A0621-C2AA-53FB-ACEA-738D4A46B64F', 'FF1DA471-621E-5FE2-A82F-BE2C12320B3A', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('C3458E0B-4466-5AFE-A9FF-A2094F58DF2E', N'Subwencje_Algorytm')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('1B25F5D4-7A36-5F6B-AEC6-3D5486ECFC20', 'C3458E0B-4466-5AFE-A9FF-A2094F58DF2E', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('7E0FAD88-7D6A-5606-8342-CEF3B19B4004', 'C3458E0B-4466-5AFE-A9FF-A2094F58DF2E', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A5DC382C-8245-5BD4-B33B-9DB20C0D151D', 'C3458E0B-4466-5AFE-A9FF-A2094F58DF2E', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('1FB0DA67-FB6D-5CAA-A0DD-85FA510E9889', 'C3458E0B-4466-5AFE-A9FF-A2094F58DF2E', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('4156B0BB-3C7A-5B37-B5D1-D5443B8A4AF9', N'Uchwały')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('B38EBE74-2C65-5021-8A44-5B2DD86194A8', '4156B0BB-3C7A-5B37-B5D1-D5443B8A4AF9', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('AEE45A62-B91E-58F8-A5B1-39FE78E83845', N'UchwałyWPF')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('9890D6B8-2B69-5297-9183-9CD0F655F64D', 'AEE45A62-B91E-58F8-A5B1-39FE78E83845', N'Drukowanie', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('13071BB6-35CE-5213-9803-86268C03884E', N'Uchwały_DokumentPlanistyczny')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('12788290-B44B-57A3-8AD8-AA21492732DC', '13071BB6-35CE-5213-9803-86268C03884E', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('45D36DAE-135F-5EE0-86D1-F1E176C74C57', '13071BB6-35CE-5213-9803-86268C03884E', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('75949A1F-A0FC-5D1D-B90B-2DDCDF405FA6', '13071BB6-35CE-5213-9803-86268C03884E', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('1F2BB13A-8111-555E-B4CB-6FC07F21544B', '13071BB6-35CE-5213-9803-86268C03884E', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Uchwały_ListaLatBudżetowych')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('3CF976F2-1A93-5821-98B0-FE8933FD07DD', '89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('72FBEE5E-7961-5079-B9DE-A52A7120E87F', '89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('0C1C828A-F051-508E-969A-F961E1E75309', '89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C017A290-F80C-51B8-BAC0-2BBD496D7A46', '89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('638BF75C-1AF4-5374-9387-3B2A8EBAB4A3', N'Uchwały_ProgramInwestycyjny')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('4FCE3392-AAC2-54E7-A16D-19B870E2AE09', '638BF75C-1AF4-5374-9387-3B2A8EBAB4A3', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('3F200CAD-0A78-5915-AC9D-D38129391FB0', '638BF75C-1AF4-5374-9387-3B2A8EBAB4A3', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('E4B4A071-1DEA-5396-8EC3-6937268EB7D7', '638BF75C-1AF4-5374-9387-3B2A8EBAB4A3', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('82A2BC70-4A65-5F0F-BF9B-E92FA3CAE499', '638BF75C-1AF4-5374-9387-3B2A8EBAB4A3', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Uchwały_RokBudżetowy')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A471A798-D9F3-5810-B4D5-8C98498B0A71', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A506B8A8-6240-585F-8FCC-151D17A7CE5E', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8E281785-91AD-5E13-9A91-809EE7DF69F4', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('44242A83-3554-5A17-94E6-0FA33485D3F0', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('34FFA1D7-5D24-5508-81EB-ABB5E6346578', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Importowanie', 16)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('9E6D02BC-265D-5D10-985C-28C4BCB80217', N'Uchwały_SłownikUpoważnień')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('E9E139E2-1AEB-543C-ADC3-0E1623592DB6', '9E6D02BC-265D-5D10-985C-28C4BCB80217', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('23A41C0A-D850-54AD-A693-35DDA5EA49C8', '9E6D02BC-265D-5D10-985C-28C4BCB80217', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5F1737E2-7B7F-58DC-9B6B-0691E78AB0DB', '9E6D02BC-265D-5D10-985C-28C4BCB80217', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('7914A31A-4519-563A-9039-684E43CFA7EA', '9E6D02BC-265D-5D10-985C-28C4BCB80217', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('F41ACACC-5C42-5EE7-B0DD-32D745416CE6', N'Uchwały_SłownikŹródełFinansowaniaInwestycji')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A038FEA4-5325-55DD-8B07-DCCD5F68BEF1', 'F41ACACC-5C42-5EE7-B0DD-32D745416CE6', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('6A61ED68-F162-57A6-813C-B1628935D728', 'F41ACACC-5C42-5EE7-B0DD-32D745416CE6', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C9660B86-EF55-5515-965E-7680EB7969C4', 'F41ACACC-5C42-5EE7-B0DD-32D745416CE6', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('CFC2BE9A-A4C0-51A5-A9C2-358FD8B68F05', 'F41ACACC-5C42-5EE7-B0DD-32D745416CE6', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('4C37F047-6CB6-5408-8889-5212691FF786', N'Uchwały_Zadanie')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8E7E4475-1B52-5B0D-87D3-E5976F62D693', '4C37F047-6CB6-5408-8889-5212691FF786', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('44C1CD43-E4A3-5D84-B1D3-433430B3D2EC', '4C37F047-6CB6-5408-8889-5212691FF786', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C3AAFB24-2A72-5609-94FD-2B02A171AC0C', '4C37F047-6CB6-5408-8889-5212691FF786', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C5B55DFF-99C0-5D4B-9A21-DAF44606A0DD', '4C37F047-6CB6-5408-8889-5212691FF786', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'WPF_Dokument')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('9851FCD0-BCF0-5869-BF86-2462D4332C1C', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('584ADF53-30EE-5071-A385-126386650145', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('2A66445E-6FB0-503F-BD7B-E122B326C5A7', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('CDE13FE4-C923-59CD-A594-A3A51EC07F6E', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('379BAE3A-D83A-5F42-AB8A-8C35B4D03B1E', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'CertyfikatPodpisu', 16)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('C28A6B8C-B73A-5005-96BF-05A67661183E', N'WPF_ListaLatBazowych')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('F59009D1-F483-5BEE-B970-88B2B31CD83F', 'C28A6B8C-B73A-5005-96BF-05A67661183E', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('EA00BE80-9079-5E7C-9130-D74A07B7ED5E', 'C28A6B8C-B73A-5005-96BF-05A67661183E', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('EBF9492E-C294-5DFD-A2CC-95964FEE4B25', 'C28A6B8C-B73A-5005-96BF-05A67661183E', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('82AE9E93-0C85-52D1-98C3-A0E024902153', 'C28A6B8C-B73A-5005-96BF-05A67661183E', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('F82EBF8D-3454-558C-A098-1238CB3C9C15', N'WPF_Moduł')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('6C4A64A0-192F-50D6-9637-A09CBBF1C00C', 'F82EBF8D-3454-558C-A098-1238CB3C9C15', N'Dostęp', 1)
+INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('E0B8306C-33AE-5261-98F5-1A7FE7E20EDD', N'WPF_Przedsięwzięcie')
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5D2F1B61-23C3-5C60-9B5C-2E1ED5D6D745', 'E0B8306C-33AE-5261-98F5-1A7FE7E20EDD', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('F8B92DCD-E3E0-511E-AA18-627835E4FB53', 'E0B8306C-33AE-5261-98F5-1A7FE7E20EDD', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('9FDECBB4-34FC-51BC-A424-057CFBDB1BCA', 'E0B8306C-33AE-5261-98F5-1A7FE7E20EDD', N'Edytowanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C8A9490D-7A52-5F54-8409-3151E9B259BD', 'E0B8306C-33AE-5261-98F5-1A7FE7E20EDD', N'Usuwanie', 8)
+GO
+
+-- The administrators' role holds every verb; the first administrator, sysadmin, is its member
+INSERT INTO [dbo].[AppRole] (rol_ID, rol_Name, rol_Description, rol_IsSystem) VALUES ('A0D3B1E5-7C2F-4E8A-9B61-5D4C3B2A1F00', N'Administratorzy', N'Administratorzy systemu', 1)
+INSERT INTO [dbo].[AppUser] (usr_ID, usr_Login, usr_Password, usr_FirstName, usr_LastName, usr_Description, usr_Blocked, usr_IsBlocked, usr_EnforceChangingPassword, usr_PasswordChangedDate, usr_NumberOfFailedLoginAttempts) VALUES ('5A0D3B1E-0000-4C2F-8E8A-9B615D4C3B2A', N'sysadmin', N'klCyoo+a0q84EBC3T0bNbF+6joRU1moZpwuK9c/mcpw=', N'Administrator', N'systemu', N'Administrator systemu', 0, 0, 0, GETDATE(), 0)
+INSERT INTO [dbo].[AppRole] (rol_ID, rol_Name, rol_Description, rol_IsSystem) VALUES ('5A0D3B1E-0000-4C2F-8E8A-9B615D4C3B2A', N'sysadmin', N'Administrator systemu', 0)
+INSERT INTO [dbo].[AppRoleTree2] (rotr_ID, rotr_Child_rol_ID, rotr_Parent_rol_ID, rotr_IsHidden) VALUES ('09A3F96C-59B0-5D0D-92F8-312162EDC51E', '5A0D3B1E-0000-4C2F-8E8A-9B615D4C3B2A', 'A0D3B1E5-7C2F-4E8A-9B61-5D4C3B2A1F00', 0)
+INSERT INTO [dbo].[AppAccessControlList] (acl_ID, acl_EntityID, acl_rol_ID, acl_vrb_ID, acl_Permission, acl_IsPrivate)
+SELECT NEWID(), NULL, 'A0D3B1E5-7C2F-4E8A-9B61-5D4C3B2A1F00', vrb_ID, 1, 0 FROM [dbo].[AppAclVerb]
+INSERT INTO [dbo].[AppPasswordHistory] (ph_ID, ph_usr_ID, ph_Password, ph_Date) VALUES ('3C5628B3-BC2C-519F-B106-57644F68E0EF', '5A0D3B1E-0000-4C2F-8E8A-9B615D4C3B2A', N'klCyoo+a0q84EBC3T0bNbF+6joRU1moZpwuK9c/mcpw=', GETDATE())
+INSERT INTO [dbo].[ad_PolitykaHasel] (ph_ID, ph_Typ, ph_Wymuszaj, ph_CzyGrupaHistorii, ph_DlugoscHistorii, ph_MaksLiczbaDniWaznosc, ph_MinLiczbaDniWaznosc, ph_MinDlugosc, ph_Zlozonosc, ph_CzyGrupaBlokady, ph_ProgBlokadyKonta, ph_BlokadaCzasowa, ph_LiczbaMinutBlokadyKonta, ph_CzyGrupaZlozonosci, ph_LiczbaMinutOpoznNieudLogowan, ph_CzyAktywna_LiczbaDniOstrzPrzedWygasnieciem, ph_LiczbaDniOstrzPrzedWygasnieciem, ph_BlokujTozsamoscLoginuiIHasla, ph_BlokujZawieranieHaslaWLoginie) VALUES ('54ACDEE3-4626-5A92-817A-5FB20A0D9BF4', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0)
+GO
+
+-- Dictionaries the code looks up by code (ad_MetaSlownik.mslo_Kod = SlownikHelper.Kod member) and the items it names
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('355077D8-865F-523F-B5FA-1DC97FA50EF7', N'atrybutyDokumentuPlanistycznego', N'atrybutyDokumentuPlanistycznego', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('ADF48A62-A8A0-5FCC-B37D-5356AA3557DF', N'atrybutyGrupowan', N'atrybutyGrupowan', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('0AA8C30C-FEC7-45B2-AEA6-0C1D16AD98E6', N'atrybutyJednostki', N'atrybutyJednostki', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5B91DC1D-AE39-5D92-A997-698E55C2117E', '0AA8C30C-FEC7-45B2-AEA6-0C1D16AD98E6', N'BilansJednostkowy', N'BilansJednostkowy', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('59217DCF-0CB7-58A6-BF47-D2B17F635D45', '0AA8C30C-FEC7-45B2-AEA6-0C1D16AD98E6', N'GminaGornicza', N'GminaGornicza', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D473CD56-CEFC-5DD6-8B95-92617EAC105F', '0AA8C30C-FEC7-45B2-AEA6-0C1D16AD98E6', N'JednostkaPlanistyczna', N'JednostkaPlanistyczna', 3, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7D540650-1031-55C7-87F0-0AD4FB9FF2D6', '0AA8C30C-FEC7-45B2-AEA6-0C1D16AD98E6', N'JednostkaSprawozdawcza', N'JednostkaSprawozdawcza', 4, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('00BF254F-5EB4-58DB-BAA9-12E48E49A2DC', '0AA8C30C-FEC7-45B2-AEA6-0C1D16AD98E6', N'WystepujeWCzesciFRb-Z', N'WystepujeWCzesciFRb-Z', 5, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('1406DDED-E756-5AD7-A3C5-9411994062EA', N'atrybutyKategoriiDokumentowPlanistycznych', N'atrybutyKategoriiDokumentowPlanistycznych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F1FAB303-1700-5EDF-A177-9EA545BF1248', '1406DDED-E756-5AD7-A3C5-9411994062EA', N'MozeUszczegolowiacInneDokumenty', N'MozeUszczegolowiacInneDokumenty', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D69A220A-8882-5117-9056-3C935C2799AB', '1406DDED-E756-5AD7-A3C5-9411994062EA', N'MozeWystepowacWNiepelnejSzczegolowosci', N'MozeWystepowacWNiepelnejSzczegolowosci', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('AA7A5C50-D1D5-5779-A515-DA1BB215BACF', N'atrybutyKlasyfikacji', N'atrybutyKlasyfikacji', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('65C29E6A-55C4-5B4E-8C0B-97D8C6DFEA98', 'AA7A5C50-D1D5-5779-A515-DA1BB215BACF', N'zlecone', N'zlecone', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('429EFB95-7089-5A5E-9BAC-EE5719508183', N'atrybutyPaczkiSprawozdan', N'atrybutyPaczkiSprawozdan', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('F2C88765-8817-588E-90B2-3B1F9B209388', N'atrybutyRegulKontrolnych', N'atrybutyRegulKontrolnych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A57C0633-7CF7-562E-92DC-D3381427F825', 'F2C88765-8817-588E-90B2-3B1F9B209388', N'MozeBycUruchamianaWCzasieRzeczywistym', N'MozeBycUruchamianaWCzasieRzeczywistym', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C187C8E8-94F2-5C36-9DF8-524181044007', 'F2C88765-8817-588E-90B2-3B1F9B209388', N'WymaganyPozytywnyWynikAbyZaimportowacDokument', N'WymaganyPozytywnyWynikAbyZaimportowacDokument', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D97FB288-FA25-5B8A-8B3B-3A3CEBD74EB3', 'F2C88765-8817-588E-90B2-3B1F9B209388', N'WymaganyPozytywnyWynikAbyZatwierdzicDokument', N'WymaganyPozytywnyWynikAbyZatwierdzicDokument', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('90EE3EE6-8060-5791-84A5-87FC3D37974B', 'F2C88765-8817-588E-90B2-3B1F9B209388', N'WywolujTylkoDlaPelnejSzczegolowosci', N'WywolujTylkoDlaPelnejSzczegolowosci', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('11CE51D6-D743-509E-981E-095623A7107B', N'AtrybutyRodzajowPozycjiSymulacji', N'AtrybutyRodzajowPozycjiSymulacji', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C09187FF-FF8C-540E-81E3-5862EF1C0CF4', '11CE51D6-D743-509E-981E-095623A7107B', N'DoWyboru', N'DoWyboru', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('51673B8A-96E8-5663-827C-93C0E825F4E6', N'AtrybutySprawozdania', N'AtrybutySprawozdania', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('160D3678-4BA8-55A4-B803-33078792C851', '51673B8A-96E8-5663-827C-93C0E825F4E6', N'EdycjaWylaczen', N'EdycjaWylaczen', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AB095DF1-103B-5E8F-B4C0-609DDF39DF2A', '51673B8A-96E8-5663-827C-93C0E825F4E6', N'PodlegaAgregacji', N'PodlegaAgregacji', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7868FD27-9F40-55C1-85F7-D476B62A2A1B', '51673B8A-96E8-5663-827C-93C0E825F4E6', N'PodpisElektronicznyWymagaRoli', N'PodpisElektronicznyWymagaRoli', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('8F676DFC-F43C-58D2-8FF6-160DDEB35DE5', N'atrybutyStatusowDokumentowPlanistycznych', N'atrybutyStatusowDokumentowPlanistycznych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F94F80B7-24CE-5E1D-B651-861E00DF799F', '8F676DFC-F43C-58D2-8FF6-160DDEB35DE5', N'StatusNieMozeZostacUkryty', N'StatusNieMozeZostacUkryty', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B3E9078F-A2C1-5ACD-BA83-CE4038DEE1A2', '8F676DFC-F43C-58D2-8FF6-160DDEB35DE5', N'StatusUstwianyPoWysylce', N'StatusUstwianyPoWysylce', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'atrybutyStatusowDokumentowWPF', N'atrybutyStatusowDokumentowWPF', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A6DB8683-3EBD-5966-B0BA-7C30767D0C0C', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'StatusNieMozeZostacUkryty', N'StatusNieMozeZostacUkryty', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'atrybutyStatusowSprawozdan', N'atrybutyStatusowSprawozdan', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A7D6AEE8-80B9-5785-84FD-79B6415574D4', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'StatusNieMozeZostacUkryty', N'StatusNieMozeZostacUkryty', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('5323C0B6-5B68-5CA2-A46C-B717C96DDA55', N'AtrybutyTypuJednostki', N'AtrybutyTypuJednostki', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('85069EE8-B50C-51C6-8734-EDAD33BC84E1', '5323C0B6-5B68-5CA2-A46C-B717C96DDA55', N'BilansJednostkowy', N'BilansJednostkowy', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('74DC7DE2-9FEB-572F-8B17-EDDD03A693F5', N'czesciBudzetu', N'czesciBudzetu', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('234490B8-8F07-51DC-A598-38585A2EA65C', N'czesciSprawozdania', N'czesciSprawozdania', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('F9654C54-D75C-5B99-86DE-0AC697348177', N'czynnosciKorygujace', N'czynnosciKorygujace', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B2120F17-9EEE-534C-89A9-5688FA3EE1B9', 'F9654C54-D75C-5B99-86DE-0AC697348177', N'ModyfikacjaWartosci', N'ModyfikacjaWartosci', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('84CDA4F0-1B95-5482-A766-7E2095658951', N'czynnosciObjectViewera', N'czynnosciObjectViewera', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('72370E8A-997E-5C31-A089-22CBB2C7A36D', '84CDA4F0-1B95-5482-A766-7E2095658951', N'Edycja', N'Edycja', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C5764D2A-FAF6-56BE-A8C9-5DE21FBF962F', '84CDA4F0-1B95-5482-A766-7E2095658951', N'WydrukPdf', N'WydrukPdf', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('A7B0D0EB-A29F-53C5-89B6-0191BB08394B', N'czyUjeto', N'czyUjeto', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('D75DAFDF-5817-53CD-BC73-DFB0498B2CF9', N'DodatkowaKonfiguracja', N'DodatkowaKonfiguracja', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0DB8718C-11BE-5FFC-B910-29F9CA805DAB', 'D75DAFDF-5817-53CD-BC73-DFB0498B2CF9', N'CzyDostepneAnalizySymulacjiWPF', N'CzyDostepneAnalizySymulacjiWPF', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('DA102F5B-60A2-5DEF-B3D4-E4EA42F0E07B', 'D75DAFDF-5817-53CD-BC73-DFB0498B2CF9', N'CzyDostepnyOkresZlikwidowane', N'CzyDostepnyOkresZlikwidowane', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('5203E3FD-BCFE-5000-BF03-CBEACA8DC9C1', N'DziennikiUrzedowe', N'DziennikiUrzedowe', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('4F8E308F-BDC7-5192-ABB6-3D1C42EF7E0B', N'funduszeCelowe', N'funduszeCelowe', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C2491454-A950-52FC-8A0A-77DEC2AB895E', '4F8E308F-BDC7-5192-ABB6-3D1C42EF7E0B', N'324', N'324', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B89CDAFB-326A-56B3-B3F8-11629583B086', '4F8E308F-BDC7-5192-ABB6-3D1C42EF7E0B', N'325', N'325', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('F7A4DACF-5EEC-564C-A77C-B3BD90BBF801', N'gospodarstwaPomocnicze', N'gospodarstwaPomocnicze', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2D31FBFE-B090-5F37-AFF3-42AEFF9FC991', 'F7A4DACF-5EEC-564C-A77C-B3BD90BBF801', N'400', N'400', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('1877166B-9F11-57E0-AE12-EB5958A066AD', N'grupyAlgorytmow', N'grupyAlgorytmow', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('ED88F904-395F-5368-9A00-9A5BC610A01C', N'grupyWariantow', N'grupyWariantow', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('0C56D719-57F9-55F1-B4BD-7EAD3677AC95', N'grupyWzkaznikow', N'grupyWzkaznikow', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('10586512-07C3-570E-8889-8AD9FBE18DDF', N'GrupyZlozonosci', N'GrupyZlozonosci', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('6A2C99A8-F408-5D63-8B95-3EB0C1456503', N'jednostkiZOsobowosciaPrawna', N'jednostkiZOsobowosciaPrawna', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('3432EB69-4059-5ED5-8682-8C6896643593', N'KategoriaPrzedsiewziecia', N'KategoriaPrzedsiewziecia', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'kategorieDokumentowPlanistycznych', N'kategorieDokumentowPlanistycznych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D759F835-4EA2-5AC7-8936-404489FBB4BA', 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'AutopoprawkaWPF', N'AutopoprawkaWPF', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0FAB7EF2-3D0B-58E7-A1A5-CFC15DECE154', 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'PlanFinansowy', N'PlanFinansowy', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7B6F828E-636B-580B-83B1-848390E2D88C', 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'ProjektBudzetu', N'ProjektBudzetu', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F32E99D4-7FF3-5F98-B851-38E1A9AAA092', 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'ProjektWPF', N'ProjektWPF', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('47CF0396-5D06-562E-B0A8-74F915EA87C8', 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'ProjektZmianyWPF', N'ProjektZmianyWPF', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C26473B6-756F-5F9F-8574-F70DEB341E37', 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'SWPF', N'SWPF', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E86A8F7B-0C84-5C74-8A63-B1188E7EE769', 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'UchwalaBudzetowa', N'UchwalaBudzetowa', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F78AE23A-6487-5E16-9C71-3711266DF07E', 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'UchwalaZmieniajaca', N'UchwalaZmieniajaca', 8, 128, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D83A567F-0476-566A-B215-092B7A6524AD', 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'UkladWykonawczy', N'UkladWykonawczy', 9, 256, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('640F94AB-51C0-58A2-8BD9-82BF4485A5B9', 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'WPF', N'WPF', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B3EEE404-8134-5EC0-838A-56ADED676B81', 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'ZarzadzenieZmieniajaceBudzet', N'ZarzadzenieZmieniajaceBudzet', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('332C95C4-9612-50CA-9EBE-7468FF236D83', 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'ZmianaPlanuFinansowego', N'ZmianaPlanuFinansowego', 12, 2048, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A5100EAC-D4AB-5504-8D9C-9E5C6CC28B0A', 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A', N'ZmianaWPF', N'ZmianaWPF', 13, 4096, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('836506AD-33FB-5AF6-90D0-FF30D8427C82', N'kategorieRegulKontrolnych', N'kategorieRegulKontrolnych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('EF572649-B3DD-5C4B-B380-56D978EA52B6', N'klasyfikacjaDochodowa', N'klasyfikacjaDochodowa', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('52151CDA-F9E0-5205-B3C0-8A043E59108C', N'klasyfikacjaWydatkowa', N'klasyfikacjaWydatkowa', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('76A1C82D-FF5F-527F-985D-0DCD4547D563', N'klasyObiektow', N'klasyObiektow', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6FC80CBB-1501-5BD0-9D86-CEEE244F9168', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.Dzial', N'Model.Administracja.Dzial', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('961C0099-ACA7-5A3C-BDAB-956A99CF6D69', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.EksportDanych', N'Model.Administracja.EksportDanych', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('072D4F22-762C-572B-BA06-58A715B3AB85', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.EksportDanychStatistica', N'Model.Administracja.EksportDanychStatistica', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('32DD9EB1-2584-579F-ADCB-B4D11C1E1406', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.EventLog', N'Model.Administracja.EventLog', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E86251C4-377F-5137-85C6-5EA2264FD20D', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.PaczkaSprawozdan', N'Model.Administracja.PaczkaSprawozdan', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A26F8181-9932-5AFB-B6F3-A24B8EC8E621', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.PolitykaHasel', N'Model.Administracja.PolitykaHasel', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('858FC770-5AE0-517A-BAB8-4EA11A375EBB', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.Rola', N'Model.Administracja.Rola', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('DB84516B-2048-56E8-9831-7DC08C341BB9', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.Rozdzial', N'Model.Administracja.Rozdzial', 8, 128, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5ED078AE-C583-5156-9968-56F248B02A0B', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.SprawozdanieAgregacja', N'Model.Administracja.SprawozdanieAgregacja', 9, 256, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7E0771C8-B40F-5896-B84D-8F2823E8A2AB', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.SprawozdanieCzesc', N'Model.Administracja.SprawozdanieCzesc', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('04504351-335A-57DC-BC70-636371463C91', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.SprawozdanieKolumna', N'Model.Administracja.SprawozdanieKolumna', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6BB972FC-2E58-5C28-9261-8CFBDAD4CD6C', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.SprawozdanieOkres', N'Model.Administracja.SprawozdanieOkres', 12, 2048, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2E759E3B-482F-5FC8-938A-32BE728496B1', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.SprawozdanieRok', N'Model.Administracja.SprawozdanieRok', 13, 4096, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AE12532D-6511-5EF4-A1C0-55E16303BAF7', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.SprawozdanieWiersz', N'Model.Administracja.SprawozdanieWiersz', 14, 8192, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BB781235-95C2-599D-B21B-9F475FF03D0D', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.WzorzecWpf', N'Model.Administracja.WzorzecWpf', 15, 16384, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('14030B7C-228A-58D8-AE3F-207512C472D9', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.ZalogowaniUzytkownicy', N'Model.Administracja.ZalogowaniUzytkownicy', 16, 32768, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BA3DA230-5D59-52E4-B248-BD0C2DA5EB82', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.RbUZ', N'Model.RbUZ', 17, 65536, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D25F011A-3E66-55F0-9ACE-ECAEA98C273D', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.Bilans', N'Model.Sprawozdania.Bilans', 18, 131072, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F8BA11A0-9085-53DD-8D14-2709FB9A5744', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.Okres', N'Model.Sprawozdania.Okres', 19, 262144, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FA045F8D-5C07-5A1F-A836-4EA61CC3DE8C', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.Rb27s', N'Model.Sprawozdania.Rb27s', 20, 524288, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('CE417EC8-C091-5AA9-B673-8C7356A313EC', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.Rb28nws', N'Model.Sprawozdania.Rb28nws', 21, 1048576, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B61D7257-26A0-5A97-BED7-BA84ADEDFE26', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.Rb28s', N'Model.Sprawozdania.Rb28s', 22, 2097152, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5C2B0437-68A3-542B-A0A1-61095F8E55B9', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.Rb30s', N'Model.Sprawozdania.Rb30s', 23, 4194304, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('ACF94B76-6D5B-52B2-864D-DD0666FC22AE', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.Rb34s', N'Model.Sprawozdania.Rb34s', 24, 8388608, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AF3B2332-1639-5B3F-9361-738D880CADEF', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.RbN', N'Model.Sprawozdania.RbN', 25, 16777216, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E2CCB0AD-6703-5367-BCDD-7943C8E2A806', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.RbNDS', N'Model.Sprawozdania.RbNDS', 26, 33554432, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9CE1D7B0-F199-5068-985B-6EBE05FE57EC', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.RbPDP', N'Model.Sprawozdania.RbPDP', 27, 67108864, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6F385854-9623-5CF6-9E55-3B9959B4004E', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.RbZ', N'Model.Sprawozdania.RbZ', 28, 134217728, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9605F583-6D53-5180-8928-DFCD358FBA0F', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.SprawozdanieFinansowe', N'Model.Sprawozdania.SprawozdanieFinansowe', 29, 268435456, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E1922499-1E21-5734-94BC-2D7F127415F6', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.SprawozdanieXmlHelper', N'Model.Sprawozdania.SprawozdanieXmlHelper', 30, 536870912, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('369DCDE6-E735-5E4C-8FA4-3D0A69EADA9E', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Uchwaly.SzczegolowoscZalacznikaWzor', N'Model.Uchwaly.SzczegolowoscZalacznikaWzor', 31, 1073741824, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('21465263-B637-5811-A442-CB83F06FB7FD', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Uchwaly.UkladDokumentowPlanistycznych', N'Model.Uchwaly.UkladDokumentowPlanistycznych', 32, 2147483648, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8D74C012-705D-536C-9DEB-44EBBB275D8F', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Uchwaly.ZalacznikCzescRegulacyjna', N'Model.Uchwaly.ZalacznikCzescRegulacyjna', 33, 4294967296, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('94FB4369-1012-5E0D-9376-132B5F3D9D6A', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Uchwaly.ZrodloFinansowaniaInwestycji', N'Model.Uchwaly.ZrodloFinansowaniaInwestycji', 34, 8589934592, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E1E0F448-E70C-57B3-8BF9-5AA1A0BDCB07', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.UchwalyWPF.Przedsiewziecie', N'Model.UchwalyWPF.Przedsiewziecie', 35, 17179869184, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A687BA74-DB69-52D7-8DAF-69780BA17DBC', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.UchwalyWPF.SymulacjaAnalizaWPF', N'Model.UchwalyWPF.SymulacjaAnalizaWPF', 36, 34359738368, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('51A95D4E-17AE-5ADA-974A-6B610978907F', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.UchwalyWPF.SzablonImportuZalacznikaWPF', N'Model.UchwalyWPF.SzablonImportuZalacznikaWPF', 37, 68719476736, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('328DA4D9-F552-5C91-B9AC-B9C2EEE87142', N'kolumnyDanychKontrolnych', N'kolumnyDanychKontrolnych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'kolumnyPozycjiZalacznikowBudzetowych', N'kolumnyPozycjiZalacznikowBudzetowych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('E7E2D144-3BAD-5FF6-86C3-1D7D7140BFEE', N'kolumnyZalacznikaWPF', N'kolumnyZalacznikaWPF', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('E628844B-E927-5946-8AED-AF37FC89B35E', N'KonfiguracjaAgregacjiSprawozdan', N'KonfiguracjaAgregacjiSprawozdan', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('CE30C896-6EF5-53B9-A5DB-BC3E00FDACB2', N'KonfiguracjaOdmowyPodpisu', N'KonfiguracjaOdmowyPodpisu', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('9AC3B248-75F6-5877-8881-979BEE320FEA', N'kwartaly', N'kwartaly', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9DF3B5FF-7DB4-5A4A-AAAC-D15C6D847B0F', '9AC3B248-75F6-5877-8881-979BEE320FEA', N'1', N'1', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7A3228FF-8034-5D44-9061-94D3C243E9F8', '9AC3B248-75F6-5877-8881-979BEE320FEA', N'2', N'2', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B5483CA3-B7D3-58C4-9CBB-CC28CD50C325', '9AC3B248-75F6-5877-8881-979BEE320FEA', N'3', N'3', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('CE1429F3-19DD-508A-AA26-0972B86534A4', '9AC3B248-75F6-5877-8881-979BEE320FEA', N'4', N'4', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('068434F0-D44F-5A5D-8FAD-DAD5B672B0F3', N'ListaKomorek', N'ListaKomorek', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('0E90EF31-2A19-5EA4-9601-5EB913E36318', N'miesiace', N'miesiace', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('66A8DC66-E4D2-5787-A01D-3D584FA94C04', '0E90EF31-2A19-5EA4-9601-5EB913E36318', N'1', N'1', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('71BF0EE0-BA66-575C-BD98-3F517F9598F2', '0E90EF31-2A19-5EA4-9601-5EB913E36318', N'2', N'2', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('791C1EB1-3C6D-5F9A-8F74-A272149A5E2A', '0E90EF31-2A19-5EA4-9601-5EB913E36318', N'3', N'3', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0D2B1A56-1DF2-58EA-9F52-7B53164B4A6B', '0E90EF31-2A19-5EA4-9601-5EB913E36318', N'4', N'4', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('39F241E8-9FD9-5D1D-8DCA-570F52B02924', '0E90EF31-2A19-5EA4-9601-5EB913E36318', N'5', N'5', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D96F6F42-E852-5FD3-8EA5-7BE7FD41F4B7', '0E90EF31-2A19-5EA4-9601-5EB913E36318', N'6', N'6', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F1EB5E3D-ADE1-53F8-A618-BF11FB25B41E', '0E90EF31-2A19-5EA4-9601-5EB913E36318', N'7', N'7', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2CFBD226-61B1-5BEF-9754-5DC1ECA08C74', '0E90EF31-2A19-5EA4-9601-5EB913E36318', N'8', N'8', 8, 128, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6DB9C29C-7136-592C-B0AD-EE3DD0B2E6C1', '0E90EF31-2A19-5EA4-9601-5EB913E36318', N'9', N'9', 9, 256, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('92844022-5B12-5539-93F4-062E85247B44', '0E90EF31-2A19-5EA4-9601-5EB913E36318', N'10', N'10', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('28DF1987-D15A-59CD-B396-D29968CAFFDC', '0E90EF31-2A19-5EA4-9601-5EB913E36318', N'11', N'11', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0D31BDAB-F039-592E-B23C-4B24D0F9471F', '0E90EF31-2A19-5EA4-9601-5EB913E36318', N'12', N'12', 12, 2048, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('BDE81025-4D02-5164-8EB0-D616F589F69A', N'nadkategorieDokumentuPlanistycznego', N'nadkategorieDokumentuPlanistycznego', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8795B022-6FBE-59C1-8BF6-BF2BD0A66FC3', 'BDE81025-4D02-5164-8EB0-D616F589F69A', N'Zarzadzenia', N'Zarzadzenia', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8E5DB0C4-64D5-5C89-BC27-AB06A76235A6', 'BDE81025-4D02-5164-8EB0-D616F589F69A', N'planyFinansowe', N'planyFinansowe', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E43110E2-F42F-54DA-8DD3-2DE221DEB7FC', 'BDE81025-4D02-5164-8EB0-D616F589F69A', N'uchwaly', N'uchwaly', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('51C5DEE0-3F05-5AD1-A24B-4EF0CA90DA99', 'BDE81025-4D02-5164-8EB0-D616F589F69A', N'zarzadzenia', N'zarzadzenia', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('8C219F35-2E3E-5944-A896-A403DB70CF6D', N'obiektyPodlegajaceWeryfikacji', N'obiektyPodlegajaceWeryfikacji', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('67375847-3ED6-50A1-803F-DCACDE5AC79D', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'DokumentPlanistyczny', N'DokumentPlanistyczny', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('152C25BC-27EC-5473-9679-BA47EFCFB91B', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'DokumentSymulacjiWPF', N'DokumentSymulacjiWPF', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2F9F6F13-7685-5552-BFDC-31C71CBA410E', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'DokumentWPF', N'DokumentWPF', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8B70C261-643A-54DA-8F98-58288B5B181B', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'EdytorSymulacjiPrzedsiewziecWPF', N'EdytorSymulacjiPrzedsiewziecWPF', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('EF2A800F-9F04-52E2-89A6-B7D40A542CB8', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'F-Inf', N'F-Inf', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('1136630E-2515-5E49-9AEC-A5BA888BF615', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'RbUN', N'RbUN', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('CB22DB57-93DD-53C3-BD7C-86DC4BCCC87E', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'SP-1', N'SP-1', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7841E932-F355-5B81-BB48-456B24C59686', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'bjed', N'bjed', 8, 128, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('501809A7-9393-511F-9F5B-11CD7F9C25C7', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'bskon', N'bskon', 9, 256, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A745D827-D01D-57F5-A76B-A61CEF941972', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'bwyk', N'bwyk', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('873B6730-3D56-5CDE-8941-103C8F27C624', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'fRzs', N'fRzs', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B254E3F2-7D3F-5FC4-959D-71FEAF6C9EEC', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'fZzf', N'fZzf', 12, 2048, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3D11F676-7F9E-57BD-A1C9-532051EDCFC5', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rb30', N'rb30', 13, 4096, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D0A7807E-F506-5F5B-971C-5A3AAD3A1F39', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rb31', N'rb31', 14, 8192, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('826CB4F9-6474-552E-BD87-A270338DACE2', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rb32', N'rb32', 15, 16384, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('DD73F771-745C-554A-9235-80CA6684B302', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rb33', N'rb33', 16, 32768, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C0CE86B1-0F92-5F34-9E5D-9F224707F10E', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rb34', N'rb34', 17, 65536, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E727D0DC-8873-568A-8187-13D85EA20CBB', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rb27s', N'rb27s', 18, 131072, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('EAB265A9-4732-5518-9900-F5C670AC416F', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rb28nws', N'rb28nws', 19, 262144, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('464D9F75-1F7C-575F-82CC-D55440FDC98D', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rb28s', N'rb28s', 20, 524288, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AF912D33-1D0F-518E-8191-189AEE8FFFF9', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rb30s', N'rb30s', 21, 1048576, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('179BFC04-D1CA-5BF9-AA1D-724C221C34B6', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rb34s', N'rb34s', 22, 2097152, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('858B2FF8-04F8-5647-B601-7B4789482A33', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rb50d', N'rb50d', 23, 4194304, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D3BE2936-05B8-54C0-B856-009B9ADC0D7F', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rb50w', N'rb50w', 24, 8388608, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3526D8CF-FABD-5667-A46F-729BFF121FC4', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rbN', N'rbN', 25, 16777216, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('ECECA2E9-FDE0-5575-A7DD-CA1148BFBC2B', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rbNDS', N'rbNDS', 26, 33554432, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D23B30D9-CBA6-5941-89E0-46AACF292AE2', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rbPDP', N'rbPDP', 27, 67108864, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2A041720-93EF-5864-81A5-52F5BB7801B1', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rbST', N'rbST', 28, 134217728, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('32F7B085-A28C-5C67-B23D-3161A92FB102', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rbUZ', N'rbUZ', 29, 268435456, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7CAD1DDF-3907-55BD-A622-5E225F072BF9', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rbZ', N'rbZ', 30, 536870912, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('39932459-DD65-518A-AB32-F8B91CB04224', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rbZN', N'rbZN', 31, 1073741824, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('BB8A4756-725C-5622-BA8D-F41C45498059', N'okresyMF', N'okresyMF', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('30B9D873-6814-558F-86E9-F47F31F8D5FA', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'1', N'1', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D73DA858-34F3-5B99-8DE0-3AA68387219B', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'2', N'2', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('77E24B46-847E-56AF-A0CB-59AD905E6338', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'3', N'3', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('24BE6FD3-1217-4ADB-A921-F95B2465B7FC', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'4', N'4', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5C5F38E9-F550-5905-A930-08C0B164CD7B', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'M1', N'M1', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('26BC45BC-C90A-530F-AD80-FAF322B67C8B', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'M2', N'M2', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2537CCBF-FF1A-59C1-BD20-65613F59B7C1', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'M3', N'M3', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('1683F1C8-EF70-53D3-BEEF-42DAC742DA0E', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'M4', N'M4', 8, 128, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('EAEFAEF6-533F-5090-81F2-AD77F843CEDF', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'M5', N'M5', 9, 256, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8490209C-693F-50A7-802E-DB345C21EE76', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'M6', N'M6', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('ABDD38B5-3651-5736-B812-8C0C5D5B945D', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'M7', N'M7', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('98124CB3-D54F-5B23-8DF1-E7FD1F788354', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'M8', N'M8', 12, 2048, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('16779AD3-2694-5ABD-884E-7A623D6CED24', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'M9', N'M9', 13, 4096, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FA3CF312-9FB5-573F-B9DE-1472599A851A', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'M10', N'M10', 14, 8192, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BD06D827-338C-54B2-BFC4-E04B0D5FEBA0', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'M11', N'M11', 15, 16384, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('52668CC9-7394-588E-AE0B-38066BD181E0', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'M12', N'M12', 16, 32768, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C33E602A-D537-5536-8DBC-1BD99E8C66DB', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'P1', N'P1', 17, 65536, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F334A9FD-E341-55E4-91E0-9EB2E390B62D', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'P2', N'P2', 18, 131072, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7F25F536-8148-5877-B073-0D2E5231BA07', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'Z1', N'Z1', 19, 262144, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('CA90FB63-90FD-52A9-B7E1-8C2CE8766FCB', N'organWykonawczy', N'organWykonawczy', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('BC145E89-CA05-5CC3-806B-EEC8AA15E422', N'organy', N'organy', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('4D2CF226-56C1-5514-8DF8-EDA7BE12D6BD', 'BC145E89-CA05-5CC3-806B-EEC8AA15E422', N'Kierownik Jednostki', N'Kierownik Jednostki', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('063BF28D-8039-5318-B450-3ECA64111DA2', N'podstawaPrawnaProcNaprawczejWPF', N'podstawaPrawnaProcNaprawczejWPF', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FCCC8C3E-9C25-537B-BB43-FDC22F52763F', '063BF28D-8039-5318-B450-3ECA64111DA2', N'0', N'0', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('E53D2BF7-24CC-5CB3-ACDD-1B9390DBFA96', N'podtypJednostki', N'podtypJednostki', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('EBA0ED9D-979C-55E5-B553-CCC6114BD22F', N'rachunkiDochodowWlanych', N'rachunkiDochodowWlanych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('1CF09FF4-E45E-50E1-AE32-1611F577FB57', 'EBA0ED9D-979C-55E5-B553-CCC6114BD22F', N'500', N'500', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('55A7E3AF-73E4-553E-A4B7-AE37664B05EE', N'rodzajeGrupParagrafow', N'rodzajeGrupParagrafow', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('ED114A04-92DF-4C6B-8DFD-5535097D5F8F', '55A7E3AF-73E4-553E-A4B7-AE37664B05EE', N'Systemowa', N'Systemowa', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3D58F320-5B75-45F1-AF6D-C960A1B1A338', '55A7E3AF-73E4-553E-A4B7-AE37664B05EE', N'SystemowaRozporzadzenie', N'SystemowaRozporzadzenie', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('487BF729-174D-4CB8-B031-2F46857D309F', '55A7E3AF-73E4-553E-A4B7-AE37664B05EE', N'Uzytkownika', N'Uzytkownika', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('07641B28-FA96-54B9-BE4C-C6099D2FB4A7', N'rodzajInstrumentu', N'rodzajInstrumentu', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('9F94359D-C5BB-56D0-89B6-AAB4B0D4F8F4', N'RodzajJednostki', N'RodzajJednostki', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('B95DAC8F-7F78-5936-B710-06138BFC4590', N'rodzajPozycjiSymulacjiWPF', N'rodzajPozycjiSymulacjiWPF', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('203737EB-DCEF-57E8-8046-A0844BABF600', N'rozstrzygnieciaNadzorcze', N'rozstrzygnieciaNadzorcze', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BBBAA39B-A275-52B7-9CBC-A08F90E41FE9', '203737EB-DCEF-57E8-8046-A0844BABF600', N'WTrakcieNadzoru', N'WTrakcieNadzoru', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('3A8E2AEA-D093-51D8-8248-CD1176931450', N'SLOWNIK_TYP_CECHY', N'SLOWNIK_TYP_CECHY', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('C49FA50F-FF31-5BA5-B493-F3E810256925', N'slownikiDoKorekty', N'slownikiDoKorekty', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('6442E22E-4F36-5A0E-A2B7-80E9A08C04F9', N'SlownikiKlasyfikacji', N'SlownikiKlasyfikacji', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'sprawozdania', N'sprawozdania', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('1C0DFD81-FFAA-550A-8B70-76E9898A1BE5', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'B-Jed', N'B-Jed', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('81B9BE04-5156-5729-AB4A-A4BDF966EC66', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'B-Skon', N'B-Skon', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('465C9B0C-E684-5DF3-B0AD-21DBFCF6A453', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'B-Wyk', N'B-Wyk', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7EFA325F-FCCD-5094-ACDD-C75D3772F283', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'F-Inf', N'F-Inf', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('93A8C77B-32CB-51FC-BCA0-B43E4801E389', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'F-Rzs', N'F-Rzs', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9EBE7A66-2926-5A8C-A3AC-AEB12066024B', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'F-Zzf', N'F-Zzf', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6C61B4F2-BCCA-5E82-AAB7-D59057DF20C6', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-27s', N'Rb-27s', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BDCCFE21-CF64-5C12-A6B5-F440C8176280', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-27zz', N'Rb-27zz', 8, 128, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('443D087A-8C53-5E9F-8564-B18F206A1920', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-28nws', N'Rb-28nws', 9, 256, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BC3E24DE-5D21-5EEF-BAD7-C428593D78F6', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-28s', N'Rb-28s', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5EFD75D1-AE41-5005-8BAD-A438681C9139', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-30', N'Rb-30', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B591EC55-E31C-55AA-A4AA-AE04D4660C4E', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-30s', N'Rb-30s', 12, 2048, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B2AC5489-243A-5F98-80CB-3F0BD06942A6', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-31', N'Rb-31', 13, 4096, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('CD7581C9-56C0-5385-846B-5E7E3185A715', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-32', N'Rb-32', 14, 8192, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('09107E9D-CFCE-5239-A317-41A422E7E47F', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-33', N'Rb-33', 15, 16384, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('974B5628-D8C8-5DF1-8E6F-F8530EB9478B', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-34', N'Rb-34', 16, 32768, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('30FC2F73-A8A6-5B15-B9D9-3C922A63FA8A', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-34s', N'Rb-34s', 17, 65536, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('39626CEF-FC3E-5794-823D-732D0CB637BA', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-50D', N'Rb-50D', 18, 131072, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8F80E0EF-CFCE-5742-90F2-356BF4C08548', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-50W', N'Rb-50W', 19, 262144, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A683F16A-C036-5114-A8B1-088E1A0851C8', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-N', N'Rb-N', 20, 524288, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FBE5D1D8-FA95-5AF1-B78D-530D4B922B31', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-NDS', N'Rb-NDS', 21, 1048576, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('40ABC1E4-9DC8-59CF-9CB1-773D418B13C6', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-PDP', N'Rb-PDP', 22, 2097152, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B7A6CADC-36C0-5E79-AB06-03BE6E395B4B', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-ST', N'Rb-ST', 23, 4194304, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('83FECE59-B0A8-5578-A26C-BCE64D1F8A77', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-UN', N'Rb-UN', 24, 8388608, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0D3488AA-C214-5DE3-8316-2AB23D057647', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-UZ', N'Rb-UZ', 25, 16777216, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7B2B249D-4F98-5BF1-982C-A137670DC8B6', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-Z', N'Rb-Z', 26, 33554432, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F72BDBF2-224E-5DD7-A523-F56CCCD7C643', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-ZN', N'Rb-ZN', 27, 67108864, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B5C52B3A-97D7-5068-83C8-A66493352487', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'SP-1', N'SP-1', 28, 134217728, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('3F8E8363-F91D-5BD4-9877-2FDA359DE0D7', N'srodkiSpecjalne', N'srodkiSpecjalne', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('58E168A6-1E0F-5A1D-9F43-C9F4ACDD059F', '3F8E8363-F91D-5BD4-9877-2FDA359DE0D7', N'200', N'200', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('2AFFBA79-EB0E-547B-8D5C-298E6A2468DE', N'statusyDanychKontrolnych', N'statusyDanychKontrolnych', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6523DAF9-DCA9-522C-87E5-BA161F163028', '2AFFBA79-EB0E-547B-8D5C-298E6A2468DE', N'roboczy', N'roboczy', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('105C3708-B792-56B7-B7E3-99C7222EC0BF', '2AFFBA79-EB0E-547B-8D5C-298E6A2468DE', N'zatwierdzony', N'zatwierdzony', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('C097B00F-BC8E-57E5-AD1D-03731D7192B8', N'statusyDokumentowPlanistycznychJO', N'statusyDokumentowPlanistycznychJO', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('0B035CFB-CBCA-57D8-BC51-A30432226122', N'statusyDokumentowPlanistycznychJST', N'statusyDokumentowPlanistycznychJST', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BA4CA2FC-114D-5521-BD87-536189625A6A', '0B035CFB-CBCA-57D8-BC51-A30432226122', N'Uchwalony', N'Uchwalony', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('75014F99-7A19-53AD-985E-24F1A90C6CB8', '0B035CFB-CBCA-57D8-BC51-A30432226122', N'Zamkniety', N'Zamkniety', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2A0D35DF-C70F-5D63-9932-C3CE7B10290A', '0B035CFB-CBCA-57D8-BC51-A30432226122', N'Zatwierdzony', N'Zatwierdzony', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('E9036F49-3119-52F9-8C64-211EEF20B57D', N'statusyDokumentowPlanistycznychMF', N'statusyDokumentowPlanistycznychMF', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('D5EB8BE1-4303-5F84-ACAA-86AC1B34B86D', N'statusyDokumentowPlanistycznychRIO', N'statusyDokumentowPlanistycznychRIO', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('4798CA58-D302-51B8-A362-DC4A2F24D78B', N'statusyDokumentowSymulacjiWPF', N'statusyDokumentowSymulacjiWPF', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('EEE90FD2-A82E-5E15-80B4-4659A42B00DE', N'statusyDokumentowWPF_JST', N'statusyDokumentowWPF_JST', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('09FFC048-20F3-5156-B602-4E1FAD66604D', 'EEE90FD2-A82E-5E15-80B4-4659A42B00DE', N'WyslanyDoRio', N'WyslanyDoRio', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('4B83BBF3-C2EF-50A9-974D-886D8989AF6A', N'statusyDokumentowWPF_MF', N'statusyDokumentowWPF_MF', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('1EF7BD0A-625B-5BE4-BF21-09643CE864C2', N'statusyDokumentowWPF_RIO', N'statusyDokumentowWPF_RIO', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('A8EA45A1-15A4-51FE-B548-DF54B7438E18', N'statusyRegulKontrolnych', N'statusyRegulKontrolnych', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('47BE60FE-CBE9-5F6C-8DB5-C934AF4C3332', N'statusyRozporzadzen', N'statusyRozporzadzen', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('36862EF9-D34A-497C-AA3C-7B4C2C8A8738', '47BE60FE-CBE9-5F6C-8DB5-C934AF4C3332', N'Zatwierdzony', N'Zatwierdzony', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('C97EF341-CE54-5A09-BBF3-C3FFE8FABC2E', N'statusySprawozdanJO', N'statusySprawozdanJO', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('97EB2921-39D5-5A68-AE9F-994C652E1AC2', N'statusySprawozdanJST', N'statusySprawozdanJST', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8E62510D-8590-5D1D-87E6-5696C8A22932', '97EB2921-39D5-5A68-AE9F-994C652E1AC2', N'DoWyslania', N'DoWyslania', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('9C6C8C42-39CD-5ABA-BFFA-FF32FD7EFF79', N'statusySprawozdanMF', N'statusySprawozdanMF', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('31E9D16C-0CAF-52A6-A917-EE66AA2D48B5', N'statusySprawozdanRIO', N'statusySprawozdanRIO', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F0E50762-4B92-59AE-89B3-DCF84E85FA41', '31E9D16C-0CAF-52A6-A917-EE66AA2D48B5', N'PoprawnyZnacznik', N'PoprawnyZnacznik', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('BB883CC4-3468-5DF2-AD43-8908A659DE43', N'statusyWyliczen', N'statusyWyliczen', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('666C2AED-54B8-597A-8982-B93855A3FEDB', N'symbolWaluty', N'symbolWaluty', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('A9F5E7DD-1229-52B9-B505-414ACD8B1002', N'Szczegolowosc', N'Szczegolowosc', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('B7D2BF9A-5005-5AAB-BB55-729789589CCC', N'TypOkresuSOLTENOR', N'TypOkresuSOLTENOR', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3764057A-437B-5D17-9BCA-4D6E932B1531', 'B7D2BF9A-5005-5AAB-BB55-729789589CCC', N'Miesiac', N'Miesiac', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BE4CFB13-3570-53E0-B01B-4487BB942236', 'B7D2BF9A-5005-5AAB-BB55-729789589CCC', N'OkresMF', N'OkresMF', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('CC988C32-A17A-5EF8-B4A8-5260295881F0', N'typyDanychDoUpowaznien', N'typyDanychDoUpowaznien', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('EFE57D61-FC47-56FD-BB08-78A8BF8937B0', 'CC988C32-A17A-5EF8-B4A8-5260295881F0', N'SlownikPozycji', N'SlownikPozycji', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('EA62B87E-3548-56B4-83D2-1E9FF884C469', N'typyDanychKontrolnych', N'typyDanychKontrolnych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A69A352B-1A7B-5DAC-BDCF-FC04AA1D52B2', 'EA62B87E-3548-56B4-83D2-1E9FF884C469', N'dotacja', N'dotacja', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9AF55D43-F39C-578B-A00D-3A676D9172C0', 'EA62B87E-3548-56B4-83D2-1E9FF884C469', N'informacjaCITdoRb-27s', N'informacjaCITdoRb-27s', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('DD7A9F76-D608-5243-A89F-BDFA0F62DFC8', 'EA62B87E-3548-56B4-83D2-1E9FF884C469', N'informacjaCITwgUS', N'informacjaCITwgUS', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('323C8895-23D9-5FF4-A251-6A1342354837', 'EA62B87E-3548-56B4-83D2-1E9FF884C469', N'informacjaRocznaPITdoRb-27s', N'informacjaRocznaPITdoRb-27s', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('DF45A6A9-7EDF-568D-9A30-3D9EDD041AEF', 'EA62B87E-3548-56B4-83D2-1E9FF884C469', N'subwencja', N'subwencja', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'typyDokumentowPlanistycznych', N'typyDokumentowPlanistycznych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('DD771F0F-57FD-5D01-A7AE-3C18C41506CD', 'DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'PlanFinansowy', N'PlanFinansowy', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C0D13222-60DA-57F1-89BC-C10B21A83760', 'DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'PlanFinansowyDoProjektuBudżetu', N'PlanFinansowyDoProjektuBudżetu', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('51404CF9-64F8-5344-950C-F03C6411BA53', 'DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'Projekt', N'Projekt', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E6546796-13D2-4A28-A5F5-561C88EA818D', 'DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'ProjektWPF', N'ProjektWPF', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('445921DF-AB06-528D-8DCB-13D6C9D2DA89', 'DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'Uchwala', N'Uchwala', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5DD1284B-87AB-5C2A-AD9A-CDA519385788', 'DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'UchwalaZarzadzenieRio', N'UchwalaZarzadzenieRio', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('DC5F09ED-FA69-498D-AE04-2D83A87FA907', 'DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'WPF', N'WPF', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('ED4EF039-83A0-51CD-84BC-EEF23E977281', N'typyFinansowanParagrafow', N'typyFinansowanParagrafow', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C04462BB-BAEF-52AE-B069-DCBF37202B9D', 'ED4EF039-83A0-51CD-84BC-EEF23E977281', N'CzwartaCyfraDochodow', N'CzwartaCyfraDochodow', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('52A698AE-4720-5D5E-88D6-F0199AE444C0', 'ED4EF039-83A0-51CD-84BC-EEF23E977281', N'CzwartaCyfraWydatkow', N'CzwartaCyfraWydatkow', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('CA651548-7B99-59D5-926F-85A4EF0527F7', N'typyGrupowan', N'typyGrupowan', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('80755A29-CB1D-4B67-98C6-9907AD741A30', 'CA651548-7B99-59D5-926F-85A4EF0527F7', N'Dynamiczne', N'Dynamiczne', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('4D9817AB-5AA0-5B29-B17C-35B451A2758E', 'CA651548-7B99-59D5-926F-85A4EF0527F7', N'Statyczne', N'Statyczne', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('B3A70E47-5606-5CC0-8431-5CBEB9F3D198', N'typyJednostekSubwencja', N'typyJednostekSubwencja', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'typyJst', N'typyJst', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('656912A5-C79E-54CD-837D-4157D3C16C10', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'FC', N'FC', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F0FAB364-30DF-5E62-8208-56B76E1D3E1C', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'G', N'G', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('57C649C9-35B3-5E87-AD28-A47C17391873', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'GP', N'GP', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8DFB9976-C5E4-5EA0-BA36-21D66D20C93D', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'JB', N'JB', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('002257F5-768D-4F09-8B0D-B6D189131CBD', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'JOP', N'JOP', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A8B17E7C-B249-5396-BCD6-E077F1F0938E', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'JP', N'JP', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('667EF16C-5B6A-585E-983D-6F686BC41FF4', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'M', N'M', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FF0746AD-251B-4E61-ACA0-8ACA34B723B8', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'ORG', N'ORG', 8, 128, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2394318E-39A4-5688-A473-A14E434A65F2', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'P', N'P', 9, 256, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FAB5D2E7-0FDF-5BBA-B64E-FA7BEDE7E739', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'RDW', N'RDW', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('86B193FB-1F79-53BE-84EE-405C5C4290EB', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'SS', N'SS', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AE8476DA-5C9E-51A3-B878-E494C185463A', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'W', N'W', 12, 2048, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('4E46652E-7103-4CF4-8FAD-1F1FBA3E4671', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'WRSJO', N'WRSJO', 13, 4096, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('619AEC95-EE20-5B49-AE61-ACA69B30EC1A', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'Z', N'Z', 14, 8192, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E7A6A137-A8FF-46E3-BFF0-DCC5D7FA7932', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'ZB', N'ZB', 15, 16384, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('FCADF702-E8C2-5BDB-91EC-7170A00F6A58', N'typyOdbiorcow', N'typyOdbiorcow', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C73510C8-88CB-431F-BAC3-318FA21F1FAD', 'FCADF702-E8C2-5BDB-91EC-7170A00F6A58', N'DFST MF', N'DFST MF', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('852613F7-D7AA-5AD3-9B51-3325F42D8A6A', 'FCADF702-E8C2-5BDB-91EC-7170A00F6A58', N'GGK', N'GGK', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('67BDDC0D-91E7-4CC7-8B5F-0F80CC1F1338', 'FCADF702-E8C2-5BDB-91EC-7170A00F6A58', N'JO', N'JO', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5D07DE69-A056-403D-A32C-AE08B2343A44', 'FCADF702-E8C2-5BDB-91EC-7170A00F6A58', N'JST', N'JST', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2FE1BB54-FB3E-5404-8D3B-2075F0AEA6D4', 'FCADF702-E8C2-5BDB-91EC-7170A00F6A58', N'KBW', N'KBW', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BAA6230A-D5D2-4139-BF5F-DA3085CEBE13', 'FCADF702-E8C2-5BDB-91EC-7170A00F6A58', N'RIO', N'RIO', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('9B5F64F1-9759-5E59-8CCC-F28ECA85D207', N'typyOkresowSprawozdawczych', N'typyOkresowSprawozdawczych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('92DC1117-D112-54DF-9B8E-D17FFFF1E328', '9B5F64F1-9759-5E59-8CCC-F28ECA85D207', N'Miesiac', N'Miesiac', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0348F1B9-3978-55A8-8AC6-5765A88CE967', '9B5F64F1-9759-5E59-8CCC-F28ECA85D207', N'OkresMF', N'OkresMF', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('5D6A8EA5-CB7E-5DB9-8296-D4EABD4CAC51', N'typyOkresowSprawozdawczychMF', N'typyOkresowSprawozdawczychMF', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('775580B8-4C41-54B9-AC2D-B373465370AD', '5D6A8EA5-CB7E-5DB9-8296-D4EABD4CAC51', N'Kwartal', N'Kwartal', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('D6CD1031-E293-5840-9161-E971E70F6DFD', N'typyParagrafów', N'typyParagrafów', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('4A9ADA06-C298-5DB3-BA16-816FE1BFDF74', 'D6CD1031-E293-5840-9161-E971E70F6DFD', N'Dochodowy', N'Dochodowy', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9AB984F8-8E78-5C23-9F18-FDE1B386C7F4', 'D6CD1031-E293-5840-9161-E971E70F6DFD', N'Przychodowy', N'Przychodowy', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3F29A367-3BCA-5FA2-BA11-FCA9708B99CC', 'D6CD1031-E293-5840-9161-E971E70F6DFD', N'Rozchodowy', N'Rozchodowy', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FE43D57D-0369-5BFE-B665-69E8F42454F2', 'D6CD1031-E293-5840-9161-E971E70F6DFD', N'Wydatkowy', N'Wydatkowy', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('EAF0D4AC-42E1-5C3F-AD88-555076DED8DF', N'typyPozycjiPlanowJPB', N'typyPozycjiPlanowJPB', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2335541F-1D88-5D7A-8048-6C7DE2BF927E', 'EAF0D4AC-42E1-5C3F-AD88-555076DED8DF', N'BilansOtwarcia', N'BilansOtwarcia', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D77B31BA-AF4D-536C-BAFB-5E3DF2C4DEA2', 'EAF0D4AC-42E1-5C3F-AD88-555076DED8DF', N'BilansZamkniecia', N'BilansZamkniecia', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('781FB986-9448-5301-98F3-A1FD74E0B05E', 'EAF0D4AC-42E1-5C3F-AD88-555076DED8DF', N'koszt', N'koszt', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FDFD16D5-9550-5986-B06F-1E23C73A2D7D', 'EAF0D4AC-42E1-5C3F-AD88-555076DED8DF', N'przychod', N'przychod', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('1179910F-82A7-58CC-B90B-D157BF29066D', N'typySlownikow', N'typySlownikow', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C8CACB26-9B5D-59DE-B393-F199534FDE14', '1179910F-82A7-58CC-B90B-D157BF29066D', N'Uzytkownika', N'Uzytkownika', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('2721C803-B1DB-5F55-8F41-671623FFADBB', N'typyTytulow', N'typyTytulow', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2F08022D-8A0E-5C9A-A647-1860FA3D7741', '2721C803-B1DB-5F55-8F41-671623FFADBB', N'SzczegolyPrzychodow', N'SzczegolyPrzychodow', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FE9503B9-2FE3-5BCA-8DBC-FBB85FC20025', '2721C803-B1DB-5F55-8F41-671623FFADBB', N'SzczegolyRozchodowy', N'SzczegolyRozchodowy', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AC5D84F7-F333-5545-8DA5-96B6F04A06CE', '2721C803-B1DB-5F55-8F41-671623FFADBB', N'ZadaniaWydatkowe', N'ZadaniaWydatkowe', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('8093B17C-B265-4608-A0F5-16EE48B31775', N'typyUkladowDokumentowPlanistycznych', N'typyUkladowDokumentowPlanistycznych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('35A77993-6947-51EF-A635-F4A6A107678A', '8093B17C-B265-4608-A0F5-16EE48B31775', N'Projekty', N'Projekty', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0F72845D-B304-538D-A353-294D0F80CC58', '8093B17C-B265-4608-A0F5-16EE48B31775', N'Uchwaly', N'Uchwaly', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AA36AC3F-605A-5675-AEC1-C4607225DDAC', '8093B17C-B265-4608-A0F5-16EE48B31775', N'UchwalyDo2008', N'UchwalyDo2008', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('B6BAB2D0-74A5-5651-8AEB-2E28FF1A1FC1', N'typyWariantow', N'typyWariantow', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('6E536C13-D755-5D76-9E21-63160201A287', N'typyWynikowWeryfikacji', N'typyWynikowWeryfikacji', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('31B55547-1412-5FD8-A6E0-5349701061AD', '6E536C13-D755-5D76-9E21-63160201A287', N'Blad', N'Blad', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8B08D542-E121-54E8-BAC1-08D8B447D893', '6E536C13-D755-5D76-9E21-63160201A287', N'Informacja', N'Informacja', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('81EFA468-1FA2-55A5-926A-ABA417E44550', '6E536C13-D755-5D76-9E21-63160201A287', N'Ostrzezenie', N'Ostrzezenie', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('36BD49D0-3DE6-5AC9-B1D3-507E7BDE5AF5', N'typyZadanDochodowych', N'typyZadanDochodowych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F21ACBB7-86F1-5BD0-8C91-678B0D54EBC4', '36BD49D0-3DE6-5AC9-B1D3-507E7BDE5AF5', N'zadanieDochodowe', N'zadanieDochodowe', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('A4B899D6-F035-5589-9426-DAEE3B9DBB20', N'typyZadanWydatkowych', N'typyZadanWydatkowych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C224D28D-EFBB-5507-ABE0-D81F6748B748', 'A4B899D6-F035-5589-9426-DAEE3B9DBB20', N'zadanieBiezace', N'zadanieBiezace', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BF792BE2-3A91-5C78-86FA-1DF49FC46D52', 'A4B899D6-F035-5589-9426-DAEE3B9DBB20', N'zadanieInwestycyjne', N'zadanieInwestycyjne', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('4E249615-3720-5A11-B825-FA7E16A51F20', N'typyZrodelPrzychodowRozchodow', N'typyZrodelPrzychodowRozchodow', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7ECBBE04-9021-55D7-AAA2-BEAA81A5DC65', '4E249615-3720-5A11-B825-FA7E16A51F20', N'zrodloPrzychodowRozchodow', N'zrodloPrzychodowRozchodow', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('5B1CB68F-35F8-562B-9015-3054F0458824', N'TypZalacznikaSymulacjiWPF', N'TypZalacznikaSymulacjiWPF', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('00C6E66C-9282-54CA-B87B-576CA58890E7', '5B1CB68F-35F8-562B-9015-3054F0458824', N'SymulacjaOgolna', N'SymulacjaOgolna', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('943A3013-16CC-5F0E-B8EC-4370C713EDB4', '5B1CB68F-35F8-562B-9015-3054F0458824', N'SymulacjaPrzedsiewziec', N'SymulacjaPrzedsiewziec', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A1F2BA70-1789-5E50-9744-306A978E3F3B', '5B1CB68F-35F8-562B-9015-3054F0458824', N'WPFAnaliza', N'WPFAnaliza', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E6870452-D3ED-570E-AD20-9A4CCC5332CD', '5B1CB68F-35F8-562B-9015-3054F0458824', N'WPFBazowy', N'WPFBazowy', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('4DB1CACA-C362-541C-9396-4C32B6AC66A6', N'WPF', N'WPF', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('4B936B48-E7EB-54A4-8103-AADA2B126352', '4DB1CACA-C362-541C-9396-4C32B6AC66A6', N'WPF', N'WPF', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('1D074CCE-C4A0-5EBD-8EE1-DA1FC6265416', N'wymagalnoscKolumnWNiepelnejSzczegolowosci', N'wymagalnoscKolumnWNiepelnejSzczegolowosci', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('3BC4B430-3577-5880-A2E8-52B68DC98453', N'wymagalnoscKolumnWPelnejSzczegolowosci', N'wymagalnoscKolumnWPelnejSzczegolowosci', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('8538D268-C412-559E-9607-2F3EAD947C56', N'wynikOpiniowania', N'wynikOpiniowania', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('9E19A6F7-3E32-55D0-9DC5-414A34F2B49A', N'zakladyBudzetowe', N'zakladyBudzetowe', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('1BD91FF0-8272-5D2C-9178-582E2C744C85', '9E19A6F7-3E32-55D0-9DC5-414A34F2B49A', N'100', N'100', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('BEC6E9D0-B654-5208-8C9B-11FD1084E23F', N'zalacznikiDokPlanWNiepelnejSzczegolowosci', N'zalacznikiDokPlanWNiepelnejSzczegolowosci', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('89389309-A0C9-5190-8C33-3D6138080491', 'BEC6E9D0-B654-5208-8C9B-11FD1084E23F', N'Dochody', N'Dochody', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('486285C0-ECFA-5195-8F1C-A2AC32895285', 'BEC6E9D0-B654-5208-8C9B-11FD1084E23F', N'Wydatki', N'Wydatki', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('544A64D1-D44F-5DAD-BB83-B95E7D8622DD', N'zalacznikiDokPlanWPelnejSzczegolowosci', N'zalacznikiDokPlanWPelnejSzczegolowosci', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'zalacznikiDokumentowPlanistycznych', N'zalacznikiDokumentowPlanistycznych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A2C551F3-046F-5BBC-A3A6-55A5CC2CFA1A', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'CzescRegulacyjna', N'CzescRegulacyjna', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B0AE9251-0601-5903-ACA2-FE2C076C6535', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'Dochody', N'Dochody', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B7F1F6EC-8335-5CD8-8ACD-02E7EF81A217', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'Objasnienia', N'Objasnienia', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3984678C-B927-5C90-BBD4-79490658DC9B', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'PlanFinansowyWydatkowNaZadaniaZlecone', N'PlanFinansowyWydatkowNaZadaniaZlecone', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('EA2B960E-3D00-5680-8BA2-C12DCA822A57', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'PlanyFinansoweRachunkowDochodowOswiatowych', N'PlanyFinansoweRachunkowDochodowOswiatowych', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9E640F50-FCCA-5834-B855-45ACE6C69FC5', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'PlanyFinansoweRachunkowDochodowWlasnych', N'PlanyFinansoweRachunkowDochodowWlasnych', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('35C5D989-9753-5823-83A6-868F86502F79', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'PlanyFinansoweZakladowBudzetowych', N'PlanyFinansoweZakladowBudzetowych', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6C6E66AE-AB4A-5647-9A57-DB660EFBD647', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'PrognozaDlugu', N'PrognozaDlugu', 8, 128, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('01FA03B3-6DFB-5F05-BBA9-FF98893310BF', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'PrzedsiewzieciaWPF', N'PrzedsiewzieciaWPF', 9, 256, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('1711F3D4-ABF3-5380-A1A1-B827CD86258A', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'Przychody', N'Przychody', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('74106801-68B9-5697-A972-EB8A275B3F4C', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'Rozchody', N'Rozchody', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('30201839-005B-52AE-A800-D7588C0B8F0B', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'SymulacjaAnalizaWPF', N'SymulacjaAnalizaWPF', 12, 2048, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D71F6623-A9A8-50B7-AB75-67A0A22C3C34', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'SymulacjaWPF', N'SymulacjaWPF', 13, 4096, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('497C6A11-B633-5AE3-90FC-D5D08142CCAA', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'Tekst', N'Tekst', 14, 8192, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8D868AFF-D826-58D1-B2EE-0E30376DF1D5', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'WPF', N'WPF', 15, 16384, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E56A10FA-10BA-5A3B-8A73-A5AB8D13D687', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'WPI', N'WPI', 16, 32768, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('38242DB8-A926-5344-99CE-38A5925B36B7', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'Wydatki', N'Wydatki', 17, 65536, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8FA71E0F-5793-5144-A7B5-9520258CAC5E', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'WydatkiInwestycyjne', N'WydatkiInwestycyjne', 18, 131072, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2B733950-3B85-54EB-A126-4D487A0ED8A4', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'WydatkiUnijne', N'WydatkiUnijne', 19, 262144, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E110EACF-74B5-5385-8451-F9065249DC18', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'dochody', N'dochody', 20, 524288, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('31B42BCF-204C-5351-803B-A3196AEB9E6F', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'przychody', N'przychody', 21, 1048576, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('ABB16161-7DB4-5828-A9D5-EE4AB43A61AD', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'rozchody', N'rozchody', 22, 2097152, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A9A30B40-76B4-56A6-967B-81AAF5278212', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'wydatki', N'wydatki', 23, 4194304, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('38D3F1BD-38AD-515B-B9EA-F7E689DCE615', N'ZrodloFinansowaniaPozycji', N'ZrodloFinansowaniaPozycji', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('ABE2502B-A6CD-5E7E-8346-0390C00370D3', '38D3F1BD-38AD-515B-B9EA-F7E689DCE615', N'Zlecone', N'Zlecone', 1, 1, 0, 0, '20000101')
+GO
+
+-- Screens of the domain classes (ad_WidokObiektu): class and action to the screen class of 003; the newest screen version is in force
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('9E364BC5-83D8-56E3-B7E2-93E240C14556', '6FC80CBB-1501-5BD0-9D86-CEEE244F9168', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.DzialContent', N'Dzial', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('57560039-8383-5157-9D6E-F6C4B7E91781', '961C0099-ACA7-5A3C-BDAB-956A99CF6D69', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.EksportDanychContent', N'EksportDanych', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('2C8D8558-69AE-565E-91CF-598DC0113413', '072D4F22-762C-572B-BA06-58A715B3AB85', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.EksportDanychStatisticaContent', N'EksportDanychStatistica', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('05D33FD8-29FC-563C-A037-73B361F95AE4', '32DD9EB1-2584-579F-ADCB-B4D11C1E1406', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.EventLogContent', N'EventLog', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('D4AD3306-4A13-5DBB-A221-DA5612240646', 'E86251C4-377F-5137-85C6-5EA2264FD20D', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.PaczkaSprawozdanContent', N'PaczkaSprawozdan', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('A1DFCB15-677D-52B7-B6D6-59E2493B06F1', 'A26F8181-9932-5AFB-B6F3-A24B8EC8E621', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.PolitykaHaselContent', N'PolitykaHasel', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('FE261A97-D528-5B5B-ACB5-98FF359012DA', '858FC770-5AE0-517A-BAB8-4EA11A375EBB', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.RolaContent', N'Rola', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('91635DC9-4C46-5728-9FE7-1B7B3E4A9A81', 'DB84516B-2048-56E8-9831-7DC08C341BB9', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.RozdzialContent', N'Rozdzial', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('13F95A8A-51C2-5C93-A476-8B0461823603', '5ED078AE-C583-5156-9968-56F248B02A0B', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.SprawozdanieAgregacjaContent', N'SprawozdanieAgregacja', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('A3688553-5E97-51E3-972A-356BF62FFAA4', '7E0771C8-B40F-5896-B84D-8F2823E8A2AB', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.SprawozdanieCzescContent', N'SprawozdanieCzesc', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('E06A549A-A80C-5297-9E7D-E5B9E053FB66', '04504351-335A-57DC-BC70-636371463C91', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.SprawozdanieKolumnaContent', N'SprawozdanieKolumna', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('52640EC1-A015-5EA6-83E7-402B8FDC9E34', '6BB972FC-2E58-5C28-9261-8CFBDAD4CD6C', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.SprawozdanieOkresContent', N'SprawozdanieOkres', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('3B1050CA-50D2-5EDD-A28F-B377769E935A', '2E759E3B-482F-5FC8-938A-32BE728496B1', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.SprawozdanieRokContent', N'SprawozdanieRok', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('A3D55562-ADCB-5BFB-A627-DD1D02FFB764', 'AE12532D-6511-5EF4-A1C0-55E16303BAF7', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.SprawozdanieWierszContent', N'SprawozdanieWiersz', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('C7E4AD4E-A06A-5C49-BFA4-CA80FD137C61', 'BB781235-95C2-599D-B21B-9F475FF03D0D', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.WzorzecWpfContent', N'WzorzecWpf', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('845DF6D9-C9FE-5A7F-9A8D-CF04ED91C481', '14030B7C-228A-58D8-AE3F-207512C472D9', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.ZalogowaniUzytkownicyContent', N'ZalogowaniUzytkownicy', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('2890ACF5-A120-5F33-B008-A7CD848077D3', 'BA3DA230-5D59-52E4-B248-BD0C2DA5EB82', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.RbUZContent_3', N'RbUZ', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('183468B9-B8E3-5FB0-A8C9-B3C59D82EDBF', 'D25F011A-3E66-55F0-9ACE-ECAEA98C273D', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.BilansContent_5', N'Bilans', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('AFFE798E-B677-5978-B243-17596FCE9843', 'F8BA11A0-9085-53DD-8D14-2709FB9A5744', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.OkresContent', N'Okres', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('32023937-2E10-5797-9A40-CC0AAA9DA50F', 'FA045F8D-5C07-5A1F-A836-4EA61CC3DE8C', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.Rb27sContent_7', N'Rb27s', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('43A098EF-90D8-5B5A-A633-6F489C22474F', 'CE417EC8-C091-5AA9-B673-8C7356A313EC', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.Rb28nwsContent_2', N'Rb28nws', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('B0830A61-564F-5FB7-BFBE-065AF8737252', 'B61D7257-26A0-5A97-BED7-BA84ADEDFE26', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.Rb28sContent_6', N'Rb28s', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('6F2F2007-0459-5D7F-BA84-C2AE7DAAB1F0', '5C2B0437-68A3-542B-A0A1-61095F8E55B9', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.Rb30sContent_2', N'Rb30s', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('B1148865-4624-5A2B-9A61-A0C79FADA999', 'ACF94B76-6D5B-52B2-864D-DD0666FC22AE', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.Rb34sContent_2', N'Rb34s', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('787DA384-D4B8-5A3E-A636-23E2B7EC8171', 'AF3B2332-1639-5B3F-9361-738D880CADEF', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.RbNContent_3', N'RbN', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('CCDF455F-5577-5A50-AA7B-B6501A7E7992', 'E2CCB0AD-6703-5367-BCDD-7943C8E2A806', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.RbNDSContent_4', N'RbNDS', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('A1B14F27-1DCE-53AA-BDC7-5E0BFACEB15E', '9CE1D7B0-F199-5068-985B-6EBE05FE57EC', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.RbPDPContent_6', N'RbPDP', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('B4039F37-1101-5B67-B9C8-650B2B2620BF', '6F385854-9623-5CF6-9E55-3B9959B4004E', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.RbZContent_6', N'RbZ', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('F25B37EB-E0AF-53FE-9A31-222D350018FC', '9605F583-6D53-5180-8928-DFCD358FBA0F', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.SprawozdanieFinansoweContent_6', N'SprawozdanieFinansowe', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('AE38D30B-E770-54BB-9DE1-AD314EDCDED9', 'E1922499-1E21-5734-94BC-2D7F127415F6', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.SprawozdanieXmlHelperContent', N'SprawozdanieXmlHelper', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('403C2987-E584-5E72-B954-D88EAC4A255D', '369DCDE6-E735-5E4C-8FA4-3D0A69EADA9E', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Uchwaly.SzczegolowoscZalacznikaWzorContent', N'SzczegolowoscZalacznikaWzor', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('DBDA45BD-3ECA-5138-9EB6-79B1F673FA75', '21465263-B637-5811-A442-CB83F06FB7FD', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Uchwaly.UkladDokumentowPlanistycznychContent', N'UkladDokumentowPlanistycznych', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('9B440CEF-1164-568E-B503-B790AF740912', '8D74C012-705D-536C-9DEB-44EBBB275D8F', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Uchwaly.ZalacznikCzescRegulacyjnaContent', N'ZalacznikCzescRegulacyjna', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('AB2F3B30-0B00-5C39-A682-058BA268A243', '94FB4369-1012-5E0D-9376-132B5F3D9D6A', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Uchwaly.ZrodloFinansowaniaInwestycjiContent', N'ZrodloFinansowaniaInwestycji', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('ECC52D2A-3D47-5D0D-AFAB-1B933B7D4BEB', 'E1E0F448-E70C-57B3-8BF9-5AA1A0BDCB07', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.UchwalyWPF.PrzedsiewziecieContent', N'Przedsiewziecie', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('13A0EC56-88E3-54C5-806A-990A1130EFD2', 'A687BA74-DB69-52D7-8DAF-69780BA17DBC', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.UchwalyWPF.SymulacjaAnalizaWPFContent', N'SymulacjaAnalizaWPF', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('1A5C55C2-1660-5337-8842-0AEF9A39D6B0', '51A95D4E-17AE-5ADA-974A-6B610978907F', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.UchwalyWPF.SzablonImportuZalacznikaWPFContent', N'SzablonImportuZalacznikaWPF', 0, '20000101', NULL)
+GO

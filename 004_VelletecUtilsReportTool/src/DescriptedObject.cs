@@ -103,4 +103,42 @@ namespace Velletec.Utils.ReportTool
 
         #endregion
     }
+
+    /// <summary>
+    /// Object whose properties a property grid shows under their DisplayName attribute.
+    /// </summary>
+    public class DescriptedObject : ICustomTypeDescriptor
+    {
+        public AttributeCollection GetAttributes() => TypeDescriptor.GetAttributes(this, true);
+
+        public string GetClassName() => TypeDescriptor.GetClassName(this, true);
+
+        public string GetComponentName() => TypeDescriptor.GetComponentName(this, true);
+
+        public TypeConverter GetConverter() => TypeDescriptor.GetConverter(this, true);
+
+        public EventDescriptor GetDefaultEvent() => TypeDescriptor.GetDefaultEvent(this, true);
+
+        public PropertyDescriptor GetDefaultProperty() => TypeDescriptor.GetDefaultProperty(this, true);
+
+        public object GetEditor(Type editorBaseType) => TypeDescriptor.GetEditor(this, editorBaseType, true);
+
+        public EventDescriptorCollection GetEvents() => TypeDescriptor.GetEvents(this, true);
+
+        public EventDescriptorCollection GetEvents(Attribute[] attributes) => TypeDescriptor.GetEvents(this, attributes, true);
+
+        public PropertyDescriptorCollection GetProperties() => GetProperties(null);
+
+        public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
+        {
+            var result = new PropertyDescriptorCollection(null);
+            foreach (PropertyDescriptor descriptor in TypeDescriptor.GetProperties(this, attributes, true))
+            {
+                result.Add(new ExtendedPropertyDescriptor(descriptor));
+            }
+            return result;
+        }
+
+        public object GetPropertyOwner(PropertyDescriptor pd) => this;
+    }
 }

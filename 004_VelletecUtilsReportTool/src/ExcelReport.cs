@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using Velletec.Utils.ReportTool.DbWrapper.MSSQLWrapper;
 using Velletec.Utils.ReportTool.Model;
+using Velletec.Utils.ReportTool.Model.ExcelReader;
 
 namespace Velletec.Utils.ReportTool
 {

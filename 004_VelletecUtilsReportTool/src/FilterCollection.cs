@@ -4,6 +4,7 @@ using System.Text;
 
 using Velletec.Utils.ReportTool;
 using Velletec.Utils.ReportTool.DbWrapper;
+using Velletec.Utils.ReportTool.Model;
 
 using Velletec.Library.DbWrapper;
 using System.Data.SqlClient;

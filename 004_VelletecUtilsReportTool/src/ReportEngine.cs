@@ -927,7 +927,7 @@ namespace Velletec.Utils.ReportTool
         #region types
         public enum FormType
         {
-            Preview, Normal
+            Preview, Normal, Design, DesignTime, ErrorCheck, Report
         }
 
         public static string LocalizationFileName

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using System.Data;
 using Velletec.Utils.ReportTool.DbWrapper;
-using ReportEngine;
+using static Velletec.Utils.ReportTool.ReportEngine;
 using Velletec.Utils.ReportTool.Model;
 using Velletec.Utils.ReportTool.View;
 using Velletec.Utils.ReportTool.View.Form;

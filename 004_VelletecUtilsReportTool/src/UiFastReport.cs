@@ -21,7 +21,6 @@ using System.Diagnostics;
 using FastReport.DevComponents.DotNetBar;
 using Velletec.Utils.ReportTool.Model.Utils;
 using System.Data.SqlClient;
-using Velletec.Utils.ReportTool.Utils;
 
 namespace Velletec.Utils.ReportTool
 {
@@ -32,7 +31,7 @@ namespace Velletec.Utils.ReportTool
 	public class UiFastReport: UiAbstractReport
 	{
 		private FastReport.Preview.PreviewControl _uiPreviewControl;
-		private Report _uiReport;
+		private FastReport.Report _uiReport;
 		
 		/// <summary>
 		/// włącznik technologi niepamiętającej listy
@@ -1386,7 +1385,7 @@ namespace Velletec.Utils.ReportTool
 		private void InitializeComponent() {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UiFastReport));
 			this._uiPreviewControl = new FastReport.Preview.PreviewControl();
-			this._uiReport = new Report();
+			this._uiReport = new FastReport.Report();
 			((System.ComponentModel.ISupportInitialize)(this._uiReport)).BeginInit();
 			this.SuspendLayout();
 			// 

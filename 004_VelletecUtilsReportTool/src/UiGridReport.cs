@@ -17,7 +17,7 @@ namespace Velletec.Utils.ReportTool
 		/// <summary>
 		/// Kontrolka dataGrid'a
 		/// </summary>
-		private Grid _grid;
+		private Velletec.Library.Grid.Grid _grid;
 
 		/// <summary>
 		/// Wzorzec widoxu
@@ -34,7 +34,7 @@ namespace Velletec.Utils.ReportTool
 				try
 				{
                     string layoutXml = byteArrayToString((byte[])data);
-                    _grid = new Grid();
+                    _grid = new Velletec.Library.Grid.Grid();
                     // A layout parse failure is logged and the view stays without a grid, so a
                     // later Bind will throw.
                     _layout = GridEXLayout.FromXMLString(layoutXml);

@@ -50,7 +50,7 @@ namespace Velletec.Utils.ReportTool
         private UiChartDesigner __uiChartDesigner;
         private UiExcelDesigner __uiExcelDesigner;
         private LinkLabel _uiSave;
-        private VelletecTemplateEditor2.Document.Map _map = new VelletecTemplateEditor2.Document.Map();
+        private Map _map = new Map();
         private ReportForm _form;
         private UITab _uiTabs;
         private UITabPage _uiFormDesigner;
@@ -1404,7 +1404,7 @@ namespace Velletec.Utils.ReportTool
                         _uiTypeOlap.Checked = true;
                         break;
                     case TypeProvider.PresentationType.Map:
-                        _map = VelletecTemplateEditor2.Document.Map.ReadXml(_report.PresentationDataAsString);
+                        _map = Map.ReadXml(_report.PresentationDataAsString);
                         _uiMapDesigner.BindModel(_map);
                         _uiTypeMap.Checked = true;
                         break;

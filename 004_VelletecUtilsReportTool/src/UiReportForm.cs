@@ -26,7 +26,7 @@ namespace Velletec.Utils.ReportTool
 
         private bool _createFilters = true;
 
-		private UiAbstractReport.BindingTypes _bindingType = UiAbstractReport.BindingTypes.Table;
+		private UiAbstractReport.BindingTypes _bindingType = UiAbstractReport.BindingTypes.DataSet;
 
         public Func<SimpleParameterCollection> PodajParametryStartowe;
 
@@ -309,7 +309,7 @@ namespace Velletec.Utils.ReportTool
 					DataSet dataSet = null;
 					// Data is loaded only for table binding; otherwise the args carry a null
 					// DataSet.
-					if(BindingType == UiAbstractReport.BindingTypes.Table)
+					if(BindingType == UiAbstractReport.BindingTypes.DataSet)
 						dataSet = this.DataSource;
 					ApplyFormEventArgs args = new ApplyFormEventArgs(dataSet, this.DataSources);
                     // Control state is saved and BeforeClose raised before Accept, so handlers see

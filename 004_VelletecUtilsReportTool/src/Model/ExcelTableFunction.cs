@@ -4,6 +4,7 @@ using System.Text;
 using System.Data;
 
 using Excel = Microsoft.Office.Interop.Excel;
+using Velletec.Utils.ReportTool.Model.ExcelReader;
 
 namespace Velletec.Utils.ReportTool.Model
 {

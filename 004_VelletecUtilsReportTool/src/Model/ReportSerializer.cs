@@ -6,7 +6,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using Velletec.Utils.ReportTool.DbWrapper;
 using Velletec.Utils.ReportTool.Model.Utils;
-using Velletec.Utils.ReportTool.Windows.Reports;
 using System.Windows.Forms;
 
 namespace Velletec.Utils.ReportTool.Model
@@ -349,63 +348,5 @@ namespace Velletec.Utils.ReportTool.Model
       }
       return sb.ToString();
     }
-
-
-    #region Xml
-
-    public static ReportForm ReadXml(string xmlString)
-    {
-      try
-      {
-        if (xmlString == null)
-          return new ReportForm();
-        // instantiate the serializer
-        XmlSerializer ser = new XmlSerializer(typeof(ReportForm));
-        // deserialize the object
-        StringReader sr = new StringReader(xmlString);
-        ReportForm report = (ReportForm)ser.Deserialize(sr);
-
-        foreach (GroupGrid grid in report)
-        {
-          grid.ReportForm = report;
-          foreach (AbstractControl ctrl in grid.ContainedControls)
-          {
-            ctrl.Grid = grid;
-          }
-        }
-
-        sr.Close();
-        return report;
-      }
-      catch (Exception ex)
-      {
-        ex = ex;
-        return new ReportForm();
-      }
-    }
-
-    public string WriteXml()
-    {
-      try
-      {
-        MemoryStream ms = new MemoryStream();
-        XmlTextWriter xmlTextWriter = new XmlTextWriter(ms, System.Text.Encoding.UTF8);
-        XmlSerializer ser = new XmlSerializer(typeof(ReportForm));
-        ser.Serialize(xmlTextWriter, this);
-
-        ms.Seek(0, System.IO.SeekOrigin.Begin);
-        StreamReader sr = new StreamReader(ms);
-        string result = sr.ReadToEnd();
-        xmlTextWriter.Close();
-        sr.Close();
-        return result;
-      }
-      catch(Exception)
-      {
-        return string.Empty;
-      }
-    }
-
-    #endregion
   }
 }

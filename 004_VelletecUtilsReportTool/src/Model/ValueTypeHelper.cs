@@ -1,5 +1,4 @@
 using System;
-using Velletec.Utils.ReportTool.Resources;
 
 namespace Velletec.Utils.ReportTool.Model
 {

@@ -34,7 +34,7 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MSSQLWrapper
 
                 // Any other order type keeps rv_create_date. With rv_version the order is textual,
                 // so "10" sorts before "9".
-                if (ReportEngine.Config.VersionOrderType == ReportEngine.VersionOrderType.OrderByDateTime)
+                if (ReportEngine.Config.VersionOrderType == ReportEngine.VersionOrderType.OrderByCreateDateColumn)
                 {
                     orderColumn = "rv_create_date";
                 }
@@ -215,11 +215,11 @@ SELECT @ep_id, @ep_data, @ep_startTime");
             #endregion
 
             #region GetVersions
-            // Any order type other than OrderByDateTime sorts by rv_version here, ascending.
+            // Any order type other than OrderByCreateDateColumn sorts by rv_version here, ascending.
             string extend = string.Format(@"select v.rv_ID, v.rv_version, v.rv_create_date 
 									from rt_report_version v 
 									where v.rv_report_rp_ID = @id 
-                                    order by v.{0}", (ReportEngine.Config.VersionOrderType == ReportEngine.VersionOrderType.OrderByDateTime) ? "rv_create_date" : "rv_version");
+                                    order by v.{0}", (ReportEngine.Config.VersionOrderType == ReportEngine.VersionOrderType.OrderByCreateDateColumn) ? "rv_create_date" : "rv_version");
 
 
             SqlCommand selectExtendedCommand3 = new SqlCommand(extend);

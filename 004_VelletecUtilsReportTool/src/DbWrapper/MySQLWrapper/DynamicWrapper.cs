@@ -29,6 +29,11 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MySQLWrapper
             this.selectCommand.ExecuteNonQuery();
         }
 
+        public System.Data.SqlClient.SqlCommand GetSqlCommand()
+        {
+            throw new System.NotSupportedException();
+        }
+
         #endregion
     }
 }

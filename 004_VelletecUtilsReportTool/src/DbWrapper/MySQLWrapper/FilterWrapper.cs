@@ -123,6 +123,21 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MySQLWrapper
 		{
 			this.CreateFilter(filterName, filterSql, null);
 		}
+
+		public void DeleteValueFromFilter(string filterName, string idFieldName, object value, int row)
+		{
+			throw new NotSupportedException();
+		}
+
+		public void AddInfoAboutFilter(string filterName, bool enable)
+		{
+			throw new NotSupportedException();
+		}
+
+		public object[] GetValuesFromFilter(string filterName)
+		{
+			throw new NotSupportedException();
+		}
 		#endregion
     }
 }

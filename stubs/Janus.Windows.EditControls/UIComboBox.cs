@@ -1,0 +1,256 @@
+// Replaces Janus.Windows.EditControls.UIComboBox and UIComboBoxItem: a ComboBox of items with a text and a value (or bound to a data source), that can be read-only.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Janus.Windows.UI;
+
+namespace Janus.Windows.EditControls
+{
+	public class UIComboBox : ComboBox
+	{
+		readonly UIComboBoxItemCollection _items;
+		ComboStyle _comboStyle;
+		TextAlignment _textAlignment;
+		bool _autoComplete;
+		int _lastIndex = -1;
+
+		/// <summary>Raised before the list drops down; Cancel keeps it closed.</summary>
+		public event CancelEventHandler DroppingDown;
+
+		/// <summary>Raised when another item is selected.</summary>
+		public event EventHandler SelectedItemChanged;
+
+		public UIComboBox()
+		{
+			_items = new UIComboBoxItemCollection(this);
+		}
+
+		public new UIComboBoxItemCollection Items { get { return _items; } }
+
+		internal ObjectCollection BaseItems { get { return base.Items; } }
+
+		public bool ReadOnly { get; set; }
+		public VisualStyle VisualStyle { get; set; }
+		public Janus.Windows.UI.BorderStyle BorderStyle { get; set; }
+
+		public ComboStyle ComboStyle
+		{
+			get { return _comboStyle; }
+			set
+			{
+				_comboStyle = value;
+				DropDownStyle = value == ComboStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
+			}
+		}
+
+		/// <summary>True completes the typed text from the items.</summary>
+		public bool AutoComplete
+		{
+			get { return _autoComplete; }
+			set
+			{
+				_autoComplete = value;
+				AutoCompleteMode = value ? AutoCompleteMode.SuggestAppend : AutoCompleteMode.None;
+				AutoCompleteSource = value ? AutoCompleteSource.ListItems : AutoCompleteSource.None;
+			}
+		}
+
+		/// <summary>Alignment of the text; WinForms aligns it only in the drop-down list, which is drawn for Center and Right.</summary>
+		public TextAlignment TextAlignment
+		{
+			get { return _textAlignment; }
+			set
+			{
+				_textAlignment = value;
+				DrawMode = value == TextAlignment.Near ? DrawMode.Normal : DrawMode.OwnerDrawFixed;
+			}
+		}
+
+		/// <summary>With a data source, the value of ValueMember; else the Value of the selected item.</summary>
+		public new object SelectedValue
+		{
+			get
+			{
+				if (DataSource != null)
+					return base.SelectedValue;
+				UIComboBoxItem item = SelectedItem as UIComboBoxItem;
+				return item == null ? null : item.Value;
+			}
+			set
+			{
+				if (DataSource != null)
+				{
+					base.SelectedValue = value;
+					return;
+				}
+				for (int i = 0; i < base.Items.Count; i++)
+				{
+					UIComboBoxItem item = base.Items[i] as UIComboBoxItem;
+					if (item != null && Equals(item.Value, value))
+					{
+						SelectedIndex = i;
+						return;
+					}
+				}
+				SelectedIndex = -1;
+			}
+		}
+
+		protected override void OnDropDown(EventArgs e)
+		{
+			CancelEventArgs cancel = new CancelEventArgs();
+			if (DroppingDown != null)
+				DroppingDown(this, cancel);
+			base.OnDropDown(e);
+			if (cancel.Cancel || ReadOnly)
+				BeginInvoke(new MethodInvoker(delegate { DroppedDown = false; }));
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (ReadOnly && e.KeyCode != Keys.Tab)
+			{
+				e.Handled = true;
+				e.SuppressKeyPress = true;
+				return;
+			}
+			base.OnKeyDown(e);
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			if (ReadOnly)
+			{
+				e.Handled = true;
+				return;
+			}
+			base.OnKeyPress(e);
+		}
+
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+			if (SelectedIndex != _lastIndex)
+			{
+				_lastIndex = SelectedIndex;
+				if (SelectedItemChanged != null)
+					SelectedItemChanged(this, EventArgs.Empty);
+			}
+		}
+
+		protected override void OnDrawItem(DrawItemEventArgs e)
+		{
+			e.DrawBackground();
+			if (e.Index >= 0)
+			{
+				TextFormatFlags align = _textAlignment == TextAlignment.Right ? TextFormatFlags.Right
+					: _textAlignment == TextAlignment.Center ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left;
+				TextRenderer.DrawText(e.Graphics, GetItemText(base.Items[e.Index]), e.Font, e.Bounds,
+					(e.State & DrawItemState.Selected) != 0 ? System.Drawing.SystemColors.HighlightText : ForeColor,
+					align | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+			}
+			e.DrawFocusRectangle();
+			base.OnDrawItem(e);
+		}
+	}
+
+	/// <summary>An item of a UIComboBox: the text shown and the value it stands for.</summary>
+	public class UIComboBoxItem
+	{
+		readonly UIFormatStyle _formatStyle = new UIFormatStyle();
+		string _text = "";
+
+		public UIComboBoxItem()
+		{
+		}
+
+		public UIComboBoxItem(object value, string text)
+		{
+			Value = value;
+			_text = text ?? "";
+		}
+
+		public string Text { get { return _text; } set { _text = value ?? ""; } }
+		public object Value { get; set; }
+		public bool IsSeparator { get; set; }
+		public UIFormatStyle FormatStyle { get { return _formatStyle; } }
+
+		public override string ToString()
+		{
+			return _text;
+		}
+	}
+
+	/// <summary>The items of a UIComboBox; items added by text get the text as their value.</summary>
+	public class UIComboBoxItemCollection : IEnumerable
+	{
+		readonly UIComboBox _owner;
+
+		internal UIComboBoxItemCollection(UIComboBox owner)
+		{
+			_owner = owner;
+		}
+
+		public int Count { get { return _owner.BaseItems.Count; } }
+
+		/// <summary>The item at <paramref name="index"/>; a data-bound row comes as an item of its display text and value.</summary>
+		public UIComboBoxItem this[int index]
+		{
+			get
+			{
+				object item = _owner.BaseItems[index];
+				return item as UIComboBoxItem ?? new UIComboBoxItem(
+					_owner.ValueMember.Length > 0 ? FilterValue(item) : item, _owner.GetItemText(item));
+			}
+		}
+
+		object FilterValue(object item)
+		{
+			PropertyDescriptor property = TypeDescriptor.GetProperties(item).Find(_owner.ValueMember, true);
+			return property == null ? item : property.GetValue(item);
+		}
+
+		public UIComboBoxItem Add(UIComboBoxItem item)
+		{
+			_owner.BaseItems.Add(item);
+			return item;
+		}
+
+		public UIComboBoxItem Add(string text)
+		{
+			return Add(new UIComboBoxItem(text, text));
+		}
+
+		public UIComboBoxItem Add(object value, string text)
+		{
+			return Add(new UIComboBoxItem(value, text));
+		}
+
+		public void AddRange(UIComboBoxItem[] items)
+		{
+			_owner.BaseItems.AddRange(items);
+		}
+
+		public void Remove(UIComboBoxItem item)
+		{
+			_owner.BaseItems.Remove(item);
+		}
+
+		public void Clear()
+		{
+			_owner.BaseItems.Clear();
+		}
+
+		public bool Contains(UIComboBoxItem item)
+		{
+			return _owner.BaseItems.Contains(item);
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			for (int i = 0; i < Count; i++)
+				yield return this[i];
+		}
+	}
+}

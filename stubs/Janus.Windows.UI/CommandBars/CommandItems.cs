@@ -1,0 +1,109 @@
+// Replaces the command rendering of Janus.Windows.UI.CommandBars: turns commands into tool strip items and routes their clicks.
+using System;
+using System.Windows.Forms;
+
+namespace Janus.Windows.UI.CommandBars
+{
+	internal static class CommandItems
+	{
+		/// <summary>The manager's command with the entry's key, else the entry itself.</summary>
+		internal static UICommand Resolve(UICommand entry, UICommandManager manager)
+		{
+			if (manager != null && entry.CommandType != CommandType.Separator && entry.Key.Length > 0)
+			{
+				UICommand command = manager.Commands[entry.Key];
+				if (command != null)
+					return command;
+			}
+			return entry;
+		}
+
+		/// <summary>Adds one item a shown command; <paramref name="menu"/> makes menu items, else tool bar buttons.</summary>
+		internal static void Fill(ToolStripItemCollection items, UICommandCollection entries, UICommandManager manager, bool menu, UIContextMenu source)
+		{
+			foreach (UICommand entry in entries)
+			{
+				ToolStripItem item = CreateItem(entry, manager, menu, source);
+				if (item != null)
+					items.Add(item);
+			}
+		}
+
+		static ToolStripItem CreateItem(UICommand entry, UICommandManager manager, bool menu, UIContextMenu source)
+		{
+			UICommand command = Resolve(entry, manager);
+			if (!entry.IsVisible || !command.IsVisible)
+				return null;
+			if (command.CommandType == CommandType.Separator)
+				return new ToolStripSeparator();
+
+			UICommandCollection children = command.Commands.Count > 0 ? command.Commands : entry.Commands;
+			string text = entry.Text.Length > 0 ? entry.Text : command.Text;
+			// An entry whose manager command is gone and which has nothing of its own to show is left out.
+			if (text.Length == 0 && entry.Icon == null && command.Icon == null && children.Count == 0)
+				return null;
+
+			bool isChecked = (entry != command && entry.Checked != InheritableBoolean.Default ? entry : command).IsChecked;
+			ToolStripItem item;
+			if (menu)
+			{
+				ToolStripMenuItem menuItem = new ToolStripMenuItem();
+				menuItem.Checked = isChecked;
+				Fill(menuItem.DropDownItems, children, manager, true, source);
+				item = menuItem;
+			}
+			else if (children.Count > 0)
+			{
+				ToolStripDropDownButton dropDown = new ToolStripDropDownButton();
+				Fill(dropDown.DropDownItems, children, manager, true, source);
+				item = dropDown;
+			}
+			else
+			{
+				ToolStripButton button = new ToolStripButton();
+				button.Checked = isChecked;
+				item = button;
+			}
+
+			item.Text = text;
+			item.Image = entry.IconImage ?? command.IconImage;
+			if (!menu)
+				item.DisplayStyle = item.Image != null && text.Length > 0 ? ToolStripItemDisplayStyle.ImageAndText
+					: item.Image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
+			item.ToolTipText = entry.ToolTipText.Length > 0 ? entry.ToolTipText : command.ToolTipText;
+			item.Enabled = entry.IsEnabled && command.IsEnabled;
+			item.Name = entry.Key;
+			item.Tag = entry;
+			if (children.Count == 0)
+				item.Click += delegate { Dispatch(entry, command, manager, source); };
+			return item;
+		}
+
+		/// <summary>
+		/// Runs a click on an entry: nothing while the entry or its command is disabled; else the
+		/// command's Click, the context menu's CommandClick, then the manager's CommandClick.
+		/// </summary>
+		internal static void Dispatch(UICommand entry, UICommand command, UICommandManager barManager, UIContextMenu source)
+		{
+			if (!entry.IsEnabled || !command.IsEnabled)
+				return;
+			CommandEventArgs e = new CommandEventArgs(command);
+			UICommandManager manager = command.Manager ?? entry.Manager ?? barManager;
+			if (manager != null)
+				manager.BeginDispatch();
+			try
+			{
+				command.OnClick(e);
+				if (source != null)
+					source.OnCommandClick(e);
+				if (manager != null)
+					manager.RaiseCommandClick(e);
+			}
+			finally
+			{
+				if (manager != null)
+					manager.EndDispatch();
+			}
+		}
+	}
+}

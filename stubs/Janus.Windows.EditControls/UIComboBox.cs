@@ -24,6 +24,7 @@ namespace Janus.Windows.EditControls
 		public UIComboBox()
 		{
 			_items = new UIComboBoxItemCollection(this);
+			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 		}
 
 		public new UIComboBoxItemCollection Items { get { return _items; } }
@@ -165,10 +166,10 @@ namespace Janus.Windows.EditControls
 		{
 		}
 
-		public UIComboBoxItem(object value, string text)
+		public UIComboBoxItem(string text, object value)
 		{
-			Value = value;
 			_text = text ?? "";
+			Value = value;
 		}
 
 		public string Text { get { return _text; } set { _text = value ?? ""; } }
@@ -201,7 +202,7 @@ namespace Janus.Windows.EditControls
 			{
 				object item = _owner.BaseItems[index];
 				return item as UIComboBoxItem ?? new UIComboBoxItem(
-					_owner.ValueMember.Length > 0 ? FilterValue(item) : item, _owner.GetItemText(item));
+					_owner.GetItemText(item), _owner.ValueMember.Length > 0 ? FilterValue(item) : item);
 			}
 		}
 
@@ -222,9 +223,9 @@ namespace Janus.Windows.EditControls
 			return Add(new UIComboBoxItem(text, text));
 		}
 
-		public UIComboBoxItem Add(object value, string text)
+		public UIComboBoxItem Add(string text, object value)
 		{
-			return Add(new UIComboBoxItem(value, text));
+			return Add(new UIComboBoxItem(text, value));
 		}
 
 		public void AddRange(UIComboBoxItem[] items)

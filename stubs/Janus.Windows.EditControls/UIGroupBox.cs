@@ -11,6 +11,11 @@ namespace Janus.Windows.EditControls
 		Color _borderColor = Color.Empty;
 		FrameStyle _frameStyle;
 
+		public UIGroupBox()
+		{
+			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+		}
+
 		public Color BorderColor { get { return _borderColor; } set { _borderColor = value; Invalidate(); } }
 		public FrameStyle FrameStyle { get { return _frameStyle; } set { _frameStyle = value; Invalidate(); } }
 		public bool UseThemes { get; set; }

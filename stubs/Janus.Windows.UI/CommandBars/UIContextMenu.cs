@@ -22,7 +22,7 @@ namespace Janus.Windows.UI.CommandBars
 
 		public string Key { get { return _key; } set { _key = value ?? ""; } }
 		public UICommandCollection Commands { get { return _commands; } }
-		public bool UseThemes { get; set; }
+		public InheritableBoolean UseThemes { get; set; }
 		public VisualStyle VisualStyle { get; set; }
 
 		public UICommandManager CommandManager

@@ -555,30 +555,30 @@ GO
 
 CREATE TABLE [dbo].[ad_Rozporzadzenie] (
 	[rozp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[rozp_Status_slo_ID] uniqueidentifier NULL,
-	[rozp_DziennikUstaw] nvarchar(255) NULL,
 	[rozp_DataPodjecia] datetime NULL,
 	[rozp_DataWejscia] datetime NULL,
+	[rozp_DziennikUstaw] nvarchar(255) NULL,
 	[rozp_OrganPodejmujacy] nvarchar(255) NULL,
+	[rozp_Status_slo_ID] uniqueidentifier NULL,
 	[rozp_WSprawie] nvarchar(max) NULL
 )
 GO
 
 CREATE TABLE [dbo].[ad_Slownik] (
 	[slo_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[slo_Kolejnosc] int NULL,
-	[slo_WartoscBitowa] bigint NULL,
-	[slo_Nazwa] nvarchar(255) NULL,
-	[slo_Kod] nvarchar(255) NULL,
 	[slo_Atrybut] bigint NULL,
 	[slo_Atrybut2] bigint NULL,
-	[slo_mslo_ID] uniqueidentifier NULL,
-	[slo_DataOd] datetime NULL,
 	[slo_DataDo] datetime NULL,
+	[slo_DataOd] datetime NULL,
+	[slo_Kod] nvarchar(255) NULL,
+	[slo_Kolejnosc] int NULL,
 	[slo_LiczbaMnoga] nvarchar(255) NULL,
 	[slo_Nadrzedny_slo_ID] uniqueidentifier NULL,
+	[slo_Nazwa] nvarchar(255) NULL,
 	[slo_Opis] nvarchar(max) NULL,
 	[slo_Tag] nvarchar(255) NULL,
+	[slo_WartoscBitowa] bigint NULL,
+	[slo_mslo_ID] uniqueidentifier NULL,
 	[slo_NazwaIkonki] nvarchar(255) NULL
 )
 GO
@@ -608,14 +608,14 @@ CREATE TABLE [dbo].[ad_SprawozdanieAgregacja] (
 GO
 
 CREATE TABLE [dbo].[ad_SprawozdanieCzesc] (
-	[sc_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sc_CzescSprawozdania_slo_ID] uniqueidentifier NULL,
-	[sc_DataDo] datetime NULL,
-	[sc_DataOd] datetime NULL,
-	[sc_Kod] nvarchar(255) NULL,
-	[sc_Kolejnosc] int NULL,
-	[sc_Opis] nvarchar(max) NULL,
-	[sc_TypSprawozdania_slo_ID] uniqueidentifier NULL
+	[scz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[scz_CzescSprawozdania_slo_ID] uniqueidentifier NULL,
+	[scz_DataDo] datetime NULL,
+	[scz_DataOd] datetime NULL,
+	[scz_Kod] nvarchar(255) NULL,
+	[scz_Kolejnosc] int NULL,
+	[scz_Opis] nvarchar(max) NULL,
+	[scz_TypSprawozdania_slo_ID] uniqueidentifier NULL
 )
 GO
 
@@ -642,13 +642,13 @@ GO
 
 CREATE TABLE [dbo].[ad_SprawozdanieOkres] (
 	[so_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[so_TypSprawozdania_slo_ID] uniqueidentifier NULL,
-	[so_Paczka] nvarchar(255) NULL,
-	[so_Okres_slo_ID] uniqueidentifier NULL,
-	[so_TypJednostki] nvarchar(255) NULL,
 	[so_DataDo] datetime NULL,
 	[so_DataOd] datetime NULL,
-	[so_JednostkiPodlegajaceLikwidacji] nvarchar(255) NULL
+	[so_JednostkiPodlegajaceLikwidacji] nvarchar(255) NULL,
+	[so_Okres_slo_ID] uniqueidentifier NULL,
+	[so_Paczka] nvarchar(255) NULL,
+	[so_TypJednostki] nvarchar(255) NULL,
+	[so_TypSprawozdania_slo_ID] uniqueidentifier NULL
 )
 GO
 
@@ -728,10 +728,10 @@ GO
 CREATE TABLE [dbo].[ad_Uzytkownicy] (
 	[uz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[uz_ConstID] uniqueidentifier NULL,
-	[uz_Hash] nvarchar(255) NULL,
 	[uz_Klucz] varbinary(max) NULL,
 	[uz_Nazwa] nvarchar(255) NULL,
-	[uz_Typ] int NULL
+	[uz_Typ] int NULL,
+	[uz_Hash] varbinary(max) NULL
 )
 GO
 
@@ -891,12 +891,12 @@ GO
 
 CREATE TABLE [dbo].[kom_Konfiguracja] (
 	[kon_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[kon_UrlSerwera] nvarchar(255) NULL,
 	[kon_DataOstOdbioru_SRK] datetime NULL,
 	[kon_Bilet] nvarchar(255) NULL,
 	[kon_DataOstOdbioru_SKB] datetime NULL,
 	[kon_DataOstOdbioru_PW] datetime NULL,
 	[kon_NatWyslj] bit NULL DEFAULT 0,
-	[kon_UrlSerwera] nvarchar(255) NULL,
 	[kon_AlternatywnyUrlSerwera] nvarchar(255) NULL,
 	[kon_RozmiarPaczkiDanych] nvarchar(255) NULL,
 	[kon_OkresSynchronizacji] nvarchar(255) NULL,
@@ -975,13 +975,13 @@ GO
 
 CREATE TABLE [dbo].[ma_WskaznikDefinicja] (
 	[wsd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[wsd_ConstID] uniqueidentifier NULL,
 	[wsd_Algorytm] nvarchar(max) NULL,
+	[wsd_ConstID] uniqueidentifier NULL,
 	[wsd_Grupa_slo_ID] uniqueidentifier NULL,
 	[wsd_Grupowanie_gjd_ID] uniqueidentifier NULL,
 	[wsd_Kod] nvarchar(255) NULL,
 	[wsd_KwartalDo] nvarchar(255) NULL,
-	[wsd_KwartalOd] nvarchar(255) NULL,
+	[wsd_KwartalOd] int NULL,
 	[wsd_Nazwa] nvarchar(255) NULL,
 	[wsd_RokDo] int NULL,
 	[wsd_RokOd] int NULL,
@@ -1127,8 +1127,8 @@ GO
 
 CREATE TABLE [dbo].[sb_OkresSprawozdawczy] (
 	[oks_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[oks_Okres_slo_ID] uniqueidentifier NULL,
 	[oks_DataZamkniecia] datetime NULL,
+	[oks_Okres_slo_ID] uniqueidentifier NULL,
 	[oks_Rok] int NULL,
 	[oks_TypOkresu_slo_ID] uniqueidentifier NULL
 )
@@ -1136,29 +1136,29 @@ GO
 
 CREATE TABLE [dbo].[sb_Rb27s] (
 	[rb27s_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[rb27s_Dzial] nvarchar(255) NULL,
-	[rb27s_Rozdzial] nvarchar(255) NULL,
-	[rb27s_Paragraf] nvarchar(255) NULL,
-	[rb27s_FinPar] nvarchar(255) NULL,
-	[rb27s_PL] money NULL,
-	[rb27s_NA] money NULL,
-	[rb27s_PO] money NULL,
-	[rb27s_DW] money NULL,
 	[rb27s_DO] money NULL,
+	[rb27s_DW] money NULL,
+	[rb27s_Dzial] nvarchar(255) NULL,
+	[rb27s_FinPar] nvarchar(255) NULL,
+	[rb27s_NA] money NULL,
 	[rb27s_NO] money NULL,
-	[rb27s_NZ] money NULL,
 	[rb27s_NP] money NULL,
+	[rb27s_NZ] money NULL,
+	[rb27s_OT] money NULL,
+	[rb27s_PL] money NULL,
+	[rb27s_PO] money NULL,
+	[rb27s_Paragraf] nvarchar(255) NULL,
+	[rb27s_Rozdzial] nvarchar(255) NULL,
+	[rb27s_SD] money NULL,
 	[rb27s_SO] money NULL,
 	[rb27s_SU] money NULL,
-	[rb27s_SD] money NULL,
 	[rb27s_UZ] money NULL,
-	[rb27s_OT] money NULL,
-	[rb27s_spr_ID] uniqueidentifier NULL,
 	[rb27s_UwagaJST] nvarchar(max) NULL,
 	[rb27s_dz_ID] uniqueidentifier NULL,
 	[rb27s_fp_ID] uniqueidentifier NULL,
 	[rb27s_par_ID] uniqueidentifier NULL,
 	[rb27s_roz_ID] uniqueidentifier NULL,
+	[rb27s_spr_ID] uniqueidentifier NULL,
 	[rb27s_DzialSymbol] nvarchar(255) NULL,
 	[rb27s_RozdzialSymbol] nvarchar(255) NULL,
 	[rb27s_ParagrafSymbol] nvarchar(255) NULL,
@@ -1201,45 +1201,45 @@ GO
 CREATE TABLE [dbo].[sb_Rb28nws] (
 	[rb28nws_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[rb28nws_Dzial] nvarchar(255) NULL,
-	[rb28nws_Rozdzial] nvarchar(255) NULL,
-	[rb28nws_Grupa] nvarchar(255) NULL,
-	[rb28nws_Paragraf] nvarchar(255) NULL,
 	[rb28nws_FinPar] nvarchar(255) NULL,
+	[rb28nws_Grupa] nvarchar(255) NULL,
 	[rb28nws_P] money NULL,
-	[rb28nws_W] money NULL,
-	[rb28nws_spr_ID] uniqueidentifier NULL,
+	[rb28nws_Paragraf] nvarchar(255) NULL,
+	[rb28nws_Rozdzial] nvarchar(255) NULL,
 	[rb28nws_UwagaJST] nvarchar(max) NULL,
+	[rb28nws_W] money NULL,
 	[rb28nws_dz_ID] uniqueidentifier NULL,
 	[rb28nws_fp_ID] uniqueidentifier NULL,
 	[rb28nws_gp_ID] uniqueidentifier NULL,
 	[rb28nws_par_ID] uniqueidentifier NULL,
-	[rb28nws_roz_ID] uniqueidentifier NULL
+	[rb28nws_roz_ID] uniqueidentifier NULL,
+	[rb28nws_spr_ID] uniqueidentifier NULL
 )
 GO
 
 CREATE TABLE [dbo].[sb_Rb28s] (
 	[rb28s_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[rb28s_Dzial] nvarchar(255) NULL,
-	[rb28s_Rozdzial] nvarchar(255) NULL,
-	[rb28s_Grupa] nvarchar(255) NULL,
-	[rb28s_Paragraf] nvarchar(255) NULL,
 	[rb28s_FinPar] nvarchar(255) NULL,
+	[rb28s_Grupa] nvarchar(255) NULL,
+	[rb28s_LU] money NULL,
 	[rb28s_PL] money NULL,
-	[rb28s_ZA] money NULL,
+	[rb28s_Paragraf] nvarchar(255) NULL,
+	[rb28s_RB] money NULL,
+	[rb28s_Rozdzial] nvarchar(255) NULL,
+	[rb28s_UwagaJST] nvarchar(max) NULL,
+	[rb28s_WFS] money NULL,
+	[rb28s_WN] money NULL,
 	[rb28s_WW] money NULL,
+	[rb28s_ZA] money NULL,
 	[rb28s_ZO] money NULL,
 	[rb28s_ZW] money NULL,
-	[rb28s_LU] money NULL,
-	[rb28s_RB] money NULL,
-	[rb28s_WN] money NULL,
-	[rb28s_WFS] money NULL,
-	[rb28s_spr_ID] uniqueidentifier NULL,
-	[rb28s_UwagaJST] nvarchar(max) NULL,
 	[rb28s_dz_ID] uniqueidentifier NULL,
 	[rb28s_fp_ID] uniqueidentifier NULL,
 	[rb28s_gp_ID] uniqueidentifier NULL,
 	[rb28s_par_ID] uniqueidentifier NULL,
 	[rb28s_roz_ID] uniqueidentifier NULL,
+	[rb28s_spr_ID] uniqueidentifier NULL,
 	[rb28s_DzialSymbol] nvarchar(255) NULL,
 	[rb28s_RozdzialSymbol] nvarchar(255) NULL,
 	[rb28s_ParagrafSymbol] nvarchar(255) NULL,
@@ -2118,10 +2118,10 @@ GO
 
 CREATE TABLE [dbo].[sb_rbzdu] (
 	[rbzdu_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[rbzdu_spr_ID] uniqueidentifier NULL,
 	[rbzdu_P] money NULL,
 	[rbzdu_UwagaJST] nvarchar(max) NULL,
 	[rbzdu_W] money NULL,
+	[rbzdu_spr_ID] uniqueidentifier NULL,
 	[rbzdu_sw_ID] uniqueidentifier NULL
 )
 GO
@@ -2150,13 +2150,13 @@ GO
 
 CREATE TABLE [dbo].[sb_rbzkz] (
 	[rbzkz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[rbzkz_spr_ID] uniqueidentifier NULL,
-	[rbzkz_Waluta_slo_ID] uniqueidentifier NULL,
 	[rbzkz_DS] money NULL,
 	[rbzkz_DZ] money NULL,
 	[rbzkz_LP] int NULL,
 	[rbzkz_OP] money NULL,
-	[rbzkz_WN] money NULL
+	[rbzkz_WN] money NULL,
+	[rbzkz_Waluta_slo_ID] uniqueidentifier NULL,
+	[rbzkz_spr_ID] uniqueidentifier NULL
 )
 GO
 
@@ -2237,13 +2237,13 @@ GO
 
 CREATE TABLE [dbo].[sb_rbzpw] (
 	[rbzpw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[rbzpw_spr_ID] uniqueidentifier NULL,
-	[rbzpw_RodzajInstrumentu_slo_ID] uniqueidentifier NULL,
-	[rbzpw_Waluta_slo_ID] uniqueidentifier NULL,
 	[rbzpw_DE] money NULL,
 	[rbzpw_DW] money NULL,
 	[rbzpw_LP] int NULL,
-	[rbzpw_WN] money NULL
+	[rbzpw_RodzajInstrumentu_slo_ID] uniqueidentifier NULL,
+	[rbzpw_WN] money NULL,
+	[rbzpw_Waluta_slo_ID] uniqueidentifier NULL,
+	[rbzpw_spr_ID] uniqueidentifier NULL
 )
 GO
 
@@ -2276,25 +2276,25 @@ GO
 
 CREATE TABLE [dbo].[sb_RbZtk] (
 	[rbztk_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[rbztk_spr_ID] uniqueidentifier NULL,
-	[rbztk_sw_ID] uniqueidentifier NULL,
-	[rbztk_O] money NULL,
 	[rbztk_BK] money NULL,
 	[rbztk_INF] money NULL,
 	[rbztk_IP] money NULL,
+	[rbztk_O] money NULL,
 	[rbztk_PN] money NULL,
 	[rbztk_PW] money NULL,
-	[rbztk_WZ] money NULL,
 	[rbztk_UwagaJST] nvarchar(max) NULL,
+	[rbztk_WZ] money NULL,
+	[rbztk_spr_ID] uniqueidentifier NULL,
+	[rbztk_sw_ID] uniqueidentifier NULL,
 	[rbztk_UwagaRIO] nvarchar(max) NULL
 )
 GO
 
 CREATE TABLE [dbo].[sb_rbzzk] (
 	[rbzzk_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[rbzzk_spr_ID] uniqueidentifier NULL,
 	[rbzzk_O] money NULL,
 	[rbzzk_UwagaJST] nvarchar(max) NULL,
+	[rbzzk_spr_ID] uniqueidentifier NULL,
 	[rbzzk_sw_ID] uniqueidentifier NULL
 )
 GO
@@ -2336,10 +2336,10 @@ GO
 
 CREATE TABLE [dbo].[sb_SP1na] (
 	[sp1na_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sp1na_BrakStawki] nvarchar(255) NULL,
+	[sp1na_BrakStawki] bit NULL DEFAULT 0,
 	[sp1na_Opis] nvarchar(max) NULL,
 	[sp1na_P] money NULL,
-	[sp1na_RoznaStawka] nvarchar(255) NULL,
+	[sp1na_RoznaStawka] bit NULL DEFAULT 0,
 	[sp1na_S] money NULL,
 	[sp1na_Symbol] nvarchar(255) NULL,
 	[sp1na_Uszczeg] bit NULL DEFAULT 0,
@@ -2386,18 +2386,12 @@ GO
 
 CREATE TABLE [dbo].[sb_Sprawozdanie] (
 	[spr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[spr_DataSprawozdania] datetime NULL,
-	[spr_Wersja] int NULL,
-	[spr_jst_ID] uniqueidentifier NULL,
-	[spr_jst_ConstID] uniqueidentifier NULL,
-	[spr_oks_ID] uniqueidentifier NULL,
-	[spr_Jednostkowe] bit NULL DEFAULT 0,
-	[spr_TypSprawozdania_slo_ID] uniqueidentifier NULL,
-	[spr_ConstID] uniqueidentifier NULL,
 	[spr_AgrJednostki_slo_ID] uniqueidentifier NULL,
+	[spr_ConstID] uniqueidentifier NULL,
 	[spr_DataLikwidacjiJednostki] datetime NULL,
 	[spr_DataOstatniegoWyslaniaGus] datetime NULL,
 	[spr_DataOstatniegoWyslaniaTrezor] datetime NULL,
+	[spr_DataSprawozdania] datetime NULL,
 	[spr_DataWyslaniaDoRIO] datetime NULL,
 	[spr_DataWyslaniaGus] datetime NULL,
 	[spr_DataWyslaniaJST] datetime NULL,
@@ -2406,6 +2400,7 @@ CREATE TABLE [dbo].[sb_Sprawozdanie] (
 	[spr_DataZmUmiejscPodpisow] datetime NULL,
 	[spr_DostepneGrupyParagrafow] bit NULL DEFAULT 0,
 	[spr_DysponentDotacji_jst_ID] uniqueidentifier NULL,
+	[spr_Jednostkowe] bit NULL DEFAULT 0,
 	[spr_LiczbaPodpisow] int NULL,
 	[spr_NrRefTrezor] nvarchar(255) NULL,
 	[spr_PodpisWiazacyPrawnie] bit NULL DEFAULT 0,
@@ -2419,14 +2414,19 @@ CREATE TABLE [dbo].[sb_Sprawozdanie] (
 	[spr_SymbolJOP_slo_ID] uniqueidentifier NULL,
 	[spr_SymbolPozabud_slo_ID] uniqueidentifier NULL,
 	[spr_TrezorWyslaneZPodpisem] bit NULL DEFAULT 0,
+	[spr_TypSprawozdania_slo_ID] uniqueidentifier NULL,
 	[spr_UwagaJST] nvarchar(max) NULL,
 	[spr_UwagaRIO] nvarchar(max) NULL,
 	[spr_UwagaWPozycjach] bit NULL DEFAULT 0,
+	[spr_Wersja] int NULL,
 	[spr_WyeksportowanyXml] varbinary(max) NULL,
 	[spr_ZmUmiejscPodpisowUzytkownik] nvarchar(255) NULL,
 	[spr_Znacznik] nvarchar(255) NULL,
 	[spr_ZnacznikZweryfikowany] bit NULL DEFAULT 0,
 	[spr_dz_ID] uniqueidentifier NULL,
+	[spr_jst_ConstID] uniqueidentifier NULL,
+	[spr_jst_ID] uniqueidentifier NULL,
+	[spr_oks_ID] uniqueidentifier NULL,
 	[spr_roz_ID] uniqueidentifier NULL,
 	[spr_typ] nvarchar(255) NULL,
 	[spr_czesc] nvarchar(255) NULL,
@@ -2439,15 +2439,15 @@ GO
 
 CREATE TABLE [dbo].[sb_SprawozdanieFinansowe] (
 	[sf_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sf_B] money NULL,
+	[sf_Opis] nvarchar(max) NULL,
+	[sf_P] money NULL,
+	[sf_Symbol] nvarchar(255) NULL,
+	[sf_Uszczeg] bit NULL DEFAULT 0,
+	[sf_UwagaJST] nvarchar(max) NULL,
 	[sf_spr_ID] uniqueidentifier NULL,
 	[sf_sw_ID] uniqueidentifier NULL,
-	[sf_P] money NULL,
-	[sf_B] money NULL,
-	[sf_UwagaJST] nvarchar(max) NULL,
-	[sf_UwagaRIO] nvarchar(max) NULL,
-	[sf_Uszczeg] bit NULL DEFAULT 0,
-	[sf_Symbol] nvarchar(255) NULL,
-	[sf_Opis] nvarchar(max) NULL
+	[sf_UwagaRIO] nvarchar(max) NULL
 )
 GO
 
@@ -2599,8 +2599,8 @@ GO
 
 CREATE TABLE [dbo].[sub_RezerwaDefinicja] (
 	[rez_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[rez_rok_ID] uniqueidentifier NULL,
 	[rez_NazwaRezerwy] nvarchar(255) NULL,
+	[rez_rok_ID] uniqueidentifier NULL,
 	[rez_CzyCzescRekompensujaca] bit NULL DEFAULT 0,
 	[rez_NazwaIkony] nvarchar(255) NULL,
 	[rez_CzyDodatkoweSrodkiOswiata] bit NULL DEFAULT 0
@@ -2639,7 +2639,7 @@ GO
 
 CREATE TABLE [dbo].[sub_Rok] (
 	[rok_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[rok_Wartosc] money NULL
+	[rok_Wartosc] int NULL
 )
 GO
 
@@ -2735,66 +2735,66 @@ GO
 
 CREATE TABLE [dbo].[uch_Objasnienie] (
 	[obj_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[obj_CzystaZawartosc] bit NULL DEFAULT 0,
-	[obj_Zawartosc] nvarchar(max) NULL,
+	[obj_CzystaZawartosc] nvarchar(255) NULL,
+	[obj_Zawartosc] bigint NULL,
 	[obj_pl_ID] uniqueidentifier NULL
 )
 GO
 
 CREATE TABLE [dbo].[uch_Plan] (
 	[pl_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[pl_Status_slo_ID] uniqueidentifier NULL,
-	[pl_DataPodjecia] datetime NULL,
-	[pl_DataWejscia] datetime NULL,
-	[pl_Numer] nvarchar(255) NULL,
-	[pl_Kolejnosc] int NULL,
-	[pl_Opis] nvarchar(max) NULL,
-	[pl_WSprawie] nvarchar(max) NULL,
-	[pl_DataRozstrzygniecia] datetime NULL,
-	[pl_NumerRozstrzygniecia] nvarchar(255) NULL,
-	[pl_Typ_slo_ID] uniqueidentifier NULL,
-	[pl_jst_ID] uniqueidentifier NULL,
-	[pl_WynikNadzoru_slo_ID] uniqueidentifier NULL,
-	[pl_WynikOpiniowania_slo_ID] uniqueidentifier NULL,
-	[pl_PodstawaPrawnaProcNaprawczejWPF] uniqueidentifier NULL,
-	[pl_rzp_ID] uniqueidentifier NULL,
-	[pl_Kategoria_slo_ID] uniqueidentifier NULL,
-	[pl_Organ_slo_ID] uniqueidentifier NULL,
-	[pl_ConstID] uniqueidentifier NULL,
-	[pl_jstConstID] uniqueidentifier NULL,
-	[pl_Rok] int NULL,
-	[pl_Zalaczniki] bigint NULL,
-	[pl_dochod] money NULL,
-	[pl_wydatek] money NULL,
-	[pl_rozchod] money NULL,
-	[pl_przychod] money NULL,
-	[pl_Dotyczy_pl_ID] uniqueidentifier NULL,
 	[pl_Atrybut] bigint NULL,
+	[pl_ConstID] uniqueidentifier NULL,
 	[pl_DataPismaSOP] datetime NULL,
+	[pl_DataPodjecia] datetime NULL,
 	[pl_DataPrzekKolegiantowi] datetime NULL,
+	[pl_DataRozstrzygniecia] datetime NULL,
 	[pl_DataTerminNadzoru] datetime NULL,
+	[pl_DataWejscia] datetime NULL,
 	[pl_DataWplywu] datetime NULL,
 	[pl_DataWszczeciaPostepowania] datetime NULL,
 	[pl_DataWyslaniaJST] datetime NULL,
 	[pl_DataWyslaniaRIO] datetime NULL,
+	[pl_Dochod] money NULL,
+	[pl_Dotyczy_pl_ID] uniqueidentifier NULL,
+	[pl_Kategoria_slo_ID] uniqueidentifier NULL,
 	[pl_KolegiantPodpisujacyOcene] nvarchar(255) NULL,
+	[pl_Kolejnosc] int NULL,
 	[pl_LiczbaPodpisow] int NULL,
+	[pl_Numer] nvarchar(255) NULL,
 	[pl_NumerKolejnyZRej] nvarchar(255) NULL,
 	[pl_NumerPismaSOP] nvarchar(255) NULL,
+	[pl_NumerRozstrzygniecia] nvarchar(255) NULL,
 	[pl_NumerUchwalyKolegium] nvarchar(255) NULL,
+	[pl_Opis] nvarchar(max) NULL,
+	[pl_Organ_slo_ID] uniqueidentifier NULL,
 	[pl_OstRokLimituWydatkowWPF] int NULL,
 	[pl_OstRokPrognozyDluguWPF] int NULL,
 	[pl_PelnaSzczegolowosc] bit NULL DEFAULT 0,
 	[pl_PodpisWiazacyPrawnie] bit NULL DEFAULT 0,
 	[pl_PodpisaneElektronicznie] bit NULL DEFAULT 0,
+	[pl_PodstawaPrawnaProcNaprawczejWPF] uniqueidentifier NULL,
 	[pl_Potwierdzony] bit NULL DEFAULT 0,
+	[pl_Przychod] money NULL,
+	[pl_Rok] int NULL,
+	[pl_Rozchod] money NULL,
 	[pl_StatusAtrybut] bigint NULL,
+	[pl_Status_slo_ID] uniqueidentifier NULL,
+	[pl_Typ_slo_ID] uniqueidentifier NULL,
 	[pl_UwagaRio] nvarchar(max) NULL,
+	[pl_WSprawie] nvarchar(max) NULL,
 	[pl_Wersja] int NULL,
 	[pl_WyborSredniejData] datetime NULL,
 	[pl_WyborSredniejNumer] nvarchar(255) NULL,
 	[pl_WyborSredniejSiedmioletniej] bit NULL DEFAULT 0,
+	[pl_Wydatek] money NULL,
 	[pl_WyeksportowanyXml] varbinary(max) NULL,
+	[pl_WynikNadzoru_slo_ID] uniqueidentifier NULL,
+	[pl_WynikOpiniowania_slo_ID] uniqueidentifier NULL,
+	[pl_Zalaczniki] bigint NULL,
+	[pl_jstConstID] uniqueidentifier NULL,
+	[pl_jst_ID] uniqueidentifier NULL,
+	[pl_rzp_ID] uniqueidentifier NULL,
 	[pl_udp_ID] uniqueidentifier NULL,
 	[pl_UwagaJst] nvarchar(max) NULL,
 	[pl_UkladWykonawczy_pl_IDOut] nvarchar(255) NULL,
@@ -2809,7 +2809,6 @@ GO
 
 CREATE TABLE [dbo].[uch_Pozycja] (
 	[poz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[poz_pl_ID] uniqueidentifier NULL,
 	[poz_Atrybut] bigint NULL,
 	[poz_Czesc_slo_ID] uniqueidentifier NULL,
 	[poz_Dzial] nvarchar(255) NULL,
@@ -2823,7 +2822,7 @@ CREATE TABLE [dbo].[uch_Pozycja] (
 	[poz_PrzedZmiana] nvarchar(255) NULL,
 	[poz_Rozdzial] nvarchar(255) NULL,
 	[poz_Szczegolowosc] bigint NULL,
-	[poz_TypPozycjiPlanuJPB] nvarchar(255) NULL,
+	[poz_TypPozycjiPlanuJPB] uniqueidentifier NULL,
 	[poz_Typ_slo_ID] uniqueidentifier NULL,
 	[poz_Wartosc] money NULL,
 	[poz_WynikaZPoprzedniego] nvarchar(255) NULL,
@@ -2834,6 +2833,7 @@ CREATE TABLE [dbo].[uch_Pozycja] (
 	[poz_jst_ConstID] uniqueidentifier NULL,
 	[poz_jst_ID] uniqueidentifier NULL,
 	[poz_par_ID] uniqueidentifier NULL,
+	[poz_pl_ID] uniqueidentifier NULL,
 	[poz_roz_ID] uniqueidentifier NULL,
 	[poz_tyt_ID] uniqueidentifier NULL,
 	[poz_zfi_ID] uniqueidentifier NULL,
@@ -2947,7 +2947,6 @@ GO
 
 CREATE TABLE [dbo].[uch_Przedsiewziecie] (
 	[pds_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[pds_Nazwa] nvarchar(255) NULL,
 	[pds_Cel] nvarchar(max) NULL,
 	[pds_DataOstAktualizacji] datetime NULL,
 	[pds_DataUtworzenia] datetime NULL,
@@ -2955,6 +2954,7 @@ CREATE TABLE [dbo].[uch_Przedsiewziecie] (
 	[pds_JO_jst_ID] uniqueidentifier NULL,
 	[pds_Kategoria_slo_ID] uniqueidentifier NULL,
 	[pds_Limit] money NULL,
+	[pds_Nazwa] nvarchar(255) NULL,
 	[pds_Opis] nvarchar(max) NULL,
 	[pds_RokDo] int NULL,
 	[pds_RokOd] int NULL,
@@ -2979,9 +2979,9 @@ GO
 
 CREATE TABLE [dbo].[uch_Rozporzadzenie] (
 	[rzp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[rzp_Opis] nvarchar(max) NULL,
-	[rzp_Symbol] nvarchar(255) NULL,
 	[rzp_DataDo] datetime NULL,
+	[rzp_Symbol] nvarchar(255) NULL,
+	[rzp_Opis] nvarchar(max) NULL,
 	[rzp_DataOd] datetime NULL
 )
 GO
@@ -3045,18 +3045,17 @@ GO
 
 CREATE TABLE [dbo].[uch_WPF] (
 	[wpf_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[wpf_wpfw_ID] uniqueidentifier NULL,
-	[wpf_plan_ID] uniqueidentifier NULL,
 	[wpf_Opis] nvarchar(max) NULL,
-	[wpf_OstRokLimituWydatkow] int NULL,
-	[wpf_OstRokPrognozyDlugu] int NULL,
-	[wpf_Typ_wpf_slo_ID] uniqueidentifier NULL
+	[wpf_OstRokLimituWydatkow] smallint NULL,
+	[wpf_OstRokPrognozyDlugu] smallint NULL,
+	[wpf_Typ_wpf_slo_ID] uniqueidentifier NULL,
+	[wpf_plan_ID] uniqueidentifier NULL,
+	[wpf_wpfw_ID] uniqueidentifier NULL
 )
 GO
 
 CREATE TABLE [dbo].[uch_WPFPozycja] (
 	[wpfp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[wpfp_wpfpw_ID] uniqueidentifier NULL,
 	[wpfp_Plan3Kwartal01] money NULL,
 	[wpfp_PoprzPlan3Kwartal01] money NULL,
 	[wpfp_PoprzPrzewidywaneWykonanie01] money NULL,
@@ -3074,6 +3073,7 @@ CREATE TABLE [dbo].[uch_WPFPozycja] (
 	[wpfp_Wykonanie06] money NULL,
 	[wpfp_Wykonanie07] money NULL,
 	[wpfp_wpf_ID] uniqueidentifier NULL,
+	[wpfp_wpfpw_ID] uniqueidentifier NULL,
 	[wpfp_Wykon] nvarchar(255) NULL,
 	[wpfp_Plan] money NULL,
 	[wpfp_Przewid] nvarchar(255) NULL
@@ -3109,33 +3109,33 @@ GO
 
 CREATE TABLE [dbo].[uch_WPFPozycjaWzorca] (
 	[wpfpw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[wpfpw_wpfw_ID] uniqueidentifier NULL,
-	[wpfpw_Symbol] nvarchar(255) NULL,
-	[wpfpw_Kolejnosc] int NULL,
 	[wpfpw_Formula] nvarchar(max) NULL,
-	[wpfpw_Lp] nvarchar(255) NULL,
-	[wpfpw_Wyszczegolnienie] nvarchar(255) NULL,
-	[wpfpw_Wymagane] bit NULL DEFAULT 0,
-	[wpfpw_Format] nvarchar(255) NULL,
-	[wpfpw_Wyliczany] bit NULL DEFAULT 0,
-	[wpfpw_Weryfikowany] bit NULL DEFAULT 0,
-	[wpfpw_TylkoOdczyt] bit NULL DEFAULT 0,
-	[wpfpw_MaPodrzedne] bit NULL DEFAULT 0,
+	[wpfpw_FormulaOpis] nvarchar(max) NULL,
+	[wpfpw_Grupa] int NULL,
 	[wpfpw_KategoriaPodrzednych] bigint NULL,
+	[wpfpw_Kolejnosc] int NULL,
+	[wpfpw_Lp] nvarchar(255) NULL,
+	[wpfpw_Ma3Poziomy] bit NULL DEFAULT 0,
+	[wpfpw_MaPodrzedne] bit NULL DEFAULT 0,
+	[wpfpw_MozliwaEdycja] bit NULL DEFAULT 0,
+	[wpfpw_Niedostepny] bit NULL DEFAULT 0,
+	[wpfpw_Symbol] nvarchar(255) NULL,
+	[wpfpw_Techniczny] int NULL,
+	[wpfpw_TylkoOdczyt] bit NULL DEFAULT 0,
+	[wpfpw_Ukryty] bit NULL DEFAULT 0,
+	[wpfpw_Weryfikowany] bit NULL DEFAULT 0,
+	[wpfpw_WplywaNaPozycje] nvarchar(255) NULL,
+	[wpfpw_Wyliczany] bit NULL DEFAULT 0,
+	[wpfpw_Wymagane] bit NULL DEFAULT 0,
+	[wpfpw_WypelniaSieDlaLat] nvarchar(255) NULL,
+	[wpfpw_Wyszczegolnienie] nvarchar(255) NULL,
+	[wpfpw_wpfw_ID] uniqueidentifier NULL,
+	[wpfpw_Format] nvarchar(255) NULL,
 	[wpfpw_StylWiersza] nvarchar(255) NULL,
 	[wpfpw_DotyczyWskSplaty] bit NULL DEFAULT 0,
-	[wpfpw_Ma3Poziomy] bit NULL DEFAULT 0,
-	[wpfpw_FormulaOpis] nvarchar(max) NULL,
 	[wpfpw_NieDrukowac] bit NULL DEFAULT 0,
-	[wpfpw_Niedostepny] bit NULL DEFAULT 0,
-	[wpfpw_WypelniaSieDlaLat] nvarchar(255) NULL,
-	[wpfpw_Grupa] int NULL,
-	[wpfpw_Techniczny] int NULL,
 	[wpfpw_Opis] nvarchar(max) NULL,
-	[wpfpw_MozliwaEdycja] bit NULL DEFAULT 0,
-	[wpfpw_WplywaNaPozycje] nvarchar(255) NULL,
 	[wpfpw_WyszczegolnienieHtml] nvarchar(255) NULL,
-	[wpfpw_Ukryty] bit NULL DEFAULT 0,
 	[wpfpw_ID_1] nvarchar(255) NULL,
 	[wpfpw_ID_2] nvarchar(255) NULL
 )
@@ -3317,11 +3317,11 @@ GO
 
 CREATE TABLE [dbo].[uch_ZrodlaFinInwest] (
 	[zfi_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[zfi_PoziomSystemu_slo_ID] uniqueidentifier NULL,
 	[zfi_DataDo] datetime NULL,
 	[zfi_DataOd] datetime NULL,
 	[zfi_Nadrzedny_slo_ID] uniqueidentifier NULL,
 	[zfi_Nazwa] nvarchar(255) NULL,
+	[zfi_PoziomSystemu_slo_ID] uniqueidentifier NULL,
 	[zfi_jst_ConstID] uniqueidentifier NULL,
 	[zfi_jst_ID] uniqueidentifier NULL
 )
@@ -3932,9 +3932,9 @@ INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('01D34778-3B23-526B-
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8423C282-53C0-5EA7-867B-1FB314FB68FF', '01D34778-3B23-526B-A509-05ADBB15C4BE', N'Dostęp', 1)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('35BAB120-0F21-5B9A-A505-B00CA6758C99', N'Administracja_Blokada')
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('BE892880-B956-53A1-8A85-417AD8E1CD4D', '35BAB120-0F21-5B9A-A505-B00CA6758C99', N'Czytanie', 1)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('40E240CC-FD88-5986-B1C9-B3F9D2C2387F', '35BAB120-0F21-5B9A-A505-B00CA6758C99', N'Dodawanie', 2)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('87171D8D-3A71-54A3-8236-1F5C0349A0D0', '35BAB120-0F21-5B9A-A505-B00CA6758C99', N'Edytowanie', 4)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('69E5BC41-64A1-5B19-8812-36F4D56E2207', '35BAB120-0F21-5B9A-A505-B00CA6758C99', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('69E5BC41-64A1-5B19-8812-36F4D56E2207', '35BAB120-0F21-5B9A-A505-B00CA6758C99', N'Usuwanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('40E240CC-FD88-5986-B1C9-B3F9D2C2387F', '35BAB120-0F21-5B9A-A505-B00CA6758C99', N'Dodawanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('87171D8D-3A71-54A3-8236-1F5C0349A0D0', '35BAB120-0F21-5B9A-A505-B00CA6758C99', N'Edytowanie', 8)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('F3F1B8E8-51B3-5B14-BE65-E4D2ACF2E462', N'Administracja_CechaDefinicja')
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8E857E1C-C4C0-5C06-952E-87F71374AEC8', 'F3F1B8E8-51B3-5B14-BE65-E4D2ACF2E462', N'Czytanie', 1)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('DDF63193-C543-5974-9F99-3CCBE7EDD030', 'F3F1B8E8-51B3-5B14-BE65-E4D2ACF2E462', N'Dodawanie', 2)
@@ -4043,9 +4043,6 @@ INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES (
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('4A88D1D9-9651-589F-A76A-79E1BA588B1D', '0271D65C-7A05-535D-B340-2A3C580F7019', N'Dodawanie', 2)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('AF586B0E-1F18-5CF9-85E4-D24DDCB6E1B7', '0271D65C-7A05-535D-B340-2A3C580F7019', N'Edytowanie', 4)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('B8B600C5-9D51-5813-99C9-056FC0A08416', '0271D65C-7A05-535D-B340-2A3C580F7019', N'Usuwanie', 8)
-INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('552684BE-37AF-598D-9566-BBAC4336FC86', N'Administracja_SłownikPozycjiUzupełnień')
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('997A95B6-5087-50A7-9A2C-5F8F29A56C63', '552684BE-37AF-598D-9566-BBAC4336FC86', N'Czytanie', 1)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('4C4D5AAD-FBE2-59BA-AF18-FE17C1D44230', '552684BE-37AF-598D-9566-BBAC4336FC86', N'Importowanie', 2)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('CB08CC58-7CD9-5425-B446-BF2C68F5BF24', N'Administracja_UkrywanieStatusów')
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5EBE95CF-E611-5ACB-AEA5-89B1D04A5869', 'CB08CC58-7CD9-5425-B446-BF2C68F5BF24', N'Dostęp', 1)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('01CEF51C-01D2-5310-B521-E2503BDAE7D5', 'CB08CC58-7CD9-5425-B446-BF2C68F5BF24', N'Edycja', 2)
@@ -4137,16 +4134,16 @@ INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES (
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('82DC9737-3F22-5AA8-9B65-27F367D3F203', N'Sprawozdania')
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('AB926546-10BF-5D0D-A2BD-15B58B59C9F6', '82DC9737-3F22-5AA8-9B65-27F367D3F203', N'Dostęp', 1)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Sprawozdania_OkresSprawozdawczy')
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('CE7060A5-C435-5793-858A-A131EF5F8187', '54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Czytanie', 1)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5991BF74-22BA-5576-8E49-97B6FB62D8B3', '54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Dodawanie', 2)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C65D2B28-7B6E-5E20-820A-599A3B6C90DD', '54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Edytowanie', 4)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('DF0132F1-CB7E-5B36-8240-A606C65D9240', '54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5991BF74-22BA-5576-8E49-97B6FB62D8B3', '54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Dodawanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('DF0132F1-CB7E-5B36-8240-A606C65D9240', '54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Usuwanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('CE7060A5-C435-5793-858A-A131EF5F8187', '54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Czytanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C65D2B28-7B6E-5E20-820A-599A3B6C90DD', '54C243F2-D2F1-5425-9C1A-CF0DA08214D0', N'Edytowanie', 8)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'Sprawozdania_Sprawozdanie')
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('BC1D7133-980A-5929-A625-620E782F0E18', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'Czytanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('84623C4F-4A2E-52AE-90A4-4CDDB173D9D2', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'CertyfikatPodpisu', 1)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('36D2B206-991E-5237-A3B1-52777D3CA7BC', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'Dodawanie', 2)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('B56CDCFA-3162-59A1-AB79-CF96C6548862', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'Edytowanie', 4)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('7C1310E3-7865-53FC-9F1F-5FDC3AA7211A', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'Usuwanie', 8)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('84623C4F-4A2E-52AE-90A4-4CDDB173D9D2', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'CertyfikatPodpisu', 16)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('BC1D7133-980A-5929-A625-620E782F0E18', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'Czytanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('B56CDCFA-3162-59A1-AB79-CF96C6548862', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'Edytowanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('7C1310E3-7865-53FC-9F1F-5FDC3AA7211A', '0B3569F5-C356-5188-A0A5-37FDC57DFE08', N'Usuwanie', 16)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('2BE87AAA-C21B-5336-822E-533915F6AAEA', N'Status')
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A3C2BCEF-FCB2-5361-90CE-A848CACF2538', '2BE87AAA-C21B-5336-822E-533915F6AAEA', N'Nadawanie', 1)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('FF1DA471-621E-5FE2-A82F-BE2C12320B3A', N'Subwencje')
@@ -4158,29 +4155,27 @@ INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES (
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('1FB0DA67-FB6D-5CAA-A0DD-85FA510E9889', 'C3458E0B-4466-5AFE-A9FF-A2094F58DF2E', N'Usuwanie', 8)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('4156B0BB-3C7A-5B37-B5D1-D5443B8A4AF9', N'Uchwały')
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('B38EBE74-2C65-5021-8A44-5B2DD86194A8', '4156B0BB-3C7A-5B37-B5D1-D5443B8A4AF9', N'Dostęp', 1)
-INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('AEE45A62-B91E-58F8-A5B1-39FE78E83845', N'UchwałyWPF')
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('9890D6B8-2B69-5297-9183-9CD0F655F64D', 'AEE45A62-B91E-58F8-A5B1-39FE78E83845', N'Drukowanie', 1)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('13071BB6-35CE-5213-9803-86268C03884E', N'Uchwały_DokumentPlanistyczny')
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('12788290-B44B-57A3-8AD8-AA21492732DC', '13071BB6-35CE-5213-9803-86268C03884E', N'Czytanie', 1)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('45D36DAE-135F-5EE0-86D1-F1E176C74C57', '13071BB6-35CE-5213-9803-86268C03884E', N'Dodawanie', 2)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('75949A1F-A0FC-5D1D-B90B-2DDCDF405FA6', '13071BB6-35CE-5213-9803-86268C03884E', N'Edytowanie', 4)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('1F2BB13A-8111-555E-B4CB-6FC07F21544B', '13071BB6-35CE-5213-9803-86268C03884E', N'Usuwanie', 8)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Uchwały_ListaLatBudżetowych')
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('3CF976F2-1A93-5821-98B0-FE8933FD07DD', '89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Czytanie', 1)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('72FBEE5E-7961-5079-B9DE-A52A7120E87F', '89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Dodawanie', 2)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('0C1C828A-F051-508E-969A-F961E1E75309', '89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Edytowanie', 4)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C017A290-F80C-51B8-BAC0-2BBD496D7A46', '89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('72FBEE5E-7961-5079-B9DE-A52A7120E87F', '89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Dodawanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C017A290-F80C-51B8-BAC0-2BBD496D7A46', '89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Usuwanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('3CF976F2-1A93-5821-98B0-FE8933FD07DD', '89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Czytanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('0C1C828A-F051-508E-969A-F961E1E75309', '89EF39F4-8137-5641-8FEC-6D3B3DD10696', N'Edytowanie', 8)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('638BF75C-1AF4-5374-9387-3B2A8EBAB4A3', N'Uchwały_ProgramInwestycyjny')
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('4FCE3392-AAC2-54E7-A16D-19B870E2AE09', '638BF75C-1AF4-5374-9387-3B2A8EBAB4A3', N'Czytanie', 1)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('3F200CAD-0A78-5915-AC9D-D38129391FB0', '638BF75C-1AF4-5374-9387-3B2A8EBAB4A3', N'Dodawanie', 2)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('E4B4A071-1DEA-5396-8EC3-6937268EB7D7', '638BF75C-1AF4-5374-9387-3B2A8EBAB4A3', N'Edytowanie', 4)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('82A2BC70-4A65-5F0F-BF9B-E92FA3CAE499', '638BF75C-1AF4-5374-9387-3B2A8EBAB4A3', N'Usuwanie', 8)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Uchwały_RokBudżetowy')
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A471A798-D9F3-5810-B4D5-8C98498B0A71', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Czytanie', 1)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A506B8A8-6240-585F-8FCC-151D17A7CE5E', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Dodawanie', 2)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8E281785-91AD-5E13-9A91-809EE7DF69F4', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Edytowanie', 4)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('44242A83-3554-5A17-94E6-0FA33485D3F0', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Usuwanie', 8)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('34FFA1D7-5D24-5508-81EB-ABB5E6346578', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Importowanie', 16)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('34FFA1D7-5D24-5508-81EB-ABB5E6346578', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Importowanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A471A798-D9F3-5810-B4D5-8C98498B0A71', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Czytanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('A506B8A8-6240-585F-8FCC-151D17A7CE5E', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Dodawanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('8E281785-91AD-5E13-9A91-809EE7DF69F4', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Edytowanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('44242A83-3554-5A17-94E6-0FA33485D3F0', 'F2ED9182-A3B9-5047-A8A7-CF876F8443FA', N'Usuwanie', 16)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('9E6D02BC-265D-5D10-985C-28C4BCB80217', N'Uchwały_SłownikUpoważnień')
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('E9E139E2-1AEB-543C-ADC3-0E1623592DB6', '9E6D02BC-265D-5D10-985C-28C4BCB80217', N'Czytanie', 1)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('23A41C0A-D850-54AD-A693-35DDA5EA49C8', '9E6D02BC-265D-5D10-985C-28C4BCB80217', N'Dodawanie', 2)
@@ -4197,21 +4192,21 @@ INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES (
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C3AAFB24-2A72-5609-94FD-2B02A171AC0C', '4C37F047-6CB6-5408-8889-5212691FF786', N'Edytowanie', 4)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C5B55DFF-99C0-5D4B-9A21-DAF44606A0DD', '4C37F047-6CB6-5408-8889-5212691FF786', N'Usuwanie', 8)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'WPF_Dokument')
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('9851FCD0-BCF0-5869-BF86-2462D4332C1C', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'Czytanie', 1)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('584ADF53-30EE-5071-A385-126386650145', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'Dodawanie', 2)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('2A66445E-6FB0-503F-BD7B-E122B326C5A7', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'Edytowanie', 4)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('CDE13FE4-C923-59CD-A594-A3A51EC07F6E', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'Usuwanie', 8)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('379BAE3A-D83A-5F42-AB8A-8C35B4D03B1E', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'CertyfikatPodpisu', 16)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('379BAE3A-D83A-5F42-AB8A-8C35B4D03B1E', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'CertyfikatPodpisu', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('9851FCD0-BCF0-5869-BF86-2462D4332C1C', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'Czytanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('584ADF53-30EE-5071-A385-126386650145', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'Dodawanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('2A66445E-6FB0-503F-BD7B-E122B326C5A7', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'Edytowanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('CDE13FE4-C923-59CD-A594-A3A51EC07F6E', 'AF3C716C-ADB1-5121-A4BB-C1E06C8EE509', N'Usuwanie', 16)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('C28A6B8C-B73A-5005-96BF-05A67661183E', N'WPF_ListaLatBazowych')
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('F59009D1-F483-5BEE-B970-88B2B31CD83F', 'C28A6B8C-B73A-5005-96BF-05A67661183E', N'Czytanie', 1)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('EA00BE80-9079-5E7C-9130-D74A07B7ED5E', 'C28A6B8C-B73A-5005-96BF-05A67661183E', N'Dodawanie', 2)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('EBF9492E-C294-5DFD-A2CC-95964FEE4B25', 'C28A6B8C-B73A-5005-96BF-05A67661183E', N'Edytowanie', 4)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('82AE9E93-0C85-52D1-98C3-A0E024902153', 'C28A6B8C-B73A-5005-96BF-05A67661183E', N'Usuwanie', 8)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('EA00BE80-9079-5E7C-9130-D74A07B7ED5E', 'C28A6B8C-B73A-5005-96BF-05A67661183E', N'Dodawanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('82AE9E93-0C85-52D1-98C3-A0E024902153', 'C28A6B8C-B73A-5005-96BF-05A67661183E', N'Usuwanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('F59009D1-F483-5BEE-B970-88B2B31CD83F', 'C28A6B8C-B73A-5005-96BF-05A67661183E', N'Czytanie', 4)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('EBF9492E-C294-5DFD-A2CC-95964FEE4B25', 'C28A6B8C-B73A-5005-96BF-05A67661183E', N'Edytowanie', 8)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('F82EBF8D-3454-558C-A098-1238CB3C9C15', N'WPF_Moduł')
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('6C4A64A0-192F-50D6-9637-A09CBBF1C00C', 'F82EBF8D-3454-558C-A098-1238CB3C9C15', N'Dostęp', 1)
 INSERT INTO [dbo].[AppAclDomain] (dom_ID, dom_Name) VALUES ('E0B8306C-33AE-5261-98F5-1A7FE7E20EDD', N'WPF_Przedsięwzięcie')
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5D2F1B61-23C3-5C60-9B5C-2E1ED5D6D745', 'E0B8306C-33AE-5261-98F5-1A7FE7E20EDD', N'Czytanie', 1)
-INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('F8B92DCD-E3E0-511E-AA18-627835E4FB53', 'E0B8306C-33AE-5261-98F5-1A7FE7E20EDD', N'Dodawanie', 2)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('F8B92DCD-E3E0-511E-AA18-627835E4FB53', 'E0B8306C-33AE-5261-98F5-1A7FE7E20EDD', N'Dodawanie', 1)
+INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('5D2F1B61-23C3-5C60-9B5C-2E1ED5D6D745', 'E0B8306C-33AE-5261-98F5-1A7FE7E20EDD', N'Czytanie', 2)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('9FDECBB4-34FC-51BC-A424-057CFBDB1BCA', 'E0B8306C-33AE-5261-98F5-1A7FE7E20EDD', N'Edytowanie', 4)
 INSERT INTO [dbo].[AppAclVerb] (vrb_ID, vrb_Dom_ID, vrb_Name, vrb_Mask) VALUES ('C8A9490D-7A52-5F54-8409-3151E9B259BD', 'E0B8306C-33AE-5261-98F5-1A7FE7E20EDD', N'Usuwanie', 8)
 GO

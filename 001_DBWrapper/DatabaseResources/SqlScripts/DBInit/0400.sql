@@ -41,7 +41,7 @@ CREATE TABLE [dbo].[ad_CechaJst] (
 	[cjst_dce_ID] uniqueidentifier NULL,
 	[cjst_jst_ID] uniqueidentifier NULL,
 	[cjst_jst_ConstID] uniqueidentifier NULL,
-	[cjst_Wartosc] money NULL,
+	[cjst_Wartosc] nvarchar(max) NULL,
 	[cjst_WartoscNumeryczna] money NULL,
 	[cjst_DataOd] datetime NULL,
 	[cjst_DataDo] datetime NULL,
@@ -720,7 +720,7 @@ GO
 CREATE TABLE [dbo].[ad_Ustawienie] (
 	[ust_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[ust_Klucz] nvarchar(255) NULL,
-	[ust_Wartosc] money NULL,
+	[ust_Wartosc] nvarchar(max) NULL,
 	[ust_Opis] nvarchar(max) NULL
 )
 GO
@@ -2116,7 +2116,7 @@ CREATE TABLE [dbo].[sb_RbUZtd] (
 )
 GO
 
-CREATE TABLE [dbo].[sb_rbzdu] (
+CREATE TABLE [dbo].[sb_RbZdu] (
 	[rbzdu_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[rbzdu_P] money NULL,
 	[rbzdu_UwagaJST] nvarchar(max) NULL,
@@ -2148,7 +2148,7 @@ CREATE TABLE [dbo].[sb_RbZkp] (
 )
 GO
 
-CREATE TABLE [dbo].[sb_rbzkz] (
+CREATE TABLE [dbo].[sb_RbZkz] (
 	[rbzkz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[rbzkz_DS] money NULL,
 	[rbzkz_DZ] money NULL,
@@ -2235,7 +2235,7 @@ CREATE TABLE [dbo].[sb_RbZpg] (
 )
 GO
 
-CREATE TABLE [dbo].[sb_rbzpw] (
+CREATE TABLE [dbo].[sb_RbZpw] (
 	[rbzpw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[rbzpw_DE] money NULL,
 	[rbzpw_DW] money NULL,
@@ -2290,7 +2290,7 @@ CREATE TABLE [dbo].[sb_RbZtk] (
 )
 GO
 
-CREATE TABLE [dbo].[sb_rbzzk] (
+CREATE TABLE [dbo].[sb_RbZzk] (
 	[rbzzk_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[rbzzk_O] money NULL,
 	[rbzzk_UwagaJST] nvarchar(max) NULL,
@@ -2717,7 +2717,7 @@ GO
 
 CREATE TABLE [dbo].[uch_czRegulacyjna] (
 	[czr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[czr_Wartosc] money NULL,
+	[czr_Wartosc] nvarchar(max) NULL,
 	[czr_crs_ID] uniqueidentifier NULL,
 	[czr_pl_ID] uniqueidentifier NULL
 )
@@ -2932,7 +2932,7 @@ CREATE TABLE [dbo].[uch_PrognozaDluguPozycja] (
 )
 GO
 
-CREATE TABLE [dbo].[uch_program] (
+CREATE TABLE [dbo].[uch_Program] (
 	[pro_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[pro_Cel] nvarchar(max) NULL,
 	[pro_Limit] money NULL,
@@ -3701,7 +3701,7 @@ GO
 
 CREATE VIEW [dbo].[vrbz_DaneUzupelniajace] AS
 SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
-FROM [dbo].[sb_rbzdu] t
+FROM [dbo].[sb_RbZdu] t
 LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbzdu_sw_ID
 GO
 
@@ -3737,7 +3737,7 @@ GO
 
 CREATE VIEW [dbo].[vRbZ_ZobowiazaniaKrotkoterminowe] AS
 SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
-FROM [dbo].[sb_rbzzk] t
+FROM [dbo].[sb_RbZzk] t
 LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbzzk_sw_ID
 GO
 

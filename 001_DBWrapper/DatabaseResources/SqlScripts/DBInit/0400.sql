@@ -3752,11 +3752,11 @@ LEFT JOIN [dbo].[ad_Rozdzial] r ON r.roz_ID = s.spr_roz_ID
 GO
 
 CREATE VIEW [dbo].[vOkresyRachunku] AS
-SELECT o.or_ID, o.or_jst_ConstID, o.or_RokOd AS RokOd, od.slo_Kod AS OkresOd, od.slo_Kolejnosc AS KolejnoscOkresOd,
-	o.or_RokDo AS RodDo, do.slo_Kod AS OkresDo
+SELECT o.or_ID, o.or_jst_ConstID, o.or_RokOd AS RokOd, okod.slo_Kod AS OkresOd, okod.slo_Kolejnosc AS KolejnoscOkresOd,
+	o.or_RokDo AS RodDo, okdo.slo_Kod AS OkresDo
 FROM [dbo].[ad_OkresyRachunku] o
-LEFT JOIN [dbo].[ad_Slownik] od ON od.slo_ID = o.or_OkresOd_slo_ID
-LEFT JOIN [dbo].[ad_Slownik] do ON do.slo_ID = o.or_OkresDo_slo_ID
+LEFT JOIN [dbo].[ad_Slownik] okod ON okod.slo_ID = o.or_OkresOd_slo_ID
+LEFT JOIN [dbo].[ad_Slownik] okdo ON okdo.slo_ID = o.or_OkresDo_slo_ID
 GO
 
 CREATE VIEW [dbo].[vOkresKwMiesSlownik] AS
@@ -3824,7 +3824,7 @@ BEGIN
 	SET NOCOUNT ON
 	IF COL_LENGTH('tempdb..#access', N'Dostęp') IS NULL
 		ALTER TABLE #access ADD [Dostęp] bit NULL
-	INSERT INTO #access (_ID, [Dostęp])
+	EXEC sp_executesql N'INSERT INTO #access (_ID, [Dostęp])
 	SELECT e.EntityID, MAX(CASE WHEN [dbo].[Acl_FPrivilege](@role, v.vrb_ID, e.EntityID) = 1 THEN 1 ELSE 0 END)
 	FROM (
 		SELECT acl_EntityID AS EntityID FROM [dbo].[AppAccessControlList]
@@ -3832,12 +3832,13 @@ BEGIN
 		WHERE vrb_Dom_ID = @domain AND acl_EntityID IS NOT NULL
 		UNION
 		SELECT jst_ConstID FROM [dbo].[ad_Jednostka]
-		WHERE EXISTS (SELECT * FROM [dbo].[AppAclDomain] WHERE dom_ID = @domain AND dom_Name = N'JednostkaOrganizacyjna')
+		WHERE EXISTS (SELECT * FROM [dbo].[AppAclDomain] WHERE dom_ID = @domain AND dom_Name = N''JednostkaOrganizacyjna'')
 	) e
 	CROSS JOIN [dbo].[AppAclVerb] v
 	WHERE v.vrb_Dom_ID = @domain AND (v.vrb_Mask & @verbmask) <> 0
 		AND e.EntityID NOT IN (SELECT _ID FROM #access)
-	GROUP BY e.EntityID
+	GROUP BY e.EntityID',
+		N'@role uniqueidentifier, @domain uniqueidentifier, @verbmask bigint', @role, @domain, @verbmask
 END
 GO
 

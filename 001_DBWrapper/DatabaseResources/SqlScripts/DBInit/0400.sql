@@ -115,7 +115,7 @@ CREATE TABLE [dbo].[ad_EventLog] (
 	[log_Domain] nvarchar(255) NULL,
 	[log_Type] nvarchar(255) NULL,
 	[log_Text] nvarchar(255) NULL,
-	[log_Date] datetime NULL
+	[log_Date] datetime NULL DEFAULT GETDATE()
 )
 GO
 

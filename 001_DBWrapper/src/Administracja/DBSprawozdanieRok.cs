@@ -1,3 +1,6 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
 using Velletec.Library.DbWrapper;
 
 namespace DBWrapper.Administracja
@@ -14,7 +17,19 @@ namespace DBWrapper.Administracja
 			{
 				this.selectCommand = this.createSelectCommand("ad_SprawozdanieRok");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
+				SqlCommand usun = new SqlCommand("DELETE FROM ad_SprawozdanieRok WHERE sr_ID = @id");
+				usun.Parameters.Add("@id", SqlDbType.UniqueIdentifier);
+				this.setCustomCommand("Usun", usun);
 			}
+		}
+
+		/// <summary>
+		/// Deletes the row of the key.
+		/// </summary>
+		public void Usun(Guid id)
+		{
+			this.attachParameterValueToCustomCommand("Usun", "@id", id);
+			this.executeNonQuery("Usun");
 		}
 	}
 }

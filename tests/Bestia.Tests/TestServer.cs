@@ -1,0 +1,38 @@
+using System;
+using System.Data.SqlClient;
+
+namespace Bestia.Tests
+{
+	/// <summary>The SQL Server stand-in that .ci/run starts (stubs/SqlServer): a fresh database for a test.</summary>
+	public static class TestServer
+	{
+		public static string Port => Environment.GetEnvironmentVariable("BESTIA_SQL_PORT") ?? "1433";
+		public static string Password => Environment.GetEnvironmentVariable("BESTIA_SQL_PASSWORD") ?? "Bestia#2026";
+
+		public static string ConnectionString(string database) => new SqlConnectionStringBuilder
+		{
+			DataSource = "127.0.0.1," + Port,
+			InitialCatalog = database,
+			UserID = "sa",
+			Password = Password,
+			ConnectTimeout = 15
+		}.ConnectionString;
+
+		/// <summary>Drops the database of that name if it exists, creates it anew and returns its connection string.</summary>
+		public static string CreateDatabase(string name)
+		{
+			SqlConnection.ClearAllPools();
+			using (var c = new SqlConnection(ConnectionString("master")))
+			using (var cmd = c.CreateCommand())
+			{
+				c.Open();
+				cmd.CommandText =
+					"IF DB_ID(@name) IS NOT NULL BEGIN DECLARE @drop nvarchar(300) = N'DROP DATABASE ' + QUOTENAME(@name); EXEC(@drop) END; " +
+					"DECLARE @create nvarchar(300) = N'CREATE DATABASE ' + QUOTENAME(@name) + N' COLLATE Polish_CI_AS'; EXEC(@create);";
+				cmd.Parameters.AddWithValue("@name", name);
+				cmd.ExecuteNonQuery();
+			}
+			return ConnectionString(name);
+		}
+	}
+}

@@ -283,20 +283,38 @@ public sealed partial class Session
 		}
 		string returning = Returning(ins.OutputClause, def, tr, out var outCols);
 		if (returning.Length > 0) { var rs = Read(ctes + sql + returning, tr.Params, outCols); Outputs.Add(Result(rs, outCols)); return rs.raw.Count; }
+		if (ins.OutputIntoClause != null)
+		{
+			var oi = ins.OutputIntoClause;
+			returning = Returning(new OutputClause { SelectColumns = { } }, def, tr, out _, oi.SelectColumns);
+			var rs = Read(ctes + sql + returning, tr.Params, outCols = lastReturning);
+			var (into, _) = Target(oi.IntoTable, f);
+			var intoCols = oi.IntoTableColumns.Count > 0 ? oi.IntoTableColumns.Select(c => into.Column(c.MultiPartIdentifier.Identifiers.Last().Value)).ToList() : into.Columns.Where(c => !c.Identity).ToList();
+			string ins2 = $"INSERT INTO {Translator.Q(into.Name)} ({string.Join(", ", intoCols.Select(c => Translator.Q(c.Name)))}) VALUES ({string.Join(", ", intoCols.Select((c, i) => "@p" + i))})";
+			foreach (var row in rs.raw)
+			{
+				using var c2 = Command(ins2, row.Select((v, i) => Values.Coerce(v, intoCols[i].SqlType, -1, rs.types[i])).ToList());
+				c2.ExecuteNonQuery();
+			}
+			return rs.raw.Count;
+		}
 		using var cmd = Command(ctes + sql, tr.Params);
 		return cmd.ExecuteNonQuery();
 	}
 
-	string Returning(OutputClause oc, TableDef def, Translator tr, out List<ColInfo> cols)
+	List<ColInfo> lastReturning;
+
+	string Returning(OutputClause oc, TableDef def, Translator tr, out List<ColInfo> cols, IList<SelectElement> elements = null)
 	{
 		cols = null;
 		if (oc == null) return "";
+		elements ??= oc.SelectColumns;
 		var scope = new Scope(null);
 		var src = tr.TableSource(def, "inserted");
 		scope.Sources.Add(src);
 		var d2 = tr.TableSource(def, "deleted"); scope.Sources.Add(d2);
 		var parts = new List<string>(); cols = new List<ColInfo>();
-		foreach (var el in oc.SelectColumns)
+		foreach (var el in elements)
 		{
 			if (el is SelectScalarExpression se && se.Expression is ColumnReferenceExpression cr)
 			{
@@ -307,6 +325,7 @@ public sealed partial class Session
 			}
 			else throw Translator.Unsupported(el);
 		}
+		lastReturning = cols;
 		return " RETURNING " + string.Join(", ", parts);
 	}
 

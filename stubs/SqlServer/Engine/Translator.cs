@@ -188,6 +188,12 @@ public sealed partial class Translator
 			}
 			else sb.Append(" LIMIT ").Append(Expr(q.TopRowFilter.Expression, scope, out _).Sql);
 		}
+		if (q.OffsetClause != null)
+		{
+			if (q.TopRowFilter != null) throw new SqlError(10741, 15, "A TOP can not be used in the same query or sub-query as a OFFSET.");
+			sb.Append(" LIMIT ").Append(q.OffsetClause.FetchExpression != null ? Expr(q.OffsetClause.FetchExpression, scope).Sql : "-1")
+				.Append(" OFFSET ").Append(Expr(q.OffsetClause.OffsetExpression, scope).Sql);
+		}
 		if (q.ForClause != null && q.ForClause is not XmlForClause) throw Unsupported(q.ForClause);
 		return sb.ToString();
 	}

@@ -14,6 +14,7 @@ public sealed partial class Translator
 		if (e is ColumnReferenceExpression cr && cr.MultiPartIdentifier?.Identifiers.Count == 1 && DateParts.Contains(cr.MultiPartIdentifier.Identifiers[0].Value))
 			return Lit(cr.MultiPartIdentifier.Identifiers[0].Value.ToLowerInvariant());
 		if (e is StringLiteral sl) return Lit(sl.Value.ToLowerInvariant());
+		if (e is IdentifierLiteral il) return Lit(il.Value.ToLowerInvariant());
 		throw Unsupported(e);
 	}
 

@@ -1,0 +1,131 @@
+// Replaces Janus.Windows.GridEX.EditControls.IntegerUpDown: a whole number between Minimum and Maximum with spin buttons.
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace Janus.Windows.GridEX.EditControls
+{
+	public class IntegerUpDown : UpDownBase
+	{
+		int _value;
+		int _minimum;
+		int _maximum = 100;
+		TextAlignment _textAlignment = TextAlignment.Near;
+
+		public IntegerUpDown()
+		{
+			Text = "0";
+		}
+
+		[Bindable(true), DefaultValue(0)]
+		public int Value
+		{
+			get
+			{
+				if (UserEdit) ValidateEditText();
+				return _value;
+			}
+			set
+			{
+				int v = Math.Max(_minimum, Math.Min(_maximum, value));
+				bool changed = v != _value;
+				_value = v;
+				UpdateEditText();
+				if (changed) OnValueChanged(EventArgs.Empty);
+			}
+		}
+
+		[DefaultValue(0)]
+		public int Minimum
+		{
+			get { return _minimum; }
+			set { _minimum = value; if (_maximum < value) _maximum = value; if (_value < value) Value = value; }
+		}
+
+		[DefaultValue(100)]
+		public int Maximum
+		{
+			get { return _maximum; }
+			set { _maximum = value; if (_minimum > value) _minimum = value; if (_value > value) Value = value; }
+		}
+
+		[DefaultValue(32767)]
+		public int MaxLength
+		{
+			get { return _maxLength; }
+			set
+			{
+				_maxLength = value;
+				foreach (Control c in Controls)
+					if (c is TextBox) ((TextBox)c).MaxLength = value;
+			}
+		}
+
+		int _maxLength = 32767;
+
+		/// <summary>What an empty box means: the minimum, zero or (EmptyString) an empty box keeping the value.</summary>
+		[DefaultValue(NumericEditNullBehavior.AllowDBNull)]
+		public NumericEditNullBehavior NullBehavior { get; set; }
+
+		[DefaultValue(TextAlignment.Near)]
+		public TextAlignment TextAlignment
+		{
+			get { return _textAlignment; }
+			set { _textAlignment = value; TextAlign = EditBox.ToHorizontal(value); }
+		}
+
+		[DefaultValue(VisualStyle.Standard)]
+		public VisualStyle VisualStyle { get; set; }
+
+		public event EventHandler ValueChanged;
+
+		protected virtual void OnValueChanged(EventArgs e)
+		{
+			if (ValueChanged != null) ValueChanged(this, e);
+		}
+
+		public override void UpButton()
+		{
+			if (ReadOnly) return;
+			if (UserEdit) ValidateEditText();
+			if (_value < _maximum) Value = _value + 1;
+		}
+
+		public override void DownButton()
+		{
+			if (ReadOnly) return;
+			if (UserEdit) ValidateEditText();
+			if (_value > _minimum) Value = _value - 1;
+		}
+
+		protected override void UpdateEditText()
+		{
+			ChangingText = true;
+			Text = _value.ToString(CultureInfo.CurrentCulture);
+			UserEdit = false;
+		}
+
+		protected override void ValidateEditText()
+		{
+			UserEdit = false;
+			string text = (Text ?? "").Trim();
+			int v;
+			if (text.Length == 0)
+			{
+				if (NullBehavior == NumericEditNullBehavior.MinValue) Value = _minimum;
+				else if (NullBehavior == NumericEditNullBehavior.Value0) Value = 0;
+				return;
+			}
+			if (int.TryParse(text, NumberStyles.Integer, CultureInfo.CurrentCulture, out v)) Value = v;
+			else UpdateEditText();
+		}
+
+		protected override void OnTextBoxKeyPress(object source, KeyPressEventArgs e)
+		{
+			base.OnTextBoxKeyPress(source, e);
+			if (char.IsControl(e.KeyChar)) return;
+			if (!char.IsDigit(e.KeyChar) && e.KeyChar != '-') e.Handled = true;
+		}
+	}
+}

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Bestia.Tests.JanusGrid
 {
+	[Collection("WinForms")]
 	public class GridTests
 	{
 		/// <summary>A grid on a shown form, with the keys a user presses.</summary>

@@ -123,7 +123,8 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
-		void DeleteSelected()
+		/// <summary>Deletes the selected records (when AllowDelete is set), each after DeletingRecord lets it.</summary>
+		protected internal void DeleteSelected()
 		{
 			if (AllowDelete != InheritableBoolean.True) return;
 			foreach (var row in GetSelectedRows())

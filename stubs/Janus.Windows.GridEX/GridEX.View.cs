@@ -602,6 +602,7 @@ namespace Janus.Windows.GridEX
 				back = FocusCellFormatStyle.BackColor;
 				fore = Pick(FocusCellFormatStyle.ForeColor, fore);
 			}
+			if (IsMarked(row, column)) back = _foundColor;
 			using (var b = new SolidBrush(back)) g.FillRectangle(b, r);
 
 			var content = Rectangle.Inflate(r, -2, 0);

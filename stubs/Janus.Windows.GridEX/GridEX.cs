@@ -1057,6 +1057,51 @@ namespace Janus.Windows.GridEX
 			base.Refresh();
 		}
 
+		/// <summary>Adds a record to the root list and starts editing it.</summary>
+		protected internal bool AddNewRecord()
+		{
+			if (_currencyManager == null || !CommitEdit()) return false;
+			try
+			{
+				_currencyManager.AddNew();
+				_currencyManager.EndCurrentEdit();
+			}
+			catch (Exception ex)
+			{
+				_currencyManager.CancelCurrentEdit();
+				OnError(new ErrorEventArgs(ex));
+				return false;
+			}
+			EnsureRows();
+			object item = _currencyManager.Current;
+			foreach (var r in _rows)
+			{
+				if (r.Table != _rootTable || r.RowType != RowType.Record || !Equals(ItemKey(r.DataRow), ItemKey(item))) continue;
+				SetCurrentRow(r.Position, true);
+				BeginEdit();
+				break;
+			}
+			return true;
+		}
+
+		GridEXRow _foundRow;
+		GridEXColumn _foundColumn;
+		Color _foundColor;
+
+		/// <summary>Marks a cell (one found by a search) with a back colour until another is marked.</summary>
+		protected internal void MarkCell(GridEXRow row, GridEXColumn column, Color color)
+		{
+			_foundRow = row;
+			_foundColumn = column;
+			_foundColor = color;
+			Invalidate();
+		}
+
+		internal bool IsMarked(GridEXRow row, GridEXColumn column)
+		{
+			return _foundRow != null && column == _foundColumn && Equals(_foundRow.Key, row.Key);
+		}
+
 		/// <summary>Removes a record from its list, after DeletingRecord lets it.</summary>
 		internal bool DeleteRow(GridEXRow row, bool ask)
 		{

@@ -1,6 +1,5 @@
 // Replaces Janus.Windows.GridEX.GridEXFilterCondition and its collection: conditions on column values, joined by And/Or.
 using System;
-using System.Collections;
 using System.Globalization;
 
 namespace Janus.Windows.GridEX
@@ -149,7 +148,7 @@ namespace Janus.Windows.GridEX
 		}
 	}
 
-	public class GridEXFilterConditionCollection : CollectionBase
+	public class GridEXFilterConditionCollection : Janus.Data.JanusCollectionBase
 	{
 		public GridEXFilterCondition this[int index]
 		{

@@ -31,7 +31,12 @@ namespace Janus.Windows.CalendarCombo
 			_dropButton.FlatStyle = FlatStyle.Flat;
 			_dropButton.FlatAppearance.BorderSize = 0;
 			_dropButton.TabStop = false;
-			_dropButton.Text = "▾";
+			_dropButton.Paint += delegate(object sender, PaintEventArgs e)
+			{
+				int x = _dropButton.Width / 2, y = _dropButton.Height / 2 - 1;
+				using (SolidBrush arrow = new SolidBrush(_dropButton.Enabled ? ForeColor : SystemColors.GrayText))
+					e.Graphics.FillPolygon(arrow, new[] { new Point(x - 4, y), new Point(x + 4, y), new Point(x, y + 4) });
+			};
 			_dropButton.Click += delegate { OpenCalendar(); };
 			Controls.Add(_text);
 			Controls.Add(_dropButton);

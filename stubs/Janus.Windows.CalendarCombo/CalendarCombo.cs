@@ -13,7 +13,7 @@ namespace Janus.Windows.CalendarCombo
 		readonly Button _dropButton = new Button(), _todayButton = new Button(), _noneButton = new Button();
 		readonly DropDownCalendar _calendar = new DropDownCalendar();
 		readonly ToolStripDropDown _dropDown = new ToolStripDropDown();
-		DateTime _value = DateTime.Today, _minDate = DateTimePicker.MinimumDateTime, _maxDate = DateTimePicker.MaximumDateTime;
+		DateTime _value = DateTime.Today, _minDate = DateTime.MinValue, _maxDate = DateTime.MaxValue;
 		DateFormat _dateFormat;
 		bool _isNull, _showDropDown = true, _showUpDown, _readOnly, _nullable, _showNullButton;
 
@@ -222,10 +222,11 @@ namespace Janus.Windows.CalendarCombo
 			if (_readOnly)
 				return;
 			_calendar.Location = Point.Empty;
-			_calendar.MinDate = _minDate;
-			_calendar.MaxDate = _maxDate;
+			_calendar.MaxDate = DateTimePicker.MaximumDateTime;
+			_calendar.MinDate = _minDate < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : _minDate;
+			_calendar.MaxDate = _maxDate > DateTimePicker.MaximumDateTime ? DateTimePicker.MaximumDateTime : _maxDate;
 			DateTime shown = _isNull ? (_calendar.FirstMonth == DateTime.MinValue ? DateTime.Today : _calendar.FirstMonth) : _value;
-			_calendar.SetDate(shown < _minDate ? _minDate : shown > _maxDate ? _maxDate : shown);
+			_calendar.SetDate(shown < _calendar.MinDate ? _calendar.MinDate : shown > _calendar.MaxDate ? _calendar.MaxDate : shown);
 			Size size = _calendar.Size;
 			_noneButton.Visible = _nullable && _showNullButton;
 			int buttonsWidth = _noneButton.Visible ? size.Width / 2 : size.Width;

@@ -133,6 +133,7 @@ namespace Janus.Windows.GridEX
 			_navRect = _recordNavigator ? new Rectangle(client.Left, bottom - (RowHeight + 2), client.Width, RowHeight + 2) : Rectangle.Empty;
 			bottom -= _navRect.Height;
 
+			if (!_columnAutoResize) _widths.Clear();
 			int contentWidth = ContentWidth();
 			int visibleLines;
 			bool needV = false, needH = false;

@@ -945,7 +945,7 @@ namespace Janus.Windows.GridEX
 				return column == row.GroupColumn ? row.GroupValue : null;
 			if (row.DataRow == null) return null;
 			if (IsEditing(row, column)) return EditingValue();
-			PropertyDescriptor pd = row.Table.Properties == null || string.IsNullOrEmpty(column.DataMember) ? null : row.Table.Properties.Find(column.DataMember, true);
+			PropertyDescriptor pd = row.Table.FindProperty(column.DataMember);
 			if (pd != null)
 			{
 				try { return pd.GetValue(row.DataRow); }
@@ -968,7 +968,7 @@ namespace Janus.Windows.GridEX
 				return;
 			}
 			if (row.RowType != RowType.Record || row.DataRow == null) return;
-			PropertyDescriptor pd = row.Table.Properties == null || string.IsNullOrEmpty(column.DataMember) ? null : row.Table.Properties.Find(column.DataMember, true);
+			PropertyDescriptor pd = row.Table.FindProperty(column.DataMember);
 			if (pd != null)
 			{
 				Type type = Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType;

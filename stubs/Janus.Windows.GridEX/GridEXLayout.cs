@@ -272,14 +272,15 @@ namespace Janus.Windows.GridEX
 				WriteTable(sb, grid.RootTable);
 				sb.Append("</RootTable>");
 			}
-			using (var defaults = (GridEX)Activator.CreateInstance(grid.GetType()))
+			using (var defaults = new GridEX())
 				WriteSettings(sb, grid, defaults, GridSettings);
 			return sb.Append("</GridEXLayoutData>").ToString();
 		}
 
 		static void WriteTable(StringBuilder sb, GridEXTable table)
 		{
-			WriteSettings(sb, table, new GridEXTable(), TableSettings);
+			WriteSettings(sb, table, new GridEXTable(), Array.FindAll(TableSettings, n => n != "RowHeight"));
+			if (table.HasRowHeight) sb.Append("<RowHeight>").Append(table.RowHeight).Append("</RowHeight>");
 			sb.Append("<Columns Collection=\"true\">");
 			int i = 0;
 			foreach (GridEXColumn c in table.Columns)

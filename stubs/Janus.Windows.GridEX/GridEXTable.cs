@@ -107,10 +107,12 @@ namespace Janus.Windows.GridEX
 			get { return Parent == null ? 0 : Parent.Level + 1; }
 		}
 
+		readonly System.Collections.Generic.Dictionary<string, PropertyDescriptor> _found = new System.Collections.Generic.Dictionary<string, PropertyDescriptor>();
+
 		internal PropertyDescriptorCollection Properties
 		{
 			get { return _properties; }
-			set { _properties = value; }
+			set { _properties = value; _found.Clear(); }
 		}
 
 		internal void ResetBinding()
@@ -120,8 +122,16 @@ namespace Janus.Windows.GridEX
 
 		internal PropertyDescriptor GetProperty(GridEXColumn column)
 		{
-			if (_properties == null || string.IsNullOrEmpty(column.DataMember)) return null;
-			return _properties.Find(column.DataMember, true);
+			return FindProperty(column.DataMember);
+		}
+
+		/// <summary>The property of the table's items with that name (case ignored), or null.</summary>
+		internal PropertyDescriptor FindProperty(string name)
+		{
+			if (_properties == null || string.IsNullOrEmpty(name)) return null;
+			PropertyDescriptor pd;
+			if (!_found.TryGetValue(name, out pd)) _found[name] = pd = _properties.Find(name, true);
+			return pd;
 		}
 
 		internal Type GetDataType(GridEXColumn column)

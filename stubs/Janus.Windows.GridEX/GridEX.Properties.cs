@@ -144,7 +144,7 @@ namespace Janus.Windows.GridEX
 		public VisualStyle VisualStyle { get; set; }
 
 		[DefaultValue(BorderStyle.FixedSingle)]
-		public new BorderStyle BorderStyle
+		public BorderStyle BorderStyle
 		{
 			get { return _borderStyle; }
 			set { _borderStyle = value; OnStructureChanged(); }

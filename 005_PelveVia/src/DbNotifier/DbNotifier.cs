@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Data.SqlClient;
-using System.Windows.Forms;
+using System.Threading;
 using Velletec.Library.DbWrapper;
 
 namespace PelveVia.DbNotifier
@@ -29,8 +29,9 @@ namespace PelveVia.DbNotifier
     /// <summary>
     /// Powiadomienia między instancjami programu przez bazę danych: kanał to wiersz tabeli
     /// pv_KanalPowiadomien z licznikiem i ostatnią wiadomością. Notify zwiększa licznik; co Interval ms
-    /// (zegar wątku okien) subskrybowane kanały są sprawdzane, a zmiana licznika wywołuje OnNotify.
-    /// Połączenie: AbstractMSSQLWrapper.ConnectionString.
+    /// subskrybowane kanały są sprawdzane w tle, a zmiana licznika wywołuje OnNotify w wątku, który
+    /// subskrybował (przez jego SynchronizationContext, np. wątek okien). Połączenie:
+    /// AbstractMSSQLWrapper.ConnectionString.
     /// </summary>
     public class DbNotifier
     {
@@ -38,8 +39,10 @@ namespace PelveVia.DbNotifier
 
         private static int _interval = 5000;
         private static Timer _timer;
-        private static Hashtable _liczniki = new Hashtable();
-        private static Hashtable _dane = new Hashtable();
+        private static SynchronizationContext _kontekst;
+        private static object _sprawdzanie = new object();
+        private static Hashtable _liczniki = Hashtable.Synchronized(new Hashtable());
+        private static Hashtable _dane = Hashtable.Synchronized(new Hashtable());
 
         public static event NotifiedEventHandler OnNotify;
 
@@ -53,7 +56,7 @@ namespace PelveVia.DbNotifier
             {
                 _interval = value;
                 if (_timer != null)
-                    _timer.Interval = value;
+                    _timer.Change(value, value);
             }
         }
 
@@ -127,10 +130,8 @@ namespace PelveVia.DbNotifier
             }
             if (_timer == null)
             {
-                _timer = new Timer();
-                _timer.Interval = _interval;
-                _timer.Tick += new EventHandler(Sprawdz);
-                _timer.Start();
+                _kontekst = SynchronizationContext.Current;
+                _timer = new Timer(Sprawdz, null, _interval, _interval);
             }
         }
 
@@ -156,8 +157,10 @@ namespace PelveVia.DbNotifier
             }
         }
 
-        private static void Sprawdz(object sender, EventArgs e)
+        private static void Sprawdz(object state)
         {
+            if (!Monitor.TryEnter(_sprawdzanie))
+                return;
             ArrayList zmienione = new ArrayList();
             try
             {
@@ -178,13 +181,28 @@ namespace PelveVia.DbNotifier
                     }
                 }
             }
-            catch (SqlException)
+            catch (Exception)
             {
                 // Baza chwilowo niedostępna: następna próba przy kolejnym tyknięciu zegara.
                 return;
             }
-            if (zmienione.Count > 0 && OnNotify != null)
-                OnNotify(null, new NotifierEventArgs(zmienione));
+            finally
+            {
+                Monitor.Exit(_sprawdzanie);
+            }
+            if (zmienione.Count == 0)
+                return;
+            if (_kontekst != null)
+                _kontekst.Post(delegate { Powiadom(zmienione); }, null);
+            else
+                Powiadom(zmienione);
+        }
+
+        private static void Powiadom(ArrayList zmienione)
+        {
+            NotifiedEventHandler handler = OnNotify;
+            if (handler != null)
+                handler(null, new NotifierEventArgs(zmienione));
         }
     }
 }

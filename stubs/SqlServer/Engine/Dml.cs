@@ -162,7 +162,7 @@ public sealed partial class Session
 		}
 		for (int i = 0; i < rc.Count; i++)
 			if (!rc[i].Nullable && rows.Any(r => r[i] == null)) rc[i].Nullable = true;
-		return new ResultOutput { Columns = rc, Rows = rows, MetadataOnly = FmtOnly };
+		return new ResultOutput { Columns = rc, Rows = rows, MetadataOnly = FmtOnly, Browse = BrowseMode };
 	}
 
 	// ---------------- INSERT ----------------

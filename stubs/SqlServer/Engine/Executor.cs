@@ -23,7 +23,8 @@ public sealed partial class Session
 
 	void RunText(string sql, Frame frame)
 	{
-		sql = BrowseRx.Replace(sql, m => { BrowseMode = m.Groups[1].Value.Equals("ON", StringComparison.OrdinalIgnoreCase); return ""; });
+		// SqlClient's KeyInfo wraps a command in SET NO_BROWSETABLE ON/OFF, which the parser doesn't know: it stands in as ARITHIGNORE
+		sql = BrowseRx.Replace(sql, m => "SET ARITHIGNORE " + m.Groups[1].Value + ";");
 		if (sql.Trim().Length == 0) return;
 		var script = Parse(sql);
 		foreach (var b in script.Batches)
@@ -177,6 +178,7 @@ public sealed partial class Session
 				if (ps.Options.HasFlag(SetOptions.NoCount)) NoCount = ps.IsOn;
 				if (ps.Options.HasFlag(SetOptions.FmtOnly)) FmtOnly = ps.IsOn;
 				if (ps.Options.HasFlag(SetOptions.XactAbort)) XactAbort = ps.IsOn;
+				if (ps.Options.HasFlag(SetOptions.ArithIgnore)) BrowseMode = ps.IsOn;
 				return Flow.Normal;
 			case SetCommandStatement sc:
 				foreach (var c in sc.Commands)

@@ -12,7 +12,7 @@ public sealed class ResultColumn
 }
 
 public abstract class Output { }
-public sealed class ResultOutput : Output { public List<ResultColumn> Columns; public List<object[]> Rows; public bool MetadataOnly; }
+public sealed class ResultOutput : Output { public List<ResultColumn> Columns; public List<object[]> Rows; public bool MetadataOnly, Browse; }
 public sealed class DoneOutput : Output { public long? Count; public ushort CurCmd; }
 public sealed class MessageOutput : Output { public int Number; public byte Class, State; public string Text, Proc = ""; public int Line = 1; public bool IsError => Class > 10; }
 public sealed class ReturnStatusOutput : Output { public int Value; }

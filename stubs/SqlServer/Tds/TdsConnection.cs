@@ -18,6 +18,7 @@ public sealed class TdsConnection
 	readonly TdsWriter w;
 	readonly Server server;
 	Session session;
+	static readonly bool Trace = Environment.GetEnvironmentVariable("BESTIA_SQL_TRACE") == "1";
 
 	public TdsConnection(Server server, TcpClient client)
 	{
@@ -162,6 +163,7 @@ public sealed class TdsConnection
 		var r = new TdsReader(d);
 		r.SkipAllHeaders(out _);
 		string sql = Encoding.Unicode.GetString(d, r.Pos, d.Length - r.Pos);
+		if (Trace) Console.Error.WriteLine("SQL< " + sql);
 		ResetIfAsked(status);
 		var outs = session.ExecuteBatch(sql);
 		WriteOutputs(outs, false);
@@ -192,6 +194,7 @@ public sealed class TdsConnection
 				var (type, value) = r.TypedValue();
 				ps.Add(new RpcParam { Name = name, Type = type, Value = value, IsOutput = (st & 1) != 0 });
 			}
+			if (Trace) Console.Error.WriteLine("RPC< " + proc + " " + string.Join(", ", ps.Select(p => p.Name + "=" + p.Value)));
 			all.AddRange(session.ExecuteRpc(proc, ps));
 			if (!r.End) r.Byte();
 		}
@@ -236,7 +239,7 @@ public sealed class TdsConnection
 			{
 				case ResultOutput rs:
 					w.ColMetadata(rs.Columns);
-					if (rs.Columns.Any(c => c.BaseTable != null) && session.BrowseMode) BrowseInfo(rs.Columns);
+					if (rs.Columns.Any(c => c.BaseTable != null) && rs.Browse) BrowseInfo(rs.Columns);
 					if (!rs.MetadataOnly) foreach (var row in rs.Rows) w.Row(rs.Columns, row);
 					break;
 				case DoneOutput dn:

@@ -127,8 +127,8 @@ public sealed partial class Session
 				{
 					if (el.DataType == null) throw Translator.Unsupported(el);
 					var t = SqlType.From(el.DataType);
-					var v = new Variable { Type = t };
-					f.Declare(el.VariableName.Value, v);
+					f.Declare(el.VariableName.Value, new Variable { Type = t });
+					var v = f.Lookup(el.VariableName.Value);
 					if (el.Value != null) v.Value = Values.Coerce(Eval(el.Value, f, out var vt), t, -1, vt);
 				}
 				return Flow.Normal;

@@ -22,7 +22,8 @@ public sealed class Frame
 	public Variable Lookup(string name) => vars.TryGetValue(name, out var v) ? v : null;
 	public void Declare(string name, Variable v)
 	{
-		if (vars.ContainsKey(name)) throw new SqlError(134, 15, $"The variable name '{name}' has already been declared. Variable names must be unique within a query batch or stored procedure.");
+		// a DECLARE met again (in a loop) keeps the variable and its value, as in SQL Server
+		if (vars.TryGetValue(name, out var old) && old.TableName == null && v.TableName == null) { old.Type = v.Type; return; }
 		vars[name] = v;
 	}
 }

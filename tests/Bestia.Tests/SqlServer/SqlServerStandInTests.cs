@@ -94,6 +94,17 @@ namespace Bestia.Tests.SqlServer
 		}
 
 		[Fact]
+		public void ZleHasloAlboBrakBazyToBladLogowania()
+		{
+			var builder = new SqlConnectionStringBuilder(TestServer.ConnectionString("master")) { Password = "zle", Pooling = false };
+			using (var c = new SqlConnection(builder.ConnectionString))
+				Assert.Equal(18456, Assert.Throws<SqlException>(() => c.Open()).Number);
+			builder = new SqlConnectionStringBuilder(TestServer.ConnectionString("bestia_sql_nie_ma_takiej")) { ConnectRetryCount = 0, Pooling = false };
+			using (var c = new SqlConnection(builder.ConnectionString))
+				Assert.Equal(4060, Assert.Throws<SqlException>(() => c.Open()).Number);
+		}
+
+		[Fact]
 		public void TabeleTymczasoweZyjaWJednymPolaczeniu()
 		{
 			string cs = TestServer.CreateDatabase("bestia_sql_temp");

@@ -26,7 +26,7 @@ public sealed partial class Session
 	void CreateTable(string name, TableDefinition d, Frame f, bool tableVar)
 	{
 		if (FindTable(name) != null || FindRoutine(name) != null) throw new SqlError(2714, 16, $"There is already an object named '{name}' in the database.");
-		var def = new TableDef { Name = name, Temp = name.StartsWith('#') || name.StartsWith('@'), ObjectId = Catalog.NewObjectId(name + (name.StartsWith('#') ? Guid.NewGuid().ToString() : "")) };
+		var def = new TableDef { Name = name, Temp = name.StartsWith('#') || name.StartsWith('@') || name.StartsWith("__"), ObjectId = Catalog.NewObjectId(name + (name.StartsWith('#') ? Guid.NewGuid().ToString() : "")) };
 		foreach (var cd in d.ColumnDefinitions) def.Columns.Add(Column(def, cd));
 		foreach (var tc in d.TableConstraints) AddConstraint(def, tc, null);
 		foreach (var ix in d.Indexes)

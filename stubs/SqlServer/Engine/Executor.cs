@@ -18,6 +18,7 @@ public sealed partial class Session
 		var frame = new Frame();
 		try { RunText(sql, frame); }
 		catch (SqlError e) { Error(e); }
+		catch (Exception e) when (e is not IOException) { Error(Internal(e)); }
 		return Outputs;
 	}
 
@@ -31,6 +32,12 @@ public sealed partial class Session
 		{
 			if (Run(b.Statements, frame) == Flow.Return) break;
 		}
+	}
+
+	public static SqlError Internal(Exception e)
+	{
+		Console.Error.WriteLine("internal error: " + e);
+		return new SqlError(50002, 16, "Stand-in SQL Server internal error: " + e.GetType().Name + ": " + e.Message) { BatchAbort = true };
 	}
 
 	public void Error(SqlError e)

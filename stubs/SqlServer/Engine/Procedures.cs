@@ -62,6 +62,7 @@ public sealed partial class Session
 			}
 		}
 		catch (SqlError e) { Error(e); }
+		catch (Exception e) when (e is not IOException) { Error(Internal(e)); }
 		return Outputs;
 	}
 

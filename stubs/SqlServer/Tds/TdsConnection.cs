@@ -227,6 +227,7 @@ public sealed class TdsConnection
 			}
 		}
 		catch (SqlError e) { outs.Add(new MessageOutput { Number = e.Number, Class = e.Class, State = e.State, Text = e.Message }); }
+		catch (Exception e) when (e is not IOException) { var se = Session.Internal(e); outs.Add(new MessageOutput { Number = se.Number, Class = se.Class, State = se.State, Text = se.Message }); }
 		WriteOutputs(outs, false);
 	}
 

@@ -144,6 +144,7 @@ public static class Functions
 		}, true);
 		c.CreateFunction("tsql_checksum", (object[] a) => (long)string.Join("|", a.Select(x => Values.ToText(N(x))?.ToUpperInvariant())).GetHashCode(), true);
 		c.CreateFunction("tsql_object_name", (object id) => N(id) == null ? null : s.ObjectName(Values.ToLong(N(id))), false);
+		c.CreateFunction("tsql_objectproperty", (object id, object p) => N(id) == null || N(p) == null ? null : s.ObjectProperty(Values.ToLong(N(id)), Values.ToText(N(p))), false);
 		c.CreateFunction("tsql_nextid", (string table) => s.NextIdentity(table), false);
 		c.CreateFunction("tsql_udf", (object[] a) => s.CallScalarFunction((string)a[0], a.Skip(1).Select(N).ToArray()), false);
 	}

@@ -189,9 +189,42 @@ public sealed partial class Session : IDisposable
 		if (Catalog.Tables.TryGetValue(b, out var d) && (type == null || type.Trim().Equals("U", StringComparison.OrdinalIgnoreCase))) return d.ObjectId;
 		if (Catalog.Routines.TryGetValue(b, out var r) && (type == null || type.Trim().Equals(r.Kind, StringComparison.OrdinalIgnoreCase))) return r.ObjectId;
 		foreach (var tb in Catalog.Tables.Values)
+		{
 			foreach (var c in tb.Constraints)
 				if (c.Name.Equals(b, StringComparison.OrdinalIgnoreCase)) return Catalog.NewObjectId(c.Name);
+			foreach (var c in tb.Columns)
+				if (b.Equals(c.DefaultName, StringComparison.OrdinalIgnoreCase)) return Catalog.NewObjectId(c.DefaultName);
+		}
 		return null;
+	}
+
+	/// <summary>The kind of an object by its id: U, V, P, FN, IF, TF, PK, UQ, F, C, D; null when there is none.</summary>
+	public string ObjectKind(long id)
+	{
+		foreach (var t in Catalog.Tables.Values)
+		{
+			if (t.ObjectId == id) return "U";
+			foreach (var c in t.Constraints) if (Catalog.NewObjectId(c.Name) == id) return c.Kind == "FK" ? "F" : c.Kind == "CK" ? "C" : c.Kind;
+			foreach (var c in t.Columns) if (c.DefaultName != null && Catalog.NewObjectId(c.DefaultName) == id) return "D";
+		}
+		foreach (var r in Catalog.Routines.Values) if (r.ObjectId == id) return r.Kind;
+		foreach (var t in TempTables.Values) if (t.ObjectId == id) return "U";
+		return null;
+	}
+
+	public object ObjectProperty(long id, string property)
+	{
+		string k = ObjectKind(id);
+		if (k == null) return null;
+		bool r = property.ToLowerInvariant() switch
+		{
+			"isusertable" or "istable" => k == "U", "isview" => k == "V", "isprocedure" => k == "P", "isscalarfunction" => k == "FN",
+			"istablefunction" => k is "IF" or "TF", "isinlinefunction" => k == "IF", "isprimarykey" => k == "PK", "isforeignkey" => k == "F",
+			"isdefaultcnst" or "isdefault" => k == "D", "ischeckcnst" => k == "C", "isuniquecnst" => k == "UQ", "isconstraint" => k is "PK" or "UQ" or "F" or "C" or "D",
+			"ismsshipped" or "issystemtable" => false, "ownerid" or "schemaid" => true,
+			_ => false
+		};
+		return r ? 1L : 0L;
 	}
 
 	public string ObjectName(long id)

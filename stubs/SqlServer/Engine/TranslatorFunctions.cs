@@ -100,6 +100,7 @@ public sealed partial class Translator
 						var id = S.ObjectId(ConstString(ps[0], name), ps.Count > 1 ? ConstString(ps[1], name) : null);
 						return new X(id?.ToString() ?? "NULL", SqlType.Int);
 					}
+ 				case "OBJECTPROPERTY": case "OBJECTPROPERTYEX": return new X($"tsql_objectproperty({A(0).Sql}, {A(1).Sql})", SqlType.Int);
 				case "OBJECT_NAME": return new X($"tsql_object_name({A(0).Sql})", SqlType.SysName);
 				case "COL_LENGTH": { var l = S.ColLength(ConstString(ps[0], name), ConstString(ps[1], name)); return new X(l?.ToString() ?? "NULL", SqlType.SmallInt); }
 				case "IDENT_CURRENT": { var v = S.IdentCurrent(ConstString(ps[0], name)); return new X(v?.ToString() ?? "NULL", SqlType.Decimal380); }

@@ -7,6 +7,10 @@ namespace SqlServerStandIn.Engine;
 
 public sealed partial class Session
 {
+	// SET options changed inside a procedure or dynamic SQL go back when it ends, as in SQL Server
+	(bool, bool, int) SaveOptions() => (NoCount, XactAbort, DateFirst);
+	void RestoreOptions((bool noCount, bool xactAbort, int dateFirst) o) { NoCount = o.noCount; XactAbort = o.xactAbort; DateFirst = o.dateFirst; }
+
 	sealed class Arg { public string Name; public object Value; public SqlType Type; public bool Output; public bool IsDefault; }
 
 	readonly Dictionary<int, (string sql, string decl)> prepared = new();
@@ -83,8 +87,9 @@ public sealed partial class Session
 			if (p == null) throw new SqlError(8178, 16, $"The parameterized query '({decl})' expects the parameter '{declared[i].name}', which was not supplied.");
 			frame.Declare(declared[i].name, new Variable { Type = declared[i].type, Value = Values.Coerce(Values.ToStored(p.Value), declared[i].type, -1, p.Type) });
 		}
+		var opts = SaveOptions();
 		try { RunText(sql, frame); }
-		finally { DropFrameTemp(frame); }
+		finally { DropFrameTemp(frame); RestoreOptions(opts); }
 		Outputs.Add(new ReturnStatusOutput { Value = 0 });
 		for (int i = first; i < ps.Count; i++)
 		{
@@ -131,12 +136,13 @@ public sealed partial class Session
 			else throw new SqlError(201, 16, $"Procedure or function '{r.Name}' expects parameter '{p.VariableName.Value}', which was not supplied.");
 			pf.Declare(p.VariableName.Value, new Variable { Type = t, Value = val });
 		}
+		var opts = SaveOptions();
 		try
 		{
 			if (body.StatementList != null) Run(body.StatementList.Statements, pf);
 		}
 		catch (SqlError e) { if (string.IsNullOrEmpty(e.Procedure)) e.Procedure = r.Name; throw; }
-		finally { DropFrameTemp(pf); }
+		finally { DropFrameTemp(pf); RestoreOptions(opts); }
 		var outs = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);
 		foreach (var p in body.Parameters)
 			if (p.Modifier == ParameterModifier.Output) outs[p.VariableName.Value] = pf.Lookup(p.VariableName.Value);
@@ -151,7 +157,8 @@ public sealed partial class Session
 				{
 					string sql = string.Concat(sl.Strings.Select(s => Values.ToText(Eval(s, f, out _))));
 					var df = new Frame { Depth = f.Depth + 1 };
-					try { RunText(sql, df); } finally { DropFrameTemp(df); }
+					var opts = SaveOptions();
+					try { RunText(sql, df); } finally { DropFrameTemp(df); RestoreOptions(opts); }
 					return;
 				}
 			case ExecutableProcedureReference pr:

@@ -171,6 +171,8 @@ namespace Bestia.Tests.SqlServer
 					Assert.Equal(15m, wynik.Value);
 					Assert.Equal(7, status.Value);
 				}
+				// SET NOCOUNT ON of the procedure ends with it: the connection's next command still counts rows
+				Assert.Equal(2, Exec(c, "UPDATE Pozycja SET kwota = kwota"));
 			}
 		}
 

@@ -76,7 +76,7 @@ public sealed partial class Session : IDisposable
 		var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = st.Path, Pooling = false, DefaultTimeout = 60 }.ToString());
 		c.Open();
 		Functions.Register(c, this);
-		Raw(c, "PRAGMA journal_mode=WAL; PRAGMA busy_timeout=30000; PRAGMA foreign_keys=OFF; PRAGMA recursive_triggers=OFF;");
+		Raw(c, "PRAGMA journal_mode=WAL; PRAGMA synchronous=NORMAL; PRAGMA temp_store=MEMORY; PRAGMA busy_timeout=30000; PRAGMA foreign_keys=OFF; PRAGMA recursive_triggers=OFF;");
 		lock (st) { if (!st.Loaded) { st.Catalog.Load(c); st.Loaded = true; } }
 		var old = Conn;
 		Conn = c; db = st; Database = real;

@@ -601,6 +601,13 @@ namespace Velletec.Library.DbWrapper
 			Fill(named.Command, table, named.KeyColumn, true);
 		}
 
+		public void FillExtendedTable(SimpleParameterCollection parameters, DataTable table, string name)
+		{
+			NamedCommand named = ExtendedOrDefault(name);
+			Apply(named.Command, parameters);
+			Fill(named.Command, table, named.KeyColumn, true);
+		}
+
 		public void RefillExtendedTable(DataTable table)
 		{
 			table.Clear();

@@ -39,6 +39,14 @@ namespace Velletec.Library.DbWrapper
 			get { return Find(name); }
 		}
 
+		/// <summary>
+		/// The parameter at the position it was added in.
+		/// </summary>
+		public SimpleParameter this[int index]
+		{
+			get { return _items[index]; }
+		}
+
 		public void Add(SimpleParameter parameter)
 		{
 			SimpleParameter existing = Find(parameter.Name);

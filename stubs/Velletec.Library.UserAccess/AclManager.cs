@@ -58,6 +58,11 @@ namespace Velletec.Library.UserAccess
 		private readonly AclVerb _nullVerb;
 		private AclUser _loggedUser;
 
+		/// <summary>
+		/// The user last logged in through any manager of the session.
+		/// </summary>
+		internal static AclUser SessionUser { get; private set; }
+
 		public AclManager()
 		{
 			_nullVerb = new AclVerb(this, null, null);
@@ -171,6 +176,7 @@ namespace Velletec.Library.UserAccess
 			if (!_users.Contains(id))
 				Refresh();
 			_loggedUser = _users[id];
+			SessionUser = _loggedUser;
 			if (Flag(row, "usr_EnforceChangingPassword"))
 				throw new HaveToChangePasswordException();
 			return true;

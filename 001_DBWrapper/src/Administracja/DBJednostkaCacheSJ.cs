@@ -1,20 +1,12 @@
-using Velletec.Library.DbWrapper;
-
 namespace DBWrapper.Administracja
 {
 	/// <summary>
-	/// The rows of ad_Jednostka; a NULL identifier selects them all, and changed rows are saved by the
-	/// commands the library builds from the table.
+	/// The reachable units of a JST or JO installation (JstFactory, JoFactory): the lists of DBJednostkaCache.
 	/// </summary>
-	public class DBJednostkaCacheSJ : AbstractMSSQLWrapper
+	public class DBJednostkaCacheSJ : DBJednostkaCache
 	{
 		public DBJednostkaCacheSJ()
 		{
-			if (!isInCache())
-			{
-				this.selectCommand = this.createSelectCommand("ad_Jednostka");
-				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
-			}
 		}
 	}
 }

@@ -1,0 +1,37 @@
+namespace DBWrapper.NameFactory
+{
+    /// <summary>
+    /// Column names of the sb_Rb30sd2 table, all with the "rb30sd2_" prefix.
+    /// </summary>
+    public class sb_Rb30sd2
+    {
+        private sb_Rb30sd2()
+        {
+        }
+
+        public static string O
+        {
+            get { return "rb30sd2_O"; }
+        }
+
+        public static string P
+        {
+            get { return "rb30sd2_P"; }
+        }
+
+        public static string UwagaJST
+        {
+            get { return "rb30sd2_UwagaJST"; }
+        }
+
+        public static string spr_ID
+        {
+            get { return "rb30sd2_spr_ID"; }
+        }
+
+        public static string sw_ID
+        {
+            get { return "rb30sd2_sw_ID"; }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+namespace DBWrapper.NameFactory
+{
+    /// <summary>
+    /// Column names of the sb_Rb32b2 table, all with the "rb32b2_" prefix.
+    /// </summary>
+    public class sb_Rb32b2
+    {
+        private sb_Rb32b2()
+        {
+        }
+
+        public static string P
+        {
+            get { return "rb32b2_P"; }
+        }
+
+        public static string UwagaJST
+        {
+            get { return "rb32b2_UwagaJST"; }
+        }
+
+        public static string W
+        {
+            get { return "rb32b2_W"; }
+        }
+
+        public static string spr_ID
+        {
+            get { return "rb32b2_spr_ID"; }
+        }
+
+        public static string sw_ID
+        {
+            get { return "rb32b2_sw_ID"; }
+        }
+    }
+}

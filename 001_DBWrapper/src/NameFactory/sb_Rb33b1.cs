@@ -1,0 +1,62 @@
+namespace DBWrapper.NameFactory
+{
+    /// <summary>
+    /// Column names of the sb_Rb33b1 table, all with the "rb33b1_" prefix.
+    /// </summary>
+    public class sb_Rb33b1
+    {
+        private sb_Rb33b1()
+        {
+        }
+
+        public static string FinPar
+        {
+            get { return "rb33b1_FinPar"; }
+        }
+
+        public static string ID
+        {
+            get { return "rb33b1_ID"; }
+        }
+
+        public static string P
+        {
+            get { return "rb33b1_P"; }
+        }
+
+        public static string Paragraf
+        {
+            get { return "rb33b1_Paragraf"; }
+        }
+
+        public static string UwagaJST
+        {
+            get { return "rb33b1_UwagaJST"; }
+        }
+
+        public static string W
+        {
+            get { return "rb33b1_W"; }
+        }
+
+        public static string Z
+        {
+            get { return "rb33b1_Z"; }
+        }
+
+        public static string fp_ID
+        {
+            get { return "rb33b1_fp_ID"; }
+        }
+
+        public static string par_ID
+        {
+            get { return "rb33b1_par_ID"; }
+        }
+
+        public static string spr_ID
+        {
+            get { return "rb33b1_spr_ID"; }
+        }
+    }
+}

@@ -219,6 +219,12 @@ namespace Velletec.Library.UserAccess
 			role.Row["rol_Name"] = name;
 		}
 
+		internal void ChangeRoleDescription(AclRole role, string description)
+		{
+			Db.Execute("UPDATE AppRole SET rol_Description = @description WHERE rol_ID = @id", "@description", (object)description ?? DBNull.Value, "@id", role.Id);
+			role.Row["rol_Description"] = (object)description ?? DBNull.Value;
+		}
+
 		public void RemoveRole(AclRole role)
 		{
 			Db.Execute("DELETE FROM AppAccessControlList WHERE acl_rol_ID = @id", "@id", role.Id);

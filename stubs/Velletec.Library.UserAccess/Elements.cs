@@ -63,9 +63,13 @@ namespace Velletec.Library.UserAccess.AclElements
 		{
 		}
 
+		/// <summary>
+		/// Setting it stores the description of the role.
+		/// </summary>
 		public string Description
 		{
 			get { return Row["rol_Description"] as string ?? string.Empty; }
+			set { Manager.ChangeRoleDescription(this, value); }
 		}
 
 		public bool IsSystem

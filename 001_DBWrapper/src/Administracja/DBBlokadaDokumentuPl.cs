@@ -1,3 +1,6 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
 using Velletec.Library.DbWrapper;
 
 namespace DBWrapper.Administracja
@@ -14,7 +17,22 @@ namespace DBWrapper.Administracja
 			{
 				this.selectCommand = this.createSelectCommand("ad_Blokada");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
+
+				// The locks other users hold on attachments of the document.
+				SqlCommand cmd = new SqlCommand("SELECT blk_ID FROM ad_Blokada WHERE blk_dok_ID = @dok_ID AND blk_zal_ID IS NOT NULL AND (blk_usr_ID <> @usr_ID OR @usr_ID IS NULL)");
+				cmd.Parameters.Add("@dok_ID", SqlDbType.UniqueIdentifier);
+				cmd.Parameters.Add("@usr_ID", SqlDbType.UniqueIdentifier);
+				this.setExtendedSelectCommand("BlokadyZalacznikow", cmd, "blk_ID");
 			}
+		}
+
+		public DataTable PodajID_DlaZalacznika(Guid dokumentID)
+		{
+			SimpleParameterCollection pc = new SimpleParameterCollection();
+			pc.Add("dok_ID", dokumentID);
+			var uzytkownik = DBWrapper.ACL.Manager.Acl.LoggedUser;
+			pc.Add("usr_ID", uzytkownik != null ? (object)uzytkownik.Id : DBNull.Value);
+			return this.GetExtendedTable(pc, "BlokadyZalacznikow");
 		}
 	}
 }

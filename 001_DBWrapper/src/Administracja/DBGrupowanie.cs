@@ -1,3 +1,6 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
 using Velletec.Library.DbWrapper;
 
 namespace DBWrapper.Administracja
@@ -14,7 +17,17 @@ namespace DBWrapper.Administracja
 			{
 				this.selectCommand = this.createSelectCommand("ad_GrupowanieJstDefinicja");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
+
+				this.setExtendedSelectCommand("ListaGrupowan", new SqlCommand("SELECT * FROM ad_GrupowanieJstDefinicja ORDER BY gjd_Nazwa"), NameFactory.ad_GrupowanieJstDefinicja.ID);
 			}
+		}
+
+		/// <summary>
+		/// The groupings of units.
+		/// </summary>
+		public DataTable getListaGrupowan()
+		{
+			return this.GetExtendedTable("ListaGrupowan");
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace DBWrapper.Administracja
 {
 	/// <summary>
 	/// Import templates of unit attributes (ad_SzablonyImportowCech): a template copies the XML of
-	/// its pattern (sic_Wzorzec_sic_ID); imported values go to ad_CechaJst as of the import day.
+	/// its pattern (sic_Wzorzec_sic_ID); imported values go to ad_CechaJst from the import day.
 	/// </summary>
 	public class DBSzablonyImportuCech : AbstractMSSQLWrapper
 	{
@@ -29,9 +29,12 @@ namespace DBWrapper.Administracja
 				cmd.Parameters.Add("@definicjaID", SqlDbType.UniqueIdentifier);
 				this.setCustomCommand("TypCechy", cmd);
 
-				// The value of the unit's attribute as of the day replaces one given for the same day.
-				cmd = new SqlCommand(@"DELETE FROM ad_CechaJst WHERE cjst_dce_ID = @definicjaID AND cjst_jst_ConstID = @constID AND cjst_StanData = @stanNa
-					INSERT INTO ad_CechaJst (cjst_ID, cjst_dce_ID, cjst_jst_ID, cjst_jst_ConstID, cjst_Wartosc, cjst_WartoscNumeryczna, cjst_DataDo, cjst_StanData)
+				// The value of the unit's attribute from the day: the one in force closes the day before,
+				// one given from the same day is replaced.
+				cmd = new SqlCommand(@"DELETE FROM ad_CechaJst WHERE cjst_dce_ID = @definicjaID AND cjst_jst_ConstID = @constID AND cjst_DataOd = @stanNa
+					UPDATE ad_CechaJst SET cjst_DataDo = DATEADD(day, -1, @stanNa)
+						WHERE cjst_dce_ID = @definicjaID AND cjst_jst_ConstID = @constID AND cjst_DataDo IS NULL AND cjst_DataOd < @stanNa
+					INSERT INTO ad_CechaJst (cjst_ID, cjst_dce_ID, cjst_jst_ID, cjst_jst_ConstID, cjst_Wartosc, cjst_WartoscNumeryczna, cjst_DataOd, cjst_StanData)
 					VALUES (NEWID(), @definicjaID, @jstID, @constID, @wartosc, @wartoscNumeryczna, @stanNa, @stanNa)");
 				cmd.Parameters.Add("@stanNa", SqlDbType.DateTime);
 				cmd.Parameters.Add("@definicjaID", SqlDbType.UniqueIdentifier);

@@ -1,10 +1,13 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
 using Velletec.Library.DbWrapper;
 
 namespace DBWrapper.Analiza
 {
 	/// <summary>
-	/// The rows of ma_Parametr; a NULL identifier selects them all, and changed rows are saved by the
-	/// commands the library builds from the table.
+	/// The parameters of the variants of analysis (ma_WariantParametr); a NULL identifier selects
+	/// them all, and changed rows are saved by the commands the library builds from the table.
 	/// </summary>
 	public class DBParametr : AbstractMSSQLWrapper
 	{
@@ -12,9 +15,22 @@ namespace DBWrapper.Analiza
 		{
 			if (!isInCache())
 			{
-				this.selectCommand = this.createSelectCommand("ma_Parametr");
+				this.selectCommand = this.createSelectCommand("ma_WariantParametr");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
+
+				SqlCommand cmd = new SqlCommand("DELETE FROM ma_WariantParametr WHERE wpa_war_ID = @war_ID");
+				cmd.Parameters.Add("@war_ID", SqlDbType.UniqueIdentifier);
+				this.setCustomCommand("UsunWariant", cmd);
 			}
+		}
+
+		/// <summary>
+		/// Removes the parameters of the variant.
+		/// </summary>
+		public void usunWariant(Guid wariantID)
+		{
+			this.attachParameterValueToCustomCommand("UsunWariant", "@war_ID", wariantID);
+			this.executeNonQuery("UsunWariant");
 		}
 	}
 }

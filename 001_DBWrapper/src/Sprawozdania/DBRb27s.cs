@@ -30,5 +30,27 @@ namespace DBWrapper.Sprawozdania
 			this.attachParameterToCustomCommand("usuniecie", new SqlParameter("@spr_ID", spr_id));
 			this.executeNonQuery("usuniecie");
 		}
+
+		/// <summary>
+		/// The value of the column in the lines of the classification (a NULL part leaves it out)
+		/// for every unit, from its consolidated report in force for the period: spr_jst_ConstID,
+		/// spr_ID, the value.
+		/// </summary>
+		public DataTable PodajListeWartosciPola(string kolumna, string dzial, string rozdzial, string paragraf, string finpar, int rok, Guid kwartal, bool wgDatyStatusu, bool wgDatyWyslaniaPrzezJST, DateTime stanNa)
+		{
+			SqlCommand cmd = WartosciPola.Polecenie("sb_Rb27s", "rb27s", "Rb-27s", kolumna,
+				"(p.rb27s_Dzial = @dzial OR @dzial IS NULL) AND (p.rb27s_Rozdzial = @rozdzial OR @rozdzial IS NULL) AND (p.rb27s_Paragraf = @paragraf OR @paragraf IS NULL) AND (p.rb27s_FinPar = @finpar OR @finpar IS NULL)");
+			cmd.Parameters.Add("@dzial", SqlDbType.NVarChar, 255);
+			cmd.Parameters.Add("@rozdzial", SqlDbType.NVarChar, 255);
+			cmd.Parameters.Add("@paragraf", SqlDbType.NVarChar, 255);
+			cmd.Parameters.Add("@finpar", SqlDbType.NVarChar, 255);
+			this.setExtendedSelectCommand("ListaWartosciPola", cmd, null);
+			SimpleParameterCollection pc = WartosciPola.Parametry(rok, kwartal, wgDatyStatusu, wgDatyWyslaniaPrzezJST, stanNa);
+			pc.Add("dzial", (object)dzial ?? DBNull.Value);
+			pc.Add("rozdzial", (object)rozdzial ?? DBNull.Value);
+			pc.Add("paragraf", (object)paragraf ?? DBNull.Value);
+			pc.Add("finpar", (object)finpar ?? DBNull.Value);
+			return this.GetExtendedTable(pc, "ListaWartosciPola");
+		}
 	}
 }

@@ -56,5 +56,19 @@ namespace DBWrapper.Sprawozdania
 			this.attachParameterToCustomCommand("usuniecie", new SqlParameter("@spr_ID", spr_id));
 			this.executeNonQuery("usuniecie");
 		}
+
+		/// <summary>
+		/// The value of the column in the line of the type (sw_ID) for every unit, from its
+		/// consolidated report in force for the period: spr_jst_ConstID, spr_ID, the value.
+		/// </summary>
+		public DataTable PodajListeWartosciPola(string kolumna, Guid wiersz, int rok, Guid kwartal, bool wgDatyStatusu, bool wgDatyWyslaniaPrzezJST, DateTime stanNa)
+		{
+			SqlCommand cmd = WartosciPola.Polecenie("sb_RbPDP", "rbpdp", "Rb-PDP", kolumna, "p.rbpdp_sw_ID = @sw_ID");
+			cmd.Parameters.Add("@sw_ID", SqlDbType.UniqueIdentifier);
+			this.setExtendedSelectCommand("ListaWartosciPola", cmd, null);
+			SimpleParameterCollection pc = WartosciPola.Parametry(rok, kwartal, wgDatyStatusu, wgDatyWyslaniaPrzezJST, stanNa);
+			pc.Add("sw_ID", wiersz);
+			return this.GetExtendedTable(pc, "ListaWartosciPola");
+		}
 	}
 }

@@ -212,7 +212,7 @@ namespace DBWrapper.Sprawozdania
       /// goes last, after the rows that refer to it. Any exception rolls the whole transaction back
       /// and is rethrown.
       /// </summary>
-      public void Usun(Guid spr_id, AbstractMSSQLWrapper[] _lista)
+      public void Usun(Guid spr_id, params AbstractMSSQLWrapper[] _lista)
       {
          try
          {

@@ -361,7 +361,10 @@ namespace DBWrapper.Sprawozdania
             ZATWIERDZONE_RESULTSET = 0,
             WSZYSTKIE_RESULTSET = 1,
             ZATWIERDZONE_COUNT = 2,
-            WSZYSTKIE_COUNT = 3
+            WSZYSTKIE_COUNT = 3,
+            TypZwrot_Dat = ZATWIERDZONE_RESULTSET,
+            CountDoAgregacji = ZATWIERDZONE_COUNT,
+            CountWszystkiche = WSZYSTKIE_COUNT
         };
 
         /// <summary>
@@ -878,6 +881,20 @@ namespace DBWrapper.Sprawozdania
 				return GetExtendedTable(parameters, RB28S_LISTA_PorownaniePlan);
 			}
 			catch (Exception ex) { throw ex; }
+		}
+
+		/// <summary>
+		/// Stores where the signatures of the report go, with who placed them (the logged user) and when.
+		/// </summary>
+		public void ZapiszUmiejscowieniePodpisow(byte[] podpisy, Guid sprawozdanieId)
+		{
+			System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(@"UPDATE sb_Sprawozdanie SET spr_PodpisyWSystemie = @podpisy, spr_ZmUmiejscPodpisowUzytkownik = @uzytkownik,
+					spr_DataZmUmiejscPodpisow = GETDATE() WHERE spr_ID = @spr_ID", _connection, _transaction);
+			cmd.Parameters.Add("@podpisy", SqlDbType.VarBinary, -1).Value = (object)podpisy ?? DBNull.Value;
+			var uzytkownik = DBWrapper.ACL.Manager.Acl.LoggedUser;
+			cmd.Parameters.Add("@uzytkownik", SqlDbType.NVarChar, 255).Value = uzytkownik != null ? (object)uzytkownik.Name : DBNull.Value;
+			cmd.Parameters.Add("@spr_ID", SqlDbType.UniqueIdentifier).Value = sprawozdanieId;
+			cmd.ExecuteNonQuery();
 		}
 
 		#endregion

@@ -1,3 +1,6 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
 using Velletec.Library.DbWrapper;
 
 namespace DBWrapper.Subwencje
@@ -15,6 +18,14 @@ namespace DBWrapper.Subwencje
 				this.selectCommand = this.createSelectCommand("sub_AlgorytmDefinicja");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
 			}
+		}
+
+		/// <summary>
+		/// Saves the algorithm with its parameters (sub_AlgorytmParametr) in one transaction.
+		/// </summary>
+		public void UpdateAll(DataTable algorytm, DataTable parametry)
+		{
+			Tabela.Zapisz(new string[] { "sub_AlgorytmDefinicja", "sub_AlgorytmParametr" }, algorytm, parametry);
 		}
 	}
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
 using Velletec.Library.DbWrapper;
 
 namespace DBWrapper.Subwencje
@@ -14,6 +17,10 @@ namespace DBWrapper.Subwencje
 			{
 				this.selectCommand = this.createSelectCommand("sub_RezerwaCelDefinicja");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
+
+				SqlCommand cmd = new SqlCommand("SELECT * FROM sub_RezerwaCelDefinicja WHERE ced_Nazwa = @ced_Nazwa");
+				cmd.Parameters.Add("@ced_Nazwa", SqlDbType.NVarChar, 255);
+				this.setExtendedSelectCommand("IstniejaceCele", cmd, "ced_ID");
 			}
 		}
 	}

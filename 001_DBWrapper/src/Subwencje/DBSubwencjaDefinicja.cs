@@ -1,3 +1,6 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
 using Velletec.Library.DbWrapper;
 
 namespace DBWrapper.Subwencje
@@ -14,6 +17,11 @@ namespace DBWrapper.Subwencje
 			{
 				this.selectCommand = this.createSelectCommand("sub_SubwencjaDefinicja");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
+
+				// What a new year copies from the year (@rok_ID).
+				SqlCommand kopiuj = new SqlCommand(@"SELECT * FROM sub_SubwencjaDefinicja WHERE sub_rok_ID = @rok_ID");
+				kopiuj.Parameters.Add("@rok_ID", SqlDbType.UniqueIdentifier);
+				this.setExtendedSelectCommand("ExtendedKopiujSubwencje", kopiuj);
 			}
 		}
 	}

@@ -980,7 +980,7 @@ namespace DBWrapper.Uchwaly
         /// dataWejscia and kolejnosc are the current document's values. wersja is an object so
         /// DBNull can switch the version check off.
         /// </summary>
-        public object PodajIDPoprzedniegoDokumentu(Guid jstConstID,Int32 rok,Guid typDokumentu,DateTime dataWejscia,Int32 kolejnosc,object wersja)
+        public object PodajIDPoprzedniegoDokumentu(Guid jstConstID,Int32 rok,Guid typDokumentu,DateTime dataWejscia,Int32 kolejnosc,object wersja = null)
         {
             SimpleParameterCollection parameters = new SimpleParameterCollection();
             parameters.Add("jstConstID", jstConstID);

@@ -110,7 +110,9 @@ namespace DBWrapper.Uchwaly {
 		public enum ReturnCode {
 			Ok = 0,
 			IstniejaPowiazaneDokumenty,
-			Nie
+			Nie,
+			Success = Ok,
+			RowInUse = IstniejaPowiazaneDokumenty
 		}
 
 		/// <summary>

@@ -49,7 +49,7 @@ namespace DBWrapper.UchwalyWPF
 
         private const string CZY_ISTNIEJE_GUID = "CzyRokBazowyIstniejeGuid";
 
-        public enum ReturnCode { Ok, IstniejaPowiazaneDokumenty, Nie };
+        public enum ReturnCode { Ok, IstniejaPowiazaneDokumenty, Nie, Error = IstniejaPowiazaneDokumenty };
 
         public DataTable GetTable(int rok)
         {

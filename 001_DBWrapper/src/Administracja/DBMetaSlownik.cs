@@ -37,5 +37,20 @@ namespace DBWrapper.Administracja
 		{
 			return this.GetExtendedTable("JakoAtrybutowe");
 		}
+
+		public void RozpocznijTranzakcje()
+		{
+			this.beginTransaction();
+		}
+
+		public void ZatwierdzTranzakcje()
+		{
+			this.commitTransaction();
+		}
+
+		public void AnulujTranzakcje()
+		{
+			this.rollbackTransaction();
+		}
 	}
 }

@@ -18,6 +18,13 @@ namespace DBWrapper.Uchwaly
 				this.selectCommand = this.createSelectCommand("uch_Pozycja");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
 
+				// The positions of the attachment in the documents the document refines.
+				SqlCommand uszczegolawiane = new SqlCommand(@"SELECT poz.* FROM uch_Pozycja poz INNER JOIN uch_ZaleznoscDokumentow z ON z.zdt_DokumentZwiazany_pl_ID = poz.poz_pl_ID
+					WHERE z.zdt_Dokument_pl_ID = @dokumentID AND poz.poz_Typ_slo_ID = @typZalacznikaID");
+				uszczegolawiane.Parameters.Add("@dokumentID", SqlDbType.UniqueIdentifier);
+				uszczegolawiane.Parameters.Add("@typZalacznikaID", SqlDbType.UniqueIdentifier);
+				this.setExtendedSelectCommand("UszczegolawianePozycje", uszczegolawiane, "poz_ID");
+
 				// The positions of the attachment (poz_Typ_slo_ID) of the plan in force on the day:
 				// the latest document of the unit for the year in full detail (of the type, where given).
 				SqlCommand cmd = new SqlCommand(@"SELECT poz_dz_ID, poz_roz_ID, poz_par_ID, poz_fp_ID, poz_Dzial, poz_Rozdzial, poz_Paragraf, poz_FinPar, SUM(poz_Wartosc) AS poz_Wartosc
@@ -59,6 +66,11 @@ namespace DBWrapper.Uchwaly
 		public DataTable PodajPlanDokumentu(Guid jstConstID, Guid jstID, Guid typDokumentu, Guid zalacznik, DateTime data)
 		{
 			return PlanNaDzien(jstConstID, jstID, typDokumentu, zalacznik, data);
+		}
+
+		public DataTable PodajUszczegolawianePozycje(SimpleParameterCollection parametry)
+		{
+			return this.GetExtendedTable(parametry, "UszczegolawianePozycje");
 		}
 	}
 }

@@ -6,7 +6,7 @@ using Velletec.Library.DbWrapper;
 namespace DBWrapper.Analiza
 {
 	/// <summary>
-	/// The parameters of the variants of analysis (ma_WariantParametr); a NULL identifier selects
+	/// The parameters of the variants of analysis (ma_Parametr); a NULL identifier selects
 	/// them all, and changed rows are saved by the commands the library builds from the table.
 	/// </summary>
 	public class DBParametr : AbstractMSSQLWrapper
@@ -15,10 +15,10 @@ namespace DBWrapper.Analiza
 		{
 			if (!isInCache())
 			{
-				this.selectCommand = this.createSelectCommand("ma_WariantParametr");
+				this.selectCommand = this.createSelectCommand("ma_Parametr");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
 
-				SqlCommand cmd = new SqlCommand("DELETE FROM ma_WariantParametr WHERE wpa_war_ID = @war_ID");
+				SqlCommand cmd = new SqlCommand("DELETE FROM ma_Parametr WHERE mpar_war_ID = @war_ID");
 				cmd.Parameters.Add("@war_ID", SqlDbType.UniqueIdentifier);
 				this.setCustomCommand("UsunWariant", cmd);
 			}

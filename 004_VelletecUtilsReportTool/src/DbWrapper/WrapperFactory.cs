@@ -1,5 +1,6 @@
 using System;
 using Velletec.Library.DbWrapper;
+using Velletec.Library.Utils.DbWrapper;
 
 namespace Velletec.Utils.ReportTool
 {
@@ -53,6 +54,10 @@ namespace Velletec.Utils.ReportTool.DbWrapper
 				_connectionString = value;
 				if (_serwer == DBServer.MSSQL)
 					AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = value;
+				else if (_serwer == DBServer.MySQL)
+					AbstractMySQLWrapper.ConnectionString = value;
+				else
+					AbstractPostgreSQLWrapper.ConnectionString = value;
 			}
 		}
 

@@ -56,6 +56,7 @@ namespace Velletec.Utils.ReportTool.View
 		void SetMultiControlId(int id);
 		void SetMultiControlColumnName(string name);
 		bool IsMultiControl { get; set; }
+		void SetMultiControlTemplate();
 		void MultiControlDeleted();
 	}
 

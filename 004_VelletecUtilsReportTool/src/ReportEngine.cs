@@ -272,7 +272,7 @@ namespace Velletec.Utils.ReportTool
                 {
                     // Only a form without filter groups gets here, so the data is fetched at once
                     // and the parameter window is never shown.
-                    if (report.GetBindingType() == UiAbstractReport.BindingTypes.SqlQuery)
+                    if (report.GetBindingType() == UiAbstractReport.BindingTypes.DataSet)
                     {
                         // tworzenie dataSource na przekazanych parametrach
                         if (!(report is UiFastReportX64))
@@ -311,11 +311,11 @@ namespace Velletec.Utils.ReportTool
                     // registered twice.
                     _createdForms.Add(form, report);
                     // Data retrieval is announced just before the form accepts, under the same
-                    // rule as the direct path: SQL-bound reports other than UiFastReportX64.
+                    // rule as the direct path: DataSet-bound reports other than UiFastReportX64.
                     // UiFastReportX64 gets its filter values through RunExternal instead.
                     form.BeforeAccept += delegate
                                              {
-                                                 if (report.GetBindingType() == UiAbstractReport.BindingTypes.SqlQuery)
+                                                 if (report.GetBindingType() == UiAbstractReport.BindingTypes.DataSet)
                                                      if (!(report is UiFastReportX64))
                                                          onBeforeDataRetrive(this, new BeforeDataRetriveEventArgs(reportId, reportName, form));
                                              };
@@ -466,7 +466,7 @@ namespace Velletec.Utils.ReportTool
             uiReport.setReportName(report.ReportName);
             uiReport.ReportId = reportId;
 
-            if (uiReport.GetBindingType() == UiAbstractReport.BindingTypes.SqlQuery)
+            if (uiReport.GetBindingType() == UiAbstractReport.BindingTypes.DataSet)
             {
                 onBeforeDataRetrive(this, new BeforeDataRetriveEventArgs(reportId, report.ReportName, originalFormData));
                 DataSet ds = originalFormData.GetDataSource(true);
@@ -559,7 +559,7 @@ namespace Velletec.Utils.ReportTool
                         uiReport.ReturnValuesAfterRenderDocumentEvent += new EventHandler<ReturnValuesAfterRenderDocumentEventArgs>(Report_ReturnValuesAfterRenderDocumentEvent);
                     }
 
-                    if (uiReport.GetBindingType() == UiAbstractReport.BindingTypes.SqlQuery)
+                    if (uiReport.GetBindingType() == UiAbstractReport.BindingTypes.DataSet)
                     {
                         onBeforeDataRetrive(this, new BeforeDataRetriveEventArgs(reportId, report.ReportName, originalFormData));
                         DataSet ds = originalFormData.GetDataSource(true);
@@ -816,7 +816,7 @@ namespace Velletec.Utils.ReportTool
             }
             
 
-            if (report.GetBindingType() == UiAbstractReport.BindingTypes.SqlQuery)
+            if (report.GetBindingType() == UiAbstractReport.BindingTypes.DataSet)
             {
                 if (!(report is UiFastReportX64))
                 {

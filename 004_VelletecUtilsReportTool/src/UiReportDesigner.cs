@@ -1428,7 +1428,7 @@ namespace Velletec.Utils.ReportTool
                         _uiTypeExcelMacro.Checked = true;
                         break;
                     case TypeProvider.PresentationType.File:
-                        FileReport fr = FileReport.ReadXml(_report.PresentationDataAsString);
+                        Model.FileReport fr = Model.FileReport.ReadXml(_report.PresentationDataAsString);
                         _uiFileDesigner.BindModel(fr);
                         _uiTypeFile.Checked = true;
                         break;

@@ -42,6 +42,11 @@ namespace Velletec.Utils.ReportTool.Model
 			get { return (Link)List[index]; }
 		}
 	}
+}
+
+namespace Velletec.Utils.ReportTool
+{
+	using Velletec.Utils.ReportTool.Model;
 
 	/// <summary>
 	/// The links menu: a row of link labels divided by the separator text; a click raises MenuClicked.

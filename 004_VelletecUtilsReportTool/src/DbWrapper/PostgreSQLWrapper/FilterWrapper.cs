@@ -63,9 +63,9 @@ namespace Velletec.Utils.ReportTool.DbWrapper.PostgreSQLWrapper {
 			// Table and column names are formatted in; only the value is bound as a parameter.
 			string deleteValueStatement = string.Format("DELETE FROM {0} WHERE {1} = :value",filterName, idFieldName);
 			NpgsqlCommand deleteValue = new NpgsqlCommand(deleteValueStatement);
-			deleteValue.Parameters.Add(":value", value);
-			// Runs outside the base wrapper, so the command has no connection set here.
-			deleteValue.ExecuteNonQuery();
+			deleteValue.Parameters.AddWithValue(":value", value);
+			this.setCustomCommand("deleteValueFromFilter", deleteValue);
+			base.ExecuteNonQuery("deleteValueFromFilter");
 		}
 		#region IFilterWrapper Members
 

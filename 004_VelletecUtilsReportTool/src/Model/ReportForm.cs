@@ -55,21 +55,21 @@ namespace Velletec.Utils.ReportTool.Model
     public ReportDataSource[] SerializedDataSources
     {
       get { return (ReportDataSource[])_dataSources.ToArray(typeof(ReportDataSource)); }
-      set { _dataSources = new ArrayList(value); }
+      set { _dataSources = value == null ? new ArrayList() : new ArrayList(value); }
     }
 
     [XmlElement("datarelations")]
     public ReportDataRelation[] SerializedDataRelations
     {
       get { return (ReportDataRelation[])_dataRelations.ToArray(typeof(ReportDataRelation)); }
-      set { _dataRelations = new ArrayList(value); }
+      set { _dataRelations = value == null ? new ArrayList() : new ArrayList(value); }
     }
 
     [XmlElement("group")]
     public GroupGrid[] SerializedGroups
     {
       get { return (GroupGrid[])_groups.ToArray(typeof(GroupGrid)); }
-      set { _groups = new ArrayList(value); }
+      set { _groups = value == null ? new ArrayList() : new ArrayList(value); }
     }
 
     /// <summary>

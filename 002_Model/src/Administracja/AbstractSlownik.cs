@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using Model.Utils.Validation;
 using Model.Common;
-using Model.Common.DomainDialog;
-using Model.Utils;
+using static Model.Common.DomainDialog;
 using Velletec.Library.DbWrapper;
 using DBWrapper;
 using Velletec.Library.Utils2.ListaWielokrotnegoWyboru;

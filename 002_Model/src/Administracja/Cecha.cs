@@ -1,9 +1,8 @@
 using System;
 using Model.Common;
-using Model.Utils.Validation;
 using System.Data;
 using Velletec.Library.Utils2.ListaWielokrotnegoWyboru;
-using Model.Common.DomainDialog;
+using static Model.Common.DomainDialog;
 using DBWrapper.Administracja;
 using Velletec.Library.DbWrapper;
 using DBWrapper;

@@ -10,8 +10,6 @@ namespace Model.Administracja
     using Model;
     using Uchwaly;
     using UchwalyWPF;
-    using Utils;
-    using Utils.SIP2013;
 
     public partial class EksportDanych : Common.Element
     {

@@ -55,7 +55,7 @@ namespace Model.Administracja
 				dataTable.Columns.Add(verb.Name + " nadaj/odbierz", typeof(AclPrivilege));
 				dataTable.Columns.Add(verb.Name + " prawa", typeof(AclPrivilege));
 			}
-			foreach (AclRole role in Model.DBWrapper.ACL.Manager.Acl.Roles)
+			foreach (AclRole role in DBWrapper.ACL.Manager.Acl.Roles)
 			{
 				// System roles are left out, so they can never be edited from this grid.
 				if (role.IsSystem) continue;
@@ -64,7 +64,7 @@ namespace Model.Administracja
 				dataRow["Nazwa"] = role.Name;
 				foreach (AclVerb verb in domena.Verbs)
 				{
-					dataRow[verb.Name + " dziedziczone"] = Model.DBWrapper.ACL.Manager.GetInheritedPrivilege(role, verb, docID);
+					dataRow[verb.Name + " dziedziczone"] = DBWrapper.ACL.Manager.GetInheritedPrivilege(role, verb, docID);
 					dataRow[verb.Name + " nadaj/odbierz"] = role.GetInheritedPrivilege(verb, docID);
 				}
 				// The effective column is filled before the row is added, so the initial table
@@ -80,9 +80,9 @@ namespace Model.Administracja
 			// recalculation.
 			dataTable.RowChanged += new DataRowChangeEventHandler(dataTable_RowChanged);
 
-			if (domena == Model.DBWrapper.ACL.JednostkaOrganizacyjna.Domain)
+			if (domena == DBWrapper.ACL.JednostkaOrganizacyjna.Domain)
 			{
-				PrawaDomain = Model.DBWrapper.ACL.Administracja_Jednostka.Domain;
+				PrawaDomain = DBWrapper.ACL.Administracja_Jednostka.Domain;
 			}
 
 			WymusZapytanieOZapis = true;
@@ -105,15 +105,15 @@ namespace Model.Administracja
 				{
 					// Roles are looked up by the "Nazwa" column, so role names must be unique for
 					// the write to reach the right role.
-					if (Model.DBWrapper.ACL.Manager.Acl.Roles[dataRow["Nazwa"].ToString()].GetInheritedPrivilege(verb, docID) != (AclPrivilege)dataRow[verb.Name + " nadaj/odbierz"])
+					if (DBWrapper.ACL.Manager.Acl.Roles[dataRow["Nazwa"].ToString()].GetInheritedPrivilege(verb, docID) != (AclPrivilege)dataRow[verb.Name + " nadaj/odbierz"])
 					{
-						Model.DBWrapper.ACL.Manager.Acl.Roles[dataRow["Nazwa"].ToString()].SetInheritedPrivilege(verb, (AclPrivilege)dataRow[verb.Name + " nadaj/odbierz"], docID);
+						DBWrapper.ACL.Manager.Acl.Roles[dataRow["Nazwa"].ToString()].SetInheritedPrivilege(verb, (AclPrivilege)dataRow[verb.Name + " nadaj/odbierz"], docID);
 					}
 				}
 			}
 			// Unit rights decide which units the selector lists, so it is refreshed after saving
 			// in that domain.
-			if (domena == Model.DBWrapper.ACL.JednostkaOrganizacyjna.Domain)
+			if (domena == DBWrapper.ACL.JednostkaOrganizacyjna.Domain)
 			{
 				jstSelector.GetInstance().OdswiezListe();
 			}
@@ -189,9 +189,9 @@ namespace Model.Administracja
 				new DBWrapper.Administracja.DBPrawa().GetJednostki(guid));
 			jednostki.RowChanged += new DataRowChangeEventHandler(jednostki_RowChanged);
 			if (rola.Level == 0)
-				PrawaDomain = Model.DBWrapper.ACL.Administracja_Rola.Domain;
+				PrawaDomain = DBWrapper.ACL.Administracja_Rola.Domain;
 			if (rola.Level == 1)
-				PrawaDomain = Model.DBWrapper.ACL.Administracja_Uzytkownik.Domain;
+				PrawaDomain = DBWrapper.ACL.Administracja_Uzytkownik.Domain;
 
 			WymusZapytanieOZapis = true;
 		}
@@ -307,9 +307,9 @@ namespace Model.Administracja
 				new DBWrapper.Administracja.DBPrawa().GetStatusy(guid));
 			statusy.RowChanged += new DataRowChangeEventHandler(statusy_RowChanged);
 			if (rola.Level == 0)
-				PrawaDomain = Model.DBWrapper.ACL.Administracja_Rola.Domain;
+				PrawaDomain = DBWrapper.ACL.Administracja_Rola.Domain;
 			if (rola.Level == 1)
-				PrawaDomain = Model.DBWrapper.ACL.Administracja_Uzytkownik.Domain;
+				PrawaDomain = DBWrapper.ACL.Administracja_Uzytkownik.Domain;
 
             WymusZapytanieOZapis = true;
 		}
@@ -324,10 +324,10 @@ namespace Model.Administracja
 
 			foreach (DataRow dataRow in statusy.GetChanges().Rows)
 			{
-				Model.Common.AbstractDomainClass.onProgressChanged(dataRow[Model.DBWrapper.NameFactory.ad_Slownik.Nazwa].ToString());
-				if (rola.GetInheritedPrivilege(DBWrapper.ACL.Status.Nadawanie, (Guid)dataRow[Model.DBWrapper.NameFactory.ad_Slownik.ID]) != (AclPrivilege)dataRow["IsSet"])
+				Model.Common.AbstractDomainClass.onProgressChanged(dataRow[DBWrapper.NameFactory.ad_Slownik.Nazwa].ToString());
+				if (rola.GetInheritedPrivilege(DBWrapper.ACL.Status.Nadawanie, (Guid)dataRow[DBWrapper.NameFactory.ad_Slownik.ID]) != (AclPrivilege)dataRow["IsSet"])
 				{
-					rola.SetInheritedPrivilege(DBWrapper.ACL.Status.Nadawanie, (AclPrivilege)dataRow["IsSet"], (Guid)dataRow[Model.DBWrapper.NameFactory.ad_Slownik.ID]);
+					rola.SetInheritedPrivilege(DBWrapper.ACL.Status.Nadawanie, (AclPrivilege)dataRow["IsSet"], (Guid)dataRow[DBWrapper.NameFactory.ad_Slownik.ID]);
 				}
 			}
 

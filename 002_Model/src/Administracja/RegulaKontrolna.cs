@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using Model.Uchwaly;
 using Model.EF;
+using Dokument = Model.Uchwaly.Dokument;
 using System.Linq;
 
 namespace Model.Administracja

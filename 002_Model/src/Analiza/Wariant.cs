@@ -185,7 +185,7 @@ namespace Model.Analiza {
                 }
                 catch (Exception ex) {
                     Bledy.Add(new Blad(0, ex.Message, RodzajBledu.BladWykonania,
-                        row[Model.DBWrapper.NameFactory.ad_Jednostka.Nazwa].ToString()));
+                        row[DBWrapper.NameFactory.ad_Jednostka.Nazwa].ToString()));
                 }
                 n++;
                 if ((n%iteration) == 0)

@@ -2,7 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Data;
 using Model.Common;
-using Model.DBWrapper;
+using DBWrapper;
 using Velletec.Library.Utils;
 
 namespace Model.Analiza {

@@ -1,7 +1,7 @@
 using System;
 
 using System.Linq;
-using Model.DBWrapper;
+using DBWrapper;
 using Model.Common;
 using System.Data;
 using Velletec.Library.Utils;

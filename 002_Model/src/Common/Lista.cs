@@ -434,7 +434,7 @@ namespace Model.Common
 		public virtual void DatabaseChanged(object sender, DomainObjectChangedEventArgs e)
 		{
 			// A removal drops the row locally instead of querying the database again.
-			if (e.Type == ChangeType.removal)
+			if (e.Type == DomainObjectChangedEventArgs.ActionType.deleted)
 			{
 				DataRow row = _sourceDataTable.Rows.Find(e.ID);
 				if (row != null)

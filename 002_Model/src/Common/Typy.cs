@@ -51,7 +51,8 @@ namespace Model.Common
     {
         wybor,
         edycja,
-        wyborWielokrotny
+        wyborWielokrotny,
+        wyborJeden = wybor
     }
 
     public enum RodzajZmiany

@@ -6,6 +6,8 @@ namespace Model.Common
     using Model.Administracja;
     using Model.Common;
     using Model.EF;
+    using DanaKontrolna = Model.Administracja.DanaKontrolna;
+    using Sprawozdanie = Model.Sprawozdania.Sprawozdanie;
     using Model.Komunikacja;
     using Model.Sprawozdania;
     using Model.Templates.Core.Generator;

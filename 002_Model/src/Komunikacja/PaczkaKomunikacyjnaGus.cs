@@ -1,4 +1,4 @@
-using Model.Common.DomainDialog;
+using static Model.Common.DomainDialog;
 using Velletec.Commons;
 using System;
 using System.Text;

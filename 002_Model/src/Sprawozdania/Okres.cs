@@ -6,6 +6,8 @@ using System.Xml;
 using Model.Administracja;
 using Model.Common;
 using Model.EF;
+using Jednostka = Model.Administracja.Jednostka;
+using PozycjaSlownika = Model.Administracja.PozycjaSlownika;
 using Model.Sprawozdania.Serializacja;
 using Velletec.Library.UserAccess;
 using Velletec.Library.UserAccess.AclElements;
@@ -434,7 +436,7 @@ namespace Model.Sprawozdania
                     var komunikat = "Uzyskaj plik aktualizacyjny dane następujących jednostek organizacyjnych:\n\n";
                     foreach (DataRowView r in dv)
                     {
-                        komunikat += "'" + r[Model.DBWrapper.NameFactory.ad_Jednostka.Nazwa].ToString() + "'";
+                        komunikat += "'" + r[DBWrapper.NameFactory.ad_Jednostka.Nazwa].ToString() + "'";
                         komunikat += "\n";
                     }
                     komunikat += "\npochodzący z systemu BeSTi@ swojego macierzystego Urzędu.";

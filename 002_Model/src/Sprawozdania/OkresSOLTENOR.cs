@@ -6,6 +6,7 @@ using Model.Administracja;
 using Model.Common;
 using Model.DistributionServiceReference;
 using Model.EF;
+using PozycjaSlownika = Model.Administracja.PozycjaSlownika;
 using Model.Komunikacja;
 
 namespace Model.Sprawozdania

@@ -146,7 +146,7 @@ namespace Model.Sprawozdania
                             Klasyfikacja.TypGrupy.systemowaZRozporzadzenia, JstConstId );
             #region RBPrzychodyPozycje
             //tabela Rb-30sa1
-            this.DetailDataSourceList.Add(new Model.Sprawozdania.DBWrapper.Sprawozdania.DetailDataSource(new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sa1(), _sprParameters));
+            this.DetailDataSourceList.Add(new DBWrapper.Sprawozdania.DetailDataSource(new DBWrapper.Sprawozdania.DBRb30sa1(), _sprParameters));
             // The position in DetailDataSourceList must match the DDSL_* constants. Every
             // index-based access in this class relies on this order of Add calls.
             this.DetailDataSourceList[0].DetailDataTable.TableName = "Rb-30s_PrzychodyPozycje";
@@ -171,7 +171,7 @@ namespace Model.Sprawozdania
             #region RBPrzychodySuma
             //tabela Rb-30sa2
             _sprParameters.Add(new SimpleParameter("spr_czesc", "Rb-30sa2"));
-            this.DetailDataSourceList.Add(new Model.Sprawozdania.DBWrapper.Sprawozdania.DetailDataSource(new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sa2(), _sprParameters, true));
+            this.DetailDataSourceList.Add(new DBWrapper.Sprawozdania.DetailDataSource(new DBWrapper.Sprawozdania.DBRb30sa2(), _sprParameters, true));
             this.DetailDataSourceList[1].DetailDataTable.TableName = "Rb-30s_PrzychodyPodsumowanie";
             this.DetailDataSourceList[1].DetailDataTable.Columns[NameFactory.ad_SprawozdanieWiersz.Kod].ReadOnly = true;
             this.DetailDataSourceList[1].DetailDataTable.Columns[NameFactory.ad_SprawozdanieWiersz.Symbol].ReadOnly = true;
@@ -190,7 +190,7 @@ namespace Model.Sprawozdania
             #endregion
             #region RBKosztyPozycje
             //tabela Rb-30sb1
-            this.DetailDataSourceList.Add(new Model.Sprawozdania.DBWrapper.Sprawozdania.DetailDataSource(new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sb1(), _sprParameters));
+            this.DetailDataSourceList.Add(new DBWrapper.Sprawozdania.DetailDataSource(new DBWrapper.Sprawozdania.DBRb30sb1(), _sprParameters));
             this.DetailDataSourceList[2].DetailDataTable.TableName = "Rb-30s_KosztyPozycje";
             this.DetailDataSourceList[2].DetailDataTable.ExtendedProperties.Add("1", KCSP_DDSL_KOSZTY_POZYCJE);
 
@@ -211,7 +211,7 @@ namespace Model.Sprawozdania
             #region RBKosztySuma
             //tabela Rb-30sb2
             _sprParameters["spr_czesc"].Value = "Rb-30sb2";
-            this.DetailDataSourceList.Add(new Model.Sprawozdania.DBWrapper.Sprawozdania.DetailDataSource(new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sb2(), _sprParameters, true));
+            this.DetailDataSourceList.Add(new DBWrapper.Sprawozdania.DetailDataSource(new DBWrapper.Sprawozdania.DBRb30sb2(), _sprParameters, true));
             this.DetailDataSourceList[3].DetailDataTable.TableName = "Rb-30s_KosztyPodsumowanie";
             this.DetailDataSourceList[3].DetailDataTable.Columns[NameFactory.ad_SprawozdanieWiersz.Kod].ReadOnly = true;
             this.DetailDataSourceList[3].DetailDataTable.Columns[NameFactory.ad_SprawozdanieWiersz.Symbol].ReadOnly = true;
@@ -228,7 +228,7 @@ namespace Model.Sprawozdania
             #region RBStan
             //tabela Rb-30sc
             _sprParameters["spr_czesc"].Value = "Rb-30sc";
-            this.DetailDataSourceList.Add(new Model.Sprawozdania.DBWrapper.Sprawozdania.DetailDataSource(new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sc(), _sprParameters, true));
+            this.DetailDataSourceList.Add(new DBWrapper.Sprawozdania.DetailDataSource(new DBWrapper.Sprawozdania.DBRb30sc(), _sprParameters, true));
             this.DetailDataSourceList[4].DetailDataTable.TableName = "Rb-30s_Stan";
             this.DetailDataSourceList[4].DetailDataTable.Columns[NameFactory.ad_SprawozdanieWiersz.Kod].ReadOnly = true;
             this.DetailDataSourceList[4].DetailDataTable.Columns[NameFactory.ad_SprawozdanieWiersz.Symbol].ReadOnly = true;
@@ -245,7 +245,7 @@ namespace Model.Sprawozdania
             #region RbFinansowanie
             //tabela Rb-30sd1
             _sprParameters["spr_czesc"].Value = "Rb-30sd1";
-            this.DetailDataSourceList.Add(new Model.Sprawozdania.DBWrapper.Sprawozdania.DetailDataSource(new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sd1(), _sprParameters, true));
+            this.DetailDataSourceList.Add(new DBWrapper.Sprawozdania.DetailDataSource(new DBWrapper.Sprawozdania.DBRb30sd1(), _sprParameters, true));
             this.DetailDataSourceList[5].DetailDataTable.TableName = "Rb-30s_Finansowanie";
             this.DetailDataSourceList[5].DetailDataTable.Columns[NameFactory.ad_SprawozdanieWiersz.Kod].ReadOnly = true;
             this.DetailDataSourceList[5].DetailDataTable.Columns[NameFactory.ad_SprawozdanieWiersz.Symbol].ReadOnly = true;
@@ -262,7 +262,7 @@ namespace Model.Sprawozdania
             #region RBRozliczenieKasowe
             //tabela Rb-30sd2
             _sprParameters["spr_czesc"].Value = "Rb-30sd2";
-            this.DetailDataSourceList.Add(new Model.Sprawozdania.DBWrapper.Sprawozdania.DetailDataSource(new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sd2(), _sprParameters, true));
+            this.DetailDataSourceList.Add(new DBWrapper.Sprawozdania.DetailDataSource(new DBWrapper.Sprawozdania.DBRb30sd2(), _sprParameters, true));
             this.DetailDataSourceList[6].DetailDataTable.TableName = "Rb-30s_Rozliczenie";
             this.DetailDataSourceList[6].DetailDataTable.Columns[NameFactory.ad_SprawozdanieWiersz.Kod].ReadOnly = true;
             this.DetailDataSourceList[6].DetailDataTable.Columns[NameFactory.ad_SprawozdanieWiersz.Symbol].ReadOnly = true;
@@ -1072,7 +1072,7 @@ namespace Model.Sprawozdania
                 // A DataTable can belong to only one DataSet, so running this twice on the same
                 // instance throws.
                 this.SprDataSet.Tables.Add(this._sourceDataTable);
-                foreach (Model.Sprawozdania.DBWrapper.Sprawozdania.DetailDataSource ds in this.DetailDataSourceList)
+                foreach (DBWrapper.Sprawozdania.DetailDataSource ds in this.DetailDataSourceList)
                 {
                     this.SprDataSet.Tables.Add(ds.DetailDataTable);
                 }
@@ -1108,17 +1108,17 @@ namespace Model.Sprawozdania
             eventArgs.ModifiedObject = new Rb3x(id);
             eventArgs.ID = id;
             eventArgs.Type = DomainObjectChangedEventArgs.ActionType.deleted;
-            Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sa1 RbPrzD = new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sa1();
-            Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sa2 RbPrzS = new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sa2();
-            Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sb1 RbKosztyPoz = new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sb1();
-            Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sb2 RbKosztyS = new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sb2();
-            Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sc RbStan = new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sc();
-            Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sd1 RbFin = new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sd1();
-            Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sd2 RbRozKas = new Model.Sprawozdania.DBWrapper.Sprawozdania.DBRb30sd2();
+            DBWrapper.Sprawozdania.DBRb30sa1 RbPrzD = new DBWrapper.Sprawozdania.DBRb30sa1();
+            DBWrapper.Sprawozdania.DBRb30sa2 RbPrzS = new DBWrapper.Sprawozdania.DBRb30sa2();
+            DBWrapper.Sprawozdania.DBRb30sb1 RbKosztyPoz = new DBWrapper.Sprawozdania.DBRb30sb1();
+            DBWrapper.Sprawozdania.DBRb30sb2 RbKosztyS = new DBWrapper.Sprawozdania.DBRb30sb2();
+            DBWrapper.Sprawozdania.DBRb30sc RbStan = new DBWrapper.Sprawozdania.DBRb30sc();
+            DBWrapper.Sprawozdania.DBRb30sd1 RbFin = new DBWrapper.Sprawozdania.DBRb30sd1();
+            DBWrapper.Sprawozdania.DBRb30sd2 RbRozKas = new DBWrapper.Sprawozdania.DBRb30sd2();
 
             // The header and all seven detail parts are deleted in one call, and the change event
             // is raised only afterwards.
-            new Model.Sprawozdania.DBWrapper.Sprawozdania.DBSprawozdanie().Usun(id, RbPrzD, RbPrzS, RbKosztyPoz, RbKosztyS, RbStan, RbFin, RbRozKas);
+            new DBWrapper.Sprawozdania.DBSprawozdanie().Usun(id, RbPrzD, RbPrzS, RbKosztyPoz, RbKosztyS, RbStan, RbFin, RbRozKas);
             OnDatabaseChangedStatic(eventArgs);
         }
 
@@ -1138,7 +1138,7 @@ namespace Model.Sprawozdania
                 if (ID is Guid)
                 {
                     Rb30 rrb = new Rb30((Guid)ID);
-                    foreach (Model.Sprawozdania.DBWrapper.Sprawozdania.DetailDataSource ds in rrb.DetailDataSourceList)
+                    foreach (DBWrapper.Sprawozdania.DetailDataSource ds in rrb.DetailDataSourceList)
                     {
                         // The _PR suffix keeps previous-year tables apart from the current-period
                         // tables, which share the same names.
@@ -1151,7 +1151,7 @@ namespace Model.Sprawozdania
                 if (ID is Guid)
                 {
                     Rb27s rb27s = new Rb27s((Guid)ID);
-                    foreach (Model.Sprawozdania.DBWrapper.Sprawozdania.DetailDataSource ds in rb27s.DetailDataSourceList)
+                    foreach (DBWrapper.Sprawozdania.DetailDataSource ds in rb27s.DetailDataSourceList)
                     {
                         _weryfikator.RejestrujTabele(ds.DetailDataTable, ds.DetailDataTable.TableName);
                     }
@@ -1160,7 +1160,7 @@ namespace Model.Sprawozdania
                 if (ID is Guid)
                 {
                     Rb28s rb28sBiezacy = new Rb28s((Guid)ID);
-                    foreach (Model.Sprawozdania.DBWrapper.Sprawozdania.DetailDataSource ds in rb28sBiezacy.DetailDataSourceList)
+                    foreach (DBWrapper.Sprawozdania.DetailDataSource ds in rb28sBiezacy.DetailDataSourceList)
                     {
                         _weryfikator.RejestrujTabele(ds.DetailDataTable, ds.DetailDataTable.TableName);
                     }

@@ -1200,28 +1200,28 @@ SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)RodzajZadaniaID).Nazwa;
                 {
                     // A row is exported only if it has a non-zero amount or a non-empty remark.
                     // Rows with all zeros are left out of the file.
-                    if (this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.Z]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.KO]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.KFP]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.KG1]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.KG2]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.KG3]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.KG4]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.KBC]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.KBK]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.KIF]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.KPN]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.KGD]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.KIN]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.ZO]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.ZSE]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.ZPZ]) ||
-                    this.ObjectIsStringAndNotEmpty(dr[Model.DBWrapper.NameFactory.sb_RbZNtd.UwagaJST]))
+                    if (this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.Z]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.KO]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.KFP]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.KG1]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.KG2]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.KG3]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.KG4]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.KBC]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.KBK]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.KIF]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.KPN]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.KGD]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.KIN]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.ZO]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.ZSE]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNtd.ZPZ]) ||
+                    this.ObjectIsStringAndNotEmpty(dr[DBWrapper.NameFactory.sb_RbZNtd.UwagaJST]))
                     {
                         xml.WriteStartElement("Pozycja");
                         // Symbol is written first and marked required. The import takes the first
                         // child of each Pozycja as the row symbol.
-                        EksportXMLElementuTypuString(ref xml, dr[Model.DBWrapper.NameFactory.ad_SprawozdanieWiersz.Symbol], "Symbol", true);
+                        EksportXMLElementuTypuString(ref xml, dr[DBWrapper.NameFactory.ad_SprawozdanieWiersz.Symbol], "Symbol", true);
                         EksportXMLElementuTypuDecimal(ref xml, dr[DBWrapper.NameFactory.sb_RbZNtd.Z], "Z");
                         EksportXMLElementuTypuDecimal(ref xml, dr[DBWrapper.NameFactory.sb_RbZNtd.KO], "KO");
                         EksportXMLElementuTypuDecimal(ref xml, dr[DBWrapper.NameFactory.sb_RbZNtd.KFP], "KFP");
@@ -1253,27 +1253,27 @@ SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)RodzajZadaniaID).Nazwa;
                 foreach (DataRow dr in DetailDataSourceList[DDSL_NALEZNOSCI].DetailDataTable.Rows)
                 {
                     // Only rows with a non-zero amount or a non-empty remark are exported.
-                    if (this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.N]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.KO]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.KFP]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.KG1]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.KG2]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.KG3]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.KG4]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.KBC]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.KBK]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.KIF]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.KPN]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.KGD]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.KIN]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.ZO]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.ZSE]) ||
-                    this.ObjectIsDecimalAndNotZero(dr[Model.DBWrapper.NameFactory.sb_RbZNna.ZPZ]) ||
-                    this.ObjectIsStringAndNotEmpty(dr[Model.DBWrapper.NameFactory.sb_RbZNna.UwagaJST]))
+                    if (this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.N]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.KO]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.KFP]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.KG1]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.KG2]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.KG3]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.KG4]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.KBC]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.KBK]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.KIF]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.KPN]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.KGD]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.KIN]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.ZO]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.ZSE]) ||
+                    this.ObjectIsDecimalAndNotZero(dr[DBWrapper.NameFactory.sb_RbZNna.ZPZ]) ||
+                    this.ObjectIsStringAndNotEmpty(dr[DBWrapper.NameFactory.sb_RbZNna.UwagaJST]))
                     {
                         xml.WriteStartElement("Pozycja");
                         // Symbol must stay the first child. Import relies on that position.
-                        EksportXMLElementuTypuString(ref xml, dr[Model.DBWrapper.NameFactory.ad_SprawozdanieWiersz.Symbol], "Symbol", true);
+                        EksportXMLElementuTypuString(ref xml, dr[DBWrapper.NameFactory.ad_SprawozdanieWiersz.Symbol], "Symbol", true);
                         EksportXMLElementuTypuDecimal(ref xml, dr[DBWrapper.NameFactory.sb_RbZNna.N], "N");
                         EksportXMLElementuTypuDecimal(ref xml, dr[DBWrapper.NameFactory.sb_RbZNna.KO], "KO");
                         EksportXMLElementuTypuDecimal(ref xml, dr[DBWrapper.NameFactory.sb_RbZNna.KFP], "KFP");
@@ -1323,7 +1323,7 @@ SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)RodzajZadaniaID).Nazwa;
                         // Apostrophes are doubled so the symbol can be used as a string literal in
                         // the Select filter expression.
                         DataRow row = this.DetailDataSourceList[RbZN.DDSL_TYTULY_DLUZNE].DetailDataTable.
-                            Select(string.Format("{0}='{1}'", Model.DBWrapper.NameFactory.ad_SprawozdanieWiersz.Symbol, (ndPozycja.FirstChild.FirstChild.Value ?? string.Empty).Replace("'", "''"))).FirstOrDefault();
+                            Select(string.Format("{0}='{1}'", DBWrapper.NameFactory.ad_SprawozdanieWiersz.Symbol, (ndPozycja.FirstChild.FirstChild.Value ?? string.Empty).Replace("'", "''"))).FirstOrDefault();
                         // A symbol not found in the table is logged as an error, and that Pozycja
                         // is skipped. Import then continues with the next one.
                         if (row != null)
@@ -1340,58 +1340,58 @@ SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)RodzajZadaniaID).Nazwa;
                                             // XmlConvert parses culture-independently, with a dot
                                             // as the decimal separator. Text that is not a valid
                                             // decimal throws FormatException.
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.Z] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.Z] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KO":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.KO] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.KO] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KFP":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.KFP] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.KFP] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KG1":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.KG1] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.KG1] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KG2":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.KG2] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.KG2] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KG3":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.KG3] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.KG3] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KG4":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.KG4] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.KG4] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KBC":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.KBC] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.KBC] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KBK":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.KBK] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.KBK] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KIF":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.KIF] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.KIF] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KPN":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.KPN] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.KPN] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KGD":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.KGD] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.KGD] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KIN":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.KIN] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.KIN] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "ZO":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.ZO] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.ZO] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "ZSE":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.ZSE] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.ZSE] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "ZPZ":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNtd.ZPZ] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNtd.ZPZ] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         // Element names not listed in this switch, including
                                         // Symbol, are ignored.
                                         case "Uwagi":
                                             if (ndKolumna.HasChildNodes)
-                                                row[Model.DBWrapper.NameFactory.sb_RbZNtd.UwagaJST] = ndKolumna.FirstChild.Value.ToString();
+                                                row[DBWrapper.NameFactory.sb_RbZNtd.UwagaJST] = ndKolumna.FirstChild.Value.ToString();
                                             break;
                                     }
                                 }
@@ -1420,7 +1420,7 @@ SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)RodzajZadaniaID).Nazwa;
                             logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0}.", ndPozycja.FirstChild.FirstChild.Value));
                         // Apostrophes in the symbol are doubled for the Select filter.
                         DataRow row = this.DetailDataSourceList[RbZN.DDSL_NALEZNOSCI].DetailDataTable.
-                            Select(string.Format("{0}='{1}'", Model.DBWrapper.NameFactory.ad_SprawozdanieWiersz.Symbol, (ndPozycja.FirstChild.FirstChild.Value ?? string.Empty).Replace("'", "''"))).FirstOrDefault();
+                            Select(string.Format("{0}='{1}'", DBWrapper.NameFactory.ad_SprawozdanieWiersz.Symbol, (ndPozycja.FirstChild.FirstChild.Value ?? string.Empty).Replace("'", "''"))).FirstOrDefault();
                         if (row != null)
                         {
                             foreach (XmlNode ndKolumna in ndPozycja.ChildNodes)
@@ -1433,56 +1433,56 @@ SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)RodzajZadaniaID).Nazwa;
                                         case "N":
                                             // Culture-independent decimal parsing. Invalid text
                                             // throws and stops the import.
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.N] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.N] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KO":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.KO] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.KO] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KFP":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.KFP] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.KFP] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KG1":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.KG1] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.KG1] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KG2":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.KG2] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.KG2] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KG3":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.KG3] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.KG3] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KG4":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.KG4] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.KG4] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KBC":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.KBC] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.KBC] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KBK":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.KBK] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.KBK] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KIF":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.KIF] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.KIF] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KPN":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.KPN] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.KPN] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KGD":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.KGD] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.KGD] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "KIN":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.KIN] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.KIN] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "ZO":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.ZO] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.ZO] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "ZSE":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.ZSE] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.ZSE] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "ZPZ":
-                                            row[Model.DBWrapper.NameFactory.sb_RbZNna.ZPZ] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
+                                            row[DBWrapper.NameFactory.sb_RbZNna.ZPZ] = XmlConvert.ToDecimal(ndKolumna.FirstChild.Value);
                                             break;
                                         case "Uwagi":
                                             if (ndKolumna.HasChildNodes)
-                                                row[Model.DBWrapper.NameFactory.sb_RbZNna.UwagaJST] = ndKolumna.FirstChild.Value.ToString();
+                                                row[DBWrapper.NameFactory.sb_RbZNna.UwagaJST] = ndKolumna.FirstChild.Value.ToString();
                                             break;
                                     }
                                 }

@@ -10,6 +10,7 @@ using Model.Common.Xsd;
 using Model.Common.XmlValidation.Xsd;
 using Model.Common.XmlValidation;
 using Model.EF;
+using Jednostka = Model.Administracja.Jednostka;
 using System.Runtime.Serialization.Formatters.Binary;
 using DBWrapper.ACL;
 using DBWrapper;

@@ -17,6 +17,7 @@ using Velletec.Library.Utils;
 using DBWrapper.Inwentaryzacja;
 using Model.Administracja;
 using Model.EF;
+using Jednostka = Model.Administracja.Jednostka;
 
 namespace Model.Sprawozdania
 {

@@ -4,7 +4,6 @@ using Velletec.Library.DbWrapper;
 using Model;
 using Model.Common;
 using DBWrapper.Uchwaly;
-using NameFactory = DBWrapper.NameFactory;
 using Model.Administracja;
 
 namespace Model.Uchwaly

@@ -9,6 +9,7 @@ using Microsoft.Xades;
 using Model.Administracja;
 using Model.Common;
 using Model.EF;
+using Jednostka = Model.Administracja.Jednostka;
 using Model.UchwalyWPF;
 using Velletec.Library.DbWrapper;
 using Velletec.Library.UserAccess;

@@ -6,7 +6,6 @@ using DBWrapper.Uchwaly;
 using Model;
 using Model.Administracja;
 using Model.Uchwaly;
-using NameFactory = DBWrapper.NameFactory;
 
 namespace Model.Uchwaly
 {

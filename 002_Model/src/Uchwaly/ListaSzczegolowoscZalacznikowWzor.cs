@@ -1,7 +1,6 @@
 using System;
 using DBWrapper.Uchwaly;
 using Model.Common;
-using NameFactory = DBWrapper.NameFactory;
 using Velletec.Library.DbWrapper;
 
 namespace Model.Uchwaly

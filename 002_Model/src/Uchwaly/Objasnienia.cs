@@ -6,7 +6,6 @@ using System.Xml;
 using Error = Model.Common.Error;
 using ErrorTypes = Model.Common.ErrorTypes;
 using XmlCom = Velletec.Library.XmlCommunication;
-using NameFactory = DBWrapper.NameFactory;
 
 namespace Model.Uchwaly
 {

@@ -111,8 +111,8 @@ namespace Model.Uchwaly
                 // subtracted twice.
                 if (Utils.ConvertObjectToDecimal(_sourceDataTable.Compute("SUM(przedZmiana)", "")) == 0)
                 {
-                    long kolumnaPrzedZmiana = Administracja.SlownikHelper.GetInstance().PodajWartoscBitowaPozycjiSlownika(Administracja.SlownikHelper.Kod.kolumnyPozycjiZalacznikowBudzetowych, Model.DBWrapper.NameFactory.uch_Pozycja.PrzedZmiana);
-                    long kolumnaPoZmianie = Administracja.SlownikHelper.GetInstance().PodajWartoscBitowaPozycjiSlownika(Administracja.SlownikHelper.Kod.kolumnyPozycjiZalacznikowBudzetowych, Model.DBWrapper.NameFactory.uch_Pozycja.PoZmianie);
+                    long kolumnaPrzedZmiana = Administracja.SlownikHelper.GetInstance().PodajWartoscBitowaPozycjiSlownika(Administracja.SlownikHelper.Kod.kolumnyPozycjiZalacznikowBudzetowych, DBWrapper.NameFactory.uch_Pozycja.PrzedZmiana);
+                    long kolumnaPoZmianie = Administracja.SlownikHelper.GetInstance().PodajWartoscBitowaPozycjiSlownika(Administracja.SlownikHelper.Kod.kolumnyPozycjiZalacznikowBudzetowych, DBWrapper.NameFactory.uch_Pozycja.PoZmianie);
                     if ((_edytowalneKolumny & kolumnaPrzedZmiana) > 0 )
                         _edytowalneKolumny -= kolumnaPrzedZmiana;
                     if ((_edytowalneKolumny & kolumnaPoZmianie) > 0 )
@@ -258,7 +258,7 @@ namespace Model.Uchwaly
                 if (_rozdzialyWBiezacymDziale == null && _rozdzialy != null)
                 {
                     _rozdzialyWBiezacymDziale = new DataView(_rozdzialy.Table);
-                    _rozdzialyWBiezacymDziale.Sort = Model.DBWrapper.NameFactory.ad_Rozdzial.Symbol;
+                    _rozdzialyWBiezacymDziale.Sort = DBWrapper.NameFactory.ad_Rozdzial.Symbol;
                 }
                 return _rozdzialyWBiezacymDziale;
             }
@@ -280,7 +280,7 @@ namespace Model.Uchwaly
                 if (_rozdzialyWBiezacymDziale == null)
                 {
                     _rozdzialyWBiezacymDziale = new DataView(_rozdzialy.Table);
-                    _rozdzialyWBiezacymDziale.Sort = Model.DBWrapper.NameFactory.ad_Rozdzial.Symbol;
+                    _rozdzialyWBiezacymDziale.Sort = DBWrapper.NameFactory.ad_Rozdzial.Symbol;
                 }
                 // Narrows the chapters to the current section by adding to the filter of the main
                 // chapter view. A quote in the symbol would break the filter expression.
@@ -467,9 +467,9 @@ namespace Model.Uchwaly
                     // Each dictionary entry owns one bit; a column is listed when its bit is set
                     // in the document mask or the per-mode addition. The sum works as a bitwise OR
                     // only while the two masks share no bits.
-                    if ((((Int64)dr[Model.DBWrapper.NameFactory.ad_Slownik.WartoscBitowa]) &
+                    if ((((Int64)dr[DBWrapper.NameFactory.ad_Slownik.WartoscBitowa]) &
                         (_edytowalneKolumny+_edytowalneKolumnyZmiana)) > 0)
-                        ret += "," + dr[Model.DBWrapper.NameFactory.ad_Slownik.Kod];
+                        ret += "," + dr[DBWrapper.NameFactory.ad_Slownik.Kod];
                 }
                 ret = ret.Trim(',');
                 return ret;
@@ -506,13 +506,13 @@ namespace Model.Uchwaly
                 DataView dv = new DataView(_sourceDataTable);
                 if (dv.Count > 0)
                 {
-                    wartoscZmiany = (decimal)_sourceDataTable.Compute("Sum(" + Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc + ")", "");
+                    wartoscZmiany = (decimal)_sourceDataTable.Compute("Sum(" + DBWrapper.NameFactory.uch_Pozycja.Wartosc + ")", "");
                 }
                 decimal wartoscZmianyUszczegolawianiu = 0;
                 DataView dv_uszczegolawianiu = new DataView(uszczegolawianePozycjeDT);
                 if (dv_uszczegolawianiu.Count > 0)
                 {
-                    wartoscZmianyUszczegolawianiu = (decimal)uszczegolawianePozycjeDT.Compute("Sum(" + Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc + ")", "");
+                    wartoscZmianyUszczegolawianiu = (decimal)uszczegolawianePozycjeDT.Compute("Sum(" + DBWrapper.NameFactory.uch_Pozycja.Wartosc + ")", "");
                 }
                 return wartoscZmiany - wartoscZmianyUszczegolawianiu;
             }
@@ -531,15 +531,15 @@ namespace Model.Uchwaly
             if (dv.Count > 0)
             {
                 var wynik = rodzajWartosci == RodzajWartosci.WartoscZmiany 
-                            ? _sourceDataTable.Compute("Sum(" + Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc + ")", filtr) 
-                            : _sourceDataTable.Compute("Sum(" + Model.DBWrapper.NameFactory.uch_Pozycja.PoZmianie+ ")", filtr);
+                            ? _sourceDataTable.Compute("Sum(" + DBWrapper.NameFactory.uch_Pozycja.Wartosc + ")", filtr) 
+                            : _sourceDataTable.Compute("Sum(" + DBWrapper.NameFactory.uch_Pozycja.PoZmianie+ ")", filtr);
                 wartoscZmiany = (decimal)((wynik == DBNull.Value) ? 0 : wynik);
             }
             decimal wartoscZmianyUszczegolawianiu = 0;
             DataView dv_uszczegolawiane = new DataView(uszczegolawianePozycjeDT);
             if (dv_uszczegolawiane.Count > 0)
             {
-                var wynik = uszczegolawianePozycjeDT.Compute("Sum(" + Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc + ")", filtr);
+                var wynik = uszczegolawianePozycjeDT.Compute("Sum(" + DBWrapper.NameFactory.uch_Pozycja.Wartosc + ")", filtr);
                 wartoscZmianyUszczegolawianiu = (decimal)((wynik == DBNull.Value) ? 0 : wynik);
             }
             return wartoscZmiany - wartoscZmianyUszczegolawianiu;
@@ -567,7 +567,7 @@ namespace Model.Uchwaly
                 DataView dv = new DataView(_sourceDataTable);
                 if (dv.Count > 0)
                 {
-                    wartoscPoZmianie = (decimal)_sourceDataTable.Compute("Sum(" + Model.DBWrapper.NameFactory.uch_Pozycja.PoZmianie + ")", "");
+                    wartoscPoZmianie = (decimal)_sourceDataTable.Compute("Sum(" + DBWrapper.NameFactory.uch_Pozycja.PoZmianie + ")", "");
                 }
                 decimal wartoscPoZmianieUszczegolawiane = 0;
                 DataView dv_uszczegolawiane = new DataView(uszczegolawianePozycjeDT);
@@ -768,7 +768,7 @@ namespace Model.Uchwaly
             {
                 if ((bool)_sourceDataTable.Rows[i]["WynikaZPoprzedniego"] == true)
                 {
-                    _sourceDataTable.Rows[i][Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] = 0;
+                    _sourceDataTable.Rows[i][DBWrapper.NameFactory.uch_Pozycja.Wartosc] = 0;
                     continue;
                 }
                 _sourceDataTable.Rows[i].Delete();
@@ -791,12 +791,12 @@ namespace Model.Uchwaly
         /// </summary>
         private void ustawSourceDataTable()
         {
-            _sourceDataTable.Columns[Model.DBWrapper.NameFactory.uch_Pozycja.pl_ID].DefaultValue = Dokument.ID;
-            _sourceDataTable.Columns[Model.DBWrapper.NameFactory.uch_Pozycja.Atrybut].DefaultValue = 0;
-            _sourceDataTable.PrimaryKey = new DataColumn[] { _sourceDataTable.Columns[Model.DBWrapper.NameFactory.uch_Pozycja.ID] };
-            _sourceDataTable.Columns[Model.DBWrapper.NameFactory.uch_Pozycja.ID].AllowDBNull = true;
-            _sourceDataTable.Columns[Model.DBWrapper.NameFactory.uch_Pozycja.Kolejnosc].DefaultValue = 0;
-            _sourceDataTable.Columns[Model.DBWrapper.NameFactory.uch_Pozycja.Szczegolowosc].DefaultValue = _edytowalneKolumny;
+            _sourceDataTable.Columns[DBWrapper.NameFactory.uch_Pozycja.pl_ID].DefaultValue = Dokument.ID;
+            _sourceDataTable.Columns[DBWrapper.NameFactory.uch_Pozycja.Atrybut].DefaultValue = 0;
+            _sourceDataTable.PrimaryKey = new DataColumn[] { _sourceDataTable.Columns[DBWrapper.NameFactory.uch_Pozycja.ID] };
+            _sourceDataTable.Columns[DBWrapper.NameFactory.uch_Pozycja.ID].AllowDBNull = true;
+            _sourceDataTable.Columns[DBWrapper.NameFactory.uch_Pozycja.Kolejnosc].DefaultValue = 0;
+            _sourceDataTable.Columns[DBWrapper.NameFactory.uch_Pozycja.Szczegolowosc].DefaultValue = _edytowalneKolumny;
         }
         
         public virtual void PobierzDane(bool narastajaco)
@@ -1147,16 +1147,16 @@ namespace Model.Uchwaly
 
             if (e.Action == DataRowAction.Add)
             {
-                if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.ID] == System.DBNull.Value)
-                    e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.ID] = Guid.NewGuid();
+                if (e.Row[DBWrapper.NameFactory.uch_Pozycja.ID] == System.DBNull.Value)
+                    e.Row[DBWrapper.NameFactory.uch_Pozycja.ID] = Guid.NewGuid();
                 e.Row["WynikaZPoprzedniego"] = false;
-                e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Typ_slo_ID] = Typ;
-                e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Kolejnosc] = 0;
+                e.Row[DBWrapper.NameFactory.uch_Pozycja.Typ_slo_ID] = Typ;
+                e.Row[DBWrapper.NameFactory.uch_Pozycja.Kolejnosc] = 0;
             }
 
-            if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] == DBNull.Value)
+            if (e.Row[DBWrapper.NameFactory.uch_Pozycja.Wartosc] == DBNull.Value)
             {
-                e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] = 0;
+                e.Row[DBWrapper.NameFactory.uch_Pozycja.Wartosc] = 0;
             }
 
             if (e.Row["PoZmianie"] == DBNull.Value)
@@ -1170,101 +1170,101 @@ namespace Model.Uchwaly
             // Keeps the invariant PoZmianie = PrzedZmiana + Wartosc on every add or change; e.g.
             // PrzedZmiana 1000 and Wartosc -250 give PoZmianie 750. A PoZmianie typed in directly
             // that disagrees is overwritten, so Wartosc is always the driving value.
-            if (Convert.ToDecimal(e.Row["PrzedZmiana"]) + (decimal)e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] != (decimal)e.Row["PoZmianie"])
+            if (Convert.ToDecimal(e.Row["PrzedZmiana"]) + (decimal)e.Row[DBWrapper.NameFactory.uch_Pozycja.Wartosc] != (decimal)e.Row["PoZmianie"])
             {
-                e.Row["PoZmianie"] = (decimal)e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] + Convert.ToDecimal(e.Row["PrzedZmiana"]);
+                e.Row["PoZmianie"] = (decimal)e.Row[DBWrapper.NameFactory.uch_Pozycja.Wartosc] + Convert.ToDecimal(e.Row["PrzedZmiana"]);
             }
 
             //post proces podstawienia symboli działu
-            if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.dz_ID] != System.DBNull.Value)
+            if (e.Row[DBWrapper.NameFactory.uch_Pozycja.dz_ID] != System.DBNull.Value)
             {
-                e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Dzial] = Administracja.Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajSymbolDzialu((Guid)e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.dz_ID]);
+                e.Row[DBWrapper.NameFactory.uch_Pozycja.Dzial] = Administracja.Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajSymbolDzialu((Guid)e.Row[DBWrapper.NameFactory.uch_Pozycja.dz_ID]);
             }
             else
             {
-                e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Dzial] = System.DBNull.Value;
+                e.Row[DBWrapper.NameFactory.uch_Pozycja.Dzial] = System.DBNull.Value;
             }
-            if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.roz_ID] != System.DBNull.Value)
+            if (e.Row[DBWrapper.NameFactory.uch_Pozycja.roz_ID] != System.DBNull.Value)
             {
-                e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Rozdzial] = Administracja.Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajSymbolRozdzialu((Guid)e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.roz_ID]);
+                e.Row[DBWrapper.NameFactory.uch_Pozycja.Rozdzial] = Administracja.Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajSymbolRozdzialu((Guid)e.Row[DBWrapper.NameFactory.uch_Pozycja.roz_ID]);
             }
             else
             {
-                e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Rozdzial] = DBNull.Value;
+                e.Row[DBWrapper.NameFactory.uch_Pozycja.Rozdzial] = DBNull.Value;
             }
 
             //post proces podstawienia symboli paragrafu
-            if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.par_ID] != System.DBNull.Value)
+            if (e.Row[DBWrapper.NameFactory.uch_Pozycja.par_ID] != System.DBNull.Value)
             {
-                e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Paragraf] = Administracja.Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajSymbolParagrafu((Guid)e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.par_ID]);
+                e.Row[DBWrapper.NameFactory.uch_Pozycja.Paragraf] = Administracja.Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajSymbolParagrafu((Guid)e.Row[DBWrapper.NameFactory.uch_Pozycja.par_ID]);
             }
             else
             {
-                e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Paragraf] = DBNull.Value;
+                e.Row[DBWrapper.NameFactory.uch_Pozycja.Paragraf] = DBNull.Value;
             }
-            if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.fp_ID] != System.DBNull.Value)
+            if (e.Row[DBWrapper.NameFactory.uch_Pozycja.fp_ID] != System.DBNull.Value)
             {
-                e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.FinPar] = Administracja.Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajSymbolFinansowania((Guid)e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.fp_ID]);
+                e.Row[DBWrapper.NameFactory.uch_Pozycja.FinPar] = Administracja.Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajSymbolFinansowania((Guid)e.Row[DBWrapper.NameFactory.uch_Pozycja.fp_ID]);
             }
             else
             {
-                e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.FinPar] = System.DBNull.Value;
+                e.Row[DBWrapper.NameFactory.uch_Pozycja.FinPar] = System.DBNull.Value;
             }
 
-            if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] != System.DBNull.Value)
+            if (e.Row[DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] != System.DBNull.Value)
             {
-                Administracja.Jednostka jo = new Administracja.Jednostka((Guid)e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID], StanSlownikaNaDzien);
+                Administracja.Jednostka jo = new Administracja.Jednostka((Guid)e.Row[DBWrapper.NameFactory.uch_Pozycja.jst_ConstID], StanSlownikaNaDzien);
                 // A unit ConstID that does not resolve on the dictionary date is cleared rather
                 // than left dangling; otherwise jst_ID is updated to the version valid on that
                 // date.
                 if (jo.ConstID != Guid.Empty)
-                    e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ID] = jo.ID;
+                    e.Row[DBWrapper.NameFactory.uch_Pozycja.jst_ID] = jo.ID;
                 else
-                    e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] = DBNull.Value;
+                    e.Row[DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] = DBNull.Value;
             }
 
-            if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.gp_ID] != System.DBNull.Value)
+            if (e.Row[DBWrapper.NameFactory.uch_Pozycja.gp_ID] != System.DBNull.Value)
             {
                 ZaladujSlowniki(e.Row);
                 if (_grupyParagrafow != null)
                 {
-                    DataRow drGr = _grupyParagrafow.Table.Rows.Find(e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.gp_ID]);
+                    DataRow drGr = _grupyParagrafow.Table.Rows.Find(e.Row[DBWrapper.NameFactory.uch_Pozycja.gp_ID]);
                     if (drGr != null)
                     {
-                        e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Grupa] = drGr[Model.DBWrapper.NameFactory.ad_GrupaParagrafow.Symbol];
+                        e.Row[DBWrapper.NameFactory.uch_Pozycja.Grupa] = drGr[DBWrapper.NameFactory.ad_GrupaParagrafow.Symbol];
                     }
                 }
                 else
                 {
-                    e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Grupa] = DBNull.Value;
+                    e.Row[DBWrapper.NameFactory.uch_Pozycja.Grupa] = DBNull.Value;
                 }
             }
             else
             {
-                e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Grupa] = DBNull.Value;
+                e.Row[DBWrapper.NameFactory.uch_Pozycja.Grupa] = DBNull.Value;
             }
 
             // The branch checks _grupyParagrafow for null but reads from _grupyParagrafowRozp, so
             // the Rozp view must be loaded whenever the plain one is.
-            if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.gpr_ID] != System.DBNull.Value)
+            if (e.Row[DBWrapper.NameFactory.uch_Pozycja.gpr_ID] != System.DBNull.Value)
             {
                 ZaladujSlowniki(e.Row);
                 if (_grupyParagrafow != null)
                 {
-                    DataRow drGr = _grupyParagrafowRozp.Table.Rows.Find(e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.gpr_ID]);
+                    DataRow drGr = _grupyParagrafowRozp.Table.Rows.Find(e.Row[DBWrapper.NameFactory.uch_Pozycja.gpr_ID]);
                     if (drGr != null)
                     {
-                        e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.GrupaRozp] = drGr[Model.DBWrapper.NameFactory.ad_GrupaParagrafow.Symbol];
+                        e.Row[DBWrapper.NameFactory.uch_Pozycja.GrupaRozp] = drGr[DBWrapper.NameFactory.ad_GrupaParagrafow.Symbol];
                     }
                 }
                 else
                 {
-                    e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.GrupaRozp] = DBNull.Value;
+                    e.Row[DBWrapper.NameFactory.uch_Pozycja.GrupaRozp] = DBNull.Value;
                 }
             }
             else
             {
-                e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.GrupaRozp] = DBNull.Value;
+                e.Row[DBWrapper.NameFactory.uch_Pozycja.GrupaRozp] = DBNull.Value;
             }
 
             #endregion
@@ -1346,39 +1346,39 @@ namespace Model.Uchwaly
                 // null.
                 if (dodawajTeSamePozycje)
                 {
-                    if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] != DBNull.Value)
+                    if (e.Row[DBWrapper.NameFactory.uch_Pozycja.Wartosc] != DBNull.Value)
                     {
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] = Common.Utils.ConvertObjectToDecimal(dr[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc]) + Common.Utils.ConvertObjectToDecimal(e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc]);
+                        dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc] = Common.Utils.ConvertObjectToDecimal(dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc]) + Common.Utils.ConvertObjectToDecimal(e.Row[DBWrapper.NameFactory.uch_Pozycja.Wartosc]);
                     }
-                    else if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.PoZmianie] != DBNull.Value)
+                    else if (e.Row[DBWrapper.NameFactory.uch_Pozycja.PoZmianie] != DBNull.Value)
                     {
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] = Common.Utils.ConvertObjectToDecimal(dr[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc]) + Common.Utils.ConvertObjectToDecimal(e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.PoZmianie]);
+                        dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc] = Common.Utils.ConvertObjectToDecimal(dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc]) + Common.Utils.ConvertObjectToDecimal(e.Row[DBWrapper.NameFactory.uch_Pozycja.PoZmianie]);
                     }
 
                     throw new ExistingRowException("istnijacyWiersz");
                 }
                 else if (zastepujTeSamePozycje)
                 {
-                    if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] != DBNull.Value)
+                    if (e.Row[DBWrapper.NameFactory.uch_Pozycja.Wartosc] != DBNull.Value)
                     {
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] = Common.Utils.ConvertObjectToDecimal(e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc]);
+                        dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc] = Common.Utils.ConvertObjectToDecimal(e.Row[DBWrapper.NameFactory.uch_Pozycja.Wartosc]);
                     }
-                    else if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.PoZmianie] != DBNull.Value)
+                    else if (e.Row[DBWrapper.NameFactory.uch_Pozycja.PoZmianie] != DBNull.Value)
                     {
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] = Common.Utils.ConvertObjectToDecimal(e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.PoZmianie]) - Common.Utils.ConvertObjectToDecimal(dr["PrzedZmiana"]);
+                        dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc] = Common.Utils.ConvertObjectToDecimal(e.Row[DBWrapper.NameFactory.uch_Pozycja.PoZmianie]) - Common.Utils.ConvertObjectToDecimal(dr["PrzedZmiana"]);
                     }
 
                     throw new ExistingRowException("istnijacyWiersz");
                 }
                 else if ((bool)dr["WynikaZPoprzedniego"] && Common.Utils.ConvertObjectToDecimal(dr["poz_Wartosc"]) == 0)
                 {
-                    if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] != DBNull.Value)
+                    if (e.Row[DBWrapper.NameFactory.uch_Pozycja.Wartosc] != DBNull.Value)
                     {
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] = Common.Utils.ConvertObjectToDecimal(e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc]);
+                        dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc] = Common.Utils.ConvertObjectToDecimal(e.Row[DBWrapper.NameFactory.uch_Pozycja.Wartosc]);
                     }
-                    else if (e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.PoZmianie] != DBNull.Value)
+                    else if (e.Row[DBWrapper.NameFactory.uch_Pozycja.PoZmianie] != DBNull.Value)
                     {
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] = Common.Utils.ConvertObjectToDecimal(e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.PoZmianie]) - Common.Utils.ConvertObjectToDecimal(dr["PrzedZmiana"]);
+                        dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc] = Common.Utils.ConvertObjectToDecimal(e.Row[DBWrapper.NameFactory.uch_Pozycja.PoZmianie]) - Common.Utils.ConvertObjectToDecimal(dr["PrzedZmiana"]);
                     }
                     throw new ExistingRowException("istnijacyWiersz");
                 }
@@ -1388,7 +1388,7 @@ namespace Model.Uchwaly
             //jeżeli zmieniony wiersz istnienje w tabeli i jego Guid jest inny od zmienionego
             else if (e.Action == DataRowAction.Change && dr != null)
             {
-                if (!dr[Model.DBWrapper.NameFactory.uch_Pozycja.ID].Equals(e.Row[Model.DBWrapper.NameFactory.uch_Pozycja.ID]))
+                if (!dr[DBWrapper.NameFactory.uch_Pozycja.ID].Equals(e.Row[DBWrapper.NameFactory.uch_Pozycja.ID]))
                     throw new Exception("Nie można zapisać wiersza ponieważ taki wiersz już istnieje.");
             }
 
@@ -1466,7 +1466,7 @@ namespace Model.Uchwaly
             this.DodawajTeSamePozycje = true;
             this.PozycjeAktualizowaneZKreatoraLubImportowane = true;
             if (_szczegoly != null)
-                _szczegoly.Sort = Model.DBWrapper.NameFactory.uch_Zadanie.Symbol;
+                _szczegoly.Sort = DBWrapper.NameFactory.uch_Zadanie.Symbol;
             while (xml.Read())
             {
                 if (xml.Name == "Pozycja" && xml.NodeType == XmlNodeType.Element)
@@ -1475,7 +1475,7 @@ namespace Model.Uchwaly
                 }
             }
             if (_szczegoly != null)
-                _szczegoly.Sort = Model.DBWrapper.NameFactory.uch_Zadanie.Nazwa;
+                _szczegoly.Sort = DBWrapper.NameFactory.uch_Zadanie.Nazwa;
         }
 
 
@@ -1534,20 +1534,20 @@ namespace Model.Uchwaly
         }
         private void EksportXMLWiersz(Uchwaly.Xml.DokumentPlanistyczny.Xmlt_Pozycja wlasciciel, DataRow dr)
         {
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.Dzial] != DBNull.Value && dr[Model.DBWrapper.NameFactory.uch_Pozycja.Dzial].ToString() != string.Empty)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.Dzial] != DBNull.Value && dr[DBWrapper.NameFactory.uch_Pozycja.Dzial].ToString() != string.Empty)
             {
-                Xml.DokumentPlanistyczny.XmlDzial xd = new Xml.DokumentPlanistyczny.XmlDzial((string)dr[Model.DBWrapper.NameFactory.uch_Pozycja.Dzial]);
+                Xml.DokumentPlanistyczny.XmlDzial xd = new Xml.DokumentPlanistyczny.XmlDzial((string)dr[DBWrapper.NameFactory.uch_Pozycja.Dzial]);
                 wlasciciel.Dzial_Dodaj(xd);
             }
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.Rozdzial] != DBNull.Value && dr[Model.DBWrapper.NameFactory.uch_Pozycja.Rozdzial].ToString() != string.Empty)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.Rozdzial] != DBNull.Value && dr[DBWrapper.NameFactory.uch_Pozycja.Rozdzial].ToString() != string.Empty)
             {
-                Xml.DokumentPlanistyczny.XmlRozdzial xr = new Xml.DokumentPlanistyczny.XmlRozdzial((string)dr[Model.DBWrapper.NameFactory.uch_Pozycja.Rozdzial]);
+                Xml.DokumentPlanistyczny.XmlRozdzial xr = new Xml.DokumentPlanistyczny.XmlRozdzial((string)dr[DBWrapper.NameFactory.uch_Pozycja.Rozdzial]);
                 wlasciciel.Rozdzial_Dodaj(xr);
             }
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.gp_ID] != DBNull.Value)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.gp_ID] != DBNull.Value)
             {
                 DataView grupy = Administracja.Klasyfikacja.GetInstance().PodajGrupy(this.Dokument.StanSlownikaNaDzien, _typParagrafow, this.TypGrup,this.Dokument.jstConstId);
-                grupy.Sort = Model.DBWrapper.NameFactory.ad_GrupaParagrafow.ID;
+                grupy.Sort = DBWrapper.NameFactory.ad_GrupaParagrafow.ID;
                 DataRowView[] g = grupy.FindRows(dr[DBWrapper.NameFactory.uch_Pozycja.gp_ID]);
                 if (g.Length > 0)
                 {
@@ -1555,10 +1555,10 @@ namespace Model.Uchwaly
                     wlasciciel.Grupa_Dodaj(xg);
                 }
             }
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.gpr_ID] != DBNull.Value)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.gpr_ID] != DBNull.Value)
             {
                 DataView grupy = Administracja.Klasyfikacja.GetInstance().PodajGrupy(this.Dokument.StanSlownikaNaDzien, _typParagrafow, this.TypGrup, this.Dokument.jstConstId);
-                grupy.Sort = Model.DBWrapper.NameFactory.ad_GrupaParagrafow.ID;
+                grupy.Sort = DBWrapper.NameFactory.ad_GrupaParagrafow.ID;
                 DataRowView[] g = grupy.FindRows(dr[DBWrapper.NameFactory.uch_Pozycja.gpr_ID]);
                 if (g.Length > 0)
                 {
@@ -1566,51 +1566,51 @@ namespace Model.Uchwaly
                     wlasciciel.Grupa_Dodaj(xg);
                 }
             }
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.Paragraf] != DBNull.Value && dr[Model.DBWrapper.NameFactory.uch_Pozycja.Paragraf].ToString() != string.Empty)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.Paragraf] != DBNull.Value && dr[DBWrapper.NameFactory.uch_Pozycja.Paragraf].ToString() != string.Empty)
             {
-                Xml.DokumentPlanistyczny.XmlParagraf xp = new Xml.DokumentPlanistyczny.XmlParagraf((string)dr[Model.DBWrapper.NameFactory.uch_Pozycja.Paragraf]);
+                Xml.DokumentPlanistyczny.XmlParagraf xp = new Xml.DokumentPlanistyczny.XmlParagraf((string)dr[DBWrapper.NameFactory.uch_Pozycja.Paragraf]);
                 wlasciciel.Paragraf_Dodaj(xp);
-                if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.FinPar] != DBNull.Value && dr[Model.DBWrapper.NameFactory.uch_Pozycja.FinPar].ToString() != string.Empty)
+                if (dr[DBWrapper.NameFactory.uch_Pozycja.FinPar] != DBNull.Value && dr[DBWrapper.NameFactory.uch_Pozycja.FinPar].ToString() != string.Empty)
                 {
-                    Xml.DokumentPlanistyczny.XmlP4 xpar = new Xml.DokumentPlanistyczny.XmlP4((string)dr[Model.DBWrapper.NameFactory.uch_Pozycja.FinPar]);
+                    Xml.DokumentPlanistyczny.XmlP4 xpar = new Xml.DokumentPlanistyczny.XmlP4((string)dr[DBWrapper.NameFactory.uch_Pozycja.FinPar]);
                     wlasciciel.P4_Dodaj(xpar);
                 }
             }
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] != DBNull.Value)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] != DBNull.Value)
             {
-                Administracja.Jednostka jo = new Administracja.Jednostka((Guid)dr[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID], (DateTime)this.Dokument.DataWejscia);
+                Administracja.Jednostka jo = new Administracja.Jednostka((Guid)dr[DBWrapper.NameFactory.uch_Pozycja.jst_ConstID], (DateTime)this.Dokument.DataWejscia);
                 Model.Common.Altova.SchemaString sr = new Common.Altova.SchemaString(jo.Regon.Trim());
                 wlasciciel.SymbolJednostki_Dodaj(sr);
             }
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID] != DBNull.Value)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID] != DBNull.Value)
             {
                 Xml.DokumentPlanistyczny.XmlRodzaj xro = new Xml.DokumentPlanistyczny.XmlRodzaj(Administracja.SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)dr[DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID]).Kod.ToString());
                 wlasciciel.Rodzaj_Dodaj(xro);
             }
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.tyt_ID] != DBNull.Value)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.tyt_ID] != DBNull.Value)
             {
-                DataRow drz = Szczegoly.Table.Rows.Find(dr[Model.DBWrapper.NameFactory.uch_Pozycja.tyt_ID]);
+                DataRow drz = Szczegoly.Table.Rows.Find(dr[DBWrapper.NameFactory.uch_Pozycja.tyt_ID]);
                 if (drz != null)
                 {
-                    Model.Common.Altova.SchemaString r1 = new Common.Altova.SchemaString((string)drz[Model.DBWrapper.NameFactory.uch_Zadanie.Nazwa]);
+                    Model.Common.Altova.SchemaString r1 = new Common.Altova.SchemaString((string)drz[DBWrapper.NameFactory.uch_Zadanie.Nazwa]);
                     wlasciciel.NazwaZadania_Dodaj(r1);
-                    if (drz[Model.DBWrapper.NameFactory.uch_Zadanie.Symbol] != DBNull.Value)
+                    if (drz[DBWrapper.NameFactory.uch_Zadanie.Symbol] != DBNull.Value)
                     {
-                        Model.Common.Altova.SchemaString r2 = new Common.Altova.SchemaString((string)drz[Model.DBWrapper.NameFactory.uch_Zadanie.Symbol]);
+                        Model.Common.Altova.SchemaString r2 = new Common.Altova.SchemaString((string)drz[DBWrapper.NameFactory.uch_Zadanie.Symbol]);
                         wlasciciel.SymbolZadania_Dodaj(r2);
                     }
                 }
             }
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID] != DBNull.Value)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID] != DBNull.Value)
             {
-                Xml.DokumentPlanistyczny.XmlCzescBudzetu xrk = new Xml.DokumentPlanistyczny.XmlCzescBudzetu(Administracja.SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)dr[Model.DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID]).Nazwa);
+                Xml.DokumentPlanistyczny.XmlCzescBudzetu xrk = new Xml.DokumentPlanistyczny.XmlCzescBudzetu(Administracja.SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)dr[DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID]).Nazwa);
                 wlasciciel.CzescBudzetu_Dodaj(xrk);
             }
 
             // XmlConvert writes decimals with the scale they hold. The last two characters are cut
             // off whenever a point is present, e.g. "1234.00" becomes "1234". This assumes a scale
             // of exactly two.
-            string wrt = System.Xml.XmlConvert.ToString((decimal)dr[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc]);
+            string wrt = System.Xml.XmlConvert.ToString((decimal)dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc]);
             if (wrt.IndexOf('.') > -1)
                 wrt = wrt.Substring(0, wrt.Length - 2);
             Xml.DokumentPlanistyczny.XmlWartosc xw = new Xml.DokumentPlanistyczny.XmlWartosc(wrt);
@@ -1622,7 +1622,7 @@ namespace Model.Uchwaly
             if (this.ReadOnly) return;
             this.DodawajTeSamePozycje = true;
             if (_szczegoly != null)
-                _szczegoly.Sort = Model.DBWrapper.NameFactory.uch_Zadanie.Symbol;
+                _szczegoly.Sort = DBWrapper.NameFactory.uch_Zadanie.Symbol;
             switch (Kod)
             {
                 case "Dochody":
@@ -1637,7 +1637,7 @@ namespace Model.Uchwaly
                         if (this.SprawdzenieZgodnosciZadanXMLWiersz(poz, logger, joConstID, Administracja.SlownikHelper.GetInstance().PodajPozycjeSlownika(Administracja.SlownikHelper.Kod.typyZadanWydatkowych, "zadanieBiezace").ID))
                         {
                             this.OdswiezSlownikZadan();
-                            _szczegoly.Sort = Model.DBWrapper.NameFactory.uch_Zadanie.Symbol;
+                            _szczegoly.Sort = DBWrapper.NameFactory.uch_Zadanie.Symbol;
                         }
                     }
                     break;
@@ -1645,7 +1645,7 @@ namespace Model.Uchwaly
                     return;
             }
                     if(_szczegoly !=null)
-                        _szczegoly.Sort = Model.DBWrapper.NameFactory.uch_Zadanie.Nazwa;
+                        _szczegoly.Sort = DBWrapper.NameFactory.uch_Zadanie.Nazwa;
         }
 
         /// <summary>
@@ -1667,7 +1667,7 @@ namespace Model.Uchwaly
                 nazwa = wlasciciel.NazwaZadania.myValue;
             }
             if (wlasciciel.SymbolZadania_CzyIstnieje()
-                 && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.tyt_ID) >= 0
+                 && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.tyt_ID) >= 0
                  && _szczegoly != null)
             {
                 
@@ -1741,7 +1741,7 @@ namespace Model.Uchwaly
             this.DodawajTeSamePozycje = true;
             this.PozycjeAktualizowaneZKreatoraLubImportowane = true;
             if (_szczegoly != null)
-                _szczegoly.Sort = Model.DBWrapper.NameFactory.uch_Zadanie.Symbol;
+                _szczegoly.Sort = DBWrapper.NameFactory.uch_Zadanie.Symbol;
             switch (Kod)
             {
                 case "Dochody":
@@ -1760,7 +1760,7 @@ namespace Model.Uchwaly
                     return;
             }
             if (_szczegoly != null)
-                _szczegoly.Sort = Model.DBWrapper.NameFactory.uch_Zadanie.Nazwa;
+                _szczegoly.Sort = DBWrapper.NameFactory.uch_Zadanie.Nazwa;
         }
 
         /// <summary>
@@ -1771,79 +1771,79 @@ namespace Model.Uchwaly
         private DataRow ImportXMLWiersz(Uchwaly.Xml.DokumentPlanistyczny.Xmlt_Pozycja wlasciciel, Common.Logger logger)
         {
             DataRow dr = _sourceDataTable.NewRow();
-            dr[Model.DBWrapper.NameFactory.uch_Pozycja.ID] = Guid.NewGuid();
+            dr[DBWrapper.NameFactory.uch_Pozycja.ID] = Guid.NewGuid();
             string symbol = string.Empty;
             string nazwa = string.Empty;
             Administracja.Klasyfikacja k = Administracja.Klasyfikacja.GetInstance(StanSlownikaNaDzien);
             // Dział
-            if (wlasciciel.Dzial_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.dz_ID) >= 0)
+            if (wlasciciel.Dzial_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.dz_ID) >= 0)
             {
                 symbol = wlasciciel.Dzial.myValue;
                 Object dz_temp = k.PodajGuidDzialu(symbol);
                 if (dz_temp != null)
-                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.dz_ID] = (Guid)dz_temp;
+                    dr[DBWrapper.NameFactory.uch_Pozycja.dz_ID] = (Guid)dz_temp;
                 else
                     logger.LogEvent(LogEventType.warning, "Wystąpił niezidentyfikowany symbol działu: " + symbol);
             }
             //Rozdział
-            if (wlasciciel.Rozdzial_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.roz_ID) >= 0)
+            if (wlasciciel.Rozdzial_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.roz_ID) >= 0)
             {
                 symbol = wlasciciel.Rozdzial.myValue;
                 Object roz_temp = k.PodajGuidRozdzialu(symbol);
                 if (roz_temp != null)
-                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.roz_ID] = (Guid)roz_temp;
+                    dr[DBWrapper.NameFactory.uch_Pozycja.roz_ID] = (Guid)roz_temp;
                 else
                     logger.LogEvent(LogEventType.warning, "Wystąpił niezidentyfikowany symbol rozdziału: " + symbol);
             }
             //grupa
-            if (wlasciciel.Grupa_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.gp_ID) >= 0)
+            if (wlasciciel.Grupa_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.gp_ID) >= 0)
             {
                 symbol = wlasciciel.Grupa.myValue;
                 // The same group symbol is filled into gp_ID and gpr_ID whenever both are
                 // editable.
                 Object gp_temp = k.PodajGuidGrupy(symbol, _typParagrafow, this.TypGrup, this.Dokument.jstConstId);
                 if (gp_temp != null)
-                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.gp_ID] = gp_temp;
+                    dr[DBWrapper.NameFactory.uch_Pozycja.gp_ID] = gp_temp;
                 else
                     logger.LogEvent(LogEventType.warning, "Wystąpił niezidentyfikowany symbol grupy: " + symbol);
             }
             //grupa dla rozpisania
-            if (wlasciciel.Grupa_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.gpr_ID) >= 0)
+            if (wlasciciel.Grupa_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.gpr_ID) >= 0)
             {
                 symbol = wlasciciel.Grupa.myValue;
                 Object gp_temp = k.PodajGuidGrupy(symbol, _typParagrafow, this.TypGrup, this.Dokument.jstConstId);
                 if (gp_temp != null)
-                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.gpr_ID] = gp_temp;
+                    dr[DBWrapper.NameFactory.uch_Pozycja.gpr_ID] = gp_temp;
                 else
                     logger.LogEvent(LogEventType.warning, "Wystąpił niezidentyfikowany symbol grupy: " + symbol);
             }
             //paragraf
-            if (wlasciciel.Paragraf_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.par_ID) >= 0)
+            if (wlasciciel.Paragraf_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.par_ID) >= 0)
             {
                 symbol = wlasciciel.Paragraf.myValue;
                 Object par_temp = k.PodajGuidParagrafu(symbol, _typParagrafow);
                 if (par_temp != null)
-                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.par_ID] = (Guid)par_temp;
+                    dr[DBWrapper.NameFactory.uch_Pozycja.par_ID] = (Guid)par_temp;
                 else
                     logger.LogEvent(LogEventType.warning, "Wystąpił niezidentyfikowany symbol paragrafu: " + symbol);
             }
             //4 cyfra paragrafu
-            if (wlasciciel.P4_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.fp_ID) >= 0)
+            if (wlasciciel.P4_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.fp_ID) >= 0)
             {
                 symbol = wlasciciel.P4.myValue;
                 Object fp = k.PodajGuidFinansowania(symbol, _typFinansowania);
                 if (fp != null)
-                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.fp_ID] = (Guid)fp;
+                    dr[DBWrapper.NameFactory.uch_Pozycja.fp_ID] = (Guid)fp;
                 else
                     logger.LogEvent(LogEventType.warning, "Wystąpił niezidentyfikowany symbol 4 cyfry paragrafu: " + symbol);
             }
             //rodzaj
-            if (wlasciciel.Rodzaj_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID) >= 0)
+            if (wlasciciel.Rodzaj_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID) >= 0)
             {
                 symbol = wlasciciel.Rodzaj.myValue;
                 Model.Administracja.PozycjaSlownika r = Administracja.SlownikHelper.GetInstance().PodajPozycjeSlownika(Administracja.SlownikHelper.Kod.ZrodloFinansowaniaPozycji, symbol);
                 if (r != null)
-                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID] = r.ID;
+                    dr[DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID] = r.ID;
                 else
                     logger.LogEvent(LogEventType.warning, "Wystąpił niezidentyfikowany rodzaj: " + symbol);
             }
@@ -1854,8 +1854,8 @@ namespace Model.Uchwaly
                 Model.Administracja.Jednostka jo = new Model.Administracja.Jednostka(Model.Administracja.Jednostka.IdentType.Regon, symbol, (DateTime)this.Dokument.DataWejscia);
                 if (jo != null && jo.ConstID != Guid.Empty)
                 {
-                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] = jo.ConstID;
-                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ID] = jo.ID;
+                    dr[DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] = jo.ConstID;
+                    dr[DBWrapper.NameFactory.uch_Pozycja.jst_ID] = jo.ID;
                 }
                 else
                 {
@@ -1866,21 +1866,21 @@ namespace Model.Uchwaly
             if (wlasciciel.NazwaZadania_CzyIstnieje())
                 nazwa = wlasciciel.NazwaZadania.myValue;
             //symbol zadania
-            if (wlasciciel.SymbolZadania_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.tyt_ID) >= 0 && _szczegoly != null)
+            if (wlasciciel.SymbolZadania_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.tyt_ID) >= 0 && _szczegoly != null)
             {
                 symbol = wlasciciel.SymbolZadania.myValue;
                 DataRowView[] tys = _szczegoly.FindRows(symbol);
                 if (tys.Length > 0)
-                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.tyt_ID] = tys[0][DBWrapper.NameFactory.uch_Zadanie.ID];
+                    dr[DBWrapper.NameFactory.uch_Pozycja.tyt_ID] = tys[0][DBWrapper.NameFactory.uch_Zadanie.ID];
                 else
                 {
                     logger.LogEvent(LogEventType.warning, String.Format("Wystąpił niezidentyfikowany symbol zadania: {0} , próba identyfikacji po nazwie.", symbol));
                     string filtrOld = _szczegoly.RowFilter;
-                    _szczegoly.RowFilter = Model.DBWrapper.NameFactory.uch_Zadanie.Nazwa + " = '" + nazwa.Replace("'", "''") + "'";
+                    _szczegoly.RowFilter = DBWrapper.NameFactory.uch_Zadanie.Nazwa + " = '" + nazwa.Replace("'", "''") + "'";
                     if (_szczegoly.Count > 0)
                     {
                         logger.LogEvent(LogEventType.info, "Zidentyfikowano zadanie po nazwie.");
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.tyt_ID] = _szczegoly[0][Model.DBWrapper.NameFactory.uch_Zadanie.ID];
+                        dr[DBWrapper.NameFactory.uch_Pozycja.tyt_ID] = _szczegoly[0][DBWrapper.NameFactory.uch_Zadanie.ID];
                     }
                     else
                     {
@@ -1890,18 +1890,18 @@ namespace Model.Uchwaly
                 }
             }
             //czesc budzetu
-            if (wlasciciel.CzescBudzetu_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID) >= 0)
+            if (wlasciciel.CzescBudzetu_CzyIstnieje() && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID) >= 0)
             {
                 symbol = wlasciciel.CzescBudzetu.myValue;
                 Model.Administracja.PozycjaSlownika czesci = Administracja.SlownikHelper.GetInstance().PodajPozycjeSlownikaWgNazwy(Administracja.SlownikHelper.Kod.czesciBudzetu, symbol);
                 if (czesci != null)
-                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID] = czesci.ID;
+                    dr[DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID] = czesci.ID;
                 else
                     logger.LogEvent(LogEventType.warning, "Wystąpiła niezidentyfikowana część budżetu: " + symbol);
             }
             //wartosc
             if (wlasciciel.Wartosc_CzyIstnieje())
-                dr[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] = wlasciciel.Wartosc.Value;
+                dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc] = wlasciciel.Wartosc.Value;
 
             try
             {
@@ -1925,7 +1925,7 @@ namespace Model.Uchwaly
         protected virtual DataRow ImportujWiersz(XmlReader xml, Common.Logger logger)
         {
             DataRow dr = _sourceDataTable.NewRow();
-            dr[Model.DBWrapper.NameFactory.uch_Pozycja.ID] = Guid.NewGuid();
+            dr[DBWrapper.NameFactory.uch_Pozycja.ID] = Guid.NewGuid();
             string symbol = string.Empty;
             string nazwa = string.Empty;
             Guid gp = Guid.Empty;
@@ -1937,32 +1937,32 @@ namespace Model.Uchwaly
             while (xml.Read() && (xml.Name != "Pozycja" || xml.NodeType != XmlNodeType.EndElement) && !(xml.Name == "Rozbicie" && xml.NodeType == XmlNodeType.Element))
             {
                 // Dział
-                if (xml.Name == "Dzial" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.dz_ID) >= 0)
+                if (xml.Name == "Dzial" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.dz_ID) >= 0)
                 {
                     symbol = xml.ReadString();
                     Object dz_temp = k.PodajGuidDzialu(symbol);
                     if (dz_temp != null)
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.dz_ID] = (Guid)dz_temp;
+                        dr[DBWrapper.NameFactory.uch_Pozycja.dz_ID] = (Guid)dz_temp;
                     else
                         logger.LogEvent(LogEventType.warning, "Wystąpił niezidentyfikowany symbol działu: " + symbol);
                 }
                 //Rozdział
-                if (xml.Name == "Rozdzial" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.roz_ID) >= 0)
+                if (xml.Name == "Rozdzial" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.roz_ID) >= 0)
                 {
                     symbol = xml.ReadString();
                     Object roz_temp = k.PodajGuidRozdzialu(symbol);
                     if (roz_temp != null)
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.roz_ID] = (Guid)roz_temp;
+                        dr[DBWrapper.NameFactory.uch_Pozycja.roz_ID] = (Guid)roz_temp;
                     else
                         logger.LogEvent(LogEventType.warning, "Wystąpił niezidentyfikowany symbol rozdziału: " + symbol);
                 }
                 //grupa
-                if (xml.Name == "Grupa" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.gp_ID) >= 0)
+                if (xml.Name == "Grupa" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.gp_ID) >= 0)
                 {
                     symbol = xml.ReadString();
                     Object gp_temp = k.PodajGuidGrupy(symbol, _typParagrafow, this.TypGrup,this.Dokument.jstConstId);
                     if (gp_temp != null)
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.gp_ID] = gp_temp;
+                        dr[DBWrapper.NameFactory.uch_Pozycja.gp_ID] = gp_temp;
                     else
                     {
                         // When the group cannot be found under the current group type, it is tried
@@ -1971,7 +1971,7 @@ namespace Model.Uchwaly
                         if (gp_temp != null)
                         {
                             Model.Administracja.GrupaParagrafow gr1 = new Model.Administracja.GrupaParagrafow((Guid)gp_temp);
-                            dr[Model.DBWrapper.NameFactory.uch_Pozycja.gp_ID] = gr1.GrupaParagrafowID;
+                            dr[DBWrapper.NameFactory.uch_Pozycja.gp_ID] = gr1.GrupaParagrafowID;
                         }
 
                     }
@@ -1982,12 +1982,12 @@ namespace Model.Uchwaly
                         logger.LogEvent(LogEventType.warning, "Wystąpił niezidentyfikowany symbol grupy: " + symbol);
                 }
                 //grupa dla rozpisania
-                if (xml.Name == "Grupa" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.gpr_ID) >= 0)
+                if (xml.Name == "Grupa" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.gpr_ID) >= 0)
                 {
                     symbol = xml.ReadString();
                     Object gp_temp = k.PodajGuidGrupy(symbol, _typParagrafow, this.TypGrup, this.Dokument.jstConstId);
                     if (gp_temp != null)
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.gpr_ID] = gp_temp;
+                        dr[DBWrapper.NameFactory.uch_Pozycja.gpr_ID] = gp_temp;
                     else
                         logger.LogEvent(LogEventType.warning, "Wystąpił niezidentyfikowany symbol grupy: " + symbol);
                 }
@@ -2001,11 +2001,11 @@ namespace Model.Uchwaly
                     {
                         // When paragraph is not an editable column itself, its ID is kept in gp,
                         // and a later P4 element can then turn it into a group for expense items.
-                        if (EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.par_ID) >= 0)
-                            dr[Model.DBWrapper.NameFactory.uch_Pozycja.par_ID] = (Guid)par_temp;
-                        else if (EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.gp_ID) >= 0)
+                        if (EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.par_ID) >= 0)
+                            dr[DBWrapper.NameFactory.uch_Pozycja.par_ID] = (Guid)par_temp;
+                        else if (EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.gp_ID) >= 0)
                             gp = (Guid)par_temp;
-                        else if (EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.gpr_ID) >= 0)
+                        else if (EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.gpr_ID) >= 0)
                             gp = (Guid)par_temp;
 
                     }
@@ -2020,24 +2020,24 @@ namespace Model.Uchwaly
                     if (fp != null)
                     {
 
-                        if (EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.fp_ID) >= 0)
-                            dr[Model.DBWrapper.NameFactory.uch_Pozycja.fp_ID] = (Guid)fp;
-                        else if (EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.gp_ID) >= 0)
+                        if (EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.fp_ID) >= 0)
+                            dr[DBWrapper.NameFactory.uch_Pozycja.fp_ID] = (Guid)fp;
+                        else if (EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.gp_ID) >= 0)
                         {
                             if (this is PozycjeWydatek)
                             {
                                 DataTable dt = gr.PodajGrupe(gp, (Guid)fp, gpr, StanSlownikaNaDzien);
                                 if (dt.Rows.Count > 0)
-                                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.gp_ID] = dt.Rows[0][Model.DBWrapper.NameFactory.ad_GrupaParagrafow.ID];
+                                    dr[DBWrapper.NameFactory.uch_Pozycja.gp_ID] = dt.Rows[0][DBWrapper.NameFactory.ad_GrupaParagrafow.ID];
                             }
                         }
-                        else if (EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.gpr_ID) >= 0)
+                        else if (EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.gpr_ID) >= 0)
                         {
                             if (this is PozycjeWydatek)
                             {
                                 DataTable dt = gr.PodajGrupe(gp, (Guid)fp, gpr, StanSlownikaNaDzien);
                                 if (dt.Rows.Count > 0)
-                                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.gpr_ID] = dt.Rows[0][Model.DBWrapper.NameFactory.ad_GrupaParagrafow.ID];
+                                    dr[DBWrapper.NameFactory.uch_Pozycja.gpr_ID] = dt.Rows[0][DBWrapper.NameFactory.ad_GrupaParagrafow.ID];
                             }
                         }
                     }
@@ -2045,23 +2045,23 @@ namespace Model.Uchwaly
                         logger.LogEvent(LogEventType.warning, "Wystąpił niezidentyfikowany symbol 4 cyfry paragrafu: " + symbol);
                 }
                 //rodzaj
-                if (xml.Name == "Rodzaj" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID) >= 0)
+                if (xml.Name == "Rodzaj" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID) >= 0)
                 {
                     symbol = xml.ReadString();
                     Model.Administracja.PozycjaSlownika r = Administracja.SlownikHelper.GetInstance().PodajPozycjeSlownika(Administracja.SlownikHelper.Kod.ZrodloFinansowaniaPozycji, symbol);
                     if (r != null)
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID] = r.ID;
+                        dr[DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID] = r.ID;
                     else
                         logger.LogEvent(LogEventType.warning, "Wystąpił niezidentyfikowany rodzaj: " + symbol);
                 }
-                if (xml.Name == "IDJednostki" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID) >= 0)
+                if (xml.Name == "IDJednostki" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.jst_ConstID) >= 0)
                 {
                     symbol = xml.ReadString();
                     Guid id = new Guid(symbol);
                     Model.Administracja.Jednostka jo_temp = new Model.Administracja.Jednostka(id, StanSlownikaNaDzien);
                     if (jo_temp != null && jo_temp.ConstID != Guid.Empty)
                     {
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] = id;
+                        dr[DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] = id;
                     }
                     else
                     {
@@ -2071,9 +2071,9 @@ namespace Model.Uchwaly
                 // REGON is used only when IDJednostki did not already set the unit. It must match
                 // exactly one unit valid on the dictionary date with attribute bit 16 set and an
                 // allowed type; no match or several matches are logged.
-                if (xml.Name == "SymbolJednostki" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID) >= 0)
+                if (xml.Name == "SymbolJednostki" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.jst_ConstID) >= 0)
                 {
-                    if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] == null || dr[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] == DBNull.Value)
+                    if (dr[DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] == null || dr[DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] == DBNull.Value)
                     {
                         {
                             symbol = xml.ReadString();
@@ -2082,7 +2082,7 @@ namespace Model.Uchwaly
                                 var result = context.Jednostki.Where(jednostka => jednostka.DataOd <= StanSlownikaNaDzien && (jednostka.DataDo >= StanSlownikaNaDzien || jednostka.DataDo == null) && jednostka.Regon.Equals(symbol) && (jednostka.Atrybut & 16) > 0).AsEnumerable().Where(jednostka => _dostepneTypyJednostek.Contains(jednostka.TypID)).Select(jednostka => jednostka.ConstID);
                                 if (result.Count() == 1)
                                 {
-                                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] = result.First();
+                                    dr[DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] = result.First();
                                 }
                                 else if (result.Count() > 1)
                                 {
@@ -2098,28 +2098,28 @@ namespace Model.Uchwaly
                 }
                 // A task name fills tyt_ID only when exactly one task has that name. The symbol
                 // below is tried only while tyt_ID is still empty.
-                if (xml.Name == "NazwaZadania" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.tyt_ID) >= 0)
+                if (xml.Name == "NazwaZadania" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.tyt_ID) >= 0)
                 {
                     nazwa = xml.ReadString();
                     if (_szczegoly != null)
                     {
                         string filtrOld = _szczegoly.RowFilter;
-                        _szczegoly.RowFilter = Model.DBWrapper.NameFactory.uch_Zadanie.Nazwa + " = '" + nazwa.Replace("'", "''") + "' ";
+                        _szczegoly.RowFilter = DBWrapper.NameFactory.uch_Zadanie.Nazwa + " = '" + nazwa.Replace("'", "''") + "' ";
                         if (_szczegoly.Count == 1)
-                            dr[Model.DBWrapper.NameFactory.uch_Pozycja.tyt_ID] = _szczegoly[0][Model.DBWrapper.NameFactory.uch_Zadanie.ID];
+                            dr[DBWrapper.NameFactory.uch_Pozycja.tyt_ID] = _szczegoly[0][DBWrapper.NameFactory.uch_Zadanie.ID];
                         _szczegoly.RowFilter = filtrOld;
 
                     }
 
                 }
-                if (xml.Name == "SymbolZadania" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.tyt_ID) >= 0)
+                if (xml.Name == "SymbolZadania" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.tyt_ID) >= 0)
                 {
-                    if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.tyt_ID] == DBNull.Value && _szczegoly != null)
+                    if (dr[DBWrapper.NameFactory.uch_Pozycja.tyt_ID] == DBNull.Value && _szczegoly != null)
                     {
                         symbol = xml.ReadString();
                         DataRowView[] tys = _szczegoly.FindRows(symbol);
                         if (tys.Length == 1)
-                            dr[Model.DBWrapper.NameFactory.uch_Pozycja.tyt_ID] = tys[0][Model.DBWrapper.NameFactory.uch_Zadanie.ID];
+                            dr[DBWrapper.NameFactory.uch_Pozycja.tyt_ID] = tys[0][DBWrapper.NameFactory.uch_Zadanie.ID];
                         else
                         {
                             logger.LogEvent(LogEventType.warning, "Nieudana próba identyfikacji zadania");
@@ -2129,17 +2129,17 @@ namespace Model.Uchwaly
 
                     }
                 }
-                if (xml.Name == "CzescBudzetu" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(Model.DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID) >= 0)
+                if (xml.Name == "CzescBudzetu" && xml.NodeType == XmlNodeType.Element && EdytowalneKolumnySlownikowe.IndexOf(DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID) >= 0)
                 {
                     symbol = xml.ReadString();
                     Model.Administracja.PozycjaSlownika czesci = Administracja.SlownikHelper.GetInstance().PodajPozycjeSlownikaWgNazwy(Administracja.SlownikHelper.Kod.czesciBudzetu, symbol);
                     if (czesci != null)
-                        dr[Model.DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID] = czesci.ID;
+                        dr[DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID] = czesci.ID;
                     else
                         logger.LogEvent(LogEventType.warning, "Wystąpiła niezidentyfikowana część budżetu: " + symbol);
                 }
                 if (xml.Name == "Wartosc" && xml.NodeType == XmlNodeType.Element)
-                    dr[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc] = System.Xml.XmlConvert.ToDecimal(xml.ReadString());
+                    dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc] = System.Xml.XmlConvert.ToDecimal(xml.ReadString());
 
             }
             try
@@ -2164,54 +2164,54 @@ namespace Model.Uchwaly
         /// </summary>
         protected virtual void EksportujWiersz(XmlWriter xml, DataRow dr)
         {
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.Dzial] != DBNull.Value && dr[Model.DBWrapper.NameFactory.uch_Pozycja.Dzial].ToString() != string.Empty)
-                xml.WriteElementString("Dzial", (string)dr[Model.DBWrapper.NameFactory.uch_Pozycja.Dzial]);
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.Rozdzial] != DBNull.Value && dr[Model.DBWrapper.NameFactory.uch_Pozycja.Rozdzial].ToString() != string.Empty)
-                xml.WriteElementString("Rozdzial", (string)dr[Model.DBWrapper.NameFactory.uch_Pozycja.Rozdzial]);
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.gp_ID] != DBNull.Value)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.Dzial] != DBNull.Value && dr[DBWrapper.NameFactory.uch_Pozycja.Dzial].ToString() != string.Empty)
+                xml.WriteElementString("Dzial", (string)dr[DBWrapper.NameFactory.uch_Pozycja.Dzial]);
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.Rozdzial] != DBNull.Value && dr[DBWrapper.NameFactory.uch_Pozycja.Rozdzial].ToString() != string.Empty)
+                xml.WriteElementString("Rozdzial", (string)dr[DBWrapper.NameFactory.uch_Pozycja.Rozdzial]);
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.gp_ID] != DBNull.Value)
             {
                 DataView grupy = Administracja.Klasyfikacja.GetInstance().PodajGrupy(this.Dokument.StanSlownikaNaDzien, _typParagrafow, this.TypGrup, this.Dokument.jstConstId);
-                grupy.Sort = Model.DBWrapper.NameFactory.ad_GrupaParagrafow.ID;
+                grupy.Sort = DBWrapper.NameFactory.ad_GrupaParagrafow.ID;
                 DataRowView[] g = grupy.FindRows(dr[DBWrapper.NameFactory.uch_Pozycja.gp_ID]);
                 if (g.Length > 0)
                     xml.WriteElementString("Grupa", (string)g[0][DBWrapper.NameFactory.ad_GrupaParagrafow.Symbol]);
             }
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.gpr_ID] != DBNull.Value)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.gpr_ID] != DBNull.Value)
             {
                 DataView grupy = Administracja.Klasyfikacja.GetInstance().PodajGrupy(this.Dokument.StanSlownikaNaDzien, _typParagrafow, this.TypGrup, this.Dokument.jstConstId);
-                grupy.Sort = Model.DBWrapper.NameFactory.ad_GrupaParagrafow.ID;
+                grupy.Sort = DBWrapper.NameFactory.ad_GrupaParagrafow.ID;
                 DataRowView[] g = grupy.FindRows(dr[DBWrapper.NameFactory.uch_Pozycja.gpr_ID]);
                 if (g.Length > 0)
                     xml.WriteElementString("Grupa", (string)g[0][DBWrapper.NameFactory.ad_GrupaParagrafow.Symbol]);
             }
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.Paragraf] != DBNull.Value && dr[Model.DBWrapper.NameFactory.uch_Pozycja.Paragraf].ToString() != string.Empty)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.Paragraf] != DBNull.Value && dr[DBWrapper.NameFactory.uch_Pozycja.Paragraf].ToString() != string.Empty)
             {
-                xml.WriteElementString("Paragraf", (string)dr[Model.DBWrapper.NameFactory.uch_Pozycja.Paragraf]);
-                if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.FinPar] != DBNull.Value && dr[Model.DBWrapper.NameFactory.uch_Pozycja.FinPar].ToString() != string.Empty)
-                    xml.WriteElementString("P4", (string)dr[Model.DBWrapper.NameFactory.uch_Pozycja.FinPar]);
+                xml.WriteElementString("Paragraf", (string)dr[DBWrapper.NameFactory.uch_Pozycja.Paragraf]);
+                if (dr[DBWrapper.NameFactory.uch_Pozycja.FinPar] != DBNull.Value && dr[DBWrapper.NameFactory.uch_Pozycja.FinPar].ToString() != string.Empty)
+                    xml.WriteElementString("P4", (string)dr[DBWrapper.NameFactory.uch_Pozycja.FinPar]);
             }
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] != DBNull.Value)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.jst_ConstID] != DBNull.Value)
             {
-                Administracja.Jednostka jo = new Administracja.Jednostka((Guid)dr[Model.DBWrapper.NameFactory.uch_Pozycja.jst_ConstID], (DateTime)this.Dokument.DataWejscia);
+                Administracja.Jednostka jo = new Administracja.Jednostka((Guid)dr[DBWrapper.NameFactory.uch_Pozycja.jst_ConstID], (DateTime)this.Dokument.DataWejscia);
                 xml.WriteElementString("IDJednostki", jo.ConstID.ToString());
                 xml.WriteElementString("SymbolJednostki", jo.Regon.Trim());
             }
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID] != DBNull.Value)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID] != DBNull.Value)
                 xml.WriteElementString("Rodzaj", Administracja.SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)dr[DBWrapper.NameFactory.uch_Pozycja.Finansowanie_slo_ID]).Kod.ToString());
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.tyt_ID] != DBNull.Value)
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.tyt_ID] != DBNull.Value)
             {
                 DataRow drz = Szczegoly.Table.Rows.Find(dr[DBWrapper.NameFactory.uch_Pozycja.tyt_ID]);
                 if (drz != null)
                 {
-                    xml.WriteElementString("NazwaZadania", (string)drz[Model.DBWrapper.NameFactory.uch_Zadanie.Nazwa]);
-                    if (drz[Model.DBWrapper.NameFactory.uch_Zadanie.Symbol] != DBNull.Value)
-                        xml.WriteElementString("SymbolZadania", (string)drz[Model.DBWrapper.NameFactory.uch_Zadanie.Symbol]);
+                    xml.WriteElementString("NazwaZadania", (string)drz[DBWrapper.NameFactory.uch_Zadanie.Nazwa]);
+                    if (drz[DBWrapper.NameFactory.uch_Zadanie.Symbol] != DBNull.Value)
+                        xml.WriteElementString("SymbolZadania", (string)drz[DBWrapper.NameFactory.uch_Zadanie.Symbol]);
                 }
 
             }
-            if (dr[Model.DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID] != DBNull.Value)
-                xml.WriteElementString("CzescBudzetu", Administracja.SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)dr[Model.DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID]).Nazwa.ToString());
-            string wrt = System.Xml.XmlConvert.ToString((decimal)dr[Model.DBWrapper.NameFactory.uch_Pozycja.Wartosc]);
+            if (dr[DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID] != DBNull.Value)
+                xml.WriteElementString("CzescBudzetu", Administracja.SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)dr[DBWrapper.NameFactory.uch_Pozycja.Czesc_slo_ID]).Nazwa.ToString());
+            string wrt = System.Xml.XmlConvert.ToString((decimal)dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc]);
             if (wrt.IndexOf('.') > -1)
                 wrt = wrt.Substring(0, wrt.Length - 2);
             xml.WriteElementString("Wartosc", wrt);

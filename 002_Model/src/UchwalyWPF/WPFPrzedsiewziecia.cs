@@ -9,6 +9,7 @@ using Model.Uchwaly;
 using Model;
 using System.Linq;
 using Model.EF;
+using Dokument = Model.Uchwaly.Dokument;
 using Model.UchwalyWPF.Kreatory;
 
 namespace Model.UchwalyWPF
@@ -797,17 +798,17 @@ namespace Model.UchwalyWPF
             if (_PrzedsiewzieciaDlaPozycji == null)
                 _PrzedsiewzieciaDlaPozycji = new DataView(
                     _SlownikPrzedsiewziecJst.Table, null,
-                    Model.DBWrapper.NameFactory.uch_Przedsiewziecie.Nazwa,
+                    DBWrapper.NameFactory.uch_Przedsiewziecie.Nazwa,
                     DataViewRowState.CurrentRows);
             else
                 _PrzedsiewzieciaDlaPozycji.Table = _SlownikPrzedsiewziecJst.Table;
 
-            _ZadaniaWszystkie = new Model.DBWrapper.Uchwaly.DBZadanie().PodajZadaniaDlaPrzedsiewziecia(
+            _ZadaniaWszystkie = new DBWrapper.Uchwaly.DBZadanie().PodajZadaniaDlaPrzedsiewziecia(
                 StanSlownikaNaDzien, (Guid)Dokument.jstConstId, null).DefaultView;
             if (_ZadaniaDlaPrzedsiewziecia == null)
                 _ZadaniaDlaPrzedsiewziecia = new DataView(
                     _ZadaniaWszystkie.Table, null,
-                    Model.DBWrapper.NameFactory.uch_Zadanie.Nazwa,
+                    DBWrapper.NameFactory.uch_Zadanie.Nazwa,
                     DataViewRowState.CurrentRows);
             else
                 _ZadaniaDlaPrzedsiewziecia.Table = _ZadaniaWszystkie.Table;
@@ -991,7 +992,7 @@ namespace Model.UchwalyWPF
             this._detailDataTable.VariableColumn = DBWrapper.NameFactory.uch_WPFPozycjaWzorca.Symbol;
 
             _detailDataTable.SuspendEvents();
-            ((Model.DBWrapper.UchwalyWPF.DBWPFPrzedsiewziecia)dbWrapper).PodajTabelePozycjiDlaWPFPrzedsiewziecia(this.ID, this.WzorzecID, _detailDataTable);
+            ((DBWrapper.UchwalyWPF.DBWPFPrzedsiewziecia)dbWrapper).PodajTabelePozycjiDlaWPFPrzedsiewziecia(this.ID, this.WzorzecID, _detailDataTable);
             _detailDataTable.Columns[DBWrapper.NameFactory.uch_WPFPrzedsiewzieciaPozycja.Naklady].DefaultValue = 0;
             _detailDataTable.Columns[DBWrapper.NameFactory.uch_WPFPrzedsiewzieciaPozycja.Limit].DefaultValue = 0;
 
@@ -1015,7 +1016,7 @@ namespace Model.UchwalyWPF
                 _detailDataTable.Columns.Add(dc);
             }
 
-            dvRoczne = new Model.DBWrapper.UchwalyWPF.DBWPFPrzedsiewzieciaPozycjaRok().PodajTabeleLatDlaWPFPrzedsiewziecia(this.ID).DefaultView;
+            dvRoczne = new DBWrapper.UchwalyWPF.DBWPFPrzedsiewzieciaPozycjaRok().PodajTabeleLatDlaWPFPrzedsiewziecia(this.ID).DefaultView;
             foreach (DataRow dr in _detailDataTable.Rows)
             {
                 dvRoczne.RowFilter = DBWrapper.NameFactory.uch_WPFPrzedsiewzieciaPozycjaRok.wppp_ID + "='" + dr[DBWrapper.NameFactory.uch_WPFPrzedsiewzieciaPozycja.ID].ToString() + "'";
@@ -1088,7 +1089,7 @@ namespace Model.UchwalyWPF
                 _pozycjaPrzedsiewziecieTable.Columns.Add(dc);
             }
 
-            dvRoczne = new Model.DBWrapper.UchwalyWPF.DBWPFPrzedsiewziecieWPFRok().PodajTabeleLatDlaWPFPrzedsiewziecia(this.ID).DefaultView;
+            dvRoczne = new DBWrapper.UchwalyWPF.DBWPFPrzedsiewziecieWPFRok().PodajTabeleLatDlaWPFPrzedsiewziecia(this.ID).DefaultView;
             foreach (DataRow dr in _pozycjaPrzedsiewziecieTable.Rows)
             {
                 dvRoczne.RowFilter = DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPFRok.wpppw_ID + "='" + dr[DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.ID].ToString() + "'";
@@ -1104,7 +1105,7 @@ namespace Model.UchwalyWPF
             }
             _pozycjaPrzedsiewziecieTable.AcceptChanges();
 
-            new Model.DBWrapper.UchwalyWPF.DBWPFZadanie().PodajTabelePozycjiDlaWPFPrzedsiewziecia(this.ID, this._pozycjaZadanieTable);
+            new DBWrapper.UchwalyWPF.DBWPFZadanie().PodajTabelePozycjiDlaWPFPrzedsiewziecia(this.ID, this._pozycjaZadanieTable);
             _pozycjaZadanieTable.Columns[DBWrapper.NameFactory.uch_WPFZadanie.Naklady].DefaultValue = 0;
             _pozycjaZadanieTable.Columns[DBWrapper.NameFactory.uch_WPFZadanie.LimitZobowiazan].DefaultValue = 0;
             _pozycjaZadanieTable.Columns[DBWrapper.NameFactory.uch_WPFZadanie.JestPoprzWersja].DefaultValue = 0;
@@ -1132,7 +1133,7 @@ namespace Model.UchwalyWPF
                 _pozycjaZadanieTable.Columns.Add(dc);
             }
 
-            dvRoczne = new Model.DBWrapper.UchwalyWPF.DBWPFZadanieRok().PodajTabeleLatDlaWPFPrzedsiewziecia(this.ID).DefaultView;
+            dvRoczne = new DBWrapper.UchwalyWPF.DBWPFZadanieRok().PodajTabeleLatDlaWPFPrzedsiewziecia(this.ID).DefaultView;
             foreach (DataRow dr in _pozycjaZadanieTable.Rows)
             {
                 dvRoczne.RowFilter = DBWrapper.NameFactory.uch_WPFZadanieRok.wppz_ID + "='" + dr[DBWrapper.NameFactory.uch_WPFZadanie.ID].ToString() + "'";

@@ -23,7 +23,7 @@ namespace Model.Sprawozdania.Drzewko
         {
             if (elementMenu != null && elementMenu.Key == "OdswiezDrzewko")
             {
-                this.Drzewko.OdswiezDrzewko();
+                ((SprawozdaniaAbstractDrzewko)this.Drzewko).OdswiezDrzewko();
             }
             return null;
         }

@@ -31,7 +31,7 @@ namespace Model.Sprawozdania.Drzewko
                         listaSprawozdan.Title = "Sprawozdania; wszystkie dane";
                         return listaSprawozdan;
                     case "OdswiezDrzewko":
-                        this.Drzewko.OdswiezDrzewko();
+                        ((SprawozdaniaAbstractDrzewko)this.Drzewko).OdswiezDrzewko();
                         break;
                 }
             }

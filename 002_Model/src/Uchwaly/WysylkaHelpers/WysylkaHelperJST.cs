@@ -10,7 +10,6 @@ using Velletec.Library.DbWrapper;
 using DBWrapper.Sprawozdania;
 using AbstractDomainClass = Model.AbstractDomainClass;
 using KsiazkaAdresowaHelper = Model.Administracja.KsiazkaAdresowaHelper;
-using NameFactory = DBWrapper.NameFactory;
  using Velletec.Library.UserAccess;
 
 namespace Model.Uchwaly.WysylkaHelpers

@@ -1,0 +1,1 @@
+global using NameFactory = DBWrapper.NameFactory;

@@ -1,11 +1,13 @@
 namespace Widok.Common
 {
 	/// <summary>
-	/// Sposób pokazania raportu obiektu: podgląd albo wydruk do pliku PDF.
+	/// Sposób pokazania obiektu (czynności słownika czynnosciObjectViewera): ekran edycji, podgląd
+	/// wydruku albo wydruk do pliku PDF.
 	/// </summary>
 	public enum ViewType
 	{
-		Podglad,
+		Edycja,
+		PodgladWydruku,
 		WydrukPdf
 	}
 }

@@ -1,0 +1,420 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Janus.Windows.EditControls;
+using Janus.Windows.GridEX;
+using Janus.Windows.UI;
+using Janus.Windows.UI.CommandBars;
+using Model.Common;
+using PelveVia.Ui;
+using Velletec.Library.Grid;
+using Widok.Bindings;
+
+namespace Widok.Common
+{
+	/// <summary>
+	/// Ekran listy obiektów (Lista): siatka wierszy listy, przyciski Dodaj, Edytuj, Usuń, Wybierz,
+	/// Zaznacz/Odznacz wszystkie i Zamknij, menu Plik i pasek narzędzi. Zaznaczenie siatki jest
+	/// zaznaczeniem listy; obiekty dodane i edytowane otwiera BestiaObjectViewer.
+	/// </summary>
+	public class BestiaListContentUI : BestiaListContent
+	{
+		private IContainer components;
+		protected Lista _lista;
+		protected Grid uiGrid;
+		protected BestiaUIButton uiDodajButton;
+		protected BestiaUIButton uiEdytujButton;
+		protected BestiaUIButton uiUsunButton;
+		protected BestiaUIButton uiZamknijButton;
+		protected BestiaUIButton _uiWybierzBtn;
+		protected BestiaUIButton _uiZaznaczWszystkieButton;
+		protected BestiaUIButton _uiOdznaczWszystkieButton;
+		protected UIGroupBox uiGroupBox1;
+		protected UICommandManager uiCommandManager;
+		protected UICommandBar _uiMenu;
+		protected UICommandBar _uiToolBar;
+		protected UICommandBar uiCommandBar1;
+		protected UICommand _uiPlik;
+		protected UICommand _uiNowy;
+		protected UICommand _uiOtworz;
+		protected UICommand _uiUsun;
+		protected UICommand _uiZamknij;
+		protected UICommand _uiDrukuj;
+		private UIRebar _uiTopRebar;
+		private BindingManager _bindingManager;
+		private string _detailFormClassName = "";
+		private bool _ulozono;
+
+		public BestiaListContentUI()
+		{
+			InitializeComponent();
+		}
+
+		public BestiaListContentUI(Lista lista)
+			: this(lista, null)
+		{
+		}
+
+		public BestiaListContentUI(Lista lista, AbstractContent parent)
+			: base(parent)
+		{
+			InitializeComponent();
+			_lista = lista;
+			if (_lista == null)
+				return;
+			_lista.DomainDlg += new DomainDialogEventHandler(DomainDialogE);
+			if (_lista.Tabela != null && _lista.Tabela.PrimaryKey.Length == 1)
+				uiGrid.PrimaryKeyColumn = _lista.Tabela.PrimaryKey[0].ColumnName;
+			uiGrid.SetDataSource(_lista.GetType().FullName, _lista.Widok);
+			_bindingManager = new BindingManager(_lista);
+			_bindingManager.Add(new JanusGridRowsPrimaryKeysBinder(uiGrid, _lista.BindowalneWlasciwosci_SelectedRowsGuid));
+			this.Closed += new CloseContentEventHandler(BestiaListContentUI_Closed);
+		}
+
+		/// <summary>
+		/// Lista pokazywana na ekranie.
+		/// </summary>
+		public Lista Lista
+		{
+			get { return _lista; }
+		}
+
+		/// <summary>
+		/// Klasa ekranu szczegółów wierszy listy (pusta: ekran z ad_WidokObiektu).
+		/// </summary>
+		public string DetailFormClassName
+		{
+			get { return _detailFormClassName; }
+			set { _detailFormClassName = value ?? ""; }
+		}
+
+		/// <summary>
+		/// Czy układ siatki zapisywany przez użytkownika zachowuje także jej zasoby.
+		/// </summary>
+		public bool SaveResourcesInGridLayout
+		{
+			get { return uiGrid.SaveResourcesInLayout; }
+			set { uiGrid.SaveResourcesInLayout = value; }
+		}
+
+		private void InitializeComponent()
+		{
+			components = new Container();
+			uiCommandManager = new UICommandManager(components);
+			_uiTopRebar = new UIRebar();
+			_uiMenu = new UICommandBar();
+			_uiToolBar = new UICommandBar();
+			uiCommandBar1 = new UICommandBar();
+			uiGrid = new Grid();
+			uiGroupBox1 = new UIGroupBox();
+			uiDodajButton = new BestiaUIButton();
+			uiEdytujButton = new BestiaUIButton();
+			uiUsunButton = new BestiaUIButton();
+			_uiWybierzBtn = new BestiaUIButton();
+			_uiZaznaczWszystkieButton = new BestiaUIButton();
+			_uiOdznaczWszystkieButton = new BestiaUIButton();
+			uiZamknijButton = new BestiaUIButton();
+			_uiPlik = new UICommand("_uiPlik", "&Plik");
+			_uiNowy = new UICommand("_uiNowy", "Dodaj");
+			_uiOtworz = new UICommand("_uiOtworz", "Edytuj");
+			_uiUsun = new UICommand("_uiUsun", "Usuń");
+			_uiZamknij = new UICommand("_uiZamknij", "Zamknij");
+			_uiDrukuj = new UICommand("_uiDrukuj", "Drukuj");
+			((ISupportInitialize)uiCommandManager).BeginInit();
+			((ISupportInitialize)_uiMenu).BeginInit();
+			((ISupportInitialize)_uiToolBar).BeginInit();
+			((ISupportInitialize)uiCommandBar1).BeginInit();
+			((ISupportInitialize)uiGrid).BeginInit();
+			SuspendLayout();
+
+			_uiNowy.Icon = Resources.IconManager.GetIcon("DODAJ.ICO");
+			_uiOtworz.Icon = Resources.IconManager.GetIcon("Edytuj.ico");
+			_uiUsun.Icon = Resources.IconManager.GetIcon("usun.ico");
+			_uiZamknij.Icon = Resources.IconManager.GetIcon("ZAMKNIJ.ICO");
+			_uiDrukuj.Icon = Resources.IconManager.GetIcon("podglad.ico");
+			_uiDrukuj.Visible = Janus.Windows.UI.InheritableBoolean.False;
+			_uiPlik.Commands.AddRange(new UICommand[] {
+				new UICommand("_uiNowy", "Dodaj"),
+				new UICommand("_uiOtworz", "Edytuj"),
+				new UICommand("_uiUsun", "Usuń"),
+				new UICommand("_uiDrukuj", "Drukuj"),
+				new UICommand("_uiZamknij", "Zamknij") });
+			uiCommandManager.Commands.AddRange(new UICommand[] { _uiPlik, _uiNowy, _uiOtworz, _uiUsun, _uiZamknij, _uiDrukuj });
+			uiCommandManager.CommandClick += new CommandEventHandler(uiCommandManager_CommandClick);
+
+			_uiMenu.CommandBarType = CommandBarType.Menu;
+			_uiMenu.Key = "_uiMenu";
+			_uiMenu.Name = "_uiMenu";
+			_uiMenu.RowIndex = 0;
+			_uiMenu.Commands.Add(new UICommand("_uiPlik", "&Plik"));
+			_uiToolBar.Key = "_uiToolBar";
+			_uiToolBar.Name = "_uiToolBar";
+			_uiToolBar.RowIndex = 1;
+			_uiToolBar.Commands.Add(new UICommand("_uiDrukuj", "Drukuj"));
+			uiCommandBar1.Key = "uiCommandBar1";
+			uiCommandBar1.Name = "uiCommandBar1";
+			uiCommandBar1.RowIndex = 1;
+
+			_uiTopRebar.Dock = DockStyle.Top;
+			_uiTopRebar.Name = "_uiTopRebar";
+			_uiTopRebar.CommandManager = uiCommandManager;
+			uiCommandManager.TopRebar = _uiTopRebar;
+			uiCommandManager.CommandBars.AddRange(new UICommandBar[] { _uiMenu, _uiToolBar, uiCommandBar1 });
+
+			uiGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			uiGrid.Location = new Point(0, 0);
+			uiGrid.Name = "uiGrid";
+			uiGrid.Size = new Size(768, 526);
+			uiGrid.TabIndex = 0;
+			uiGrid.DoubleClick += new EventHandler(uiGrid_DoubleClick);
+
+			uiGroupBox1.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			uiGroupBox1.Location = new Point(3, 527);
+			uiGroupBox1.Name = "uiGroupBox1";
+			uiGroupBox1.Size = new Size(764, 48);
+			uiGroupBox1.TabIndex = 1;
+
+			UstawPrzycisk(uiDodajButton, "uiDodajButton", "Dodaj", new Point(12, 542), AnchorStyles.Bottom | AnchorStyles.Left, 2);
+			UstawPrzycisk(uiEdytujButton, "uiEdytujButton", "Edytuj", new Point(93, 542), AnchorStyles.Bottom | AnchorStyles.Left, 3);
+			UstawPrzycisk(uiUsunButton, "uiUsunButton", "Usuń", new Point(180, 542), AnchorStyles.Bottom | AnchorStyles.Left, 4);
+			UstawPrzycisk(_uiZaznaczWszystkieButton, "_uiZaznaczWszystkieButton", "Zaznacz wszystkie", new Point(340, 542), AnchorStyles.Bottom | AnchorStyles.Right, 5);
+			UstawPrzycisk(_uiOdznaczWszystkieButton, "_uiOdznaczWszystkieButton", "Odznacz wszystkie", new Point(470, 542), AnchorStyles.Bottom | AnchorStyles.Right, 6);
+			UstawPrzycisk(_uiWybierzBtn, "_uiWybierzBtn", "Wybierz", new Point(600, 542), AnchorStyles.Bottom | AnchorStyles.Right, 7);
+			UstawPrzycisk(uiZamknijButton, "uiZamknijButton", "Zamknij", new Point(687, 542), AnchorStyles.Bottom | AnchorStyles.Right, 8);
+			_uiZaznaczWszystkieButton.Size = new Size(120, 23);
+			_uiOdznaczWszystkieButton.Size = new Size(120, 23);
+			uiDodajButton.Click += new EventHandler(DodajButton_Click);
+			uiEdytujButton.Click += new EventHandler(uiEdytujButton_Click);
+			uiUsunButton.Click += new EventHandler(uiUsunButton_Click);
+			uiZamknijButton.Click += new EventHandler(uiZamknijButton_Click);
+			_uiWybierzBtn.Click += new EventHandler(_uiWybierzBtn_Click);
+			_uiZaznaczWszystkieButton.Click += new EventHandler(_uiZaznaczWszystkieButton_Click);
+			_uiOdznaczWszystkieButton.Click += new EventHandler(_uiOdznaczWszystkieButton_Click);
+
+			Controls.Add(uiZamknijButton);
+			Controls.Add(_uiWybierzBtn);
+			Controls.Add(_uiOdznaczWszystkieButton);
+			Controls.Add(_uiZaznaczWszystkieButton);
+			Controls.Add(uiUsunButton);
+			Controls.Add(uiEdytujButton);
+			Controls.Add(uiDodajButton);
+			Controls.Add(uiGroupBox1);
+			Controls.Add(uiGrid);
+			Controls.Add(_uiTopRebar);
+			Name = "BestiaListContentUI";
+			Size = new Size(768, 576);
+
+			((ISupportInitialize)uiGrid).EndInit();
+			((ISupportInitialize)uiCommandBar1).EndInit();
+			((ISupportInitialize)_uiToolBar).EndInit();
+			((ISupportInitialize)_uiMenu).EndInit();
+			((ISupportInitialize)uiCommandManager).EndInit();
+			ResumeLayout(false);
+		}
+
+		private static void UstawPrzycisk(BestiaUIButton przycisk, string nazwa, string tekst, Point polozenie, AnchorStyles kotwica, int tabIndex)
+		{
+			przycisk.Anchor = kotwica;
+			przycisk.Appearance = Janus.Windows.UI.Appearance.FlatBorderless;
+			przycisk.Cursor = Cursors.Hand;
+			przycisk.Location = polozenie;
+			przycisk.Name = nazwa;
+			przycisk.Size = new Size(75, 23);
+			przycisk.TabIndex = tabIndex;
+			przycisk.Text = tekst;
+		}
+
+		/// <summary>
+		/// Przyciski według rodzaju listy i praw do niej; pasek poleceń nad ekranem (kontrolki ekranu
+		/// zakotwiczone u góry schodzą pod niego).
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			if (!_ulozono)
+			{
+				_ulozono = true;
+				if (_lista != null)
+				{
+					bool wybor = _lista.RodzajListy != RodzajListy.edycja;
+					bool wielokrotny = _lista.RodzajListy == RodzajListy.wyborWielokrotny;
+					_uiWybierzBtn.Visible = wybor;
+					_uiZaznaczWszystkieButton.Visible = wielokrotny;
+					_uiOdznaczWszystkieButton.Visible = wielokrotny;
+					ustawPrawo(_lista.PrawoDodawanie, uiDodajButton, _uiNowy);
+					ustawPrawo(_lista.PrawoEdytowanie || _lista.PrawoCzytanie, uiEdytujButton, _uiOtworz);
+					ustawPrawo(_lista.PrawoUsuwanie && _lista.EnableDeleting, uiUsunButton, _uiUsun);
+				}
+				_uiTopRebar.PerformLayout();
+				int wysokosc = _uiTopRebar.Height;
+				SuspendLayout();
+				foreach (Control c in Controls)
+				{
+					if (c == _uiTopRebar || c.Dock != DockStyle.None || (c.Anchor & AnchorStyles.Top) == 0)
+						continue;
+					c.Top += wysokosc;
+					if ((c.Anchor & AnchorStyles.Bottom) != 0)
+						c.Height = Math.Max(0, c.Height - wysokosc);
+				}
+				ResumeLayout(true);
+			}
+			base.OnLoad(e);
+		}
+
+		/// <summary>
+		/// Włącza przycisk i polecenie, gdy jest prawo; brak któregoś z nich jest pomijany.
+		/// </summary>
+		protected void ustawPrawo(bool prawo, Control przycisk, UICommand polecenie)
+		{
+			if (przycisk != null)
+				przycisk.Enabled = prawo;
+			if (polecenie != null)
+				polecenie.IsEnabled = prawo;
+		}
+
+		/// <summary>
+		/// Kolumna pól wyboru (WybierzWiersz listy wyboru) na początku każdej tabeli siatki.
+		/// </summary>
+		protected void DodajKolumnyCheckBoxow()
+		{
+			if (uiGrid.RootTable == null)
+				return;
+			foreach (GridEXTable tabela in uiGrid.Tables)
+			{
+				if (tabela.Columns["WybierzWiersz"] != null)
+					continue;
+				GridEXColumn kolumna = tabela.Columns.Add("WybierzWiersz", ColumnType.CheckBox);
+				kolumna.EditType = EditType.CheckBox;
+				kolumna.DataMember = "WybierzWiersz";
+				kolumna.Caption = "";
+				kolumna.Width = 20;
+				kolumna.Position = 0;
+			}
+		}
+
+		/// <summary>
+		/// Pokazuje okno dialogowe zgłoszone przez listę i oddaje jej odpowiedź.
+		/// </summary>
+		public void DomainDialogE(object sender, DomainDialogEventArgs e)
+		{
+			DomainDialog dialog = e.DomainDialog;
+			dialog.DialogResult = MessageBox.Show(this, dialog.Message, dialog.Caption, dialog.DialogInput, dialog.DialogIcon);
+		}
+
+		/// <summary>
+		/// Otwiera ekran nowego obiektu listy.
+		/// </summary>
+		protected virtual void Dodaj()
+		{
+			BestiaObjectViewer.DisplayObject(_lista.Dodaj(), this);
+		}
+
+		/// <summary>
+		/// Otwiera ekran zaznaczonego obiektu listy.
+		/// </summary>
+		public virtual void Edytuj()
+		{
+			if (_lista.SelectedRowGuid == null)
+			{
+				_lista.onDomainDialog("Nie zaznaczono żadnego wiersza.", DomainDialog.MessageType.information);
+				return;
+			}
+			BestiaObjectViewer.DisplayObject(_lista.Edytuj(_lista.SelectedRowGuid.Value), this);
+		}
+
+		public virtual void DodajButton_Click(object sender, EventArgs e)
+		{
+			Cursor = Cursors.WaitCursor;
+			try
+			{
+				Dodaj();
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+			}
+		}
+
+		private void uiEdytujButton_Click(object sender, EventArgs e)
+		{
+			Cursor = Cursors.WaitCursor;
+			try
+			{
+				Edytuj();
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+			}
+		}
+
+		private void uiGrid_DoubleClick(object sender, EventArgs e)
+		{
+			if (_lista != null && uiEdytujButton.Enabled && uiGrid.GetRow() != null && uiGrid.GetRow().RowType == RowType.Record)
+				uiEdytujButton_Click(sender, e);
+		}
+
+		private void uiUsunButton_Click(object sender, EventArgs e)
+		{
+			_lista.UsunZaznaczoneElementy();
+		}
+
+		private void uiZamknijButton_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		private void _uiWybierzBtn_Click(object sender, EventArgs e)
+		{
+			if (_lista.Select())
+				Close();
+		}
+
+		private void _uiZaznaczWszystkieButton_Click(object sender, EventArgs e)
+		{
+			_lista.OznaczWszystkie(true);
+		}
+
+		private void _uiOdznaczWszystkieButton_Click(object sender, EventArgs e)
+		{
+			_lista.OznaczWszystkie(false);
+		}
+
+		protected virtual void uiCommandManager_CommandClick(object sender, CommandEventArgs e)
+		{
+			switch (e.Command.Key)
+			{
+				case "_uiNowy":
+					DodajButton_Click(sender, EventArgs.Empty);
+					break;
+				case "_uiOtworz":
+					uiEdytujButton_Click(sender, EventArgs.Empty);
+					break;
+				case "_uiUsun":
+					uiUsunButton_Click(sender, EventArgs.Empty);
+					break;
+				case "_uiZamknij":
+					Close();
+					break;
+			}
+		}
+
+		private void BestiaListContentUI_Closed(object sender, CloseContentEventArgs e)
+		{
+			_lista.DomainDlg -= new DomainDialogEventHandler(DomainDialogE);
+			if (_bindingManager != null)
+			{
+				_bindingManager.Dispose();
+				_bindingManager = null;
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+				components.Dispose();
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -9,7 +9,7 @@ namespace Widok
 	
 	using Model.Others;
 	using Model.Common;
-	using Model.Common.SubSystemFactory;
+	using static Model.Common.SubSystemFactory;
 	using Model.DomainModel;
 	/// <summary>
 	/// Summary description for MonitZmianyHaslaForm.

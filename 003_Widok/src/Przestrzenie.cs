@@ -79,3 +79,4 @@ namespace Widok.WydrukPrognozyDluguPublicznego_O { }
 namespace Windows.Forms.Buttons { }
 namespace Windows.Forms.Menus { }
 namespace Windows.Util { }
+namespace Model.Resources { }

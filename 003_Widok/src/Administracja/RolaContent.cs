@@ -13,6 +13,7 @@ using PelveVia;
 using PelveVia.Ui;
 using Velletec.Library.UserAccess.AclElements;
 using Widok.Common;
+using Rola = Model.Administracja.Rola;
 
 namespace Widok.Administracja
 {

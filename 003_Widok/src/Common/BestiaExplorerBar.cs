@@ -34,6 +34,21 @@ namespace Widok.Common
 				group.Visible = true;
 		}
 
+		/// <summary>
+		/// Ukrywa grupę o podanym numerze (od zera).
+		/// </summary>
+		public void GroupHide(int index)
+		{
+			if (index >= 0 && index < Groups.Count)
+				Groups[index].Visible = false;
+		}
+
+		public void GroupShow(int index)
+		{
+			if (index >= 0 && index < Groups.Count)
+				Groups[index].Visible = true;
+		}
+
 		protected override void OnHandleCreated(System.EventArgs e)
 		{
 			base.OnHandleCreated(e);

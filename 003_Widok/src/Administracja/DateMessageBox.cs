@@ -2,8 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX.EditControls;
+using Widok.Common;
 
-namespace Widok.Common
+namespace Widok.Administracja
 {
 	/// <summary>
 	/// Pytanie o rok (np. rok zamknięcia pozycji słownika); Value to wybrany rok.

@@ -1,0 +1,9 @@
+namespace Widok.Common
+{
+	/// <summary>
+	/// Wybór jednostki organizacyjnej z listy (te same właściwości co BestiaJSTCombo).
+	/// </summary>
+	public class BestiaJOCombo : BestiaJSTCombo
+	{
+	}
+}

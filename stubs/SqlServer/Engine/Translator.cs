@@ -212,6 +212,7 @@ public sealed partial class Translator
 				else if (scope == null) { int idx = FindCol(e.Expression, cols); sql = idx >= 0 ? (idx + 1).ToString() : Expr(e.Expression, new Scope(null), out _).Sql; }
 				else sql = Expr(e.Expression, scope, out _).Sql;
 			}
+			else if (SelectColumn(e.Expression, cols) is int k && k >= 0) sql = (k + 1).ToString();
 			else sql = Expr(e.Expression, scope, out _).Sql;
 			parts.Add(sql + " COLLATE TSQL" + (e.SortOrder == SortOrder.Descending ? " DESC" : ""));
 		}
@@ -228,6 +229,15 @@ public sealed partial class Translator
 			return c != null && c.SqlAlias != null && c.Name != c.BaseColumn;
 		}
 		return false;
+	}
+
+	// ORDER BY name binds to the one select-list column of that name before the FROM tables (SELECT a.* FROM a JOIN b ORDER BY x)
+	static int SelectColumn(ScalarExpression e, List<ColInfo> cols)
+	{
+		if (e is not ColumnReferenceExpression cr || cr.MultiPartIdentifier?.Identifiers.Count != 1) return -1;
+		string n = cr.MultiPartIdentifier.Identifiers[0].Value;
+		var found = cols.Select((c, i) => (c, i)).Where(x => string.Equals(x.c.Name, n, StringComparison.OrdinalIgnoreCase)).ToList();
+		return found.Count == 1 ? found[0].i : -1;
 	}
 
 	static int FindCol(ScalarExpression e, List<ColInfo> cols)
@@ -256,6 +266,8 @@ public sealed partial class Translator
 				{
 					string a = TableRef(j.FirstTableReference, scope);
 					string b = TableRef(j.SecondTableReference, scope);
+					// A INNER JOIN B INNER JOIN C ON .. ON ..: the nested join is the right operand
+					if (j.SecondTableReference is JoinTableReference) b = "(" + b + ")";
 					string kind = j.QualifiedJoinType switch
 					{
 						QualifiedJoinType.Inner => "JOIN", QualifiedJoinType.LeftOuter => "LEFT JOIN",

@@ -132,7 +132,7 @@ CREATE TABLE [dbo].[ad_FinansowanieParagrafu] (
 	[fp_Rozp_ID] uniqueidentifier NULL,
 	[fp_Typ_slo_ID] uniqueidentifier NULL,
 	[fp_WystepujeWTypieJednostki] bigint NULL,
-	[fp_WartoscBitowa] bigint NULL
+	[fb_WartoscBitowa] bigint NULL
 )
 GO
 
@@ -270,9 +270,7 @@ GO
 CREATE TABLE [dbo].[ad_JednostkaOdbiorca] (
 	[jo_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[jo_Jednostka_jst_ConstID] uniqueidentifier NULL,
-	[jo_Odbiorca_jst_ConstID] uniqueidentifier NULL,
-	[jo_JednostkaConstID] uniqueidentifier NULL,
-	[jo_OdbiorcaConstID] uniqueidentifier NULL
+	[jo_Odbiorca_jst_ConstID] uniqueidentifier NULL
 )
 GO
 
@@ -688,6 +686,14 @@ CREATE TABLE [dbo].[ad_SprawozdanieWiersz] (
 )
 GO
 
+CREATE TABLE [dbo].[ad_SzablonRaportu] (
+	[szRap_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[szRap_Nazwa] nvarchar(255) NULL,
+	[szRap_Opis] nvarchar(max) NULL,
+	[szRap_DataOd] datetime NULL
+)
+GO
+
 CREATE TABLE [dbo].[ad_SzablonyEksportStatistica] (
 	[ses_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[ses_Nazwa] nvarchar(255) NULL,
@@ -714,6 +720,15 @@ GO
 CREATE TABLE [dbo].[ad_UkrytyStatus] (
 	[us_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[us_slo_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_ZalogowaneAplikacje] (
+	[zap_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[zap_Aplikacja] nvarchar(255) NULL,
+	[zap_usr_ID] uniqueidentifier NULL,
+	[zap_Host] nvarchar(255) NULL,
+	[zap_Data] datetime NULL DEFAULT GETDATE()
 )
 GO
 
@@ -944,6 +959,14 @@ CREATE TABLE [dbo].[kom_Podpisy] (
 )
 GO
 
+CREATE TABLE [dbo].[ma_Parametr] (
+	[mpar_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[mpar_war_ID] uniqueidentifier NULL,
+	[mpar_Nazwa] nvarchar(255) NULL,
+	[mpar_Wartosc] money NULL
+)
+GO
+
 CREATE TABLE [dbo].[ma_PrzedzialDefinicja] (
 	[pwd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[pwd_Kolor] int NULL,
@@ -1117,11 +1140,11 @@ CREATE TABLE [dbo].[sb_BilansUzupelnienieStale] (
 GO
 
 CREATE TABLE [dbo].[sb_InformacjaDodatkowa] (
-	[ida_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[ida_UwagaJST] nvarchar(max) NULL,
-	[ida_Z] money NULL,
-	[ida_spr_ID] uniqueidentifier NULL,
-	[ida_sw_ID] uniqueidentifier NULL
+	[ind_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ind_UwagaJST] nvarchar(max) NULL,
+	[ind_Z] money NULL,
+	[ind_spr_ID] uniqueidentifier NULL,
+	[ind_sw_ID] uniqueidentifier NULL
 )
 GO
 
@@ -2470,6 +2493,12 @@ CREATE TABLE [dbo].[sb_SprawozdanieFinansoweUzupelnienieStale] (
 )
 GO
 
+CREATE TABLE [dbo].[sb_SprawozdaniePdf] (
+	[spdf_spr_ID] uniqueidentifier NOT NULL PRIMARY KEY,
+	[spdf_Dane] varbinary(max) NULL
+)
+GO
+
 CREATE TABLE [dbo].[sb_SprawozdaniePodpisXades_] (
 	[sprp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[sprp_VerificationData] datetime NULL,
@@ -2597,6 +2626,22 @@ CREATE TABLE [dbo].[sub_RataSzablonDefinicja] (
 )
 GO
 
+CREATE TABLE [dbo].[sub_RezerwaCel] (
+	[cel_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[cel_rer_ID] uniqueidentifier NULL,
+	[cel_ced_ID] uniqueidentifier NULL,
+	[cel_Kwota] money NULL,
+	[cel_NumerCelu] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_RezerwaCelDefinicja] (
+	[ced_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ced_Nazwa] nvarchar(255) NULL,
+	[ced_rok_ID] uniqueidentifier NULL
+)
+GO
+
 CREATE TABLE [dbo].[sub_RezerwaDefinicja] (
 	[rez_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[rez_NazwaRezerwy] nvarchar(255) NULL,
@@ -2615,6 +2660,13 @@ CREATE TABLE [dbo].[sub_RezerwaPodzial] (
 	[rep_Kwota] money NULL,
 	[rep_PodstawaPrawna] nvarchar(max) NULL,
 	[rep_Kryterium] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_RezerwaPodzialTyp] (
+	[rpo_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rpo_rep_ID] uniqueidentifier NULL,
+	[rpo_typJST_ID] uniqueidentifier NULL
 )
 GO
 
@@ -2883,7 +2935,11 @@ CREATE TABLE [dbo].[uch_ProgDlWzorzecPozycja] (
 	[pdwp_Wyliczany] bit NULL DEFAULT 0,
 	[pdwp_Wymagane] bit NULL DEFAULT 0,
 	[pdwp_Wyszczegolnienie] nvarchar(255) NULL,
-	[pdwp_pdw_ID] uniqueidentifier NULL
+	[pdwp_pdw_ID] uniqueidentifier NULL,
+	[pdwp_Kolejnosc] int NULL,
+	[pdwp_Format] nvarchar(255) NULL,
+	[pdwp_Sekcja] nvarchar(255) NULL,
+	[pdwp_Poziom] int NULL
 )
 GO
 
@@ -3109,35 +3165,33 @@ GO
 
 CREATE TABLE [dbo].[uch_WPFPozycjaWzorca] (
 	[wpfpw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[wpfpw_Formula] nvarchar(max) NULL,
-	[wpfpw_FormulaOpis] nvarchar(max) NULL,
-	[wpfpw_Grupa] int NULL,
-	[wpfpw_KategoriaPodrzednych] bigint NULL,
-	[wpfpw_Kolejnosc] int NULL,
-	[wpfpw_Lp] nvarchar(255) NULL,
-	[wpfpw_Ma3Poziomy] bit NULL DEFAULT 0,
-	[wpfpw_MaPodrzedne] bit NULL DEFAULT 0,
-	[wpfpw_MozliwaEdycja] bit NULL DEFAULT 0,
-	[wpfpw_Niedostepny] bit NULL DEFAULT 0,
-	[wpfpw_Symbol] nvarchar(255) NULL,
-	[wpfpw_Techniczny] int NULL,
-	[wpfpw_TylkoOdczyt] bit NULL DEFAULT 0,
-	[wpfpw_Ukryty] bit NULL DEFAULT 0,
-	[wpfpw_Weryfikowany] bit NULL DEFAULT 0,
-	[wpfpw_WplywaNaPozycje] nvarchar(255) NULL,
-	[wpfpw_Wyliczany] bit NULL DEFAULT 0,
-	[wpfpw_Wymagane] bit NULL DEFAULT 0,
-	[wpfpw_WypelniaSieDlaLat] nvarchar(255) NULL,
-	[wpfpw_Wyszczegolnienie] nvarchar(255) NULL,
 	[wpfpw_wpfw_ID] uniqueidentifier NULL,
+	[wpfpw_Symbol] nvarchar(255) NULL,
+	[wpfpw_Formula] nvarchar(max) NULL,
+	[wpfpw_Lp] nvarchar(255) NULL,
+	[wpfpw_Wyszczegolnienie] nvarchar(255) NULL,
+	[wpfpw_Wymagane] bit NULL DEFAULT 0,
+	[wpfpw_Kolejnosc] int NULL,
 	[wpfpw_Format] nvarchar(255) NULL,
+	[wpfpw_Wyliczany] bit NULL DEFAULT 0,
+	[wpfpw_Weryfikowany] bit NULL DEFAULT 0,
+	[wpfpw_TylkoOdczyt] bit NULL DEFAULT 0,
+	[wpfpw_MaPodrzedne] bit NULL DEFAULT 0,
+	[wpfpw_KategoriaPodrzednych] bigint NULL,
 	[wpfpw_StylWiersza] nvarchar(255) NULL,
 	[wpfpw_DotyczyWskSplaty] bit NULL DEFAULT 0,
+	[wpfpw_Ma3Poziomy] bit NULL DEFAULT 0,
+	[wpfpw_FormulaOpis] nvarchar(max) NULL,
 	[wpfpw_NieDrukowac] bit NULL DEFAULT 0,
+	[wpfpw_Niedostepny] bit NULL DEFAULT 0,
+	[wpfpw_WypelniaSieDlaLat] nvarchar(255) NULL,
+	[wpfpw_Grupa] int NULL,
+	[wpfpw_Techniczny] int NULL,
 	[wpfpw_Opis] nvarchar(max) NULL,
+	[wpfpw_MozliwaEdycja] bit NULL DEFAULT 0,
+	[wpfpw_WplywaNaPozycje] nvarchar(255) NULL,
 	[wpfpw_WyszczegolnienieHtml] nvarchar(255) NULL,
-	[wpfpw_ID_1] nvarchar(255) NULL,
-	[wpfpw_ID_2] nvarchar(255) NULL
+	[wpfpw_Ukryty] bit NULL DEFAULT 0
 )
 GO
 
@@ -3889,7 +3943,7 @@ RETURN
 	FROM [dbo].[ad_GpPar] gpp
 	INNER JOIN [dbo].[ad_GrupaParagrafow] gp ON gp.gp_ID = gpp.gpp_gp_ID
 	INNER JOIN [dbo].[ad_Paragraf] par ON par.par_ID = gpp.gpp_par_ID
-	INNER JOIN [dbo].[ad_FinansowanieParagrafu] fp ON (gpp.gpp_Atrybut4P & fp.fp_WartoscBitowa) <> 0
+	INNER JOIN [dbo].[ad_FinansowanieParagrafu] fp ON (gpp.gpp_Atrybut4P & fp.fb_WartoscBitowa) <> 0
 	WHERE (gp.gp_DataOd IS NULL OR gp.gp_DataOd <= @stanNa) AND (gp.gp_DataDo IS NULL OR gp.gp_DataDo >= @stanNa)
 		AND (par.par_DataOd IS NULL OR par.par_DataOd <= @stanNa) AND (par.par_DataDo IS NULL OR par.par_DataDo >= @stanNa)
 		AND (fp.fp_DataOd IS NULL OR fp.fp_DataOd <= @stanNa) AND (fp.fp_DataDo IS NULL OR fp.fp_DataDo >= @stanNa)

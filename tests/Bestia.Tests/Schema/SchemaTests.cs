@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using DBWrapper.ACL;
+using DBWrapper.Common;
+using Velletec.Library.DbWrapper;
+using Xunit;
+
+namespace Bestia.Tests.Schema
+{
+	/// <summary>
+	/// A new database made and filled by the program's own initialisation (the schema scripts of
+	/// 001), the first administrator logging in on it, and the schema against the column names of
+	/// DBWrapper.NameFactory.
+	/// </summary>
+	[Collection("Database")]
+	public class SchemaTests
+	{
+		private static readonly Lazy<string> Baza = new Lazy<string>(NowaBaza);
+
+		/// <summary>
+		/// As DBSettingsForm and LoginForm do it: the database created on the server, found empty,
+		/// then brought to the software's version by DbUpdater.
+		/// </summary>
+		private static string NowaBaza()
+		{
+			string nazwa = "bestia_schema_" + Guid.NewGuid().ToString("N");
+			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = TestServer.ConnectionString("master");
+			DBDataBaseInitializer serwer = new DBDataBaseInitializer();
+			string blad;
+			Assert.True(serwer.CheckIfSqlVerisonIsProper(out blad), blad);
+			serwer.CreateNewDataBase(nazwa);
+
+			string cs = TestServer.ConnectionString(nazwa);
+			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = cs;
+			DBDataBaseInitializer baza = new DBDataBaseInitializer();
+			Assert.True(baza.CheckIfDatabaseIfIsEmpty());
+			Assert.True(baza.CheckIfDatabaseIsAfterInitialization());
+			new DbUpdater(cs).UpdateDatabase();
+			return cs;
+		}
+
+		private static string Polacz()
+		{
+			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = Baza.Value;
+			Manager.Acl.Refresh();
+			return Baza.Value;
+		}
+
+		[Fact]
+		public void Nowa_baza_ma_wersje_programu_a_administrator_loguje_sie_z_prawami_ktorych_wymaga_LoginForm()
+		{
+			string cs = Polacz();
+			DbUpdater updater = new DbUpdater(cs);
+			Assert.Equal(DbUpdater.SoftwareDBVersion, updater.CurrentDbVersion);
+			Assert.Equal(0, updater.IsDbVersionCurrent());
+			Assert.False(new DBDataBaseInitializer().CheckIfDatabaseIsAfterInitialization());
+			Assert.False(new DBDataBaseInitializer().CheckIfDatabaseIsInitialized());
+
+			Assert.False(Manager.LoginUser("sysadmin", "bestia2026!"));
+			Assert.False(Manager.LoginUser("nieznany", "Bestia2026!"));
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			Assert.True(Manager.UserHasAccess(Uchwaly.Dostep));
+			Assert.True(Manager.UserHasAccess(WPF_Modul.Dostep));
+			Assert.True(Manager.UserHasAccess(Sprawozdania.Dostep));
+			Assert.True(Manager.UserHasAccess(Raporty.Dostep));
+			Assert.True(Manager.UserHasAccess(Administracja.Dostep));
+			Assert.True(Manager.UserHasAccess(Administracja_LiveUpdate.Pobieranie));
+		}
+
+		[Fact]
+		public void Prawo_do_raportu_z_funkcji_Acl_FHasAccess2_dziedziczy_sie_z_roli()
+		{
+			string cs = Polacz();
+			Guid sysadmin = Manager.Acl.Users["sysadmin"].Id;
+			using (SqlConnection polaczenie = new SqlConnection(cs))
+			{
+				polaczenie.Open();
+				// the reading right of a report, as DBReportWrapper asks for it
+				SqlCommand cmd = new SqlCommand("SELECT dbo.Acl_FHasAccess2(@rol, '205A6C38-AD22-42D5-82B2-0EBAF5ED2040', NEWID())", polaczenie);
+				cmd.Parameters.AddWithValue("@rol", sysadmin);
+				Assert.Equal(true, cmd.ExecuteScalar());
+				cmd.Parameters["@rol"].Value = Guid.NewGuid();
+				Assert.Equal(false, cmd.ExecuteScalar());
+			}
+		}
+
+		/// <summary>
+		/// Every table a NameFactory class names holds every column the class names (the two
+		/// classes of the session's temporary tables aside).
+		/// </summary>
+		[Fact]
+		public void Kazda_kolumna_z_NameFactory_jest_w_schemacie()
+		{
+			HashSet<string> kolumny = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+			using (SqlConnection polaczenie = new SqlConnection(Polacz()))
+			{
+				polaczenie.Open();
+				SqlDataReader reader = new SqlCommand("SELECT TABLE_NAME, COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS", polaczenie).ExecuteReader();
+				while (reader.Read())
+					kolumny.Add(reader.GetString(0) + "." + reader.GetString(1));
+			}
+			string[] tymczasowe = { "zaznaczoneJst", "zaznczoneSpr" };
+			List<string> brak = new List<string>();
+			foreach (Type klasa in typeof(global::DBWrapper.NameFactory.ad_Jednostka).Assembly.GetTypes()
+				.Where(t => t.Namespace == "DBWrapper.NameFactory" && t.IsClass && !tymczasowe.Contains(t.Name)))
+				foreach (PropertyInfo p in klasa.GetProperties(BindingFlags.Public | BindingFlags.Static).Where(p => p.PropertyType == typeof(string)))
+				{
+					string kolumna = klasa.Name + "." + p.GetValue(null);
+					if (!kolumny.Contains(kolumna))
+						brak.Add(kolumna);
+				}
+			Assert.Empty(brak);
+		}
+	}
+}

@@ -239,6 +239,7 @@ public sealed partial class Session
 		foreach (var fk in def.Constraints.Where(k => k.Kind == "FK")) if (!def.Temp) DropFkTriggers(def, fk);
 		Raw($"DROP TABLE {(def.Temp ? "temp." : "")}{Q(def.Name)}");
 		MarkDdl();
+		if (!def.Temp) DropTriggersOf(def);
 		if (def.Temp) { TempTables.Remove(def.Name); tempIdentity.Remove(def.Name); }
 		else { Catalog.Remove(Conn, def.Name); lock (db.Identity) db.Identity.Remove(def.Name); }
 	}
@@ -445,13 +446,13 @@ public sealed partial class Session
 	void DropRoutine(SchemaObjectName o, bool ifExists, DropObjectsStatement st)
 	{
 		string name = Translator.BaseName(o);
-		string kind = st switch { DropViewStatement => "V", DropProcedureStatement => "P", DropFunctionStatement => "F", _ => null };
+		string kind = st switch { DropViewStatement => "V", DropProcedureStatement => "P", DropFunctionStatement => "F", DropTriggerStatement => "TR", _ => null };
 		var r = FindRoutine(name);
 		if (kind == null) { if (ifExists) return; throw Translator.Unsupported(st); }
 		if (r == null || (kind == "F" ? !(r.Kind is "FN" or "IF" or "TF") : r.Kind != kind))
 		{
 			if (ifExists) return;
-			string what = kind switch { "V" => "view", "P" => "procedure", _ => "function" };
+			string what = kind switch { "V" => "view", "P" => "procedure", "TR" => "trigger", _ => "function" };
 			throw new SqlError(3701, 11, $"Cannot drop the {what} '{name}', because it does not exist or you do not have permission.");
 		}
 		MarkDdl();

@@ -205,6 +205,11 @@ public sealed partial class Session
 	{
 		if (FmtOnly) return 0;
 		var (def, _) = Target(ins.Target, f);
+		return Fire(def, TriggerActionType.Insert, () => InsertRows(def, ins, f, with), f);
+	}
+
+	long InsertRows(TableDef def, InsertSpecification ins, Frame f, WithCtesAndXmlNamespaces with)
+	{
 		var tr = new Translator(this, f);
 		string ctes = WithCtes(with, tr);
 		List<ColumnDef> cols;
@@ -395,8 +400,7 @@ public sealed partial class Session
 		else
 			sql = $"UPDATE {Translator.Q(def.Name)} AS \"__tgt\" SET {string.Join(", ", sets)} FROM {from} WHERE \"__tgt\".rowid = {Translator.Q(alias)}.rowid" + (where != null ? " AND " + where : "");
 		if (u.TopRowFilter != null) throw Translator.Unsupported(u.TopRowFilter);
-		using var cmd = Command(sql, tr.Params);
-		return cmd.ExecuteNonQuery();
+		return Fire(def, TriggerActionType.Update, () => { using var cmd = Command(sql, tr.Params); return cmd.ExecuteNonQuery(); }, f);
 	}
 
 	long Delete(DeleteSpecification d, Frame f)
@@ -412,7 +416,6 @@ public sealed partial class Session
 			sql = $"DELETE FROM {Translator.Q(def.Name)} AS {Translator.Q(alias)}" + (where != null ? " WHERE " + where : "");
 		else
 			sql = $"DELETE FROM {Translator.Q(def.Name)} WHERE rowid IN (SELECT {Translator.Q(alias)}.rowid FROM {from ?? Translator.Q(def.Name) + " AS " + Translator.Q(alias)}" + (where != null ? " WHERE " + where : "") + top + ")";
-		using var cmd = Command(sql, tr.Params);
-		return cmd.ExecuteNonQuery();
+		return Fire(def, TriggerActionType.Delete, () => { using var cmd = Command(sql, tr.Params); return cmd.ExecuteNonQuery(); }, f);
 	}
 }

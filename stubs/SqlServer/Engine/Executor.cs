@@ -236,6 +236,7 @@ public sealed partial class Session
 			case FunctionStatementBody fn:
 				DefineRoutine(st, fn.Name, fn.ReturnType switch { SelectFunctionReturnType => "IF", ScalarFunctionReturnType => "FN", _ => "TF" }, st is AlterFunctionStatement, st is CreateOrAlterFunctionStatement);
 				return Flow.Normal;
+			case TriggerStatementBody tb: DefineTrigger(st, tb); return Flow.Normal;
 			case ProcedureStatementBody p: DefineRoutine(st, p.ProcedureReference.Name, "P", st is AlterProcedureStatement, st is CreateOrAlterProcedureStatement); return Flow.Normal;
 			case DropObjectsStatement dobj:
 				foreach (var o in dobj.Objects) DropRoutine(o, dobj.IsIfExists, dobj);

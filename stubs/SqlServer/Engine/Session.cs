@@ -19,6 +19,7 @@ public sealed class Frame
 	public SqlType FunctionReturns;
 	public object FunctionResult;
 	public string ProcName = "";
+	public readonly Dictionary<string, string> TriggerTables = new(StringComparer.OrdinalIgnoreCase);
 	public Variable Lookup(string name) => vars.TryGetValue(name, out var v) ? v : null;
 	public void Declare(string name, Variable v)
 	{
@@ -81,7 +82,7 @@ public sealed partial class Session : IDisposable
 		var old = Conn;
 		Conn = c; db = st; Database = real;
 		old?.Dispose();
-		TempTables.Clear(); tempIdentity.Clear();
+		TempTables.Clear(); tempIdentity.Clear(); captured.Clear();
 		if (isLogin) loginDatabase = real;
 	}
 
@@ -142,6 +143,7 @@ public sealed partial class Session : IDisposable
 			ViewStatementBody v => v,
 			FunctionStatementBody fn => fn,
 			ProcedureStatementBody p => p,
+			TriggerStatementBody t => t,
 			_ => throw new SqlError(40000, 16, "Bad definition of " + r.Name)
 		};
 		if (parsed.Count > 500) parsed.Clear();

@@ -341,6 +341,8 @@ public sealed partial class Translator
 			foreach (var c in cte) { var k = c.Clone(); k.SqlAlias = c.SqlAlias; cs.Cols.Add(k); }
 			return (Q(name) + " AS " + Q(alias), cs);
 		}
+		if (n.SchemaIdentifier == null && F != null && F.TriggerTables.TryGetValue(name, out var staged))
+			return (Q(staged) + " AS " + Q(alias), TableSource(S.FindTable(staged), alias));
 		var sys = S.SystemTable(n);
 		if (sys != null)
 		{

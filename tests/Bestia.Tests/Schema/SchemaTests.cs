@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using DBWrapper.ACL;
+using DBWrapper.Administracja;
 using DBWrapper.Common;
 using Velletec.Library.DbWrapper;
 using Xunit;
@@ -85,6 +87,26 @@ namespace Bestia.Tests.Schema
 				cmd.Parameters["@rol"].Value = Guid.NewGuid();
 				Assert.Equal(false, cmd.ExecuteScalar());
 			}
+		}
+
+		/// <summary>
+		/// A change of a user lands in the history that DBHistorycznosc reads, under the login that
+		/// LoginForm puts into the connection's workstation id.
+		/// </summary>
+		[Fact]
+		public void Zmiana_uzytkownika_trafia_do_historii_z_loginem_ze_stacji()
+		{
+			string cs = NowaBaza();
+			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = new SqlConnectionStringBuilder(cs) { WorkstationID = "STACJA\\sysadmin" }.ConnectionString;
+			Manager.Acl.Refresh();
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			Manager.Acl.LoggedUser.ChangePassword("Nowe2026!");
+
+			DataRow[] zmiany = new DBHistorycznosc().GetHistoryTable("AppUser", "updated", DateTime.Today, DateTime.Today).Select("usr_Login = 'sysadmin'");
+			Assert.NotEmpty(zmiany);
+			Assert.Equal("sysadmin", zmiany[0]["hist_uzytkownik"]);
+			Assert.Equal("STACJA", zmiany[0]["hist_netbios"]);
+			Assert.Equal(0, new DBHistorycznosc().GetHistoryTable("AppUser", "deleted", DateTime.Today, DateTime.Today).Rows.Count);
 		}
 
 		/// <summary>

@@ -881,6 +881,54 @@ CREATE TABLE [dbo].[AppUser] (
 )
 GO
 
+CREATE TABLE [dbo].[HistoryLog_AppUser] (
+	[hist_id] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[hist_typ] nvarchar(10) NOT NULL,
+	[hist_data] datetime NOT NULL DEFAULT GETDATE(),
+	[hist_uzytkownik] nvarchar(128) NULL,
+	[hist_netbios] nvarchar(128) NULL,
+	[usr_ID] uniqueidentifier NULL,
+	[usr_Login] nvarchar(255) NULL,
+	[usr_Password] nvarchar(255) NULL,
+	[usr_Description] nvarchar(max) NULL,
+	[usr_Blocked] bit NULL,
+	[usr_IsBlocked] bit NULL,
+	[usr_PasswordChangedDate] datetime NULL,
+	[usr_EnforceChangingPassword] bit NULL,
+	[usr_Membership] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[HistoryLog_AppRoleTree2] (
+	[hist_id] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[hist_typ] nvarchar(10) NOT NULL,
+	[hist_data] datetime NOT NULL DEFAULT GETDATE(),
+	[hist_uzytkownik] nvarchar(128) NULL,
+	[hist_netbios] nvarchar(128) NULL,
+	[hist_RoleName] nvarchar(255) NULL,
+	[rotr_ID] uniqueidentifier NULL,
+	[rotr_Child_rol_ID] uniqueidentifier NULL,
+	[rotr_Parent_rol_ID] uniqueidentifier NULL,
+	[rotr_IsHidden] bit NULL,
+	[rotr_CreatedWith_rotr_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[HistoryLog_AppAccessControlList] (
+	[hist_id] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[hist_typ] nvarchar(10) NOT NULL,
+	[hist_data] datetime NOT NULL DEFAULT GETDATE(),
+	[hist_uzytkownik] nvarchar(128) NULL,
+	[hist_netbios] nvarchar(128) NULL,
+	[acl_ID] uniqueidentifier NULL,
+	[acl_EntityID] uniqueidentifier NULL,
+	[acl_rol_ID] uniqueidentifier NULL,
+	[acl_vrb_ID] uniqueidentifier NULL,
+	[acl_Permission] bit NULL,
+	[acl_IsPrivate] bit NULL
+)
+GO
+
 CREATE TABLE [dbo].[kom_Dane] (
 	[dn_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[dn_Opis] nvarchar(max) NULL,
@@ -4717,4 +4765,56 @@ INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID
 INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('ECC52D2A-3D47-5D0D-AFAB-1B933B7D4BEB', 'E1E0F448-E70C-57B3-8BF9-5AA1A0BDCB07', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.UchwalyWPF.PrzedsiewziecieContent', N'Przedsiewziecie', 0, '20000101', NULL)
 INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('13A0EC56-88E3-54C5-806A-990A1130EFD2', 'A687BA74-DB69-52D7-8DAF-69780BA17DBC', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.UchwalyWPF.SymulacjaAnalizaWPFContent', N'SymulacjaAnalizaWPF', 0, '20000101', NULL)
 INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('1A5C55C2-1660-5337-8842-0AEF9A39D6B0', '51A95D4E-17AE-5ADA-974A-6B610978907F', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.UchwalyWPF.SzablonImportuZalacznikaWPFContent', N'SzablonImportuZalacznikaWPF', 0, '20000101', NULL)
+GO
+
+-- The change history of users, role membership and rights that DBHistorycznosc reads (kept from after the seed rows on).
+CREATE TRIGGER [dbo].[HistoryLog_AppUser_Zmiany] ON [dbo].[AppUser] AFTER INSERT, UPDATE, DELETE
+AS
+BEGIN
+	SET NOCOUNT ON
+	DECLARE @typ nvarchar(10), @host nvarchar(128), @uzytkownik nvarchar(128), @netbios nvarchar(128)
+	SET @typ = CASE WHEN NOT EXISTS (SELECT * FROM deleted) THEN N'inserted' WHEN NOT EXISTS (SELECT * FROM inserted) THEN N'deleted' ELSE N'updated' END
+	-- LoginForm sets the connection's workstation id to MACHINE\login
+	SET @host = HOST_NAME()
+	SET @netbios = CASE WHEN CHARINDEX(N'\', @host) > 0 THEN LEFT(@host, CHARINDEX(N'\', @host) - 1) ELSE @host END
+	SET @uzytkownik = CASE WHEN CHARINDEX(N'\', @host) > 0 THEN SUBSTRING(@host, CHARINDEX(N'\', @host) + 1, 128) ELSE SUSER_SNAME() END
+	INSERT INTO [dbo].[HistoryLog_AppUser] (hist_typ, hist_uzytkownik, hist_netbios, usr_ID, usr_Login, usr_Password, usr_Description, usr_Blocked, usr_IsBlocked, usr_PasswordChangedDate, usr_EnforceChangingPassword, usr_Membership)
+	SELECT @typ, @uzytkownik, @netbios, usr_ID, usr_Login, usr_Password, usr_Description, usr_Blocked, usr_IsBlocked, usr_PasswordChangedDate, usr_EnforceChangingPassword, usr_Membership FROM inserted
+	UNION ALL
+	SELECT @typ, @uzytkownik, @netbios, usr_ID, usr_Login, usr_Password, usr_Description, usr_Blocked, usr_IsBlocked, usr_PasswordChangedDate, usr_EnforceChangingPassword, usr_Membership FROM deleted WHERE @typ = N'deleted'
+END
+GO
+
+CREATE TRIGGER [dbo].[HistoryLog_AppRoleTree2_Zmiany] ON [dbo].[AppRoleTree2] AFTER INSERT, UPDATE, DELETE
+AS
+BEGIN
+	SET NOCOUNT ON
+	DECLARE @typ nvarchar(10), @host nvarchar(128), @uzytkownik nvarchar(128), @netbios nvarchar(128)
+	SET @typ = CASE WHEN NOT EXISTS (SELECT * FROM deleted) THEN N'inserted' WHEN NOT EXISTS (SELECT * FROM inserted) THEN N'deleted' ELSE N'updated' END
+	-- LoginForm sets the connection's workstation id to MACHINE\login
+	SET @host = HOST_NAME()
+	SET @netbios = CASE WHEN CHARINDEX(N'\', @host) > 0 THEN LEFT(@host, CHARINDEX(N'\', @host) - 1) ELSE @host END
+	SET @uzytkownik = CASE WHEN CHARINDEX(N'\', @host) > 0 THEN SUBSTRING(@host, CHARINDEX(N'\', @host) + 1, 128) ELSE SUSER_SNAME() END
+	INSERT INTO [dbo].[HistoryLog_AppRoleTree2] (hist_typ, hist_uzytkownik, hist_netbios, hist_RoleName, rotr_ID, rotr_Child_rol_ID, rotr_Parent_rol_ID, rotr_IsHidden, rotr_CreatedWith_rotr_ID)
+	SELECT @typ, @uzytkownik, @netbios, (SELECT rol_Name FROM [dbo].[AppRole] WHERE rol_ID = rotr_Child_rol_ID), rotr_ID, rotr_Child_rol_ID, rotr_Parent_rol_ID, rotr_IsHidden, rotr_CreatedWith_rotr_ID FROM inserted
+	UNION ALL
+	SELECT @typ, @uzytkownik, @netbios, (SELECT rol_Name FROM [dbo].[AppRole] WHERE rol_ID = rotr_Child_rol_ID), rotr_ID, rotr_Child_rol_ID, rotr_Parent_rol_ID, rotr_IsHidden, rotr_CreatedWith_rotr_ID FROM deleted WHERE @typ = N'deleted'
+END
+GO
+
+CREATE TRIGGER [dbo].[HistoryLog_AppAccessControlList_Zmiany] ON [dbo].[AppAccessControlList] AFTER INSERT, UPDATE, DELETE
+AS
+BEGIN
+	SET NOCOUNT ON
+	DECLARE @typ nvarchar(10), @host nvarchar(128), @uzytkownik nvarchar(128), @netbios nvarchar(128)
+	SET @typ = CASE WHEN NOT EXISTS (SELECT * FROM deleted) THEN N'inserted' WHEN NOT EXISTS (SELECT * FROM inserted) THEN N'deleted' ELSE N'updated' END
+	-- LoginForm sets the connection's workstation id to MACHINE\login
+	SET @host = HOST_NAME()
+	SET @netbios = CASE WHEN CHARINDEX(N'\', @host) > 0 THEN LEFT(@host, CHARINDEX(N'\', @host) - 1) ELSE @host END
+	SET @uzytkownik = CASE WHEN CHARINDEX(N'\', @host) > 0 THEN SUBSTRING(@host, CHARINDEX(N'\', @host) + 1, 128) ELSE SUSER_SNAME() END
+	INSERT INTO [dbo].[HistoryLog_AppAccessControlList] (hist_typ, hist_uzytkownik, hist_netbios, acl_ID, acl_EntityID, acl_rol_ID, acl_vrb_ID, acl_Permission, acl_IsPrivate)
+	SELECT @typ, @uzytkownik, @netbios, acl_ID, acl_EntityID, acl_rol_ID, acl_vrb_ID, acl_Permission, acl_IsPrivate FROM inserted
+	UNION ALL
+	SELECT @typ, @uzytkownik, @netbios, acl_ID, acl_EntityID, acl_rol_ID, acl_vrb_ID, acl_Permission, acl_IsPrivate FROM deleted WHERE @typ = N'deleted'
+END
 GO

@@ -179,6 +179,11 @@ namespace Model.Common
             return i == 0 ? rozmiar + " B" : wartosc.ToString("0.##") + " " + jednostki[i];
         }
 
+        public static bool CzyTrwaUstawianieBledu(this DataTable tabela)
+        {
+            return BestiaTableWrapper.CzyTrwaUstawianieBledu(tabela);
+        }
+
         private static string[] Rozdziel(string kolumny)
         {
             return kolumny.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);

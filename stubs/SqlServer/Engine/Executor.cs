@@ -18,18 +18,26 @@ public sealed partial class Session
 		var frame = new Frame();
 		try { RunText(sql, frame); }
 		catch (SqlError e) { Error(e); }
+		catch (Exception e) when (e is not IOException) { Error(Internal(e)); }
 		return Outputs;
 	}
 
 	void RunText(string sql, Frame frame)
 	{
-		sql = BrowseRx.Replace(sql, m => { BrowseMode = m.Groups[1].Value.Equals("ON", StringComparison.OrdinalIgnoreCase); return ""; });
+		// SqlClient's KeyInfo wraps a command in SET NO_BROWSETABLE ON/OFF, which the parser doesn't know: it stands in as ARITHIGNORE
+		sql = BrowseRx.Replace(sql, m => "SET ARITHIGNORE " + m.Groups[1].Value + ";");
 		if (sql.Trim().Length == 0) return;
 		var script = Parse(sql);
 		foreach (var b in script.Batches)
 		{
 			if (Run(b.Statements, frame) == Flow.Return) break;
 		}
+	}
+
+	public static SqlError Internal(Exception e)
+	{
+		Console.Error.WriteLine("internal error: " + e);
+		return new SqlError(50002, 16, "Stand-in SQL Server internal error: " + e.GetType().Name + ": " + e.Message) { BatchAbort = true };
 	}
 
 	public void Error(SqlError e)
@@ -126,8 +134,8 @@ public sealed partial class Session
 				{
 					if (el.DataType == null) throw Translator.Unsupported(el);
 					var t = SqlType.From(el.DataType);
-					var v = new Variable { Type = t };
-					f.Declare(el.VariableName.Value, v);
+					f.Declare(el.VariableName.Value, new Variable { Type = t });
+					var v = f.Lookup(el.VariableName.Value);
 					if (el.Value != null) v.Value = Values.Coerce(Eval(el.Value, f, out var vt), t, -1, vt);
 				}
 				return Flow.Normal;
@@ -177,6 +185,7 @@ public sealed partial class Session
 				if (ps.Options.HasFlag(SetOptions.NoCount)) NoCount = ps.IsOn;
 				if (ps.Options.HasFlag(SetOptions.FmtOnly)) FmtOnly = ps.IsOn;
 				if (ps.Options.HasFlag(SetOptions.XactAbort)) XactAbort = ps.IsOn;
+				if (ps.Options.HasFlag(SetOptions.ArithIgnore)) BrowseMode = ps.IsOn;
 				return Flow.Normal;
 			case SetCommandStatement sc:
 				foreach (var c in sc.Commands)
@@ -227,6 +236,7 @@ public sealed partial class Session
 			case FunctionStatementBody fn:
 				DefineRoutine(st, fn.Name, fn.ReturnType switch { SelectFunctionReturnType => "IF", ScalarFunctionReturnType => "FN", _ => "TF" }, st is AlterFunctionStatement, st is CreateOrAlterFunctionStatement);
 				return Flow.Normal;
+			case TriggerStatementBody tb: DefineTrigger(st, tb); return Flow.Normal;
 			case ProcedureStatementBody p: DefineRoutine(st, p.ProcedureReference.Name, "P", st is AlterProcedureStatement, st is CreateOrAlterProcedureStatement); return Flow.Normal;
 			case DropObjectsStatement dobj:
 				foreach (var o in dobj.Objects) DropRoutine(o, dobj.IsIfExists, dobj);

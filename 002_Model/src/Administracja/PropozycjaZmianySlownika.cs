@@ -222,7 +222,7 @@ namespace Model.Administracja
 		/// </summary>
 		public string PobierzNazwe()
 		{
-			return "Propozycja zmiany słownika: " + Model.SlownikHelper.GetInstance().PodajPozycjeSlownika(((Guid)Slownik)).Nazwa; 
+			return "Propozycja zmiany słownika: " + SlownikHelper.GetInstance().PodajPozycjeSlownika(((Guid)Slownik)).Nazwa; 
 		}
 
 		public string PobierzNazweKlasy()

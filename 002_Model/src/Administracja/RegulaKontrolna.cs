@@ -402,7 +402,7 @@ namespace Model.Administracja
             // table loaded.
             if (weryfikator.Tabela("dzialy") == null)
             {
-                weryfikator.RejestrujTabele(Model.Klasyfikacja.GetInstance().PodajDzialyDlaTypuJST(typJst), "dzialy");
+                weryfikator.RejestrujTabele(Klasyfikacja.GetInstance().PodajDzialyDlaTypuJST(typJst), "dzialy");
             }
             // Rows.Find needs a primary key on the table, and dzial is matched against that key.
             if (weryfikator.Tabela("dzialy").Table.Rows.Find(dzial) != null) return true;
@@ -416,7 +416,7 @@ namespace Model.Administracja
         {
             if (weryfikator.Tabela("rozdzialy") == null)
             {
-                weryfikator.RejestrujTabele(Model.Klasyfikacja.GetInstance().PodajRozdzialyDlaTypuJST(typJst), "rozdzialy");
+                weryfikator.RejestrujTabele(Klasyfikacja.GetInstance().PodajRozdzialyDlaTypuJST(typJst), "rozdzialy");
             }
             if (weryfikator.Tabela("rozdzialy").Table.Rows.Find(rozdzial) != null) return true;
             else return false; 
@@ -428,7 +428,7 @@ namespace Model.Administracja
         public bool SprawdzCzyPoprawnyParagraf(Guid paragraf, Guid typJst)
         {
             if (weryfikator.Tabela("paragrafy") == null)
-                weryfikator.RejestrujTabele(Model.Klasyfikacja.GetInstance().PodajParagrafyDlaTypuJST(typJst), "paragrafy");
+                weryfikator.RejestrujTabele(Klasyfikacja.GetInstance().PodajParagrafyDlaTypuJST(typJst), "paragrafy");
             if (weryfikator.Tabela("paragrafy").Table.Rows.Find(paragraf) != null) return true;
             else return false; 
         }
@@ -439,7 +439,7 @@ namespace Model.Administracja
         public bool SprawdzCzyGrupaSystemowaZawieraParagraf(string symbolgrupy, Guid paragraf)
         {
             if (weryfikator.Tabela("paragrafywgrupie") == null)
-                weryfikator.RejestrujTabele(Model.Klasyfikacja.GetInstance().PodajParagrafyWGrupieSystemowej(symbolgrupy), "paragrafywgrupie");
+                weryfikator.RejestrujTabele(Klasyfikacja.GetInstance().PodajParagrafyWGrupieSystemowej(symbolgrupy), "paragrafywgrupie");
             if (weryfikator.Tabela("paragrafywgrupie").Table.Rows.Find(paragraf) != null) return true; 
             else return false;
         }
@@ -451,7 +451,7 @@ namespace Model.Administracja
         {
             if (weryfikator.Tabela("finansowania") == null)
             {
-                weryfikator.RejestrujTabele(Model.Klasyfikacja.GetInstance().PodajFinansowaniaDlaTypuJST(typJst), "finansowania");
+                weryfikator.RejestrujTabele(Klasyfikacja.GetInstance().PodajFinansowaniaDlaTypuJST(typJst), "finansowania");
             }
             if (weryfikator.Tabela("finansowania").Table.Rows.Find(finansowanie) != null) return true;
             else return false; 
@@ -1326,7 +1326,7 @@ namespace Model.Administracja
                 return;
             }
 
-            Guid typJST = Model.SlownikHelper.GetInstance(this.StanSlownikaNaDzien).PodajPozycjeSlownika(SlownikHelper.Kod.typyJst, "JOP").ID;
+            Guid typJST = SlownikHelper.GetInstance(this.StanSlownikaNaDzien).PodajPozycjeSlownika(SlownikHelper.Kod.typyJst, "JOP").ID;
 
 
             DataView DVJstDoPorownania = new DataView(Tabela("JOdlaJSTiRIO").Table);

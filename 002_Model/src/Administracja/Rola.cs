@@ -128,11 +128,11 @@ namespace Model.Administracja
         {
             dt = new DataTable();
             dt.Columns.Add("isSet", typeof(System.Boolean));
-            dt.Columns.Add(Uzytkownik.ID, System.Type.GetType("System.Guid"));
-            dt.Columns.Add(Uzytkownik.Login);
-            dt.Columns.Add(Uzytkownik.Opis);
-            dt.Columns.Add(Uzytkownik.Przynaleznosc);
-            dt.Columns.Add(Uzytkownik.Zablokowany, typeof(bool));
+            dt.Columns.Add(Uzytkownik.Kolumny.ID, System.Type.GetType("System.Guid"));
+            dt.Columns.Add(Uzytkownik.Kolumny.Login);
+            dt.Columns.Add(Uzytkownik.Kolumny.Opis);
+            dt.Columns.Add(Uzytkownik.Kolumny.Przynaleznosc);
+            dt.Columns.Add(Uzytkownik.Kolumny.Zablokowany, typeof(bool));
             foreach (AclUser user in Manager.Acl.Users)
             {
                 ExtendedAclRolesCollection exRole = ExtendedAclRolesCollection.getExtendedRoles(user.Role);
@@ -143,11 +143,11 @@ namespace Model.Administracja
                         {
                             DataRow newRow = dt.NewRow();
                             newRow["isSet"] = role.IsSet;
-                            newRow[Uzytkownik.ID] = user.Id;
-                            newRow[Uzytkownik.Login] = user.Name;
-                            newRow[Uzytkownik.Opis] = user.Row[Uzytkownik.Opis];
-                            newRow[Uzytkownik.Przynaleznosc] = user.Row[Uzytkownik.Przynaleznosc];
-                            newRow[Uzytkownik.Zablokowany] = user.Row[Uzytkownik.Zablokowany];
+                            newRow[Uzytkownik.Kolumny.ID] = user.Id;
+                            newRow[Uzytkownik.Kolumny.Login] = user.Name;
+                            newRow[Uzytkownik.Kolumny.Opis] = user.Row[Uzytkownik.Kolumny.Opis];
+                            newRow[Uzytkownik.Kolumny.Przynaleznosc] = user.Row[Uzytkownik.Kolumny.Przynaleznosc];
+                            newRow[Uzytkownik.Kolumny.Zablokowany] = user.Row[Uzytkownik.Kolumny.Zablokowany];
                             dt.Rows.Add(newRow);
                             break;
                         }
@@ -164,11 +164,11 @@ namespace Model.Administracja
         {
             dtPrzypisz = new DataTable();
             dtPrzypisz.Columns.Add("isSet", typeof(System.Boolean));
-            dtPrzypisz.Columns.Add(Uzytkownik.ID, System.Type.GetType("System.Guid"));
-            dtPrzypisz.Columns.Add(Uzytkownik.Login);
-            dtPrzypisz.Columns.Add(Uzytkownik.Opis);
-            dtPrzypisz.Columns.Add(Uzytkownik.Przynaleznosc);
-            dtPrzypisz.Columns.Add(Uzytkownik.Zablokowany, typeof(bool));
+            dtPrzypisz.Columns.Add(Uzytkownik.Kolumny.ID, System.Type.GetType("System.Guid"));
+            dtPrzypisz.Columns.Add(Uzytkownik.Kolumny.Login);
+            dtPrzypisz.Columns.Add(Uzytkownik.Kolumny.Opis);
+            dtPrzypisz.Columns.Add(Uzytkownik.Kolumny.Przynaleznosc);
+            dtPrzypisz.Columns.Add(Uzytkownik.Kolumny.Zablokowany, typeof(bool));
             foreach (AclUser user in Manager.Acl.Users)
             {
                 if (IsNew)
@@ -176,11 +176,11 @@ namespace Model.Administracja
                         {
                             DataRow newRow = dtPrzypisz.NewRow();
                             newRow["isSet"] = false;
-                            newRow[Uzytkownik.ID] = user.Id;
-                            newRow[Uzytkownik.Login] = user.Name;
-                            newRow[Uzytkownik.Opis] = user.Row[Uzytkownik.Opis];
-                            newRow[Uzytkownik.Przynaleznosc] = user.Row[Uzytkownik.Przynaleznosc];
-                            newRow[Uzytkownik.Zablokowany] = user.Row[Uzytkownik.Zablokowany];
+                            newRow[Uzytkownik.Kolumny.ID] = user.Id;
+                            newRow[Uzytkownik.Kolumny.Login] = user.Name;
+                            newRow[Uzytkownik.Kolumny.Opis] = user.Row[Uzytkownik.Kolumny.Opis];
+                            newRow[Uzytkownik.Kolumny.Przynaleznosc] = user.Row[Uzytkownik.Kolumny.Przynaleznosc];
+                            newRow[Uzytkownik.Kolumny.Zablokowany] = user.Row[Uzytkownik.Kolumny.Zablokowany];
                             dtPrzypisz.Rows.Add(newRow);
                         }
             }

@@ -2,7 +2,7 @@ using System;
 using Model.Common;
 
 using DBWrapper.ACL;
-using Model.Administracja.Klasyfikacja;
+using static Model.Administracja.Klasyfikacja;
 
 namespace Model.Administracja.Drzewko
 {

@@ -97,4 +97,14 @@ namespace Model.Sprawozdania
 
         }
     }
+
+    /// <summary>
+    /// Jedna pozycja agregacji wczytana z XML: sprawozdanie zbiorcze, REGON i wersja sprawozdania jednostkowego
+    /// </summary>
+    public class AgregacjeElement
+    {
+        public Guid spr_ID { get; set; }
+        public string Regon { get; set; }
+        public int Wersja { get; set; }
+    }
 }

@@ -6,18 +6,13 @@ using System.ServiceModel.Configuration;
 using System.Xml;
 using Model.Administracja;
 using Model.Common;
-using Model.Common.SubSystemFactory.Concrete;
-using Model.Common.SubSystemFactory.Interface;
 using Model.Sprawozdania.Serializacja;
-using Model.Weryfikator;
 using Velletec.Library.DbWrapper;
 using Velletec.Library.TracesClass;
 using Velletec.Library.Utils;
 using DBWrapper;
 using DBWrapper.Sprawozdania;
 using Model.Common.PanelArgument;
-using Model.Common.SubSystemFactory.Concrete.Enums;
-using Model.Common.SubSystemFactory.Concrete.Panel;
 
 namespace Model.Sprawozdania
 {
@@ -216,7 +211,7 @@ namespace Model.Sprawozdania
                 ID,
                 (Guid) sp.TypSprawozdania_slo_ID,
                 rodzajAkcji.Podaj);
-            MakeSprawozdanieHelper(sprJedn).UstawPotwierdzenie();
+            SubSystemFactory.Concrete.MakeSprawozdanieHelper(sprJedn).UstawPotwierdzenie();
             sprJedn.WeakValidation = true;
             sprJedn.ZapiszDane();
             sprJedn.WeakValidation = false;

@@ -170,7 +170,7 @@ namespace Model.Sprawozdania
             }
 
             // pobierz id poprzedniej wersji
-            object idPW = ((DBWrapper.Sprawozdania.DBSprawozdanie)dbWrapper).PodajIdSprawozdania(ConstId, Wersja - 1);
+            object idPW = ((DBWrapper.Sprawozdania.DBSprawozdanie)dbWrapper).PodajIdSprawozdania(ConstId, (int)Wersja - 1);
 
             if (idPW is Guid)
             {
@@ -297,7 +297,7 @@ namespace Model.Sprawozdania
             {
                 // For a unit report, only resolution rows belonging to this unit (jst_ConstID
                 // equal to JstConstId) are taken. Rows with no unit are skipped.
-                if (CzySprawozdanieJo && !(drUchwaly[NameFactory.uch_Pozycja.jst_ConstID] != null && drUchwaly[NameFactory.uch_Pozycja.jst_ConstID] != DBNull.Value && (Guid)drUchwaly[NameFactory.uch_Pozycja.jst_ConstID] == JstConstId))
+                if (CzySprawozdanieJo && !(drUchwaly[NameFactory.uch_Pozycja.jst_ConstID] != null && drUchwaly[NameFactory.uch_Pozycja.jst_ConstID] != DBNull.Value && (Guid)drUchwaly[NameFactory.uch_Pozycja.jst_ConstID] == (Guid)JstConstId))
                     continue;
 
                 // The match is on the four classification symbols, the same logical key as

@@ -152,7 +152,7 @@ namespace Model.Sprawozdania
             // before the period ends. For example, a period ending in 2021 uses the state of
             // 2020-12-31. For earlier years, or when Okres is null, the report's own dictionary
             // date is used.
-            if (Okres != null && Okres.Rok >= 2016)
+            if (Okres != null && (int)Okres.Rok >= 2016)
             {
                 return new DateTime(
                     Okres.PodajDateOstatniegoDniaOkresuSprawozdawczego((Guid)OkresId).Year - 1, 12, 31);
@@ -805,7 +805,7 @@ namespace Model.Sprawozdania
         {
             get
             {
-                if (Okres.Rok >= 2020) return true;
+                if ((int)Okres.Rok >= 2020) return true;
                 return false;
             }
         }

@@ -261,7 +261,7 @@ namespace Model.Sprawozdania
             // is written to the header record that was just saved.
             Sprawozdanie spr = Sprawozdanie._dzialajNaSprawozdaniu(stanNa, ID, (Guid)sp.TypSprawozdania_slo_ID, Sprawozdanie.rodzajAkcji.Podaj);
 
-            SprawozdanieHelper sh = SubSystemFactory.Concrete.MakeSprawozdanieHelper(spr);
+            AbstractSprawozdanieHelper sh = SubSystemFactory.Concrete.MakeSprawozdanieHelper(spr);
             sh.UstawPotwierdzenie();
 
             spr.WeakValidation = true;

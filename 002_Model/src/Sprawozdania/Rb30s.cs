@@ -342,7 +342,7 @@ namespace Model.Sprawozdania
             // The just-saved report is reloaded through the generic path so that its confirmation
             // can be set and saved separately.
             Sprawozdanie sprawozdanieRb = Model.Sprawozdania.Sprawozdanie._dzialajNaSprawozdaniu(stanNa, this.ID, (Guid)sp.TypSprawozdania_slo_ID, Sprawozdanie.rodzajAkcji.Podaj);
-            SprawozdanieHelper sprawozdanieHelper = SubSystemFactory.Concrete.MakeSprawozdanieHelper(sprawozdanieRb);
+            AbstractSprawozdanieHelper sprawozdanieHelper = SubSystemFactory.Concrete.MakeSprawozdanieHelper(sprawozdanieRb);
             sprawozdanieHelper.UstawPotwierdzenie();
             sprawozdanieRb.WeakValidation = true;
             sprawozdanieRb.ZapiszDane();

@@ -63,7 +63,7 @@ namespace Model.Sprawozdania
         /// </summary>
         public override object DostepneGrupyParagrafowEnabled
         {
-            get { return !ReadOnly && Wersja == 0; }
+            get { return !ReadOnly && (int)Wersja == 0; }
         }
         /// <summary>
         /// Verification rules are looked up under the "rb50w" object code, using the dictionary

@@ -69,6 +69,7 @@ namespace Model.Sprawozdania
 		#region Constants
 
 		public const int	DDSL_POZYCJE		= 0;
+		public const int	DDSL_DZIALY			= DDSL_POZYCJE;
 		public const string	KCSP_DDSL_POZYCJE	= "Rb-50";
 
 		public override bool CzyIntegrowacZSystememTrezor()

@@ -404,7 +404,7 @@ namespace Model.Sprawozdania
                     ((RbZ)sprawozdanieRbZ).DodajDoListyJednostekREGON(sprawozdanieRbZ.Jednostka.Regon);
                 }
 
-                SprawozdanieHelper sprHelper = SubSystemFactory.Concrete.MakeSprawozdanieHelper(sprawozdanieRbZ);
+                AbstractSprawozdanieHelper sprHelper = SubSystemFactory.Concrete.MakeSprawozdanieHelper(sprawozdanieRbZ);
                 sprHelper.UstawPotwierdzenie();
                 // Saving runs with weak validation turned on and then turns it off again, so this
                 // automatic save is checked less strictly than a user's save.

@@ -10,14 +10,8 @@ using Velletec.Library.DbWrapper;
 
 namespace Model.Sprawozdania
 {
-    public class RbZ : SprawozdanieJOP
+    public partial class RbZ : SprawozdanieJOP
     {
-        /// <summary>
-        /// Index of the eleventh detail table (RbZtk) in DetailDataSourceList. StworzRelacje also
-        /// uses positions 0-9 for the other tables, so the list order must match this mapping.
-        /// </summary>
-        public const int DDSL_TYTULY_DLUZNE_KREDYTY_POZYCZKI = 10;
-
         #region Protected Methods
 
         /// <summary>
@@ -210,14 +204,6 @@ namespace Model.Sprawozdania
             // is sent.
             Sprawozdanie.OnDatabaseChangedStatic(doc);
         }
-
-        #endregion
-
-        #region private fields
-
-        private DataView _rodzajInstrumentu;
-        private DataView _waluta;
-        private DataView _czyUjeto;
 
         #endregion
 

@@ -51,6 +51,14 @@ namespace Model.Sprawozdania
       Usun = 1
     }
 
+    /// <summary>
+    /// Wersja sprawozdania: 0 to sprawozdanie własne, wyższe to korekty
+    /// </summary>
+    public enum TypSprawozdaniaEnum
+    {
+      sprawozdanieWlasne = 0
+    }
+
     public void ZapiszDoPlikuXNL_Podpisy()
     {
       foreach (var item in ((DBSprawozdanie)dbWrapper).PodajListeIdPodpisow(ID))

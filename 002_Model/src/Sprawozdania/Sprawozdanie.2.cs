@@ -143,7 +143,7 @@ namespace Model.Sprawozdania
                 // DokumentFullReadOnly check, so a fully read-only document still stays locked.
                 if (Common.SubSystemFactory.Concrete.ToString() == "Model.Common.MfFactory" && TypSpr.ToString() == "c0f0457b-6215-4344-af9b-a16713a62350")
                 {
-                    if (Okres.Rok == 2004 || Okres.Rok == 2005)
+                    if ((int)Okres.Rok == 2004 || (int)Okres.Rok == 2005)
                     {
                         return false;
                     }
@@ -608,7 +608,7 @@ namespace Model.Sprawozdania
                 // reports in other periods of the same year count.
                 if (db.Sprawozdania
                     .SelectMany(sprawozdanie => db.OkresySprawozdawcze, (sprawozdanie, okres) => new { sprawozdanie, okres })
-                    .Where(h => h.sprawozdanie.OkresSprawozdawczyID == h.okres.ID && h.sprawozdanie.JednostkaConstID == Jednostka.ConstID && h.sprawozdanie.TypSprawozdaniaID == (Guid)TypSpr && h.okres.Rok == Okres.Rok && ((sprawdz_zlikwidowane == true && h.okres.OkresID == okresZliwidowane) || (sprawdz_zlikwidowane == false && h.okres.OkresID != okresZliwidowane)))
+                    .Where(h => h.sprawozdanie.OkresSprawozdawczyID == h.okres.ID && h.sprawozdanie.JednostkaConstID == Jednostka.ConstID && h.sprawozdanie.TypSprawozdaniaID == (Guid)TypSpr && h.okres.Rok == (int)Okres.Rok && ((sprawdz_zlikwidowane == true && h.okres.OkresID == okresZliwidowane) || (sprawdz_zlikwidowane == false && h.okres.OkresID != okresZliwidowane)))
                     .Select(h => h.sprawozdanie)
                     .FirstOrDefault() != null
                     )

@@ -33,7 +33,7 @@ namespace Model.Sprawozdania {
             // checked for periods before 2006; unchecking is not blocked here.
             if (_statusManager.SprawdzAtrybut("UmozliwiaWyslanieSprawozdania") || _statusManager.AktualnyCecha == SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SubSystemFactory.Concrete.MakeKodSlownikaStatusowSprawozdan(), "DoSkorygowania"))
             {
-                if (e.Zaznaczanie && Okres.Rok < 2006) {
+                if (e.Zaznaczanie && (int)Okres.Rok < 2006) {
                     string komunikat = "Dla sprawozdań z lat 2001-2005 nie można ustawić tego statusu!";
                     onDomainDialog(komunikat, Model.Common.DomainDialog.MessageType.error);
                     e.Cancel = true;
@@ -45,7 +45,7 @@ namespace Model.Sprawozdania {
                 // The same statuses are also blocked for the first quarter of 2006 (period code
                 // "1"), so the earliest period that passes both checks is the second quarter of
                 // 2006.
-                if (e.Zaznaczanie && Okres.Rok == 2006 && Okres.OkresSpr == SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1"))
+                if (e.Zaznaczanie && (int)Okres.Rok == 2006 && Okres.OkresSpr == SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1"))
                 {
                     string komunikat = "Dla sprawozdań z I kwartału 2006 nie można ustawić tego statusu!";
                     onDomainDialog(komunikat, Model.Common.DomainDialog.MessageType.error);
@@ -58,7 +58,7 @@ namespace Model.Sprawozdania {
             // Here the period codes are looked up in the dictionary as of StanSlownikaNaDzien,
             // while the status code is looked up in the current dictionary.
             if (_statusManager.AktualnyCecha == SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SubSystemFactory.Concrete.MakeKodSlownikaStatusowSprawozdan(), "DoSkorygowania")
-                && e.Zaznaczanie && Okres.Rok >= 2014
+                && e.Zaznaczanie && (int)Okres.Rok >= 2014
                 ) {
                 if (Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M1")
                     || Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M11")
@@ -78,8 +78,8 @@ namespace Model.Sprawozdania {
                 && (_statusManager.AktualnyCecha == SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SubSystemFactory.Concrete.MakeKodSlownikaStatusowSprawozdan(), "DoSkorygowania"))
                 && e.Zaznaczanie
                 ) {
-                if ((Okres.Rok == 2013 && Okres.OkresSpr != SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"))
-                    || Okres.Rok < 2013
+                if (((int)Okres.Rok == 2013 && Okres.OkresSpr != SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"))
+                    || (int)Okres.Rok < 2013
                     ) {
                     string komunikat = "W sprawozdaniach tego typu w tym okresie sprawozdawczym nie można ustawić tego statusu!";
                     onDomainDialog(komunikat, Model.Common.DomainDialog.MessageType.error);
@@ -89,7 +89,7 @@ namespace Model.Sprawozdania {
             }
             // From 2014 on, a report whose Wersja is above zero cannot get a sending status for
             // M1, M11 or M12. Version 0 is not affected by this check.
-            if (_statusManager.SprawdzAtrybut("UmozliwiaWyslanieSprawozdania") && e.Zaznaczanie && Okres.Rok >= 2014
+            if (_statusManager.SprawdzAtrybut("UmozliwiaWyslanieSprawozdania") && e.Zaznaczanie && (int)Okres.Rok >= 2014
                 && (int)Wersja > 0
                 ) {
                 if (Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M1")
@@ -105,7 +105,7 @@ namespace Model.Sprawozdania {
 
             // Sending statuses are blocked for every period before 2010. This covers the 2006–2009
             // years that the earlier checks let through.
-            if (_statusManager.SprawdzAtrybut("UmozliwiaWyslanieSprawozdania") && e.Zaznaczanie && Okres.Rok < 2010)
+            if (_statusManager.SprawdzAtrybut("UmozliwiaWyslanieSprawozdania") && e.Zaznaczanie && (int)Okres.Rok < 2010)
             {
                 string komunikat = "W tym okresie sprawozdawczym nie można ustawić tego statusu!";
                 onDomainDialog(komunikat, Model.Common.DomainDialog.MessageType.error);
@@ -165,7 +165,7 @@ namespace Model.Sprawozdania {
             // From 2019, when an Rb28s report is first given an irreversible status in a year in
             // which no report of the same type is approved yet, the user is asked to confirm. In
             // quiet modes the answer is taken as Yes.
-            if (Okres.Rok >= 2019 && this is Rb28s && _statusManager.SprawdzAtrybut2("Zaznaczenie jest nieodwracalne") && e.Zaznaczanie)
+            if ((int)Okres.Rok >= 2019 && this is Rb28s && _statusManager.SprawdzAtrybut2("Zaznaczenie jest nieodwracalne") && e.Zaznaczanie)
             {
                 DomainDialog.Result result = DomainDialog.Result.Yes;
                 if (_cichaZmianaStatusu || _bardzoCichaZmianaStatusuIBrakWeryfikacjiPrzyImporcieSprawozdaniaZPodpisem)
@@ -371,18 +371,6 @@ namespace Model.Sprawozdania {
                 }
                 
             }
-        }
-
-        private void uakutalnijUmiejscPodpisowKtoKiedy()
-        {
-             // The placement is saved only when it is set and the object has a DataRow. If it is
-             // null or DBNull, nothing is written, so the cleared value is not stored by this
-             // method.
-             if (PodpisyWSystemie != DBNull.Value && DataRow != null)
-             {               
-                 DBSprawozdanie db = new DBSprawozdanie();
-                 db.ZapiszUmiejscowieniePodpisow((byte[])PodpisyWSystemie,ID);
-             }
         }
 
         /// <summary>
@@ -719,6 +707,17 @@ namespace Model.Sprawozdania {
         public static object PodajIDSprawozdania(DateTime stanSlownikaNaDzien, Guid jst_ConstID, String typ, Okres okres, Guid spr_AgrJednostki_slo_ID)
         {
             return PodajIDSprawozdania(stanSlownikaNaDzien, jst_ConstID, typ, okres, null, null, null, spr_AgrJednostki_slo_ID, null, null, null, null);
+        }
+
+
+        /// <summary>
+        /// Podaje identyfikator sprawozdania jednostki o podanym symbolu, dziale i rozdziale lub o podanej fladze jednostkowe
+        /// </summary>
+        public static object PodajIDSprawozdania(DateTime stanSlownikaNaDzien, Guid jst_ConstID, String typ, Okres okres,
+            object spr_SymbolPozabud_slo_ID = null, object spr_dz_ID = null, object spr_roz_ID = null, object JednostkaSprawozdawcza = null)
+        {
+            return PodajIDSprawozdania(stanSlownikaNaDzien, jst_ConstID, typ, okres, spr_SymbolPozabud_slo_ID, spr_dz_ID, spr_roz_ID,
+                null, null, null, null, JednostkaSprawozdawcza);
         }
 
 

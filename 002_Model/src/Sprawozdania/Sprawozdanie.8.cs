@@ -5,6 +5,7 @@ using Model.Administracja;
 using Model.Common;
 using System;
 using System.Data;
+using System.Linq;
 
 namespace Model.Sprawozdania
 {
@@ -324,6 +325,34 @@ namespace Model.Sprawozdania
                     sprawozdanie.UzupelnijDaneSprawozdania(stanNa, Licencja.Instance.JstID, dr, sp, false);
                 }
             }
+        }
+
+        /// <summary>
+        /// Rb-34s is generated only in a period covered by an account period: the unit's own, or any unit's for
+        /// the licence unit. A period without an end runs on.
+        /// </summary>
+        private static bool _czyIstniejeOkresRachunkuWTymOkresie(DateTime stanNa, Okres okres, bool czyJednostkaLicencji, Guid jst_ConstID)
+        {
+            SlownikHelper slownik = SlownikHelper.GetInstance(stanNa);
+            int rok = Convert.ToInt32(okres.Rok);
+            int kolejnosc = slownik.PodajPozycjeSlownika((Guid)okres.OkresSpr).Kolejnosc;
+            using (var entity = new Model.EF.Entities(Model.EF.Entities.ConnectionString))
+            {
+                foreach (var okresRachunku in entity.OkresyRachunku.Where(o => czyJednostkaLicencji || o.jst_ConstID == jst_ConstID).ToList())
+                {
+                    int kolejnoscOd = slownik.PodajPozycjeSlownika(okresRachunku.OkresOd_slo_ID).Kolejnosc;
+                    if (okresRachunku.RokOd > rok || (okresRachunku.RokOd == rok && kolejnoscOd > kolejnosc))
+                        continue;
+                    if (okresRachunku.RokDo != null)
+                    {
+                        int kolejnoscDo = okresRachunku.OkresDo_slo_ID != null ? slownik.PodajPozycjeSlownika(okresRachunku.OkresDo_slo_ID.Value).Kolejnosc : int.MaxValue;
+                        if (okresRachunku.RokDo < rok || (okresRachunku.RokDo == rok && kolejnoscDo < kolejnosc))
+                            continue;
+                    }
+                    return true;
+                }
+            }
+            return false;
         }
 
         #endregion Metody Statyczne

@@ -447,7 +447,7 @@ namespace Model.Sprawozdania
                                 }
                                 else
                                 {
-                                    tagNiedostepnych = PodajNiedostepneKolumnyJakoAtrybut();
+                                    tagNiedostepnych = PodajNiedostepneKolumnyJakoAtrybut(DetailDataSourceList[i].DetailDataTable.TableName);
                                 }
 
                                 if ((tagKolumny & tagNiedostepnych) > 0)
@@ -631,7 +631,7 @@ namespace Model.Sprawozdania
                     // The report is reloaded by ID so that the concrete subclass is built on saved
                     // data. The marker and the XML are written to that instance, not to this one.
                     var spNowe = new Sprawozdanie(this.ID);
-                    var spJednostkowe = this.PodajKonkretneSprawozdanie(spNowe.StanSlownikaNaDzien, spNowe.ID, (Guid)spNowe.TypSpr);
+                    var spJednostkowe = Sprawozdanie.PodajKonkretneSprawozdanie(spNowe.StanSlownikaNaDzien, spNowe.ID, (Guid)spNowe.TypSpr);
                     spJednostkowe.WeakValidation = true;
 
                     if (XmlHelper.PodpisyXAdES.Count > 0)
@@ -654,7 +654,7 @@ namespace Model.Sprawozdania
                     if ((int)this.Okres.Rok >= 2014 && this.XmlHelper.PodpisyXAdES.Count > 0)
                     {
                         var spNowe = new Sprawozdanie(this.ID);
-                        var spJednostkowe = this.PodajKonkretneSprawozdanie(spNowe.StanSlownikaNaDzien, spNowe.ID, (Guid)spNowe.TypSpr);
+                        var spJednostkowe = Sprawozdanie.PodajKonkretneSprawozdanie(spNowe.StanSlownikaNaDzien, spNowe.ID, (Guid)spNowe.TypSpr);
 
                         spJednostkowe.WeakValidation = true;
 
@@ -867,7 +867,7 @@ namespace Model.Sprawozdania
                         this.XmlHelper.ZapiszPodpisy(this._helper.PodpisyXAdES, Guid.Empty, this.ID);
 
                         var spNowe = new Sprawozdanie(this.ID);
-                        var spJednostkowe = this.PodajKonkretneSprawozdanie(spNowe.StanSlownikaNaDzien, spNowe.ID, (Guid)spNowe.TypSpr);
+                        var spJednostkowe = Sprawozdanie.PodajKonkretneSprawozdanie(spNowe.StanSlownikaNaDzien, spNowe.ID, (Guid)spNowe.TypSpr);
                         if (spJednostkowe.WyeksportowanyXml == null) spJednostkowe.CreateAndSaveXmlContent(true);
                     }
                 }

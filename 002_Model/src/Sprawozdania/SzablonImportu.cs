@@ -165,6 +165,11 @@ namespace Model.Sprawozdania
             get { return _importSettings.MappingTable; }
             set { _importSettings.MappingTable = value; }
         }
+        public string KodJednostki
+        {
+            get { return _importSettings.MappingList[0].From; }
+            set { _importSettings.MappingList[0].From = value; }
+        }
         public string Wartosc
         {
             // Reads mapping index 1, so MappingList needs at least two entries or this throws.

@@ -89,4 +89,23 @@ namespace Model.Sprawozdania
         SDP,
         SDR
     }
+
+    /// <summary>
+    /// Wiersze części A sprawozdania Rb-PDP
+    /// </summary>
+    public enum SymbolWierszaRbPDP
+    {
+        A1,
+        A2,
+        A3,
+        A4,
+        A5,
+        A6,
+        A7,
+        A8,
+        A9,
+        A10,
+        A11,
+        A12
+    }
 }

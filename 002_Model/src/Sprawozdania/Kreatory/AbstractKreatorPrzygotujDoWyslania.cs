@@ -192,6 +192,12 @@ namespace Model.Sprawozdania.Kreatory
             : base(lista)
         {
         }
+
+        public override AbstractDomainClass Wykonaj()
+        {
+            PrzygotujPaczke();
+            return null;
+        }
     }
 
     public class Agreguj : AbstractKreator

@@ -1,3 +1,5 @@
+using Model.Common;
+
 namespace Model.Sprawozdania.Kreatory
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using Model.Common;
 using System.Data.SqlClient;
 using Model.Common.Exceptions;
 

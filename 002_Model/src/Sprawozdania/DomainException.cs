@@ -1,0 +1,15 @@
+using System;
+
+namespace Model.Common
+{
+    /// <summary>
+    /// Błąd reguły obiektu domenowego
+    /// </summary>
+    public class DomainException : Exception
+    {
+        public DomainException(string message)
+            : base(message)
+        {
+        }
+    }
+}

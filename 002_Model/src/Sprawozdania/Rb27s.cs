@@ -112,11 +112,11 @@ namespace Model.Sprawozdania
             DBWrapper.Administracja.DBDanaKontrolna dbDK = new DBWrapper.Administracja.DBDanaKontrolna();
             object typOkresu = SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajPozycjeSlownika(this.Okres.OkresSpr).Kod;
 
-            object danaKontrolna = dbDK.PodajGuidDanejKontrolnejDlaJSTWgOkresu(JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu));
-            object danaKontrolnaSubwencja = dbDK.PodajGuidDanejKontrolnejDlaJSTWgOkresuWgTypu(JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu), SlownikHelper.Instance.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDanychKontrolnych, "subwencja"));
-            object danaKontrolnaDotacja = dbDK.PodajGuidDanejKontrolnejDlaJSTWgOkresuWgTypu(JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu), SlownikHelper.Instance.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDanychKontrolnych, "dotacja"));
-            object danaKontrolnaInfPIT = dbDK.PodajGuidDanejKontrolnejDlaJSTWgOkresuWgTypu(JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu), SlownikHelper.Instance.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDanychKontrolnych, "informacjaRocznaPITdoRb-27s"));
-            object danaKontrolnaInfCIT = dbDK.PodajGuidDanejKontrolnejDlaJSTWgOkresuWgTypu(JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu), SlownikHelper.Instance.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDanychKontrolnych, "informacjaCITdoRb-27s"));
+            object danaKontrolna = dbDK.PodajGuidDanejKontrolnejDlaJSTWgOkresu((Guid)JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu));
+            object danaKontrolnaSubwencja = dbDK.PodajGuidDanejKontrolnejDlaJSTWgOkresuWgTypu((Guid)JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu), SlownikHelper.Instance.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDanychKontrolnych, "subwencja"));
+            object danaKontrolnaDotacja = dbDK.PodajGuidDanejKontrolnejDlaJSTWgOkresuWgTypu((Guid)JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu), SlownikHelper.Instance.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDanychKontrolnych, "dotacja"));
+            object danaKontrolnaInfPIT = dbDK.PodajGuidDanejKontrolnejDlaJSTWgOkresuWgTypu((Guid)JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu), SlownikHelper.Instance.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDanychKontrolnych, "informacjaRocznaPITdoRb-27s"));
+            object danaKontrolnaInfCIT = dbDK.PodajGuidDanejKontrolnejDlaJSTWgOkresuWgTypu((Guid)JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu), SlownikHelper.Instance.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDanychKontrolnych, "informacjaCITdoRb-27s"));
 
             // Each control-data type is registered under its own table-name suffix. A missing type
             // simply leaves its table unregistered.
@@ -146,8 +146,8 @@ namespace Model.Sprawozdania
                 this._weryfikator.RejestrujTabele(dik.PozycjeDataTable, dik.PozycjeDataTable.TableName + "_informacjaCITdoRb-27s");
             }
 
-            object idNDS = this.PodajIDSprawozdania(JstConstId, "Rb-NDS", this.Okres, this.Jednostkowe);
-            object idPDP = this.PodajIDSprawozdania(JstConstId, "Rb-PDP", this.Okres, this.Jednostkowe);
+            object idNDS = this.PodajIDSprawozdania((Guid)JstConstId, "Rb-NDS", this.Okres, this.Jednostkowe);
+            object idPDP = this.PodajIDSprawozdania((Guid)JstConstId, "Rb-PDP", this.Okres, this.Jednostkowe);
 
             if (idNDS is Guid)
             {
@@ -170,7 +170,7 @@ namespace Model.Sprawozdania
             }
 
             // pobierz id poprzedniej wersji
-            object idPW = ((DBWrapper.Sprawozdania.DBSprawozdanie)dbWrapper).PodajIdSprawozdania(ConstId, (int)Wersja - 1);
+            object idPW = ((DBWrapper.Sprawozdania.DBSprawozdanie)dbWrapper).PodajIdSprawozdania((Guid)ConstId, (int)Wersja - 1);
 
             if (idPW is Guid)
             {
@@ -244,7 +244,7 @@ namespace Model.Sprawozdania
             DataTable dt = DetailDataSourceList[DDSL_POZYCJE].DetailDataTable;
 
             Guid zalacznikDochody = SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "Dochody");
-            DataTable dtUchwaly = (new DBWrapper.Uchwaly.DBPozycja()).PodajPlanUchwaly(JstConstId, zalacznikDochody, Okres.PodajDateOstatniegoDniaOkresuSprawozdawczego(OkresId));
+            DataTable dtUchwaly = (new DBWrapper.Uchwaly.DBPozycja()).PodajPlanUchwaly(JstConstId, zalacznikDochody, Okres.PodajDateOstatniegoDniaOkresuSprawozdawczego((Guid)OkresId));
             if (dtUchwaly.Rows.Count <= 0)
             {
                 onDomainDialog("Brak danych planistycznych.", DomainDialog.MessageType.information);
@@ -344,7 +344,7 @@ namespace Model.Sprawozdania
 
             Guid typPlanuFinansowego = SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDokumentowPlanistycznych, "PlanFinansowy");
             Guid zalacznikDochody = SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "Dochody");
-            DataTable dtUchwaly = (new DBWrapper.Uchwaly.DBPozycja()).PodajPlanDokumentu(JstConstId, Guid.Empty, typPlanuFinansowego, zalacznikDochody, Okres.PodajDateOstatniegoDniaOkresuSprawozdawczego(OkresId));
+            DataTable dtUchwaly = (new DBWrapper.Uchwaly.DBPozycja()).PodajPlanDokumentu(JstConstId, Guid.Empty, typPlanuFinansowego, zalacznikDochody, Okres.PodajDateOstatniegoDniaOkresuSprawozdawczego((Guid)OkresId));
             if (dtUchwaly == null || dtUchwaly.Rows.Count <= 0)
             {
                 onDomainDialog("Brak danych planistycznych.", DomainDialog.MessageType.information);
@@ -414,7 +414,7 @@ namespace Model.Sprawozdania
 
             DataTable dtDane = new DataTable();
 
-            object danaKontrolna = new DBWrapper.Administracja.DBDanaKontrolna().PodajGuidDanejKontrolnejDlaJSTWgOkresuWgTypu(JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu), SlownikHelper.Instance.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDanychKontrolnych, typDanych));
+            object danaKontrolna = new DBWrapper.Administracja.DBDanaKontrolna().PodajGuidDanejKontrolnejDlaJSTWgOkresuWgTypu((Guid)JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu), SlownikHelper.Instance.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDanychKontrolnych, typDanych));
             if (danaKontrolna is Guid)
             {
                 DanaKontrolna di = new DanaKontrolna((Guid)danaKontrolna, JstConstId);
@@ -460,7 +460,7 @@ namespace Model.Sprawozdania
             {
                 DBWrapper.Administracja.DBSprawozdanieWiersz db = new DBWrapper.Administracja.DBSprawozdanieWiersz();
 
-                this._niedsotepneKolumnyAtrybut = db.PodajNiedostepneKolumnyJakoAtrybut(podajTypJednostkiDoKonfiguracji(this.Jednostka, this.Jednostkowe), OkresId, SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), this.Jednostkowe);
+                this._niedsotepneKolumnyAtrybut = db.PodajNiedostepneKolumnyJakoAtrybut(podajTypJednostkiDoKonfiguracji(this.Jednostka, (bool)this.Jednostkowe), (Guid)OkresId, SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), (bool)this.Jednostkowe);
             }
             return (long)this._niedsotepneKolumnyAtrybut;
 

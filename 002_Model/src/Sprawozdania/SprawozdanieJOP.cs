@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Model.Sprawozdania;
+using Model.Common;
 
 using DBWrapper.Sprawozdania;
 using System.Xml;

@@ -108,4 +108,19 @@ namespace Model.Sprawozdania
         A11,
         A12
     }
+
+    /// <summary>
+    /// Stałe definicji sprawozdań
+    /// </summary>
+    public static class Definicje
+    {
+        /// <summary>
+        /// Bity atrybutu statusu sprawozdania (spr_StatusAtrybut): AGREGACJA to bit atrybutu statusu "StatusUstawianyPoAgregacji"
+        /// </summary>
+        [System.Flags]
+        public enum StatusSprawozdania : long
+        {
+            AGREGACJA = 0x1000
+        }
+    }
 }

@@ -733,6 +733,109 @@ namespace Model.Sprawozdania
             #endregion
         }
 
+        /// <summary>
+        /// Eksport sekcji w układzie, który czyta ImportXMLSprawozdania: wiersz to Pozycja z symbolem wiersza na początku
+        /// (pustym dla wierszy bez symbolu); pomijane są wiersze bez kwot i uwag.
+        /// </summary>
+        public override XmlWriter EksportXMLKonkretnegoSprawozdania(XmlWriter xml)
+        {
+            xml.WriteStartElement("Rb-Z");
+            AddXmlIdForSignature(xml);
+            EksportXMLNaglowekSprawozdania(xml);
+            EksportXMLAgregacje(xml);
+
+            EksportXMLSekcji(xml, "TytulyDluzne", DDSL_TYTULY_DLUZNE, sb_RbZtd.UwagaJST,
+                "Z", sb_RbZtd.Z, "KO", sb_RbZtd.KO, "KFP", sb_RbZtd.KFP, "KG1", sb_RbZtd.KG1, "KG2", sb_RbZtd.KG2, "KG3", sb_RbZtd.KG3,
+                "KG4", sb_RbZtd.KG4, "KBC", sb_RbZtd.KBC, "KBK", sb_RbZtd.KBK, "KIF", sb_RbZtd.KIF, "KPN", sb_RbZtd.KPN, "KGD", sb_RbZtd.KGD,
+                "KIN", sb_RbZtd.KIN, "ZO", sb_RbZtd.ZO, "ZSE", sb_RbZtd.ZSE, "ZPZ", sb_RbZtd.ZPZ);
+            EksportXMLSekcji(xml, "PoreczeniaGwarancje", DDSL_PORECZENIA_GWARANCJE, sb_RbZpg.UwagaJST,
+                "O", sb_RbZpg.O, "FP", sb_RbZpg.FP, "G1", sb_RbZpg.G1, "G2", sb_RbZpg.G2, "G3", sb_RbZpg.G3, "G4", sb_RbZpg.G4, "PP", sb_RbZpg.PP);
+            EksportXMLSekcji(xml, "KredytyPozyczki", DDSL_KREDYTY_POZYCZKI, sb_RbZkp.UwagaJST,
+                "BPO", sb_RbZkp.BPO, "BPD", sb_RbZkp.BPD, "IZO", sb_RbZkp.IZO, "IZD", sb_RbZkp.IZD);
+            EksportXMLSekcji(xml, "DaneUzupelniajace", DDSL_DANE_UZUPELNIAJACE, sb_RbZdu.UwagaJST,
+                "P", sb_RbZdu.P, "W", sb_RbZdu.W);
+            EksportXMLSekcji(xml, "TytulyDluzneKredytyPozyczki", DDSL_TYTULY_DLUZNE_KREDYTY_POZYCZKI, sb_RbZtk.UwagaJST,
+                "O", sb_RbZtk.O, "BK", sb_RbZtk.BK, "INF", sb_RbZtk.INF, "IP", sb_RbZtk.IP, "PN", sb_RbZtk.PN, "PW", sb_RbZtk.PW, "WZ", sb_RbZtk.WZ);
+            EksportXMLSekcji(xml, "ZobowiazaniaKrotkoterminowe", DDSL_ZOBOWIAZANIA_KROTKOTERMINOWE, sb_RbZzk.UwagaJST,
+                "O", sb_RbZzk.O);
+
+            if (DetailDataSourceList[DDSL_ZAWARTE_UMOWY].DetailDataTable.Rows.Count > 0)
+            {
+                xml.WriteStartElement("ZawarteUmowy");
+                foreach (DataRow dr in DetailDataSourceList[DDSL_ZAWARTE_UMOWY].DetailDataTable.Rows)
+                {
+                    if (dr.RowState == DataRowState.Deleted)
+                        continue;
+                    xml.WriteStartElement("Pozycja");
+                    EksportXMLElementuTypuString(ref xml, dr[sb_RbZzu.LP], "LP", true);
+                    EksportXMLElementuTypuDecimal(ref xml, dr[sb_RbZzu.BWN], "BWN");
+                    EksportXMLElementuTypuDate(ref xml, dr[sb_RbZzu.BDZ], "BDZ");
+                    EksportXMLElementuTypuDate(ref xml, dr[sb_RbZzu.BDP], "BDP");
+                    EksportXMLElementuTypuDate(ref xml, dr[sb_RbZzu.BDK], "BDK");
+                    EksportXMLElementuTypuDecimal(ref xml, dr[sb_RbZzu.IWN], "IWN");
+                    EksportXMLElementuTypuDate(ref xml, dr[sb_RbZzu.IDZ], "IDZ");
+                    EksportXMLElementuTypuDate(ref xml, dr[sb_RbZzu.IDP], "IDP");
+                    EksportXMLElementuTypuDate(ref xml, dr[sb_RbZzu.IDK], "IDK");
+                    EksportXMLElementuTypuString(ref xml, dr[sb_RbZzu.UwagaJST], "Uwagi", false);
+                    xml.WriteEndElement();
+                }
+                xml.WriteEndElement();
+            }
+
+            EksportXMLSekcji(xml, "Odsetki", DDSL_ODSETKI, sb_RbZod.UwagaJST,
+                "ZO", sb_RbZod.ZO, "ZN", sb_RbZod.ZN, "ZW", sb_RbZod.ZW);
+
+            if (!CzySprawozdanieJo && ObslugaTabeliRegonowJednostek && DetailDataSourceList[DDSL_JEDNOSTKI].DetailDataTable.Rows.Count > 0)
+            {
+                xml.WriteStartElement("Jednostki");
+                foreach (DataRow dr in DetailDataSourceList[DDSL_JEDNOSTKI].DetailDataTable.Rows)
+                {
+                    if (dr.RowState == DataRowState.Deleted)
+                        continue;
+                    xml.WriteStartElement("Pozycja");
+                    EksportXMLElementuTypuString(ref xml, dr[sb_RbZjo.LP], "LP", true);
+                    EksportXMLElementuTypuString(ref xml, dr[sb_RbZjo.REGON], "REGON", true);
+                    EksportXMLElementuTypuString(ref xml, dr[sb_RbZjo.UwagaJST], "Uwagi", false);
+                    xml.WriteEndElement();
+                }
+                xml.WriteEndElement();
+            }
+
+            xml.WriteEndElement();
+            return xml;
+        }
+
+        /// <summary>
+        /// kolumny: pary nazwa elementu XML, nazwa kolumny tabeli
+        /// </summary>
+        private void EksportXMLSekcji(XmlWriter xml, string nazwaSekcji, int tabela, string kolumnaUwag, params string[] kolumny)
+        {
+            bool otwarta = false;
+            foreach (DataRow dr in DetailDataSourceList[tabela].DetailDataTable.Rows)
+            {
+                if (dr.RowState == DataRowState.Deleted)
+                    continue;
+                bool czyDane = ObjectIsStringAndNotEmpty(dr[kolumnaUwag]);
+                for (int i = 1; i < kolumny.Length && !czyDane; i += 2)
+                    czyDane = ObjectIsDecimalAndNotZero(dr[kolumny[i]]);
+                if (!czyDane)
+                    continue;
+                if (!otwarta)
+                {
+                    xml.WriteStartElement(nazwaSekcji);
+                    otwarta = true;
+                }
+                xml.WriteStartElement("Pozycja");
+                EksportXMLElementuTypuString(ref xml, dr[ad_SprawozdanieWiersz.Symbol], "Symbol", true);
+                for (int i = 0; i + 1 < kolumny.Length; i += 2)
+                    EksportXMLElementuTypuDecimal(ref xml, dr[kolumny[i + 1]], kolumny[i]);
+                EksportXMLElementuTypuString(ref xml, dr[kolumnaUwag], "Uwagi", false);
+                xml.WriteEndElement();
+            }
+            if (otwarta)
+                xml.WriteEndElement();
+        }
+
     }
 
 }

@@ -110,7 +110,7 @@ namespace Model.Sprawozdania
         public override void Weryfikator_PrzedPierwszaWeryfikacja(object sender, EventArgs e)
         {
             DBWrapper.Administracja.DBDanaKontrolna dbDK = new DBWrapper.Administracja.DBDanaKontrolna();
-            object typOkresu = SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajPozycjeSlownika(this.Okres.OkresSpr).Kod;
+            object typOkresu = SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajPozycjeSlownika((Guid)this.Okres.OkresSpr).Kod;
 
             object danaKontrolna = dbDK.PodajGuidDanejKontrolnejDlaJSTWgOkresu((Guid)JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu));
             object danaKontrolnaSubwencja = dbDK.PodajGuidDanejKontrolnejDlaJSTWgOkresuWgTypu((Guid)JstConstId, Convert.ToInt32(this.Okres.Rok), Convert.ToString(typOkresu), SlownikHelper.Instance.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDanychKontrolnych, "subwencja"));
@@ -244,7 +244,7 @@ namespace Model.Sprawozdania
             DataTable dt = DetailDataSourceList[DDSL_POZYCJE].DetailDataTable;
 
             Guid zalacznikDochody = SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "Dochody");
-            DataTable dtUchwaly = (new DBWrapper.Uchwaly.DBPozycja()).PodajPlanUchwaly(JstConstId, zalacznikDochody, Okres.PodajDateOstatniegoDniaOkresuSprawozdawczego((Guid)OkresId));
+            DataTable dtUchwaly = (new DBWrapper.Uchwaly.DBPozycja()).PodajPlanUchwaly((Guid)JstConstId, zalacznikDochody, Okres.PodajDateOstatniegoDniaOkresuSprawozdawczego((Guid)OkresId));
             if (dtUchwaly.Rows.Count <= 0)
             {
                 onDomainDialog("Brak danych planistycznych.", DomainDialog.MessageType.information);
@@ -344,7 +344,7 @@ namespace Model.Sprawozdania
 
             Guid typPlanuFinansowego = SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDokumentowPlanistycznych, "PlanFinansowy");
             Guid zalacznikDochody = SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "Dochody");
-            DataTable dtUchwaly = (new DBWrapper.Uchwaly.DBPozycja()).PodajPlanDokumentu(JstConstId, Guid.Empty, typPlanuFinansowego, zalacznikDochody, Okres.PodajDateOstatniegoDniaOkresuSprawozdawczego((Guid)OkresId));
+            DataTable dtUchwaly = (new DBWrapper.Uchwaly.DBPozycja()).PodajPlanDokumentu((Guid)JstConstId, Guid.Empty, typPlanuFinansowego, zalacznikDochody, Okres.PodajDateOstatniegoDniaOkresuSprawozdawczego((Guid)OkresId));
             if (dtUchwaly == null || dtUchwaly.Rows.Count <= 0)
             {
                 onDomainDialog("Brak danych planistycznych.", DomainDialog.MessageType.information);
@@ -410,7 +410,7 @@ namespace Model.Sprawozdania
         public bool PobierzPlanZDanychKontrolnych(string typDanych)
         {
             DBWrapper.Administracja.DBPozycjaKontrolna dbPK = new DBWrapper.Administracja.DBPozycjaKontrolna();
-            object typOkresu = SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajPozycjeSlownika(this.Okres.OkresSpr).Kod;
+            object typOkresu = SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajPozycjeSlownika((Guid)this.Okres.OkresSpr).Kod;
 
             DataTable dtDane = new DataTable();
 

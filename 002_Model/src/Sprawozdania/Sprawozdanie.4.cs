@@ -45,7 +45,7 @@ namespace Model.Sprawozdania {
                 // The same statuses are also blocked for the first quarter of 2006 (period code
                 // "1"), so the earliest period that passes both checks is the second quarter of
                 // 2006.
-                if (e.Zaznaczanie && (int)Okres.Rok == 2006 && Okres.OkresSpr == SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1"))
+                if (e.Zaznaczanie && (int)Okres.Rok == 2006 && (Guid)Okres.OkresSpr == SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1"))
                 {
                     string komunikat = "Dla sprawozdań z I kwartału 2006 nie można ustawić tego statusu!";
                     onDomainDialog(komunikat, Model.Common.DomainDialog.MessageType.error);
@@ -60,9 +60,9 @@ namespace Model.Sprawozdania {
             if (_statusManager.AktualnyCecha == SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SubSystemFactory.Concrete.MakeKodSlownikaStatusowSprawozdan(), "DoSkorygowania")
                 && e.Zaznaczanie && (int)Okres.Rok >= 2014
                 ) {
-                if (Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M1")
-                    || Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M11")
-                    || Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M12")
+                if ((Guid)Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M1")
+                    || (Guid)Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M11")
+                    || (Guid)Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M12")
                     ) {
                     string komunikat = "W sprawozdaniach z tego okresu sprawozdawczego nie można ustawić tego statusu!";
                     onDomainDialog(komunikat, Model.Common.DomainDialog.MessageType.error);
@@ -78,7 +78,7 @@ namespace Model.Sprawozdania {
                 && (_statusManager.AktualnyCecha == SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SubSystemFactory.Concrete.MakeKodSlownikaStatusowSprawozdan(), "DoSkorygowania"))
                 && e.Zaznaczanie
                 ) {
-                if (((int)Okres.Rok == 2013 && Okres.OkresSpr != SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"))
+                if (((int)Okres.Rok == 2013 && (Guid)Okres.OkresSpr != SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"))
                     || (int)Okres.Rok < 2013
                     ) {
                     string komunikat = "W sprawozdaniach tego typu w tym okresie sprawozdawczym nie można ustawić tego statusu!";
@@ -92,9 +92,9 @@ namespace Model.Sprawozdania {
             if (_statusManager.SprawdzAtrybut("UmozliwiaWyslanieSprawozdania") && e.Zaznaczanie && (int)Okres.Rok >= 2014
                 && (int)Wersja > 0
                 ) {
-                if (Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M1")
-                    || Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M11")
-                    || Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M12")
+                if ((Guid)Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M1")
+                    || (Guid)Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M11")
+                    || (Guid)Okres.OkresSpr == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "M12")
                     ) {
                     string komunikat = "W korektach sprawozdań, w tym okresie sprawozdawczym nie można ustawić tego statusu!";
                     onDomainDialog(komunikat, Model.Common.DomainDialog.MessageType.error);

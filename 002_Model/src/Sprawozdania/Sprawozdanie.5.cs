@@ -648,7 +648,7 @@ namespace Model.Sprawozdania
             {
                 // For reports that are not JO ones, corrections are refused for any year before
                 // 2013, and for 2013 in every period except the one with okresyMF code 4.
-                if (((int)this.Okres.Rok == 2013 && this.Okres.OkresSpr != SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(Model.Administracja.SlownikHelper.Kod.okresyMF, "4")) || (int)this.Okres.Rok < 2013)
+                if (((int)this.Okres.Rok == 2013 && (Guid)this.Okres.OkresSpr != SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(Model.Administracja.SlownikHelper.Kod.okresyMF, "4")) || (int)this.Okres.Rok < 2013)
                 {
                     this.onDomainDialog("Korekty tego sprawozdania w tym okresie sprawozdawczym nie przekazuje się do Ministerstwa Finansów.", DomainDialog.MessageType.warning);
                     return null;

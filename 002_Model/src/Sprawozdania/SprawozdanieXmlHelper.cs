@@ -427,11 +427,11 @@ namespace Model.Sprawozdania
 
                 Guid? dzialid = null;
                 if (sprawozdanie[NN_SprawozdanieDzial] != DBNull.Value)
-                    dzialid = Klasyfikacja.GetInstance(_listaSprawozdan.StanSlownikaNaDzien).PodajGuidDzialu(sprawozdanie[NN_SprawozdanieDzial].ToString()); // guid
+                    dzialid = (Guid?)Klasyfikacja.GetInstance(_listaSprawozdan.StanSlownikaNaDzien).PodajGuidDzialu(sprawozdanie[NN_SprawozdanieDzial].ToString()); // guid
 
                 Guid? rozdzialid = null;
                 if (sprawozdanie[NN_SprawozdanieRozdzial] != DBNull.Value)
-                    rozdzialid = Klasyfikacja.GetInstance(_listaSprawozdan.StanSlownikaNaDzien).PodajGuidRozdzialu(sprawozdanie[NN_SprawozdanieRozdzial].ToString()); // guid
+                    rozdzialid = (Guid?)Klasyfikacja.GetInstance(_listaSprawozdan.StanSlownikaNaDzien).PodajGuidRozdzialu(sprawozdanie[NN_SprawozdanieRozdzial].ToString()); // guid
 
                 Guid? bilansLacznyDla = null;
                 if (sprawozdanie[NN_SprawozdanieBilansLacznyDla] != DBNull.Value)
@@ -1709,7 +1709,7 @@ namespace Model.Sprawozdania
                     // never disqualifies the report.
                     if (row[NN_SprawozdanieSymbolPozabudzetowy] == DBNull.Value ||
                         (row[NN_SprawozdanieSymbolPozabudzetowy] != DBNull.Value &&
-                        row[NN_SprawozdanieSymbolPozabudzetowy].ToString() == SlownikHelper.GetInstance().PodajKodPozycjiSlownika((_sprawozdanie as Rb3x).SymbolID)))
+                        row[NN_SprawozdanieSymbolPozabudzetowy].ToString() == SlownikHelper.GetInstance().PodajKodPozycjiSlownika((Guid)(_sprawozdanie as Rb3x).SymbolID)))
                     {
                         if (row[NN_SprawozdanieDzial] == DBNull.Value ||
                             (row[NN_SprawozdanieDzial] != DBNull.Value &&

@@ -10,10 +10,19 @@ namespace Widok.Common
 {
 	public static partial class BestiaObjectViewer
 	{
+		static partial void PokazRaportNarzedziem(AbstractContent parent, Guid raportId, SimpleParameterCollection parametry, ViewType widok, ref bool pokazano)
+		{
+			if (widok == ViewType.WydrukPdf)
+				DrukujDoPdf(raportId, parametry);
+			else
+				PokazPodglad(raportId, parametry);
+			pokazano = true;
+		}
+
 		/// <summary>
-		/// Pokazuje raport narzędzia raportowego z podanymi parametrami w zakładce okna głównego.
+		/// Podgląd raportu z podanymi parametrami w zakładce okna głównego.
 		/// </summary>
-		public static void DisplayReport(AbstractContent parent, Guid raportId, SimpleParameterCollection parametry)
+		private static void PokazPodglad(Guid raportId, SimpleParameterCollection parametry)
 		{
 			UiReportForm raport = new ReportEngine().LoadReport(raportId, parametry);
 			raport.Dock = DockStyle.Fill;

@@ -74,11 +74,29 @@ namespace Widok.Common
 			Element element = obiekt as Element;
 			if (element != null)
 				parametry.Add(new SimpleParameter("ID", element.ID));
-			if (widok == ViewType.WydrukPdf)
-				DrukujDoPdf(raportId, parametry);
-			else
-				DisplayReport(parent, raportId, parametry);
+			PokazRaport(parent, raportId, parametry, widok);
 		}
+
+		/// <summary>
+		/// Pokazuje raport narzędzia raportowego z podanymi parametrami w zakładce okna głównego.
+		/// </summary>
+		public static void DisplayReport(AbstractContent parent, Guid raportId, SimpleParameterCollection parametry)
+		{
+			PokazRaport(parent, raportId, parametry, ViewType.PodgladWydruku);
+		}
+
+		private static void PokazRaport(AbstractContent parent, Guid raportId, SimpleParameterCollection parametry, ViewType widok)
+		{
+			bool pokazano = false;
+			PokazRaportNarzedziem(parent, raportId, parametry, widok, ref pokazano);
+			if (!pokazano)
+				throw new NotSupportedException("Narzędzie raportowe nie jest dostępne w tej wersji programu.");
+		}
+
+		/// <summary>
+		/// Pokazanie raportu narzędziem raportowym (BestiaObjectViewer.Raporty.cs).
+		/// </summary>
+		static partial void PokazRaportNarzedziem(AbstractContent parent, Guid raportId, SimpleParameterCollection parametry, ViewType widok, ref bool pokazano);
 
 		/// <summary>
 		/// Raporty (ReportGuid, ReportName) przypisane klasie na 1 stycznia roku.

@@ -80,3 +80,8 @@ namespace Windows.Forms.Buttons { }
 namespace Windows.Forms.Menus { }
 namespace Windows.Util { }
 namespace Model.Resources { }
+namespace Velletec.Libraries.Client.Update.SPackage { }
+namespace Velletec.ProgressDialog.Client.CustomProgressManager { }
+namespace Velletec.IProgressMonitorAPI1 { }
+namespace Biblioteka.SystemObjects { }
+namespace Biblioteka.DataUtils { }

@@ -9,6 +9,7 @@ using PelveVia.Ui;
 using Widok.Common;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI;
+using InheritableBoolean = Janus.Windows.UI.InheritableBoolean;
 using Model.Enums;
 using Model.RVO;
 using Model.Uchwaly;

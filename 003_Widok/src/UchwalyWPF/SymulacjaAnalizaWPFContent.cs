@@ -48,6 +48,7 @@ using Widok.UchwalyWPF.WPF_Helper;
 using Model.UchwalyWPF;
 using Velletec.Library.Grid;
 using Janus.Windows.EditControls;
+using TextAlignment = Janus.Windows.GridEX.TextAlignment;
 using System.Xml.Serialization;
 using Model.DBObjects;
 

@@ -1,7 +1,7 @@
 namespace DBWrapper.NameFactory
 {
     /// <summary>
-    /// Column names of the sb_InformacjaDodatkowa table, all with the "ida_" prefix.
+    /// Column names of the sb_InformacjaDodatkowa table, all with the "ind_" prefix.
     /// </summary>
     public class sb_InformacjaDodatkowa
     {
@@ -11,27 +11,27 @@ namespace DBWrapper.NameFactory
 
         public static string ID
         {
-            get { return "ida_ID"; }
+            get { return "ind_ID"; }
         }
 
         public static string UwagaJST
         {
-            get { return "ida_UwagaJST"; }
+            get { return "ind_UwagaJST"; }
         }
 
         public static string Z
         {
-            get { return "ida_Z"; }
+            get { return "ind_Z"; }
         }
 
         public static string spr_ID
         {
-            get { return "ida_spr_ID"; }
+            get { return "ind_spr_ID"; }
         }
 
         public static string sw_ID
         {
-            get { return "ida_sw_ID"; }
+            get { return "ind_sw_ID"; }
         }
     }
 }

@@ -1,8 +1,7 @@
 namespace DBWrapper.NameFactory
 {
     /// <summary>
-    /// Column names of the sub_RezerwaPodzial table (prefix "rep_"), with the symbols of its section,
-    /// chapter and paragraph that its select adds.
+    /// Column names of the sub_RezerwaPodzial table, all with the "rep_" prefix.
     /// </summary>
     public class sub_RezerwaPodzial
     {
@@ -20,44 +19,9 @@ namespace DBWrapper.NameFactory
             get { return "rep_Tytul"; }
         }
 
-        public static string dz_ID
-        {
-            get { return "rep_dz_ID"; }
-        }
-
-        public static string dz_symbol
-        {
-            get { return "dz_Symbol"; }
-        }
-
-        public static string par_ID
-        {
-            get { return "rep_par_ID"; }
-        }
-
-        public static string par_sumbol
-        {
-            get { return "par_Symbol"; }
-        }
-
-        public static string psm_ID
-        {
-            get { return "rep_psm_ID"; }
-        }
-
         public static string rez_ID
         {
             get { return "rep_rez_ID"; }
-        }
-
-        public static string roz_ID
-        {
-            get { return "rep_roz_ID"; }
-        }
-
-        public static string roz_symbol
-        {
-            get { return "roz_Symbol"; }
         }
     }
 }

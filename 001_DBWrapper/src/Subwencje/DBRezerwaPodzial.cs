@@ -6,25 +6,19 @@ using Velletec.Library.DbWrapper;
 namespace DBWrapper.Subwencje
 {
 	/// <summary>
-	/// The divisions of the reserves (sub_RezerwaPodzial) with the symbols of their section, chapter
-	/// and paragraph; changed rows are saved by the commands the library builds from the table.
+	/// The divisions of the reserves (sub_RezerwaPodzial); changed rows are saved by the commands the
+	/// library builds from the table.
 	/// </summary>
 	public class DBRezerwaPodzial : AbstractMSSQLWrapper
 	{
-		private const string Z_SYMBOLAMI = @"SELECT p.*, d.dz_Symbol, r.roz_Symbol, pa.par_Symbol FROM sub_RezerwaPodzial p
-				LEFT OUTER JOIN ad_Dzial d ON d.dz_ID = p.rep_dz_ID
-				LEFT OUTER JOIN ad_Rozdzial r ON r.roz_ID = p.rep_roz_ID
-				LEFT OUTER JOIN ad_Paragraf pa ON pa.par_ID = p.rep_par_ID ";
-
 		public DBRezerwaPodzial()
 		{
 			if (!isInCache())
 			{
 				this.selectCommand = this.createSelectCommand("sub_RezerwaPodzial");
-				this.selectCommand.CommandText = Z_SYMBOLAMI + "WHERE (p.rep_ID = @id OR @id IS NULL)";
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
 
-				SqlCommand cmd = new SqlCommand(Z_SYMBOLAMI + "WHERE p.rep_rez_ID = @rez_ID ORDER BY p.rep_Tytul");
+				SqlCommand cmd = new SqlCommand("SELECT * FROM sub_RezerwaPodzial WHERE rep_rez_ID = @rez_ID ORDER BY rep_Tytul");
 				cmd.Parameters.Add("@rez_ID", SqlDbType.UniqueIdentifier);
 				this.setExtendedSelectCommand("PodzialyRezerwy", cmd, NameFactory.sub_RezerwaPodzial.ID);
 

@@ -1,9 +1,0 @@
-namespace DBWrapper.Sprawozdania
-{
-	/// <summary>
-	/// The part sb2 of the Rb-30s report (sb_Rb30ssb2), by the name the report uses.
-	/// </summary>
-	public class DBRb30ssb2 : ReportSb2LinesAdapter
-	{
-	}
-}

@@ -1,9 +1,0 @@
-namespace DBWrapper.Sprawozdania
-{
-	/// <summary>
-	/// The part sd1 of the Rb-30s report (sb_Rb30ssd1), by the name the report uses.
-	/// </summary>
-	public class DBRb30ssd1 : ReportSd1LinesAdapter
-	{
-	}
-}

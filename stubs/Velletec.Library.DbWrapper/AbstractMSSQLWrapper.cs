@@ -710,13 +710,13 @@ namespace Velletec.Library.DbWrapper
 
 		private SqlDataAdapter UpdateAdapter(DataTable table)
 		{
-			SqlCommand insert = insertCommand, update = updateCommand, delete = deleteCommand;
-			if (insert == null && update == null && delete == null && WrapperConfig.GenerateSimpleUpdateDeleteCommandsGlobal)
+			SqlCommand insert = null, update = null, delete = null;
+			if ((insertCommand == null || updateCommand == null || deleteCommand == null) && WrapperConfig.GenerateSimpleUpdateDeleteCommandsGlobal)
 				GenerateCommands(table, out insert, out update, out delete);
 			SqlDataAdapter adapter = new SqlDataAdapter();
-			adapter.InsertCommand = PrepareForUpdate(insert);
-			adapter.UpdateCommand = PrepareForUpdate(update);
-			adapter.DeleteCommand = PrepareForUpdate(delete);
+			adapter.InsertCommand = PrepareForUpdate(insertCommand ?? insert);
+			adapter.UpdateCommand = PrepareForUpdate(updateCommand ?? update);
+			adapter.DeleteCommand = PrepareForUpdate(deleteCommand ?? delete);
 			return adapter;
 		}
 

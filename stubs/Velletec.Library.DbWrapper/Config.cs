@@ -15,7 +15,7 @@ namespace Velletec.Library.DbWrapper
 		}
 
 		/// <summary>
-		/// UpdateTable builds insert, update and delete commands from the select's table when a wrapper sets none.
+		/// UpdateTable builds from the select's table each of insert, update and delete that a wrapper does not set.
 		/// </summary>
 		public static bool GenerateSimpleUpdateDeleteCommandsGlobal
 		{

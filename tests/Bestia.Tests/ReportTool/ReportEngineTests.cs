@@ -63,7 +63,7 @@ namespace Bestia.Tests.ReportTool
 			return report.ReportId;
 		}
 
-		[Fact(Skip = "Velletec.Library.DbWrapper's UpdateTable builds no INSERT while a wrapper sets its DELETE or UPDATE (ReportWrapper, ReportVersionWrapper, ReportGroupWrapper), so a new report cannot be stored yet")]
+		[Fact]
 		public void ZapisanyRaportDajeDaneWedlugFiltraIEksportujeSieDoPdf()
 		{
 			Guid reportId = SaveReport();

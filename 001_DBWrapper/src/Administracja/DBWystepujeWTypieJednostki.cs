@@ -12,13 +12,13 @@ namespace DBWrapper.Administracja
 		}
 
 		/// <summary>
-		/// The select-list fragment put straight after SELECT (a leading space and a trailing comma,
-		/// or nothing). Some of the callers' queries go on with "TOP 1", which must follow SELECT
-		/// directly, so the fragment is empty: the mask column comes with the table's own columns.
+		/// The select-list fragment put straight after SELECT. Some of the callers' queries go on with
+		/// "TOP 1", which must follow SELECT directly, and some join it to their text with no space,
+		/// so the fragment is one space: the mask column comes with the table's own columns.
 		/// </summary>
 		protected string GetWystepujeWTypieJednostki(string tabela, string aliasTabeli, string kolumnaID, string kolumnaMaski, string aliasSelect)
 		{
-			return string.Empty;
+			return " ";
 		}
 	}
 }

@@ -14,11 +14,11 @@ namespace DBWrapper.Sprawozdania
 		{
 			if (!this.isInCache())
 			{
-				this.primaryKeyColumnName = "buz_ID";
+				this.primaryKeyColumnName = "bu_ID";
 				this.selectCommand = this.createSelectCommand("sb_BilansUzupelnienie");
-				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand("SELECT * FROM sb_BilansUzupelnienie WHERE buz_spr_ID = @spr_id"), "buz_ID");
+				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand("SELECT * FROM sb_BilansUzupelnienie WHERE bu_spr_ID = @spr_id"), "bu_ID");
 				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
-				this.setCustomCommand("usuniecie", new SqlCommand("DELETE FROM [sb_BilansUzupelnienie] WHERE [buz_spr_ID] = @spr_ID"));
+				this.setCustomCommand("usuniecie", new SqlCommand("DELETE FROM [sb_BilansUzupelnienie] WHERE [bu_spr_ID] = @spr_ID"));
 			}
 		}
 

@@ -297,12 +297,12 @@ namespace DBWrapper.Sprawozdania
             // The report's lines beside the plan values of the same classification of the latest plan.
             setExtendedSelectCommand(RB27S_LISTA_PorownaniePlan, Polecenie(@"SELECT r.*, (SELECT SUM(poz_Wartosc) FROM uch_Pozycja
                     WHERE poz_pl_ID = (SELECT TOP 1 pl_ID" + planyJednostki + @"ORDER BY pl_DataPodjecia DESC)
-                    AND poz_dz_ID = r.rb27s_dz_ID AND poz_roz_ID = r.rb27s_roz_ID AND poz_par_ID = r.rb27s_par_ID) AS Plan
+                    AND poz_dz_ID = r.rb27s_dz_ID AND poz_roz_ID = r.rb27s_roz_ID AND poz_par_ID = r.rb27s_par_ID) AS [Plan]
                 FROM sb_Rb27s r WHERE r.rb27s_spr_ID = @SprawozdanieId",
                 "@SprawozdanieId", SqlDbType.UniqueIdentifier, "@TypDokumentuId", SqlDbType.UniqueIdentifier), null);
             setExtendedSelectCommand(RB28S_LISTA_PorownaniePlan, Polecenie(@"SELECT r.*, (SELECT SUM(poz_Wartosc) FROM uch_Pozycja
                     WHERE poz_pl_ID = (SELECT TOP 1 pl_ID" + planyJednostki + @"ORDER BY pl_DataPodjecia DESC)
-                    AND poz_dz_ID = r.rb28s_dz_ID AND poz_roz_ID = r.rb28s_roz_ID AND poz_par_ID = r.rb28s_par_ID) AS Plan
+                    AND poz_dz_ID = r.rb28s_dz_ID AND poz_roz_ID = r.rb28s_roz_ID AND poz_par_ID = r.rb28s_par_ID) AS [Plan]
                 FROM sb_Rb28s r WHERE r.rb28s_spr_ID = @SprawozdanieId",
                 "@SprawozdanieId", SqlDbType.UniqueIdentifier, "@TypDokumentuId", SqlDbType.UniqueIdentifier), null);
             #endregion

@@ -52,5 +52,26 @@ namespace Bestia.Tests.DBWrapper
 			Assert.Single(hierarchia.Rows);
 			Assert.Single(hierarchia.Rows[0].GetChildRows("RozdzialyHierarchicznie"));
 		}
+
+		[Fact]
+		public void Financing_of_paragraphs_lists_the_newest_versions_with_the_older_ones_under_them()
+		{
+			new SqlCommand(@"CREATE TABLE ad_FinansowanieParagrafu (fp_ID uniqueidentifier NOT NULL PRIMARY KEY, fp_ConstID uniqueidentifier NULL, fp_Symbol nvarchar(255) NULL,
+					fp_DataOd datetime NULL, fp_Rozp_ID uniqueidentifier NULL, fp_Typ_slo_ID uniqueidentifier NULL, fp_WystepujeWTypieJednostki bigint NULL)
+				CREATE TABLE ad_Slownik (slo_ID uniqueidentifier NOT NULL PRIMARY KEY, slo_Nazwa nvarchar(255) NULL)", AbstractMSSQLWrapper.Connection).ExecuteNonQuery();
+			Guid rozp = Guid.NewGuid(), constID = Guid.NewGuid(), nowy = Guid.NewGuid();
+			SqlCommand insert = new SqlCommand(@"INSERT INTO ad_Rozporzadzenie VALUES (@rozp, 'Dz.U. 2010 nr 38')
+				INSERT INTO ad_FinansowanieParagrafu VALUES (NEWID(), @const, '0', '20100101', @rozp, NULL, 6), (@nowy, @const, '0', '20200101', @rozp, NULL, 6)", AbstractMSSQLWrapper.Connection);
+			insert.Parameters.AddWithValue("@rozp", rozp);
+			insert.Parameters.AddWithValue("@const", constID);
+			insert.Parameters.AddWithValue("@nowy", nowy);
+			insert.ExecuteNonQuery();
+
+			DataTable najnowsze = new DBFinansowanieParagrafu().PodajParagrafyHierarchicznie(Guid.Empty);
+
+			Assert.Single(najnowsze.Rows);
+			Assert.Equal(nowy, najnowsze.Rows[0]["fp_ID"]);
+			Assert.Single(najnowsze.Rows[0].GetChildRows("ParagrafyHierarchicznie"));
+		}
 	}
 }

@@ -1,0 +1,67 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using DBWrapper.Sprawozdania;
+using Velletec.Library.DbWrapper;
+using Xunit;
+
+namespace Bestia.Tests.DBWrapper
+{
+	/// <summary>
+	/// Report parts on the program's schema, with the parameters the report classes of 002 pass.
+	/// </summary>
+	[Collection("Database")]
+	public class SprawozdaniaTests
+	{
+		public SprawozdaniaTests()
+		{
+			string cs = TestServer.CreateDatabase("sprawozdania_" + Guid.NewGuid().ToString("N"));
+			Assert.NotNull(typeof(DBBilansUzupelnienieStale).Assembly);
+			new DbUpdater(cs).UpdateDatabase();
+			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = cs;
+		}
+
+		/// <summary>
+		/// The fixed supplementary lines of a unit balance sheet (Bil-UzS of B-Jed), as Bilans loads and saves them.
+		/// </summary>
+		[Fact]
+		public void Fixed_balance_sheet_lines_come_from_the_row_definitions_and_are_inserted_then_updated()
+		{
+			Guid spr = Guid.NewGuid(), wiersz = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand(@"DECLARE @czesc uniqueidentifier = NEWID()
+				INSERT INTO ad_Slownik (slo_ID, slo_Kod, slo_Nazwa) VALUES (@czesc, 'Bil-UzS', 'Dane uzupełniające stałe')
+				INSERT INTO ad_SprawozdanieWiersz (sw_ID, sw_TypSprawozdania_slo_ID, sw_CzescSprawozdania_slo_ID, sw_Kod, sw_Symbol, sw_Opis, sw_Kolejnosc, sw_DataOd)
+				SELECT @wiersz, slo_ID, @czesc, 'K1', 'U1', 'Wartość gruntów', 1, '20000101' FROM ad_Slownik WHERE slo_Kod = 'B-Jed'", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@wiersz", wiersz);
+			cmd.ExecuteNonQuery();
+			SimpleParameterCollection parametry = new SimpleParameterCollection();
+			parametry.Add("spr_id", spr);
+			parametry.Add("spr_StanNa", new DateTime(2024, 12, 31));
+			parametry.Add("spr_typ", "B-Jed");
+			parametry.Add("spr_czesc", "Bil-UzS");
+
+			DBBilansUzupelnienieStale db = new DBBilansUzupelnienieStale();
+			DataTable linie = db.GetExtendedTable(parametry);
+			Assert.Single(linie.Rows);
+			Assert.Equal("K1", linie.Rows[0]["sw_Kod"]);
+			Assert.True((bool)linie.Rows[0]["Nowy"]);
+			linie.Rows[0]["bus_Wartosc"] = 125.5m;
+			db.UpdateTable(linie);
+
+			linie = new DBBilansUzupelnienieStale().GetExtendedTable(parametry);
+			Assert.False((bool)linie.Rows[0]["Nowy"]);
+			linie.Rows[0]["bus_Wartosc"] = 130m;
+			db.UpdateTable(linie);
+
+			cmd = new SqlCommand("SELECT COUNT(*), MAX(bus_Wartosc) FROM sb_BilansUzupelnienieStale WHERE bus_spr_ID = @spr AND bus_sw_ID = @wiersz", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@spr", spr);
+			cmd.Parameters.AddWithValue("@wiersz", wiersz);
+			using (SqlDataReader r = cmd.ExecuteReader())
+			{
+				Assert.True(r.Read());
+				Assert.Equal(1, r.GetInt32(0));
+				Assert.Equal(130m, r.GetDecimal(1));
+			}
+		}
+	}
+}

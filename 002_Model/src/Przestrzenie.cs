@@ -24,3 +24,6 @@ namespace Model.Common.Parameters { }
 namespace Model.Common.AccessRights { }
 namespace Model.Common.Message { }
 namespace Model.Common.Interfaces { }
+// Przestrzenie bibliotek zewnętrznych importowane przez rdzeń (AbstractDomainClass), z których nic nie jest używane.
+namespace Velletec.ReportTool { }
+namespace Velletec.Library.Utils2 { }

@@ -6,6 +6,8 @@ namespace Model.Administracja
     public enum EksportDanychFormat
     {
         DBF,
-        CSV
+        CSV,
+        FormatDBF = DBF,
+        FormatCSV = CSV
     }
 }

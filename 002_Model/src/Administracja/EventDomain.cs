@@ -44,5 +44,10 @@ namespace Model.Administracja
         /// Analiza
         /// </summary>
         Analiza,
+
+        /// <summary>
+        /// Logowanie do systemu
+        /// </summary>
+        Logowanie,
     }
 }

@@ -24,5 +24,10 @@ namespace Model.Administracja
         /// Błąd uniemożliwiający dalszą pracę systemu
         /// </summary>
         CriticalError = 3,
+
+        /// <summary>
+        /// Informacja (normalna praca)
+        /// </summary>
+        Information = Normal,
     }
 }

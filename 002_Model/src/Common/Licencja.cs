@@ -76,7 +76,8 @@ namespace Model.Common
 
 
         public enum TypJSTEnum { G, M, P, W, Z, NieDotyczy };
-        public enum TypJednostkiEnum { MF, RIO, JST, WYKONAWCA, JO };
+        public enum TypJednostkiEnum { MF, RIO, JST, WYKONAWCA, JO, SO, ALL, UMWM, POZ, Brak, Podstawowa, CI, TJST, Etat, BudzetSzczegolowy, SoltenorBestia, ZBiorczeSprawozdaniaJO, JednostkaSamorzadowa_Powiat };
+        public enum TypAplikacji { ZSX };
         /// <summary>
         ///  Zwraca informację czy podczas instalacji system ma skonfigurować interfejs serwera komunikacyjnego
         /// </summary>

@@ -52,6 +52,9 @@ namespace Model.Common
         wybor,
         edycja,
         wyborWielokrotny,
+        Podwyzszenie,
+        Obnizenie,
+        Stronicowana,
         wyborJeden = wybor
     }
 

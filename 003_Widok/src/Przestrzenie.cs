@@ -85,3 +85,4 @@ namespace Velletec.ProgressDialog.Client.CustomProgressManager { }
 namespace Velletec.IProgressMonitorAPI1 { }
 namespace Biblioteka.SystemObjects { }
 namespace Biblioteka.DataUtils { }
+namespace AxELS_QBLib71 { }

@@ -1,0 +1,460 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Janus.Windows.EditControls;
+using Janus.Windows.ExplorerBar;
+using Janus.Windows.GridEX.EditControls;
+using Janus.Windows.UI.Tab;
+using Model.Common;
+using Model.Sprawozdania;
+using PelveVia.Ui;
+using Velletec.Library.Grid;
+using Widok.Common;
+
+namespace Widok.Sprawozdania.AbstractContents
+{
+	/// <summary>
+	/// Ekran sprawozdania: nagłówek (jednostka, okres, data, wersja, znacznik), części sprawozdania
+	/// (siatki jego tabel pozycji, dodawane przez ekrany formularzy), podpisy elektroniczne,
+	/// wysyłka, status, uwagi, agregacje i wyniki weryfikacji, w grupach panelu _uiExplorerBar.
+	/// </summary>
+	public class AbstractSprawozdanieContent : BestiaDetailedContentUI
+	{
+		protected BestiaExplorerBar _uiExplorerBar;
+		protected ExplorerBarContainerControl _uiNaglowekExplorerBarContainerControl;
+		protected Label _uiJednostkaLabel;
+		protected BestiaJSTCombo _uiJednostkaBestiaJSTCombo;
+		protected Label _uiOkresSprawozdawczyLabel;
+		protected UIComboBox _uiOkresSprawozdawczyComboBox;
+		protected Label _uiDataSprawozdaniaLabel;
+		protected Calendar _uiDataSprawozdaniaCalendar;
+		protected Label _uiWersjaLabel;
+		protected EditBox _uiWersjaEditBox;
+		protected Label _uiZnacznikLabel;
+		protected EditBox _uiZnacznikEditBox;
+		protected UICheckBox _uiJedostkoweCheckBox;
+		protected UICheckBox _uiPotwierdzoneCheckBox;
+		protected Label _uiUmiejscowieniePodpisowLabel;
+		protected UIComboBox _uiUmiejscowieniePodpisowCombo;
+		protected Label _uiUmiejscowieniePodpisowKtoKiedyLabel;
+		protected Grid uiPodpisyGrid;
+		protected UIGroupBox uiPodpisyInfoPanel;
+		protected BestiaUIButton uiDodajPodpisButton;
+		protected BestiaUIButton uiDodajOdmoweButton;
+		protected BestiaUIButton uiUsunPodpisButton;
+		protected BestiaUIButton uiVerifyButton;
+		protected BestiaUIButton uiShowCertificateButton;
+		protected BestiaUIButton uiSprawdzSpojnoscButton;
+		protected UICheckBox uiVerifyAllSignaturesCheckBox;
+		protected Label _uiDataWyslaniaJSTLabel;
+		protected Calendar _uiDataWyslaniaJSTCalendar;
+		protected Label _uiDataWyslaniaRIOLabel;
+		protected Calendar _uiDataWyslaniaRIOCalendar;
+		protected Label _uiDataWyslaniaGusLabel;
+		protected Calendar _uiDataWyslaniaGusCalendar;
+		protected Label _uiDataOstatniegoWyslaniaGusLabel;
+		protected Calendar _uiDataOstatniegoWyslaniaGusCalendar;
+		protected BestiaUIButton _uiBtnSendAgainGus;
+		protected CechaViewer _uiStatusViewer;
+		protected EditBox _uiUwagiJSTEditBox;
+		protected EditBox _uiUwagiRIOEditBox;
+		protected BestiaAgregacjeGrid _uiAgregacjeGrid;
+		protected BestiaBledyGrid _uiBledyGrid;
+
+		public AbstractSprawozdanieContent()
+		{
+			InitializeComponent();
+		}
+
+		public AbstractSprawozdanieContent(Element elem, AbstractContent parentContent)
+			: base(elem, parentContent)
+		{
+			InitializeComponent();
+			Sprawozdanie sprawozdanie = (Sprawozdanie)elem;
+			Caption = sprawozdanie.NazwaDlaUzytkownika;
+			CaptionOnTab = sprawozdanie.NazwaDlaUzytkownikaBezOkresu;
+
+			_uiJednostkaBestiaJSTCombo.JSTDataView = sprawozdanie.SloZaznaczoneJednostki;
+			_uiJednostkaBestiaJSTCombo.DataBindings.Add("JstConstID", sprawozdanie, "JstConstId");
+			_uiJednostkaBestiaJSTCombo.DataBindings.Add("ReadOnly", sprawozdanie, "FieldReadOnly");
+			if (sprawozdanie.Okres != null)
+				_uiOkresSprawozdawczyComboBox.SelectedItem = _uiOkresSprawozdawczyComboBox.Items.Add(sprawozdanie.Okres.ToString(), sprawozdanie.OkresId);
+			_uiOkresSprawozdawczyComboBox.Enabled = false;
+			_uiDataSprawozdaniaCalendar.DataBindings.Add("Value", sprawozdanie, "DataSprawozdania");
+			_uiWersjaEditBox.DataBindings.Add("Text", sprawozdanie, "Wersja");
+			_uiZnacznikEditBox.DataBindings.Add("Text", sprawozdanie, "Znacznik");
+			_uiJedostkoweCheckBox.DataBindings.Add("BindableValue", sprawozdanie, "Jednostkowe");
+			_uiPotwierdzoneCheckBox.DataBindings.Add("BindableValue", sprawozdanie, "Potwierdzone");
+			_uiUmiejscowieniePodpisowCombo.DataSource = sprawozdanie.SloPodpisWiazacyPrawnie;
+			_uiUmiejscowieniePodpisowCombo.DisplayMember = NameFactory.ad_Slownik.Nazwa;
+			_uiUmiejscowieniePodpisowCombo.ValueMember = NameFactory.ad_Slownik.ID;
+			_uiUmiejscowieniePodpisowCombo.DataBindings.Add("SelectedValue", sprawozdanie, "PodpisyWSystemie");
+			_uiUmiejscowieniePodpisowKtoKiedyLabel.DataBindings.Add("Text", sprawozdanie, "ZmUmiejscPodpisowKtoKiedy");
+			bool umiejscowienie = sprawozdanie.CzyUmiejscowieniePodpisowWSystemieWymagane;
+			_uiUmiejscowieniePodpisowLabel.Visible = _uiUmiejscowieniePodpisowCombo.Visible = _uiUmiejscowieniePodpisowKtoKiedyLabel.Visible = umiejscowienie;
+
+			PokazPodpisy();
+			_uiDataWyslaniaJSTCalendar.DataBindings.Add("Value", sprawozdanie, "DataWyslaniaJST");
+			_uiDataWyslaniaRIOCalendar.DataBindings.Add("Value", sprawozdanie, "DataWyslaniaRIO");
+			_uiDataWyslaniaGusCalendar.DataBindings.Add("Value", sprawozdanie, "DataWyslaniaGus");
+			_uiDataOstatniegoWyslaniaGusCalendar.DataBindings.Add("Value", sprawozdanie, "DataOstatniegoWyslaniaGus");
+			_uiBtnSendAgainGus.Enabled = sprawozdanie.WyslijPonownieDoGusEnabled;
+
+			_uiStatusViewer.CechaManager = sprawozdanie.StatusManager;
+			_uiUwagiJSTEditBox.DataBindings.Add("Text", sprawozdanie, "UwagaJst");
+			_uiUwagiRIOEditBox.DataBindings.Add("Text", sprawozdanie, "UwagaRio");
+			_uiBledyGrid.GridControl.SetDataSource("", sprawozdanie.Weryfikator.TabelaBledow, false);
+		}
+
+		protected Sprawozdanie Sprawozdanie
+		{
+			get { return (Sprawozdanie)_element; }
+		}
+
+		private void InitializeComponent()
+		{
+			_uiExplorerBar = new BestiaExplorerBar();
+			_uiNaglowekExplorerBarContainerControl = new ExplorerBarContainerControl();
+			((ISupportInitialize)_uiExplorerBar).BeginInit();
+			SuspendLayout();
+
+			_uiJednostkaLabel = Etykieta("Jednostka", 8, 8);
+			_uiJednostkaBestiaJSTCombo = new BestiaJSTCombo();
+			Umiesc(_uiJednostkaBestiaJSTCombo, 128, 6, 360);
+			_uiOkresSprawozdawczyLabel = Etykieta("Okres sprawozdawczy", 8, 32);
+			_uiOkresSprawozdawczyComboBox = new UIComboBox();
+			_uiOkresSprawozdawczyComboBox.ComboStyle = ComboStyle.DropDownList;
+			Umiesc(_uiOkresSprawozdawczyComboBox, 128, 30, 200);
+			_uiDataSprawozdaniaLabel = Etykieta("Data sprawozdania", 8, 56);
+			_uiDataSprawozdaniaCalendar = new Calendar();
+			Umiesc(_uiDataSprawozdaniaCalendar, 128, 54, 120);
+			_uiWersjaLabel = Etykieta("Wersja", 260, 56);
+			_uiWersjaEditBox = new EditBox();
+			_uiWersjaEditBox.ReadOnly = true;
+			Umiesc(_uiWersjaEditBox, 320, 54, 60);
+			_uiZnacznikLabel = Etykieta("Znacznik", 392, 56);
+			_uiZnacznikEditBox = new EditBox();
+			Umiesc(_uiZnacznikEditBox, 452, 54, 120);
+			_uiJedostkoweCheckBox = PoleWyboru("Jednostkowe", 128, 80);
+			_uiPotwierdzoneCheckBox = PoleWyboru("Potwierdzone", 260, 80);
+			_uiUmiejscowieniePodpisowLabel = Etykieta("Podpisy w systemie", 8, 106);
+			_uiUmiejscowieniePodpisowCombo = new UIComboBox();
+			_uiUmiejscowieniePodpisowCombo.ComboStyle = ComboStyle.DropDownList;
+			Umiesc(_uiUmiejscowieniePodpisowCombo, 128, 104, 200);
+			_uiUmiejscowieniePodpisowKtoKiedyLabel = Etykieta("", 340, 106);
+			_uiUmiejscowieniePodpisowKtoKiedyLabel.Width = 300;
+			_uiNaglowekExplorerBarContainerControl.Name = "_uiNaglowekExplorerBarContainerControl";
+
+			ExplorerBarContainerControl podpisy = new ExplorerBarContainerControl();
+			uiPodpisyGrid = new Grid();
+			uiPodpisyGrid.Name = "uiPodpisyGrid";
+			uiPodpisyGrid.AllowEditBoolean = false;
+			uiPodpisyGrid.Location = new Point(8, 8);
+			uiPodpisyGrid.Size = new Size(600, 90);
+			uiPodpisyGrid.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			uiPodpisyInfoPanel = new UIGroupBox();
+			uiPodpisyInfoPanel.Location = new Point(8, 104);
+			uiPodpisyInfoPanel.Size = new Size(600, 30);
+			uiPodpisyInfoPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			uiVerifyAllSignaturesCheckBox = new UICheckBox();
+			uiVerifyAllSignaturesCheckBox.Text = "Wszystkie";
+			uiVerifyAllSignaturesCheckBox.Location = new Point(8, 8);
+			uiVerifyAllSignaturesCheckBox.Size = new Size(90, 17);
+			uiPodpisyInfoPanel.Controls.Add(uiVerifyAllSignaturesCheckBox);
+			uiDodajPodpisButton = Przycisk("Podpisz", 620, 8, uiDodajPodpisButton_Click);
+			uiDodajOdmoweButton = Przycisk("Odmowa podpisu", 620, 34, uiDodajOdmoweButton_Click);
+			uiUsunPodpisButton = Przycisk("Usuń", 620, 60, uiUsunPodpisButton_Click);
+			uiVerifyButton = Przycisk("Weryfikuj", 620, 86, uiVerifyButton_Click);
+			uiShowCertificateButton = Przycisk("Certyfikat", 620, 112, uiShowCertificateButton_Click);
+			uiSprawdzSpojnoscButton = Przycisk("Sprawdź", 700, 8, uiSprawdzSpojnoscButton_Click);
+			podpisy.Controls.AddRange(new Control[] { uiPodpisyGrid, uiPodpisyInfoPanel, uiDodajPodpisButton, uiDodajOdmoweButton, uiUsunPodpisButton, uiVerifyButton, uiShowCertificateButton, uiSprawdzSpojnoscButton });
+
+			ExplorerBarContainerControl wysylka = new ExplorerBarContainerControl();
+			_uiDataWyslaniaJSTLabel = Etykieta("Data wysłania przez JST", 8, 8, wysylka);
+			_uiDataWyslaniaJSTCalendar = new Calendar();
+			Umiesc(_uiDataWyslaniaJSTCalendar, 168, 6, 120, wysylka);
+			_uiDataWyslaniaRIOLabel = Etykieta("Data wysłania przez RIO", 8, 32, wysylka);
+			_uiDataWyslaniaRIOCalendar = new Calendar();
+			Umiesc(_uiDataWyslaniaRIOCalendar, 168, 30, 120, wysylka);
+			_uiDataWyslaniaGusLabel = Etykieta("Data wysłania do GUS", 320, 8, wysylka);
+			_uiDataWyslaniaGusCalendar = new Calendar();
+			Umiesc(_uiDataWyslaniaGusCalendar, 480, 6, 120, wysylka);
+			_uiDataOstatniegoWyslaniaGusLabel = Etykieta("Ostatnio wysłane do GUS", 320, 32, wysylka);
+			_uiDataOstatniegoWyslaniaGusCalendar = new Calendar();
+			Umiesc(_uiDataOstatniegoWyslaniaGusCalendar, 480, 30, 120, wysylka);
+			foreach (Calendar data in new[] { _uiDataWyslaniaJSTCalendar, _uiDataWyslaniaRIOCalendar, _uiDataWyslaniaGusCalendar, _uiDataOstatniegoWyslaniaGusCalendar })
+				data.ReadOnly = true;
+			_uiBtnSendAgainGus = Przycisk("Wyślij ponownie do GUS", 620, 30, _uiBtnSendAgainGus_Click);
+			_uiBtnSendAgainGus.Width = 150;
+			wysylka.Controls.Add(_uiBtnSendAgainGus);
+
+			ExplorerBarContainerControl status = new ExplorerBarContainerControl();
+			_uiStatusViewer = new CechaViewer();
+			_uiStatusViewer.Dock = DockStyle.Fill;
+			status.Controls.Add(_uiStatusViewer);
+
+			ExplorerBarContainerControl uwagi = new ExplorerBarContainerControl();
+			Etykieta("Uwagi JST", 8, 8, uwagi);
+			_uiUwagiJSTEditBox = new EditBox();
+			_uiUwagiJSTEditBox.Multiline = true;
+			Umiesc(_uiUwagiJSTEditBox, 128, 6, 560, uwagi);
+			_uiUwagiJSTEditBox.Height = 36;
+			Etykieta("Uwagi RIO", 8, 48, uwagi);
+			_uiUwagiRIOEditBox = new EditBox();
+			_uiUwagiRIOEditBox.Multiline = true;
+			Umiesc(_uiUwagiRIOEditBox, 128, 46, 560, uwagi);
+			_uiUwagiRIOEditBox.Height = 36;
+
+			ExplorerBarContainerControl agregacje = new ExplorerBarContainerControl();
+			_uiAgregacjeGrid = new BestiaAgregacjeGrid();
+			_uiAgregacjeGrid.Dock = DockStyle.Fill;
+			agregacje.Controls.Add(_uiAgregacjeGrid);
+
+			ExplorerBarContainerControl bledy = new ExplorerBarContainerControl();
+			_uiBledyGrid = new BestiaBledyGrid();
+			_uiBledyGrid.Dock = DockStyle.Fill;
+			bledy.Controls.Add(_uiBledyGrid);
+
+			_uiExplorerBar.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			_uiExplorerBar.DefaultLayoutSettingsFile = "ExplorerBarLayout.settings";
+			_uiExplorerBar.GroupSeparation = 3;
+			_uiExplorerBar.LeftMargin = 1;
+			_uiExplorerBar.RightMargin = 1;
+			_uiExplorerBar.TopMargin = 1;
+			_uiExplorerBar.Location = new Point(0, 0);
+			_uiExplorerBar.Name = "_uiExplorerBar";
+			_uiExplorerBar.Size = new Size(800, 830);
+			DodajGrupe("Naglowek", "Nagłówek", _uiNaglowekExplorerBarContainerControl, 130);
+			DodajGrupe("Podpisy", "Podpis elektroniczny", podpisy, 140);
+			DodajGrupe("Wysylka", "Wysyłka", wysylka, 56);
+			DodajGrupe("Status", "Status", status, 60);
+			DodajGrupe("Uwagi", "Uwagi", uwagi, 86);
+			DodajGrupe("Agregacje", "Agregacje", agregacje, 150);
+			DodajGrupe("Bledy", "Wyniki weryfikacji", bledy, 150);
+			_uiExplorerBar.Groups["Agregacje"].Expanded = false;
+
+			uiGroupBox1.Location = new Point(2, 832);
+			uiGroupBox1.Size = new Size(796, 48);
+			uiOKButton.Location = new Point(580, 846);
+			uiAnulujButton.Location = new Point(716, 846);
+			Controls.Add(_uiExplorerBar);
+			Controls.SetChildIndex(_uiExplorerBar, 0);
+			Controls.SetChildIndex(uiOKButton, 0);
+			Controls.SetChildIndex(uiAnulujButton, 0);
+			Name = "AbstractSprawozdanieContent";
+			Size = new Size(800, 880);
+			((ISupportInitialize)_uiExplorerBar).EndInit();
+			ResumeLayout(false);
+		}
+
+		private Label Etykieta(string tekst, int x, int y, Control rodzic = null)
+		{
+			Label etykieta = new Label();
+			etykieta.BackColor = Color.Transparent;
+			etykieta.Location = new Point(x, y + 2);
+			etykieta.Size = new Size(120, 18);
+			etykieta.Text = tekst;
+			(rodzic ?? _uiNaglowekExplorerBarContainerControl).Controls.Add(etykieta);
+			return etykieta;
+		}
+
+		private void Umiesc(Control kontrolka, int x, int y, int szerokosc, Control rodzic = null)
+		{
+			kontrolka.Location = new Point(x, y);
+			kontrolka.Size = new Size(szerokosc, 20);
+			(rodzic ?? _uiNaglowekExplorerBarContainerControl).Controls.Add(kontrolka);
+		}
+
+		private UICheckBox PoleWyboru(string tekst, int x, int y)
+		{
+			UICheckBox pole = new UICheckBox();
+			pole.BackColor = Color.Transparent;
+			pole.Text = tekst;
+			Umiesc(pole, x, y, 120);
+			return pole;
+		}
+
+		private static BestiaUIButton Przycisk(string tekst, int x, int y, EventHandler obsluga)
+		{
+			BestiaUIButton przycisk = new BestiaUIButton();
+			przycisk.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			przycisk.Location = new Point(x, y);
+			przycisk.Size = new Size(110, 23);
+			przycisk.Text = tekst;
+			przycisk.Click += obsluga;
+			return przycisk;
+		}
+
+		/// <summary>
+		/// Grupa panelu z kontrolką w środku (na końcu panelu).
+		/// </summary>
+		protected ExplorerBarGroup DodajGrupe(string klucz, string tekst, ExplorerBarContainerControl zawartosc, int wysokosc)
+		{
+			ExplorerBarGroup grupa = new ExplorerBarGroup();
+			grupa.Container = true;
+			grupa.ContainerControl = zawartosc;
+			grupa.ContainerHeight = wysokosc;
+			grupa.Key = klucz;
+			grupa.Text = tekst;
+			_uiExplorerBar.Controls.Add(zawartosc);
+			_uiExplorerBar.Groups.Add(grupa);
+			return grupa;
+		}
+
+		/// <summary>
+		/// Grupa części sprawozdania: zaraz pod nagłówkiem.
+		/// </summary>
+		protected ExplorerBarGroup DodajGrupeCzesci(string klucz, string tekst, Control zawartosc, int wysokosc)
+		{
+			ExplorerBarContainerControl kontener = new ExplorerBarContainerControl();
+			zawartosc.Dock = DockStyle.Fill;
+			kontener.Controls.Add(zawartosc);
+			ExplorerBarGroup grupa = DodajGrupe(klucz, tekst, kontener, wysokosc);
+			List<ExplorerBarGroup> grupy = new List<ExplorerBarGroup>();
+			foreach (ExplorerBarGroup g in _uiExplorerBar.Groups)
+				grupy.Add(g);
+			grupy.Remove(grupa);
+			grupy.Insert(Math.Min(1 + _liczbaGrupCzesci++, grupy.Count), grupa);
+			_uiExplorerBar.Groups.Clear();
+			_uiExplorerBar.Groups.AddRange(grupy.ToArray());
+			return grupa;
+		}
+
+		private int _liczbaGrupCzesci;
+
+		/// <summary>
+		/// Siatka części sprawozdania (edycja pozycji w miejscu).
+		/// </summary>
+		protected static Grid UtworzSiatke(string nazwa)
+		{
+			Grid siatka = new Grid();
+			siatka.Name = nazwa;
+			siatka.AllowAddNewBoolean = false;
+			siatka.AllowDeleteBoolean = false;
+			return siatka;
+		}
+
+		/// <summary>
+		/// Wiąże siatkę z tabelą pozycji sprawozdania o podanym numerze (gdy sprawozdanie ją ma).
+		/// </summary>
+		protected void PowiazSiatke(Grid siatka, int numerTabeli)
+		{
+			if (_element == null || numerTabeli >= Sprawozdanie.DetailDataSourceList.Count)
+				return;
+			siatka.SetDataSource(siatka.Name, Sprawozdanie.DetailDataSourceList[numerTabeli].DetailDataView, true);
+			siatka.DataBindings.Add("AllowEditBoolean", Sprawozdanie, "ItemsAllowEdit");
+		}
+
+		/// <summary>
+		/// Zakładka z siatką, dodana do podanych zakładek.
+		/// </summary>
+		protected UITabPage DodajZakladke(UITab zakladki, string klucz, string tekst, Control zawartosc)
+		{
+			UITabPage strona = new UITabPage(tekst);
+			strona.Key = klucz;
+			zawartosc.Dock = DockStyle.Fill;
+			strona.Controls.Add(zawartosc);
+			zakladki.TabPages.Add(strona);
+			return strona;
+		}
+
+		/// <summary>
+		/// Zakładki z siatkami tabel sprawozdania od podanego numeru, których nie pokazuje żadna
+		/// inna siatka ekranu.
+		/// </summary>
+		protected void DodajPozostaleTabele(UITab zakladki, int odNumeru)
+		{
+			if (_element == null)
+				return;
+			for (int numer = odNumeru; numer < Sprawozdanie.DetailDataSourceList.Count; numer++)
+			{
+				Grid siatka = UtworzSiatke("_uiTabela" + numer + "Grid");
+				string tytul = Sprawozdanie.DetailDataSourceList[numer].DetailDataTable.TableName;
+				DodajZakladke(zakladki, "Tabela" + numer, tytul, siatka);
+				PowiazSiatke(siatka, numer);
+			}
+		}
+
+		private void PokazPodpisy()
+		{
+			uiPodpisyGrid.SetDataSource("ListaPodpisow", Sprawozdanie.ListaPodpisow == null ? null : new BindingList<PodpisXades>(Sprawozdanie.ListaPodpisow), true);
+		}
+
+		private PodpisXades WybranyPodpis
+		{
+			get { return uiPodpisyGrid.GetRow() == null ? null : uiPodpisyGrid.GetRow().DataRow as PodpisXades; }
+		}
+
+		private void uiDodajPodpisButton_Click(object sender, EventArgs e)
+		{
+			commitBinding(this);
+			Sprawozdanie.AddSignature(new List<Sprawozdanie> { Sprawozdanie });
+			PokazPodpisy();
+		}
+
+		private void uiDodajOdmoweButton_Click(object sender, EventArgs e)
+		{
+			commitBinding(this);
+			Sprawozdanie.AddSignature(new List<Sprawozdanie> { Sprawozdanie }, true);
+			PokazPodpisy();
+		}
+
+		private void uiUsunPodpisButton_Click(object sender, EventArgs e)
+		{
+			if (WybranyPodpis != null && Sprawozdanie.RemoveSignature(WybranyPodpis))
+				PokazPodpisy();
+		}
+
+		private void uiVerifyButton_Click(object sender, EventArgs e)
+		{
+			Cursor = Cursors.WaitCursor;
+			try
+			{
+				if (uiVerifyAllSignaturesCheckBox.Checked)
+				{
+					foreach (PodpisXades podpis in Sprawozdanie.ListaPodpisow)
+						Sprawozdanie.VerifySignature(podpis);
+				}
+				else if (WybranyPodpis != null)
+					Sprawozdanie.VerifySignature(WybranyPodpis);
+				uiPodpisyGrid.Refetch();
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+			}
+		}
+
+		private void uiShowCertificateButton_Click(object sender, EventArgs e)
+		{
+			if (WybranyPodpis != null)
+				new Widok.Administracja.SzczegolyWeryfikacjiPodpisuForm(WybranyPodpis.ToString(), false).ShowDialog(this);
+		}
+
+		private void uiSprawdzSpojnoscButton_Click(object sender, EventArgs e)
+		{
+			Cursor = Cursors.WaitCursor;
+			try
+			{
+				commitBinding(this);
+				Sprawozdanie.SprawdzSpojnoscDanych();
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+			}
+		}
+
+		/// <summary>
+		/// Ponowna wysyłka do GUS: sprawozdanie dostaje dzisiejszą datę wysyłki do GUS.
+		/// </summary>
+		private void _uiBtnSendAgainGus_Click(object sender, EventArgs e)
+		{
+			Sprawozdanie.UstawDaneGus(DateTime.Now);
+			Sprawozdanie.onPropertyChanged();
+		}
+	}
+}

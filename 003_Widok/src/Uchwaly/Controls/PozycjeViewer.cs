@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using Janus.Windows.GridEX;
+using Model.Common;
+using Model.Uchwaly;
+using Velletec.Library.Grid;
+
+namespace Widok.Uchwaly.Controls
+{
+	/// <summary>
+	/// Siatka pozycji załącznika (Pozycje): wiersze z błędami weryfikacji wyróżnione, nowy wiersz może
+	/// przejąć klasyfikację bieżącego, wiersz bez klasyfikacji może nie zostać dodany.
+	/// </summary>
+	public class PozycjeViewer : Grid
+	{
+		private Pozycje _pozycje;
+		private bool _showErrors = true;
+		private bool _popowiadajWartosciDomyslne;
+		private bool _anulujJesliBrakKlasyfikacji;
+
+		public PozycjeViewer()
+		{
+			FormattingRow += new RowLoadEventHandler(PozycjeViewer_FormattingRow);
+			RecordUpdated += new EventHandler(PozycjeViewer_RecordUpdated);
+		}
+
+		/// <summary>
+		/// Czy wiersze z błędami weryfikacji są wyróżnione.
+		/// </summary>
+		public bool ShowErrors
+		{
+			get { return _showErrors; }
+			set { _showErrors = value; }
+		}
+
+		/// <summary>
+		/// Czy nowy wiersz dostaje klasyfikację (kolumny ..._ID) wiersza bieżącego.
+		/// </summary>
+		public bool PopowiadajWartosciDomyslne
+		{
+			get { return _popowiadajWartosciDomyslne; }
+			set { _popowiadajWartosciDomyslne = value; }
+		}
+
+		/// <summary>
+		/// Czy dodanie wiersza, w którym nie podano żadnej klasyfikacji, jest cofane.
+		/// </summary>
+		public bool AnulujJesliBrakKlasyfikacji
+		{
+			get { return _anulujJesliBrakKlasyfikacji; }
+			set { _anulujJesliBrakKlasyfikacji = value; }
+		}
+
+		/// <summary>
+		/// Pokazuje pozycje załącznika.
+		/// </summary>
+		public void PodlaczPozycje(Pozycje pozycje)
+		{
+			if (_pozycje != null && _pozycje.TabelaPozycji != null)
+				_pozycje.TabelaPozycji.TableNewRow -= new DataTableNewRowEventHandler(TabelaPozycji_TableNewRow);
+			_pozycje = pozycje;
+			if (_pozycje == null)
+				return;
+			if (_pozycje.TabelaPozycji != null)
+				_pozycje.TabelaPozycji.TableNewRow += new DataTableNewRowEventHandler(TabelaPozycji_TableNewRow);
+			SetDataSource("Pozycje", _pozycje.Szczegoly, false);
+		}
+
+		/// <summary>
+		/// Usuwa zaznaczone wiersze (albo bieżący).
+		/// </summary>
+		public void Delete()
+		{
+			List<GridEXRow> wiersze = new List<GridEXRow>();
+			foreach (GridEXSelectedItem zaznaczony in SelectedItems)
+				if (zaznaczony.GetRow() != null && zaznaczony.GetRow().RowType == RowType.Record)
+					wiersze.Add(zaznaczony.GetRow());
+			if (wiersze.Count == 0 && GetRow() != null && GetRow().RowType == RowType.Record)
+				wiersze.Add(GetRow());
+			foreach (GridEXRow wiersz in wiersze)
+				wiersz.Delete();
+		}
+
+		private static bool CzyKlasyfikacja(DataColumn kolumna)
+		{
+			return kolumna.ColumnName.EndsWith("_ID", StringComparison.OrdinalIgnoreCase) && kolumna.DataType == typeof(Guid)
+				&& Array.IndexOf(kolumna.Table.PrimaryKey, kolumna) < 0;
+		}
+
+		private void TabelaPozycji_TableNewRow(object sender, DataTableNewRowEventArgs e)
+		{
+			DataRowView biezacy = GetRow() == null ? null : GetRow().DataRow as DataRowView;
+			DataRow wzorzec = biezacy == null || biezacy.Row.RowState == DataRowState.Detached ? null : biezacy.Row;
+			if (!_popowiadajWartosciDomyslne || wzorzec == null)
+				return;
+			foreach (DataColumn kolumna in e.Row.Table.Columns)
+				if (CzyKlasyfikacja(kolumna) && !kolumna.ReadOnly)
+					e.Row[kolumna] = wzorzec[kolumna];
+		}
+
+		private void PozycjeViewer_RecordUpdated(object sender, EventArgs e)
+		{
+			if (!_anulujJesliBrakKlasyfikacji)
+				return;
+			DataRowView wiersz = GetRow() == null ? null : GetRow().DataRow as DataRowView;
+			if (wiersz == null || wiersz.Row.RowState != DataRowState.Added)
+				return;
+			foreach (DataColumn kolumna in wiersz.Row.Table.Columns)
+				if (CzyKlasyfikacja(kolumna) && wiersz.Row[kolumna] != DBNull.Value)
+					return;
+			wiersz.Row.Delete();
+		}
+
+		private void PozycjeViewer_FormattingRow(object sender, RowLoadEventArgs e)
+		{
+			if (!_showErrors || e.Row.RowType != RowType.Record)
+				return;
+			DataRowView wiersz = e.Row.DataRow as DataRowView;
+			if (wiersz == null || !wiersz.Row.Table.Columns.Contains(BestiaTableWrapper.ERROR_COLUMN_NAME))
+				return;
+			object blad = wiersz[BestiaTableWrapper.ERROR_COLUMN_NAME];
+			if (blad is bool && (bool)blad)
+			{
+				GridEXFormatStyle styl = new GridEXFormatStyle();
+				styl.ForeColor = Color.Red;
+				e.Row.RowStyle = styl;
+			}
+		}
+	}
+}

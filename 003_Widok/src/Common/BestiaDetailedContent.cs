@@ -51,6 +51,21 @@ namespace Widok.Common
 			get { return _element; }
 		}
 
+		private Widok.Bindings.BindingManager _bindingManager;
+
+		/// <summary>
+		/// Powiązania edytowanego obiektu z kontrolkami ekranu (tworzone przy pierwszym użyciu).
+		/// </summary>
+		protected Widok.Bindings.BindingManager BindingManager
+		{
+			get
+			{
+				if (_bindingManager == null && _element != null)
+					_bindingManager = new Widok.Bindings.BindingManager(_element);
+				return _bindingManager;
+			}
+		}
+
 		/// <summary>
 		/// Zawartość, z której ekran otwarto.
 		/// </summary>
@@ -177,6 +192,11 @@ namespace Widok.Common
 		{
 			if (_element != null)
 				_element.DomainDlg -= new DomainDialogEventHandler(DomainDialogE);
+			if (_bindingManager != null)
+			{
+				_bindingManager.Dispose();
+				_bindingManager = null;
+			}
 		}
 
 		protected override void Dispose(bool disposing)

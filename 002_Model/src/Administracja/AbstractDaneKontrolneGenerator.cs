@@ -5,7 +5,6 @@ using System.Collections;
 using DBWrapper.Administracja;
 using DBWrapper.Subteacze;
 using Model.Common;
-using Model.ACL;
 using Model.Administracja.JST;
 
 namespace Model.Administracja

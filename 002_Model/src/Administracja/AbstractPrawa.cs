@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Velletec.Library.UserAccess;
 using Model.Common;
-using Model.ACL;
 using Velletec.Library.UserAccess.AclElements;
 using Velletec.Library.DbWrapper;
 

@@ -1,9 +1,6 @@
 using System;
 using Velletec;
-using Velletec.Gui;
-using Velletec.Excel;
 using System.Windows.Forms;
-using Velletec.Herbater;
 using System.Data.OleDb;
 using Flex.Export.Dbf;
 

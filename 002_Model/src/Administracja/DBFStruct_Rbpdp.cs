@@ -1,13 +1,10 @@
 using CsvHelper;
 using Flex.Export.Dbf;
 using Microsoft.Win32;
-using Velletec.Forms.Comments;
 using Velletec.DbWrapper;
 using Velletec.Library.UserAccess;
 using Velletec.Library.Utils2;
-using Velletec.ReportTool.Report;
 using Velletec.Utils;
-using Velletec.UserAccess.Forms.Users.Activity;
 using System;
 using System.Windows.Forms;
 

@@ -7,7 +7,6 @@
 
 using Flex.Export.Dbf;
 
-using Delegates;
 
 
 using System.Linq.Expressions;

@@ -3,16 +3,13 @@ using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 
-using Velletec.Log;
 using Model;
 using Model.Common;
 using Model.UchwalyWPF;
 
 using System.Windows.Forms;
 
-using DBFExport;
 
-using ENums;
 using Model.Journals;
 
 using CsvHelper;

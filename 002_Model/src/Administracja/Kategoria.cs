@@ -3,7 +3,7 @@ using System.Data;
 using DBWrapper.Administracja;
 
 using System.Text.RegularExpressions;
-using DBWrapper.ACL.Manager;
+using static DBWrapper.ACL.Manager;
 
 namespace Model.Administracja
 {

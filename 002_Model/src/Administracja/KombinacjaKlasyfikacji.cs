@@ -6,7 +6,6 @@ using Model.Common;
 using DBWrapper;
 using Model.KomunikatBLogic;
 using Velletec.Library.DbWrapper;
-using Velletec.Library.Factory;
 
 namespace Model.Administracja
 {

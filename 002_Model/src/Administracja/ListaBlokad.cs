@@ -7,7 +7,6 @@ using DBWrapper;
 using Velletec.Library.UserAccess;
 using Velletec.Library.UserAccess.AclElements;
 using Velletec.Library.DbWrapper;
-using Microsoft.ServiceModel.Samples;
 
 namespace Model.Administracja
 {

@@ -5,7 +5,6 @@ using Velletec.Library.UserAccess;
 using DBWrapper.Administracja;
 using DBWrapper.Subteacze;
 using Model.Common;
-using Model.ACL;
 using Model.Komunikacja;
 using Model.DistributionServiceReference;
 using System.Security.Cryptography;

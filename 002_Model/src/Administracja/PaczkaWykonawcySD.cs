@@ -4,7 +4,6 @@ using Velletec.Library.DbWrapper;
 using Model.Common;
 using Model.Komunikacja;
 using Model.Subteacze;
-using Model.ACL;
 using Velletec.Library.UserAccess;
 using DBWrapper.Administracja;
 using DBWrapper.Administracja.DBLib;

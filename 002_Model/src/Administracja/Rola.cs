@@ -7,7 +7,6 @@ using Velletec.Library.UserAccess.Collections;
 using Velletec.Library.UserAccess.AclElements;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Excel;
 using DBWrapper;
 using System.Data;
 

@@ -5,7 +5,6 @@ using DBWrapper;
 using DBWrapper.Administracja;
 using Velletec.Library.DbWrapper;
 using DBWrapper.DataElements;
-using Common;
 using System.Linq;
 using System.Windows.Forms;
 

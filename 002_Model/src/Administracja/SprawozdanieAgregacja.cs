@@ -2,7 +2,6 @@ using System;
 using DBWrapper.Administracja;
 using DBWrapper.Subteacze;
 using Model.Common;
-using Model.ACL;
 using Velletec.Library.UserAccess;
 using System.Windows.Forms;
 

@@ -6,7 +6,6 @@ using DBWrapper.Administracja;
 using DBWrapper.Subteacze;
 using Velletec.Library.UserAccess;
 using DBWrapper.ACL;
-using Model.ACL;
 
 namespace Model.Administracja
 {

@@ -1,7 +1,7 @@
 #region
 
 using System.IO;
-using DBWrapper.ACL.Manager;
+using static DBWrapper.ACL.Manager;
 using Velletec.Library.UserAccess.AclElements;
 using System.Windows.Forms;
 

@@ -1,6 +1,6 @@
 #region
 
-using DBWrapper.ACL.Manager;
+using static DBWrapper.ACL.Manager;
 using Model.Common;
 
 #endregion

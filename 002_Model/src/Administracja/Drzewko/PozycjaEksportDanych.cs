@@ -1,4 +1,4 @@
-using Model.Administracja.EksportDanych;
+using static Model.Administracja.EksportDanych;
 using Model.Common;
 using DBWrapper.ACL;
 

@@ -1,4 +1,3 @@
-using BaseControlLibrary;
 using Model.Common;
 using Velletec;
 using System.Windows;

@@ -1,7 +1,7 @@
 using Model.Common.Altova;
 
 
-namespace Model.Administracja.Xml.PaczkaRegulKontrolnych
+namespace Model.Administracja.Xml
 {
 	/// <summary>
 	/// A string value for a schema identifier type. The template gives its pattern of groups

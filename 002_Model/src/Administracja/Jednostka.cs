@@ -1,5 +1,6 @@
 using DBWrapper;
 using DBWrapper.Administracja;
+using DBWrapper.CacheManager;
 using System;
 using System.Data;
 using System.Collections;

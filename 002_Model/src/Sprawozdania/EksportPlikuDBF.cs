@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using DBWrapper.Sprawozdania;
 using DBWrapper;
+using DBWrapper.Administracja;
 using Model.Common;
 using Model.Administracja;
 using System.Xml;

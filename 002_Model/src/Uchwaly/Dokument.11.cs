@@ -190,7 +190,7 @@ namespace Model.Uchwaly
                     try
                     {
                         DBWrapper.Uchwaly.DBDokument dbDokumenty = new DBWrapper.Uchwaly.DBDokument();
-                        short iloscWersjDokumentu = dbDokumenty.IloscWersjiDokumentu((Guid)ConstID);
+                        short iloscWersjDokumentu = (short)dbDokumenty.IloscWersjiDokumentu((Guid)ConstID);
 
                         // A correction may only be made from the newest version. The number of
                         // stored versions for this ConstID must equal Wersja, so for example 3

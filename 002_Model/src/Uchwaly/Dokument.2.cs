@@ -459,6 +459,13 @@ namespace Model.Uchwaly {
         /// Jeżeli AutozapisPozycji=true oraz InterwałCzasuAutozapisu jest > 0 
         /// i dokument nie jest nowy wtedy ustawia autozapis i interwał co zapisuje do dokumentu
         /// </summary>
+        /// <summary>
+        /// Autozapis pozycji załączników co Interwal, według opcji użytkownika.
+        /// </summary>
+        public bool Autozapis { get; set; }
+
+        public int Interwal { get; set; }
+
         public void UwzglednijOpcjeAutozapisu() {
             // Non-short-circuit & evaluates all three conditions; autosave is only enabled for
             // saved documents with a positive interval.

@@ -213,7 +213,7 @@ namespace Model.Uchwaly
                     if (CzyNadkategoriaWPF || CzyNadkategoriaSymulacjaWPF)
                     {
                         //spraw by prawa domyślne odpowiadały domenie WPF
-                        PrawaDomain = ACL.WPF_Dokument.Domain;
+                        PrawaDomain = DBWrapper.ACL.WPF_Dokument.Domain;
                         // A regulation is picked only when the entry date is known and no
                         // regulation is set yet, so a regulation chosen by hand is never replaced.
                         if (this.DataWejscia is DateTime)

@@ -26,7 +26,7 @@ namespace Model.Uchwaly
         {
             get
             {
-                return CzyNadkategoriaWPF && (string)((Model.Administracja.Slownik)Model.Administracja.SlownikHelper.Instance.PodajPozycjeSlownika((Guid)this.Kategoria)).Kod == "ZmianaWPF";
+                return CzyNadkategoriaWPF && (string)Model.Administracja.SlownikHelper.Instance.PodajPozycjeSlownika((Guid)this.Kategoria).Kod == "ZmianaWPF";
             }
         }
 
@@ -162,7 +162,7 @@ namespace Model.Uchwaly
                     if (CzyObslugiwacPodpisElektroniczny && !_cichaZmianaStatusu)
                     {
                         onDomainDialog("Po ustawieniu tego statusu możesz dodać podpisy elektroniczne do dokumentu",DomainDialog.MessageType.information);
-                        if (CzyNadkategoriaWPF && ((Administracja.Slownik)Administracja.SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajPozycjeSlownika((Guid)this.PodstawaPrawnaProcNaprawczejWPF)).Kod.ToString() != "0")
+                        if (CzyNadkategoriaWPF && Administracja.SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajPozycjeSlownika((Guid)this.PodstawaPrawnaProcNaprawczejWPF).Kod.ToString() != "0")
                             if (onDomainDialog("Podstawa prawna procedury naprawczej jaką objęta jest JST jest inna niż 'nie dotyczy'.\nCzy chcesz wysłać tak opisany dokument ?", DomainDialog.MessageType.question) == DomainDialog.Result.No)
                             {
                                 e.Cancel = true;

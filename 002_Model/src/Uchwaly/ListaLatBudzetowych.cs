@@ -16,10 +16,10 @@ namespace Model.Uchwaly
 
         public ListaLatBudzetowych()
             : base(
-                ACL.Uchwaly_ListaLatBudzetowych.Dodawanie, 
+                DBWrapper.ACL.Uchwaly_ListaLatBudzetowych.Dodawanie, 
                 null,
                 null, 
-                ACL.Uchwaly_ListaLatBudzetowych.Usuwanie 
+                DBWrapper.ACL.Uchwaly_ListaLatBudzetowych.Usuwanie 
                 )
         {
 

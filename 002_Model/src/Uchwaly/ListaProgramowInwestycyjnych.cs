@@ -11,7 +11,7 @@ namespace Model.Uchwaly
         /// Both handlers attach to static events, so Close must run to detach them.
         /// </summary>
         public ListaProgramowInwestycyjnych()
-            : base(ACL.Uchwaly_ProgramInwestycyjny.Domain)
+            : base(DBWrapper.ACL.Uchwaly_ProgramInwestycyjny.Domain)
         {
             ProgramInwestycyjny.DatabaseChanged += new Common.DomainObjectChangedEventHandler(DatabaseChanged);
             jstSelector.SelectionChanged += new Model.Administracja.SelectionChangedEventHandler(jstSelector_SelectionChanged);

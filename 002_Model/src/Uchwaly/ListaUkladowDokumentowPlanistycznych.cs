@@ -7,7 +7,7 @@ namespace Model.Uchwaly
     public partial class ListaUkladowDokumentowPlanistycznych : Common.Lista
     {
         public ListaUkladowDokumentowPlanistycznych()
-            : base(ACL.Administracja_UkladDokumentuPlanistycznego.Domain)
+            : base(DBWrapper.ACL.Administracja_UkladDokumentuPlanistycznego.Domain)
         {
             dbWrapper = new DBUkladDokumentowPlanistycznych();
             PobierzDane();

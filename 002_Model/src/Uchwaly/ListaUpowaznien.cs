@@ -8,7 +8,7 @@ namespace Model.Uchwaly
     public partial class ListaUpowaznien : Common.Lista
     {
         public ListaUpowaznien()
-            : base(ACL.Uchwaly_SlownikUpowaznien.Domain)
+            : base(DBWrapper.ACL.Uchwaly_SlownikUpowaznien.Domain)
         {
             dbWrapper = new DBSlownikUpowaznien();
             PobierzDane();

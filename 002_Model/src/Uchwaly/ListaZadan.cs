@@ -6,8 +6,6 @@ using System.Linq;
 using DBWrapper;
 using Model.Administracja;
 using Model.Common;
-using Model.Common.SubSystemFactory;
-using Model.Common.SubSystemFactory.Subsystems;
 using Model.EF;
 
 namespace Model.Uchwaly
@@ -77,7 +75,7 @@ namespace Model.Uchwaly
         /// typy must hold at least one GUID; element 0 names the list and is used by Dodaj.
         /// </summary>
         public ListaZadan(ArrayList typy)
-            : base(ACL.Uchwaly_Zadanie.Domain)
+            : base(DBWrapper.ACL.Uchwaly_Zadanie.Domain)
         {
             Zadanie.DatabaseChanged += new Common.DomainObjectChangedEventHandler(DatabaseChanged);
             jstSelector.SelectionChanged += new Model.Administracja.SelectionChangedEventHandler(jstSelector_SelectionChanged);

@@ -5,6 +5,7 @@ using System;
 using System.Xml;
 using Error = Model.Common.Error;
 using ErrorTypes = Model.Common.ErrorTypes;
+using Utils = Model.Common.Utils;
 using XmlCom = Velletec.Library.XmlCommunication;
 
 namespace Model.Uchwaly

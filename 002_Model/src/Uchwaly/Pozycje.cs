@@ -1707,7 +1707,7 @@ namespace Model.Uchwaly
                             if (onDomainDialog(aa, DomainDialog.MessageType.question) == DomainDialog.Result.Yes)
                             {
                                 Zadanie z = Common.SubSystemFactory.Concrete.MakeZadanie(Guid.Empty, typZadania);
-                                ((Significant)z).RokOd = this.NaglowekXml != null ? this.NaglowekXml.RokBudzetowy.Value : DateTime.Now.Year;
+                                z.RokOd = this.NaglowekXml != null ? this.NaglowekXml.RokBudzetowy.Value : DateTime.Now.Year;
                                 z.JOConstID = joConstID;
                                 z.Symbol = symbol;
                                 z.Nazwa = wlasciciel.NazwaZadania_CzyIstnieje() ? nazwa : symbol;

@@ -29,7 +29,7 @@ namespace Model.UchwalyWPF
             get { return true; }
         }
         public ListaLatBazowychWPF()
-            : base(ACL.WPF_ListaLatBazowych.Dodawanie, null, null, ACL.WPF_ListaLatBazowych.Usuwanie)
+            : base(DBWrapper.ACL.WPF_ListaLatBazowych.Dodawanie, null, null, DBWrapper.ACL.WPF_ListaLatBazowych.Usuwanie)
         {
             dbWrapper = new DBRokBazowy();
             PobierzDane();

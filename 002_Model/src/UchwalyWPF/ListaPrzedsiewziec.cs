@@ -31,7 +31,7 @@ namespace Model.UchwalyWPF
 		/// <summary>
 		/// Konstruktor objektu listy przedsięwzięć
 		/// </summary>
-		public ListaPrzedsiewziec() : base(ACL.WPF_Przedsiewziecie.Domain)
+		public ListaPrzedsiewziec() : base(DBWrapper.ACL.WPF_Przedsiewziecie.Domain)
         {
 			Przedsiewziecie.DatabaseChanged += new DomainObjectChangedEventHandler(DatabaseChanged);
             jstSelector.SelectionChanged += new SelectionChangedEventHandler(jstSelector_SelectionChanged);

@@ -2333,7 +2333,7 @@ namespace Model.UchwalyWPF
                         base.ZapiszDoBazy();
                         dbWPFPozycja.UpdateTable(dt);
                         dbWPFPozycjaRok.UsunLataDlaWPF(wpf_ID);
-                        var dbwpf = new DBWPF().UsunCalyZalacznik(wpf_ID);
+                        new DBWPF().UsunCalyZalacznik(wpf_ID);
                     }
                     else
                     {
@@ -2414,7 +2414,7 @@ namespace Model.UchwalyWPF
                     dbpzs.UpdateTable(_pozycjaSymulacjiTable);
                     dbpzp2.UpdateTable(_pozycjaPrzedsiewziecieTable);
                     dbpzp.UpdateTable(_detailPrzDataTable);
-                    var dbwpfprz = new DBWPFPrzedsiewziecia().UsunCalyZalacznik(ID);
+                    new DBWPFPrzedsiewziecia().UsunCalyZalacznik(ID);
                     _wpfPrzedsiewziecia.DoUsuniecia = false;
                 }
                 else

@@ -125,8 +125,8 @@ namespace Model.UchwalyWPF {
         }
         private void RejestrujTabeleDlaWeryfikatora()
         {
-            Weryfikator.RejestrujTabele(this._dokument.SymulacjaAnalizaWPF.DetailSymulacjaPrzedsiewziecEdytorDataTable, "PozycjeEdytoraSymulacjiPrzedsiewziec");
-            Weryfikator.RejestrujTabele(this._dokument.SymulacjaAnalizaWPF.DetailSymulacjaPrzedsiewziecDataTable, "PozycjeSymulacjiPrzedsiewziec");
+            Weryfikator.RejestrujTabele(((SymulacjaAnalizaWPF)this._dokument.SymulacjaAnalizaWPF).DetailSymulacjaPrzedsiewziecEdytorDataTable, "PozycjeEdytoraSymulacjiPrzedsiewziec");
+            Weryfikator.RejestrujTabele(((SymulacjaAnalizaWPF)this._dokument.SymulacjaAnalizaWPF).DetailSymulacjaPrzedsiewziecDataTable, "PozycjeSymulacjiPrzedsiewziec");
         }
 
         void _weryfikator_PrzedPierwszaWeryfikacja(object sender, System.EventArgs e)

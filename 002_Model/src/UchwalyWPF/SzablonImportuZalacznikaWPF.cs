@@ -193,6 +193,18 @@ namespace Model.UchwalyWPF
         /// Właściwość służąca parametryzowaniu połączenia do ustawiania wartości Jednostki w parametrze
         /// Connection String
         /// </summary>
+        public string KodJednostki
+        {
+            get
+            {
+                return _importSettings.MappingList[0].From;
+            }
+            set
+            {
+                _importSettings.MappingList[0].From = value;
+            }
+        }
+
         public string Wartosc
         {
             get

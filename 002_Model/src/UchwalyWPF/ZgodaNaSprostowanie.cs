@@ -6,6 +6,7 @@ namespace Model.UchwalyWPF
     using Model.Common;
     using Model.Uchwaly;
     using DBWrapper.Uchwaly;
+    using Model.UchwalyWPF.Xml;
 
     
 

@@ -54,6 +54,11 @@ namespace Model.Uchwaly.Drzewko
             onDrzewkoChanged();
         }
 
+        public void PobierzDane()
+        {
+            StworzDrzewko();
+        }
+
         protected virtual void stworzGalazSlownikow(PozycjaTypSlownika pts)
         {
             pts.DodajDziecko(new PozycjaSlownikZrodelFinansowaniaInwestycji());

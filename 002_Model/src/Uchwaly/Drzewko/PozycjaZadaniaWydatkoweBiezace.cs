@@ -64,7 +64,7 @@ namespace Model.Uchwaly.Drzewko
         public override AbstractDomainClass WykonajMenu(ElementMenu elementMenu)
 		{
 		    return elementMenu != null ? 
-                elementMenu.Key == "lista" ? new Uchwaly.ListaZadan((ArrayList) Key) : wykonajMenu(elementMenu) : null;
+                elementMenu.Key == "lista" ? new Model.Uchwaly.ListaZadan((ArrayList) Key) : wykonajMenu(elementMenu) : null;
 
 		}
 

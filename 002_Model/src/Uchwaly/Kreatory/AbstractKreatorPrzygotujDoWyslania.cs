@@ -14,5 +14,11 @@ namespace Model.Uchwaly.Kreatory
         }
 
         public abstract PaczkaKomunikacyjna[] PrzygotujPaczke();
+
+        public override AbstractDomainClass Wykonaj()
+        {
+            PrzygotujPaczke();
+            return null;
+        }
     }
 }

@@ -6,10 +6,11 @@ using System.Windows.Forms;
 using Model.Administracja;
 using Model.Komunikacja;
 using Model.Sprawozdania;
+using Model.Common;
 using Velletec.Library.DbWrapper;
 using DBWrapper.Sprawozdania;
-using AbstractDomainClass = Model.AbstractDomainClass;
-using KsiazkaAdresowaHelper = Model.Administracja.KsiazkaAdresowaHelper;
+using AbstractDomainClass = Model.Common.AbstractDomainClass;
+using KsiazkaAdresowaHelper = Model.Common.KsiazkaAdresowaHelper;
  using Velletec.Library.UserAccess;
 
 namespace Model.Uchwaly.WysylkaHelpers

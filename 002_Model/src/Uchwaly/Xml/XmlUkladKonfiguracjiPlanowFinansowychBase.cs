@@ -4,7 +4,6 @@ using Model.Common;
 using System.Xml.Schema;
 using Model.Uchwaly.Xml.DokumentPlanistyczny;
 using Model.Common.Wrappers;
-using Model.Uchwaly.Xml.UkladKonfiguracjiPlanowFinansowych;
 
 namespace Model.Uchwaly.Xml
 {

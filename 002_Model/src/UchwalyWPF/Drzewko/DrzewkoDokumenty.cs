@@ -17,8 +17,16 @@ namespace Model.UchwalyWPF.Drzewko
         /// Konstruktor
         /// </summary>
         public Drzewko()
-            : base(ACL.Moduły.WPF.ToString())
-        { }
+            : base(DBWrapper.ACL.Moduły.WPF.ToString())
+        {
+            RokBazowy.Changed += RokBazowy_Changed;
+            StworzDrzewko();
+        }
+
+        public void PobierzDane()
+        {
+            StworzDrzewko();
+        }
 
         /// <summary>
         /// Akcja do inicjalizacja struktury drzewa. Alternatywa dla funkcji PokazElementyDrzewka
@@ -206,14 +214,14 @@ namespace Model.UchwalyWPF.Drzewko
         /// Konstruktor
         /// </summary>
         public PozycjaPrzedsiewziecia()
-            : base(ACL.Uchwaly_ProgramInwestycyjny.Domain)
+            : base(DBWrapper.ACL.Uchwaly_ProgramInwestycyjny.Domain)
         {
             Key = Guid.Empty;
             Nazwa = "Przedsięwzięcia";
             NazwaIkonki = "index.ico";
 
             MenuPozycji.Add(new ElementMenu("Lista przedsięwzięć", "lista", true));
-            if (ACL.Manager.UserHasAccess(ACL.WPF_Przedsiewziecie.Dodawanie))
+            if (DBWrapper.ACL.Manager.UserHasAccess(DBWrapper.ACL.WPF_Przedsiewziecie.Dodawanie))
                 MenuPozycji.Add(new ElementMenu("Dodaj przedsięwzięcie", "nowy"));
         }
 
@@ -287,7 +295,7 @@ namespace Model.UchwalyWPF.Drzewko
         /// Konstruktor
         /// </summary>
         public PozycjaRoot()
-            : base(ACL.WPF_Dokument.Domain)
+            : base(DBWrapper.ACL.WPF_Dokument.Domain)
         {
             MenuPozycji.Add(new ElementMenu("Lista dokumentów", "lista", true));
             NazwaIkonki = "folder otwarty.ico";

@@ -33,6 +33,11 @@ namespace Model.UchwalyWPF.Kreatory
         /// </summary>
         public abstract Model.Komunikacja.PaczkaKomunikacyjna[] PrzygotujPaczke();
 
+        public override AbstractDomainClass Wykonaj()
+        {
+            PrzygotujPaczke();
+            return null;
+        }
     }
 
     /// <summary>
@@ -218,7 +223,7 @@ namespace Model.UchwalyWPF.Kreatory
             parameters.Add("typ", cel);
             // The year goes straight into a filter string; it comes from a DateTime, so it is
             // always an integer.
-            Model.UchwalyWPF.Kreatory.ListaDokumentowWPF listaDokumentow = new Model.UchwalyWPF.Kreatory.ListaDokumentowWPF(parameters, string.Format(" pl_Rok ={0}  ", filtrRok))
+            Model.UchwalyWPF.ListaDokumentowWPF listaDokumentow = new Model.UchwalyWPF.ListaDokumentowWPF(parameters, string.Format(" pl_Rok ={0}  ", filtrRok))
             {
                 RodzajListy = RodzajListy.wyborWielokrotny,
                 Title = "Wybierz dokumenty, które mają zostać uaktualnione"
@@ -230,7 +235,7 @@ namespace Model.UchwalyWPF.Kreatory
 
         private void listaDokumentow_AfterSelected(object sender, EventArgs e)
         {
-            Model.UchwalyWPF.Kreatory.ListaDokumentowWPF lista = (Model.UchwalyWPF.Kreatory.ListaDokumentowWPF)sender;
+            Model.UchwalyWPF.ListaDokumentowWPF lista = (Model.UchwalyWPF.ListaDokumentowWPF)sender;
             ErrorList.Clear();
             // The handler unsubscribes itself so that a later selection on the same list does not
             // run the update again.
@@ -261,7 +266,7 @@ namespace Model.UchwalyWPF.Kreatory
 
         public override Model.Komunikacja.PaczkaKomunikacyjna[] PrzygotujPaczke()
         {
-            return ((Model.UchwalyWPF.Kreatory.ListaDokumentowWPF)_lista).Wyslij(true);
+            return ((Model.UchwalyWPF.ListaDokumentowWPF)_lista).Wyslij(true);
         }
     }
 
@@ -283,7 +288,7 @@ namespace Model.UchwalyWPF.Kreatory
 
         public override Model.Komunikacja.PaczkaKomunikacyjna[] PrzygotujPaczke()
         {
-            return ((Model.UchwalyWPF.Kreatory.ListaDokumentowWPF)_lista).Wyslij(false);
+            return ((Model.UchwalyWPF.ListaDokumentowWPF)_lista).Wyslij(false);
         }
     }
 
@@ -322,7 +327,7 @@ namespace Model.UchwalyWPF.Kreatory
             parameters.Add("kategoria", SlownikHelper.GetInstance().PodajPozycjeSlownika(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "SWPF").ID);
             parameters.Add("rok", ((Dokument)_element).RokBudzetowy);
 
-            Model.UchwalyWPF.Kreatory.ListaDokumentowWPF lista = new Model.UchwalyWPF.Kreatory.ListaDokumentowWPF(parameters);
+            Model.UchwalyWPF.ListaDokumentowWPF lista = new Model.UchwalyWPF.ListaDokumentowWPF(parameters);
             lista.RodzajListy = RodzajListy.wybor;
             lista.Title = "Wybierz symulacje, na podstawie której ma powstać dokument 'Autopoprawka WPF'";
             lista.AfterSelected += new EventHandler(lista_AfterSelected);
@@ -390,7 +395,7 @@ namespace Model.UchwalyWPF.Kreatory
             parameters.Add("typ", SlownikHelper.GetInstance().PodajPozycjeSlownika(SlownikHelper.Kod.typyDokumentowPlanistycznych, "WPF").ID);
             parameters.Add("rok", ((Dokument)_element).RokBudzetowy);
 
-            Model.UchwalyWPF.Kreatory.ListaDokumentowWPF lista = new Model.UchwalyWPF.Kreatory.ListaDokumentowWPF(parameters);
+            Model.UchwalyWPF.ListaDokumentowWPF lista = new Model.UchwalyWPF.ListaDokumentowWPF(parameters);
             lista.RodzajListy = RodzajListy.wybor;
             lista.Title = "Wybierz dokument, na podstawie której ma powstać dokument 'WPF'";
             lista.AfterSelected += new EventHandler(lista_AfterSelected);

@@ -47,7 +47,7 @@ namespace Model.UchwalyWPF.Kreatory
             parameters.Add("kategoria", SlownikHelper.GetInstance().PodajPozycjeSlownika(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "SWPF").ID);
             parameters.Add("rok",((Dokument) _element).RokBudzetowy);
 
-            Model.UchwalyWPF.Kreatory.ListaDokumentowWPF lista = new Model.UchwalyWPF.Kreatory.ListaDokumentowWPF(parameters);
+            Model.UchwalyWPF.ListaDokumentowWPF lista = new Model.UchwalyWPF.ListaDokumentowWPF(parameters);
             lista.RodzajListy = RodzajListy.wybor;
             lista.Title = "Wybierz symulacje, na podstawie której ma powstać dokument 'Projekt WPF'";
             lista.AfterSelected += new EventHandler(lista_AfterSelected);

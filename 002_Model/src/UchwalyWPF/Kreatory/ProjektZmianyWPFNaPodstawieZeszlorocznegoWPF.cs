@@ -41,7 +41,7 @@ namespace Model.UchwalyWPF.Kreatory
             // the 2024 WPF documents are listed.
             parameters.Add("rok", ((Dokument)_element).RokBudzetowy-1);
 
-            Model.UchwalyWPF.Kreatory.ListaDokumentowWPF lista = new Model.UchwalyWPF.Kreatory.ListaDokumentowWPF(parameters);
+            Model.UchwalyWPF.ListaDokumentowWPF lista = new Model.UchwalyWPF.ListaDokumentowWPF(parameters);
             lista.RodzajListy = RodzajListy.wybor;
             lista.Title = "Wybierz dokument, na podstawie której ma powstać 'Projekt Zmiany WPF'";
             lista.AfterSelected += new EventHandler(lista_AfterSelected);

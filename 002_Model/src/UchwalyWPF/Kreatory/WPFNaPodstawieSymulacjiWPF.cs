@@ -61,7 +61,7 @@ namespace Model.UchwalyWPF.Kreatory
             // created. Only the first chosen row is used.
             if (lista.ChosenRows == null) return;
 
-            Dokument dokZrodlowy = new Dokument((Guid)lista.ChosenRows[0][DBWrapper.NameFactory.uch_Plan.ID]);
+            Dokument dokZrodlowy = new Dokument((Guid)((DataRow[])lista.ChosenRows)[0][DBWrapper.NameFactory.uch_Plan.ID]);
             // A source with critical errors stops the wizard before any data is copied into the
             // target.
             if (CzyDokumentZrodlowyPosiadaBledyKrytyczne(dokZrodlowy))

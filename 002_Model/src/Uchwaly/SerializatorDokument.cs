@@ -1,0 +1,105 @@
+using System;
+using System.Data;
+using System.Xml;
+using Model.Administracja;
+using Model.Common;
+
+namespace Model.Uchwaly
+{
+    /// <summary>
+    /// Zapis dokumentu planistycznego w paczce komunikacyjnej: element SerializatorDokument z
+    /// wierszem nagłówka (Naglowek) i zapisami załączników (ZalacznikiDane, po jednym elemencie
+    /// o nazwie kodu załącznika).
+    /// </summary>
+    public class SerializatorDokument
+    {
+        public const string TagSerializator = "SerializatorDokument";
+        public const string TagNaglowek = "Naglowek";
+        public const string TagZalacznikiDane = "ZalacznikiDane";
+
+        /// <summary>
+        /// Kolumny wyliczane przez zapytanie albo przechowujące zapis całego dokumentu.
+        /// </summary>
+        private static readonly string[] _kolumnyPominiete = { "LiczbaPodpisow", NameFactory.uch_Plan.WyeksportowanyXml };
+
+        public void ZapiszXmlZObiektu(Dokument dokument, XmlWriter xml)
+        {
+            xml.WriteStartElement(TagSerializator);
+
+            xml.WriteStartElement(TagNaglowek);
+            DataTable naglowek = dokument.Row.Table.Clone();
+            naglowek.ImportRow(dokument.Row);
+            DataTableSerializer dts = new DataTableSerializer(naglowek);
+            foreach (string kolumna in _kolumnyPominiete)
+                dts.AddIgnoredColumn(kolumna);
+            dts.TagTableName = "Dokument";
+            dts.FlatSerialize(xml);
+            xml.WriteEndElement();
+
+            xml.WriteStartElement(TagZalacznikiDane);
+            foreach (Zalacznik zalacznik in dokument.KolekcjaZalacznikow)
+                zalacznik.PobierzXml(xml);
+            xml.WriteEndElement();
+
+            xml.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Zapis podpisywany: ten sam zapis w elemencie Dokument.
+        /// </summary>
+        public void ZapiszXmlZObiektuDoPodpisania(Dokument dokument, XmlWriter xml)
+        {
+            xml.WriteStartElement("Dokument");
+            ZapiszXmlZObiektu(dokument, xml);
+            xml.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Odtwarza nagłówek dokumentu (z jego ID), a potem załączniki, które czytają ID dokumentu.
+        /// Elementy załączników o nieznanych kodach są pomijane.
+        /// </summary>
+        public static void ZaladujObiektZXmla(Dokument dokument, XmlReader xml)
+        {
+            xml.MoveToContent();
+            XmlDocument zapis = new XmlDocument();
+            zapis.XmlResolver = null;
+            zapis.Load(xml.ReadSubtree());
+            XmlElement serializator = zapis.DocumentElement;
+            if (serializator.Name != TagSerializator)
+                serializator = (XmlElement)serializator.SelectSingleNode("descendant::" + TagSerializator);
+            if (serializator == null)
+                throw new ImportException("Brak zapisu dokumentu planistycznego.");
+
+            XmlNode naglowek = serializator.SelectSingleNode(TagNaglowek + "/" + DataTableSerializer.TagTabela);
+            if (naglowek != null)
+            {
+                DataTable tabela = dokument.Row.Table.Clone();
+                new DataTableSerializer().FlatDeserialize(new XmlNodeReader(naglowek), tabela);
+                if (tabela.Rows.Count > 0)
+                {
+                    foreach (DataColumn kolumna in tabela.Columns)
+                        if (!kolumna.ReadOnly && Array.IndexOf(_kolumnyPominiete, kolumna.ColumnName) < 0)
+                            dokument.Row[kolumna.ColumnName] = tabela.Rows[0][kolumna];
+                    dokument.ID = (Guid)dokument.Row[NameFactory.uch_Plan.ID];
+                }
+            }
+
+            XmlNode zalaczniki = serializator.SelectSingleNode(TagZalacznikiDane);
+            if (zalaczniki == null)
+                return;
+            foreach (XmlNode wezel in zalaczniki.ChildNodes)
+            {
+                if (wezel.NodeType != XmlNodeType.Element)
+                    continue;
+                PozycjaSlownika typ = SlownikHelper.GetInstance(dokument.StanSlownikaNaDzien).PodajPozycjeSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, wezel.Name);
+                if (typ == null)
+                    continue;
+                Zalacznik zalacznik = Zalacznik.MakeConcrete(dokument, typ.ID);
+                if (zalacznik == null)
+                    continue;
+                dokument.KolekcjaZalacznikow[typ.ID] = zalacznik;
+                zalacznik.WczytajZXml(new XmlNodeReader(wezel));
+            }
+        }
+    }
+}

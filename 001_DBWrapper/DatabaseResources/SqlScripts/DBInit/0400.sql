@@ -132,7 +132,7 @@ CREATE TABLE [dbo].[ad_FinansowanieParagrafu] (
 	[fp_Rozp_ID] uniqueidentifier NULL,
 	[fp_Typ_slo_ID] uniqueidentifier NULL,
 	[fp_WystepujeWTypieJednostki] bigint NULL,
-	[fp_WartoscBitowa] bigint NULL
+	[fb_WartoscBitowa] bigint NULL
 )
 GO
 
@@ -270,9 +270,7 @@ GO
 CREATE TABLE [dbo].[ad_JednostkaOdbiorca] (
 	[jo_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[jo_Jednostka_jst_ConstID] uniqueidentifier NULL,
-	[jo_Odbiorca_jst_ConstID] uniqueidentifier NULL,
-	[jo_JednostkaConstID] uniqueidentifier NULL,
-	[jo_OdbiorcaConstID] uniqueidentifier NULL
+	[jo_Odbiorca_jst_ConstID] uniqueidentifier NULL
 )
 GO
 
@@ -688,6 +686,14 @@ CREATE TABLE [dbo].[ad_SprawozdanieWiersz] (
 )
 GO
 
+CREATE TABLE [dbo].[ad_SzablonRaportu] (
+	[szRap_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[szRap_Nazwa] nvarchar(255) NULL,
+	[szRap_Opis] nvarchar(max) NULL,
+	[szRap_DataOd] datetime NULL
+)
+GO
+
 CREATE TABLE [dbo].[ad_SzablonyEksportStatistica] (
 	[ses_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[ses_Nazwa] nvarchar(255) NULL,
@@ -714,6 +720,15 @@ GO
 CREATE TABLE [dbo].[ad_UkrytyStatus] (
 	[us_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[us_slo_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_ZalogowaneAplikacje] (
+	[zap_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[zap_Aplikacja] nvarchar(255) NULL,
+	[zap_usr_ID] uniqueidentifier NULL,
+	[zap_Host] nvarchar(255) NULL,
+	[zap_Data] datetime NULL DEFAULT GETDATE()
 )
 GO
 
@@ -866,6 +881,54 @@ CREATE TABLE [dbo].[AppUser] (
 )
 GO
 
+CREATE TABLE [dbo].[HistoryLog_AppUser] (
+	[hist_id] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[hist_typ] nvarchar(10) NOT NULL,
+	[hist_data] datetime NOT NULL DEFAULT GETDATE(),
+	[hist_uzytkownik] nvarchar(128) NULL,
+	[hist_netbios] nvarchar(128) NULL,
+	[usr_ID] uniqueidentifier NULL,
+	[usr_Login] nvarchar(255) NULL,
+	[usr_Password] nvarchar(255) NULL,
+	[usr_Description] nvarchar(max) NULL,
+	[usr_Blocked] bit NULL,
+	[usr_IsBlocked] bit NULL,
+	[usr_PasswordChangedDate] datetime NULL,
+	[usr_EnforceChangingPassword] bit NULL,
+	[usr_Membership] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[HistoryLog_AppRoleTree2] (
+	[hist_id] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[hist_typ] nvarchar(10) NOT NULL,
+	[hist_data] datetime NOT NULL DEFAULT GETDATE(),
+	[hist_uzytkownik] nvarchar(128) NULL,
+	[hist_netbios] nvarchar(128) NULL,
+	[hist_RoleName] nvarchar(255) NULL,
+	[rotr_ID] uniqueidentifier NULL,
+	[rotr_Child_rol_ID] uniqueidentifier NULL,
+	[rotr_Parent_rol_ID] uniqueidentifier NULL,
+	[rotr_IsHidden] bit NULL,
+	[rotr_CreatedWith_rotr_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[HistoryLog_AppAccessControlList] (
+	[hist_id] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[hist_typ] nvarchar(10) NOT NULL,
+	[hist_data] datetime NOT NULL DEFAULT GETDATE(),
+	[hist_uzytkownik] nvarchar(128) NULL,
+	[hist_netbios] nvarchar(128) NULL,
+	[acl_ID] uniqueidentifier NULL,
+	[acl_EntityID] uniqueidentifier NULL,
+	[acl_rol_ID] uniqueidentifier NULL,
+	[acl_vrb_ID] uniqueidentifier NULL,
+	[acl_Permission] bit NULL,
+	[acl_IsPrivate] bit NULL
+)
+GO
+
 CREATE TABLE [dbo].[kom_Dane] (
 	[dn_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[dn_Opis] nvarchar(max) NULL,
@@ -941,6 +1004,14 @@ CREATE TABLE [dbo].[kom_Podpisy] (
 	[kp_Nazwa] nvarchar(255) NULL,
 	[kp_Licznik] int NULL,
 	[kp_Dane] nvarchar(max) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ma_Parametr] (
+	[mpar_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[mpar_war_ID] uniqueidentifier NULL,
+	[mpar_Nazwa] nvarchar(255) NULL,
+	[mpar_Wartosc] money NULL
 )
 GO
 
@@ -1117,11 +1188,11 @@ CREATE TABLE [dbo].[sb_BilansUzupelnienieStale] (
 GO
 
 CREATE TABLE [dbo].[sb_InformacjaDodatkowa] (
-	[ida_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[ida_UwagaJST] nvarchar(max) NULL,
-	[ida_Z] money NULL,
-	[ida_spr_ID] uniqueidentifier NULL,
-	[ida_sw_ID] uniqueidentifier NULL
+	[ind_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ind_UwagaJST] nvarchar(max) NULL,
+	[ind_Z] money NULL,
+	[ind_spr_ID] uniqueidentifier NULL,
+	[ind_sw_ID] uniqueidentifier NULL
 )
 GO
 
@@ -2470,6 +2541,12 @@ CREATE TABLE [dbo].[sb_SprawozdanieFinansoweUzupelnienieStale] (
 )
 GO
 
+CREATE TABLE [dbo].[sb_SprawozdaniePdf] (
+	[spdf_spr_ID] uniqueidentifier NOT NULL PRIMARY KEY,
+	[spdf_Dane] varbinary(max) NULL
+)
+GO
+
 CREATE TABLE [dbo].[sb_SprawozdaniePodpisXades_] (
 	[sprp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[sprp_VerificationData] datetime NULL,
@@ -2597,6 +2674,22 @@ CREATE TABLE [dbo].[sub_RataSzablonDefinicja] (
 )
 GO
 
+CREATE TABLE [dbo].[sub_RezerwaCel] (
+	[cel_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[cel_rer_ID] uniqueidentifier NULL,
+	[cel_ced_ID] uniqueidentifier NULL,
+	[cel_Kwota] money NULL,
+	[cel_NumerCelu] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_RezerwaCelDefinicja] (
+	[ced_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ced_Nazwa] nvarchar(255) NULL,
+	[ced_rok_ID] uniqueidentifier NULL
+)
+GO
+
 CREATE TABLE [dbo].[sub_RezerwaDefinicja] (
 	[rez_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[rez_NazwaRezerwy] nvarchar(255) NULL,
@@ -2615,6 +2708,13 @@ CREATE TABLE [dbo].[sub_RezerwaPodzial] (
 	[rep_Kwota] money NULL,
 	[rep_PodstawaPrawna] nvarchar(max) NULL,
 	[rep_Kryterium] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_RezerwaPodzialTyp] (
+	[rpo_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[rpo_rep_ID] uniqueidentifier NULL,
+	[rpo_typJST_ID] uniqueidentifier NULL
 )
 GO
 
@@ -2883,7 +2983,11 @@ CREATE TABLE [dbo].[uch_ProgDlWzorzecPozycja] (
 	[pdwp_Wyliczany] bit NULL DEFAULT 0,
 	[pdwp_Wymagane] bit NULL DEFAULT 0,
 	[pdwp_Wyszczegolnienie] nvarchar(255) NULL,
-	[pdwp_pdw_ID] uniqueidentifier NULL
+	[pdwp_pdw_ID] uniqueidentifier NULL,
+	[pdwp_Kolejnosc] int NULL,
+	[pdwp_Format] nvarchar(255) NULL,
+	[pdwp_Sekcja] nvarchar(255) NULL,
+	[pdwp_Poziom] int NULL
 )
 GO
 
@@ -3109,35 +3213,33 @@ GO
 
 CREATE TABLE [dbo].[uch_WPFPozycjaWzorca] (
 	[wpfpw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[wpfpw_Formula] nvarchar(max) NULL,
-	[wpfpw_FormulaOpis] nvarchar(max) NULL,
-	[wpfpw_Grupa] int NULL,
-	[wpfpw_KategoriaPodrzednych] bigint NULL,
-	[wpfpw_Kolejnosc] int NULL,
-	[wpfpw_Lp] nvarchar(255) NULL,
-	[wpfpw_Ma3Poziomy] bit NULL DEFAULT 0,
-	[wpfpw_MaPodrzedne] bit NULL DEFAULT 0,
-	[wpfpw_MozliwaEdycja] bit NULL DEFAULT 0,
-	[wpfpw_Niedostepny] bit NULL DEFAULT 0,
-	[wpfpw_Symbol] nvarchar(255) NULL,
-	[wpfpw_Techniczny] int NULL,
-	[wpfpw_TylkoOdczyt] bit NULL DEFAULT 0,
-	[wpfpw_Ukryty] bit NULL DEFAULT 0,
-	[wpfpw_Weryfikowany] bit NULL DEFAULT 0,
-	[wpfpw_WplywaNaPozycje] nvarchar(255) NULL,
-	[wpfpw_Wyliczany] bit NULL DEFAULT 0,
-	[wpfpw_Wymagane] bit NULL DEFAULT 0,
-	[wpfpw_WypelniaSieDlaLat] nvarchar(255) NULL,
-	[wpfpw_Wyszczegolnienie] nvarchar(255) NULL,
 	[wpfpw_wpfw_ID] uniqueidentifier NULL,
+	[wpfpw_Symbol] nvarchar(255) NULL,
+	[wpfpw_Formula] nvarchar(max) NULL,
+	[wpfpw_Lp] nvarchar(255) NULL,
+	[wpfpw_Wyszczegolnienie] nvarchar(255) NULL,
+	[wpfpw_Wymagane] bit NULL DEFAULT 0,
+	[wpfpw_Kolejnosc] int NULL,
 	[wpfpw_Format] nvarchar(255) NULL,
+	[wpfpw_Wyliczany] bit NULL DEFAULT 0,
+	[wpfpw_Weryfikowany] bit NULL DEFAULT 0,
+	[wpfpw_TylkoOdczyt] bit NULL DEFAULT 0,
+	[wpfpw_MaPodrzedne] bit NULL DEFAULT 0,
+	[wpfpw_KategoriaPodrzednych] bigint NULL,
 	[wpfpw_StylWiersza] nvarchar(255) NULL,
 	[wpfpw_DotyczyWskSplaty] bit NULL DEFAULT 0,
+	[wpfpw_Ma3Poziomy] bit NULL DEFAULT 0,
+	[wpfpw_FormulaOpis] nvarchar(max) NULL,
 	[wpfpw_NieDrukowac] bit NULL DEFAULT 0,
+	[wpfpw_Niedostepny] bit NULL DEFAULT 0,
+	[wpfpw_WypelniaSieDlaLat] nvarchar(255) NULL,
+	[wpfpw_Grupa] int NULL,
+	[wpfpw_Techniczny] int NULL,
 	[wpfpw_Opis] nvarchar(max) NULL,
+	[wpfpw_MozliwaEdycja] bit NULL DEFAULT 0,
+	[wpfpw_WplywaNaPozycje] nvarchar(255) NULL,
 	[wpfpw_WyszczegolnienieHtml] nvarchar(255) NULL,
-	[wpfpw_ID_1] nvarchar(255) NULL,
-	[wpfpw_ID_2] nvarchar(255) NULL
+	[wpfpw_Ukryty] bit NULL DEFAULT 0
 )
 GO
 
@@ -3889,7 +3991,7 @@ RETURN
 	FROM [dbo].[ad_GpPar] gpp
 	INNER JOIN [dbo].[ad_GrupaParagrafow] gp ON gp.gp_ID = gpp.gpp_gp_ID
 	INNER JOIN [dbo].[ad_Paragraf] par ON par.par_ID = gpp.gpp_par_ID
-	INNER JOIN [dbo].[ad_FinansowanieParagrafu] fp ON (gpp.gpp_Atrybut4P & fp.fp_WartoscBitowa) <> 0
+	INNER JOIN [dbo].[ad_FinansowanieParagrafu] fp ON (gpp.gpp_Atrybut4P & fp.fb_WartoscBitowa) <> 0
 	WHERE (gp.gp_DataOd IS NULL OR gp.gp_DataOd <= @stanNa) AND (gp.gp_DataDo IS NULL OR gp.gp_DataDo >= @stanNa)
 		AND (par.par_DataOd IS NULL OR par.par_DataOd <= @stanNa) AND (par.par_DataDo IS NULL OR par.par_DataDo >= @stanNa)
 		AND (fp.fp_DataOd IS NULL OR fp.fp_DataOd <= @stanNa) AND (fp.fp_DataDo IS NULL OR fp.fp_DataDo >= @stanNa)
@@ -4663,4 +4765,56 @@ INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID
 INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('ECC52D2A-3D47-5D0D-AFAB-1B933B7D4BEB', 'E1E0F448-E70C-57B3-8BF9-5AA1A0BDCB07', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.UchwalyWPF.PrzedsiewziecieContent', N'Przedsiewziecie', 0, '20000101', NULL)
 INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('13A0EC56-88E3-54C5-806A-990A1130EFD2', 'A687BA74-DB69-52D7-8DAF-69780BA17DBC', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.UchwalyWPF.SymulacjaAnalizaWPFContent', N'SymulacjaAnalizaWPF', 0, '20000101', NULL)
 INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('1A5C55C2-1660-5337-8842-0AEF9A39D6B0', '51A95D4E-17AE-5ADA-974A-6B610978907F', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.UchwalyWPF.SzablonImportuZalacznikaWPFContent', N'SzablonImportuZalacznikaWPF', 0, '20000101', NULL)
+GO
+
+-- The change history of users, role membership and rights that DBHistorycznosc reads (kept from after the seed rows on).
+CREATE TRIGGER [dbo].[HistoryLog_AppUser_Zmiany] ON [dbo].[AppUser] AFTER INSERT, UPDATE, DELETE
+AS
+BEGIN
+	SET NOCOUNT ON
+	DECLARE @typ nvarchar(10), @host nvarchar(128), @uzytkownik nvarchar(128), @netbios nvarchar(128)
+	SET @typ = CASE WHEN NOT EXISTS (SELECT * FROM deleted) THEN N'inserted' WHEN NOT EXISTS (SELECT * FROM inserted) THEN N'deleted' ELSE N'updated' END
+	-- LoginForm sets the connection's workstation id to MACHINE\login
+	SET @host = HOST_NAME()
+	SET @netbios = CASE WHEN CHARINDEX(N'\', @host) > 0 THEN LEFT(@host, CHARINDEX(N'\', @host) - 1) ELSE @host END
+	SET @uzytkownik = CASE WHEN CHARINDEX(N'\', @host) > 0 THEN SUBSTRING(@host, CHARINDEX(N'\', @host) + 1, 128) ELSE SUSER_SNAME() END
+	INSERT INTO [dbo].[HistoryLog_AppUser] (hist_typ, hist_uzytkownik, hist_netbios, usr_ID, usr_Login, usr_Password, usr_Description, usr_Blocked, usr_IsBlocked, usr_PasswordChangedDate, usr_EnforceChangingPassword, usr_Membership)
+	SELECT @typ, @uzytkownik, @netbios, usr_ID, usr_Login, usr_Password, usr_Description, usr_Blocked, usr_IsBlocked, usr_PasswordChangedDate, usr_EnforceChangingPassword, usr_Membership FROM inserted
+	UNION ALL
+	SELECT @typ, @uzytkownik, @netbios, usr_ID, usr_Login, usr_Password, usr_Description, usr_Blocked, usr_IsBlocked, usr_PasswordChangedDate, usr_EnforceChangingPassword, usr_Membership FROM deleted WHERE @typ = N'deleted'
+END
+GO
+
+CREATE TRIGGER [dbo].[HistoryLog_AppRoleTree2_Zmiany] ON [dbo].[AppRoleTree2] AFTER INSERT, UPDATE, DELETE
+AS
+BEGIN
+	SET NOCOUNT ON
+	DECLARE @typ nvarchar(10), @host nvarchar(128), @uzytkownik nvarchar(128), @netbios nvarchar(128)
+	SET @typ = CASE WHEN NOT EXISTS (SELECT * FROM deleted) THEN N'inserted' WHEN NOT EXISTS (SELECT * FROM inserted) THEN N'deleted' ELSE N'updated' END
+	-- LoginForm sets the connection's workstation id to MACHINE\login
+	SET @host = HOST_NAME()
+	SET @netbios = CASE WHEN CHARINDEX(N'\', @host) > 0 THEN LEFT(@host, CHARINDEX(N'\', @host) - 1) ELSE @host END
+	SET @uzytkownik = CASE WHEN CHARINDEX(N'\', @host) > 0 THEN SUBSTRING(@host, CHARINDEX(N'\', @host) + 1, 128) ELSE SUSER_SNAME() END
+	INSERT INTO [dbo].[HistoryLog_AppRoleTree2] (hist_typ, hist_uzytkownik, hist_netbios, hist_RoleName, rotr_ID, rotr_Child_rol_ID, rotr_Parent_rol_ID, rotr_IsHidden, rotr_CreatedWith_rotr_ID)
+	SELECT @typ, @uzytkownik, @netbios, (SELECT rol_Name FROM [dbo].[AppRole] WHERE rol_ID = rotr_Child_rol_ID), rotr_ID, rotr_Child_rol_ID, rotr_Parent_rol_ID, rotr_IsHidden, rotr_CreatedWith_rotr_ID FROM inserted
+	UNION ALL
+	SELECT @typ, @uzytkownik, @netbios, (SELECT rol_Name FROM [dbo].[AppRole] WHERE rol_ID = rotr_Child_rol_ID), rotr_ID, rotr_Child_rol_ID, rotr_Parent_rol_ID, rotr_IsHidden, rotr_CreatedWith_rotr_ID FROM deleted WHERE @typ = N'deleted'
+END
+GO
+
+CREATE TRIGGER [dbo].[HistoryLog_AppAccessControlList_Zmiany] ON [dbo].[AppAccessControlList] AFTER INSERT, UPDATE, DELETE
+AS
+BEGIN
+	SET NOCOUNT ON
+	DECLARE @typ nvarchar(10), @host nvarchar(128), @uzytkownik nvarchar(128), @netbios nvarchar(128)
+	SET @typ = CASE WHEN NOT EXISTS (SELECT * FROM deleted) THEN N'inserted' WHEN NOT EXISTS (SELECT * FROM inserted) THEN N'deleted' ELSE N'updated' END
+	-- LoginForm sets the connection's workstation id to MACHINE\login
+	SET @host = HOST_NAME()
+	SET @netbios = CASE WHEN CHARINDEX(N'\', @host) > 0 THEN LEFT(@host, CHARINDEX(N'\', @host) - 1) ELSE @host END
+	SET @uzytkownik = CASE WHEN CHARINDEX(N'\', @host) > 0 THEN SUBSTRING(@host, CHARINDEX(N'\', @host) + 1, 128) ELSE SUSER_SNAME() END
+	INSERT INTO [dbo].[HistoryLog_AppAccessControlList] (hist_typ, hist_uzytkownik, hist_netbios, acl_ID, acl_EntityID, acl_rol_ID, acl_vrb_ID, acl_Permission, acl_IsPrivate)
+	SELECT @typ, @uzytkownik, @netbios, acl_ID, acl_EntityID, acl_rol_ID, acl_vrb_ID, acl_Permission, acl_IsPrivate FROM inserted
+	UNION ALL
+	SELECT @typ, @uzytkownik, @netbios, acl_ID, acl_EntityID, acl_rol_ID, acl_vrb_ID, acl_Permission, acl_IsPrivate FROM deleted WHERE @typ = N'deleted'
+END
 GO

@@ -331,7 +331,7 @@ namespace Model.Uchwaly
 				long atrybuty = sh.PodajPozycjeSlownika((Guid)kategoria.NadrzednaPozycja).Atrybut;
 				// The attachment dictionary is taken as of 1 January of the budget year, not as of
 				// StanSlownikaNaDzien.
-				DataTable zalaczniki = sh.PodajKopieSlownika(new DateTime(RokBudzetowy,1,1),SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych);
+				DataTable zalaczniki = SlownikHelper.GetInstance(new DateTime(RokBudzetowy,1,1)).PodajKopieSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych);
 				foreach (DataRow zalacznik in zalaczniki.Rows)
 					if ((((long)zalacznik[ad_Slownik.WartoscBitowa] & atrybuty) > 0))
 						zalacznik["zaznacz"] = true;

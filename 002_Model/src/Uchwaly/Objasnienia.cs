@@ -6,7 +6,6 @@ using System.Xml;
 using Error = Model.Common.Error;
 using ErrorTypes = Model.Common.ErrorTypes;
 using Utils = Model.Common.Utils;
-using XmlCom = Velletec.Library.XmlCommunication;
 
 namespace Model.Uchwaly
 {

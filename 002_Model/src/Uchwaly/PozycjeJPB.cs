@@ -1,7 +1,6 @@
 using DBWrapper;
 using Model.Administracja;
 using Model.Common;
-using Velletec.Configuration.Core;
 using System;
 using System.Xml;
 using System.Data;

@@ -597,9 +597,9 @@ namespace Model.Uchwaly
                     // all of them.
                     switch (slo.PodajPozycjeMetaSlownika(slo.PodajPozycjeSlownika(this.Typ).MetaSlownik)[NameFactory.ad_MetaSlownik.Kod].ToString())
 					{
-						case SlownikHelper.Kod.typyZadanWydatkowych:
+						case nameof(SlownikHelper.Kod.typyZadanWydatkowych):
 							return Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajParagrafy(Klasyfikacja.TypParagrafu.wydatkowy);
-						case SlownikHelper.Kod.typyZadanDochodowych:
+						case nameof(SlownikHelper.Kod.typyZadanDochodowych):
 							return Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajParagrafy(Klasyfikacja.TypParagrafu.dochodowy);
 						default:
 							return Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajParagrafy(Klasyfikacja.TypParagrafu.wszystkie);
@@ -649,9 +649,9 @@ namespace Model.Uchwaly
 					SlownikHelper slo = SlownikHelper.GetInstance(this.StanSlownikaNaDzien);
                     switch (slo.PodajPozycjeMetaSlownika(slo.PodajPozycjeSlownika(this.Typ).MetaSlownik)[NameFactory.ad_MetaSlownik.Kod].ToString())
 					{
-						case SlownikHelper.Kod.typyZadanWydatkowych:
+						case nameof(SlownikHelper.Kod.typyZadanWydatkowych):
 							return Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajFinansowania(Klasyfikacja.Finansowanie.wydatkow);
-						case SlownikHelper.Kod.typyZadanDochodowych:
+						case nameof(SlownikHelper.Kod.typyZadanDochodowych):
 							return Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajFinansowania(Klasyfikacja.Finansowanie.dochodow);
 						default:
 							return Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajFinansowania(Klasyfikacja.Finansowanie.wszystkich);

@@ -190,7 +190,7 @@ namespace Model.Uchwaly
                     }
                     else
                     {
-                        SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajSlownik((Guid)row[NameFactory.uch_czRegulacyjnaSlownik.mslo_ID], _aktualnySlownik);                        
+                        _aktualnySlownik.Table = SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajSlownik((Guid)row[NameFactory.uch_czRegulacyjnaSlownik.mslo_ID]).Table;                        
                     }
                     
                     return _aktualnySlownik;

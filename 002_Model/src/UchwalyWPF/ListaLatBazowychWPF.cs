@@ -123,7 +123,7 @@ namespace Model.UchwalyWPF
         {
             // In a unit installation the dictionary date follows the changed year (1 January of
             // it), with the notify flag held false during the set and then restored.
-            if (Licencja.Instance.TypJednostki == TypJednostki.Jednostka)
+            if (Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JST)
             {
                 var nieInformujOZmianieDaty = Administracja.jstSelector.GetInstance().NieInformujOZmianieDaty;
                 Administracja.jstSelector.GetInstance().NieInformujOZmianieDaty = false;

@@ -3,13 +3,11 @@ using System.Windows.Forms;
 using Velletec.Library.DbWrapper;
 using Velletec.Library.UserAccess;
 using System.Data;
-using TXTextControl;
 using DBWrapper;
 using Model.Administracja;
 using Model.Common;
 using Model.Uchwaly;
 using Model.WPFModule2;
-using Velletec.Library.Utils2;
 using Model.UchwalyWPF;
 
 namespace Model.UchwalyWPF.Kreatory

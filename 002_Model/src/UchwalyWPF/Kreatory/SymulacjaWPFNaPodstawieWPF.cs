@@ -14,11 +14,8 @@ using Model.UchwalyWPF.Xml;
 using Model.WPFModule2;
 using Velletec.Library.DbWrapper;
 using Velletec.Library.UserAccess;
-using Velletec.Library.Utils2;
-using TXTextControl;
 
 
-using Velletec.Library.Tools.DateTimeTextBox;
 
 
 namespace Model.UchwalyWPF.Kreatory

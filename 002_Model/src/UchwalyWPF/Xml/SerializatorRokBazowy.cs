@@ -2,7 +2,6 @@ using System;
 using Velletec.Library.DbWrapper;
 using Velletec.Library.UserAccess;
 using Model.Common;
-using Velletec.Library.Utils2;
 using Model.Administracja;
 
 namespace Model.UchwalyWPF.Xml

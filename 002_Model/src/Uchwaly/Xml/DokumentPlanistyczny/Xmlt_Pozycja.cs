@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using Model.Common.Altova;
 
 namespace Model.Uchwaly.Xml.DokumentPlanistyczny
 {

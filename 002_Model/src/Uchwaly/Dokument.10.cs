@@ -166,7 +166,7 @@ namespace Model.Uchwaly
                                                     + @"Kliknij Anuluj aby przerwać operację" + Environment.NewLine
                                                     + Environment.NewLine
                                                     + @"Czy chcesz wczytać dokument dla jednostki, dla której został wygenerowany?",
-                                                    DomainDialog.PossibleInput.YesNoCancel);
+                                                    "Pytanie", DomainDialog.PossibleInput.YesNoCancel, DomainDialog.Icon.Exclamation);
 
                                             ddea.DomainDialog.DialogIcon = DomainDialog.Icon.Exclamation;
                                             ddea.DomainDialog.Caption = "Pytanie";

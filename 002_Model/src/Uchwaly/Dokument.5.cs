@@ -452,7 +452,7 @@ namespace Model.Uchwaly
                 // A WPF change with no earlier document by date and number falls back to its draft
                 // change as the predecessor.
                 object poprzedniDokID = ((DBDokument)this.dbWrapper).PodajIDPoprzedniegoDokumentu((Guid)this.jstConstId, this.RokBudzetowy, this.Typ,
-                    (DateTime)DataWejscia, Kolejnosc);
+                    (DateTime)DataWejscia, Kolejnosc, null);
                 if (poprzedniDokID == null && CzyDokumentZmianaWPF)
                     poprzedniDokID = this.PodajProjektZmianyWPF();
 

@@ -86,9 +86,9 @@ namespace Model.Uchwaly
                 }
                 else
                 {
-                    // RowInUse means documents still reference the year; any other return code is
+                    // IstniejaPowiazaneDokumenty means documents still reference the year; any other return code is
                     // passed over without a message.
-                    if (RokBudzetowy.UsunRok(id) == DBRokBudzetowy.ReturnCode.RowInUse)
+                    if (RokBudzetowy.UsunRok(id) == DBRokBudzetowy.ReturnCode.IstniejaPowiazaneDokumenty)
                     {
                         onDomainDialog(this, new Common.DomainDialogEventArgs("Nie można usunąć wybranego roku budżetowego ponieważ istnieją powiązane z nim dokumenty!", Common.DomainDialog.MessageType.error));
                     }

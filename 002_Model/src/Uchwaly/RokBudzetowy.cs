@@ -85,7 +85,7 @@ namespace Model.Uchwaly
             DBRokBudzetowy.ReturnCode returnCode = (new DBRokBudzetowy())
                 .UsunRok(id);
             if (
-                returnCode == DBRokBudzetowy.ReturnCode.Success)
+                returnCode == DBRokBudzetowy.ReturnCode.Ok)
             {
                 DomainObjectChangedEventArgs args = new DomainObjectChangedEventArgs();
                 args.ID = id;

@@ -94,9 +94,9 @@ namespace Model.UchwalyWPF
                     onDomainDialog(this, new DomainDialogEventArgs("Można usunąć tylko ostatni rok bazowy !", DomainDialog.MessageType.error));
                     return;
                 }
-                // Error means dependent documents exist; on success UsunRok raises Changed, which
+                // IstniejaPowiazaneDokumenty means dependent documents exist; on success UsunRok raises Changed, which
                 // refreshes this list.
-                if (RokBazowy.UsunRok(id) == DBRokBazowy.ReturnCode.Error)
+                if (RokBazowy.UsunRok(id) == DBRokBazowy.ReturnCode.IstniejaPowiazaneDokumenty)
                 {
                     onDomainDialog(this,
                                    new DomainDialogEventArgs(

@@ -335,7 +335,7 @@ namespace Model.Uchwaly.Xml
                                     Environment.NewLine +
                                     "Czy chcesz kontynuować?";
 
-                var msg = new DomainDialogEventArgs(komunikat, DomainDialog.PossibleInput.YesNoCancel);
+                var msg = new DomainDialogEventArgs(komunikat, "Pytanie", DomainDialog.PossibleInput.YesNoCancel, DomainDialog.Icon.Exclamation);
                 msg.DomainDialog.DialogIcon = DomainDialog.Icon.Exclamation;
                 msg.DomainDialog.Caption = "Pytanie";
                 onDomainDialog(this, msg);
@@ -408,7 +408,7 @@ namespace Model.Uchwaly.Xml
                                             : " (nieznana) ") + ", kod: " + kodTerytorialnyJst + Environment.NewLine +
                                     "Czy chcesz dokonać importu tego dokumentu ?";
 
-                    var msg = new DomainDialogEventArgs(komunikat, DomainDialog.PossibleInput.YesNoCancel);
+                    var msg = new DomainDialogEventArgs(komunikat, "Pytanie", DomainDialog.PossibleInput.YesNoCancel, DomainDialog.Icon.Exclamation);
                     msg.DomainDialog.DialogIcon = DomainDialog.Icon.Exclamation;
                     msg.DomainDialog.Caption = "Pytanie";
                     onDomainDialog(this, msg);
@@ -448,7 +448,7 @@ namespace Model.Uchwaly.Xml
                                             "Czy chcesz wczytać dokument dla jednostki, " +
                                             "dla której został wygenerowany?";
 
-                        var msg = new DomainDialogEventArgs(komunikat, DomainDialog.PossibleInput.YesNoCancel);
+                        var msg = new DomainDialogEventArgs(komunikat, "Pytanie", DomainDialog.PossibleInput.YesNoCancel, DomainDialog.Icon.Exclamation);
                         msg.DomainDialog.DialogIcon = DomainDialog.Icon.Exclamation;
                         msg.DomainDialog.Caption = "Pytanie";
                         onDomainDialog(this, msg);

@@ -374,6 +374,26 @@ namespace Model.Uchwaly
             return string.Empty;
         }
 
+        /// <summary>
+        /// Symbol rozporządzenia wzorca załącznika WPF dokumentu, pod którym są jego raporty;
+        /// pusty dla załączników bez wzorca.
+        /// </summary>
+        public static string PodajTag(Guid dokumentID, Guid typ)
+        {
+            PozycjaSlownika pozycja = SlownikHelper.GetInstance().PodajPozycjeSlownika(typ);
+            switch (pozycja == null ? string.Empty : pozycja.Kod.ToString())
+            {
+                case "WPF":
+                    return AbstractWPF.PodajTag(dokumentID);
+                case "PrzedsiewzieciaWPF":
+                    return WPFPrzedsiewziecia.PodajTag(dokumentID);
+                case "SymulacjaWPF":
+                    return SymulacjaWPF.PodajTag(dokumentID);
+                default:
+                    return string.Empty;
+            }
+        }
+
         #endregion
     }
 }

@@ -316,7 +316,7 @@ namespace Model.Subwencje
 	        ICodeCompiler cc = new CSharpCodeProvider().CreateCompiler();
 
 	        CompilerParameters cp = new CompilerParameters();
-	        cp.ReferencedAssemblies.Add("system.dll");
+	        cp.ReferencedAssemblies.Add("System.dll");
 	        cp.ReferencedAssemblies.Add(Application.ExecutablePath);
 	        cp.ReferencedAssemblies.Add(Assembly.GetExecutingAssembly().Location);
 

@@ -39,6 +39,12 @@ namespace Model.Komunikacja.Drzewko
 	{
 		private DBWrapper.Komunikacja.DBDrzewko _dbDrzewko;
 
+		public Drzewko()
+		{
+			_dbDrzewko = new DBWrapper.Komunikacja.DBDrzewko();
+			Komunikacja.Instance.RefreshTree += Komunikacja_RefreshTree;
+		}
+
 		#region Tworzenie drzewka
 
 		/// <summary>
@@ -68,8 +74,6 @@ namespace Model.Komunikacja.Drzewko
 			pozycja = new PozycjaZleZaimportowane();
 			DodajGalaz(pozycja);
 
-			// _dbDrzewko is never assigned in this class, so it must be set before StworzDrzewko
-			// runs.
 			if (_dbDrzewko.CzyJestProblem())
 			{
 				pozycja = new PozycjaProblem();

@@ -89,4 +89,38 @@ namespace Model.Sprawozdania
         SDP,
         SDR
     }
+
+    /// <summary>
+    /// Wiersze części A sprawozdania Rb-PDP
+    /// </summary>
+    public enum SymbolWierszaRbPDP
+    {
+        A1,
+        A2,
+        A3,
+        A4,
+        A5,
+        A6,
+        A7,
+        A8,
+        A9,
+        A10,
+        A11,
+        A12
+    }
+
+    /// <summary>
+    /// Stałe definicji sprawozdań
+    /// </summary>
+    public static class Definicje
+    {
+        /// <summary>
+        /// Bity atrybutu statusu sprawozdania (spr_StatusAtrybut): AGREGACJA to bit atrybutu statusu "StatusUstawianyPoAgregacji"
+        /// </summary>
+        [System.Flags]
+        public enum StatusSprawozdania : long
+        {
+            AGREGACJA = 0x1000
+        }
+    }
 }

@@ -72,6 +72,8 @@ public sealed partial class Session
 
 	void RunWithParams(string sql, string decl, List<RpcParam> ps, int first)
 	{
+		// a NULL statement runs nothing
+		if (sql == null) { Outputs.Add(new ReturnStatusOutput { Value = 0 }); return; }
 		var frame = new Frame { Depth = 1 };
 		var declared = new List<(string name, SqlType type)>();
 		if (!string.IsNullOrWhiteSpace(decl))

@@ -7,6 +7,7 @@ using System.Reflection;
 using DBWrapper.ACL;
 using DBWrapper.Administracja;
 using DBWrapper.Common;
+using DBWrapper.Uchwaly;
 using Velletec.Library.DbWrapper;
 using Xunit;
 
@@ -107,6 +108,59 @@ namespace Bestia.Tests.Schema
 			Assert.Equal("sysadmin", zmiany[0]["hist_uzytkownik"]);
 			Assert.Equal("STACJA", zmiany[0]["hist_netbios"]);
 			Assert.Equal(0, new DBHistorycznosc().GetHistoryTable("AppUser", "deleted", DateTime.Today, DateTime.Today).Rows.Count);
+		}
+
+		/// <summary>
+		/// The status of a planning document acts through the attributes of the status dictionary
+		/// it links to: a draft is open, an adopted document closes its layout and can't be
+		/// deleted, and only a document due for correction lets a correction be made.
+		/// </summary>
+		[Fact]
+		public void Atrybuty_statusu_zamykaja_dokument_planistyczny()
+		{
+			string cs = Polacz();
+			Guid uklad = Guid.NewGuid(), dokument = Guid.NewGuid();
+			using (SqlConnection polaczenie = new SqlConnection(cs))
+			{
+				polaczenie.Open();
+				SqlCommand cmd = new SqlCommand("INSERT INTO uch_Plan (pl_ID, pl_ConstID, pl_udp_ID, pl_Typ_slo_ID, pl_Status_slo_ID) VALUES (@id, @id, @uklad, @typ, @status)", polaczenie);
+				cmd.Parameters.AddWithValue("@id", dokument);
+				cmd.Parameters.AddWithValue("@uklad", uklad);
+				cmd.Parameters.AddWithValue("@typ", Pozycja(polaczenie, "typyDokumentowPlanistycznych", "Uchwala"));
+				cmd.Parameters.AddWithValue("@status", Pozycja(polaczenie, "statusyDokumentowPlanistycznychJST", "Roboczy"));
+				cmd.ExecuteNonQuery();
+			}
+			DBDokument db = new DBDokument();
+			Assert.Equal(0, db.PodajListeZamknietychDokumentow(uklad).Rows.Count);
+			Assert.False(db.SprawdzCzyStatusPozwalaNaUsuniecieDokumentu(dokument));
+
+			UstawStatus(cs, dokument, "Uchwalony");
+			Assert.Equal(dokument, db.PodajListeZamknietychDokumentow(uklad).Rows[0]["pl_ID"]);
+			Assert.True(db.SprawdzCzyStatusPozwalaNaUsuniecieDokumentu(dokument));
+			Assert.False(db.CzyStatusPozwalaNaStworzenieSprostowania(dokument));
+
+			UstawStatus(cs, dokument, "DoSprostowania");
+			Assert.True(db.CzyStatusPozwalaNaStworzenieSprostowania(dokument));
+		}
+
+		private static Guid Pozycja(SqlConnection polaczenie, string slownik, string kod)
+		{
+			SqlCommand cmd = new SqlCommand("SELECT s.slo_ID FROM ad_Slownik s INNER JOIN ad_MetaSlownik m ON m.mslo_ID = s.slo_mslo_ID WHERE m.mslo_Kod = @slownik AND s.slo_Kod = @kod", polaczenie);
+			cmd.Parameters.AddWithValue("@slownik", slownik);
+			cmd.Parameters.AddWithValue("@kod", kod);
+			return (Guid)cmd.ExecuteScalar();
+		}
+
+		private static void UstawStatus(string cs, Guid dokument, string status)
+		{
+			using (SqlConnection polaczenie = new SqlConnection(cs))
+			{
+				polaczenie.Open();
+				SqlCommand cmd = new SqlCommand("UPDATE uch_Plan SET pl_Status_slo_ID = @status WHERE pl_ID = @id", polaczenie);
+				cmd.Parameters.AddWithValue("@status", Pozycja(polaczenie, "statusyDokumentowPlanistycznychJST", status));
+				cmd.Parameters.AddWithValue("@id", dokument);
+				cmd.ExecuteNonQuery();
+			}
 		}
 
 		/// <summary>

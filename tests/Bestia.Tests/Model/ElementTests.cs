@@ -25,6 +25,15 @@ namespace Bestia.Tests.Model
 			return Convert.ToInt32(cmd.ExecuteScalar());
 		}
 
+		private static Guid RodzajCechy()
+		{
+			Guid id = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand("INSERT INTO ad_Slownik (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa) SELECT @id, mslo_ID, N'numeryczna', N'numeryczna' FROM ad_MetaSlownik WHERE mslo_Kod = N'SLOWNIK_TYP_CECHY'", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", id);
+			cmd.ExecuteNonQuery();
+			return id;
+		}
+
 		[Fact]
 		public void Nowy_obiekt_zapisuje_sie_i_wraca_z_bazy_jako_istniejacy()
 		{
@@ -33,7 +42,7 @@ namespace Bestia.Tests.Model
 			Assert.NotEqual(Guid.Empty, nowa.ID);
 			nowa.Nazwa = "Liczba mieszkańców";
 			nowa.Kod = "LM";
-			nowa.SloTypId = "numeryczna";
+			nowa.SloTypId = RodzajCechy();
 
 			Assert.True(nowa.ZapiszDane());
 			Assert.False(nowa.IsNew);
@@ -63,7 +72,7 @@ namespace Bestia.Tests.Model
 			Assert.Equal(0, LiczbaDefinicji("BEZNAZWY"));
 
 			definicja.Nazwa = "Powierzchnia";
-			definicja.SloTypId = "numeryczna";
+			definicja.SloTypId = RodzajCechy();
 			Assert.True(definicja.ZapiszDane());
 			Assert.Equal(0, definicja.ErrorList.Count);
 			Assert.Equal(1, LiczbaDefinicji("BEZNAZWY"));

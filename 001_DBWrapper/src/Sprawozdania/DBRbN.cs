@@ -6,7 +6,7 @@ using Velletec.Library.DbWrapper;
 namespace DBWrapper.Sprawozdania
 {
 	/// <summary>
-	/// The one row of a report in sb_RbN; a report with no stored row gets a new one (Nowy = 1).
+	/// The lines of the Rb-N part of Rb-N (sb_RbN), one row for each row definition valid on the report date.
 	/// </summary>
 	public class DBRbN : AbstractMSSQLWrapper, IDBSprawozdanie
 	{
@@ -14,14 +14,23 @@ namespace DBWrapper.Sprawozdania
 		{
 			if (!this.isInCache())
 			{
+				// Row definitions with no stored line get Nowy = 1 and a new key, so the update command inserts them.
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbn_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
-						ISNULL(rbn_ID, NEWID()) AS rbn_ID, @spr_id AS rbn_spr_ID, rbn_KBC, rbn_KBK, rbn_KFP, rbn_KG1, rbn_KG2, rbn_KG3, rbn_KG4, rbn_KGD, rbn_KIF, rbn_KIN, rbn_KO, rbn_KPN, rbn_KSP, rbn_N, rbn_UwagaJST, rbn_ZIF, rbn_ZIP, rbn_ZO, rbn_ZPZ, rbn_ZSE
-					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbN ON rbn_spr_ID = @spr_id"), "rbn_ID");
+						ISNULL(rbn_ID, NEWID()) AS rbn_ID, rbn_spr_ID = @spr_id, rbn_sw_ID = sw_ID,
+						rbn_KBC, rbn_KBK, rbn_KFP, rbn_KG1, rbn_KG2, rbn_KG3, rbn_KG4, rbn_KGD, rbn_KIF, rbn_KIN, rbn_KO, rbn_KPN, rbn_KSP, rbn_N, rbn_UwagaJST, rbn_ZIF, rbn_ZIP, rbn_ZO, rbn_ZPZ, rbn_ZSE,
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+					FROM sb_RbN RIGHT OUTER JOIN
+						ad_SprawozdanieWiersz ON rbn_sw_ID = sw_ID AND (rbn_spr_ID = @spr_id OR rbn_ID IS NULL) INNER JOIN
+						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-N' INNER JOIN
+						ad_Slownik ad_Slownik2 ON ad_Slownik2.slo_ID = sw_CzescSprawozdania_slo_ID AND ad_Slownik2.slo_Kod = 'Rb-N'
+					WHERE sw_DataOd <= @spr_StanNa AND (sw_DataDo >= @spr_StanNa OR sw_DataDo IS NULL)
+					ORDER BY sw_Kolejnosc"), "rbn_ID");
 				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_StanNa", SqlDbType.DateTime));
 				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
 				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
-					INSERT INTO [sb_RbN] ([rbn_ID], [rbn_spr_ID], [rbn_KBC], [rbn_KBK], [rbn_KFP], [rbn_KG1], [rbn_KG2], [rbn_KG3], [rbn_KG4], [rbn_KGD], [rbn_KIF], [rbn_KIN], [rbn_KO], [rbn_KPN], [rbn_KSP], [rbn_N], [rbn_UwagaJST], [rbn_ZIF], [rbn_ZIP], [rbn_ZO], [rbn_ZPZ], [rbn_ZSE])
-					VALUES (@rbn_ID, @rbn_spr_ID, @rbn_KBC, @rbn_KBK, @rbn_KFP, @rbn_KG1, @rbn_KG2, @rbn_KG3, @rbn_KG4, @rbn_KGD, @rbn_KIF, @rbn_KIN, @rbn_KO, @rbn_KPN, @rbn_KSP, @rbn_N, @rbn_UwagaJST, @rbn_ZIF, @rbn_ZIP, @rbn_ZO, @rbn_ZPZ, @rbn_ZSE)
+					INSERT INTO [sb_RbN] ([rbn_ID], [rbn_spr_ID], [rbn_sw_ID], [rbn_KBC], [rbn_KBK], [rbn_KFP], [rbn_KG1], [rbn_KG2], [rbn_KG3], [rbn_KG4], [rbn_KGD], [rbn_KIF], [rbn_KIN], [rbn_KO], [rbn_KPN], [rbn_KSP], [rbn_N], [rbn_UwagaJST], [rbn_ZIF], [rbn_ZIP], [rbn_ZO], [rbn_ZPZ], [rbn_ZSE])
+					VALUES (@rbn_ID, @rbn_spr_ID, @rbn_sw_ID, @rbn_KBC, @rbn_KBK, @rbn_KFP, @rbn_KG1, @rbn_KG2, @rbn_KG3, @rbn_KG4, @rbn_KGD, @rbn_KIF, @rbn_KIN, @rbn_KO, @rbn_KPN, @rbn_KSP, @rbn_N, @rbn_UwagaJST, @rbn_ZIF, @rbn_ZIP, @rbn_ZO, @rbn_ZPZ, @rbn_ZSE)
 				ELSE
 					UPDATE [sb_RbN]
 					SET [rbn_KBC] = @rbn_KBC,
@@ -47,6 +56,7 @@ namespace DBWrapper.Sprawozdania
 					WHERE [rbn_ID] = @rbn_ID");
 				this.updateCommand.Parameters.Add("@rbn_ID", SqlDbType.UniqueIdentifier, 16, "rbn_ID");
 				this.updateCommand.Parameters.Add("@rbn_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbn_spr_ID");
+				this.updateCommand.Parameters.Add("@rbn_sw_ID", SqlDbType.UniqueIdentifier, 16, "rbn_sw_ID");
 				this.updateCommand.Parameters.Add("@rbn_KBC", SqlDbType.Money, 8, "rbn_KBC");
 				this.updateCommand.Parameters.Add("@rbn_KBK", SqlDbType.Money, 8, "rbn_KBK");
 				this.updateCommand.Parameters.Add("@rbn_KFP", SqlDbType.Money, 8, "rbn_KFP");

@@ -6,7 +6,7 @@ using Velletec.Library.DbWrapper;
 namespace DBWrapper.Sprawozdania
 {
 	/// <summary>
-	/// The one row of a report in sb_RbNDSpr; a report with no stored row gets a new one (Nowy = 1).
+	/// The lines of the Rb-NDSpr part of Rb-NDS (sb_RbNDSpr), one row for each row definition valid on the report date.
 	/// </summary>
 	public class DBRbNDSpr : AbstractMSSQLWrapper, IDBSprawozdanie
 	{
@@ -14,14 +14,23 @@ namespace DBWrapper.Sprawozdania
 		{
 			if (!this.isInCache())
 			{
+				// Row definitions with no stored line get Nowy = 1 and a new key, so the update command inserts them.
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbndspr_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
-						ISNULL(rbndspr_ID, NEWID()) AS rbndspr_ID, @spr_id AS rbndspr_spr_ID, rbndspr_P, rbndspr_UwagaJST, rbndspr_W
-					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbNDSpr ON rbndspr_spr_ID = @spr_id"), "rbndspr_ID");
+						ISNULL(rbndspr_ID, NEWID()) AS rbndspr_ID, rbndspr_spr_ID = @spr_id, rbndspr_sw_ID = sw_ID,
+						rbndspr_P, rbndspr_UwagaJST, rbndspr_W,
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+					FROM sb_RbNDSpr RIGHT OUTER JOIN
+						ad_SprawozdanieWiersz ON rbndspr_sw_ID = sw_ID AND (rbndspr_spr_ID = @spr_id OR rbndspr_ID IS NULL) INNER JOIN
+						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-NDS' INNER JOIN
+						ad_Slownik ad_Slownik2 ON ad_Slownik2.slo_ID = sw_CzescSprawozdania_slo_ID AND ad_Slownik2.slo_Kod = 'Rb-NDSpr'
+					WHERE sw_DataOd <= @spr_StanNa AND (sw_DataDo >= @spr_StanNa OR sw_DataDo IS NULL)
+					ORDER BY sw_Kolejnosc"), "rbndspr_ID");
 				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_StanNa", SqlDbType.DateTime));
 				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
 				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
-					INSERT INTO [sb_RbNDSpr] ([rbndspr_ID], [rbndspr_spr_ID], [rbndspr_P], [rbndspr_UwagaJST], [rbndspr_W])
-					VALUES (@rbndspr_ID, @rbndspr_spr_ID, @rbndspr_P, @rbndspr_UwagaJST, @rbndspr_W)
+					INSERT INTO [sb_RbNDSpr] ([rbndspr_ID], [rbndspr_spr_ID], [rbndspr_sw_ID], [rbndspr_P], [rbndspr_UwagaJST], [rbndspr_W])
+					VALUES (@rbndspr_ID, @rbndspr_spr_ID, @rbndspr_sw_ID, @rbndspr_P, @rbndspr_UwagaJST, @rbndspr_W)
 				ELSE
 					UPDATE [sb_RbNDSpr]
 					SET [rbndspr_P] = @rbndspr_P,
@@ -30,6 +39,7 @@ namespace DBWrapper.Sprawozdania
 					WHERE [rbndspr_ID] = @rbndspr_ID");
 				this.updateCommand.Parameters.Add("@rbndspr_ID", SqlDbType.UniqueIdentifier, 16, "rbndspr_ID");
 				this.updateCommand.Parameters.Add("@rbndspr_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbndspr_spr_ID");
+				this.updateCommand.Parameters.Add("@rbndspr_sw_ID", SqlDbType.UniqueIdentifier, 16, "rbndspr_sw_ID");
 				this.updateCommand.Parameters.Add("@rbndspr_P", SqlDbType.Money, 8, "rbndspr_P");
 				this.updateCommand.Parameters.Add("@rbndspr_UwagaJST", SqlDbType.NText, 5000, "rbndspr_UwagaJST");
 				this.updateCommand.Parameters.Add("@rbndspr_W", SqlDbType.Money, 8, "rbndspr_W");

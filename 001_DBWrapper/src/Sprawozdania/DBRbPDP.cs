@@ -6,7 +6,7 @@ using Velletec.Library.DbWrapper;
 namespace DBWrapper.Sprawozdania
 {
 	/// <summary>
-	/// The one row of a report in sb_RbPDP; a report with no stored row gets a new one (Nowy = 1).
+	/// The lines of the Rb-PDP part of Rb-PDP (sb_RbPDP), one row for each row definition valid on the report date.
 	/// </summary>
 	public class DBRbPDP : AbstractMSSQLWrapper, IDBSprawozdanie
 	{
@@ -14,14 +14,23 @@ namespace DBWrapper.Sprawozdania
 		{
 			if (!this.isInCache())
 			{
+				// Row definitions with no stored line get Nowy = 1 and a new key, so the update command inserts them.
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbpdp_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
-						ISNULL(rbpdp_ID, NEWID()) AS rbpdp_ID, @spr_id AS rbpdp_spr_ID, rbpdp_D, rbpdp_O, rbpdp_P, rbpdp_R, rbpdp_U, rbpdp_UwagaJST, rbpdp_W, rbpdp_WR
-					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbPDP ON rbpdp_spr_ID = @spr_id"), "rbpdp_ID");
+						ISNULL(rbpdp_ID, NEWID()) AS rbpdp_ID, rbpdp_spr_ID = @spr_id, rbpdp_sw_ID = sw_ID,
+						rbpdp_D, rbpdp_O, rbpdp_P, rbpdp_R, rbpdp_U, rbpdp_UwagaJST, rbpdp_W, rbpdp_WR,
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+					FROM sb_RbPDP RIGHT OUTER JOIN
+						ad_SprawozdanieWiersz ON rbpdp_sw_ID = sw_ID AND (rbpdp_spr_ID = @spr_id OR rbpdp_ID IS NULL) INNER JOIN
+						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-PDP' INNER JOIN
+						ad_Slownik ad_Slownik2 ON ad_Slownik2.slo_ID = sw_CzescSprawozdania_slo_ID AND ad_Slownik2.slo_Kod = 'Rb-PDP'
+					WHERE sw_DataOd <= @spr_StanNa AND (sw_DataDo >= @spr_StanNa OR sw_DataDo IS NULL)
+					ORDER BY sw_Kolejnosc"), "rbpdp_ID");
 				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_StanNa", SqlDbType.DateTime));
 				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
 				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
-					INSERT INTO [sb_RbPDP] ([rbpdp_ID], [rbpdp_spr_ID], [rbpdp_D], [rbpdp_O], [rbpdp_P], [rbpdp_R], [rbpdp_U], [rbpdp_UwagaJST], [rbpdp_W], [rbpdp_WR])
-					VALUES (@rbpdp_ID, @rbpdp_spr_ID, @rbpdp_D, @rbpdp_O, @rbpdp_P, @rbpdp_R, @rbpdp_U, @rbpdp_UwagaJST, @rbpdp_W, @rbpdp_WR)
+					INSERT INTO [sb_RbPDP] ([rbpdp_ID], [rbpdp_spr_ID], [rbpdp_sw_ID], [rbpdp_D], [rbpdp_O], [rbpdp_P], [rbpdp_R], [rbpdp_U], [rbpdp_UwagaJST], [rbpdp_W], [rbpdp_WR])
+					VALUES (@rbpdp_ID, @rbpdp_spr_ID, @rbpdp_sw_ID, @rbpdp_D, @rbpdp_O, @rbpdp_P, @rbpdp_R, @rbpdp_U, @rbpdp_UwagaJST, @rbpdp_W, @rbpdp_WR)
 				ELSE
 					UPDATE [sb_RbPDP]
 					SET [rbpdp_D] = @rbpdp_D,
@@ -35,6 +44,7 @@ namespace DBWrapper.Sprawozdania
 					WHERE [rbpdp_ID] = @rbpdp_ID");
 				this.updateCommand.Parameters.Add("@rbpdp_ID", SqlDbType.UniqueIdentifier, 16, "rbpdp_ID");
 				this.updateCommand.Parameters.Add("@rbpdp_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbpdp_spr_ID");
+				this.updateCommand.Parameters.Add("@rbpdp_sw_ID", SqlDbType.UniqueIdentifier, 16, "rbpdp_sw_ID");
 				this.updateCommand.Parameters.Add("@rbpdp_D", SqlDbType.Money, 8, "rbpdp_D");
 				this.updateCommand.Parameters.Add("@rbpdp_O", SqlDbType.Money, 8, "rbpdp_O");
 				this.updateCommand.Parameters.Add("@rbpdp_P", SqlDbType.Money, 8, "rbpdp_P");

@@ -6,7 +6,7 @@ using Velletec.Library.DbWrapper;
 namespace DBWrapper.Sprawozdania
 {
 	/// <summary>
-	/// The one row of a report in sb_RbUN; a report with no stored row gets a new one (Nowy = 1).
+	/// The lines of the Rb-UN part of Rb-UN (sb_RbUN), one row for each row definition valid on the report date.
 	/// </summary>
 	public class DBRbUN : AbstractMSSQLWrapper, IDBSprawozdanie
 	{
@@ -14,14 +14,23 @@ namespace DBWrapper.Sprawozdania
 		{
 			if (!this.isInCache())
 			{
+				// Row definitions with no stored line get Nowy = 1 and a new key, so the update command inserts them.
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbun_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
-						ISNULL(rbun_ID, NEWID()) AS rbun_ID, @spr_id AS rbun_spr_ID, rbun_KBC, rbun_KBK, rbun_KFP, rbun_KG1, rbun_KG2, rbun_KG3, rbun_KG4, rbun_KGD, rbun_KIF, rbun_KIN, rbun_KO, rbun_KPN, rbun_N, rbun_UwagaJST, rbun_ZO, rbun_ZPZ, rbun_ZSE
-					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbUN ON rbun_spr_ID = @spr_id"), "rbun_ID");
+						ISNULL(rbun_ID, NEWID()) AS rbun_ID, rbun_spr_ID = @spr_id, rbun_sw_ID = sw_ID,
+						rbun_KBC, rbun_KBK, rbun_KFP, rbun_KG1, rbun_KG2, rbun_KG3, rbun_KG4, rbun_KGD, rbun_KIF, rbun_KIN, rbun_KO, rbun_KPN, rbun_N, rbun_UwagaJST, rbun_ZO, rbun_ZPZ, rbun_ZSE,
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+					FROM sb_RbUN RIGHT OUTER JOIN
+						ad_SprawozdanieWiersz ON rbun_sw_ID = sw_ID AND (rbun_spr_ID = @spr_id OR rbun_ID IS NULL) INNER JOIN
+						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-UN' INNER JOIN
+						ad_Slownik ad_Slownik2 ON ad_Slownik2.slo_ID = sw_CzescSprawozdania_slo_ID AND ad_Slownik2.slo_Kod = 'Rb-UN'
+					WHERE sw_DataOd <= @spr_StanNa AND (sw_DataDo >= @spr_StanNa OR sw_DataDo IS NULL)
+					ORDER BY sw_Kolejnosc"), "rbun_ID");
 				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_StanNa", SqlDbType.DateTime));
 				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
 				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
-					INSERT INTO [sb_RbUN] ([rbun_ID], [rbun_spr_ID], [rbun_KBC], [rbun_KBK], [rbun_KFP], [rbun_KG1], [rbun_KG2], [rbun_KG3], [rbun_KG4], [rbun_KGD], [rbun_KIF], [rbun_KIN], [rbun_KO], [rbun_KPN], [rbun_N], [rbun_UwagaJST], [rbun_ZO], [rbun_ZPZ], [rbun_ZSE])
-					VALUES (@rbun_ID, @rbun_spr_ID, @rbun_KBC, @rbun_KBK, @rbun_KFP, @rbun_KG1, @rbun_KG2, @rbun_KG3, @rbun_KG4, @rbun_KGD, @rbun_KIF, @rbun_KIN, @rbun_KO, @rbun_KPN, @rbun_N, @rbun_UwagaJST, @rbun_ZO, @rbun_ZPZ, @rbun_ZSE)
+					INSERT INTO [sb_RbUN] ([rbun_ID], [rbun_spr_ID], [rbun_sw_ID], [rbun_KBC], [rbun_KBK], [rbun_KFP], [rbun_KG1], [rbun_KG2], [rbun_KG3], [rbun_KG4], [rbun_KGD], [rbun_KIF], [rbun_KIN], [rbun_KO], [rbun_KPN], [rbun_N], [rbun_UwagaJST], [rbun_ZO], [rbun_ZPZ], [rbun_ZSE])
+					VALUES (@rbun_ID, @rbun_spr_ID, @rbun_sw_ID, @rbun_KBC, @rbun_KBK, @rbun_KFP, @rbun_KG1, @rbun_KG2, @rbun_KG3, @rbun_KG4, @rbun_KGD, @rbun_KIF, @rbun_KIN, @rbun_KO, @rbun_KPN, @rbun_N, @rbun_UwagaJST, @rbun_ZO, @rbun_ZPZ, @rbun_ZSE)
 				ELSE
 					UPDATE [sb_RbUN]
 					SET [rbun_KBC] = @rbun_KBC,
@@ -44,6 +53,7 @@ namespace DBWrapper.Sprawozdania
 					WHERE [rbun_ID] = @rbun_ID");
 				this.updateCommand.Parameters.Add("@rbun_ID", SqlDbType.UniqueIdentifier, 16, "rbun_ID");
 				this.updateCommand.Parameters.Add("@rbun_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbun_spr_ID");
+				this.updateCommand.Parameters.Add("@rbun_sw_ID", SqlDbType.UniqueIdentifier, 16, "rbun_sw_ID");
 				this.updateCommand.Parameters.Add("@rbun_KBC", SqlDbType.Money, 8, "rbun_KBC");
 				this.updateCommand.Parameters.Add("@rbun_KBK", SqlDbType.Money, 8, "rbun_KBK");
 				this.updateCommand.Parameters.Add("@rbun_KFP", SqlDbType.Money, 8, "rbun_KFP");

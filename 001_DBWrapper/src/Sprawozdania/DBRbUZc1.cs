@@ -6,7 +6,7 @@ using Velletec.Library.DbWrapper;
 namespace DBWrapper.Sprawozdania
 {
 	/// <summary>
-	/// The one row of a report in sb_RbUZc1; a report with no stored row gets a new one (Nowy = 1).
+	/// The lines of the Rb-UZc1 part of Rb-UZ (sb_RbUZc1), one row for each row definition valid on the report date.
 	/// </summary>
 	public class DBRbUZc1 : AbstractMSSQLWrapper, IDBSprawozdanie
 	{
@@ -14,14 +14,23 @@ namespace DBWrapper.Sprawozdania
 		{
 			if (!this.isInCache())
 			{
+				// Row definitions with no stored line get Nowy = 1 and a new key, so the update command inserts them.
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbuzc1_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
-						ISNULL(rbuzc1_ID, NEWID()) AS rbuzc1_ID, @spr_id AS rbuzc1_spr_ID, rbuzc1_K01, rbuzc1_K15, rbuzc1_KP5, rbuzc1_KWL, rbuzc1_UwagaJST
-					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbUZc1 ON rbuzc1_spr_ID = @spr_id"), "rbuzc1_ID");
+						ISNULL(rbuzc1_ID, NEWID()) AS rbuzc1_ID, rbuzc1_spr_ID = @spr_id, rbuzc1_sw_ID = sw_ID,
+						rbuzc1_K01, rbuzc1_K15, rbuzc1_KP5, rbuzc1_KWL, rbuzc1_UwagaJST,
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+					FROM sb_RbUZc1 RIGHT OUTER JOIN
+						ad_SprawozdanieWiersz ON rbuzc1_sw_ID = sw_ID AND (rbuzc1_spr_ID = @spr_id OR rbuzc1_ID IS NULL) INNER JOIN
+						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-UZ' INNER JOIN
+						ad_Slownik ad_Slownik2 ON ad_Slownik2.slo_ID = sw_CzescSprawozdania_slo_ID AND ad_Slownik2.slo_Kod = 'Rb-UZc1'
+					WHERE sw_DataOd <= @spr_StanNa AND (sw_DataDo >= @spr_StanNa OR sw_DataDo IS NULL)
+					ORDER BY sw_Kolejnosc"), "rbuzc1_ID");
 				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_StanNa", SqlDbType.DateTime));
 				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
 				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
-					INSERT INTO [sb_RbUZc1] ([rbuzc1_ID], [rbuzc1_spr_ID], [rbuzc1_K01], [rbuzc1_K15], [rbuzc1_KP5], [rbuzc1_KWL], [rbuzc1_UwagaJST])
-					VALUES (@rbuzc1_ID, @rbuzc1_spr_ID, @rbuzc1_K01, @rbuzc1_K15, @rbuzc1_KP5, @rbuzc1_KWL, @rbuzc1_UwagaJST)
+					INSERT INTO [sb_RbUZc1] ([rbuzc1_ID], [rbuzc1_spr_ID], [rbuzc1_sw_ID], [rbuzc1_K01], [rbuzc1_K15], [rbuzc1_KP5], [rbuzc1_KWL], [rbuzc1_UwagaJST])
+					VALUES (@rbuzc1_ID, @rbuzc1_spr_ID, @rbuzc1_sw_ID, @rbuzc1_K01, @rbuzc1_K15, @rbuzc1_KP5, @rbuzc1_KWL, @rbuzc1_UwagaJST)
 				ELSE
 					UPDATE [sb_RbUZc1]
 					SET [rbuzc1_K01] = @rbuzc1_K01,
@@ -32,6 +41,7 @@ namespace DBWrapper.Sprawozdania
 					WHERE [rbuzc1_ID] = @rbuzc1_ID");
 				this.updateCommand.Parameters.Add("@rbuzc1_ID", SqlDbType.UniqueIdentifier, 16, "rbuzc1_ID");
 				this.updateCommand.Parameters.Add("@rbuzc1_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbuzc1_spr_ID");
+				this.updateCommand.Parameters.Add("@rbuzc1_sw_ID", SqlDbType.UniqueIdentifier, 16, "rbuzc1_sw_ID");
 				this.updateCommand.Parameters.Add("@rbuzc1_K01", SqlDbType.Money, 8, "rbuzc1_K01");
 				this.updateCommand.Parameters.Add("@rbuzc1_K15", SqlDbType.Money, 8, "rbuzc1_K15");
 				this.updateCommand.Parameters.Add("@rbuzc1_KP5", SqlDbType.Money, 8, "rbuzc1_KP5");

@@ -6,7 +6,7 @@ using Velletec.Library.DbWrapper;
 namespace DBWrapper.Sprawozdania
 {
 	/// <summary>
-	/// The one row of a report in sb_RbUZc3; a report with no stored row gets a new one (Nowy = 1).
+	/// The lines of the Rb-UZc3 part of Rb-UZ (sb_RbUZc3), one row for each row definition valid on the report date.
 	/// </summary>
 	public class DBRbUZc3 : AbstractMSSQLWrapper, IDBSprawozdanie
 	{
@@ -14,14 +14,23 @@ namespace DBWrapper.Sprawozdania
 		{
 			if (!this.isInCache())
 			{
+				// Row definitions with no stored line get Nowy = 1 and a new key, so the update command inserts them.
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbuzc3_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
-						ISNULL(rbuzc3_ID, NEWID()) AS rbuzc3_ID, @spr_id AS rbuzc3_spr_ID, rbuzc3_K01, rbuzc3_K15, rbuzc3_KP5, rbuzc3_KWL, rbuzc3_UwagaJST
-					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbUZc3 ON rbuzc3_spr_ID = @spr_id"), "rbuzc3_ID");
+						ISNULL(rbuzc3_ID, NEWID()) AS rbuzc3_ID, rbuzc3_spr_ID = @spr_id, rbuzc3_sw_ID = sw_ID,
+						rbuzc3_K01, rbuzc3_K15, rbuzc3_KP5, rbuzc3_KWL, rbuzc3_UwagaJST,
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+					FROM sb_RbUZc3 RIGHT OUTER JOIN
+						ad_SprawozdanieWiersz ON rbuzc3_sw_ID = sw_ID AND (rbuzc3_spr_ID = @spr_id OR rbuzc3_ID IS NULL) INNER JOIN
+						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-UZ' INNER JOIN
+						ad_Slownik ad_Slownik2 ON ad_Slownik2.slo_ID = sw_CzescSprawozdania_slo_ID AND ad_Slownik2.slo_Kod = 'Rb-UZc3'
+					WHERE sw_DataOd <= @spr_StanNa AND (sw_DataDo >= @spr_StanNa OR sw_DataDo IS NULL)
+					ORDER BY sw_Kolejnosc"), "rbuzc3_ID");
 				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_StanNa", SqlDbType.DateTime));
 				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
 				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
-					INSERT INTO [sb_RbUZc3] ([rbuzc3_ID], [rbuzc3_spr_ID], [rbuzc3_K01], [rbuzc3_K15], [rbuzc3_KP5], [rbuzc3_KWL], [rbuzc3_UwagaJST])
-					VALUES (@rbuzc3_ID, @rbuzc3_spr_ID, @rbuzc3_K01, @rbuzc3_K15, @rbuzc3_KP5, @rbuzc3_KWL, @rbuzc3_UwagaJST)
+					INSERT INTO [sb_RbUZc3] ([rbuzc3_ID], [rbuzc3_spr_ID], [rbuzc3_sw_ID], [rbuzc3_K01], [rbuzc3_K15], [rbuzc3_KP5], [rbuzc3_KWL], [rbuzc3_UwagaJST])
+					VALUES (@rbuzc3_ID, @rbuzc3_spr_ID, @rbuzc3_sw_ID, @rbuzc3_K01, @rbuzc3_K15, @rbuzc3_KP5, @rbuzc3_KWL, @rbuzc3_UwagaJST)
 				ELSE
 					UPDATE [sb_RbUZc3]
 					SET [rbuzc3_K01] = @rbuzc3_K01,
@@ -32,6 +41,7 @@ namespace DBWrapper.Sprawozdania
 					WHERE [rbuzc3_ID] = @rbuzc3_ID");
 				this.updateCommand.Parameters.Add("@rbuzc3_ID", SqlDbType.UniqueIdentifier, 16, "rbuzc3_ID");
 				this.updateCommand.Parameters.Add("@rbuzc3_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbuzc3_spr_ID");
+				this.updateCommand.Parameters.Add("@rbuzc3_sw_ID", SqlDbType.UniqueIdentifier, 16, "rbuzc3_sw_ID");
 				this.updateCommand.Parameters.Add("@rbuzc3_K01", SqlDbType.Money, 8, "rbuzc3_K01");
 				this.updateCommand.Parameters.Add("@rbuzc3_K15", SqlDbType.Money, 8, "rbuzc3_K15");
 				this.updateCommand.Parameters.Add("@rbuzc3_KP5", SqlDbType.Money, 8, "rbuzc3_KP5");

@@ -6,7 +6,7 @@ using Velletec.Library.DbWrapper;
 namespace DBWrapper.Sprawozdania
 {
 	/// <summary>
-	/// The one row of a report in sb_RbUZc4; a report with no stored row gets a new one (Nowy = 1).
+	/// The lines of the Rb-UZc4 part of Rb-UZ (sb_RbUZc4), one row for each row definition valid on the report date.
 	/// </summary>
 	public class DBRbUZc4 : AbstractMSSQLWrapper, IDBSprawozdanie
 	{
@@ -14,14 +14,23 @@ namespace DBWrapper.Sprawozdania
 		{
 			if (!this.isInCache())
 			{
+				// Row definitions with no stored line get Nowy = 1 and a new key, so the update command inserts them.
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbuzc4_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
-						ISNULL(rbuzc4_ID, NEWID()) AS rbuzc4_ID, @spr_id AS rbuzc4_spr_ID, rbuzc4_K01, rbuzc4_K15, rbuzc4_KP5, rbuzc4_KWL, rbuzc4_UwagaJST
-					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbUZc4 ON rbuzc4_spr_ID = @spr_id"), "rbuzc4_ID");
+						ISNULL(rbuzc4_ID, NEWID()) AS rbuzc4_ID, rbuzc4_spr_ID = @spr_id, rbuzc4_sw_ID = sw_ID,
+						rbuzc4_K01, rbuzc4_K15, rbuzc4_KP5, rbuzc4_KWL, rbuzc4_UwagaJST,
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+					FROM sb_RbUZc4 RIGHT OUTER JOIN
+						ad_SprawozdanieWiersz ON rbuzc4_sw_ID = sw_ID AND (rbuzc4_spr_ID = @spr_id OR rbuzc4_ID IS NULL) INNER JOIN
+						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-UZ' INNER JOIN
+						ad_Slownik ad_Slownik2 ON ad_Slownik2.slo_ID = sw_CzescSprawozdania_slo_ID AND ad_Slownik2.slo_Kod = 'Rb-UZc4'
+					WHERE sw_DataOd <= @spr_StanNa AND (sw_DataDo >= @spr_StanNa OR sw_DataDo IS NULL)
+					ORDER BY sw_Kolejnosc"), "rbuzc4_ID");
 				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_StanNa", SqlDbType.DateTime));
 				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
 				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
-					INSERT INTO [sb_RbUZc4] ([rbuzc4_ID], [rbuzc4_spr_ID], [rbuzc4_K01], [rbuzc4_K15], [rbuzc4_KP5], [rbuzc4_KWL], [rbuzc4_UwagaJST])
-					VALUES (@rbuzc4_ID, @rbuzc4_spr_ID, @rbuzc4_K01, @rbuzc4_K15, @rbuzc4_KP5, @rbuzc4_KWL, @rbuzc4_UwagaJST)
+					INSERT INTO [sb_RbUZc4] ([rbuzc4_ID], [rbuzc4_spr_ID], [rbuzc4_sw_ID], [rbuzc4_K01], [rbuzc4_K15], [rbuzc4_KP5], [rbuzc4_KWL], [rbuzc4_UwagaJST])
+					VALUES (@rbuzc4_ID, @rbuzc4_spr_ID, @rbuzc4_sw_ID, @rbuzc4_K01, @rbuzc4_K15, @rbuzc4_KP5, @rbuzc4_KWL, @rbuzc4_UwagaJST)
 				ELSE
 					UPDATE [sb_RbUZc4]
 					SET [rbuzc4_K01] = @rbuzc4_K01,
@@ -32,6 +41,7 @@ namespace DBWrapper.Sprawozdania
 					WHERE [rbuzc4_ID] = @rbuzc4_ID");
 				this.updateCommand.Parameters.Add("@rbuzc4_ID", SqlDbType.UniqueIdentifier, 16, "rbuzc4_ID");
 				this.updateCommand.Parameters.Add("@rbuzc4_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbuzc4_spr_ID");
+				this.updateCommand.Parameters.Add("@rbuzc4_sw_ID", SqlDbType.UniqueIdentifier, 16, "rbuzc4_sw_ID");
 				this.updateCommand.Parameters.Add("@rbuzc4_K01", SqlDbType.Money, 8, "rbuzc4_K01");
 				this.updateCommand.Parameters.Add("@rbuzc4_K15", SqlDbType.Money, 8, "rbuzc4_K15");
 				this.updateCommand.Parameters.Add("@rbuzc4_KP5", SqlDbType.Money, 8, "rbuzc4_KP5");

@@ -6,7 +6,7 @@ using Velletec.Library.DbWrapper;
 namespace DBWrapper.Sprawozdania
 {
 	/// <summary>
-	/// The one row of a report in sb_RbZNna; a report with no stored row gets a new one (Nowy = 1).
+	/// The lines of the Rb-ZNna part of Rb-ZN (sb_RbZNna), one row for each row definition valid on the report date.
 	/// </summary>
 	public class DBRbZNna : AbstractMSSQLWrapper, IDBSprawozdanie
 	{
@@ -14,14 +14,23 @@ namespace DBWrapper.Sprawozdania
 		{
 			if (!this.isInCache())
 			{
+				// Row definitions with no stored line get Nowy = 1 and a new key, so the update command inserts them.
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbznna_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
-						ISNULL(rbznna_ID, NEWID()) AS rbznna_ID, @spr_id AS rbznna_spr_ID, rbznna_KBC, rbznna_KBK, rbznna_KFP, rbznna_KG1, rbznna_KG2, rbznna_KG3, rbznna_KG4, rbznna_KGD, rbznna_KIF, rbznna_KIN, rbznna_KO, rbznna_KPN, rbznna_N, rbznna_UwagaJST, rbznna_ZO, rbznna_ZPZ, rbznna_ZSE
-					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbZNna ON rbznna_spr_ID = @spr_id"), "rbznna_ID");
+						ISNULL(rbznna_ID, NEWID()) AS rbznna_ID, rbznna_spr_ID = @spr_id, rbznna_sw_ID = sw_ID,
+						rbznna_KBC, rbznna_KBK, rbznna_KFP, rbznna_KG1, rbznna_KG2, rbznna_KG3, rbznna_KG4, rbznna_KGD, rbznna_KIF, rbznna_KIN, rbznna_KO, rbznna_KPN, rbznna_N, rbznna_UwagaJST, rbznna_ZO, rbznna_ZPZ, rbznna_ZSE,
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+					FROM sb_RbZNna RIGHT OUTER JOIN
+						ad_SprawozdanieWiersz ON rbznna_sw_ID = sw_ID AND (rbznna_spr_ID = @spr_id OR rbznna_ID IS NULL) INNER JOIN
+						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-ZN' INNER JOIN
+						ad_Slownik ad_Slownik2 ON ad_Slownik2.slo_ID = sw_CzescSprawozdania_slo_ID AND ad_Slownik2.slo_Kod = 'Rb-ZNna'
+					WHERE sw_DataOd <= @spr_StanNa AND (sw_DataDo >= @spr_StanNa OR sw_DataDo IS NULL)
+					ORDER BY sw_Kolejnosc"), "rbznna_ID");
 				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_StanNa", SqlDbType.DateTime));
 				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
 				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
-					INSERT INTO [sb_RbZNna] ([rbznna_ID], [rbznna_spr_ID], [rbznna_KBC], [rbznna_KBK], [rbznna_KFP], [rbznna_KG1], [rbznna_KG2], [rbznna_KG3], [rbznna_KG4], [rbznna_KGD], [rbznna_KIF], [rbznna_KIN], [rbznna_KO], [rbznna_KPN], [rbznna_N], [rbznna_UwagaJST], [rbznna_ZO], [rbznna_ZPZ], [rbznna_ZSE])
-					VALUES (@rbznna_ID, @rbznna_spr_ID, @rbznna_KBC, @rbznna_KBK, @rbznna_KFP, @rbznna_KG1, @rbznna_KG2, @rbznna_KG3, @rbznna_KG4, @rbznna_KGD, @rbznna_KIF, @rbznna_KIN, @rbznna_KO, @rbznna_KPN, @rbznna_N, @rbznna_UwagaJST, @rbznna_ZO, @rbznna_ZPZ, @rbznna_ZSE)
+					INSERT INTO [sb_RbZNna] ([rbznna_ID], [rbznna_spr_ID], [rbznna_sw_ID], [rbznna_KBC], [rbznna_KBK], [rbznna_KFP], [rbznna_KG1], [rbznna_KG2], [rbznna_KG3], [rbznna_KG4], [rbznna_KGD], [rbznna_KIF], [rbznna_KIN], [rbznna_KO], [rbznna_KPN], [rbznna_N], [rbznna_UwagaJST], [rbznna_ZO], [rbznna_ZPZ], [rbznna_ZSE])
+					VALUES (@rbznna_ID, @rbznna_spr_ID, @rbznna_sw_ID, @rbznna_KBC, @rbznna_KBK, @rbznna_KFP, @rbznna_KG1, @rbznna_KG2, @rbznna_KG3, @rbznna_KG4, @rbznna_KGD, @rbznna_KIF, @rbznna_KIN, @rbznna_KO, @rbznna_KPN, @rbznna_N, @rbznna_UwagaJST, @rbznna_ZO, @rbznna_ZPZ, @rbznna_ZSE)
 				ELSE
 					UPDATE [sb_RbZNna]
 					SET [rbznna_KBC] = @rbznna_KBC,
@@ -44,6 +53,7 @@ namespace DBWrapper.Sprawozdania
 					WHERE [rbznna_ID] = @rbznna_ID");
 				this.updateCommand.Parameters.Add("@rbznna_ID", SqlDbType.UniqueIdentifier, 16, "rbznna_ID");
 				this.updateCommand.Parameters.Add("@rbznna_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbznna_spr_ID");
+				this.updateCommand.Parameters.Add("@rbznna_sw_ID", SqlDbType.UniqueIdentifier, 16, "rbznna_sw_ID");
 				this.updateCommand.Parameters.Add("@rbznna_KBC", SqlDbType.Money, 8, "rbznna_KBC");
 				this.updateCommand.Parameters.Add("@rbznna_KBK", SqlDbType.Money, 8, "rbznna_KBK");
 				this.updateCommand.Parameters.Add("@rbznna_KFP", SqlDbType.Money, 8, "rbznna_KFP");

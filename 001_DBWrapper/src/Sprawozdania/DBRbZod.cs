@@ -6,7 +6,7 @@ using Velletec.Library.DbWrapper;
 namespace DBWrapper.Sprawozdania
 {
 	/// <summary>
-	/// The one row of a report in sb_RbZod; a report with no stored row gets a new one (Nowy = 1).
+	/// The lines of the Rb-Zod part of Rb-Z (sb_RbZod), one row for each row definition valid on the report date.
 	/// </summary>
 	public class DBRbZod : AbstractMSSQLWrapper, IDBSprawozdanie
 	{
@@ -14,14 +14,23 @@ namespace DBWrapper.Sprawozdania
 		{
 			if (!this.isInCache())
 			{
+				// Row definitions with no stored line get Nowy = 1 and a new key, so the update command inserts them.
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbzod_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
-						ISNULL(rbzod_ID, NEWID()) AS rbzod_ID, @spr_id AS rbzod_spr_ID, rbzod_UwagaJST, rbzod_ZN, rbzod_ZO, rbzod_ZW
-					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbZod ON rbzod_spr_ID = @spr_id"), "rbzod_ID");
+						ISNULL(rbzod_ID, NEWID()) AS rbzod_ID, rbzod_spr_ID = @spr_id, rbzod_sw_ID = sw_ID,
+						rbzod_UwagaJST, rbzod_ZN, rbzod_ZO, rbzod_ZW,
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+					FROM sb_RbZod RIGHT OUTER JOIN
+						ad_SprawozdanieWiersz ON rbzod_sw_ID = sw_ID AND (rbzod_spr_ID = @spr_id OR rbzod_ID IS NULL) INNER JOIN
+						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-Z' INNER JOIN
+						ad_Slownik ad_Slownik2 ON ad_Slownik2.slo_ID = sw_CzescSprawozdania_slo_ID AND ad_Slownik2.slo_Kod = 'Rb-Zod'
+					WHERE sw_DataOd <= @spr_StanNa AND (sw_DataDo >= @spr_StanNa OR sw_DataDo IS NULL)
+					ORDER BY sw_Kolejnosc"), "rbzod_ID");
 				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_StanNa", SqlDbType.DateTime));
 				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
 				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
-					INSERT INTO [sb_RbZod] ([rbzod_ID], [rbzod_spr_ID], [rbzod_UwagaJST], [rbzod_ZN], [rbzod_ZO], [rbzod_ZW])
-					VALUES (@rbzod_ID, @rbzod_spr_ID, @rbzod_UwagaJST, @rbzod_ZN, @rbzod_ZO, @rbzod_ZW)
+					INSERT INTO [sb_RbZod] ([rbzod_ID], [rbzod_spr_ID], [rbzod_sw_ID], [rbzod_UwagaJST], [rbzod_ZN], [rbzod_ZO], [rbzod_ZW])
+					VALUES (@rbzod_ID, @rbzod_spr_ID, @rbzod_sw_ID, @rbzod_UwagaJST, @rbzod_ZN, @rbzod_ZO, @rbzod_ZW)
 				ELSE
 					UPDATE [sb_RbZod]
 					SET [rbzod_UwagaJST] = @rbzod_UwagaJST,
@@ -31,6 +40,7 @@ namespace DBWrapper.Sprawozdania
 					WHERE [rbzod_ID] = @rbzod_ID");
 				this.updateCommand.Parameters.Add("@rbzod_ID", SqlDbType.UniqueIdentifier, 16, "rbzod_ID");
 				this.updateCommand.Parameters.Add("@rbzod_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbzod_spr_ID");
+				this.updateCommand.Parameters.Add("@rbzod_sw_ID", SqlDbType.UniqueIdentifier, 16, "rbzod_sw_ID");
 				this.updateCommand.Parameters.Add("@rbzod_UwagaJST", SqlDbType.NText, 5000, "rbzod_UwagaJST");
 				this.updateCommand.Parameters.Add("@rbzod_ZN", SqlDbType.Money, 8, "rbzod_ZN");
 				this.updateCommand.Parameters.Add("@rbzod_ZO", SqlDbType.Money, 8, "rbzod_ZO");

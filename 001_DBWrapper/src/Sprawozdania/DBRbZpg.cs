@@ -6,7 +6,7 @@ using Velletec.Library.DbWrapper;
 namespace DBWrapper.Sprawozdania
 {
 	/// <summary>
-	/// The one row of a report in sb_RbZpg; a report with no stored row gets a new one (Nowy = 1).
+	/// The lines of the Rb-Zpg part of Rb-Z (sb_RbZpg), one row for each row definition valid on the report date.
 	/// </summary>
 	public class DBRbZpg : AbstractMSSQLWrapper, IDBSprawozdanie
 	{
@@ -14,14 +14,23 @@ namespace DBWrapper.Sprawozdania
 		{
 			if (!this.isInCache())
 			{
+				// Row definitions with no stored line get Nowy = 1 and a new key, so the update command inserts them.
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbzpg_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
-						ISNULL(rbzpg_ID, NEWID()) AS rbzpg_ID, @spr_id AS rbzpg_spr_ID, rbzpg_FP, rbzpg_G1, rbzpg_G2, rbzpg_G3, rbzpg_G4, rbzpg_O, rbzpg_PP, rbzpg_SP, rbzpg_UwagaJST
-					FROM (SELECT 1 AS Jeden) Raport LEFT OUTER JOIN sb_RbZpg ON rbzpg_spr_ID = @spr_id"), "rbzpg_ID");
+						ISNULL(rbzpg_ID, NEWID()) AS rbzpg_ID, rbzpg_spr_ID = @spr_id, rbzpg_sw_ID = sw_ID,
+						rbzpg_FP, rbzpg_G1, rbzpg_G2, rbzpg_G3, rbzpg_G4, rbzpg_O, rbzpg_PP, rbzpg_SP, rbzpg_UwagaJST,
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+					FROM sb_RbZpg RIGHT OUTER JOIN
+						ad_SprawozdanieWiersz ON rbzpg_sw_ID = sw_ID AND (rbzpg_spr_ID = @spr_id OR rbzpg_ID IS NULL) INNER JOIN
+						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-Z' INNER JOIN
+						ad_Slownik ad_Slownik2 ON ad_Slownik2.slo_ID = sw_CzescSprawozdania_slo_ID AND ad_Slownik2.slo_Kod = 'Rb-Zpg'
+					WHERE sw_DataOd <= @spr_StanNa AND (sw_DataDo >= @spr_StanNa OR sw_DataDo IS NULL)
+					ORDER BY sw_Kolejnosc"), "rbzpg_ID");
 				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_StanNa", SqlDbType.DateTime));
 				// Nowy chooses INSERT for the rows the select made up and UPDATE for stored ones.
 				this.updateCommand = new SqlCommand(@"IF @Nowy <> 0
-					INSERT INTO [sb_RbZpg] ([rbzpg_ID], [rbzpg_spr_ID], [rbzpg_FP], [rbzpg_G1], [rbzpg_G2], [rbzpg_G3], [rbzpg_G4], [rbzpg_O], [rbzpg_PP], [rbzpg_SP], [rbzpg_UwagaJST])
-					VALUES (@rbzpg_ID, @rbzpg_spr_ID, @rbzpg_FP, @rbzpg_G1, @rbzpg_G2, @rbzpg_G3, @rbzpg_G4, @rbzpg_O, @rbzpg_PP, @rbzpg_SP, @rbzpg_UwagaJST)
+					INSERT INTO [sb_RbZpg] ([rbzpg_ID], [rbzpg_spr_ID], [rbzpg_sw_ID], [rbzpg_FP], [rbzpg_G1], [rbzpg_G2], [rbzpg_G3], [rbzpg_G4], [rbzpg_O], [rbzpg_PP], [rbzpg_SP], [rbzpg_UwagaJST])
+					VALUES (@rbzpg_ID, @rbzpg_spr_ID, @rbzpg_sw_ID, @rbzpg_FP, @rbzpg_G1, @rbzpg_G2, @rbzpg_G3, @rbzpg_G4, @rbzpg_O, @rbzpg_PP, @rbzpg_SP, @rbzpg_UwagaJST)
 				ELSE
 					UPDATE [sb_RbZpg]
 					SET [rbzpg_FP] = @rbzpg_FP,
@@ -36,6 +45,7 @@ namespace DBWrapper.Sprawozdania
 					WHERE [rbzpg_ID] = @rbzpg_ID");
 				this.updateCommand.Parameters.Add("@rbzpg_ID", SqlDbType.UniqueIdentifier, 16, "rbzpg_ID");
 				this.updateCommand.Parameters.Add("@rbzpg_spr_ID", SqlDbType.UniqueIdentifier, 16, "rbzpg_spr_ID");
+				this.updateCommand.Parameters.Add("@rbzpg_sw_ID", SqlDbType.UniqueIdentifier, 16, "rbzpg_sw_ID");
 				this.updateCommand.Parameters.Add("@rbzpg_FP", SqlDbType.Money, 8, "rbzpg_FP");
 				this.updateCommand.Parameters.Add("@rbzpg_G1", SqlDbType.Money, 8, "rbzpg_G1");
 				this.updateCommand.Parameters.Add("@rbzpg_G2", SqlDbType.Money, 8, "rbzpg_G2");

@@ -24,6 +24,7 @@ namespace Model.Common.Parameters { }
 namespace Model.Common.AccessRights { }
 namespace Model.Common.Message { }
 namespace Model.Common.Interfaces { }
-// Przestrzenie bibliotek zewnętrznych importowane przez rdzeń (AbstractDomainClass), z których nic nie jest używane.
+// Przestrzenie bibliotek zewnętrznych importowane przez pliki programu (rdzeń: AbstractDomainClass), z których nic nie jest używane.
 namespace Velletec.ReportTool { }
 namespace Velletec.Library.Utils2 { }
+namespace MSSQLDataSource { }

@@ -18,5 +18,10 @@ namespace DBWrapper.NameFactory
         {
             get { return "rep_Tytul"; }
         }
+
+        public static string rez_ID
+        {
+            get { return "rep_rez_ID"; }
+        }
     }
 }

@@ -313,9 +313,9 @@ namespace Model.UchwalyWPF.Drzewko
             switch (elementMenu.Key)
             {
                 case "lista":
-                    // For the JST licence the list entry opens no list; it moves the
+                    // For the ZSX application type the list entry opens no list; it moves the
                     // selector's dictionary date to 1 January of the largest base year instead.
-                    if (Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JST)
+                    if (Licencja.Instance.TypJednostki == (int)Licencja.TypAplikacji.ZSX)
                     {
                         bool nie = Model.Administracja.jstSelector.GetInstance().NieInformujOZmianieDaty;
                         // The notification flag is switched off only for this date change and

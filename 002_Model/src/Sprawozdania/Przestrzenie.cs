@@ -44,3 +44,24 @@ namespace Model.XML.Schemas.Wejscia.Model.v1_0_1.Dane { }
 namespace Model.XMLExport { }
 namespace Model.Zalaczniki { }
 namespace Model.Inteligencja.Zasoby { }
+// Przestrzenie bibliotek zewnętrznych importowane przez pliki sprawozdań, z których nic nie jest używane.
+namespace ClearLogic2Class { }
+namespace CommonForms.Interfaces { }
+namespace Dalnerix.Common.Web.Finance.DataContracts { }
+namespace DBFExport { }
+namespace ExtFunctions { }
+namespace IFulService.V_2_28 { }
+namespace LS.Data.Model.Helpers { }
+namespace PlikiExcel { }
+namespace SprawMigrator { }
+namespace TXTextControl.DocumentServer.OCR.LineRecognition { }
+namespace Velletec.DataAccess { }
+namespace Velletec.JOResources { }
+namespace Velletec.Library.Compression { }
+namespace Velletec.Library.Dialogs { }
+namespace Velletec.Library.Linq { }
+namespace Velletec.Library.System { }
+namespace Velletec.Library.TracesClass { }
+namespace Velletec.Library.XmlFactory.XmlDataBase { }
+namespace Velletec.Library.XmlManager { }
+namespace Velletec.UserAccess { }

@@ -166,6 +166,3 @@ namespace Model.Analiza
         }
     }
 }
-
-// Przestrzeń importowana przez pliki drzewka analiz, w której nie ma już własnych klas.
-namespace Model.Account { }

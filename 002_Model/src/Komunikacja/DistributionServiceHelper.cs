@@ -29,6 +29,3 @@ namespace Model.Komunikacja
         }
     }
 }
-
-// Przestrzeń importowana przez pliki programu, w której nie ma już własnych klas.
-namespace Model.Komunikacja.Helpers { }

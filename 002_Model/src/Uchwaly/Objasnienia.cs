@@ -5,7 +5,7 @@ using System;
 using System.Xml;
 using Error = Model.Common.Error;
 using ErrorTypes = Model.Common.ErrorTypes;
-using XmlCom = Velletec.Library.XmlCommunication;
+using Utils = Model.Common.Utils;
 
 namespace Model.Uchwaly
 {

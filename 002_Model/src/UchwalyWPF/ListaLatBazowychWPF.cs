@@ -29,7 +29,7 @@ namespace Model.UchwalyWPF
             get { return true; }
         }
         public ListaLatBazowychWPF()
-            : base(ACL.WPF_ListaLatBazowych.Dodawanie, null, null, ACL.WPF_ListaLatBazowych.Usuwanie)
+            : base(DBWrapper.ACL.WPF_ListaLatBazowych.Dodawanie, null, null, DBWrapper.ACL.WPF_ListaLatBazowych.Usuwanie)
         {
             dbWrapper = new DBRokBazowy();
             PobierzDane();
@@ -94,9 +94,9 @@ namespace Model.UchwalyWPF
                     onDomainDialog(this, new DomainDialogEventArgs("Można usunąć tylko ostatni rok bazowy !", DomainDialog.MessageType.error));
                     return;
                 }
-                // Error means dependent documents exist; on success UsunRok raises Changed, which
+                // IstniejaPowiazaneDokumenty means dependent documents exist; on success UsunRok raises Changed, which
                 // refreshes this list.
-                if (RokBazowy.UsunRok(id) == DBRokBazowy.ReturnCode.Error)
+                if (RokBazowy.UsunRok(id) == DBRokBazowy.ReturnCode.IstniejaPowiazaneDokumenty)
                 {
                     onDomainDialog(this,
                                    new DomainDialogEventArgs(
@@ -123,7 +123,7 @@ namespace Model.UchwalyWPF
         {
             // In a unit installation the dictionary date follows the changed year (1 January of
             // it), with the notify flag held false during the set and then restored.
-            if (Licencja.Instance.TypJednostki == TypJednostki.Jednostka)
+            if (Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JST)
             {
                 var nieInformujOZmianieDaty = Administracja.jstSelector.GetInstance().NieInformujOZmianieDaty;
                 Administracja.jstSelector.GetInstance().NieInformujOZmianieDaty = false;

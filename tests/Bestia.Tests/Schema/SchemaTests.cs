@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
@@ -8,6 +9,7 @@ using DBWrapper.ACL;
 using DBWrapper.Administracja;
 using DBWrapper.Common;
 using DBWrapper.Uchwaly;
+using Model.EF;
 using Velletec.Library.DbWrapper;
 using Xunit;
 
@@ -161,6 +163,28 @@ namespace Bestia.Tests.Schema
 				cmd.Parameters.AddWithValue("@id", dokument);
 				cmd.ExecuteNonQuery();
 			}
+		}
+
+		/// <summary>
+		/// Each entity set of the EF model (Model.EF.Entities on the program's connection string)
+		/// reads from the tables and columns of a new database.
+		/// </summary>
+		[Fact(Skip = "until 002's EF model maps jst_API_Regon and fb_WartoscBitowa and PozycjaRb27S has a parameterless constructor")]
+		public void Kazdy_zbior_encji_EF_czyta_sie_ze_schematu()
+		{
+			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = NowaBaza();
+			List<string> bledy = new List<string>();
+			using (Entities entities = new Entities(Entities.ConnectionString))
+				foreach (PropertyInfo zbior in typeof(Entities).GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(DbSet<>)))
+					try
+					{
+						entities.Set(zbior.PropertyType.GetGenericArguments()[0]).Load();
+					}
+					catch (Exception e)
+					{
+						bledy.Add(zbior.Name + ": " + e.GetBaseException().Message);
+					}
+			Assert.True(bledy.Count == 0, string.Join("\n", bledy));
 		}
 
 		/// <summary>

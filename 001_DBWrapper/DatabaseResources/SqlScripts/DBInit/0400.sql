@@ -85,12 +85,7 @@ CREATE TABLE [dbo].[ad_DanaKontrolnaPozycja] (
 	[dkp_UrzadSkarbowy] nvarchar(255) NULL,
 	[dkp_Naleznosci] money NULL,
 	[dkp_NaleznosciPozostale] money NULL,
-	[dkp_Dysponent_jst_ID] uniqueidentifier NULL,
-	[dkp_DzialSymbol] nvarchar(255) NULL,
-	[dkp_RozdzialSymbol] nvarchar(255) NULL,
-	[dkp_ParagrafSymbol] nvarchar(255) NULL,
-	[dkp_FinansowanieParagrafuSymbol] nvarchar(255) NULL,
-	[dkp_JednostkaConstID] uniqueidentifier NULL
+	[dkp_Dysponent_jst_ID] uniqueidentifier NULL
 )
 GO
 
@@ -255,7 +250,7 @@ CREATE TABLE [dbo].[ad_Jednostka] (
 	[jst_PoprzedniaWersja_jst_ID] uniqueidentifier NULL,
 	[jst_JednostkaNadrzedna_jst_ID] uniqueidentifier NULL,
 	[jst_OrganWykonawczy_slo_ID] uniqueidentifier NULL,
-	[jst_API_Regon] nvarchar(255) NULL,
+	[jst_API_Regon] bit NULL DEFAULT 0,
 	[jst_WojewodztwoNazwa] nvarchar(255) NULL,
 	[jst_PowiatNazwa] nvarchar(255) NULL
 )
@@ -326,7 +321,19 @@ CREATE TABLE [dbo].[ad_JednostkaRegon] (
 	[jor_CzyZnaleziono] bit NULL DEFAULT 0,
 	[jor_KodGUS] nvarchar(255) NULL,
 	[jor_KodMSWiA] nvarchar(255) NULL,
-	[jor_NazwaWgBestii] nvarchar(255) NULL
+	[jor_NazwaWgBestii] nvarchar(255) NULL,
+	[jor_DataWpisuDoRejestruEwidencji] datetime NULL,
+	[jor_DataPowstania] datetime NULL,
+	[jor_DataRozpoczeciaDzialalnosci] datetime NULL,
+	[jor_DataWpisuDoRegon] datetime NULL,
+	[jor_DataZawieszeniaDzialalnosci] datetime NULL,
+	[jor_DataWznowieniaDzialalnosci] datetime NULL,
+	[jor_DataZaistnieniaZmiany] datetime NULL,
+	[jor_DataZakonczeniaDzialalnosci] datetime NULL,
+	[jor_DataSkresleniaZRegon] datetime NULL,
+	[jor_DataOrzeczeniaOUpadlosci] datetime NULL,
+	[jor_DataZakonczeniaPostepowaniaUpadlosciowego] datetime NULL,
+	[jor_LiczbaJednLokalnych] int NULL
 )
 GO
 
@@ -951,8 +958,8 @@ CREATE TABLE [dbo].[kom_Dane] (
 	[dn_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[dn_Opis] nvarchar(max) NULL,
 	[dn_Dane] varbinary(max) NULL,
-	[dn_Podpis] nvarchar(255) NULL,
-	[dn_Status] nvarchar(255) NULL,
+	[dn_Podpis] tinyint NULL,
+	[dn_Status] int NULL,
 	[dn_Data] datetime NULL,
 	[dn_Nazwa] nvarchar(255) NULL,
 	[dn_Wersja] int NULL,
@@ -974,20 +981,20 @@ CREATE TABLE [dbo].[kom_Konfiguracja] (
 	[kon_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[kon_UrlSerwera] nvarchar(255) NULL,
 	[kon_DataOstOdbioru_SRK] datetime NULL,
-	[kon_Bilet] nvarchar(255) NULL,
+	[kon_Bilet] uniqueidentifier NULL,
 	[kon_DataOstOdbioru_SKB] datetime NULL,
 	[kon_DataOstOdbioru_PW] datetime NULL,
 	[kon_NatWyslj] bit NULL DEFAULT 0,
 	[kon_AlternatywnyUrlSerwera] nvarchar(255) NULL,
-	[kon_RozmiarPaczkiDanych] nvarchar(255) NULL,
-	[kon_OkresSynchronizacji] nvarchar(255) NULL,
+	[kon_RozmiarPaczkiDanych] int NULL,
+	[kon_OkresSynchronizacji] int NULL,
 	[kon_KomunikacjaOffline] bit NULL DEFAULT 0,
 	[kon_UseProxy] bit NULL DEFAULT 0,
 	[kon_UseProxyLogin] bit NULL DEFAULT 0,
 	[kon_ProxyAdres] nvarchar(255) NULL,
 	[kon_ProxyLogin] nvarchar(255) NULL,
 	[kon_ProxyPassword] nvarchar(255) NULL,
-	[kon_ProxyPort] nvarchar(255) NULL,
+	[kon_ProxyPort] int NULL,
 	[kon_UseDefaultCredentials] bit NULL DEFAULT 0,
 	[kon_UseProxyCredentials] bit NULL DEFAULT 0,
 	[kon_DataOstOdbioru] datetime NULL,
@@ -1007,14 +1014,18 @@ CREATE TABLE [dbo].[kom_Konfiguracja] (
 	[kon_Gus_EndpointAddress] nvarchar(255) NULL,
 	[kon_Gus_Login] nvarchar(255) NULL,
 	[kon_Gus_Haslo] nvarchar(255) NULL,
-	[kon_Gus_DataDo] nvarchar(255) NULL,
+	[kon_Gus_DataDo] datetime NULL,
 	[kon_LogUslugi] nvarchar(255) NULL,
 	[kon_SciezkaOffline] nvarchar(255) NULL,
 	[kon_SmtpHost] nvarchar(255) NULL,
 	[kon_SmtpUserName] nvarchar(255) NULL,
 	[kon_SmtpPassword] nvarchar(255) NULL,
 	[kon_SmtpFrom] nvarchar(255) NULL,
-	[kon_CryptoVerifierUrl] nvarchar(255) NULL
+	[kon_CryptoVerifierUrl] nvarchar(255) NULL,
+	[kon_WyslanoOffline] bit NULL DEFAULT 0,
+	[kon_EtapAktualizacjiUslugi] int NULL,
+	[kon_NumerDanych] bigint NULL,
+	[kon_SmtpPort] int NULL
 )
 GO
 
@@ -1265,10 +1276,6 @@ CREATE TABLE [dbo].[sb_Rb27s] (
 	[rb27s_par_ID] uniqueidentifier NULL,
 	[rb27s_roz_ID] uniqueidentifier NULL,
 	[rb27s_spr_ID] uniqueidentifier NULL,
-	[rb27s_DzialSymbol] nvarchar(255) NULL,
-	[rb27s_RozdzialSymbol] nvarchar(255) NULL,
-	[rb27s_ParagrafSymbol] nvarchar(255) NULL,
-	[rb27s_FinParSymbol] nvarchar(255) NULL,
 	[rb27s_UwagaRIO] nvarchar(max) NULL,
 	[rb27s_DzialOryginalny] nvarchar(255) NULL,
 	[rb27s_RozdzialOryginalny] nvarchar(255) NULL,
@@ -1346,16 +1353,11 @@ CREATE TABLE [dbo].[sb_Rb28s] (
 	[rb28s_par_ID] uniqueidentifier NULL,
 	[rb28s_roz_ID] uniqueidentifier NULL,
 	[rb28s_spr_ID] uniqueidentifier NULL,
-	[rb28s_DzialSymbol] nvarchar(255) NULL,
-	[rb28s_RozdzialSymbol] nvarchar(255) NULL,
-	[rb28s_ParagrafSymbol] nvarchar(255) NULL,
-	[rb28s_FinParSymbol] nvarchar(255) NULL,
 	[rb28s_UwagaRIO] nvarchar(max) NULL,
 	[rb28s_DzialOryginalny] nvarchar(255) NULL,
 	[rb28s_RozdzialOryginalny] nvarchar(255) NULL,
 	[rb28s_ParagrafOryginalny] nvarchar(255) NULL,
-	[rb28s_FinParOryginalny] nvarchar(255) NULL,
-	[rb28s_GrupaSymbol] nvarchar(255) NULL
+	[rb28s_FinParOryginalny] nvarchar(255) NULL
 )
 GO
 
@@ -2538,9 +2540,7 @@ CREATE TABLE [dbo].[sb_Sprawozdanie] (
 	[spr_typ] nvarchar(255) NULL,
 	[spr_czesc] nvarchar(255) NULL,
 	[spr_StanNa] datetime NULL,
-	[spr_OdpowiedzJST] nvarchar(255) NULL,
-	[spr_JednostkaConstID] uniqueidentifier NULL,
-	[spr_OkresSprawozdawczyID] uniqueidentifier NULL
+	[spr_OdpowiedzJST] nvarchar(255) NULL
 )
 GO
 
@@ -2647,6 +2647,14 @@ CREATE TABLE [dbo].[sub_CzescSubwencjiDefinicja] (
 	[czs_dz_ID] uniqueidentifier NULL,
 	[czs_par_ID] uniqueidentifier NULL,
 	[czs_roz_ID] uniqueidentifier NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_CzescSubwencjiRealizacja] (
+	[cre_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[cre_sur_ID] uniqueidentifier NULL,
+	[cre_czs_ID] uniqueidentifier NULL,
+	[cre_Kwota] money NULL
 )
 GO
 
@@ -2790,21 +2798,7 @@ GO
 
 CREATE TABLE [dbo].[sub_SubwencjaDefinicja] (
 	[sub_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sub_JednostkaConst_IDView] nvarchar(255) NULL,
-	[sub_RataSzablon] nvarchar(255) NULL,
-	[sub_RataSzablonDefinicja] nvarchar(255) NULL,
-	[sub_CzescSubwencjiDefinicja] nvarchar(255) NULL,
-	[sub_SubwencjaDefinicja] nvarchar(255) NULL,
-	[sub_rok_ID] uniqueidentifier NULL,
-	[sub_Pismo] nvarchar(255) NULL,
-	[sub_SubwencjaRealizacjaMax] nvarchar(255) NULL,
-	[sub_SzablonyImportow] nvarchar(255) NULL,
-	[sub_SzablonyImportow_1] nvarchar(255) NULL,
-	[sub_ParametrDefinicja] nvarchar(255) NULL,
-	[sub_SubwencjaRezerwa] nvarchar(255) NULL,
-	[sub_RezerwaDefinicja] nvarchar(255) NULL,
-	[sub_ParametrWartoscMax] nvarchar(255) NULL,
-	[sub_Rok] int NULL
+	[sub_rok_ID] uniqueidentifier NULL
 )
 GO
 
@@ -2942,13 +2936,10 @@ CREATE TABLE [dbo].[uch_Plan] (
 	[pl_rzp_ID] uniqueidentifier NULL,
 	[pl_udp_ID] uniqueidentifier NULL,
 	[pl_UwagaJst] nvarchar(max) NULL,
-	[pl_UkladWykonawczy_pl_IDOut] nvarchar(255) NULL,
+	[pl_UkladWykonawczy_pl_IDOut] uniqueidentifier NULL,
 	[pl_ZalacznikDruk] int NULL,
 	[pl_ParametryWydruku] nvarchar(max) NULL,
-	[pl_PodpisWiazacyPrawnieOpis] nvarchar(255) NULL,
-	[pl_UkladWykonawczyIDOut] uniqueidentifier NULL,
-	[pl_RozporzadzenieID] uniqueidentifier NULL,
-	[pl_DotyczyDokumentuID] uniqueidentifier NULL
+	[pl_PodpisWiazacyPrawnieOpis] nvarchar(255) NULL
 )
 GO
 
@@ -2982,24 +2973,15 @@ CREATE TABLE [dbo].[uch_Pozycja] (
 	[poz_roz_ID] uniqueidentifier NULL,
 	[poz_tyt_ID] uniqueidentifier NULL,
 	[poz_zfi_ID] uniqueidentifier NULL,
-	[poz_DzialSymbol] nvarchar(255) NULL,
-	[poz_RozdzialSymbol] nvarchar(255) NULL,
-	[poz_ParagrafSymbol] nvarchar(255) NULL,
-	[poz_FinParSymbol] nvarchar(255) NULL,
 	[poz_UwagaJst] nvarchar(max) NULL,
 	[poz_UwagaRio] nvarchar(max) NULL,
 	[poz_RokRozpoczecia] int NULL,
 	[poz_RokZakonczenia] int NULL,
-	[poz_GrupaSymbol] nvarchar(255) NULL,
-	[poz_GrupaRozpSymbol] nvarchar(255) NULL,
 	[poz_zad_ID] uniqueidentifier NULL,
-	[poz_JednostkaConstID] uniqueidentifier NULL,
 	[poz_ObszarInterwencjiID] uniqueidentifier NULL,
 	[poz_ProgramID] uniqueidentifier NULL,
 	[poz_PriorytetID] uniqueidentifier NULL,
-	[poz_DzialanieID] uniqueidentifier NULL,
-	[poz_TypPozycjiPlanuJPBID] uniqueidentifier NULL,
-	[poz_ZrodloFinansowaniaInwestycjiID] uniqueidentifier NULL
+	[poz_DzialanieID] uniqueidentifier NULL
 )
 GO
 
@@ -3147,8 +3129,7 @@ CREATE TABLE [dbo].[uch_SzczegolowoscZalacznikow] (
 	[sz_Nadkategoria_slo_ID] uniqueidentifier NULL,
 	[sz_Zalacznik_slo_ID] uniqueidentifier NULL,
 	[sz_WypelnianeKolumny] bigint NULL,
-	[sz_udp_ID] uniqueidentifier NULL,
-	[sz_UkladDokumentowPlanistycznychID] uniqueidentifier NULL
+	[sz_udp_ID] uniqueidentifier NULL
 )
 GO
 
@@ -3181,8 +3162,7 @@ CREATE TABLE [dbo].[uch_UkladDokumentowPlanistycznych] (
 	[udp_DataDo] datetime NULL,
 	[udp_PoziomSystemu_slo_ID] uniqueidentifier NULL,
 	[udp_TypUkladuDokPlanistycznych_slo_ID] uniqueidentifier NULL,
-	[udp_GrupyWPlanachFinansowych] bit NULL DEFAULT 0,
-	[udp_JednostkaConstID] uniqueidentifier NULL
+	[udp_GrupyWPlanachFinansowych] bit NULL DEFAULT 0
 )
 GO
 

@@ -13,6 +13,7 @@ using DBWrapper;
 using DBWrapper.Sprawozdania;
 using Microsoft.Xades;
 using Model.Administracja;
+using PDFSignDll;
 using Model.com.galvitix.cryptoverifier;
 using Model.Common;
 using Velletec.Library.DbWrapper;

@@ -403,7 +403,7 @@ namespace Model.Sprawozdania
                     foreach (PodpisXades pxades in ListaPodpisow)
                     {
                         if(!pxades.Rejection)
-                            if (pxades.VerData == null || pxades.VerData.StatusEnum == StatusPodpisuEnum.Nieweryfikowany)
+                            if (pxades.VerData == null || pxades.VerData.StatusEnum == PodpisWeryfikacjaEnum.Nieweryfikowany)
                             {
                                 ErrorList.Add(new Error("Jeśli podpisy nie są zweryfikowane nie można ustawiać tego stanu!",
                                                         ErrorTypes.Error, "PodpisWiazacyPrawnieSlownikowy"));

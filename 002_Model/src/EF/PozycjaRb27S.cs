@@ -19,6 +19,10 @@ namespace Model.EF
 
 		}
 
+		protected PozycjaRb27S()
+		{
+		}
+
 		public System.Guid ID
         {
             get;

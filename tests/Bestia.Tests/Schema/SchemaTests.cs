@@ -169,7 +169,7 @@ namespace Bestia.Tests.Schema
 		/// Each entity set of the EF model (Model.EF.Entities on the program's connection string)
 		/// reads from the tables and columns of a new database.
 		/// </summary>
-		[Fact(Skip = "until 002's EF model maps jst_API_Regon and fb_WartoscBitowa and PozycjaRb27S has a parameterless constructor")]
+		[Fact]
 		public void Kazdy_zbior_encji_EF_czyta_sie_ze_schematu()
 		{
 			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = NowaBaza();

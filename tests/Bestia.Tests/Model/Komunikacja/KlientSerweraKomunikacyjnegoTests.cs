@@ -38,6 +38,7 @@ namespace Bestia.Tests.Model.Komunikacja
 				using (StreamReader r = new StreamReader(ctx.Request.InputStream))
 					zadanieXml = ctx.Request.Headers["SOAPAction"] + "\n" + r.ReadToEnd();
 				byte[] body = Encoding.UTF8.GetBytes(string.Format(Koperta, odpowiedz));
+				ctx.Response.KeepAlive = false;
 				ctx.Response.ContentType = "text/xml; charset=utf-8";
 				ctx.Response.ContentLength64 = body.Length;
 				ctx.Response.OutputStream.Write(body, 0, body.Length);

@@ -159,10 +159,12 @@ namespace Model.Komunikacja
         }
 
         /// <summary>
-        /// Czy obiekt o tym identyfikatorze czeka w skrzynce roboczej lub nadawczej.
+        /// Czy obiekt o tym identyfikatorze czeka w skrzynce roboczej lub nadawczej (listy skrzynek
+        /// łączą się z tabelą jednostek selektora sesji, stąd jego instancja).
         /// </summary>
         public bool CzyJestSkladnikWRoboczejLubNadawczej(Guid id)
         {
+            Model.Administracja.jstSelector.GetInstance();
             SimpleParameterCollection bezFiltra = new SimpleParameterCollection();
             return ZawieraSkladnik(new DBWrapper.Komunikacja.DBRoboczaDane().GetExtendedTable(bezFiltra), id, null)
                 || ZawieraSkladnik(new DBWrapper.Komunikacja.DBNadawcza().GetExtendedTable(bezFiltra), id, null);
@@ -173,6 +175,7 @@ namespace Model.Komunikacja
         /// </summary>
         public bool CzySkladnikJestWWyslanej(Guid id, Type typ, DateTime dataOd)
         {
+            Model.Administracja.jstSelector.GetInstance();
             SimpleParameterCollection parametry = new SimpleParameterCollection();
             parametry.Add("dataOd", dataOd);
             return ZawieraSkladnik(new DBWrapper.Komunikacja.DBWyslaneDane().GetExtendedTable(parametry), id, typ);

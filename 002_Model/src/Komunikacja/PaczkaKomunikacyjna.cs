@@ -258,7 +258,7 @@ namespace Model.Komunikacja
         {
             XmlDocument doc = ZbudujDokument();
             MemoryStream ms = new MemoryStream();
-            using (XmlWriter xml = XmlWriter.Create(ms, new XmlWriterSettings { Encoding = new UTF8Encoding(false), Indent = true }))
+            using (XmlWriter xml = XmlWriter.Create(ms, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
                 doc.Save(xml);
             ms.Position = 0;
             return ms;

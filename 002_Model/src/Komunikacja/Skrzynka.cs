@@ -181,6 +181,7 @@ namespace Model.Komunikacja
     {
         public SkrzynkaLista(DBBaseFilter db, string nazwa)
         {
+            Model.Administracja.jstSelector.GetInstance();
             dbWrapper = db;
             NazwaListy = nazwa;
             Title = nazwa;

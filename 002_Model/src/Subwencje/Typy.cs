@@ -1,3 +1,5 @@
+using Model.Common;
+
 namespace Model.Subwencje
 {
     public delegate void AfterPodzialAdministracyjnySelected(object sender, AfterPodzialAdministracyjnySelectedArgs e);

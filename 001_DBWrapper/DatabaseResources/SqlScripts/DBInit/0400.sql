@@ -31,7 +31,7 @@ CREATE TABLE [dbo].[ad_CechaDefinicja] (
 	[ced_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[ced_Nazwa] nvarchar(255) NULL,
 	[ced_Kod] nvarchar(255) NULL,
-	[ced_Typ_slo_ID] nvarchar(255) NULL,
+	[ced_Typ_slo_ID] uniqueidentifier NULL,
 	[ced_rok_ID] uniqueidentifier NULL
 )
 GO
@@ -85,12 +85,7 @@ CREATE TABLE [dbo].[ad_DanaKontrolnaPozycja] (
 	[dkp_UrzadSkarbowy] nvarchar(255) NULL,
 	[dkp_Naleznosci] money NULL,
 	[dkp_NaleznosciPozostale] money NULL,
-	[dkp_Dysponent_jst_ID] uniqueidentifier NULL,
-	[dkp_DzialSymbol] nvarchar(255) NULL,
-	[dkp_RozdzialSymbol] nvarchar(255) NULL,
-	[dkp_ParagrafSymbol] nvarchar(255) NULL,
-	[dkp_FinansowanieParagrafuSymbol] nvarchar(255) NULL,
-	[dkp_JednostkaConstID] uniqueidentifier NULL
+	[dkp_Dysponent_jst_ID] uniqueidentifier NULL
 )
 GO
 
@@ -255,7 +250,7 @@ CREATE TABLE [dbo].[ad_Jednostka] (
 	[jst_PoprzedniaWersja_jst_ID] uniqueidentifier NULL,
 	[jst_JednostkaNadrzedna_jst_ID] uniqueidentifier NULL,
 	[jst_OrganWykonawczy_slo_ID] uniqueidentifier NULL,
-	[jst_API_Regon] nvarchar(255) NULL,
+	[jst_API_Regon] bit NULL DEFAULT 0,
 	[jst_WojewodztwoNazwa] nvarchar(255) NULL,
 	[jst_PowiatNazwa] nvarchar(255) NULL
 )
@@ -263,7 +258,9 @@ GO
 
 CREATE TABLE [dbo].[ad_JednostkaDodatkoweOsoby] (
 	[jstk_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[jstk_Jednostka_jst_ConstID] uniqueidentifier NULL
+	[jstk_Jednostka_jst_ConstID] uniqueidentifier NULL,
+	[jstk_Email] nvarchar(255) NULL,
+	[jstk_DomyslnyOdbiorcaSubwencji] bit NULL DEFAULT 0
 )
 GO
 
@@ -324,7 +321,19 @@ CREATE TABLE [dbo].[ad_JednostkaRegon] (
 	[jor_CzyZnaleziono] bit NULL DEFAULT 0,
 	[jor_KodGUS] nvarchar(255) NULL,
 	[jor_KodMSWiA] nvarchar(255) NULL,
-	[jor_NazwaWgBestii] nvarchar(255) NULL
+	[jor_NazwaWgBestii] nvarchar(255) NULL,
+	[jor_DataWpisuDoRejestruEwidencji] datetime NULL,
+	[jor_DataPowstania] datetime NULL,
+	[jor_DataRozpoczeciaDzialalnosci] datetime NULL,
+	[jor_DataWpisuDoRegon] datetime NULL,
+	[jor_DataZawieszeniaDzialalnosci] datetime NULL,
+	[jor_DataWznowieniaDzialalnosci] datetime NULL,
+	[jor_DataZaistnieniaZmiany] datetime NULL,
+	[jor_DataZakonczeniaDzialalnosci] datetime NULL,
+	[jor_DataSkresleniaZRegon] datetime NULL,
+	[jor_DataOrzeczeniaOUpadlosci] datetime NULL,
+	[jor_DataZakonczeniaPostepowaniaUpadlosciowego] datetime NULL,
+	[jor_LiczbaJednLokalnych] int NULL
 )
 GO
 
@@ -333,6 +342,24 @@ CREATE TABLE [dbo].[ad_JstZw] (
 	[jzw_Jednostka_jst_ID] uniqueidentifier NULL,
 	[jzw_Zwiazek_jst_ID] uniqueidentifier NULL,
 	[jzw_Udzial] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_Kategoria] (
+	[kat_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[kat_Nazwa] nvarchar(255) NULL,
+	[kat_Symbol] nvarchar(255) NULL,
+	[kat_Wyliczenie] bit NOT NULL DEFAULT 0,
+	[kat_DataOd] datetime NULL,
+	[kat_DataDo] datetime NULL,
+	[kat_DataOstAktualizacji] datetime NULL,
+	[kat_Grupa] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ad_KategoriaPozycja] (
+	[kap_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[kap_kat_ID] uniqueidentifier NULL
 )
 GO
 
@@ -413,15 +440,15 @@ CREATE TABLE [dbo].[ad_Paczka] (
 	[pa_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[pa_Symbol] nvarchar(255) NULL,
 	[pa_Nazwa] nvarchar(255) NULL,
-	[pa_OdbiorcaTyp] nvarchar(255) NULL,
+	[pa_OdbiorcaTyp] bigint NULL,
 	[pa_TypOkresu_slo_ID] uniqueidentifier NULL,
 	[pa_DataOd] datetime NULL,
 	[pa_DataDo] datetime NULL,
 	[pa_Atrybut] bigint NULL,
-	[pa_ZawieraSprawozdaniaJednostkowe] nvarchar(255) NULL,
+	[pa_ZawieraSprawozdaniaJednostkowe] bit NULL,
 	[pa_WartoscBitowa] bigint NULL,
 	[pa_Kolejnosc] int NULL,
-	[pa_ZawieraSprawozdaniaJOP] nvarchar(255) NULL
+	[pa_ZawieraSprawozdaniaJOP] bit NULL
 )
 GO
 
@@ -583,9 +610,7 @@ GO
 
 CREATE TABLE [dbo].[ad_SlownikPrzynaleznosci] (
 	[sp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sp_Opis] nvarchar(max) NULL,
-	[sp_executesql] nvarchar(255) NULL,
-	[sp_helpdb] nvarchar(255) NULL
+	[sp_Opis] nvarchar(max) NULL
 )
 GO
 
@@ -642,10 +667,10 @@ CREATE TABLE [dbo].[ad_SprawozdanieOkres] (
 	[so_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[so_DataDo] datetime NULL,
 	[so_DataOd] datetime NULL,
-	[so_JednostkiPodlegajaceLikwidacji] nvarchar(255) NULL,
+	[so_JednostkiPodlegajaceLikwidacji] bit NULL,
 	[so_Okres_slo_ID] uniqueidentifier NULL,
-	[so_Paczka] nvarchar(255) NULL,
-	[so_TypJednostki] nvarchar(255) NULL,
+	[so_Paczka] bigint NULL,
+	[so_TypJednostki] bigint NULL,
 	[so_TypSprawozdania_slo_ID] uniqueidentifier NULL
 )
 GO
@@ -933,8 +958,8 @@ CREATE TABLE [dbo].[kom_Dane] (
 	[dn_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[dn_Opis] nvarchar(max) NULL,
 	[dn_Dane] varbinary(max) NULL,
-	[dn_Podpis] nvarchar(255) NULL,
-	[dn_Status] nvarchar(255) NULL,
+	[dn_Podpis] tinyint NULL,
+	[dn_Status] int NULL,
 	[dn_Data] datetime NULL,
 	[dn_Nazwa] nvarchar(255) NULL,
 	[dn_Wersja] int NULL,
@@ -956,23 +981,24 @@ CREATE TABLE [dbo].[kom_Konfiguracja] (
 	[kon_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[kon_UrlSerwera] nvarchar(255) NULL,
 	[kon_DataOstOdbioru_SRK] datetime NULL,
-	[kon_Bilet] nvarchar(255) NULL,
+	[kon_Bilet] uniqueidentifier NULL,
 	[kon_DataOstOdbioru_SKB] datetime NULL,
 	[kon_DataOstOdbioru_PW] datetime NULL,
 	[kon_NatWyslj] bit NULL DEFAULT 0,
 	[kon_AlternatywnyUrlSerwera] nvarchar(255) NULL,
-	[kon_RozmiarPaczkiDanych] nvarchar(255) NULL,
-	[kon_OkresSynchronizacji] nvarchar(255) NULL,
+	[kon_RozmiarPaczkiDanych] int NULL,
+	[kon_OkresSynchronizacji] int NULL,
 	[kon_KomunikacjaOffline] bit NULL DEFAULT 0,
 	[kon_UseProxy] bit NULL DEFAULT 0,
 	[kon_UseProxyLogin] bit NULL DEFAULT 0,
 	[kon_ProxyAdres] nvarchar(255) NULL,
 	[kon_ProxyLogin] nvarchar(255) NULL,
 	[kon_ProxyPassword] nvarchar(255) NULL,
-	[kon_ProxyPort] nvarchar(255) NULL,
+	[kon_ProxyPort] int NULL,
 	[kon_UseDefaultCredentials] bit NULL DEFAULT 0,
 	[kon_UseProxyCredentials] bit NULL DEFAULT 0,
 	[kon_DataOstOdbioru] datetime NULL,
+	[kon_DataOstWyslania] datetime NULL,
 	[kon_TrezorUrl] nvarchar(255) NULL,
 	[kon_TrezorLogin] nvarchar(255) NULL,
 	[kon_TrezorHaslo] nvarchar(255) NULL,
@@ -988,14 +1014,24 @@ CREATE TABLE [dbo].[kom_Konfiguracja] (
 	[kon_Gus_EndpointAddress] nvarchar(255) NULL,
 	[kon_Gus_Login] nvarchar(255) NULL,
 	[kon_Gus_Haslo] nvarchar(255) NULL,
-	[kon_Gus_DataDo] nvarchar(255) NULL,
+	[kon_Gus_DataDo] datetime NULL,
 	[kon_LogUslugi] nvarchar(255) NULL,
 	[kon_SciezkaOffline] nvarchar(255) NULL,
 	[kon_SmtpHost] nvarchar(255) NULL,
 	[kon_SmtpUserName] nvarchar(255) NULL,
 	[kon_SmtpPassword] nvarchar(255) NULL,
 	[kon_SmtpFrom] nvarchar(255) NULL,
-	[kon_CryptoVerifierUrl] nvarchar(255) NULL
+	[kon_CryptoVerifierUrl] nvarchar(255) NULL,
+	[kon_WyslanoOffline] bit NULL DEFAULT 0,
+	[kon_EtapAktualizacjiUslugi] int NULL,
+	[kon_NumerDanych] bigint NULL,
+	[kon_SmtpPort] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[kom_NieZatwierdzone] (
+	[nzw_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[nzw_dn_ID] uniqueidentifier NULL
 )
 GO
 
@@ -1032,6 +1068,16 @@ CREATE TABLE [dbo].[ma_Wariant] (
 	[war_Symulacja] nvarchar(255) NULL,
 	[war_Typ_slo_ID] uniqueidentifier NULL,
 	[war_Uzytkownik] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[ma_WariantWartosc] (
+	[wwa_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[wwa_war_ID] uniqueidentifier NULL,
+	[wwa_jst_ID] uniqueidentifier NULL,
+	[wwa_Rok] int NULL,
+	[wwa_Kwartal] int NULL,
+	[wwa_Wartosc] money NULL
 )
 GO
 
@@ -1230,10 +1276,6 @@ CREATE TABLE [dbo].[sb_Rb27s] (
 	[rb27s_par_ID] uniqueidentifier NULL,
 	[rb27s_roz_ID] uniqueidentifier NULL,
 	[rb27s_spr_ID] uniqueidentifier NULL,
-	[rb27s_DzialSymbol] nvarchar(255) NULL,
-	[rb27s_RozdzialSymbol] nvarchar(255) NULL,
-	[rb27s_ParagrafSymbol] nvarchar(255) NULL,
-	[rb27s_FinParSymbol] nvarchar(255) NULL,
 	[rb27s_UwagaRIO] nvarchar(max) NULL,
 	[rb27s_DzialOryginalny] nvarchar(255) NULL,
 	[rb27s_RozdzialOryginalny] nvarchar(255) NULL,
@@ -1311,16 +1353,11 @@ CREATE TABLE [dbo].[sb_Rb28s] (
 	[rb28s_par_ID] uniqueidentifier NULL,
 	[rb28s_roz_ID] uniqueidentifier NULL,
 	[rb28s_spr_ID] uniqueidentifier NULL,
-	[rb28s_DzialSymbol] nvarchar(255) NULL,
-	[rb28s_RozdzialSymbol] nvarchar(255) NULL,
-	[rb28s_ParagrafSymbol] nvarchar(255) NULL,
-	[rb28s_FinParSymbol] nvarchar(255) NULL,
 	[rb28s_UwagaRIO] nvarchar(max) NULL,
 	[rb28s_DzialOryginalny] nvarchar(255) NULL,
 	[rb28s_RozdzialOryginalny] nvarchar(255) NULL,
 	[rb28s_ParagrafOryginalny] nvarchar(255) NULL,
-	[rb28s_FinParOryginalny] nvarchar(255) NULL,
-	[rb28s_GrupaSymbol] nvarchar(255) NULL
+	[rb28s_FinParOryginalny] nvarchar(255) NULL
 )
 GO
 
@@ -1982,7 +2019,8 @@ CREATE TABLE [dbo].[sb_RbNDS] (
 	[rbnds_P] money NULL,
 	[rbnds_UwagaJST] nvarchar(max) NULL,
 	[rbnds_W] money NULL,
-	[rbnds_spr_ID] uniqueidentifier NULL
+	[rbnds_spr_ID] uniqueidentifier NULL,
+	[rbnds_sw_ID] uniqueidentifier NULL
 )
 GO
 
@@ -2502,9 +2540,7 @@ CREATE TABLE [dbo].[sb_Sprawozdanie] (
 	[spr_typ] nvarchar(255) NULL,
 	[spr_czesc] nvarchar(255) NULL,
 	[spr_StanNa] datetime NULL,
-	[spr_OdpowiedzJST] nvarchar(255) NULL,
-	[spr_JednostkaConstID] uniqueidentifier NULL,
-	[spr_OkresSprawozdawczyID] uniqueidentifier NULL
+	[spr_OdpowiedzJST] nvarchar(255) NULL
 )
 GO
 
@@ -2614,8 +2650,18 @@ CREATE TABLE [dbo].[sub_CzescSubwencjiDefinicja] (
 )
 GO
 
+CREATE TABLE [dbo].[sub_CzescSubwencjiRealizacja] (
+	[cre_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[cre_sur_ID] uniqueidentifier NULL,
+	[cre_czs_ID] uniqueidentifier NULL,
+	[cre_Kwota] money NULL
+)
+GO
+
 CREATE TABLE [dbo].[sub_KwotaSubwencjiDefinicja] (
-	[ksd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY
+	[ksd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[ks_czs_ID] uniqueidentifier NULL,
+	[ks_Nazwa] nvarchar(255) NULL
 )
 GO
 
@@ -2707,7 +2753,14 @@ CREATE TABLE [dbo].[sub_RezerwaPodzial] (
 	[rep_DataUtworzenia] datetime NULL,
 	[rep_Kwota] money NULL,
 	[rep_PodstawaPrawna] nvarchar(max) NULL,
-	[rep_Kryterium] nvarchar(255) NULL
+	[rep_Kryterium] nvarchar(255) NULL,
+	[rep_psm_ID] uniqueidentifier NULL,
+	[rep_dz_ID] uniqueidentifier NULL,
+	[rep_roz_ID] uniqueidentifier NULL,
+	[rep_par_ID] uniqueidentifier NULL,
+	[rep_dz_Symbol] nvarchar(255) NULL,
+	[rep_roz_Symbol] nvarchar(255) NULL,
+	[rep_par_Symbol] nvarchar(255) NULL
 )
 GO
 
@@ -2745,21 +2798,7 @@ GO
 
 CREATE TABLE [dbo].[sub_SubwencjaDefinicja] (
 	[sub_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sub_JednostkaConst_IDView] nvarchar(255) NULL,
-	[sub_RataSzablon] nvarchar(255) NULL,
-	[sub_RataSzablonDefinicja] nvarchar(255) NULL,
-	[sub_CzescSubwencjiDefinicja] nvarchar(255) NULL,
-	[sub_SubwencjaDefinicja] nvarchar(255) NULL,
-	[sub_rok_ID] uniqueidentifier NULL,
-	[sub_Pismo] nvarchar(255) NULL,
-	[sub_SubwencjaRealizacjaMax] nvarchar(255) NULL,
-	[sub_SzablonyImportow] nvarchar(255) NULL,
-	[sub_SzablonyImportow_1] nvarchar(255) NULL,
-	[sub_ParametrDefinicja] nvarchar(255) NULL,
-	[sub_SubwencjaRezerwa] nvarchar(255) NULL,
-	[sub_RezerwaDefinicja] nvarchar(255) NULL,
-	[sub_ParametrWartoscMax] nvarchar(255) NULL,
-	[sub_Rok] int NULL
+	[sub_rok_ID] uniqueidentifier NULL
 )
 GO
 
@@ -2897,13 +2936,10 @@ CREATE TABLE [dbo].[uch_Plan] (
 	[pl_rzp_ID] uniqueidentifier NULL,
 	[pl_udp_ID] uniqueidentifier NULL,
 	[pl_UwagaJst] nvarchar(max) NULL,
-	[pl_UkladWykonawczy_pl_IDOut] nvarchar(255) NULL,
+	[pl_UkladWykonawczy_pl_IDOut] uniqueidentifier NULL,
 	[pl_ZalacznikDruk] int NULL,
 	[pl_ParametryWydruku] nvarchar(max) NULL,
-	[pl_PodpisWiazacyPrawnieOpis] nvarchar(255) NULL,
-	[pl_UkladWykonawczyIDOut] uniqueidentifier NULL,
-	[pl_RozporzadzenieID] uniqueidentifier NULL,
-	[pl_DotyczyDokumentuID] uniqueidentifier NULL
+	[pl_PodpisWiazacyPrawnieOpis] nvarchar(255) NULL
 )
 GO
 
@@ -2937,24 +2973,15 @@ CREATE TABLE [dbo].[uch_Pozycja] (
 	[poz_roz_ID] uniqueidentifier NULL,
 	[poz_tyt_ID] uniqueidentifier NULL,
 	[poz_zfi_ID] uniqueidentifier NULL,
-	[poz_DzialSymbol] nvarchar(255) NULL,
-	[poz_RozdzialSymbol] nvarchar(255) NULL,
-	[poz_ParagrafSymbol] nvarchar(255) NULL,
-	[poz_FinParSymbol] nvarchar(255) NULL,
 	[poz_UwagaJst] nvarchar(max) NULL,
 	[poz_UwagaRio] nvarchar(max) NULL,
 	[poz_RokRozpoczecia] int NULL,
 	[poz_RokZakonczenia] int NULL,
-	[poz_GrupaSymbol] nvarchar(255) NULL,
-	[poz_GrupaRozpSymbol] nvarchar(255) NULL,
 	[poz_zad_ID] uniqueidentifier NULL,
-	[poz_JednostkaConstID] uniqueidentifier NULL,
 	[poz_ObszarInterwencjiID] uniqueidentifier NULL,
 	[poz_ProgramID] uniqueidentifier NULL,
 	[poz_PriorytetID] uniqueidentifier NULL,
-	[poz_DzialanieID] uniqueidentifier NULL,
-	[poz_TypPozycjiPlanuJPBID] uniqueidentifier NULL,
-	[poz_ZrodloFinansowaniaInwestycjiID] uniqueidentifier NULL
+	[poz_DzialanieID] uniqueidentifier NULL
 )
 GO
 
@@ -3102,8 +3129,7 @@ CREATE TABLE [dbo].[uch_SzczegolowoscZalacznikow] (
 	[sz_Nadkategoria_slo_ID] uniqueidentifier NULL,
 	[sz_Zalacznik_slo_ID] uniqueidentifier NULL,
 	[sz_WypelnianeKolumny] bigint NULL,
-	[sz_udp_ID] uniqueidentifier NULL,
-	[sz_UkladDokumentowPlanistycznychID] uniqueidentifier NULL
+	[sz_udp_ID] uniqueidentifier NULL
 )
 GO
 
@@ -3136,8 +3162,7 @@ CREATE TABLE [dbo].[uch_UkladDokumentowPlanistycznych] (
 	[udp_DataDo] datetime NULL,
 	[udp_PoziomSystemu_slo_ID] uniqueidentifier NULL,
 	[udp_TypUkladuDokPlanistycznych_slo_ID] uniqueidentifier NULL,
-	[udp_GrupyWPlanachFinansowych] bit NULL DEFAULT 0,
-	[udp_JednostkaConstID] uniqueidentifier NULL
+	[udp_GrupyWPlanachFinansowych] bit NULL DEFAULT 0
 )
 GO
 
@@ -4351,13 +4376,79 @@ INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_Usuwanie
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('160D3678-4BA8-55A4-B803-33078792C851', '51673B8A-96E8-5663-827C-93C0E825F4E6', N'EdycjaWylaczen', N'EdycjaWylaczen', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AB095DF1-103B-5E8F-B4C0-609DDF39DF2A', '51673B8A-96E8-5663-827C-93C0E825F4E6', N'PodlegaAgregacji', N'PodlegaAgregacji', 2, 2, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7868FD27-9F40-55C1-85F7-D476B62A2A1B', '51673B8A-96E8-5663-827C-93C0E825F4E6', N'PodpisElektronicznyWymagaRoli', N'PodpisElektronicznyWymagaRoli', 3, 4, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('8F676DFC-F43C-58D2-8FF6-160DDEB35DE5', N'atrybutyStatusowDokumentowPlanistycznych', N'atrybutyStatusowDokumentowPlanistycznych', 0, 1, 0, 0)
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F94F80B7-24CE-5E1D-B651-861E00DF799F', '8F676DFC-F43C-58D2-8FF6-160DDEB35DE5', N'StatusNieMozeZostacUkryty', N'StatusNieMozeZostacUkryty', 1, 1, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B3E9078F-A2C1-5ACD-BA83-CE4038DEE1A2', '8F676DFC-F43C-58D2-8FF6-160DDEB35DE5', N'StatusUstwianyPoWysylce', N'StatusUstwianyPoWysylce', 2, 2, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'atrybutyStatusowDokumentowWPF', N'atrybutyStatusowDokumentowWPF', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'atrybutyStatusowDokumentowPlanistycznych', N'Atrybuty statusów dokumentów planistycznych', 0, 1, 1, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F94F80B7-24CE-5E1D-B651-861E00DF799F', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'StatusNieMozeZostacUkryty', N'StatusNieMozeZostacUkryty', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B3E9078F-A2C1-5ACD-BA83-CE4038DEE1A2', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'StatusUstwianyPoWysylce', N'StatusUstwianyPoWysylce', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('CDF3C929-BDEE-5D27-AFD3-DD6EA95CFB4E', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'StatusBlokujeMozliwoscEdycjiUwag', N'StatusBlokujeMozliwoscEdycjiUwag', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2A65B75F-89E7-59CE-8FFA-0C1E8EB01D20', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'UstawPoImporcieXMLPodpisanego', N'UstawPoImporcieXMLPodpisanego', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('4E83BFB0-EFC6-526F-AA4B-1CC6B462C5B4', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'ReadOnly', N'ReadOnly', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('CA76B5D3-DBF5-5BEC-ABBA-991466B5139C', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'SekcjaZalacznikiReadOnly', N'SekcjaZalacznikiReadOnly', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7CE4DD17-D2FB-5EFE-A73A-AB01D5B1820D', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'SekcjaDanePodstawoweReadOnly', N'SekcjaDanePodstawoweReadOnly', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F60E3EAF-FF06-52DA-A94D-7F0DFAF773A6', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'SekcjaOpisReadOnly', N'SekcjaOpisReadOnly', 8, 128, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('EDED0112-83F1-5C09-BD2C-C23E4507F807', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'SekcjaAtrybutyReadOnly', N'SekcjaAtrybutyReadOnly', 9, 256, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('4CA67215-93F8-5884-9DC4-C12A11CB4ED3', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'SekcjaDokumentyPowiazaneReadOnly', N'SekcjaDokumentyPowiazaneReadOnly', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8B713B1A-AED9-56E0-AFC2-D2DCB2A05B2B', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'SekcjaRozstrzygniecieReadOnly', N'SekcjaRozstrzygniecieReadOnly', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6D839FB7-370B-5EF7-97FB-0392DBD8A7F0', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'UmozliwiaWyslanie', N'UmozliwiaWyslanie', 12, 2048, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3C01364C-827A-5703-B651-A88D91FC571F', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'UmozliwiaPodpisanie', N'UmozliwiaPodpisanie', 13, 4096, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('12F5BE30-E42C-5A9D-AEF7-65E85B5CF156', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'WymaganaWeryfikacjaDokumentu', N'WymaganaWeryfikacjaDokumentu', 14, 8192, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('068565A9-0969-5A93-A62D-C8AAFC0F953B', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'WymagajWypelnieniaCzesciRozstrzygnieciaNadzorczego', N'WymagajWypelnieniaCzesciRozstrzygnieciaNadzorczego', 15, 16384, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('CB109DDF-95EC-5555-A82E-C0B852B5F4B3', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'PosiadaWyodrebnioneDaneWPostaciXML', N'PosiadaWyodrebnioneDaneWPostaciXML', 16, 32768, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D087E848-E5D0-5F1D-B05C-AC2EF32C0EDF', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'StatusUstawianyPoSciagnieciuZSerweraKomunikacyjnego', N'StatusUstawianyPoSciagnieciuZSerweraKomunikacyjnego', 17, 65536, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('09DDE25F-2D23-5631-A564-C8FD72894FBB', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'StatusUstawianyPrzyPierwszymStworzeniuDokumentu', N'StatusUstawianyPrzyPierwszymStworzeniuDokumentu', 18, 131072, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('20A03347-DBBE-5327-8B44-1203906FFCDC', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'StatusUstawianyPoOdbiorzeZgodySprostowaniaDokumentu', N'StatusUstawianyPoOdbiorzeZgodySprostowaniaDokumentu', 19, 262144, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F2139D20-AD96-5CF1-B522-C3FF1F728EF0', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'NiePozwalajUsunac', N'NiePozwalajUsunac', 20, 524288, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('56DDCA59-CD40-449F-9A6B-6CA84102EAFD', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'UmozliwiaStworzenieSprostowania', N'UmozliwiaStworzenieSprostowania', 21, 1048576, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FB16FFD7-FC8A-542B-902E-328E280E2F20', '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', N'StatusUstawianyPoWyslaniuZgodySprostowaniaDokumentu', N'StatusUstawianyPoWyslaniuZgodySprostowaniaDokumentu', 22, 2097152, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'atrybutyStatusowDokumentowWPF', N'Atrybuty statusów dokumentów WPF', 0, 1, 1, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A6DB8683-3EBD-5966-B0BA-7C30767D0C0C', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'StatusNieMozeZostacUkryty', N'StatusNieMozeZostacUkryty', 1, 1, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'atrybutyStatusowSprawozdan', N'atrybutyStatusowSprawozdan', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A0329CBD-3580-5A70-B4ED-90C6E07875CF', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'StatusUstwianyPoWysylce', N'StatusUstwianyPoWysylce', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9D88ECFB-A295-587F-A176-9E5F0E003D4E', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'StatusBlokujeMozliwoscEdycjiUwag', N'StatusBlokujeMozliwoscEdycjiUwag', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D7067627-33E1-5F74-871E-EC8A1E6D7278', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'UstawPoImporcieXMLPodpisanego', N'UstawPoImporcieXMLPodpisanego', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('39555F98-59F1-548D-AEB2-ABE18285A966', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'ReadOnly', N'ReadOnly', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8CF4BDF6-B03D-58CB-A8AB-608A74938190', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'SekcjaZalacznikiReadOnly', N'SekcjaZalacznikiReadOnly', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D2626004-FB89-53E3-AEBF-9952D764AF7C', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'SekcjaDanePodstawoweReadOnly', N'SekcjaDanePodstawoweReadOnly', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3C78BAA1-1948-530C-87ED-AFDF98F96C73', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'SekcjaOpisReadOnly', N'SekcjaOpisReadOnly', 8, 128, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0B65C43C-85E1-5DDE-927C-4945FA478288', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'SekcjaAtrybutyReadOnly', N'SekcjaAtrybutyReadOnly', 9, 256, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0FF374B7-D66A-5BAE-B9BC-DCCA8DE057B8', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'SekcjaDokumentyPowiazaneReadOnly', N'SekcjaDokumentyPowiazaneReadOnly', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('91471BE1-5C53-5467-BEFB-8E2BF7685C77', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'SekcjaRozstrzygniecieReadOnly', N'SekcjaRozstrzygniecieReadOnly', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D81A386F-E081-59B6-80DE-D0FA7AF4F39E', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'UmozliwiaWyslanie', N'UmozliwiaWyslanie', 12, 2048, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3ECE0C16-BED1-5C73-80F0-87E8ABC86A9B', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'UmozliwiaPodpisanie', N'UmozliwiaPodpisanie', 13, 4096, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('1C53D976-A336-5117-97E8-EE50E3975647', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'WymaganaWeryfikacjaDokumentu', N'WymaganaWeryfikacjaDokumentu', 14, 8192, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('4930C946-1B4E-55B1-8026-FB4E9E6F2086', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'WymagajWypelnieniaCzesciRozstrzygnieciaNadzorczego', N'WymagajWypelnieniaCzesciRozstrzygnieciaNadzorczego', 15, 16384, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('EBAE419C-4D29-5D1B-87DC-29B4544A9CE9', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'PosiadaWyodrebnioneDaneWPostaciXML', N'PosiadaWyodrebnioneDaneWPostaciXML', 16, 32768, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9C3453F4-BF0B-5D2F-A52C-A3B97DD41A13', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'StatusUstawianyPoSciagnieciuZSerweraKomunikacyjnego', N'StatusUstawianyPoSciagnieciuZSerweraKomunikacyjnego', 17, 65536, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('92DA113F-A097-565D-BAFB-A8D39346C9A0', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'StatusUstawianyPrzyPierwszymStworzeniuDokumentu', N'StatusUstawianyPrzyPierwszymStworzeniuDokumentu', 18, 131072, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6071F676-8C04-5244-A9FC-54079DAE806F', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'StatusUstawianyPoOdbiorzeZgodySprostowaniaDokumentu', N'StatusUstawianyPoOdbiorzeZgodySprostowaniaDokumentu', 19, 262144, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D6BFD460-2530-5E02-BB55-5A2A13EF539D', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'NiePozwalajUsunac', N'NiePozwalajUsunac', 20, 524288, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3A7C59F8-36DB-52CD-A1FA-DC36E84E6535', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'UmozliwiaStworzenieSprostowania', N'UmozliwiaStworzenieSprostowania', 21, 1048576, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F8F94A77-F6FF-506E-9AE7-14798D63E243', 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', N'StatusUstawianyPoWyslaniuZgodySprostowaniaDokumentu', N'StatusUstawianyPoWyslaniuZgodySprostowaniaDokumentu', 22, 2097152, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'atrybutyStatusowSprawozdan', N'Atrybuty statusów sprawozdań', 0, 1, 1, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A7D6AEE8-80B9-5785-84FD-79B6415574D4', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'StatusNieMozeZostacUkryty', N'StatusNieMozeZostacUkryty', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F8755AD2-F634-4110-BF3F-27DFC0E59996', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'StatusUstwianyPoWysylce', N'StatusUstwianyPoWysylce', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2AE675F0-287B-5D03-93E7-FAEBFF2BEDBD', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'StatusBlokujeMozliwoscEdycjiUwag', N'StatusBlokujeMozliwoscEdycjiUwag', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('04FE446C-91A9-5BED-8434-A52B569FEF11', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'UstawPoImporcieXMLPodpisanego', N'UstawPoImporcieXMLPodpisanego', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('779188E8-4B3E-45B4-B914-3BF5658AF5D9', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'UmozliwiaWyslanieSprawozdania', N'UmozliwiaWyslanieSprawozdania', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8629E0BE-93CA-5F97-84E5-A65733869E2B', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'DokumentReadOnly', N'DokumentReadOnly', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('1E96400E-1DA0-5C6B-8AD1-B8A5DC95A6C7', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'DokumentKompletny', N'DokumentKompletny', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9CD189C2-0448-52FA-B9D4-D49F384376A7', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'UmozliwiaPodpisanieSprawozdania', N'UmozliwiaPodpisanieSprawozdania', 8, 128, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D22E79EC-C266-5672-BC65-40F2E64A6244', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'UmozliwiaDokonanieAgregacji', N'UmozliwiaDokonanieAgregacji', 9, 256, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6A779361-949A-5A06-83AA-9B2E2A78DB2B', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'WymaganaWeryfikacjaSprawozdania', N'WymaganaWeryfikacjaSprawozdania', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('252EA485-8F09-59DC-A4B8-AAA641EC2E69', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'ZnacznikWygenerowany', N'ZnacznikWygenerowany', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C01B4BBE-7413-504F-BD5B-70630E083152', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'ZnacznikZweryfikowany', N'ZnacznikZweryfikowany', 12, 2048, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('17AB1C00-16B3-5906-AEC5-D75BB50D4060', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'StatusUstawianyPoAgregacji', N'StatusUstawianyPoAgregacji', 13, 4096, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F8BA2CAB-2D29-5383-84C5-AD326FA27817', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'SprawozdaniePosiadaWyodrebnioneDaneWPostaciXML', N'SprawozdaniePosiadaWyodrebnioneDaneWPostaciXML', 14, 8192, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E57B5AA9-FBBA-5D3B-A537-95249BE90105', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'StatusUstawianyPoOdbiorzeZadaniaKorektySprawozdania', N'StatusUstawianyPoOdbiorzeZadaniaKorektySprawozdania', 15, 16384, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7B61CB64-F8C5-5ABD-9728-C988480B12C6', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'StatusUstawianyPoWyslaniuZadaniaKorektySprawozdania', N'StatusUstawianyPoWyslaniuZadaniaKorektySprawozdania', 16, 32768, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D6E6C37F-64C7-58F3-A4D0-E9354F495BC4', 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', N'NieUsuwajPodczasOdzyskiwania', N'NieUsuwajPodczasOdzyskiwania', 17, 65536, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('3273C419-61BE-5B76-A336-AE4BC6FD8B49', N'atrybuty2Statusow', N'Cechy statusów', 0, 1, 1, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E24EFB9C-DDCB-5720-9ADA-EE9756D979B8', '3273C419-61BE-5B76-A336-AE4BC6FD8B49', N'Pierwszy', N'Pierwszy', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('336D221E-D833-505A-A848-5CCB4DE0005B', '3273C419-61BE-5B76-A336-AE4BC6FD8B49', N'Ostatni', N'Ostatni', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5A9D5549-C2BA-5C3F-936D-C02AA97196B4', '3273C419-61BE-5B76-A336-AE4BC6FD8B49', N'Zaznaczenie jest nieodwracalne', N'Zaznaczenie jest nieodwracalne', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('51F2DD19-0841-5496-9919-CB06E0DA6D84', '3273C419-61BE-5B76-A336-AE4BC6FD8B49', N'Odwracalna', N'Odwracalna', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('216A4046-A1B6-5A0B-A17D-FCB1FA78B8D3', '3273C419-61BE-5B76-A336-AE4BC6FD8B49', N'Obliczenie', N'Obliczenie', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('EF60210D-9022-5B47-A8B4-B45521BF2401', '3273C419-61BE-5B76-A336-AE4BC6FD8B49', N'Wykonawcza', N'Wykonawcza', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('4149E120-50E0-511E-BD65-92FAD4A9C2E1', '3273C419-61BE-5B76-A336-AE4BC6FD8B49', N'Dzienna', N'Dzienna', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F27DCC94-5063-51B4-BEA4-604BE87D680A', '3273C419-61BE-5B76-A336-AE4BC6FD8B49', N'Reczny', N'Ustawiany przez program', 8, 128, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('5323C0B6-5B68-5CA2-A46C-B717C96DDA55', N'AtrybutyTypuJednostki', N'AtrybutyTypuJednostki', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('85069EE8-B50C-51C6-8734-EDAD33BC84E1', '5323C0B6-5B68-5CA2-A46C-B717C96DDA55', N'BilansJednostkowy', N'BilansJednostkowy', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('74DC7DE2-9FEB-572F-8B17-EDDD03A693F5', N'czesciBudzetu', N'czesciBudzetu', 0, 1, 0, 0)
@@ -4440,7 +4531,14 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('51A95D4E-17AE-5ADA-974A-6B610978907F', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.UchwalyWPF.SzablonImportuZalacznikaWPF', N'Model.UchwalyWPF.SzablonImportuZalacznikaWPF', 37, 68719476736, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('328DA4D9-F552-5C91-B9AC-B9C2EEE87142', N'kolumnyDanychKontrolnych', N'kolumnyDanychKontrolnych', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'kolumnyPozycjiZalacznikowBudzetowych', N'kolumnyPozycjiZalacznikowBudzetowych', 0, 1, 0, 0)
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('E7E2D144-3BAD-5FF6-86C3-1D7D7140BFEE', N'kolumnyZalacznikaWPF', N'kolumnyZalacznikaWPF', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('B30E8AB9-D812-4AE5-BA02-AFA3C820A78F', N'kolumnyZalacznikaWPF', N'Kolumny załącznika WPF', 0, 1, 1, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9C762E3C-4511-59E6-A107-C467E1B0807D', 'B30E8AB9-D812-4AE5-BA02-AFA3C820A78F', N'Symbol', N'Symbol', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('43E4E29B-80ED-5764-B9EA-22FFECE5E962', 'B30E8AB9-D812-4AE5-BA02-AFA3C820A78F', N'Formula', N'Formuła', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BA116019-8894-5A7B-9A63-6A849CDE4240', 'B30E8AB9-D812-4AE5-BA02-AFA3C820A78F', N'Wyszczegolnienie', N'Wyszczególnienie', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BD5560E1-747C-5E9D-9169-C1A3313B727C', 'B30E8AB9-D812-4AE5-BA02-AFA3C820A78F', N'Wykonanie03', N'Wykonanie 03', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9A211BFA-1265-5307-A4D5-D9C83D9C4CAD', 'B30E8AB9-D812-4AE5-BA02-AFA3C820A78F', N'Wykonanie02', N'Wykonanie 02', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('CA641503-053B-5B17-ADB0-8B328AA96A7F', 'B30E8AB9-D812-4AE5-BA02-AFA3C820A78F', N'Plan3Kwartal01', N'Plan 3 kwartał 01', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('DC5674F7-22D7-5920-96B3-85D3A5F242A2', 'B30E8AB9-D812-4AE5-BA02-AFA3C820A78F', N'PrzewidywaneWykonanie01', N'Przewidywane wykonanie 01', 7, 64, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('E628844B-E927-5946-8AED-AF37FC89B35E', N'KonfiguracjaAgregacjiSprawozdan', N'KonfiguracjaAgregacjiSprawozdan', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('CE30C896-6EF5-53B9-A5DB-BC3E00FDACB2', N'KonfiguracjaOdmowyPodpisu', N'KonfiguracjaOdmowyPodpisu', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('9AC3B248-75F6-5877-8881-979BEE320FEA', N'kwartaly', N'kwartaly', 0, 1, 0, 0)
@@ -4567,34 +4665,88 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0D3488AA-C214-5DE3-8316-2AB23D057647', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-UZ', N'Rb-UZ', 25, 16777216, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7B2B249D-4F98-5BF1-982C-A137670DC8B6', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-Z', N'Rb-Z', 26, 33554432, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F72BDBF2-224E-5DD7-A523-F56CCCD7C643', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'Rb-ZN', N'Rb-ZN', 27, 67108864, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B5C52B3A-97D7-5068-83C8-A66493352487', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'SP-1', N'SP-1', 28, 134217728, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B459EB9C-1F9A-4334-8594-9F22F5B9EB99', '36D5F3C2-F91C-56EF-8DDB-2B5DE3C12330', N'SP-1', N'SP-1', 28, 134217728, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('3F8E8363-F91D-5BD4-9877-2FDA359DE0D7', N'srodkiSpecjalne', N'srodkiSpecjalne', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('58E168A6-1E0F-5A1D-9F43-C9F4ACDD059F', '3F8E8363-F91D-5BD4-9877-2FDA359DE0D7', N'200', N'200', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('2AFFBA79-EB0E-547B-8D5C-298E6A2468DE', N'statusyDanychKontrolnych', N'statusyDanychKontrolnych', 0, 1, 0, 1)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6523DAF9-DCA9-522C-87E5-BA161F163028', '2AFFBA79-EB0E-547B-8D5C-298E6A2468DE', N'roboczy', N'roboczy', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('105C3708-B792-56B7-B7E3-99C7222EC0BF', '2AFFBA79-EB0E-547B-8D5C-298E6A2468DE', N'zatwierdzony', N'zatwierdzony', 2, 2, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('C097B00F-BC8E-57E5-AD1D-03731D7192B8', N'statusyDokumentowPlanistycznychJO', N'statusyDokumentowPlanistycznychJO', 0, 1, 0, 1)
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('0B035CFB-CBCA-57D8-BC51-A30432226122', N'statusyDokumentowPlanistycznychJST', N'statusyDokumentowPlanistycznychJST', 0, 1, 0, 1)
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BA4CA2FC-114D-5521-BD87-536189625A6A', '0B035CFB-CBCA-57D8-BC51-A30432226122', N'Uchwalony', N'Uchwalony', 1, 1, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('75014F99-7A19-53AD-985E-24F1A90C6CB8', '0B035CFB-CBCA-57D8-BC51-A30432226122', N'Zamkniety', N'Zamkniety', 2, 2, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2A0D35DF-C70F-5D63-9932-C3CE7B10290A', '0B035CFB-CBCA-57D8-BC51-A30432226122', N'Zatwierdzony', N'Zatwierdzony', 3, 4, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('E9036F49-3119-52F9-8C64-211EEF20B57D', N'statusyDokumentowPlanistycznychMF', N'statusyDokumentowPlanistycznychMF', 0, 1, 0, 1)
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('D5EB8BE1-4303-5F84-ACAA-86AC1B34B86D', N'statusyDokumentowPlanistycznychRIO', N'statusyDokumentowPlanistycznychRIO', 0, 1, 0, 1)
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('4798CA58-D302-51B8-A362-DC4A2F24D78B', N'statusyDokumentowSymulacjiWPF', N'statusyDokumentowSymulacjiWPF', 0, 1, 0, 1)
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('EEE90FD2-A82E-5E15-80B4-4659A42B00DE', N'statusyDokumentowWPF_JST', N'statusyDokumentowWPF_JST', 0, 1, 0, 1)
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('09FFC048-20F3-5156-B602-4E1FAD66604D', 'EEE90FD2-A82E-5E15-80B4-4659A42B00DE', N'WyslanyDoRio', N'WyslanyDoRio', 1, 1, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('4B83BBF3-C2EF-50A9-974D-886D8989AF6A', N'statusyDokumentowWPF_MF', N'statusyDokumentowWPF_MF', 0, 1, 0, 1)
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('1EF7BD0A-625B-5BE4-BF21-09643CE864C2', N'statusyDokumentowWPF_RIO', N'statusyDokumentowWPF_RIO', 0, 1, 0, 1)
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('A8EA45A1-15A4-51FE-B548-DF54B7438E18', N'statusyRegulKontrolnych', N'statusyRegulKontrolnych', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy, mslo_Atrybut_mslo_ID, mslo_Atrybut2_mslo_ID) VALUES ('C097B00F-BC8E-57E5-AD1D-03731D7192B8', N'statusyDokumentowPlanistycznychJO', N'Statusy dokumentów planistycznych JO', 0, 1, 1, 1, '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', '3273C419-61BE-5B76-A336-AE4BC6FD8B49')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AE5F3C1D-C2A2-5F36-9306-5BE39E3C6AB0', 'C097B00F-BC8E-57E5-AD1D-03731D7192B8', N'Roboczy', N'Roboczy', 1, 1, 132097, 1, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('032652BD-2927-592C-9C0E-276B647BB018', 'C097B00F-BC8E-57E5-AD1D-03731D7192B8', N'Zatwierdzony', N'Zatwierdzony', 2, 2, 572440, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9D3DC2EE-B431-5975-B358-2E5677E4204A', 'C097B00F-BC8E-57E5-AD1D-03731D7192B8', N'Wyslany', N'Wysłany', 3, 4, 525334, 132, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AF119AB7-A831-520E-B872-709D0D665636', 'C097B00F-BC8E-57E5-AD1D-03731D7192B8', N'Zamkniety', N'Zamknięty', 4, 8, 525328, 2, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy, mslo_Atrybut_mslo_ID, mslo_Atrybut2_mslo_ID) VALUES ('0B035CFB-CBCA-57D8-BC51-A30432226122', N'statusyDokumentowPlanistycznychJST', N'Statusy dokumentów planistycznych JST', 0, 1, 1, 1, '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', '3273C419-61BE-5B76-A336-AE4BC6FD8B49')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7C4B37BF-F930-5324-B2A5-48E243C7F753', '0B035CFB-CBCA-57D8-BC51-A30432226122', N'Roboczy', N'Roboczy', 1, 1, 132097, 1, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2A0D35DF-C70F-5D63-9932-C3CE7B10290A', '0B035CFB-CBCA-57D8-BC51-A30432226122', N'Zatwierdzony', N'Zatwierdzony', 2, 2, 13328, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BA4CA2FC-114D-5521-BD87-536189625A6A', '0B035CFB-CBCA-57D8-BC51-A30432226122', N'Uchwalony', N'Uchwalony', 3, 4, 564248, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('17DCB1BA-F159-59EA-B142-72E166AF2A37', '0B035CFB-CBCA-57D8-BC51-A30432226122', N'WyslanyDoRio', N'Wysłany do RIO', 4, 8, 525334, 132, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9F9B2235-257D-5B98-AEE1-2FEDAFE233E3', '0B035CFB-CBCA-57D8-BC51-A30432226122', N'DoSprostowania', N'Do sprostowania', 5, 16, 1836048, 128, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('75014F99-7A19-53AD-985E-24F1A90C6CB8', '0B035CFB-CBCA-57D8-BC51-A30432226122', N'Zamkniety', N'Zamknięty', 6, 32, 525328, 2, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy, mslo_Atrybut_mslo_ID, mslo_Atrybut2_mslo_ID) VALUES ('E9036F49-3119-52F9-8C64-211EEF20B57D', N'statusyDokumentowPlanistycznychMF', N'Statusy dokumentów planistycznych MF', 0, 1, 1, 1, '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', '3273C419-61BE-5B76-A336-AE4BC6FD8B49')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A4FEA402-DDF8-525B-B39A-A366F849897E', 'E9036F49-3119-52F9-8C64-211EEF20B57D', N'Wplynal', N'Wpłynął', 1, 1, 590865, 1, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('DB8335A2-3EE3-5CD2-BEA0-3951AC7F0CC2', 'E9036F49-3119-52F9-8C64-211EEF20B57D', N'Zamkniety', N'Zamknięty', 2, 2, 525328, 2, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy, mslo_Atrybut_mslo_ID, mslo_Atrybut2_mslo_ID) VALUES ('D5EB8BE1-4303-5F84-ACAA-86AC1B34B86D', N'statusyDokumentowPlanistycznychRIO', N'Statusy dokumentów planistycznych RIO', 0, 1, 1, 1, '64BAFA5C-6DC8-427F-9253-8DBD2EEDA90C', '3273C419-61BE-5B76-A336-AE4BC6FD8B49')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6FBF8586-0473-5147-B30F-658E4394C676', 'D5EB8BE1-4303-5F84-ACAA-86AC1B34B86D', N'Wplynal', N'Wpłynął', 1, 1, 589841, 1, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3E3AB586-0D81-51A8-81C0-72E4E7A93B71', 'D5EB8BE1-4303-5F84-ACAA-86AC1B34B86D', N'Zweryfikowany', N'Zweryfikowany', 2, 2, 532496, 8, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F07A1DD7-8EA3-5F1A-963A-A3A68C41A969', 'D5EB8BE1-4303-5F84-ACAA-86AC1B34B86D', N'RozstrzygniecieNadzorcze', N'Rozstrzygnięcie nadzorcze', 3, 4, 540688, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2C2F962B-6E15-53B5-93A2-B214237F0AF5', 'D5EB8BE1-4303-5F84-ACAA-86AC1B34B86D', N'DoWyslania', N'Do wysłania', 4, 8, 530448, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('04FC70B1-A1FB-5831-A3BA-CD065DB41308', 'D5EB8BE1-4303-5F84-ACAA-86AC1B34B86D', N'Wyslany', N'Wysłany', 5, 16, 524310, 132, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('EB081D18-23C8-5801-99E2-46BE546F5FA1', 'D5EB8BE1-4303-5F84-ACAA-86AC1B34B86D', N'Zamkniety', N'Zamknięty', 6, 32, 525328, 2, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy, mslo_Atrybut_mslo_ID, mslo_Atrybut2_mslo_ID) VALUES ('4798CA58-D302-51B8-A362-DC4A2F24D78B', N'statusyDokumentowSymulacjiWPF', N'Statusy symulacji WPF', 0, 1, 1, 1, 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', '3273C419-61BE-5B76-A336-AE4BC6FD8B49')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0C2257A4-A288-502B-B723-E5956D6B31FF', '4798CA58-D302-51B8-A362-DC4A2F24D78B', N'Robocza', N'Robocza', 1, 1, 132097, 1, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FA004AA6-1201-5AE8-859B-17BADB5E975C', '4798CA58-D302-51B8-A362-DC4A2F24D78B', N'Zamknieta', N'Zamknięta', 2, 2, 1040, 2, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy, mslo_Atrybut_mslo_ID, mslo_Atrybut2_mslo_ID) VALUES ('EEE90FD2-A82E-5E15-80B4-4659A42B00DE', N'statusyDokumentowWPF_JST', N'Statusy dokumentów WPF JST', 0, 1, 1, 1, 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', '3273C419-61BE-5B76-A336-AE4BC6FD8B49')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2B2CE465-FCAE-5095-A35D-E016E77B1ABE', 'EEE90FD2-A82E-5E15-80B4-4659A42B00DE', N'Roboczy', N'Roboczy', 1, 1, 132097, 1, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D7E661BF-F30A-5338-A49D-3156B9D2655C', 'EEE90FD2-A82E-5E15-80B4-4659A42B00DE', N'Zatwierdzony', N'Zatwierdzony', 2, 2, 13328, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B03E867B-5E84-5067-A214-4A6880921D89', 'EEE90FD2-A82E-5E15-80B4-4659A42B00DE', N'Uchwalony', N'Uchwalony', 3, 4, 564248, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('09FFC048-20F3-5156-B602-4E1FAD66604D', 'EEE90FD2-A82E-5E15-80B4-4659A42B00DE', N'WyslanyDoRio', N'Wysłany do RIO', 4, 8, 525334, 132, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F1814D64-C31E-5EB1-AFFE-89EE3C213FC3', 'EEE90FD2-A82E-5E15-80B4-4659A42B00DE', N'DoSprostowania', N'Do sprostowania', 5, 16, 1836048, 128, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('1A6A0FC8-47C8-5842-A57C-810B1DE5CEA6', 'EEE90FD2-A82E-5E15-80B4-4659A42B00DE', N'Zamkniety', N'Zamknięty', 6, 32, 525328, 2, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy, mslo_Atrybut_mslo_ID, mslo_Atrybut2_mslo_ID) VALUES ('4B83BBF3-C2EF-50A9-974D-886D8989AF6A', N'statusyDokumentowWPF_MF', N'Statusy dokumentów WPF MF', 0, 1, 1, 1, 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', '3273C419-61BE-5B76-A336-AE4BC6FD8B49')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('488672D4-0D29-59FA-BFC7-29A927475B3A', '4B83BBF3-C2EF-50A9-974D-886D8989AF6A', N'Wplynal', N'Wpłynął', 1, 1, 590865, 1, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8ED08C21-59AE-5829-A422-7E3ED835B5DA', '4B83BBF3-C2EF-50A9-974D-886D8989AF6A', N'Zamkniety', N'Zamknięty', 2, 2, 525328, 2, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy, mslo_Atrybut_mslo_ID, mslo_Atrybut2_mslo_ID) VALUES ('1EF7BD0A-625B-5BE4-BF21-09643CE864C2', N'statusyDokumentowWPF_RIO', N'Statusy dokumentów WPF RIO', 0, 1, 1, 1, 'AEDA8932-6C76-50B4-986E-AE2B4D096C71', '3273C419-61BE-5B76-A336-AE4BC6FD8B49')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FB9FF88C-465C-5ECD-8B66-B3EF9947A75F', '1EF7BD0A-625B-5BE4-BF21-09643CE864C2', N'Wplynal', N'Wpłynął', 1, 1, 589841, 1, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('790CD014-760C-569E-89DA-5C8DB7B62268', '1EF7BD0A-625B-5BE4-BF21-09643CE864C2', N'Zweryfikowany', N'Zweryfikowany', 2, 2, 532496, 8, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('933B8C6C-F424-576E-8EDC-1D6B3B43AEDD', '1EF7BD0A-625B-5BE4-BF21-09643CE864C2', N'RozstrzygniecieNadzorcze', N'Rozstrzygnięcie nadzorcze', 3, 4, 540688, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('52016CAE-A109-59E5-B9B5-21335C78525B', '1EF7BD0A-625B-5BE4-BF21-09643CE864C2', N'UdzielonoZgodyNaSprostowanie', N'Udzielono zgody na sprostowanie', 4, 8, 524304, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8C5E2D36-25B4-5000-906E-51943679E631', '1EF7BD0A-625B-5BE4-BF21-09643CE864C2', N'ZgodaNaSprostowanieWyslana', N'Wysłano zgodę na sprostowanie', 5, 16, 2621456, 128, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0A5543F5-16E5-5919-8F6C-CB04B3ECC907', '1EF7BD0A-625B-5BE4-BF21-09643CE864C2', N'Zamkniety', N'Zamknięty', 6, 32, 525328, 2, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('A8EA45A1-15A4-51FE-B548-DF54B7438E18', N'statusyRegulKontrolnych', N'Statusy reguł kontrolnych', 0, 1, 1, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AA453E6E-B2A0-5EFD-8043-861AA4B147AF', 'A8EA45A1-15A4-51FE-B548-DF54B7438E18', N'Aktywna', N'Aktywna', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FC1B42F2-DAC3-53DA-8B5F-3226F445B816', 'A8EA45A1-15A4-51FE-B548-DF54B7438E18', N'Nieaktywna', N'Nieaktywna', 2, 2, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('47BE60FE-CBE9-5F6C-8DB5-C934AF4C3332', N'statusyRozporzadzen', N'statusyRozporzadzen', 0, 1, 0, 1)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('36862EF9-D34A-497C-AA3C-7B4C2C8A8738', '47BE60FE-CBE9-5F6C-8DB5-C934AF4C3332', N'Zatwierdzony', N'Zatwierdzony', 1, 1, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('C97EF341-CE54-5A09-BBF3-C3FFE8FABC2E', N'statusySprawozdanJO', N'statusySprawozdanJO', 0, 1, 0, 1)
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('97EB2921-39D5-5A68-AE9F-994C652E1AC2', N'statusySprawozdanJST', N'statusySprawozdanJST', 0, 1, 0, 1)
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8E62510D-8590-5D1D-87E6-5696C8A22932', '97EB2921-39D5-5A68-AE9F-994C652E1AC2', N'DoWyslania', N'DoWyslania', 1, 1, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('9C6C8C42-39CD-5ABA-BFFA-FF32FD7EFF79', N'statusySprawozdanMF', N'statusySprawozdanMF', 0, 1, 0, 1)
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('31E9D16C-0CAF-52A6-A917-EE66AA2D48B5', N'statusySprawozdanRIO', N'statusySprawozdanRIO', 0, 1, 0, 1)
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F0E50762-4B92-59AE-89B3-DCF84E85FA41', '31E9D16C-0CAF-52A6-A917-EE66AA2D48B5', N'PoprawnyZnacznik', N'PoprawnyZnacznik', 1, 1, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('BB883CC4-3468-5DF2-AD43-8908A659DE43', N'statusyWyliczen', N'statusyWyliczen', 0, 1, 0, 1)
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy, mslo_Atrybut_mslo_ID, mslo_Atrybut2_mslo_ID) VALUES ('C97EF341-CE54-5A09-BBF3-C3FFE8FABC2E', N'statusySprawozdanJO', N'Statusy sprawozdań JO', 0, 1, 1, 1, 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', '3273C419-61BE-5B76-A336-AE4BC6FD8B49')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3C546734-8698-5DD6-A854-CF6A50985DB7', 'C97EF341-CE54-5A09-BBF3-C3FFE8FABC2E', N'WTrakcieSporzadzania', N'W trakcie sporządzania', 1, 1, 1, 1, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('65FE4000-53A6-5841-B704-C6238F717913', 'C97EF341-CE54-5A09-BBF3-C3FFE8FABC2E', N'DoPodpisu', N'Do podpisu', 2, 2, 736, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B7CBADBC-0B78-5515-97E3-6C5B8D0D2164', 'C97EF341-CE54-5A09-BBF3-C3FFE8FABC2E', N'DoWyslania', N'Do wysłania', 3, 4, 74360, 4, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('00B05C58-4A79-5B42-AFAD-A90982E562E4', 'C97EF341-CE54-5A09-BBF3-C3FFE8FABC2E', N'Wyslane', N'Wysłane', 4, 8, 65638, 132, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy, mslo_Atrybut_mslo_ID, mslo_Atrybut2_mslo_ID) VALUES ('97EB2921-39D5-5A68-AE9F-994C652E1AC2', N'statusySprawozdanJST', N'Statusy sprawozdań JST', 0, 1, 1, 1, 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', '3273C419-61BE-5B76-A336-AE4BC6FD8B49')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3258B9A9-2CEE-5B2B-A60C-A1D65C560CDC', '97EB2921-39D5-5A68-AE9F-994C652E1AC2', N'WTrakcieSporzadzania', N'W trakcie sporządzania', 1, 1, 257, 1, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E793D576-C814-55AC-AC9A-B2726F3131B9', '97EB2921-39D5-5A68-AE9F-994C652E1AC2', N'Zagregowane', N'Zagregowane', 2, 2, 4384, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2F10FE02-B174-51AA-8475-F50A52DD06B2', '97EB2921-39D5-5A68-AE9F-994C652E1AC2', N'DoPodpisu', N'Do podpisu', 3, 4, 736, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8E62510D-8590-5D1D-87E6-5696C8A22932', '97EB2921-39D5-5A68-AE9F-994C652E1AC2', N'DoWyslania', N'Do wysłania', 4, 8, 75384, 4, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D25968F4-0D1E-54A9-8ABF-905BD618B503', '97EB2921-39D5-5A68-AE9F-994C652E1AC2', N'Wyslane', N'Wysłane', 5, 16, 65638, 132, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('45553AAA-EF52-552A-8373-CE28FB8BCE8E', '97EB2921-39D5-5A68-AE9F-994C652E1AC2', N'DoSkorygowania', N'Do skorygowania', 6, 32, 81952, 128, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy, mslo_Atrybut_mslo_ID, mslo_Atrybut2_mslo_ID) VALUES ('9C6C8C42-39CD-5ABA-BFFA-FF32FD7EFF79', N'statusySprawozdanMF', N'Statusy sprawozdań MF', 0, 1, 1, 1, 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', '3273C419-61BE-5B76-A336-AE4BC6FD8B49')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('130D2B47-CA3A-5937-A9CF-4780EDB49A6E', '9C6C8C42-39CD-5ABA-BFFA-FF32FD7EFF79', N'Wplynelo', N'Wpłynęło', 1, 1, 33, 1, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8EC8853D-AEBB-5004-A72C-1719474F043A', '9C6C8C42-39CD-5ABA-BFFA-FF32FD7EFF79', N'Zweryfikowane', N'Zweryfikowane', 2, 2, 66080, 8, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B5501EE2-63EA-5735-9C4A-4C90A22D1FC3', '9C6C8C42-39CD-5ABA-BFFA-FF32FD7EFF79', N'DoSkorygowania', N'Do skorygowania', 3, 4, 65568, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5BFC544C-4996-55EC-83B6-9D478D6C366F', '9C6C8C42-39CD-5ABA-BFFA-FF32FD7EFF79', N'ZadanieKorektyWyslane', N'Wysłano zadanie korekty', 4, 8, 98340, 128, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('21034FBA-127E-544D-A59D-F2681C851567', '9C6C8C42-39CD-5ABA-BFFA-FF32FD7EFF79', N'Zatwierdzone', N'Zatwierdzone', 5, 16, 65568, 2, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy, mslo_Atrybut_mslo_ID, mslo_Atrybut2_mslo_ID) VALUES ('31E9D16C-0CAF-52A6-A917-EE66AA2D48B5', N'statusySprawozdanRIO', N'Statusy sprawozdań RIO', 0, 1, 1, 1, 'B7BB4347-13D4-5CB5-8275-DBCF43D235CA', '3273C419-61BE-5B76-A336-AE4BC6FD8B49')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('46F8FC50-7895-57A5-B330-EA69146CC57C', '31E9D16C-0CAF-52A6-A917-EE66AA2D48B5', N'Wplynelo', N'Wpłynęło', 1, 1, 33, 1, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F0E50762-4B92-59AE-89B3-DCF84E85FA41', '31E9D16C-0CAF-52A6-A917-EE66AA2D48B5', N'PoprawnyZnacznik', N'Poprawny znacznik', 2, 2, 67616, 12, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7720ACD3-CBD5-52C9-A2D0-2DFBD9ECDE5D', '31E9D16C-0CAF-52A6-A917-EE66AA2D48B5', N'Zweryfikowane', N'Zweryfikowane', 3, 4, 66080, 8, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BBA7951E-3A07-5622-B13A-FF2584BA39A3', '31E9D16C-0CAF-52A6-A917-EE66AA2D48B5', N'DoSkorygowania', N'Do skorygowania', 4, 8, 65568, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F9C1AAC0-0A46-5BE0-A032-1E7DEB43AA1F', '31E9D16C-0CAF-52A6-A917-EE66AA2D48B5', N'ZadanieKorektyWyslane', N'Wysłano zadanie korekty', 5, 16, 98340, 128, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F956E802-EE88-54EB-AB80-D2F8A10074B0', '31E9D16C-0CAF-52A6-A917-EE66AA2D48B5', N'DoWyslania', N'Do wysłania do MF', 6, 32, 65712, 4, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BE981B6E-853C-5D0F-B852-8BE84D87FB94', '31E9D16C-0CAF-52A6-A917-EE66AA2D48B5', N'Wyslane', N'Wysłane do MF', 7, 64, 65574, 132, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('BB883CC4-3468-5DF2-AD43-8908A659DE43', N'statusyWyliczen', N'Statusy wyliczeń', 0, 1, 1, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('833371AD-88CF-5B2B-AAD0-A78175BAB0C9', 'BB883CC4-3468-5DF2-AD43-8908A659DE43', N'Robocze', N'Robocze', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('21E9AEA1-9791-4064-A75E-7591220016F3', 'BB883CC4-3468-5DF2-AD43-8908A659DE43', N'Zatwierdzone', N'Zatwierdzone', 2, 2, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('666C2AED-54B8-597A-8982-B93855A3FEDB', N'symbolWaluty', N'symbolWaluty', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('A9F5E7DD-1229-52B9-B505-414ACD8B1002', N'Szczegolowosc', N'Szczegolowosc', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('B7D2BF9A-5005-5AAB-BB55-729789589CCC', N'TypOkresuSOLTENOR', N'TypOkresuSOLTENOR', 0, 1, 0, 0)
@@ -4609,7 +4761,7 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('323C8895-23D9-5FF4-A251-6A1342354837', 'EA62B87E-3548-56B4-83D2-1E9FF884C469', N'informacjaRocznaPITdoRb-27s', N'informacjaRocznaPITdoRb-27s', 4, 8, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('DF45A6A9-7EDF-568D-9A30-3D9EDD041AEF', 'EA62B87E-3548-56B4-83D2-1E9FF884C469', N'subwencja', N'subwencja', 5, 16, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'typyDokumentowPlanistycznych', N'typyDokumentowPlanistycznych', 0, 1, 0, 0)
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('DD771F0F-57FD-5D01-A7AE-3C18C41506CD', 'DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'PlanFinansowy', N'PlanFinansowy', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F141C049-A164-48B5-9FC5-28F3CA8E5095', 'DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'PlanFinansowy', N'PlanFinansowy', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C0D13222-60DA-57F1-89BC-C10B21A83760', 'DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'PlanFinansowyDoProjektuBudżetu', N'PlanFinansowyDoProjektuBudżetu', 2, 2, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('51404CF9-64F8-5344-950C-F03C6411BA53', 'DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'Projekt', N'Projekt', 3, 4, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E6546796-13D2-4A28-A5F5-561C88EA818D', 'DF2FE14E-C566-4BDA-86F7-D1E8C98D68A2', N'ProjektWPF', N'ProjektWPF', 4, 8, 0, 0, '20000101')
@@ -4624,17 +4776,17 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('4D9817AB-5AA0-5B29-B17C-35B451A2758E', 'CA651548-7B99-59D5-926F-85A4EF0527F7', N'Statyczne', N'Statyczne', 2, 2, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('B3A70E47-5606-5CC0-8431-5CBEB9F3D198', N'typyJednostekSubwencja', N'typyJednostekSubwencja', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'typyJst', N'typyJst', 0, 1, 0, 0)
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('656912A5-C79E-54CD-837D-4157D3C16C10', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'FC', N'FC', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2514A8D9-CEA1-4AB4-9115-1797C18593CD', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'FC', N'FC', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('F0FAB364-30DF-5E62-8208-56B76E1D3E1C', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'G', N'G', 2, 2, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('57C649C9-35B3-5E87-AD28-A47C17391873', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'GP', N'GP', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AA41E3AC-0B83-4686-B468-733A496073F3', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'GP', N'GP', 3, 4, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8DFB9976-C5E4-5EA0-BA36-21D66D20C93D', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'JB', N'JB', 4, 8, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('002257F5-768D-4F09-8B0D-B6D189131CBD', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'JOP', N'JOP', 5, 16, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A8B17E7C-B249-5396-BCD6-E077F1F0938E', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'JP', N'JP', 6, 32, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('667EF16C-5B6A-585E-983D-6F686BC41FF4', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'M', N'M', 7, 64, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FF0746AD-251B-4E61-ACA0-8ACA34B723B8', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'ORG', N'ORG', 8, 128, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2394318E-39A4-5688-A473-A14E434A65F2', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'P', N'P', 9, 256, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FAB5D2E7-0FDF-5BBA-B64E-FA7BEDE7E739', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'RDW', N'RDW', 10, 512, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('86B193FB-1F79-53BE-84EE-405C5C4290EB', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'SS', N'SS', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8A2AE532-80BA-4003-9567-9C43373B9F8C', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'RDW', N'RDW', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('74EB00BE-FDC1-4C60-99DE-B10BA450119B', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'SS', N'SS', 11, 1024, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AE8476DA-5C9E-51A3-B878-E494C185463A', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'W', N'W', 12, 2048, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('4E46652E-7103-4CF4-8FAD-1F1FBA3E4671', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'WRSJO', N'WRSJO', 13, 4096, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('619AEC95-EE20-5B49-AE61-ACA69B30EC1A', '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5', N'Z', N'Z', 14, 8192, 0, 0, '20000101')
@@ -4699,32 +4851,29 @@ INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_Usuwanie
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('89389309-A0C9-5190-8C33-3D6138080491', 'BEC6E9D0-B654-5208-8C9B-11FD1084E23F', N'Dochody', N'Dochody', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('486285C0-ECFA-5195-8F1C-A2AC32895285', 'BEC6E9D0-B654-5208-8C9B-11FD1084E23F', N'Wydatki', N'Wydatki', 2, 2, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('544A64D1-D44F-5DAD-BB83-B95E7D8622DD', N'zalacznikiDokPlanWPelnejSzczegolowosci', N'zalacznikiDokPlanWPelnejSzczegolowosci', 0, 1, 0, 0)
-INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'zalacznikiDokumentowPlanistycznych', N'zalacznikiDokumentowPlanistycznych', 0, 1, 0, 0)
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A2C551F3-046F-5BBC-A3A6-55A5CC2CFA1A', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'CzescRegulacyjna', N'CzescRegulacyjna', 1, 1, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B0AE9251-0601-5903-ACA2-FE2C076C6535', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'Dochody', N'Dochody', 2, 2, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B7F1F6EC-8335-5CD8-8ACD-02E7EF81A217', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'Objasnienia', N'Objasnienia', 3, 4, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3984678C-B927-5C90-BBD4-79490658DC9B', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'PlanFinansowyWydatkowNaZadaniaZlecone', N'PlanFinansowyWydatkowNaZadaniaZlecone', 4, 8, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('EA2B960E-3D00-5680-8BA2-C12DCA822A57', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'PlanyFinansoweRachunkowDochodowOswiatowych', N'PlanyFinansoweRachunkowDochodowOswiatowych', 5, 16, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9E640F50-FCCA-5834-B855-45ACE6C69FC5', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'PlanyFinansoweRachunkowDochodowWlasnych', N'PlanyFinansoweRachunkowDochodowWlasnych', 6, 32, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('35C5D989-9753-5823-83A6-868F86502F79', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'PlanyFinansoweZakladowBudzetowych', N'PlanyFinansoweZakladowBudzetowych', 7, 64, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6C6E66AE-AB4A-5647-9A57-DB660EFBD647', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'PrognozaDlugu', N'PrognozaDlugu', 8, 128, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('01FA03B3-6DFB-5F05-BBA9-FF98893310BF', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'PrzedsiewzieciaWPF', N'PrzedsiewzieciaWPF', 9, 256, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('1711F3D4-ABF3-5380-A1A1-B827CD86258A', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'Przychody', N'Przychody', 10, 512, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('74106801-68B9-5697-A972-EB8A275B3F4C', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'Rozchody', N'Rozchody', 11, 1024, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('30201839-005B-52AE-A800-D7588C0B8F0B', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'SymulacjaAnalizaWPF', N'SymulacjaAnalizaWPF', 12, 2048, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D71F6623-A9A8-50B7-AB75-67A0A22C3C34', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'SymulacjaWPF', N'SymulacjaWPF', 13, 4096, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('497C6A11-B633-5AE3-90FC-D5D08142CCAA', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'Tekst', N'Tekst', 14, 8192, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8D868AFF-D826-58D1-B2EE-0E30376DF1D5', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'WPF', N'WPF', 15, 16384, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E56A10FA-10BA-5A3B-8A73-A5AB8D13D687', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'WPI', N'WPI', 16, 32768, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('38242DB8-A926-5344-99CE-38A5925B36B7', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'Wydatki', N'Wydatki', 17, 65536, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8FA71E0F-5793-5144-A7B5-9520258CAC5E', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'WydatkiInwestycyjne', N'WydatkiInwestycyjne', 18, 131072, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2B733950-3B85-54EB-A126-4D487A0ED8A4', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'WydatkiUnijne', N'WydatkiUnijne', 19, 262144, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('E110EACF-74B5-5385-8451-F9065249DC18', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'dochody', N'dochody', 20, 524288, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('31B42BCF-204C-5351-803B-A3196AEB9E6F', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'przychody', N'przychody', 21, 1048576, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('ABB16161-7DB4-5828-A9D5-EE4AB43A61AD', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'rozchody', N'rozchody', 22, 2097152, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A9A30B40-76B4-56A6-967B-81AAF5278212', '4B9A1590-3264-58F0-BCBC-2D6B1AB52E94', N'wydatki', N'wydatki', 23, 4194304, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'zalacznikiDokumentowPlanistycznych', N'zalacznikiDokumentowPlanistycznych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A2C551F3-046F-5BBC-A3A6-55A5CC2CFA1A', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'CzescRegulacyjna', N'CzescRegulacyjna', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('89EA5D4C-829E-4488-9C32-136D20C53357', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'Dochody', N'Dochody', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B7F1F6EC-8335-5CD8-8ACD-02E7EF81A217', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'Objasnienia', N'Objasnienia', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3984678C-B927-5C90-BBD4-79490658DC9B', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'PlanFinansowyWydatkowNaZadaniaZlecone', N'PlanFinansowyWydatkowNaZadaniaZlecone', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('EA2B960E-3D00-5680-8BA2-C12DCA822A57', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'PlanyFinansoweRachunkowDochodowOswiatowych', N'PlanyFinansoweRachunkowDochodowOswiatowych', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9E640F50-FCCA-5834-B855-45ACE6C69FC5', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'PlanyFinansoweRachunkowDochodowWlasnych', N'PlanyFinansoweRachunkowDochodowWlasnych', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('35C5D989-9753-5823-83A6-868F86502F79', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'PlanyFinansoweZakladowBudzetowych', N'PlanyFinansoweZakladowBudzetowych', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6C6E66AE-AB4A-5647-9A57-DB660EFBD647', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'PrognozaDlugu', N'PrognozaDlugu', 8, 128, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('01FA03B3-6DFB-5F05-BBA9-FF98893310BF', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'PrzedsiewzieciaWPF', N'PrzedsiewzieciaWPF', 9, 256, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('277FF9FE-0026-4ACD-8E06-5A4709658D4A', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'Przychody', N'Przychody', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2181740C-25A3-474D-BB87-A62DABB6932A', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'Rozchody', N'Rozchody', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('30201839-005B-52AE-A800-D7588C0B8F0B', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'SymulacjaAnalizaWPF', N'SymulacjaAnalizaWPF', 12, 2048, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D71F6623-A9A8-50B7-AB75-67A0A22C3C34', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'SymulacjaWPF', N'SymulacjaWPF', 13, 4096, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('497C6A11-B633-5AE3-90FC-D5D08142CCAA', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'Tekst', N'Tekst', 14, 8192, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8D868AFF-D826-58D1-B2EE-0E30376DF1D5', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'WPF', N'WPF', 15, 16384, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('136D3863-EEFC-4D8B-BAD3-63B982E1A659', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'WPI', N'WPI', 16, 32768, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('107023AC-0248-4577-95E7-5CC83F75278F', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'Wydatki', N'Wydatki', 17, 65536, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8FA71E0F-5793-5144-A7B5-9520258CAC5E', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'WydatkiInwestycyjne', N'WydatkiInwestycyjne', 18, 131072, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3A35C647-45DE-4122-A8E5-9972914DB15F', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'WydatkiUnijne', N'WydatkiUnijne', 19, 262144, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('38D3F1BD-38AD-515B-B9EA-F7E689DCE615', N'ZrodloFinansowaniaPozycji', N'ZrodloFinansowaniaPozycji', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('ABE2502B-A6CD-5E7E-8346-0390C00370D3', '38D3F1BD-38AD-515B-B9EA-F7E689DCE615', N'Zlecone', N'Zlecone', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('1B3F3D37-0ED3-415B-AF66-88F51A0F4361', N'zrodlaFinansowaniaInwestycji', N'Źródła finansowania inwestycji', 0, 1, 1, 0)
 GO
 
 -- Screens of the domain classes (ad_WidokObiektu): class and action to the screen class of 003; the newest screen version is in force

@@ -42,7 +42,7 @@ namespace Model.Analiza
     public abstract class AbstractAlgorytmWariant : AbstractAlgorytm
     {
         protected Dictionary<string, decimal> parametry = new Dictionary<string, decimal>();
-        private readonly Dictionary<Guid, decimal> _wyniki = new Dictionary<Guid, decimal>();
+        private readonly List<object[]> _wyniki = new List<object[]>();
 
         public void pobierzDane(Guid war_ID)
         {
@@ -58,11 +58,11 @@ namespace Model.Analiza
         }
 
         /// <summary>
-        /// Liczy wartość dla bieżącej jednostki (JstID).
+        /// Liczy wartość dla bieżącej jednostki (JstID) w roku i kwartale.
         /// </summary>
         public void Symuluj()
         {
-            _wyniki[JstID] = Oblicz();
+            _wyniki.Add(new object[] { JstID, Rok, Kwartal, Oblicz() });
         }
 
         /// <summary>
@@ -73,13 +73,15 @@ namespace Model.Analiza
             DBWrapper.Analiza.DBWartosc db = new DBWrapper.Analiza.DBWartosc();
             db.usunWariant(war_ID);
             DataTable wartosci = db.GetEmptyTable();
-            foreach (KeyValuePair<Guid, decimal> wynik in _wyniki)
+            foreach (object[] wynik in _wyniki)
             {
                 DataRow wiersz = wartosci.NewRow();
                 wiersz["wwa_ID"] = Guid.NewGuid();
                 wiersz["wwa_war_ID"] = war_ID;
-                wiersz["wwa_jst_ID"] = wynik.Key;
-                wiersz["wwa_Wartosc"] = wynik.Value;
+                wiersz["wwa_jst_ID"] = wynik[0];
+                wiersz["wwa_Rok"] = wynik[1];
+                wiersz["wwa_Kwartal"] = wynik[2];
+                wiersz["wwa_Wartosc"] = wynik[3];
                 wartosci.Rows.Add(wiersz);
             }
             db.UpdateTable(wartosci);

@@ -24,7 +24,3 @@ namespace Model.Common.Parameters { }
 namespace Model.Common.AccessRights { }
 namespace Model.Common.Message { }
 namespace Model.Common.Interfaces { }
-// Przestrzenie bibliotek zewnętrznych importowane przez pliki programu (rdzeń: AbstractDomainClass), z których nic nie jest używane.
-namespace Velletec.ReportTool { }
-namespace Velletec.Library.Utils2 { }
-namespace MSSQLDataSource { }

@@ -12,7 +12,7 @@ using Model.RaportyTextControl;
 
 using Velletec.Library.DbWrapper;
 using Velletec.Library.UserAccess.AclElements;
-using Velletec.ReportTool;
+using Velletec.Utils.ReportTool;
 using Velletec.Library.Utils2;
 
 using Model.EF;

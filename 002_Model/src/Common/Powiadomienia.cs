@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using DBWrapper;
 using DBWrapper.Uchwaly;
-using ACL=DBWrapper.ACL;
 
 using Model;
 using Model.Uchwaly;

@@ -1,3 +1,5 @@
+using System;
+using System.Data.SqlClient;
 using Velletec.Library.DbWrapper;
 
 namespace DBWrapper.Komunikacja
@@ -14,6 +16,24 @@ namespace DBWrapper.Komunikacja
 			{
 				this.selectCommand = this.createSelectCommand("kom_Konfiguracja");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
+				this.setCustomCommand("PobierzLogUslugi", new SqlCommand("SELECT TOP 1 kon_LogUslugi, kon_DataOstOdbioru, kon_DataOstWyslania FROM kom_Konfiguracja"));
+			}
+		}
+
+		/// <summary>
+		/// The log of the communication service and its last times of receiving and sending, as text.
+		/// </summary>
+		public void PobierzLogUslugi(out string log, out string ostOdbior, out string ostWyslanie)
+		{
+			log = ostOdbior = ostWyslanie = String.Empty;
+			using (SqlDataReader reader = this.executeReader("PobierzLogUslugi"))
+			{
+				if (reader.Read())
+				{
+					log = reader[0].ToString();
+					ostOdbior = reader[1].ToString();
+					ostWyslanie = reader[2].ToString();
+				}
 			}
 		}
 	}

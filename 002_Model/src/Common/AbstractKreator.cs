@@ -1570,7 +1570,7 @@ namespace Model.Common
 													// real ID is read after Dodaj succeeds.
 													przedsiewzTmp = new Przedsiewziecie(new Guid());
 
-													if (przedsiewzImp.Dodaj(przedsiewzTmp) != DomainValidationResult.ValidData)
+													if (przedsiewzImp.Dodaj(przedsiewzTmp) != PrzedsiewziecieImporter.StatusImportuEnum.dodano)
 													{
 														throw new NotImplementedException("Nie udało się dodać przedsięwzięcia: '" + przedsiewzImp.Nazwa + "'");
 													}

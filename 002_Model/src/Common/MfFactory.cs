@@ -88,6 +88,16 @@ namespace Model.Common
             return new UkladDokumentowPlanistycznych(id);
         }
 
+        public override Zadanie MakeZadanie(Guid ID, Guid typID)
+        {
+            return new Zadanie(ID, typID, new Guid("5D07DE69-A056-403D-A32C-AE08B2343A44"));
+        }
+
+        public override ZrodloFinansowaniaInwestycji MakeZrodloFinansowaniaInwestycji(Guid ID)
+        {
+            return new ZrodloFinansowaniaInwestycji(ID, new Guid("5D07DE69-A056-403D-A32C-AE08B2343A44"));
+        }
+
         public override Model.Administracja.SlownikHelper.Kod MakeKodSlownikaStatusowDokumentuPlanistycznego()
         {
             return SlownikHelper.Kod.statusyDokumentowPlanistycznychMF;

@@ -1036,10 +1036,9 @@ CREATE TABLE [dbo].[kom_NieZatwierdzone] (
 GO
 
 CREATE TABLE [dbo].[kom_Podpisy] (
-	[kp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[kp_Nazwa] nvarchar(255) NULL,
-	[kp_Licznik] int NULL,
-	[kp_Dane] nvarchar(max) NULL
+	[kpod_ID] uniqueidentifier NOT NULL PRIMARY KEY,
+	[kpod_Opis] nvarchar(max) NULL,
+	[kpod_DataOstWer] datetime NULL
 )
 GO
 

@@ -2,6 +2,7 @@ namespace Model.Common
 {
     using DBWrapper;
     using DBWrapper.Administracja;
+    using DBWrapper.CacheManager;
     using Model;
     using Model.Administracja;
     using Model.Common;

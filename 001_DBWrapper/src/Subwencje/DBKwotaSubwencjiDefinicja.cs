@@ -19,7 +19,7 @@ namespace DBWrapper.Subwencje
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
 
 				// What a new year copies from the year (@rok_ID).
-				SqlCommand kopiuj = new SqlCommand(@"SELECT k.* FROM sub_KwotaSubwencjiDefinicja k INNER JOIN sub_CzescSubwencjiDefinicja c ON k.ksd_czs_ID = c.czs_ID
+				SqlCommand kopiuj = new SqlCommand(@"SELECT k.* FROM sub_KwotaSubwencjiDefinicja k INNER JOIN sub_CzescSubwencjiDefinicja c ON k.ks_czs_ID = c.czs_ID
 					INNER JOIN sub_SubwencjaDefinicja s ON c.czs_sub_ID = s.sub_ID WHERE s.sub_rok_ID = @rok_ID");
 				kopiuj.Parameters.Add("@rok_ID", SqlDbType.UniqueIdentifier);
 				this.setExtendedSelectCommand("ExtendedKopiujKwoty", kopiuj);

@@ -23,6 +23,14 @@ namespace Model.Common
             PrawaDomain = domain;
         }
 
+        /// <summary>
+        /// Węzeł domeny z jednym prawem (Dostęp): to prawo pozwala go widzieć.
+        /// </summary>
+        protected AbstractPozycjaDrzewka(AclVerb dostep)
+        {
+            CzytanieVerb = dostep;
+        }
+
         public Guid ID { get; set; }
 
         public object Key { get; set; }

@@ -20,7 +20,7 @@ namespace Velletec.Library.DbWrapper
 		DataTable GetExtendedTable(string name);
 		DataTable GetExtendedTable(SimpleParameterCollection parameters, string name);
 		DataTable GetExtendedItem(string name, object id);
-		void UpdateTable(DataTable table);
+		bool UpdateTable(DataTable table);
 		int ExecuteNonQuery(string name, SimpleParameterCollection parameters);
 	}
 
@@ -688,10 +688,12 @@ namespace Velletec.Library.DbWrapper
 
 		#region Writing
 
-		public virtual void UpdateTable(DataTable table)
+		/// <summary>True when every changed row was written (no row left with an error).</summary>
+		public virtual bool UpdateTable(DataTable table)
 		{
 			using (SqlDataAdapter adapter = UpdateAdapter(table))
 				adapter.Update(table);
+			return !table.HasErrors;
 		}
 
 		public int UpdateRow(DataRow row)

@@ -310,6 +310,17 @@ namespace Velletec.Library.UserAccess
 		}
 
 		/// <summary>
+		/// The role holds the verb on the object: a setting for the object first, then the setting
+		/// everywhere, of the role and then of its parents.
+		/// </summary>
+		public bool HasAccess(AclRole role, AclVerb verb, Guid entityId)
+		{
+			if (role == null || verb == null || verb == _nullVerb)
+				return false;
+			return Effective(role.Id, verb, entityId, new HashSet<Guid>()) == AclPrivilege.Allow;
+		}
+
+		/// <summary>
 		/// What the role takes from its parents for the verb (on the object, or everywhere): Allow or Deny.
 		/// </summary>
 		public AclPrivilege GetInheritedPrivilege(AclRole role, AclVerb verb, Guid? entityId)
@@ -323,6 +334,8 @@ namespace Velletec.Library.UserAccess
 		private AclPrivilege Effective(Guid role, AclVerb verb, Guid? entityId, HashSet<Guid> seen)
 		{
 			AclPrivilege own = Own(role, verb, entityId);
+			if (own == AclPrivilege.Inherit && entityId != null)
+				own = Own(role, verb, null);
 			if (own != AclPrivilege.Inherit)
 				return own;
 			if (!seen.Add(role))

@@ -204,7 +204,7 @@ namespace Velletec.Library.Utils.DbWrapper
 
 		#region Writing
 
-		public virtual void UpdateTable(DataTable table)
+		public virtual bool UpdateTable(DataTable table)
 		{
 			using (DbDataAdapter adapter = Factory.CreateDataAdapter())
 			{
@@ -220,6 +220,7 @@ namespace Velletec.Library.Utils.DbWrapper
 				adapter.DeleteCommand = deleteCommand != null ? Prepare(deleteCommand) : builder.GetDeleteCommand();
 				adapter.Update(table);
 			}
+			return !table.HasErrors;
 		}
 
 		#endregion

@@ -48,6 +48,15 @@ namespace DBWrapper.ACL
 		}
 
 		/// <summary>
+		/// The logged user holds the verb on the object; false before login.
+		/// </summary>
+		public static bool UserHasAccess(AclVerb verb, Guid obiektID)
+		{
+			AclUser user = Acl.LoggedUser;
+			return user != null && Acl.HasAccess(user.Role, verb, obiektID);
+		}
+
+		/// <summary>
 		/// What the role takes from the roles above it for the verb on the object.
 		/// </summary>
 		public static AclPrivilege GetInheritedPrivilege(AclRole rola, AclVerb verb, Guid obiektID)

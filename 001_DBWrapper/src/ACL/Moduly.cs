@@ -3,6 +3,17 @@ using Velletec.Library.UserAccess;
 namespace DBWrapper.ACL
 {
 	/// <summary>
+	/// The modules whose trees the navigators show; a tree is named by its module.
+	/// </summary>
+	public enum Moduły
+	{
+		ADMINISTRACJA,
+		Sprawozdania,
+		Uchwały,
+		WPF
+	}
+
+	/// <summary>
 	/// Rights of the domain "Administracja", looked up by name on each read.
 	/// </summary>
 	public class Administracja

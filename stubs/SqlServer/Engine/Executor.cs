@@ -206,6 +206,8 @@ public sealed partial class Session
 					Outputs.Add(new MessageOutput { Number = 5701, Class = 0, State = 1, Text = $"Changed database context to '{Database}'." });
 					return Flow.Normal;
 				}
+			case BackupDatabaseStatement bd: BackupDatabase(bd, f); return Flow.Normal;
+			case RestoreStatement rs: Restore(rs, f); return Flow.Normal;
 			case CreateDatabaseStatement cd: Server.CreateDatabase(cd.DatabaseName.Value); return Flow.Normal;
 			case DropDatabaseStatement dd:
 				foreach (var n in dd.Databases)

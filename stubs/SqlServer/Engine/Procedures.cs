@@ -262,8 +262,24 @@ public sealed partial class Session
 					}
 					throw new SqlError(40000, 16, "sp_rename of objects is not supported by this server.");
 				}
+			case "xp_dirtree":
+				{
+					string dir = Values.ToText(args[0].Value);
+					bool files = args.Count > 2 && Values.ToLong(args[2].Value) == 1;
+					var cols = new List<ResultColumn> { new() { Name = "subdirectory", Type = new SqlType("nvarchar", 512) }, new() { Name = "depth", Type = SqlType.Int } };
+					if (files) cols.Add(new() { Name = "file", Type = SqlType.Int });
+					var rows = new List<object[]>();
+					if (Directory.Exists(dir))
+					{
+						foreach (var d in Directory.GetDirectories(dir)) rows.Add(files ? new object[] { Path.GetFileName(d), 1, 0 } : new object[] { Path.GetFileName(d), 1 });
+						if (files) foreach (var fl in Directory.GetFiles(dir)) rows.Add(new object[] { Path.GetFileName(fl), 1, 1 });
+					}
+					Outputs.Add(new ResultOutput { Columns = cols, Rows = rows, MetadataOnly = FmtOnly });
+					Done(rows.Count, 0xC1);
+					return true;
+				}
 			case "sp_addextendedproperty": case "sp_updateextendedproperty": case "sp_dropextendedproperty": case "sp_set_session_context":
-			case "sp_configure": case "sp_dboption":
+			case "sp_configure": case "sp_dboption": case "sp_updatestats":
 				return true;
 			default: return false;
 		}

@@ -34,7 +34,7 @@ public sealed class Server
 	public static string Property(string name) => name?.ToLowerInvariant() switch
 	{
 		"productversion" => Version, "productmajorversion" => "16", "productminorversion" => "0", "productlevel" => "RTM",
-		"edition" => "Developer Edition (64-bit)", "engineedition" => "3", "machinename" => Environment.MachineName,
+		"edition" => "Express Edition (64-bit)", "engineedition" => "4", "machinename" => Environment.MachineName,
 		"servername" => ServerName, "instancename" => null, "collation" => "Polish_CI_AS", "isintegratedsecurityonly" => "0",
 		"isclustered" => "0", "isfulltextinstalled" => "0", "issingleuser" => "0", "buildclrversion" => "v4.0.30319",
 		"processid" => Environment.ProcessId.ToString(), _ => null

@@ -90,6 +90,7 @@ public sealed partial class Translator
 				case "HOST_NAME": return new X(Lit(S.Host), SqlType.NVarChar4000);
 				case "APP_NAME": return new X(Lit(S.App), SqlType.NVarChar4000);
 				case "SUSER_SNAME": case "SUSER_NAME": case "ORIGINAL_LOGIN": return new X(Lit(S.Login), SqlType.SysName);
+				case "SCHEMA_NAME": return new X(ps.Count == 0 ? Lit("dbo") : $"(CASE {A(0).Sql} WHEN 1 THEN 'dbo' WHEN 3 THEN 'INFORMATION_SCHEMA' WHEN 4 THEN 'sys' END)", SqlType.SysName);
 				case "USER_NAME": case "CURRENT_USER": return new X(Lit("dbo"), SqlType.SysName);
 				case "USER_ID": case "SUSER_ID": return new X("1", SqlType.Int);
 				case "IS_MEMBER": case "IS_SRVROLEMEMBER": return new X("1", SqlType.Int);

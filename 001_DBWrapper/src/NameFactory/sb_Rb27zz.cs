@@ -9,6 +9,16 @@ namespace DBWrapper.NameFactory
         {
         }
 
+        public static string ID
+        {
+            get { return "rb27zz_ID"; }
+        }
+
+        public static string spr_ID
+        {
+            get { return "rb27zz_spr_ID"; }
+        }
+
         public static string DJ
         {
             get { return "rb27zz_DJ"; }

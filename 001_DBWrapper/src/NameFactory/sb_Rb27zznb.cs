@@ -9,6 +9,16 @@ namespace DBWrapper.NameFactory
         {
         }
 
+        public static string ID
+        {
+            get { return "rb27zznb_ID"; }
+        }
+
+        public static string spr_ID
+        {
+            get { return "rb27zznb_spr_ID"; }
+        }
+
         public static string NP
         {
             get { return "rb27zznb_NP"; }

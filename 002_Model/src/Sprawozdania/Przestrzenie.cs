@@ -65,3 +65,4 @@ namespace Velletec.Library.TracesClass { }
 namespace Velletec.Library.XmlFactory.XmlDataBase { }
 namespace Velletec.Library.XmlManager { }
 namespace Velletec.UserAccess { }
+namespace Velletec.ReportTool { }

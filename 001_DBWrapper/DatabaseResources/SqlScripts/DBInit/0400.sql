@@ -1289,7 +1289,8 @@ CREATE TABLE [dbo].[sb_Rb27zz] (
 	[rb27zz_DJ] money NULL,
 	[rb27zz_DP] money NULL,
 	[rb27zz_dz_ID] uniqueidentifier NULL,
-	[rb27zz_roz_ID] uniqueidentifier NULL
+	[rb27zz_roz_ID] uniqueidentifier NULL,
+	[rb27zz_spr_ID] uniqueidentifier NULL
 )
 GO
 
@@ -1298,7 +1299,8 @@ CREATE TABLE [dbo].[sb_Rb27zzna] (
 	[rb27zzna_NP] money NULL,
 	[rb27zzna_dz_ID] uniqueidentifier NULL,
 	[rb27zzna_fp_ID] uniqueidentifier NULL,
-	[rb27zzna_par_ID] uniqueidentifier NULL
+	[rb27zzna_par_ID] uniqueidentifier NULL,
+	[rb27zzna_spr_ID] uniqueidentifier NULL
 )
 GO
 
@@ -1307,7 +1309,8 @@ CREATE TABLE [dbo].[sb_Rb27zznb] (
 	[rb27zznb_NP] money NULL,
 	[rb27zznb_dz_ID] uniqueidentifier NULL,
 	[rb27zznb_fp_ID] uniqueidentifier NULL,
-	[rb27zznb_par_ID] uniqueidentifier NULL
+	[rb27zznb_par_ID] uniqueidentifier NULL,
+	[rb27zznb_spr_ID] uniqueidentifier NULL
 )
 GO
 

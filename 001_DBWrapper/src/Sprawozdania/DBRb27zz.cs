@@ -1,0 +1,34 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Velletec.Library.DbWrapper;
+
+namespace DBWrapper.Sprawozdania
+{
+	/// <summary>
+	/// The rows of a report in sb_Rb27zz.
+	/// </summary>
+	public class DBRb27zz : AbstractMSSQLWrapper, IDBSprawozdanie
+	{
+		public DBRb27zz() : base()
+		{
+			if (!this.isInCache())
+			{
+				this.primaryKeyColumnName = "rb27zz_ID";
+				this.selectCommand = this.createSelectCommand("sb_Rb27zz");
+				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand("SELECT * FROM sb_Rb27zz WHERE rb27zz_spr_ID = @spr_id"), "rb27zz_ID");
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter("@spr_id", SqlDbType.UniqueIdentifier));
+				this.setCustomCommand("usuniecie", new SqlCommand("DELETE FROM [sb_Rb27zz] WHERE [rb27zz_spr_ID] = @spr_ID"));
+			}
+		}
+
+		/// <summary>
+		/// Deletes the rows of the given report.
+		/// </summary>
+		public void Usun(Guid spr_id)
+		{
+			this.attachParameterToCustomCommand("usuniecie", new SqlParameter("@spr_ID", spr_id));
+			this.executeNonQuery("usuniecie");
+		}
+	}
+}

@@ -63,5 +63,44 @@ namespace Bestia.Tests.DBWrapper
 				Assert.Equal(130m, r.GetDecimal(1));
 			}
 		}
+
+		/// <summary>
+		/// A Rb-27ZZ report saved with its three parts as Sprawozdanie saves it (UpdateAll), read back, then deleted with its parts.
+		/// </summary>
+		[Fact]
+		public void Rb27zz_report_with_its_parts_is_saved_read_back_and_deleted()
+		{
+			Guid spr = Guid.NewGuid();
+			DBSprawozdanie db = new DBSprawozdanie();
+			DataTable naglowek = db.GetItem(spr);
+			DataRow wiersz = naglowek.NewRow();
+			wiersz["spr_ID"] = spr;
+			wiersz["spr_Wersja"] = 0;
+			naglowek.Rows.Add(wiersz);
+			SimpleParameterCollection parametry = new SimpleParameterCollection();
+			parametry.Add("spr_id", spr);
+			DetailDataSourceListClass czesci = new DetailDataSourceListClass();
+			czesci.Add(new DetailDataSource(new DBRb27zz(), parametry));
+			czesci.Add(new DetailDataSource(new DBRb27zzna(), parametry));
+			czesci.Add(new DetailDataSource(new DBRb27zznb(), parametry));
+			string[] prefiksy = { "rb27zz_", "rb27zzna_", "rb27zznb_" };
+			for (int i = 0; i < 3; i++)
+			{
+				DataRow n = czesci[i].DetailDataTable.NewRow();
+				n[prefiksy[i] + "ID"] = Guid.NewGuid();
+				n[prefiksy[i] + "spr_ID"] = spr;
+				n[prefiksy[i] + (i == 0 ? "DJ" : "NP")] = i == 0 ? 1200.50m : 10m * i;
+				czesci[i].DetailDataTable.Rows.Add(n);
+			}
+			db.UpdateAll(naglowek, czesci);
+
+			Assert.Single(new DBSprawozdanie().GetItem(spr).Rows);
+			Assert.Equal(1200.50m, new DBRb27zz().GetExtendedTable(parametry).Rows[0]["rb27zz_DJ"]);
+			Assert.Equal(20m, new DBRb27zznb().GetExtendedTable(parametry).Rows[0]["rb27zznb_NP"]);
+
+			db.Usun(spr, new DBRb27zz(), new DBRb27zzna(), new DBRb27zznb());
+			Assert.Empty(new DBSprawozdanie().GetItem(spr).Rows);
+			Assert.Empty(new DBRb27zzna().GetExtendedTable(parametry).Rows);
+		}
 	}
 }

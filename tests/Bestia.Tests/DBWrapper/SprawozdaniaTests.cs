@@ -102,5 +102,35 @@ namespace Bestia.Tests.DBWrapper
 			Assert.Empty(new DBSprawozdanie().GetItem(spr).Rows);
 			Assert.Empty(new DBRb27zzna().GetExtendedTable(parametry).Rows);
 		}
+
+		/// <summary>
+		/// Every report part loads the rows of a new report (only new lines, as Sprawozdanie passes spr_id and spr_StanNa) and deletes them, on the schema.
+		/// </summary>
+		[Fact]
+		public void Every_report_part_loads_and_deletes_the_rows_of_a_report()
+		{
+			SimpleParameterCollection parametry = new SimpleParameterCollection();
+			parametry.Add("spr_id", Guid.NewGuid());
+			parametry.Add("spr_StanNa", new DateTime(2024, 12, 31));
+			System.Collections.Generic.List<string> bledy = new System.Collections.Generic.List<string>();
+			foreach (Type typ in typeof(DBSprawozdanie).Assembly.GetTypes())
+			{
+				if (typ.Namespace != "DBWrapper.Sprawozdania" || typ.IsAbstract || !typeof(IDBSprawozdanie).IsAssignableFrom(typ) || typ.GetConstructor(Type.EmptyTypes) == null)
+					continue;
+				try
+				{
+					AbstractMSSQLWrapper czesc = (AbstractMSSQLWrapper)Activator.CreateInstance(typ);
+					DataTable wiersze = czesc.GetExtendedTable(parametry);
+					foreach (DataRow w in wiersze.Rows)
+						Assert.True(wiersze.Columns.Contains("Nowy") && (bool)w["Nowy"]);
+					((IDBSprawozdanie)czesc).Usun((Guid)parametry["spr_id"].Value);
+				}
+				catch (Exception ex)
+				{
+					bledy.Add(typ.Name + ": " + (ex.InnerException ?? ex).Message);
+				}
+			}
+			Assert.Empty(bledy);
+		}
 	}
 }

@@ -52,8 +52,8 @@ namespace DBWrapper.Sprawozdania
 				this.updateCommand.Parameters.Add("@sp1u_NrUchwaly", SqlDbType.NVarChar, 500, "sp1u_NrUchwaly");
 				this.updateCommand.Parameters.Add("@sp1u_Opis", SqlDbType.NVarChar, 500, "sp1u_Opis");
 				this.updateCommand.Parameters.Add("@sp1u_Organ", SqlDbType.NVarChar, 500, "sp1u_Organ");
-				this.updateCommand.Parameters.Add("@sp1u_PozDzUrzWoj", SqlDbType.NVarChar, 500, "sp1u_PozDzUrzWoj");
-				this.updateCommand.Parameters.Add("@sp1u_RokDzUrzWoj", SqlDbType.NVarChar, 500, "sp1u_RokDzUrzWoj");
+				this.updateCommand.Parameters.Add("@sp1u_PozDzUrzWoj", SqlDbType.Int, 4, "sp1u_PozDzUrzWoj");
+				this.updateCommand.Parameters.Add("@sp1u_RokDzUrzWoj", SqlDbType.Int, 4, "sp1u_RokDzUrzWoj");
 				this.updateCommand.Parameters.Add("@sp1u_Symbol", SqlDbType.NVarChar, 500, "sp1u_Symbol");
 				this.updateCommand.Parameters.Add("@sp1u_Uszczeg", SqlDbType.Bit, 1, "sp1u_Uszczeg");
 				this.updateCommand.Parameters.Add("@sp1u_UwagaJST", SqlDbType.NText, 5000, "sp1u_UwagaJST");

@@ -2432,10 +2432,10 @@ GO
 
 CREATE TABLE [dbo].[sb_SP1la] (
 	[sp1la_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sp1la_BrakStawki] nvarchar(255) NULL,
+	[sp1la_BrakStawki] bit NULL DEFAULT 0,
 	[sp1la_Opis] nvarchar(max) NULL,
 	[sp1la_P] money NULL,
-	[sp1la_RoznaStawka] nvarchar(255) NULL,
+	[sp1la_RoznaStawka] bit NULL DEFAULT 0,
 	[sp1la_S] money NULL,
 	[sp1la_Symbol] nvarchar(255) NULL,
 	[sp1la_Uszczeg] bit NULL DEFAULT 0,
@@ -2464,10 +2464,10 @@ GO
 
 CREATE TABLE [dbo].[sb_SP1ra] (
 	[sp1ra_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sp1ra_BrakStawki] nvarchar(255) NULL,
+	[sp1ra_BrakStawki] bit NULL DEFAULT 0,
 	[sp1ra_Opis] nvarchar(max) NULL,
 	[sp1ra_P] money NULL,
-	[sp1ra_RoznaStawka] nvarchar(255) NULL,
+	[sp1ra_RoznaStawka] bit NULL DEFAULT 0,
 	[sp1ra_S] money NULL,
 	[sp1ra_Symbol] nvarchar(255) NULL,
 	[sp1ra_Uszczeg] bit NULL DEFAULT 0,
@@ -2484,7 +2484,7 @@ CREATE TABLE [dbo].[sb_SP1u] (
 	[sp1u_NrUchwaly] nvarchar(255) NULL,
 	[sp1u_Opis] nvarchar(max) NULL,
 	[sp1u_Organ] nvarchar(255) NULL,
-	[sp1u_PozDzUrzWoj] nvarchar(255) NULL,
+	[sp1u_PozDzUrzWoj] int NULL,
 	[sp1u_RokDzUrzWoj] int NULL,
 	[sp1u_Symbol] nvarchar(255) NULL,
 	[sp1u_Uszczeg] bit NULL DEFAULT 0,
@@ -2588,7 +2588,7 @@ GO
 
 CREATE TABLE [dbo].[sb_SprawozdaniePodpisXades_] (
 	[sprp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sprp_VerificationData] datetime NULL,
+	[sprp_VerificationData] varbinary(max) NULL,
 	[sprp_SignatureName] nvarchar(255) NULL
 )
 GO

@@ -1288,7 +1288,8 @@ CREATE TABLE [dbo].[sb_Rb27zz] (
 	[rb27zz_DJ] money NULL,
 	[rb27zz_DP] money NULL,
 	[rb27zz_dz_ID] uniqueidentifier NULL,
-	[rb27zz_roz_ID] uniqueidentifier NULL
+	[rb27zz_roz_ID] uniqueidentifier NULL,
+	[rb27zz_spr_ID] uniqueidentifier NULL
 )
 GO
 
@@ -1297,7 +1298,8 @@ CREATE TABLE [dbo].[sb_Rb27zzna] (
 	[rb27zzna_NP] money NULL,
 	[rb27zzna_dz_ID] uniqueidentifier NULL,
 	[rb27zzna_fp_ID] uniqueidentifier NULL,
-	[rb27zzna_par_ID] uniqueidentifier NULL
+	[rb27zzna_par_ID] uniqueidentifier NULL,
+	[rb27zzna_spr_ID] uniqueidentifier NULL
 )
 GO
 
@@ -1306,7 +1308,8 @@ CREATE TABLE [dbo].[sb_Rb27zznb] (
 	[rb27zznb_NP] money NULL,
 	[rb27zznb_dz_ID] uniqueidentifier NULL,
 	[rb27zznb_fp_ID] uniqueidentifier NULL,
-	[rb27zznb_par_ID] uniqueidentifier NULL
+	[rb27zznb_par_ID] uniqueidentifier NULL,
+	[rb27zznb_spr_ID] uniqueidentifier NULL
 )
 GO
 
@@ -2428,10 +2431,10 @@ GO
 
 CREATE TABLE [dbo].[sb_SP1la] (
 	[sp1la_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sp1la_BrakStawki] nvarchar(255) NULL,
+	[sp1la_BrakStawki] bit NULL DEFAULT 0,
 	[sp1la_Opis] nvarchar(max) NULL,
 	[sp1la_P] money NULL,
-	[sp1la_RoznaStawka] nvarchar(255) NULL,
+	[sp1la_RoznaStawka] bit NULL DEFAULT 0,
 	[sp1la_S] money NULL,
 	[sp1la_Symbol] nvarchar(255) NULL,
 	[sp1la_Uszczeg] bit NULL DEFAULT 0,
@@ -2460,10 +2463,10 @@ GO
 
 CREATE TABLE [dbo].[sb_SP1ra] (
 	[sp1ra_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sp1ra_BrakStawki] nvarchar(255) NULL,
+	[sp1ra_BrakStawki] bit NULL DEFAULT 0,
 	[sp1ra_Opis] nvarchar(max) NULL,
 	[sp1ra_P] money NULL,
-	[sp1ra_RoznaStawka] nvarchar(255) NULL,
+	[sp1ra_RoznaStawka] bit NULL DEFAULT 0,
 	[sp1ra_S] money NULL,
 	[sp1ra_Symbol] nvarchar(255) NULL,
 	[sp1ra_Uszczeg] bit NULL DEFAULT 0,
@@ -2480,7 +2483,7 @@ CREATE TABLE [dbo].[sb_SP1u] (
 	[sp1u_NrUchwaly] nvarchar(255) NULL,
 	[sp1u_Opis] nvarchar(max) NULL,
 	[sp1u_Organ] nvarchar(255) NULL,
-	[sp1u_PozDzUrzWoj] nvarchar(255) NULL,
+	[sp1u_PozDzUrzWoj] int NULL,
 	[sp1u_RokDzUrzWoj] int NULL,
 	[sp1u_Symbol] nvarchar(255) NULL,
 	[sp1u_Uszczeg] bit NULL DEFAULT 0,
@@ -2584,7 +2587,7 @@ GO
 
 CREATE TABLE [dbo].[sb_SprawozdaniePodpisXades_] (
 	[sprp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sprp_VerificationData] datetime NULL,
+	[sprp_VerificationData] varbinary(max) NULL,
 	[sprp_SignatureName] nvarchar(255) NULL
 )
 GO

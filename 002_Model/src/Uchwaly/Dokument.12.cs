@@ -12,7 +12,7 @@ using System.Data;
 using System.Data.Common;
 using System.Security.Cryptography.Xml;
 using Model.UchwalyWPF;
-using Model.Administracja.PodpisXades;
+using static Model.Administracja.PodpisXades;
 using DBWrapper.Uchwaly;
 
 namespace Model.Uchwaly

@@ -13,7 +13,7 @@ using AbstractDomainClass = Model.Common.AbstractDomainClass;
 using KsiazkaAdresowaHelper = Model.Common.KsiazkaAdresowaHelper;
  using Velletec.Library.UserAccess;
 
-namespace Model.Uchwaly.WysylkaHelpers
+namespace Model.Uchwaly
 {
     /// <summary>
     /// Preparation of outgoing packages for a JST sender: planning documents, reports and the unit

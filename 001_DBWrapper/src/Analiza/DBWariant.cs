@@ -14,6 +14,10 @@ namespace DBWrapper.Analiza
 			{
 				this.selectCommand = this.createSelectCommand("ma_Wariant");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
+
+				// The names of the simulations the variants belong to.
+				this.setExtendedSelectCommand("getSymulacje", new System.Data.SqlClient.SqlCommand(
+					@"SELECT DISTINCT war_Symulacja FROM ma_Wariant WHERE war_Symulacja IS NOT NULL ORDER BY war_Symulacja"), null);
 			}
 		}
 	}

@@ -13,5 +13,25 @@ namespace DBWrapper.NameFactory
         {
             get { return "psm_Numer"; }
         }
+
+        public static string ID
+        {
+            get { return "psm_ID"; }
+        }
+
+        public static string rok_ID
+        {
+            get { return "psm_rok_ID"; }
+        }
+
+        public static string Typ
+        {
+            get { return "psm_Typ"; }
+        }
+
+        public static string DataWygenerowania
+        {
+            get { return "psm_DataWygenerowania"; }
+        }
     }
 }

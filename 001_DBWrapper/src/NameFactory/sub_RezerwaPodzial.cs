@@ -23,5 +23,40 @@ namespace DBWrapper.NameFactory
         {
             get { return "rep_rez_ID"; }
         }
+
+        public static string psm_ID
+        {
+            get { return "rep_psm_ID"; }
+        }
+
+        public static string dz_ID
+        {
+            get { return "rep_dz_ID"; }
+        }
+
+        public static string roz_ID
+        {
+            get { return "rep_roz_ID"; }
+        }
+
+        public static string par_ID
+        {
+            get { return "rep_par_ID"; }
+        }
+
+        public static string dz_symbol
+        {
+            get { return "rep_dz_Symbol"; }
+        }
+
+        public static string roz_symbol
+        {
+            get { return "rep_roz_Symbol"; }
+        }
+
+        public static string par_sumbol
+        {
+            get { return "rep_par_Symbol"; }
+        }
     }
 }

@@ -30,7 +30,23 @@ namespace DBWrapper.Subwencje
 					THEN 1 ELSE 0 END FROM sub_RezerwaPodzial p WHERE p.rep_ID = @rep_ID");
 				cmd.Parameters.Add("@rep_ID", SqlDbType.UniqueIdentifier);
 				this.setCustomCommand("KwotaPodzialu", cmd);
+
+				cmd = new SqlCommand(@"SELECT COUNT(*) FROM sub_RezerwaRealizacja WHERE rer_psm_ID = @psm_ID");
+				cmd.Parameters.Add("@psm_ID", SqlDbType.UniqueIdentifier);
+				this.setCustomCommand("IloscPozycjiPisma", cmd);
+
+				// The units in force, by which imported GUS codes are found.
+				this.setExtendedSelectCommand("JednostkiBiezace", new SqlCommand(@"SELECT jst_ID, jst_ConstID, jst_Nazwa, jst_KodGUS FROM ad_Jednostka WHERE jst_DataDo IS NULL"), null);
 			}
+		}
+
+		/// <summary>
+		/// How many realisations the letter (sub_Pismo) is linked to.
+		/// </summary>
+		public int PodajIloscPozycjiPisma(Guid psm_ID)
+		{
+			this.attachParameterValueToCustomCommand("IloscPozycjiPisma", "@psm_ID", psm_ID);
+			return Convert.ToInt32(this.executeScalar("IloscPozycjiPisma"));
 		}
 
 		/// <summary>

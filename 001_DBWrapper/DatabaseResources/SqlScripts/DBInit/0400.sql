@@ -2687,7 +2687,10 @@ CREATE TABLE [dbo].[sub_Pismo] (
 	[psm_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[psm_Numer] nvarchar(255) NULL,
 	[psm_Zalacznik_tmp_ID] uniqueidentifier NULL,
-	[psm_tmp_ID] uniqueidentifier NULL
+	[psm_tmp_ID] uniqueidentifier NULL,
+	[psm_rok_ID] uniqueidentifier NULL,
+	[psm_Typ] int NULL,
+	[psm_DataWygenerowania] datetime NULL
 )
 GO
 

@@ -9,6 +9,11 @@ namespace DBWrapper.NameFactory
         {
         }
 
+        public static string ID
+        {
+            get { return "war_ID"; }
+        }
+
         public static string Algorytm
         {
             get { return "war_Algorytm"; }

@@ -18,8 +18,9 @@ namespace DBWrapper.Subwencje
 				this.selectCommand = this.createSelectCommand("sub_AlgorytmParametr");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
 
-				// The parameters of the algorithm, with their definition and a place for their value (pwa_Wartosc).
-				SqlCommand cmd = new SqlCommand(@"SELECT ap.*, pd.sprm_Nazwa, pd.sprm_Opis, CONVERT(money, NULL) AS pwa_Wartosc
+				// The parameters of the algorithm, with their definition and a place for their value (pwa_Wartosc)
+				// and for the year it is taken from (rok_Wartosc).
+				SqlCommand cmd = new SqlCommand(@"SELECT ap.*, pd.sprm_Nazwa, pd.sprm_Opis, CONVERT(money, NULL) AS pwa_Wartosc, CONVERT(int, NULL) AS rok_Wartosc
 					FROM sub_AlgorytmParametr ap LEFT OUTER JOIN sub_ParametrDefinicja pd ON pd.sprm_ID = ap.alp_sprm_ID
 					WHERE ap.alp_alg_ID = @alg_ID ORDER BY pd.sprm_Nazwa");
 				cmd.Parameters.Add("@alg_ID", SqlDbType.UniqueIdentifier);

@@ -1055,7 +1055,16 @@ CREATE TABLE [dbo].[ma_PrzedzialDefinicja] (
 	[pwd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[pwd_Kolor] int NULL,
 	[pwd_Nazwa] nvarchar(255) NULL,
-	[pwd_wsd_ID] uniqueidentifier NULL
+	[pwd_wsd_ID] uniqueidentifier NULL,
+	[pwd_Kolejnosc] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[ma_Symulacja] (
+	[sym_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sym_Nazwa] nvarchar(255) NULL,
+	[sym_Opis] nvarchar(max) NULL,
+	[sym_Data] datetime NULL
 )
 GO
 

@@ -1054,7 +1054,16 @@ CREATE TABLE [dbo].[ma_PrzedzialDefinicja] (
 	[pwd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[pwd_Kolor] int NULL,
 	[pwd_Nazwa] nvarchar(255) NULL,
-	[pwd_wsd_ID] uniqueidentifier NULL
+	[pwd_wsd_ID] uniqueidentifier NULL,
+	[pwd_Kolejnosc] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[ma_Symulacja] (
+	[sym_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sym_Nazwa] nvarchar(255) NULL,
+	[sym_Opis] nvarchar(max) NULL,
+	[sym_Data] datetime NULL
 )
 GO
 
@@ -2689,7 +2698,10 @@ CREATE TABLE [dbo].[sub_Pismo] (
 	[psm_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[psm_Numer] nvarchar(255) NULL,
 	[psm_Zalacznik_tmp_ID] uniqueidentifier NULL,
-	[psm_tmp_ID] uniqueidentifier NULL
+	[psm_tmp_ID] uniqueidentifier NULL,
+	[psm_rok_ID] uniqueidentifier NULL,
+	[psm_Typ] int NULL,
+	[psm_DataWygenerowania] datetime NULL
 )
 GO
 

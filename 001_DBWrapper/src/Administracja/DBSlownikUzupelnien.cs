@@ -1,4 +1,6 @@
+using System;
 using System.Data;
+using System.Data.SqlClient;
 using Velletec.Library.DbWrapper;
 
 namespace DBWrapper.Administracja
@@ -15,7 +17,24 @@ namespace DBWrapper.Administracja
 			{
 				this.selectCommand = this.createSelectCommand("ad_SlownikUzupelnien");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
+
+				SqlCommand cmd = new SqlCommand("SELECT su_ID FROM ad_SlownikUzupelnien WHERE su_jst_ConstID = @constID AND su_Symbol = @symbol");
+				cmd.Parameters.Add("@constID", SqlDbType.UniqueIdentifier);
+				cmd.Parameters.Add("@symbol", SqlDbType.NVarChar, 255);
+				this.setExtendedSelectCommand("WgSymbolu", cmd, "su_ID");
 			}
+		}
+
+		/// <summary>
+		/// The entry of the unit with the symbol, or null.
+		/// </summary>
+		public object PodajIDPozycji(Guid constID, string symbol)
+		{
+			SimpleParameterCollection pc = new SimpleParameterCollection();
+			pc.Add("constID", constID);
+			pc.Add("symbol", symbol);
+			DataTable dt = this.GetExtendedTable(pc, "WgSymbolu");
+			return dt.Rows.Count > 0 ? dt.Rows[0][NameFactory.ad_SlownikUzupelnien.ID] : null;
 		}
 
 		/// <summary>

@@ -18,7 +18,11 @@ namespace DBWrapper.Administracja
 			if (!isInCache())
 			{
 				this.selectCommand = this.createSelectCommand("ad_SzablonyImportowCech");
-				this.setExtendedSelectCommand(this.selectCommand, "sic_ID");
+				// Templates of one attribute definition (@ced_ID), or all with NULL.
+				SqlCommand lista = new SqlCommand("SELECT * FROM ad_SzablonyImportowCech WHERE (sic_ID = @id OR @id IS NULL) AND (sic_ced_ID = @ced_ID OR @ced_ID IS NULL) ORDER BY sic_Nazwa");
+				lista.Parameters.Add("@id", SqlDbType.UniqueIdentifier);
+				lista.Parameters.Add("@ced_ID", SqlDbType.UniqueIdentifier);
+				this.setExtendedSelectCommand(lista, "sic_ID");
 
 				SqlCommand cmd = new SqlCommand("SELECT sic_Szablon FROM ad_SzablonyImportowCech WHERE sic_ID = @wzorzecID");
 				cmd.Parameters.Add("@wzorzecID", SqlDbType.UniqueIdentifier);

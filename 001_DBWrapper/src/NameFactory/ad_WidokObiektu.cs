@@ -9,6 +9,11 @@ namespace DBWrapper.NameFactory
         {
         }
 
+        public static string ID
+        {
+            get { return "wo_ID"; }
+        }
+
         public static string Czynnosc_slo_ID
         {
             get { return "wo_Czynnosc_slo_ID"; }

@@ -184,6 +184,11 @@ namespace Model.Administracja
         /// <param name="eventText">Tekst zdarzenia</param>
         /// <param name="eventDomain">Dziedzina zdarzenia</param>
         /// <param name="eventType">Typ zdarzenia</param>
+        public bool LogEvent(DBWrapper.Administracja.DBEventLog dbWrapper, string eventText, EventDomain eventDomain)
+        {
+            return LogEvent(dbWrapper, eventText, eventDomain, EventType.Normal);
+        }
+
         public bool LogEvent(DBWrapper.Administracja.DBEventLog dbWrapper, string eventText, EventDomain eventDomain, EventType eventType)
         {
             bool logged = false;

@@ -2984,11 +2984,11 @@ namespace Model.Administracja
 					var logInformaion = "Usunięto jednostkę z bazy danych Id='" + OldID + "', Nazwa='" + Nazwa.Trim() + "', Regon='" + REGON.Trim() + "', Typ='" + nazwaTypuJednostki.Trim() + "'";
 					if (dBEventLog != null)
 					{
-						Model.EventLog.Instance.LogEvent(dBEventLog, logInformaion, EventDomain.Administracja);
+						EventLog.Instance.LogEvent(dBEventLog, logInformaion, EventDomain.Administracja);
 					}
 					else
 					{
-						Model.EventLog.Instance.LogEvent(logInformaion, EventDomain.Administracja);
+						EventLog.Instance.LogEvent(logInformaion, EventDomain.Administracja);
 					}
 					((DBJednostkaOrganizacyjna)dbWrapper).Usun(OldID);
 					// A forced delete does not raise the change event.

@@ -132,6 +132,11 @@ namespace Model.Administracja
 
             return nowaGrupa;
         }
+        public override void Usun(Guid ID)
+        {
+            throw new NotImplementedException();
+        }
+
 
         public override Element Edytuj(Guid ID)
         {

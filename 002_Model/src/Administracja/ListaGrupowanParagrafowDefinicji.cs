@@ -41,6 +41,11 @@ namespace Model.Administracja
         {
             return new GrupowanieParagrafDefinicja(System.Guid.Empty);
         }
+        public override void Usun(Guid ID)
+        {
+            throw new NotImplementedException();
+        }
+
 
         public override Element Edytuj(Guid ID)
         {

@@ -162,6 +162,11 @@ namespace Model.Administracja
 
             this.OdswiezDane();
         }
+        public override Element Dodaj()
+        {
+            return new PaczkaWykonawcySD();
+        }
+
 
         /// <summary>
         /// Editing only selects the row; no editable element is returned.

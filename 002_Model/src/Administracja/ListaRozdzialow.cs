@@ -92,6 +92,11 @@ namespace Model.Administracja
             Rozdzial.DomainObjectChanged -= DatabaseChanged;
             base.Close();
         }
+        public override void Usun(Guid ID)
+        {
+            throw new NotImplementedException();
+        }
+
 
         public override Element Edytuj(Guid ID)
         {

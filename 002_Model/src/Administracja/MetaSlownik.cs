@@ -39,6 +39,10 @@ namespace Model.Administracja
 
         #region atrybute
 
+        public MetaSlownik()
+            : this(Guid.Empty)
+        { }
+
         public MetaSlownik(Guid id)
             : base(id, new DBMetaSlownik(), Administracja_PozycjaSlownikaSystemowego.Domain)
         { }

@@ -16,3 +16,4 @@ namespace Model.Windows { }
 namespace Model.WnioskiRow { }
 namespace Model.Wspolne.DaneObiektu { }
 namespace Model.Wspolne.Jednostki { }
+namespace Velletec.ReportTool { }

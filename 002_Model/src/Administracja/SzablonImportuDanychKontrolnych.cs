@@ -185,7 +185,7 @@ namespace Model.Administracja
         #region ISzablonImportu Members
         public string Name
         {
-            get { return (string)Row[Model.NameFactory.sid_ok_SzablonImportuDanychKontrolnych.Nazwa]; }
+            get { return (string)Row[NameFactory.sid_ok_SzablonImportuDanychKontrolnych.Nazwa]; }
             set { Row[NameFactory.sid_ok_SzablonImportuDanychKontrolnych.Nazwa] = _importSettings.Name = value; }
         }
 

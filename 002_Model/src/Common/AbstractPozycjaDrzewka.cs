@@ -23,6 +23,14 @@ namespace Model.Common
             PrawaDomain = domain;
         }
 
+        /// <summary>
+        /// Węzeł widoczny z jednym prawem dostępu; null daje węzeł dostępny zawsze.
+        /// </summary>
+        protected AbstractPozycjaDrzewka(AclVerb czytanie)
+        {
+            CzytanieVerb = czytanie;
+        }
+
         public Guid ID { get; set; }
 
         public object Key { get; set; }

@@ -24,6 +24,11 @@ namespace Model.Common
             _domainDialog = new DomainDialog(message, messageType);
         }
 
+        public DomainDialogEventArgs(string message, DomainDialog.PossibleInput dialogInput)
+            : this(message, "Pytanie", dialogInput, DomainDialog.Icon.Question)
+        {
+        }
+
         public DomainDialogEventArgs(string message, string caption, DomainDialog.PossibleInput dialogInput, DomainDialog.Icon dialogIcon)
         {
             _domainDialog = new DomainDialog(message, caption, dialogInput, dialogIcon);

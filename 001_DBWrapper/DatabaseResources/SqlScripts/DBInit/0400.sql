@@ -812,7 +812,10 @@ CREATE TABLE [dbo].[ad_WynikWeryfikacji] (
 GO
 
 CREATE TABLE [dbo].[ad_Xslt] (
-	[xs_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY
+	[xs_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[xs_NazwaPliku] nvarchar(255) NULL,
+	[xs_DataOd] datetime NULL,
+	[xs_DataDo] datetime NULL
 )
 GO
 

@@ -80,6 +80,10 @@ namespace Janus.Windows.GridEX
 		}
 
 		public GridEXCell Cell { get; private set; }
+		public GridEXColumn Column
+		{
+			get { return Cell == null ? null : Cell.Column; }
+		}
 		public string ToolTipText { get; set; }
 	}
 

@@ -307,6 +307,20 @@ namespace Janus.Windows.GridEX
 			return item;
 		}
 
+		/// <summary>Fills the list from the rows of a data source: value and text read by member name.</summary>
+		public void PopulateValueList(System.Collections.IEnumerable dataSource, string valueMember, string displayMember)
+		{
+			Clear();
+			if (dataSource == null) return;
+			foreach (object row in dataSource)
+			{
+				var props = System.ComponentModel.TypeDescriptor.GetProperties(row);
+				object value = props[valueMember] == null ? null : props[valueMember].GetValue(row);
+				object text = props[displayMember] == null ? null : props[displayMember].GetValue(row);
+				Add(value, text == null || text == DBNull.Value ? "" : text.ToString());
+			}
+		}
+
 		internal GridEXValueListItem FindByValue(object value)
 		{
 			foreach (var item in this)

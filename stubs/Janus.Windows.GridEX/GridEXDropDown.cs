@@ -119,6 +119,11 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
+		public bool Contains(string key)
+		{
+			return Find(key) != null;
+		}
+
 		internal GridEXDropDown Find(string key)
 		{
 			foreach (var d in this)

@@ -302,6 +302,12 @@ namespace Velletec.Library.Grid
 				column.Visible = false;
 			}
 
+			public void Remove(GridEXColumn column)
+			{
+				if (column == null) return;
+				_keys.Remove(new KeyValuePair<string, string>(column.Table == null ? "" : column.Table.Key, column.Key));
+			}
+
 			public void Clear()
 			{
 				_keys.Clear();

@@ -116,6 +116,14 @@ namespace Widok.Common
 			return AvailableReports(nazwaKlasy, data, tag, null);
 		}
 
+		/// <summary>
+		/// Jak wyżej dla daty z pola obiektu (DateTime albo brak: dzień bieżący).
+		/// </summary>
+		public static DataView AvailableReports(string nazwaKlasy, object data, string tag)
+		{
+			return AvailableReports(nazwaKlasy, data is DateTime ? (DateTime)data : DateTime.Today, tag, null);
+		}
+
 		public static DataView AvailableReports(string nazwaKlasy, int rok, string tag, string rodzaj)
 		{
 			return AvailableReports(nazwaKlasy, new DateTime(rok, 1, 1), tag, rodzaj);

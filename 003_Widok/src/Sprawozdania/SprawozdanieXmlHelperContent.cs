@@ -72,7 +72,7 @@ namespace Widok.Sprawozdania
 
             // In preview mode nothing can be picked, so Wybierz is hidden. In choose mode Anuluj
             // and the close command are removed instead.
-            if (((SprawozdanieXmlHelper) elem).Tryb == SprawozdanieXmlHelper.TrybHelpera.Podgląd)
+            if (((SprawozdanieXmlHelper) elem).Tryb == SprawozdanieXmlHelper.TrybHelpera.PodgladZawartociPliku)
             {
                 _uiWybierzBtn.Visible = false;
             }

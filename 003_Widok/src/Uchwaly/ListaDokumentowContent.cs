@@ -16,6 +16,7 @@ namespace Widok.Uchwaly
 {
 	public class ListaDokumentowContent : BestiaListContentUI
 	{
+		private new ListaDokumentow _lista { get { return (ListaDokumentow)base._lista; } set { base._lista = value; } }
 		private Widok.Common.BestiaUIButton	   uiZalacznikiBtn;
 		private Janus.Windows.ExplorerBar.ExplorerBarContainerControl	explorerBarContainerControl;
 		private Widok.Common.BestiaExplorerBar	  explorerBar;

@@ -710,7 +710,7 @@ namespace Widok.Uchwaly
                     {
                         // Data is saved before the comparison so that it is computed from the
                         // current entries, not from the last stored state.
-                        Zapisz();
+                        ZapiszDane();
                         Guid typZalacznika = ((Zalacznik)_element).Typ;
                         // The text after the comma must parse as a Guid, or the constructor throws
                         // before the dialog opens.

@@ -18,6 +18,7 @@ namespace Widok.UchwalyWPF
 {
     public class ListaDokumentowContent : BestiaListContentUI
     {
+        private new Model.UchwalyWPF.ListaDokumentowWPF _lista { get { return (Model.UchwalyWPF.ListaDokumentowWPF)base._lista; } set { base._lista = value; } }
         
         private Widok.Common.BestiaUIButton uiZalacznikiBtn;
         private Janus.Windows.ExplorerBar.ExplorerBarContainerControl explorerBarContainerControl;
@@ -1773,7 +1774,7 @@ namespace Widok.UchwalyWPF
                         op.ShowDialog();
                         if (op.FileName != String.Empty)
                         {
-                            _lista.Importuj(op.FileName);
+                            _lista.Importuj(op.FileName, false);
                             WyswietlPodpisyWybranegoWiersza(true);
                         }
                     }

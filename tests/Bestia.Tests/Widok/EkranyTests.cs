@@ -1,4 +1,6 @@
+using System.Linq;
 using System.Windows.Forms;
+using Janus.Windows.GridEX;
 using Model.Administracja;
 using PelveVia.Ui;
 using Velletec.Library.DbWrapper;
@@ -36,6 +38,29 @@ namespace Bestia.Tests.Widok
 				Assert.Equal(ekran.CaptionOnTab, zakladki.TabPages[0].Text);
 				ekran.Close();
 				Assert.Equal(0, zakladki.TabCount);
+			}
+		}
+
+		[Fact]
+		public void DziennikZdarzenPokazujeZdarzenieZapisaneWBazie()
+		{
+			NowaBazaProgramu("bestia_widok_dziennik");
+			Assert.True(global::DBWrapper.ACL.Manager.LoginUser("sysadmin", "Bestia2026!"));
+			Assert.True(EventLog.Instance.LogEvent("Eksport danych zakończony", EventDomain.Administracja, EventType.Warning));
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				okno.Show();
+				BestiaObjectViewer.DisplayObject(EventLog.Instance);
+				Application.DoEvents();
+				EventLogContent ekran = Assert.IsType<EventLogContent>(((TabControl)okno.Controls[0]).TabPages[0].Controls[0]);
+
+				((Button)ekran.Controls.Find("uiOdswiez", true)[0]).PerformClick();
+
+				GridEX wpisy = (GridEX)ekran.Controls.Find("uiWpisyGrid", true)[0];
+				GridEXRow wpis = Assert.Single(wpisy.GetRows(), r => (string)r.GetValue("log_Text") == "Eksport danych zakończony");
+				Assert.Equal("Ostrzeżenie", wpis.GetValue("log_Type"));
+				Assert.Equal("Administracja", wpis.GetValue("log_Domain"));
+				ekran.Close();
 			}
 		}
 	}

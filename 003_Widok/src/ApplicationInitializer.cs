@@ -18,6 +18,7 @@ namespace Widok
 	public class ApplicationInitializer
 	{
 		private readonly Form _owner;
+		private static bool _fabrykaUstawiona;
 
 		/// <summary>
 		/// Postęp aktualizacji bazy (licznik wykonanych skryptów; poniżej zera: koniec).
@@ -225,6 +226,33 @@ namespace Widok
 		public void PelneInformacjeOJednostce()
 		{
 			Licencja.Instance.PobierzSkroconeInfoOJednostce();
+			UstawFabrykePodsystemu();
+		}
+
+		/// <summary>
+		/// Raz na cały program: fabryka podsystemu (SubSystemFactory.Concrete) według typu jednostki
+		/// z licencji.
+		/// </summary>
+		public static void UstawFabrykePodsystemu()
+		{
+			if (_fabrykaUstawiona)
+				return;
+			switch (Licencja.Instance.TypJednostki)
+			{
+				case Licencja.TypJednostkiEnum.MF:
+					SubSystemFactory.Concrete = new MfFactory();
+					break;
+				case Licencja.TypJednostkiEnum.RIO:
+					SubSystemFactory.Concrete = new RioFactory();
+					break;
+				case Licencja.TypJednostkiEnum.JO:
+					SubSystemFactory.Concrete = new JoFactory();
+					break;
+				default:
+					SubSystemFactory.Concrete = new JstFactory();
+					break;
+			}
+			_fabrykaUstawiona = true;
 		}
 	}
 }

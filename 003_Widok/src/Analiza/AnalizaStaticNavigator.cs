@@ -23,7 +23,7 @@ namespace Widok.Analiza
     /// Navigation panel for the analysis module, a side panel made from the shared navigator base
     /// with its own size and caption.
     /// </summary>
-    public class AnalizaStaticNavigator : BestiaStaticNavigatorUI
+    public class AnalizaStaticNavigator : DrzewkoStaticNavigator
     {
         /// <summary> 
         /// Required designer variable.
@@ -76,7 +76,7 @@ namespace Widok.Analiza
             // 
             // AnalizaStaticNavigator
             // 
-            this.Caption = "Administracja";
+            this.Caption = "Analiza";
             this.Name = "AnalizaStaticNavigator";
             this.Size = new System.Drawing.Size(312, 456);
             ((System.ComponentModel.ISupportInitialize)(this.uiCommandBar1)).EndInit();

@@ -16,6 +16,7 @@ namespace Bestia
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
 
 			bool otwarta;
 			try
@@ -36,6 +37,14 @@ namespace Bestia
 					return;
 			}
 			Application.Run(new MainForm());
+		}
+
+		/// <summary>
+		/// Nieobsłużony błąd w oknach programu: okno błędu PelveVia zamiast zamknięcia programu.
+		/// </summary>
+		private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+		{
+			PelveVia.ErrorHandling.ErrorMessageBox.Show(e.Exception);
 		}
 	}
 }

@@ -24,11 +24,11 @@ namespace Model.Common
         }
 
         /// <summary>
-        /// Węzeł domeny z jednym prawem (Dostęp): to prawo pozwala go widzieć.
+        /// Węzeł widoczny z jednym prawem dostępu; null daje węzeł dostępny zawsze.
         /// </summary>
-        protected AbstractPozycjaDrzewka(AclVerb dostep)
+        protected AbstractPozycjaDrzewka(AclVerb czytanie)
         {
-            CzytanieVerb = dostep;
+            CzytanieVerb = czytanie;
         }
 
         public Guid ID { get; set; }

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Model.Administracja;
 using Model.Uchwaly.Drzewko;
 using Model.Uchwaly;
-using Model.Uchwaly.WysylkaHelpers;
 using Model.Sprawozdania;
 using DBWrapper.Administracja;
 using Model.Sprawozdania.Drzewko;

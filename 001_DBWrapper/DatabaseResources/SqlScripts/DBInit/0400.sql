@@ -812,7 +812,10 @@ CREATE TABLE [dbo].[ad_WynikWeryfikacji] (
 GO
 
 CREATE TABLE [dbo].[ad_Xslt] (
-	[xs_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY
+	[xs_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[xs_NazwaPliku] nvarchar(255) NULL,
+	[xs_DataOd] datetime NULL,
+	[xs_DataDo] datetime NULL
 )
 GO
 
@@ -1036,10 +1039,9 @@ CREATE TABLE [dbo].[kom_NieZatwierdzone] (
 GO
 
 CREATE TABLE [dbo].[kom_Podpisy] (
-	[kp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[kp_Nazwa] nvarchar(255) NULL,
-	[kp_Licznik] int NULL,
-	[kp_Dane] nvarchar(max) NULL
+	[kpod_ID] uniqueidentifier NOT NULL PRIMARY KEY,
+	[kpod_Opis] nvarchar(max) NULL,
+	[kpod_DataOstWer] datetime NULL
 )
 GO
 
@@ -1055,7 +1057,16 @@ CREATE TABLE [dbo].[ma_PrzedzialDefinicja] (
 	[pwd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[pwd_Kolor] int NULL,
 	[pwd_Nazwa] nvarchar(255) NULL,
-	[pwd_wsd_ID] uniqueidentifier NULL
+	[pwd_wsd_ID] uniqueidentifier NULL,
+	[pwd_Kolejnosc] int NULL
+)
+GO
+
+CREATE TABLE [dbo].[ma_Symulacja] (
+	[sym_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[sym_Nazwa] nvarchar(255) NULL,
+	[sym_Opis] nvarchar(max) NULL,
+	[sym_Data] datetime NULL
 )
 GO
 
@@ -1289,7 +1300,8 @@ CREATE TABLE [dbo].[sb_Rb27zz] (
 	[rb27zz_DJ] money NULL,
 	[rb27zz_DP] money NULL,
 	[rb27zz_dz_ID] uniqueidentifier NULL,
-	[rb27zz_roz_ID] uniqueidentifier NULL
+	[rb27zz_roz_ID] uniqueidentifier NULL,
+	[rb27zz_spr_ID] uniqueidentifier NULL
 )
 GO
 
@@ -1298,7 +1310,8 @@ CREATE TABLE [dbo].[sb_Rb27zzna] (
 	[rb27zzna_NP] money NULL,
 	[rb27zzna_dz_ID] uniqueidentifier NULL,
 	[rb27zzna_fp_ID] uniqueidentifier NULL,
-	[rb27zzna_par_ID] uniqueidentifier NULL
+	[rb27zzna_par_ID] uniqueidentifier NULL,
+	[rb27zzna_spr_ID] uniqueidentifier NULL
 )
 GO
 
@@ -1307,7 +1320,8 @@ CREATE TABLE [dbo].[sb_Rb27zznb] (
 	[rb27zznb_NP] money NULL,
 	[rb27zznb_dz_ID] uniqueidentifier NULL,
 	[rb27zznb_fp_ID] uniqueidentifier NULL,
-	[rb27zznb_par_ID] uniqueidentifier NULL
+	[rb27zznb_par_ID] uniqueidentifier NULL,
+	[rb27zznb_spr_ID] uniqueidentifier NULL
 )
 GO
 
@@ -2429,10 +2443,10 @@ GO
 
 CREATE TABLE [dbo].[sb_SP1la] (
 	[sp1la_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sp1la_BrakStawki] nvarchar(255) NULL,
+	[sp1la_BrakStawki] bit NULL DEFAULT 0,
 	[sp1la_Opis] nvarchar(max) NULL,
 	[sp1la_P] money NULL,
-	[sp1la_RoznaStawka] nvarchar(255) NULL,
+	[sp1la_RoznaStawka] bit NULL DEFAULT 0,
 	[sp1la_S] money NULL,
 	[sp1la_Symbol] nvarchar(255) NULL,
 	[sp1la_Uszczeg] bit NULL DEFAULT 0,
@@ -2461,10 +2475,10 @@ GO
 
 CREATE TABLE [dbo].[sb_SP1ra] (
 	[sp1ra_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sp1ra_BrakStawki] nvarchar(255) NULL,
+	[sp1ra_BrakStawki] bit NULL DEFAULT 0,
 	[sp1ra_Opis] nvarchar(max) NULL,
 	[sp1ra_P] money NULL,
-	[sp1ra_RoznaStawka] nvarchar(255) NULL,
+	[sp1ra_RoznaStawka] bit NULL DEFAULT 0,
 	[sp1ra_S] money NULL,
 	[sp1ra_Symbol] nvarchar(255) NULL,
 	[sp1ra_Uszczeg] bit NULL DEFAULT 0,
@@ -2481,7 +2495,7 @@ CREATE TABLE [dbo].[sb_SP1u] (
 	[sp1u_NrUchwaly] nvarchar(255) NULL,
 	[sp1u_Opis] nvarchar(max) NULL,
 	[sp1u_Organ] nvarchar(255) NULL,
-	[sp1u_PozDzUrzWoj] nvarchar(255) NULL,
+	[sp1u_PozDzUrzWoj] int NULL,
 	[sp1u_RokDzUrzWoj] int NULL,
 	[sp1u_Symbol] nvarchar(255) NULL,
 	[sp1u_Uszczeg] bit NULL DEFAULT 0,
@@ -2585,7 +2599,7 @@ GO
 
 CREATE TABLE [dbo].[sb_SprawozdaniePodpisXades_] (
 	[sprp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[sprp_VerificationData] datetime NULL,
+	[sprp_VerificationData] varbinary(max) NULL,
 	[sprp_SignatureName] nvarchar(255) NULL
 )
 GO
@@ -2687,7 +2701,10 @@ CREATE TABLE [dbo].[sub_Pismo] (
 	[psm_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[psm_Numer] nvarchar(255) NULL,
 	[psm_Zalacznik_tmp_ID] uniqueidentifier NULL,
-	[psm_tmp_ID] uniqueidentifier NULL
+	[psm_tmp_ID] uniqueidentifier NULL,
+	[psm_rok_ID] uniqueidentifier NULL,
+	[psm_Typ] int NULL,
+	[psm_DataWygenerowania] datetime NULL
 )
 GO
 

@@ -278,6 +278,16 @@ public sealed partial class Session
 					Done(rows.Count, 0xC1);
 					return true;
 				}
+			case "xp_fileexist":
+				{
+					string path = Values.ToText(args[0].Value) ?? "";
+					string parent = Path.GetDirectoryName(path);
+					var cols = new List<ResultColumn> { new() { Name = "File Exists", Type = SqlType.Int }, new() { Name = "File is a Directory", Type = SqlType.Int }, new() { Name = "Parent Directory Exists", Type = SqlType.Int } };
+					var rows = new List<object[]> { new object[] { File.Exists(path) ? 1 : 0, Directory.Exists(path) ? 1 : 0, parent != null && Directory.Exists(parent) ? 1 : 0 } };
+					Outputs.Add(new ResultOutput { Columns = cols, Rows = rows, MetadataOnly = FmtOnly });
+					Done(rows.Count, 0xC1);
+					return true;
+				}
 			case "sp_addextendedproperty": case "sp_updateextendedproperty": case "sp_dropextendedproperty": case "sp_set_session_context":
 			case "sp_configure": case "sp_dboption": case "sp_updatestats":
 				return true;

@@ -55,7 +55,7 @@ namespace DBWrapper.Common {
 				INNER JOIN ad_Jednostka
 				ON #zaznaczoneJst.jst_ID = ad_Jednostka.jst_ID
 				INNER JOIN sub_ParametrWartoscMax
-				ON jst_ID = pwa_jst_ID
+				ON ad_Jednostka.jst_ID = pwa_jst_ID
 				WHERE (pwa_rok_ID = @rok_ID OR pwa_rok_ID IS NULL)
 				AND (pwa_sprm_ID = @sprm_ID OR pwa_sprm_ID IS NULL)");
             command.Parameters.Add("@id", SqlDbType.UniqueIdentifier);

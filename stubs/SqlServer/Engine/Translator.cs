@@ -760,6 +760,7 @@ public sealed partial class Translator
 	{
 		string text = f == null ? "" : string.Concat(Enumerable.Range(f.FirstTokenIndex, Math.Max(0, f.LastTokenIndex - f.FirstTokenIndex + 1)).Select(i => f.ScriptTokenStream?[i].Text));
 		if (text.Length > 200) text = text.Substring(0, 200);
+		Console.Error.WriteLine($"unsupported: {f?.GetType().Name}: {text}");
 		return new SqlError(40000, 16, $"This server does not support {f?.GetType().Name}: {text}");
 	}
 }

@@ -4,7 +4,7 @@ namespace Model.Administracja
     /// Interfejs opisuje obiekt który będzie przekazywany do query bulidera celem konwersji na
     /// język zapytań do bazy danych
     /// </summary>
-    public interface ISzablonImportuForQueryBulider
+    public partial interface ISzablonImportuForQueryBulider
     {
         /// <summary>
         /// Zapytanie do bazy danych w języku bazy danych

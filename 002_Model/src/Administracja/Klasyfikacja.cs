@@ -526,7 +526,7 @@ namespace Model.Administracja
                     gp.gp_Symbol, gp.gp_RodzajGrupy_slo_ID, gp.gp_TypGrupy_slo_ID, gp.gp_DataOd, gp.gp_DataDo, gp.gp_jst_ConstID
                 FROM ad_GpPar gpp
                 INNER JOIN ad_GrupaParagrafow gp ON gp.gp_ID = gpp.gpp_gp_ID
-                INNER JOIN ad_FinansowanieParagrafu fp ON (gpp.gpp_Atrybut4P & fp.fp_WartoscBitowa) <> 0
+                INNER JOIN ad_FinansowanieParagrafu fp ON (gpp.gpp_Atrybut4P & fp.fb_WartoscBitowa) <> 0
                 WHERE (@jst IS NULL AND gp.gp_jst_ConstID IS NULL) OR gp.gp_jst_ConstID = @jst";
             SqlParameter jst = new SqlParameter("@jst", SqlDbType.UniqueIdentifier);
             jst.Value = jstConstID ?? DBNull.Value;

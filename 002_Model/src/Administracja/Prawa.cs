@@ -7,6 +7,7 @@ using DBWrapper.ACL;
 using Velletec.Library.UserAccess;
 using Model.Common;
 using Velletec.Library;
+using AclElements = Velletec.Library.UserAccess.AclElements;
 
 namespace Model.Administracja
 {

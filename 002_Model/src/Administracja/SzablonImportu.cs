@@ -25,7 +25,7 @@ namespace Model.Administracja
         
     }
 
-    public interface ISzablonImportuForQueryBulider : ISzablonImportu
+    public partial interface ISzablonImportuForQueryBulider : ISzablonImportu
     {
         bool CzySaParametry { get; }
         string[] ListaNazwParametrow { get; }

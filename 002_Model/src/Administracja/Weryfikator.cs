@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Timers;
 using Model.Common;
+using Velletec.Library.DbWrapper;
 using DBWrapper.NameFactory;
 using DBWrapper.Sprawozdania;
 using Model.Sprawozdania;

@@ -429,7 +429,7 @@ namespace Model.Administracja.Xml
                 }
                 return root;
             }
-            catch (XmlException e)
+            catch (System.Xml.XmlException e)
             {
                 if (LogEvents)
                 {

@@ -108,11 +108,6 @@ namespace Model.Administracja.Xml.JednostkaOrganizacyjna
 			ReplaceDomChildAt(NodeType.Element, "", "DataLikwidacji", indeks, nowaWartosc.ToString());
 		}
 		
-		/// <summary>
-		/// The field is created with the object but has no owner until UstawWlascicielaKolekcji
-		/// runs.
-		/// </summary>
-		DataLikwidacjiCollection _DataLikwidacji_Kolekcja = new DataLikwidacjiCollection();
 		public DataLikwidacjiCollection DataLikwidacji_Kolekcja
 		{
 			get
@@ -267,7 +262,6 @@ namespace Model.Administracja.Xml.JednostkaOrganizacyjna
 			ReplaceDomChildAt(NodeType.Element, "", "AdresNazwaOdbiorca", indeks, nowaWartosc.ToString());
 		}
 		
-		AdresNazwaOdbiorcaCollection _AdresNazwaOdbiorca_Kolekcja = new AdresNazwaOdbiorcaCollection();
 		public AdresNazwaOdbiorcaCollection AdresNazwaOdbiorca_Kolekcja
 		{
 			get
@@ -411,7 +405,6 @@ namespace Model.Administracja.Xml.JednostkaOrganizacyjna
 			ReplaceDomChildAt(NodeType.Element, "", "ZamknietaSystemowo", indeks, nowaWartosc.ToString());
 		}
 		
-		ZamknietaSystemowoCollection _ZamknietaSystemowo_Kolekcja = new ZamknietaSystemowoCollection();
 		public ZamknietaSystemowoCollection ZamknietaSystemowo_Kolekcja
 		{
 			get

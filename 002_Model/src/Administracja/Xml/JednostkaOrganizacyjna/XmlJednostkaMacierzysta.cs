@@ -482,6 +482,9 @@ public class XmlIdentyfikator : Model.Common.Altova.SchemaString {
 	}
 	public void WalidujWartosc() {
 	}
+	public static implicit operator XmlIdentyfikator(Model.Administracja.Xml.XmlIdentyfikator wartosc) {
+		return new XmlIdentyfikator(wartosc);
+	}
 }
 
 /// <summary>

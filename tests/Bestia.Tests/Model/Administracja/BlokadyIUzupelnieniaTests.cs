@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Model.Administracja;
+using Velletec.Library.DbWrapper;
+using Xunit;
+
+namespace Bestia.Tests.Model.Administracja
+{
+	/// <summary>
+	/// Document locks the planning-document screens check before editing (ListaBlokadDokumentowPl),
+	/// and supplementary-information entries kept once per symbol (PozycjaUzupelnien), on the
+	/// SQL Server stand-in with the program's schema.
+	/// </summary>
+	[Collection("Database")]
+	public class BlokadyIUzupelnieniaTests
+	{
+		public BlokadyIUzupelnieniaTests()
+		{
+			BazaModelu.Ustaw();
+		}
+
+		private static void Zablokuj(Guid dokument, Guid? zalacznik)
+		{
+			SqlCommand cmd = new SqlCommand("INSERT INTO ad_Blokada (blk_ID, blk_usr_ID, blk_DataUstawienia, blk_BlokadaLogowania, blk_dok_ID, blk_zal_ID) VALUES (NEWID(), @usr, GETDATE(), 0, @dok, @zal)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@usr", Guid.NewGuid());
+			cmd.Parameters.AddWithValue("@dok", dokument);
+			cmd.Parameters.AddWithValue("@zal", zalacznik.HasValue ? (object)zalacznik.Value : DBNull.Value);
+			cmd.ExecuteNonQuery();
+		}
+
+		[Fact]
+		public void Blokada_zalacznika_widac_dla_dokumentu_i_tylko_dla_tego_zalacznika()
+		{
+			Guid dokument = Guid.NewGuid(), zalacznik = Guid.NewGuid();
+			Zablokuj(dokument, zalacznik);
+			Zablokuj(Guid.NewGuid(), null);
+
+			DataTable dokumentu = ListaBlokadDokumentowPl.PodajIDBlokdadyDlaDokumentu(dokument);
+			Assert.Equal(1, dokumentu.Rows.Count);
+			Guid id = (Guid)dokumentu.Rows[0][global::DBWrapper.NameFactory.ad_Blokada.ID];
+			Assert.Equal(zalacznik, new BlokadaDokumentu(id).ZalacznikID);
+
+			Assert.Equal(1, ListaBlokadDokumentowPl.PodajIDBlokdadyDlaDokumentuZalacznika(dokument, zalacznik).Rows.Count);
+			Assert.Empty(ListaBlokadDokumentowPl.PodajIDBlokdadyDlaDokumentuZalacznika(dokument, Guid.NewGuid()).Rows);
+		}
+
+		[Fact]
+		public void Pozycja_uzupelnien_zapisana_odnajduje_sie_po_symbolu_jednostki()
+		{
+			Guid jednostka = Guid.NewGuid();
+			Assert.Null(PozycjaUzupelnien.PodajPozycjeODanymSymbolu(jednostka, "B.I.1"));
+
+			PozycjaUzupelnien nowa = new PozycjaUzupelnien(Guid.Empty);
+			Assert.True(nowa.IsNew);
+			nowa.Symbol = "B.I.1";
+			nowa.Opis = "Wartości niematerialne";
+			nowa.JednostkaConstID = jednostka;
+			nowa.JednostkaID = Guid.NewGuid();
+			Assert.True(nowa.ZapiszDane());
+
+			PozycjaUzupelnien znaleziona = PozycjaUzupelnien.PodajPozycjeODanymSymbolu(jednostka, "B.I.1");
+			Assert.NotNull(znaleziona);
+			Assert.Equal(nowa.ID, znaleziona.ID);
+			Assert.Equal("Wartości niematerialne", znaleziona.Opis);
+			Assert.Null(PozycjaUzupelnien.PodajPozycjeODanymSymbolu(Guid.NewGuid(), "B.I.1"));
+		}
+	}
+}

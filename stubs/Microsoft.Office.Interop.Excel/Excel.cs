@@ -62,6 +62,11 @@ namespace Microsoft.Office.Interop.Excel
 		}
 	}
 
+	/// <summary>The coclass of the application, as code written for Excel creates it.</summary>
+	public class ApplicationClass : Application
+	{
+	}
+
 	public class Workbooks : List<Workbook>
 	{
 		readonly Application _application;
@@ -91,7 +96,7 @@ namespace Microsoft.Office.Interop.Excel
 			Book = book;
 			FullName = fullName;
 			Evaluator = book.GetCreationHelper().CreateFormulaEvaluator();
-			Worksheets = new List<Worksheet>();
+			Worksheets = new Sheets();
 			for (int i = 0; i < book.NumberOfSheets; i++)
 				Worksheets.Add(new Worksheet(this, book.GetSheetAt(i), i + 1));
 		}
@@ -99,7 +104,15 @@ namespace Microsoft.Office.Interop.Excel
 		internal IWorkbook Book { get; private set; }
 		internal IFormulaEvaluator Evaluator { get; private set; }
 		public string FullName { get; private set; }
-		public List<Worksheet> Worksheets { get; private set; }
+		public Sheets Worksheets { get; private set; }
+
+		/// <summary>Closes the workbook, saved first when SaveChanges is true.</summary>
+		public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null)
+		{
+			if (SaveChanges is bool && (bool)SaveChanges)
+				Save();
+			Book.Close();
+		}
 
 		public void Save()
 		{
@@ -147,6 +160,15 @@ namespace Microsoft.Office.Interop.Excel
 		}
 	}
 
+	/// <summary>The worksheets of a workbook; get_Item counts from 1, as in Excel.</summary>
+	public class Sheets : List<Worksheet>
+	{
+		public object get_Item(object Index)
+		{
+			return this[Convert.ToInt32(Index) - 1];
+		}
+	}
+
 	public class Worksheet : _Worksheet
 	{
 		internal Worksheet(Workbook workbook, ISheet sheet, int index)
@@ -168,6 +190,43 @@ namespace Microsoft.Office.Interop.Excel
 			return new Range(this, r.GetCell(column - 1) ?? r.CreateCell(column - 1));
 		}
 
+		/// <summary>The area from the first to the last cell that holds a value.</summary>
+		public Range UsedRange
+		{
+			get
+			{
+				int r1 = int.MaxValue, c1 = int.MaxValue, r2 = 0, c2 = 0;
+				foreach (IRow row in Sheet)
+					foreach (ICell cell in row)
+						if (cell.CellType != CellType.Blank && !(cell.CellType == CellType.String && cell.StringCellValue.Length == 0))
+						{
+							r1 = Math.Min(r1, cell.RowIndex + 1); r2 = Math.Max(r2, cell.RowIndex + 1);
+							c1 = Math.Min(c1, cell.ColumnIndex + 1); c2 = Math.Max(c2, cell.ColumnIndex + 1);
+						}
+				return r2 == 0 ? new Range(this, 1, 1, 1, 1) : new Range(this, r1, c1, r2, c2);
+			}
+		}
+
+		/// <summary>All rows of the sheet (the area of the cells there are).</summary>
+		public Range Rows
+		{
+			get { return CalyArkusz().Rows; }
+		}
+
+		/// <summary>All columns of the sheet (the area of the cells there are).</summary>
+		public Range Columns
+		{
+			get { return CalyArkusz().Columns; }
+		}
+
+		Range CalyArkusz()
+		{
+			int r2 = Sheet.LastRowNum + 1, c2 = 1;
+			foreach (IRow row in Sheet)
+				c2 = Math.Max(c2, row.LastCellNum);
+			return new Range(this, 1, 1, Math.Max(r2, 1), c2);
+		}
+
 		/// <summary>The cells that hold something, row by row.</summary>
 		public IEnumerable<Range> UsedCells
 		{
@@ -182,20 +241,107 @@ namespace Microsoft.Office.Interop.Excel
 		}
 	}
 
-	/// <summary>One cell.</summary>
+	/// <summary>One cell, or an area of cells (1-based rows and columns, both ends included).</summary>
 	public class Range
 	{
+		enum Liczenie { Komorki, Wiersze, Kolumny }
+
 		readonly ICell _cell;
+		readonly int _r1, _c1, _r2, _c2;
+		readonly Liczenie _liczenie;
 
 		internal Range(Worksheet worksheet, ICell cell)
 		{
 			Worksheet = worksheet;
 			_cell = cell;
+			_r1 = _r2 = cell.RowIndex + 1;
+			_c1 = _c2 = cell.ColumnIndex + 1;
+		}
+
+		internal Range(Worksheet worksheet, int r1, int c1, int r2, int c2)
+			: this(worksheet, r1, c1, r2, c2, Liczenie.Komorki)
+		{
+		}
+
+		Range(Worksheet worksheet, int r1, int c1, int r2, int c2, Liczenie liczenie)
+		{
+			Worksheet = worksheet;
+			_r1 = r1; _c1 = c1; _r2 = r2; _c2 = c2;
+			_liczenie = liczenie;
+			if (r1 == r2 && c1 == c2 && liczenie == Liczenie.Komorki)
+				_cell = worksheet.Cell(r1, c1)._cell;
+		}
+
+		/// <summary>The cell at a row and column counted from the area's first cell (from 1).</summary>
+		public KomorkiObszaru Cells
+		{
+			get { return new KomorkiObszaru(this); }
+		}
+
+		public class KomorkiObszaru
+		{
+			readonly Range _obszar;
+
+			internal KomorkiObszaru(Range obszar)
+			{
+				_obszar = obszar;
+			}
+
+			public object this[object RowIndex, object ColumnIndex]
+			{
+				get { return _obszar.Worksheet.Cell(_obszar._r1 + Convert.ToInt32(RowIndex) - 1, _obszar._c1 + Convert.ToInt32(ColumnIndex) - 1); }
+			}
+		}
+
+		/// <summary>The same area counted by rows.</summary>
+		public Range Rows
+		{
+			get { return new Range(Worksheet, _r1, _c1, _r2, _c2, Liczenie.Wiersze); }
+		}
+
+		/// <summary>The same area counted by columns.</summary>
+		public Range Columns
+		{
+			get { return new Range(Worksheet, _r1, _c1, _r2, _c2, Liczenie.Kolumny); }
+		}
+
+		public int Count
+		{
+			get
+			{
+				int wiersze = _r2 - _r1 + 1, kolumny = _c2 - _c1 + 1;
+				return _liczenie == Liczenie.Wiersze ? wiersze : _liczenie == Liczenie.Kolumny ? kolumny : wiersze * kolumny;
+			}
+		}
+
+		/// <summary>Gives the existing cells of the area the workbook's default style.</summary>
+		public void ClearFormats()
+		{
+			ICellStyle domyslny = Worksheet.Workbook.Book.GetCellStyleAt(0);
+			for (int r = _r1; r <= _r2; r++)
+			{
+				IRow row = Worksheet.Sheet.GetRow(r - 1);
+				if (row == null)
+					continue;
+				for (int c = _c1; c <= _c2; c++)
+				{
+					ICell cell = row.GetCell(c - 1);
+					if (cell != null)
+						cell.CellStyle = domyslny;
+				}
+			}
+		}
+
+		/// <summary>The value without formatting: numbers as double, text as string.</summary>
+		public object Value2
+		{
+			get { return Value; }
+			set { Value = value; }
 		}
 
 		public Worksheet Worksheet { get; private set; }
-		public int Row { get { return _cell.RowIndex + 1; } }
-		public int Column { get { return _cell.ColumnIndex + 1; } }
+		public int Row { get { return _r1; } }
+		public int Column { get { return _c1; } }
 
 		public string Formula
 		{

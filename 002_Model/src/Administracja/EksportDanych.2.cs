@@ -236,7 +236,7 @@ namespace Model.Administracja
         {
             try
             {
-                EksportDoGusRb28Sd_EF();
+                EksportDoGusRb28Sd_ADO();
 
             }
             catch (Exception ex)

@@ -119,7 +119,7 @@ namespace Model.Administracja
                             GT = dokument.Jednostka.GT,
                             PT = dokument.Jednostka.PT,
                             KODMSWIA = dokument.Jednostka.KodMSWiA,
-                            PODST_PRAWNA = Model.Slowniki.SlownikHelper.GetInstance(base.StanSlownikaNaDzien).PodajPozycjeSlownika((Guid)dokument.PodstawaPrawnaProcNaprawczejWPF).Kod.ToString(),
+                            PODST_PRAWNA = SlownikHelper.GetInstance(base.StanSlownikaNaDzien).PodajPozycjeSlownika((Guid)dokument.PodstawaPrawnaProcNaprawczejWPF).Kod.ToString(),
                             SR_7 = (dokument.WyborSredniejSiedmioletniej == DBNull.Value) ? "" : Convert.ToInt16(dokument.WyborSredniejSiedmioletniej).ToString(),
                             ROK = hashtable2[i5].ToString()
                         };
@@ -287,7 +287,7 @@ namespace Model.Administracja
                             GT = dokument.Jednostka.GT,
                             PT = dokument.Jednostka.PT,
                             KODMSWIA = dokument.Jednostka.KodMSWiA,
-                            PODST_PRAWNA = Model.Slowniki.SlownikHelper.GetInstance(base.StanSlownikaNaDzien).PodajPozycjeSlownika((Guid)dokument.PodstawaPrawnaProcNaprawczejWPF).Kod.ToString(),
+                            PODST_PRAWNA = SlownikHelper.GetInstance(base.StanSlownikaNaDzien).PodajPozycjeSlownika((Guid)dokument.PodstawaPrawnaProcNaprawczejWPF).Kod.ToString(),
                             ROK = hashtable2[i8].ToString()
                         };
                         // Same counter scheme as the first branch. Here 99 statements read rows 0
@@ -429,7 +429,7 @@ namespace Model.Administracja
                             GT = dokument.Jednostka.GT,
                             PT = dokument.Jednostka.PT,
                             KODMSWIA = dokument.Jednostka.KodMSWiA,
-                            PODST_PRAWNA = Model.Slowniki.SlownikHelper.GetInstance(base.StanSlownikaNaDzien).PodajPozycjeSlownika((Guid)dokument.PodstawaPrawnaProcNaprawczejWPF).Kod.ToString(),
+                            PODST_PRAWNA = SlownikHelper.GetInstance(base.StanSlownikaNaDzien).PodajPozycjeSlownika((Guid)dokument.PodstawaPrawnaProcNaprawczejWPF).Kod.ToString(),
                             ROK = hashtable2[i9].ToString()
                         };
                         // Counter scheme as above. This layout reads 109 rows, 0 to 108, and its

@@ -9,6 +9,7 @@ namespace Model.Administracja
         Simik,
         Sindbad,
         Statistica,
-        GUS
+        GUS,
+        SkonsolidowaneBudzety
     }
 }

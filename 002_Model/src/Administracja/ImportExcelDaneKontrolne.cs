@@ -12,30 +12,30 @@ namespace Model.Administracja
 {
     public class ImportExcelDaneKontrolne : Element
     {
-        private DanaKontrolna DanaKontrolna { get; set; }
+        private EF.DanaKontrolna DanaKontrolna { get; set; }
         private DateTime StanNa { get; set; }
-        private Dzial Dzial756 { get; set; }
-        private Dzial Dzial758 { get; set; }
-        private Rozdzial Rozdzial75621 { get; set; }
-        private Rozdzial Rozdzial75622 { get; set; }
-        private Rozdzial Rozdzial75623 { get; set; }
-        private Rozdzial Rozdzial75801 { get; set; }
-        private Rozdzial Rozdzial75802 { get; set; }
-        private Rozdzial Rozdzial75803 { get; set; }
-        private Rozdzial Rozdzial75804 { get; set; }
-        private Rozdzial Rozdzial75805 { get; set; }
-        private Rozdzial Rozdzial75807 { get; set; }
-        private Rozdzial Rozdzial75831 { get; set; }
-        private Rozdzial Rozdzial75832 { get; set; }
-        private Rozdzial Rozdzial75833 { get; set; }
-        private Paragraf Paragraf001 { get; set; }
-        private Paragraf Paragraf275 { get; set; }
-        private Paragraf Paragraf276 { get; set; }
-        private Paragraf Paragraf277 { get; set; }
-        private Paragraf Paragraf279 { get; set; }
-        private Paragraf Paragraf292 { get; set; }
-        private Paragraf Paragraf618 { get; set; }
-        private FinansowanieParagrafu FinansowanieParagrafu0 { get; set; }
+        private EF.Dzial Dzial756 { get; set; }
+        private EF.Dzial Dzial758 { get; set; }
+        private EF.Rozdzial Rozdzial75621 { get; set; }
+        private EF.Rozdzial Rozdzial75622 { get; set; }
+        private EF.Rozdzial Rozdzial75623 { get; set; }
+        private EF.Rozdzial Rozdzial75801 { get; set; }
+        private EF.Rozdzial Rozdzial75802 { get; set; }
+        private EF.Rozdzial Rozdzial75803 { get; set; }
+        private EF.Rozdzial Rozdzial75804 { get; set; }
+        private EF.Rozdzial Rozdzial75805 { get; set; }
+        private EF.Rozdzial Rozdzial75807 { get; set; }
+        private EF.Rozdzial Rozdzial75831 { get; set; }
+        private EF.Rozdzial Rozdzial75832 { get; set; }
+        private EF.Rozdzial Rozdzial75833 { get; set; }
+        private EF.Paragraf Paragraf001 { get; set; }
+        private EF.Paragraf Paragraf275 { get; set; }
+        private EF.Paragraf Paragraf276 { get; set; }
+        private EF.Paragraf Paragraf277 { get; set; }
+        private EF.Paragraf Paragraf279 { get; set; }
+        private EF.Paragraf Paragraf292 { get; set; }
+        private EF.Paragraf Paragraf618 { get; set; }
+        private EF.FinansowanieParagrafu FinansowanieParagrafu0 { get; set; }
 
         public DataTable RokKwartal { get; private set; }
         public List<OkresDanychKontrolnych> ListaOkresow { get; private set; }
@@ -113,7 +113,7 @@ namespace Model.Administracja
             this.FinansowanieParagrafu0 = GetFinansowanieParagrafu("0");
         }
 
-        private Dzial GetDzial(string dzialSymbol)
+        private EF.Dzial GetDzial(string dzialSymbol)
         {
             using (Entities context = new Entities(Entities.ConnectionString))
             {
@@ -129,7 +129,7 @@ namespace Model.Administracja
             }
         }
 
-        private Rozdzial GetRozdzial(string rozdzialSymbol)
+        private EF.Rozdzial GetRozdzial(string rozdzialSymbol)
         {
             using (Entities context = new Entities(Entities.ConnectionString))
             {
@@ -143,7 +143,7 @@ namespace Model.Administracja
             }
         }
 
-        private Paragraf GetParagraf(string paragrafSymbol)
+        private EF.Paragraf GetParagraf(string paragrafSymbol)
         {
             using (Entities context = new Entities(Entities.ConnectionString))
             {
@@ -159,7 +159,7 @@ namespace Model.Administracja
             }
         }
 
-        private FinansowanieParagrafu GetFinansowanieParagrafu(string finansowanieParagrafuSymbol)
+        private EF.FinansowanieParagrafu GetFinansowanieParagrafu(string finansowanieParagrafuSymbol)
         {
             using (Entities context = new Entities(Entities.ConnectionString))
             {
@@ -173,8 +173,8 @@ namespace Model.Administracja
             }
         }
 
-        private void AddPozycjaDanychKontrolnych(Jednostka jednostka, Dzial dzial, 
-           Rozdzial rozdzial, Paragraf paragraf, FinansowanieParagrafu finansowanieParagrafu, decimal? plan, decimal wykonanie)
+        private void AddPozycjaDanychKontrolnych(EF.Jednostka jednostka, EF.Dzial dzial, 
+           EF.Rozdzial rozdzial, EF.Paragraf paragraf, EF.FinansowanieParagrafu finansowanieParagrafu, decimal? plan, decimal wykonanie)
         {
             // A null plan is not equal to 0, so a tax-share row with zero execution still passes
             // this check and is stored with plan null and execution 0. Only rows where both values
@@ -232,7 +232,7 @@ namespace Model.Administracja
             {
                 foreach (var entry in Entities.ChangeTracker.Entries())
                 {
-                    entry.State = EntityState.Detached;
+                    entry.State = System.Data.Entity.EntityState.Detached;
                 }
                 GC.Collect();
             }

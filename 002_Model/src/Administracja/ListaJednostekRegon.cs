@@ -132,7 +132,7 @@ namespace Model.Administracja
         {
             using (Entities entities = new Entities(Entities.ConnectionString))
             {
-                IQueryable<Jednostka> Fp = entities.Jednostki.AsNoTracking().Where(p=>p.JednostkaNadrzednaID!=null);
+                IQueryable<EF.Jednostka> Fp = entities.Jednostki.AsNoTracking().Where(p=>p.JednostkaNadrzednaID!=null);
                 // When wszystkie is true, stanSlownika is ignored and every subordinate entity is
                 // taken.
                 if (!wszystkie)
@@ -280,7 +280,7 @@ namespace Model.Administracja
                             {
                                 // The lookup uses the REGON returned by the API and the origin, so
                                 // the same REGON can have one row per origin (Jednostki and Rb-Z).
-                                JednostkaRegon zapisywanaJednostka = entities.JednostkiRegon.FirstOrDefault(p => p.Regon == jednostkaResponse.dane.Regon && p.Pochodzenie == pochodzenieStr);
+                                EF.JednostkaRegon zapisywanaJednostka = entities.JednostkiRegon.FirstOrDefault(p => p.Regon == jednostkaResponse.dane.Regon && p.Pochodzenie == pochodzenieStr);
 
                                 if (zapisywanaJednostka != null)
                                 {
@@ -297,7 +297,7 @@ namespace Model.Administracja
                                 else
                                 {
                                     //dodawanie jednostki
-                                    JednostkaRegon nJednostka = new JednostkaRegon(jednostkaResponse) { ID = Guid.NewGuid(), DataAktualizacji = DateTime.Today, CzyZnaleziono = czyZnaleziono ,Pochodzenie=pochodzenie.GetDescription(), KodGUS= pozycja.GUS, KodMSWiA= pozycja.MSWIA, NazwaWgBestii= pozycja.Nazwa };
+                                    EF.JednostkaRegon nJednostka = new EF.JednostkaRegon(jednostkaResponse) { ID = Guid.NewGuid(), DataAktualizacji = DateTime.Today, CzyZnaleziono = czyZnaleziono ,Pochodzenie=pochodzenie.GetDescription(), KodGUS= pozycja.GUS, KodMSWiA= pozycja.MSWIA, NazwaWgBestii= pozycja.Nazwa };
                                     entities.JednostkiRegon.Add(nJednostka);
                                 }
                                 czyCokolwiekImportowano = true;
@@ -427,7 +427,7 @@ namespace Model.Administracja
                             var jednostkaResponse = klient.PodajDaneOsobyPrawnej(jednostkaPodlegla.Regon.Trim(), false, false, true);
                             if (jednostkaResponse != null && jednostkaResponse.dane != null)
                             {
-                                JednostkaRegon zapisywanaJednostka = entities.JednostkiRegon.FirstOrDefault(p => p.Regon == jednostkaResponse.dane.Regon);
+                                EF.JednostkaRegon zapisywanaJednostka = entities.JednostkiRegon.FirstOrDefault(p => p.Regon == jednostkaResponse.dane.Regon);
                                 
                                 if (zapisywanaJednostka != null)
                                 {
@@ -439,7 +439,7 @@ namespace Model.Administracja
                                 else
                                 {
                                     //dodawanie jednostki
-                                    JednostkaRegon nJednostka = new JednostkaRegon(jednostkaResponse) { ID = Guid.NewGuid(), DataAktualizacji = DateTime.Today, CzyZnaleziono = true };
+                                    EF.JednostkaRegon nJednostka = new EF.JednostkaRegon(jednostkaResponse) { ID = Guid.NewGuid(), DataAktualizacji = DateTime.Today, CzyZnaleziono = true };
                                     entities.JednostkiRegon.Add(nJednostka);
                                 }
 

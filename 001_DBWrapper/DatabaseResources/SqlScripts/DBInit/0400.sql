@@ -2891,8 +2891,8 @@ GO
 
 CREATE TABLE [dbo].[uch_Objasnienie] (
 	[obj_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[obj_CzystaZawartosc] nvarchar(255) NULL,
-	[obj_Zawartosc] bigint NULL,
+	[obj_CzystaZawartosc] nvarchar(max) NULL,
+	[obj_Zawartosc] nvarchar(max) NULL,
 	[obj_pl_ID] uniqueidentifier NULL
 )
 GO
@@ -3026,7 +3026,7 @@ CREATE TABLE [dbo].[uch_ProgDlWzorzecPozycja] (
 	[pdwp_Weryfikowany] bit NULL DEFAULT 0,
 	[pdwp_Wyliczany] bit NULL DEFAULT 0,
 	[pdwp_Wymagane] bit NULL DEFAULT 0,
-	[pdwp_Wyszczegolnienie] nvarchar(255) NULL,
+	[pdwp_Wyszczegolnienie] nvarchar(max) NULL,
 	[pdwp_pdw_ID] uniqueidentifier NULL,
 	[pdwp_Kolejnosc] int NULL,
 	[pdwp_Format] nvarchar(255) NULL,
@@ -3259,7 +3259,7 @@ CREATE TABLE [dbo].[uch_WPFPozycjaWzorca] (
 	[wpfpw_Symbol] nvarchar(255) NULL,
 	[wpfpw_Formula] nvarchar(max) NULL,
 	[wpfpw_Lp] nvarchar(255) NULL,
-	[wpfpw_Wyszczegolnienie] nvarchar(255) NULL,
+	[wpfpw_Wyszczegolnienie] nvarchar(max) NULL,
 	[wpfpw_Wymagane] bit NULL DEFAULT 0,
 	[wpfpw_Kolejnosc] int NULL,
 	[wpfpw_Format] nvarchar(255) NULL,
@@ -3280,7 +3280,7 @@ CREATE TABLE [dbo].[uch_WPFPozycjaWzorca] (
 	[wpfpw_Opis] nvarchar(max) NULL,
 	[wpfpw_MozliwaEdycja] bit NULL DEFAULT 0,
 	[wpfpw_WplywaNaPozycje] nvarchar(255) NULL,
-	[wpfpw_WyszczegolnienieHtml] nvarchar(255) NULL,
+	[wpfpw_WyszczegolnienieHtml] nvarchar(max) NULL,
 	[wpfpw_Ukryty] bit NULL DEFAULT 0
 )
 GO

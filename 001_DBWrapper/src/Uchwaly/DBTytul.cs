@@ -1,10 +1,12 @@
+using System.Data;
+using System.Data.SqlClient;
 using Velletec.Library.DbWrapper;
 
 namespace DBWrapper.Uchwaly
 {
 	/// <summary>
-	/// The rows of ad_Tytul; a NULL identifier selects them all, and changed rows are saved by the
-	/// commands the library builds from the table.
+	/// The rows of ad_Tytul; the list reads the titles of one type (@typ), changed rows are saved
+	/// by the commands the library builds from the table.
 	/// </summary>
 	public class DBTytul : AbstractMSSQLWrapper
 	{
@@ -13,7 +15,8 @@ namespace DBWrapper.Uchwaly
 			if (!isInCache())
 			{
 				this.selectCommand = this.createSelectCommand("ad_Tytul");
-				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
+				this.setExtendedSelectCommand(new SqlCommand("SELECT * FROM ad_Tytul WHERE tyt_Typ_slo_ID = @typ"), "tyt_ID");
+				this.attachParametersToExtendedCommand("defaultExtendedAdapter", new SqlParameter[] { new SqlParameter("@typ", SqlDbType.UniqueIdentifier) });
 			}
 		}
 	}

@@ -72,10 +72,9 @@ namespace DBWrapper.Uchwaly {
 		/// </summary>
 		/// <returns>numer roku</returns>
 		public int PodajOstatniRok() {
-			// MAX over an empty table returns DBNull and not null, so the 2004 fallback applies
-			// only when the scalar itself is null.
+			// MAX over an empty table returns DBNull; then 2004.
 			object res = executeScalar(PODAJ_OSTATNI_ROK);
-			if (res == null)
+			if (res == null || res is DBNull)
 				return 2004;
 			return (int)res;
 

@@ -58,13 +58,12 @@ namespace DBWrapper.UchwalyWPF
         }
 
         /// <summary>
-        /// MAX over an empty table gives DBNull, not null, so the 2011 fallback is reached only if
-        /// executeScalar maps DBNull to null; otherwise the cast throws.
+        /// MAX over an empty table gives DBNull; then 2011.
         /// </summary>
         public int PodajOstatniRok()
         {
             object value = this.executeScalar(PODAJ_OSTATNI_ROK);
-            if (value == null) return 2011;
+            if (value == null || value is DBNull) return 2011;
             return (int)value;
         }
 

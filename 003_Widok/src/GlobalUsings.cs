@@ -1,1 +1,2 @@
 global using NameFactory = DBWrapper.NameFactory;
+global using ACL = DBWrapper.ACL;

@@ -12,9 +12,11 @@ namespace DBWrapper.Queries { }
 namespace Model.BL { }
 namespace Model.Basic { }
 namespace Model.Commands { }
+namespace Model.Common.AccessRights { }
 namespace Model.Common.Exceptions { }
 namespace Model.Common.Interfaces { }
 namespace Model.Common.Message { }
+namespace Model.Common.Parameters { }
 namespace Model.Commons { }
 namespace Model.Commons.Icons { }
 namespace Model.Commons.Report { }

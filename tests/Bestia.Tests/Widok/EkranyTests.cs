@@ -1,4 +1,5 @@
-using System.Linq;
+using System;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Model.Administracja;
@@ -60,6 +61,33 @@ namespace Bestia.Tests.Widok
 				GridEXRow wpis = Assert.Single(wpisy.GetRows(), r => (string)r.GetValue("log_Text") == "Eksport danych zakończony");
 				Assert.Equal("Ostrzeżenie", wpis.GetValue("log_Type"));
 				Assert.Equal("Administracja", wpis.GetValue("log_Domain"));
+				ekran.Close();
+			}
+		}
+
+		[Fact]
+		public void ListaDefinicjiCechPokazujeDefinicjeZBazy()
+		{
+			NowaBazaProgramu("bestia_widok_cechy");
+			Guid definicja = Guid.NewGuid();
+			using (SqlCommand cmd = new SqlCommand("INSERT INTO ad_CechaDefinicja (ced_ID, ced_Nazwa, ced_Kod, ced_Typ_slo_ID) SELECT TOP 1 @id, @nazwa, @kod, slo_ID FROM ad_Slownik", AbstractMSSQLWrapper.Connection))
+			{
+				cmd.Parameters.AddWithValue("@id", definicja);
+				cmd.Parameters.AddWithValue("@nazwa", "Gmina uzdrowiskowa");
+				cmd.Parameters.AddWithValue("@kod", "UZDR");
+				cmd.ExecuteNonQuery();
+			}
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				okno.Show();
+				ListaDefinicjiCechJSTContent ekran = new ListaDefinicjiCechJSTContent(new ListaDefinicjiCechJST(), null);
+				okno.ShowContent(ekran);
+				Application.DoEvents();
+
+				GridEX siatka = (GridEX)ekran.Controls.Find("uiGrid", true)[0];
+				GridEXRow wiersz = Assert.Single(siatka.GetRows());
+				Assert.Equal("Gmina uzdrowiskowa", wiersz.GetValue("ced_Nazwa"));
+				Assert.False(siatka.RootTable.Columns["ced_ID"].Visible);
 				ekran.Close();
 			}
 		}

@@ -3,9 +3,11 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Model.Administracja;
+using Model.Analiza;
 using PelveVia.Ui;
 using Velletec.Library.DbWrapper;
 using Widok.Administracja;
+using Widok.Analiza;
 using Widok.Common;
 using Xunit;
 
@@ -88,6 +90,31 @@ namespace Bestia.Tests.Widok
 				GridEXRow wiersz = Assert.Single(siatka.GetRows());
 				Assert.Equal("Gmina uzdrowiskowa", wiersz.GetValue("ced_Nazwa"));
 				Assert.False(siatka.RootTable.Columns["ced_ID"].Visible);
+				ekran.Close();
+			}
+		}
+	
+
+		[Fact]
+		public void ListaSymulacjiPokazujeSymulacjeZBazy()
+		{
+			NowaBazaProgramu("bestia_widok_symulacje");
+			using (SqlCommand cmd = new SqlCommand("INSERT INTO ma_Symulacja (sym_ID, sym_Nazwa, sym_Data) VALUES (@id, @nazwa, @data)", AbstractMSSQLWrapper.Connection))
+			{
+				cmd.Parameters.AddWithValue("@id", Guid.NewGuid());
+				cmd.Parameters.AddWithValue("@nazwa", "Wzrost podatku od nieruchomości");
+				cmd.Parameters.AddWithValue("@data", new DateTime(2026, 3, 1));
+				cmd.ExecuteNonQuery();
+			}
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				okno.Show();
+				ListaSymulacjiContent ekran = new ListaSymulacjiContent(new ListaSymulacji(), null);
+				okno.ShowContent(ekran);
+				Application.DoEvents();
+
+				GridEX siatka = (GridEX)ekran.Controls.Find("uiGrid", true)[0];
+				Assert.Equal("Wzrost podatku od nieruchomości", Assert.Single(siatka.GetRows()).GetValue("sym_Nazwa"));
 				ekran.Close();
 			}
 		}

@@ -1,10 +1,13 @@
-using System.Linq;
+using System;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Model.Administracja;
+using Model.Analiza;
 using PelveVia.Ui;
 using Velletec.Library.DbWrapper;
 using Widok.Administracja;
+using Widok.Analiza;
 using Widok.Common;
 using Xunit;
 
@@ -60,6 +63,58 @@ namespace Bestia.Tests.Widok
 				GridEXRow wpis = Assert.Single(wpisy.GetRows(), r => (string)r.GetValue("log_Text") == "Eksport danych zakończony");
 				Assert.Equal("Ostrzeżenie", wpis.GetValue("log_Type"));
 				Assert.Equal("Administracja", wpis.GetValue("log_Domain"));
+				ekran.Close();
+			}
+		}
+
+		[Fact]
+		public void ListaDefinicjiCechPokazujeDefinicjeZBazy()
+		{
+			NowaBazaProgramu("bestia_widok_cechy");
+			Guid definicja = Guid.NewGuid();
+			using (SqlCommand cmd = new SqlCommand("INSERT INTO ad_CechaDefinicja (ced_ID, ced_Nazwa, ced_Kod, ced_Typ_slo_ID) SELECT TOP 1 @id, @nazwa, @kod, slo_ID FROM ad_Slownik", AbstractMSSQLWrapper.Connection))
+			{
+				cmd.Parameters.AddWithValue("@id", definicja);
+				cmd.Parameters.AddWithValue("@nazwa", "Gmina uzdrowiskowa");
+				cmd.Parameters.AddWithValue("@kod", "UZDR");
+				cmd.ExecuteNonQuery();
+			}
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				okno.Show();
+				ListaDefinicjiCechJSTContent ekran = new ListaDefinicjiCechJSTContent(new ListaDefinicjiCechJST(), null);
+				okno.ShowContent(ekran);
+				Application.DoEvents();
+
+				GridEX siatka = (GridEX)ekran.Controls.Find("uiGrid", true)[0];
+				GridEXRow wiersz = Assert.Single(siatka.GetRows());
+				Assert.Equal("Gmina uzdrowiskowa", wiersz.GetValue("ced_Nazwa"));
+				Assert.False(siatka.RootTable.Columns["ced_ID"].Visible);
+				ekran.Close();
+			}
+		}
+	
+
+		[Fact]
+		public void ListaSymulacjiPokazujeSymulacjeZBazy()
+		{
+			NowaBazaProgramu("bestia_widok_symulacje");
+			using (SqlCommand cmd = new SqlCommand("INSERT INTO ma_Symulacja (sym_ID, sym_Nazwa, sym_Data) VALUES (@id, @nazwa, @data)", AbstractMSSQLWrapper.Connection))
+			{
+				cmd.Parameters.AddWithValue("@id", Guid.NewGuid());
+				cmd.Parameters.AddWithValue("@nazwa", "Wzrost podatku od nieruchomości");
+				cmd.Parameters.AddWithValue("@data", new DateTime(2026, 3, 1));
+				cmd.ExecuteNonQuery();
+			}
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				okno.Show();
+				ListaSymulacjiContent ekran = new ListaSymulacjiContent(new ListaSymulacji(), null);
+				okno.ShowContent(ekran);
+				Application.DoEvents();
+
+				GridEX siatka = (GridEX)ekran.Controls.Find("uiGrid", true)[0];
+				Assert.Equal("Wzrost podatku od nieruchomości", Assert.Single(siatka.GetRows()).GetValue("sym_Nazwa"));
 				ekran.Close();
 			}
 		}

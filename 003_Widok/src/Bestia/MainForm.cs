@@ -13,7 +13,7 @@ namespace Bestia
 	/// Okno główne programu: menu i pasek poleceń, nawigatory modułów z ich drzewkami (po lewej),
 	/// panel kontekstu (po prawej), strona domowa i zakładki otwartych zawartości.
 	/// </summary>
-	public class MainForm : AbstractMainForm
+	public partial class MainForm : AbstractMainForm
 	{
 		/// <summary>
 		/// Czy użytkownik przeczytał już aktualności na stronie domowej (nie pokazywać ich ponownie).
@@ -38,7 +38,6 @@ namespace Bestia
 		private Splitter _uiNawigatorySplitter;
 		private Panel _uiKontekstPanel;
 		private Splitter _uiKontekstSplitter;
-		private AbstractContent _stronaDomowa;
 
 		public MainForm()
 		{
@@ -144,21 +143,20 @@ namespace Bestia
 
 		/// <summary>
 		/// Nawigatory modułów, do których zalogowany użytkownik ma dostęp i których drzewko istnieje
-		/// dla typu jednostki z licencji.
+		/// dla typu jednostki z licencji; każdy moduł w swoim pliku MainForm.[moduł].cs.
 		/// </summary>
 		private void DodajNawigatory()
 		{
-			if (DBWrapper.ACL.Manager.UserHasAccess(DBWrapper.ACL.Administracja.Dostep))
-				DodajNawigator(new Widok.Administracja.AdministracjaStaticNavigator(), new Model.Administracja.Drzewko.Drzewko());
-			if (DBWrapper.ACL.Manager.UserHasAccess(DBWrapper.ACL.Sprawozdania.Dostep))
-				DodajNawigator(new Widok.Sprawozdania.SprawozdaniaStaticNavigator(), SubSystemFactory.Concrete.MakeSprawozdaniaDrzewko());
-			if (DBWrapper.ACL.Manager.UserHasAccess(DBWrapper.ACL.Uchwaly.Dostep))
-				DodajNawigator(new Widok.Uchwaly.UchwalyStaticNavigator(), SubSystemFactory.Concrete.MakeUchwalyDrzewko());
-			if (DBWrapper.ACL.Manager.UserHasAccess(DBWrapper.ACL.WPF_Modul.Dostep))
-				DodajNawigator(new Widok.UchwalyWPF.UchwalyWPFStaticNavigator(), SubSystemFactory.Concrete.MakeWPFDrzewko());
-			DodajNawigator(new Widok.Analiza.AnalizaStaticNavigator(), new Model.Analiza.Drzewko.Drzewko());
-			DodajNawigator(new Widok.Komunikacja.KomunikacjaStaticNavigator(), new Model.Komunikacja.Drzewko.Drzewko());
+			DodajNawigatorAdministracji();
+			DodajNawigatoryPodsystemu();
+			DodajNawigatorAnalizy();
+			DodajNawigatorKomunikacji();
 		}
+
+		partial void DodajNawigatorAdministracji();
+		partial void DodajNawigatoryPodsystemu();
+		partial void DodajNawigatorAnalizy();
+		partial void DodajNawigatorKomunikacji();
 
 		/// <summary>
 		/// Dodaje zakładkę modułu z nawigatorem pokazującym drzewko; bez drzewka modułu nie ma.
@@ -192,25 +190,15 @@ namespace Bestia
 			}
 		}
 
-		private void DodajPanelKontekstu()
-		{
-			ContextNavigator kontekst = new ContextNavigator();
-			kontekst.Dock = DockStyle.Fill;
-			_uiKontekstPanel.Controls.Add(kontekst);
-		}
+		/// <summary>
+		/// Panel kontekstu (wybór jednostek i daty słownika), MainForm.Kontekst.cs.
+		/// </summary>
+		partial void DodajPanelKontekstu();
 
 		/// <summary>
-		/// Strona domowa w pierwszej zakładce; zamknięta otwiera się od nowa.
+		/// Strona domowa w pierwszej zakładce; zamknięta otwiera się od nowa (MainForm.StronaDomowa.cs).
 		/// </summary>
-		public void PokazStroneDomowa()
-		{
-			if (_stronaDomowa == null || _stronaDomowa.IsDisposed)
-			{
-				_stronaDomowa = new Widok.Sprawozdania.StronaDomowaContent();
-				_stronaDomowa.Closed += delegate { _stronaDomowa = null; };
-			}
-			ShowContent(_stronaDomowa);
-		}
+		partial void PokazStroneDomowa();
 
 		private void uiCommandManager_CommandClick(object sender, CommandEventArgs e)
 		{
@@ -231,7 +219,7 @@ namespace Bestia
 					_uiPanelKontekstu.IsChecked = _uiKontekstPanel.Visible;
 					break;
 				case "_uiOProgramie":
-					MessageBox.Show(this, "SOLTENOR Bestia\nWersja " + Application.ProductVersion + "\n" + Licencja.Instance.Nazwa,
+					MessageBox.Show(this, "SOLTENOR Bestia\nWersja " + Application.ProductVersion,
 						"O programie", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					break;
 			}

@@ -27,7 +27,12 @@ namespace Bestia.Tests.Model
 					_baza = cs;
 				}
 			}
-			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = _baza;
+			if (AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString != _baza)
+			{
+				AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = _baza;
+				// The rights were read from the database another test used.
+				global::DBWrapper.ACL.Manager.Acl.Refresh();
+			}
 		}
 	}
 }

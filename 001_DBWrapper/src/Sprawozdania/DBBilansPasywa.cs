@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN bpas_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(bpas_ID, NEWID()) AS bpas_ID, bpas_spr_ID = @spr_id, bpas_sw_ID = sw_ID,
 						bpas_K, bpas_Opis, bpas_P, bpas_Symbol, bpas_Uszczeg, bpas_UwagaJST,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_BilansPasywa RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON bpas_sw_ID = sw_ID AND (bpas_spr_ID = @spr_id OR bpas_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = @spr_typ INNER JOIN

@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN ind_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(ind_ID, NEWID()) AS ind_ID, ind_spr_ID = @spr_id, ind_sw_ID = sw_ID,
 						ind_UwagaJST, ind_Z,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_InformacjaDodatkowa RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON ind_sw_ID = sw_ID AND (ind_spr_ID = @spr_id OR ind_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = @spr_typ INNER JOIN

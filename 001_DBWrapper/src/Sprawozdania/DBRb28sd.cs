@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb28sd_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb28sd_ID, NEWID()) AS rb28sd_ID, rb28sd_spr_ID = @spr_id, rb28sd_sw_ID = sw_ID,
 						rb28sd_P, rb28sd_UwagaJST, rb28sd_W,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb28sd RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb28sd_sw_ID = sw_ID AND (rb28sd_spr_ID = @spr_id OR rb28sd_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-28s' INNER JOIN

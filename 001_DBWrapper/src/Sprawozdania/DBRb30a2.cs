@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb30a2_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb30a2_ID, NEWID()) AS rb30a2_ID, rb30a2_spr_ID = @spr_id, rb30a2_sw_ID = sw_ID,
 						rb30a2_N, rb30a2_P, rb30a2_UwagaJST, rb30a2_W,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb30a2 RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb30a2_sw_ID = sw_ID AND (rb30a2_spr_ID = @spr_id OR rb30a2_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-30' INNER JOIN

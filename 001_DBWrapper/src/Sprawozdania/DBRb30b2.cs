@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb30b2_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb30b2_ID, NEWID()) AS rb30b2_ID, rb30b2_spr_ID = @spr_id, rb30b2_sw_ID = sw_ID,
 						rb30b2_P, rb30b2_UwagaJST, rb30b2_W, rb30b2_Z,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb30b2 RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb30b2_sw_ID = sw_ID AND (rb30b2_spr_ID = @spr_id OR rb30b2_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-30' INNER JOIN

@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb30d2_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb30d2_ID, NEWID()) AS rb30d2_ID, rb30d2_spr_ID = @spr_id, rb30d2_sw_ID = sw_ID,
 						rb30d2_O, rb30d2_P, rb30d2_UwagaJST,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb30d2 RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb30d2_sw_ID = sw_ID AND (rb30d2_spr_ID = @spr_id OR rb30d2_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-30' INNER JOIN

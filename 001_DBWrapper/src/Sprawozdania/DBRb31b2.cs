@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb31b2_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb31b2_ID, NEWID()) AS rb31b2_ID, rb31b2_spr_ID = @spr_id, rb31b2_sw_ID = sw_ID,
 						rb31b2_P, rb31b2_UwagaJST, rb31b2_W, rb31b2_Z,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb31b2 RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb31b2_sw_ID = sw_ID AND (rb31b2_spr_ID = @spr_id OR rb31b2_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-31' INNER JOIN

@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb31c_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb31c_ID, NEWID()) AS rb31c_ID, rb31c_spr_ID = @spr_id, rb31c_sw_ID = sw_ID,
 						rb31c_P, rb31c_UwagaJST, rb31c_W,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb31c RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb31c_sw_ID = sw_ID AND (rb31c_spr_ID = @spr_id OR rb31c_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-31' INNER JOIN

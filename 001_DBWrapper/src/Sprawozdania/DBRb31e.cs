@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb31e_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb31e_ID, NEWID()) AS rb31e_ID, rb31e_spr_ID = @spr_id, rb31e_sw_ID = sw_ID,
 						rb31e_O, rb31e_P, rb31e_UwagaJST,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb31e RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb31e_sw_ID = sw_ID AND (rb31e_spr_ID = @spr_id OR rb31e_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = @spr_typ INNER JOIN

@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb31f_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb31f_ID, NEWID()) AS rb31f_ID, rb31f_spr_ID = @spr_id, rb31f_sw_ID = sw_ID,
 						rb31f_O, rb31f_P, rb31f_UwagaJST,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb31f RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb31f_sw_ID = sw_ID AND (rb31f_spr_ID = @spr_id OR rb31f_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = @spr_typ INNER JOIN

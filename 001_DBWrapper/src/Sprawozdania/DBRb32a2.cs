@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb32a2_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb32a2_ID, NEWID()) AS rb32a2_ID, rb32a2_spr_ID = @spr_id, rb32a2_sw_ID = sw_ID,
 						rb32a2_P, rb32a2_UwagaJST, rb32a2_W,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb32a2 RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb32a2_sw_ID = sw_ID AND (rb32a2_spr_ID = @spr_id OR rb32a2_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-32' INNER JOIN

@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb32c_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb32c_ID, NEWID()) AS rb32c_ID, rb32c_spr_ID = @spr_id, rb32c_sw_ID = sw_ID,
 						rb32c_K, rb32c_P, rb32c_UwagaJST,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb32c RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb32c_sw_ID = sw_ID AND (rb32c_spr_ID = @spr_id OR rb32c_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-32' INNER JOIN

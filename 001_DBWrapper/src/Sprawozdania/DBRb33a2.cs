@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb33a2_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb33a2_ID, NEWID()) AS rb33a2_ID, rb33a2_spr_ID = @spr_id, rb33a2_sw_ID = sw_ID,
 						rb33a2_N, rb33a2_P, rb33a2_UwagaJST, rb33a2_W,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb33a2 RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb33a2_sw_ID = sw_ID AND (rb33a2_spr_ID = @spr_id OR rb33a2_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-33' INNER JOIN

@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb33b2_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb33b2_ID, NEWID()) AS rb33b2_ID, rb33b2_spr_ID = @spr_id, rb33b2_sw_ID = sw_ID,
 						rb33b2_P, rb33b2_UwagaJST, rb33b2_W, rb33b2_Z,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb33b2 RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb33b2_sw_ID = sw_ID AND (rb33b2_spr_ID = @spr_id OR rb33b2_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-33' INNER JOIN

@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb33c_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb33c_ID, NEWID()) AS rb33c_ID, rb33c_spr_ID = @spr_id, rb33c_sw_ID = sw_ID,
 						rb33c_K, rb33c_P, rb33c_UwagaJST,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb33c RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb33c_sw_ID = sw_ID AND (rb33c_spr_ID = @spr_id OR rb33c_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-33' INNER JOIN

@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb33d22_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb33d22_ID, NEWID()) AS rb33d22_ID, rb33d22_spr_ID = @spr_id, rb33d22_sw_ID = sw_ID,
 						rb33d22_K, rb33d22_P, rb33d22_UwagaJST,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb33d22 RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb33d22_sw_ID = sw_ID AND (rb33d22_spr_ID = @spr_id OR rb33d22_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-33' INNER JOIN

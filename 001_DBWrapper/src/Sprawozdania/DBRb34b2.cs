@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb34b2_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb34b2_ID, NEWID()) AS rb34b2_ID, rb34b2_spr_ID = @spr_id, rb34b2_sw_ID = sw_ID,
 						rb34b2_P, rb34b2_UwagaJST, rb34b2_W,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb34b2 RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb34b2_sw_ID = sw_ID AND (rb34b2_spr_ID = @spr_id OR rb34b2_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-34' INNER JOIN

@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb34c_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb34c_ID, NEWID()) AS rb34c_ID, rb34c_spr_ID = @spr_id, rb34c_sw_ID = sw_ID,
 						rb34c_K, rb34c_P, rb34c_UwagaJST,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb34c RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb34c_sw_ID = sw_ID AND (rb34c_spr_ID = @spr_id OR rb34c_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-34' INNER JOIN

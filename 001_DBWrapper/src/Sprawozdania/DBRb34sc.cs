@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rb34sc_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rb34sc_ID, NEWID()) AS rb34sc_ID, rb34sc_spr_ID = @spr_id, rb34sc_sw_ID = sw_ID,
 						rb34sc_K, rb34sc_P, rb34sc_UwagaJST,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_Rb34sc RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rb34sc_sw_ID = sw_ID AND (rb34sc_spr_ID = @spr_id OR rb34sc_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-34s' INNER JOIN

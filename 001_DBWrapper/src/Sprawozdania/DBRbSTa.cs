@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbsta_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rbsta_ID, NEWID()) AS rbsta_ID, rbsta_spr_ID = @spr_id, rbsta_sw_ID = sw_ID,
 						rbsta_K, rbsta_UwagaJST,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_RbSTa RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rbsta_sw_ID = sw_ID AND (rbsta_spr_ID = @spr_id OR rbsta_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-ST' INNER JOIN

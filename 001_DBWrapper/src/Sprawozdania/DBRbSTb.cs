@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN rbstb_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(rbstb_ID, NEWID()) AS rbstb_ID, rbstb_spr_ID = @spr_id, rbstb_sw_ID = sw_ID,
 						rbstb_K, rbstb_UwagaJST,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_RbSTb RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON rbstb_sw_ID = sw_ID AND (rbstb_spr_ID = @spr_id OR rbstb_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'Rb-ST' INNER JOIN

@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN sp1la_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(sp1la_ID, NEWID()) AS sp1la_ID, sp1la_spr_ID = @spr_id, sp1la_sw_ID = sw_ID,
 						sp1la_BrakStawki, sp1la_Opis, sp1la_P, sp1la_RoznaStawka, sp1la_S, sp1la_Symbol, sp1la_Uszczeg, sp1la_UwagaJST, sp1la_Z,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_SP1la RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON sp1la_sw_ID = sw_ID AND (sp1la_spr_ID = @spr_id OR sp1la_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'SP-1' INNER JOIN

@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN sp1na_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(sp1na_ID, NEWID()) AS sp1na_ID, sp1na_spr_ID = @spr_id, sp1na_sw_ID = sw_ID,
 						sp1na_BrakStawki, sp1na_Opis, sp1na_P, sp1na_RoznaStawka, sp1na_S, sp1na_Symbol, sp1na_Uszczeg, sp1na_UwagaJST, sp1na_Z,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_SP1na RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON sp1na_sw_ID = sw_ID AND (sp1na_spr_ID = @spr_id OR sp1na_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'SP-1' INNER JOIN

@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN sp1ra_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(sp1ra_ID, NEWID()) AS sp1ra_ID, sp1ra_spr_ID = @spr_id, sp1ra_sw_ID = sw_ID,
 						sp1ra_BrakStawki, sp1ra_Opis, sp1ra_P, sp1ra_RoznaStawka, sp1ra_S, sp1ra_Symbol, sp1ra_Uszczeg, sp1ra_UwagaJST, sp1ra_Z,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_SP1ra RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON sp1ra_sw_ID = sw_ID AND (sp1ra_spr_ID = @spr_id OR sp1ra_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'SP-1' INNER JOIN

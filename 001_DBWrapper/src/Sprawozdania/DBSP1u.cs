@@ -18,7 +18,7 @@ namespace DBWrapper.Sprawozdania
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN sp1u_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(sp1u_ID, NEWID()) AS sp1u_ID, sp1u_spr_ID = @spr_id, sp1u_sw_ID = sw_ID,
 						sp1u_DataPodjecia, sp1u_NrUchwaly, sp1u_Opis, sp1u_Organ, sp1u_PozDzUrzWoj, sp1u_RokDzUrzWoj, sp1u_Symbol, sp1u_Uszczeg, sp1u_UwagaJST, sp1u_WKDzUrzWoj, sp1u_WSprawie,
-						sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
+						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_SP1u RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON sp1u_sw_ID = sw_ID AND (sp1u_spr_ID = @spr_id OR sp1u_ID IS NULL) INNER JOIN
 						ad_Slownik ad_Slownik1 ON ad_Slownik1.slo_ID = sw_TypSprawozdania_slo_ID AND ad_Slownik1.slo_Kod = 'SP-1' INNER JOIN

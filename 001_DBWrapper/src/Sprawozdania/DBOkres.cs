@@ -37,7 +37,8 @@ namespace DBWrapper.Sprawozdania
 				return;
 
 			this.selectCommand = this.createSelectCommand("sb_OkresSprawozdawczy");
-			this.setExtendedSelectCommand(new SqlCommand(@"SELECT sb_OkresSprawozdawczy.*, okres.slo_Nazwa AS Okres, typ.slo_Nazwa AS TypOkresu
+			this.setExtendedSelectCommand(new SqlCommand(@"SELECT sb_OkresSprawozdawczy.*, okres.slo_Nazwa AS Okres, typ.slo_Nazwa AS TypOkresu,
+				okres.slo_Kolejnosc AS OkresNr, oks_TypOkresu_slo_ID AS TypOkresuID, N'folder otwarty.ico' AS NazwaIkonki
 				FROM sb_OkresSprawozdawczy INNER JOIN ad_Slownik okres ON okres.slo_ID = oks_Okres_slo_ID
 				LEFT OUTER JOIN ad_Slownik typ ON typ.slo_ID = oks_TypOkresu_slo_ID
 				ORDER BY oks_Rok DESC, okres.slo_Kolejnosc DESC"), NameFactory.sb_OkresSprawozdawczy.ID);

@@ -176,7 +176,7 @@ namespace DBWrapper.Sprawozdania
             setExtendedSelectCommand("PodajTypySprawozdanWOkresie", Polecenie(@"SELECT DISTINCT spr_TypSprawozdania_slo_ID, typ.slo_Kod, typ.slo_Nazwa
                 FROM sb_Sprawozdanie INNER JOIN ad_Slownik typ ON typ.slo_ID = spr_TypSprawozdania_slo_ID WHERE spr_oks_ID = @oks_ID",
                 "@oks_ID", SqlDbType.UniqueIdentifier), null);
-            setExtendedSelectCommand("IloscWersjiSprawozdania", Polecenie("SELECT COUNT(*) FROM sb_Sprawozdanie WHERE spr_ConstID = @spr_ConstID",
+            setExtendedSelectCommand("IloscWersjiSprawozdania", Polecenie("SELECT MAX(spr_Wersja) FROM sb_Sprawozdanie WHERE spr_ConstID = @spr_ConstID",
                 "@spr_ConstID", SqlDbType.UniqueIdentifier), null);
             setCustomCommand(PODAJ_STATUS_SPRAWOZDANIA, Polecenie("SELECT spr_Status_slo_ID FROM sb_Sprawozdanie WHERE spr_ID = @spr_ID",
                 "@spr_ID", SqlDbType.UniqueIdentifier));

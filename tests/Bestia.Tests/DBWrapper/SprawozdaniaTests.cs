@@ -132,5 +132,19 @@ namespace Bestia.Tests.DBWrapper
 			}
 			Assert.Empty(bledy);
 		}
+
+		/// <summary>
+		/// The number of the latest version of a report (what a correction compares its version with), not the count of rows.
+		/// </summary>
+		[Fact]
+		public void Latest_version_number_of_a_report_is_its_highest_version()
+		{
+			Guid constId = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand("INSERT INTO sb_Sprawozdanie (spr_ID, spr_ConstID, spr_Wersja) VALUES (NEWID(), @c, 0) INSERT INTO sb_Sprawozdanie (spr_ID, spr_ConstID, spr_Wersja) VALUES (NEWID(), @c, 1)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@c", constId);
+			cmd.ExecuteNonQuery();
+
+			Assert.Equal(1, new DBSprawozdanie().IloscWersjiSprawozdania(constId));
+		}
 	}
 }

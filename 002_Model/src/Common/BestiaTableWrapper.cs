@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace Model.Common
@@ -113,6 +114,15 @@ namespace Model.Common
         /// </summary>
         public DataView PokazRoznice(DataTable druga, string klucze, string kluczeDrugiej, string kolumna, string kolumnaDrugiej)
         {
+            return PokazRoznice(druga, klucze, kluczeDrugiej, kolumna, kolumnaDrugiej, null, null);
+        }
+
+        /// <summary>
+        /// Jak wyżej, z wierszy drugiej tabeli spełniających filtrDrugiej (np. "paragraf is null":
+        /// wiersze grup planu) i wierszy tej tabeli spełniających filtr; pusty filtr bierze wszystkie.
+        /// </summary>
+        public DataView PokazRoznice(DataTable druga, string klucze, string kluczeDrugiej, string kolumna, string kolumnaDrugiej, string filtrDrugiej, string filtr)
+        {
             string[] kt = klucze.Split(',');
             string[] kd = kluczeDrugiej.Split(',');
             DataTable wynik = new DataTable("Roznice");
@@ -124,23 +134,23 @@ namespace Model.Common
 
             Dictionary<string, DataRow> wiersze = new Dictionary<string, DataRow>();
             DataColumn id = KolumnaID;
-            Sumuj(_table, kt, Kolumna(kolumna), "pole1", wynik, wiersze, id);
-            Sumuj(druga, kd, kolumnaDrugiej, "pole2", wynik, wiersze, null);
+            Sumuj(Wiersze(filtr), kt.Select(k => Kolumna(k.Trim())).ToArray(), Kolumna(kolumna), "pole1", wynik, wiersze, id);
+            Sumuj(druga.Select(filtrDrugiej), kd.Select(k => k.Trim()).ToArray(), kolumnaDrugiej, "pole2", wynik, wiersze, null);
 
             DataView widok = new DataView(wynik);
             widok.RowFilter = "pole1 <> pole2";
             return widok;
         }
 
-        private void Sumuj(DataTable tabela, string[] klucze, string kolumna, string pole, DataTable wynik, Dictionary<string, DataRow> wiersze, DataColumn id)
+        private static void Sumuj(IEnumerable<DataRow> tabela, string[] klucze, string kolumna, string pole, DataTable wynik, Dictionary<string, DataRow> wiersze, DataColumn id)
         {
-            foreach (DataRow row in tabela.Rows)
+            foreach (DataRow row in tabela)
             {
                 if (row.RowState == DataRowState.Deleted)
                     continue;
                 string[] wartosci = new string[klucze.Length];
                 for (int i = 0; i < klucze.Length; i++)
-                    wartosci[i] = Utils.ConvertDBNullToStr(row[tabela == _table ? Kolumna(klucze[i].Trim()) : klucze[i].Trim()]).Trim();
+                    wartosci[i] = Utils.ConvertDBNullToStr(row[klucze[i]]).Trim();
                 string klucz = string.Join("\u0001", wartosci);
                 DataRow r;
                 if (!wiersze.TryGetValue(klucz, out r))

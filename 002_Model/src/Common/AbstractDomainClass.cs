@@ -639,6 +639,22 @@ namespace Model.Common{
 		public DomainDialog.Result ShowInfoMessage(string message){
 			return this.onDomainDialog(message, DomainDialog.MessageType.information);
 		}
+
+		/// <summary>
+		/// Runs the method under the waiting window titled opis; an exception is shown as an error
+		/// message instead of being thrown.
+		/// </summary>
+		public void SzybkieWykonanieZObsluzeniemBleduMetoda(string opis, Action metoda){
+			onWaitingStart(opis);
+			try{
+				metoda();
+				onWaitingStop();
+			}
+			catch(Exception ex){
+				onWaitingStop();
+				ShowErrorMessage(opis + ": " + ex.Message);
+			}
+		}
 		#endregion
 
 		

@@ -512,6 +512,21 @@ namespace Model.Administracja
         /// <summary>
         /// Raises the whole-list reload signal that DatabaseChanged treats specially.
         /// </summary>
+        /// <summary>
+        /// Wykonuje metodę, a jej błąd pokazuje jako komunikat z opisem czynności.
+        /// </summary>
+        private void SzybkieWykonanieZObsluzeniemBleduMetoda(string opis, Action metoda)
+        {
+            try
+            {
+                metoda();
+            }
+            catch (Exception ex)
+            {
+                onDomainDialog(opis + " - wystąpił błąd: " + ex.Message, DomainDialog.MessageType.error);
+            }
+        }
+
         public void OdswiezListe()
         {
             DomainObjectChangedEventArgs args = new DomainObjectChangedEventArgs();

@@ -176,7 +176,7 @@ namespace Model.Administracja.ApiRegon
         /// </summary>
         /// <param name="regon">9 cyfrowy numer REGON podmiotu do wyszukania</param>
         /// <returns>Zwraca dane w postaci obiektu zserializowanego do klasy Bir11OsPrawnaResponse</returns>
-        public Model.Administracja.ApiRegon.Struktury.Bir11OsPrawnaResponse PodajDaneOsobyPrawnej(string regon, out bool znaleziono, bool lubJednLokalnejOsPrawnej = true, bool safeMode = false, bool silentMode = true)
+        public Model.Administracja.ApiRegon.Struktury.Bir11OsPrawnaResponse PodajDaneOsobyPrawnej(string regon, out bool znaleziono, bool lubJednLokalnejOsPrawnej = true, bool safeMode = false, bool silentMode = true, bool onlyActive = false)
         {
             // safeMode decides whether errors are thrown or turned into a null result. silentMode,
             // which only matters for message display, suppresses the error dialog.
@@ -305,6 +305,10 @@ namespace Model.Administracja.ApiRegon
                     return null;
                 }
             }
+
+            // onlyActive skips entities whose activity has ended.
+            if (onlyActive && ret.dane.DataZakonczeniaDzialalnosci.HasValue)
+                return null;
 
             znaleziono = true;
             return ret;

@@ -819,6 +819,10 @@ CREATE TABLE [dbo].[ad_Xslt] (
 )
 GO
 
+-- Przekształcenie paczki sprawozdań (zasób Model.Resources.PaczkaSprawozdan.xslt), obowiązujące od początku.
+INSERT INTO [dbo].[ad_Xslt] (xs_ID, xs_NazwaPliku, xs_DataOd, xs_DataDo) VALUES ('6B1D3F0A-5C2E-4E8B-9A41-0D7C2F5E8A13', N'PaczkaSprawozdan.xslt', '20000101', NULL)
+GO
+
 CREATE TABLE [dbo].[App_Property] (
 	[app_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[app_PropertyName] nvarchar(255) NULL,

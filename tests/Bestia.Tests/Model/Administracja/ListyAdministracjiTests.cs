@@ -9,13 +9,14 @@ namespace Bestia.Tests.Model.Administracja
 {
 	/// <summary>
 	/// Document locks the planning-document screens check before editing (ListaBlokadDokumentowPl),
-	/// and supplementary-information entries kept once per symbol (PozycjaUzupelnien), on the
-	/// SQL Server stand-in with the program's schema.
+	/// supplementary-information entries kept once per symbol (PozycjaUzupelnien) and the XSLT of
+	/// the report package in force on a day (ListaXslt), on the SQL Server stand-in with the
+	/// program's schema.
 	/// </summary>
 	[Collection("Database")]
-	public class BlokadyIUzupelnieniaTests
+	public class ListyAdministracjiTests
 	{
-		public BlokadyIUzupelnieniaTests()
+		public ListyAdministracjiTests()
 		{
 			BazaModelu.Ustaw();
 		}
@@ -64,6 +65,21 @@ namespace Bestia.Tests.Model.Administracja
 			Assert.Equal(nowa.ID, znaleziona.ID);
 			Assert.Equal("Wartości niematerialne", znaleziona.Opis);
 			Assert.Null(PozycjaUzupelnien.PodajPozycjeODanymSymbolu(Guid.NewGuid(), "B.I.1"));
+		}
+
+		[Fact]
+		public void Paczka_sprawozdan_dostaje_przeksztalcenie_obowiazujace_na_dzien()
+		{
+			ListaXslt lista = new ListaXslt();
+			string obecne = lista.NazwaPliku(DateTime.Today);
+			Assert.Equal("PaczkaSprawozdan.xslt", obecne);
+			Assert.NotNull(typeof(ListaXslt).Assembly.GetManifestResourceStream("Model.Resources." + obecne));
+
+			SqlCommand cmd = new SqlCommand("INSERT INTO ad_Xslt (xs_ID, xs_NazwaPliku, xs_DataOd) VALUES (NEWID(), N'PaczkaSprawozdan2090.xslt', '20900101')", AbstractMSSQLWrapper.Connection);
+			cmd.ExecuteNonQuery();
+			lista = new ListaXslt();
+			Assert.Equal("PaczkaSprawozdan.xslt", lista.NazwaPliku(DateTime.Today));
+			Assert.Equal("PaczkaSprawozdan2090.xslt", lista.NazwaPliku(new DateTime(2090, 6, 30)));
 		}
 	}
 }

@@ -2895,8 +2895,8 @@ GO
 
 CREATE TABLE [dbo].[uch_Objasnienie] (
 	[obj_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[obj_CzystaZawartosc] nvarchar(255) NULL,
-	[obj_Zawartosc] bigint NULL,
+	[obj_CzystaZawartosc] nvarchar(max) NULL,
+	[obj_Zawartosc] nvarchar(max) NULL,
 	[obj_pl_ID] uniqueidentifier NULL
 )
 GO
@@ -3030,7 +3030,7 @@ CREATE TABLE [dbo].[uch_ProgDlWzorzecPozycja] (
 	[pdwp_Weryfikowany] bit NULL DEFAULT 0,
 	[pdwp_Wyliczany] bit NULL DEFAULT 0,
 	[pdwp_Wymagane] bit NULL DEFAULT 0,
-	[pdwp_Wyszczegolnienie] nvarchar(255) NULL,
+	[pdwp_Wyszczegolnienie] nvarchar(max) NULL,
 	[pdwp_pdw_ID] uniqueidentifier NULL,
 	[pdwp_Kolejnosc] int NULL,
 	[pdwp_Format] nvarchar(255) NULL,
@@ -3263,7 +3263,7 @@ CREATE TABLE [dbo].[uch_WPFPozycjaWzorca] (
 	[wpfpw_Symbol] nvarchar(255) NULL,
 	[wpfpw_Formula] nvarchar(max) NULL,
 	[wpfpw_Lp] nvarchar(255) NULL,
-	[wpfpw_Wyszczegolnienie] nvarchar(255) NULL,
+	[wpfpw_Wyszczegolnienie] nvarchar(max) NULL,
 	[wpfpw_Wymagane] bit NULL DEFAULT 0,
 	[wpfpw_Kolejnosc] int NULL,
 	[wpfpw_Format] nvarchar(255) NULL,
@@ -3284,7 +3284,7 @@ CREATE TABLE [dbo].[uch_WPFPozycjaWzorca] (
 	[wpfpw_Opis] nvarchar(max) NULL,
 	[wpfpw_MozliwaEdycja] bit NULL DEFAULT 0,
 	[wpfpw_WplywaNaPozycje] nvarchar(255) NULL,
-	[wpfpw_WyszczegolnienieHtml] nvarchar(255) NULL,
+	[wpfpw_WyszczegolnienieHtml] nvarchar(max) NULL,
 	[wpfpw_Ukryty] bit NULL DEFAULT 0
 )
 GO
@@ -4618,6 +4618,7 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('32F7B085-A28C-5C67-B23D-3161A92FB102', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rbUZ', N'rbUZ', 29, 268435456, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7CAD1DDF-3907-55BD-A622-5E225F072BF9', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rbZ', N'rbZ', 30, 536870912, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('39932459-DD65-518A-AB32-F8B91CB04224', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rbZN', N'rbZN', 31, 1073741824, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9D6FF31E-FC1E-51FD-ADA5-24FD2A220E60', '8C219F35-2E3E-5944-A896-A403DB70CF6D', N'rb27zz', N'rb27zz', 32, 2147483648, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('BB8A4756-725C-5622-BA8D-F41C45498059', N'okresyMF', N'okresyMF', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('30B9D873-6814-558F-86E9-F47F31F8D5FA', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'1', N'1', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D73DA858-34F3-5B99-8DE0-3AA68387219B', 'BB8A4756-725C-5622-BA8D-F41C45498059', N'2', N'2', 2, 2, 0, 0, '20000101')
@@ -4840,6 +4841,7 @@ INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_Usuwanie
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2F08022D-8A0E-5C9A-A647-1860FA3D7741', '2721C803-B1DB-5F55-8F41-671623FFADBB', N'SzczegolyPrzychodow', N'SzczegolyPrzychodow', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FE9503B9-2FE3-5BCA-8DBC-FBB85FC20025', '2721C803-B1DB-5F55-8F41-671623FFADBB', N'SzczegolyRozchodowy', N'SzczegolyRozchodowy', 2, 2, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AC5D84F7-F333-5545-8DA5-96B6F04A06CE', '2721C803-B1DB-5F55-8F41-671623FFADBB', N'ZadaniaWydatkowe', N'ZadaniaWydatkowe', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8872D78F-DCBD-567E-82E2-3721EED55E99', '2721C803-B1DB-5F55-8F41-671623FFADBB', N'ZadaniaDochodowe', N'ZadaniaDochodowe', 4, 8, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('8093B17C-B265-4608-A0F5-16EE48B31775', N'typyUkladowDokumentowPlanistycznych', N'typyUkladowDokumentowPlanistycznych', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('35A77993-6947-51EF-A635-F4A6A107678A', '8093B17C-B265-4608-A0F5-16EE48B31775', N'Projekty', N'Projekty', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0F72845D-B304-538D-A353-294D0F80CC58', '8093B17C-B265-4608-A0F5-16EE48B31775', N'Uchwaly', N'Uchwaly', 2, 2, 0, 0, '20000101')
@@ -4892,6 +4894,9 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('107023AC-0248-4577-95E7-5CC83F75278F', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'Wydatki', N'Wydatki', 17, 65536, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8FA71E0F-5793-5144-A7B5-9520258CAC5E', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'WydatkiInwestycyjne', N'WydatkiInwestycyjne', 18, 131072, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3A35C647-45DE-4122-A8E5-9972914DB15F', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'WydatkiUnijne', N'WydatkiUnijne', 19, 262144, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('34A56B5B-53FE-5A1B-8E95-66D0862F83C9', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'PlanFinansowyDochodowNaZadaniaZlecone', N'PlanFinansowyDochodowNaZadaniaZlecone', 20, 524288, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D88C1A91-B2A9-59E8-A0E4-499EB8E8E2BE', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'PlanyFinansoweFunduszyCelowych', N'PlanyFinansoweFunduszyCelowych', 21, 1048576, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2CE5B6A7-EBFA-5B03-9C34-11A1E34E9B37', 'E30F8DF0-0F59-47E0-9AFA-00B245AC5E58', N'PlanyFinansoweGospodarstwPomocniczych', N'PlanyFinansoweGospodarstwPomocniczych', 22, 2097152, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('38D3F1BD-38AD-515B-B9EA-F7E689DCE615', N'ZrodloFinansowaniaPozycji', N'ZrodloFinansowaniaPozycji', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('ABE2502B-A6CD-5E7E-8346-0390C00370D3', '38D3F1BD-38AD-515B-B9EA-F7E689DCE615', N'Zlecone', N'Zlecone', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('1B3F3D37-0ED3-415B-AF66-88F51A0F4361', N'zrodlaFinansowaniaInwestycji', N'Źródła finansowania inwestycji', 0, 1, 1, 0)

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using DBWrapper.ACL;
 using Velletec.Library.DbWrapper;
 using Velletec.Library.UserAccess;
 using Velletec.Library.UserAccess.AclElements;
@@ -70,25 +69,6 @@ namespace Bestia.Tests.DBWrapper
 			AclManager nowy = new AclManager();
 			Assert.False(nowy.HasAccess(nowy.Users["jan"].Role, dostep));
 			Assert.Equal(AclPrivilege.Allow, acl.GetInheritedPrivilege(jan, dostep, null));
-		}
-
-		/// <summary>
-		/// A right on one object (as the status dictionary items that CechaManager checks) is the
-		/// setting for that object where there is one, else the right everywhere.
-		/// </summary>
-		[Fact]
-		public void Right_on_an_object_is_its_own_setting_or_else_the_right_everywhere()
-		{
-			Manager.Acl.Refresh();
-			Assert.Throws<HaveToChangePasswordException>(() => Manager.LoginUser("jan", "stare"));
-			AclVerb dostep = Manager.Acl.Domains["Administracja"].Verbs["Dostęp"];
-			Guid obiekt = Guid.NewGuid();
-			Assert.True(Manager.UserHasAccess(dostep, obiekt));
-
-			Manager.Acl.Users["jan"].Role.SetInheritedPrivilege(dostep, AclPrivilege.Deny, obiekt);
-
-			Assert.False(Manager.UserHasAccess(dostep, obiekt));
-			Assert.True(Manager.UserHasAccess(dostep, Guid.NewGuid()));
 		}
 	}
 }

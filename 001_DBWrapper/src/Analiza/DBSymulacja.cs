@@ -15,7 +15,9 @@ namespace DBWrapper.Analiza
 			if (!isInCache())
 			{
 				this.selectCommand = this.createSelectCommand("ma_Symulacja");
-				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand("SELECT * FROM ma_Symulacja ORDER BY sym_Nazwa"), "sym_ID");
+				SqlCommand lista = new SqlCommand("SELECT * FROM ma_Symulacja WHERE @id IS NULL OR sym_ID = @id ORDER BY sym_Nazwa");
+				lista.Parameters.Add("@id", SqlDbType.UniqueIdentifier).Value = System.DBNull.Value;
+				this.setExtendedSelectCommand("defaultExtendedAdapter", lista, "sym_ID");
 
 				SqlCommand cmd = new SqlCommand("SELECT * FROM ma_Wariant WHERE war_Symulacja = @Nazwa");
 				cmd.Parameters.Add("@Nazwa", SqlDbType.NVarChar, 255);

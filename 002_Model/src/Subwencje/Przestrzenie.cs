@@ -1,5 +1,4 @@
 // Przestrzenie nazw importowane przez pliki subwencji, w których nie ma już własnych klas.
-namespace Model.Subwencje.Wzorce { }
 namespace Model.DocumnetSigner { }
 namespace Model.WorkflowManagement { }
 namespace MSSQLDataSource { }

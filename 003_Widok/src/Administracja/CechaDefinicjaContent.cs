@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Model.Common;
 using Model.Administracja;
 
-using PelveVia.Ui.CommandHandlerFramework;
 using PelveVia.Ui;
 using Janus.Windows.GridEX.EditControls;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 
 using PelveVia.Ui;
-using PelveVia.Xml.Docproc;
 using DBWrapper;
 using ModelResources = Model.Resources;
 using Model.Common;

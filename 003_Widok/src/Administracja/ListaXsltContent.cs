@@ -7,7 +7,6 @@ namespace Widok.Administracja
 	using Model;
 	using Model.Common;
 
-	using PelveVia.Obiekty.CechyInterfejsowe;
 	using Widok.Common;
 
 	public class ListaXsltContent : BestiaListContentUIExplorer

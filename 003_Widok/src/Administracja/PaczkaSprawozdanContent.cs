@@ -16,8 +16,6 @@ using AttributeViewer;
 
 using Widok.Common.Wybory;
 
-using PelveVia.Context;
-using PelveVia.Settings;
 using PelveVia.Ui;
 using Velletec.Library;
 using Velletec.Library.Windows.Forms;

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Data.SqlClient;
 using Model.Common;
 using PelveVia;
-using PelveVia.Data;
-using PelveVia.Data.Query;
 using PelveVia.Ui;
 using Widok.Common;
 

@@ -3,7 +3,6 @@ using Model;
 using PelveVia.Ui;
 using Widok.Sprawozdania.AbstractContents;
 using Velletec.Library.UserAccess;
-using PelveVia.Const;
 
 namespace  Widok.Sprawozdania
 {

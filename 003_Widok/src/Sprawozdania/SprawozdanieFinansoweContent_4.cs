@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using PelveVia.Ui;
-using PelveVia.String;
 using PelveVia.Utils;
 using Velletec.Logic.Common;
 using Model;
@@ -16,8 +15,6 @@ using Widok.Common;
 using Janus.Windows.CalendarCombo;
 using Janus.Windows.UI.Tab;
 using Model.Commons.Icons;
-using PelveVia.Workspaces;
-using PelveVia.Utils.ExceptionUtils;
 namespace Widok.Sprawozdania
 {
 	public class SprawozdanieFinansoweContent_4 : Widok.Sprawozdania.AbstractSprawozdanieFinansoweContent

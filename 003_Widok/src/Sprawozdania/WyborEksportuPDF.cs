@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Velletec;
 using PelveVia.Utils;
-using PelveVia.Reporting;
 using Velletec.Logic.Common;
 using Model;
 using Model.BL;
@@ -11,11 +10,7 @@ using Model.Common;
 using Model.Sprawozdania;
 using Model.Structure;
 using Velletec.Library.DatabaseResources;
-using PelveVia.Workspaces;
 using PelveVia.Ui;
-using PelveVia.Utils.ExceptionUtils;
-using PelveVia.Reporting.Helpers;
-using PelveVia.Reporting.Interface;
 using Janus.Windows.ExplorerBar;
 using Janus.Windows.GridEX;
 using Janus.Windows.CalendarCombo;
@@ -29,7 +24,6 @@ using ActiproSoftware.SyntaxEditor;
 using AxELS_QBLib71;
 using PelveVia;
 using Janus.Windows.Common;
-using PelveVia.Tabs;
 
 
 using Widok.Common;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Janus.Windows.GridEX;
 
-using PelveVia.ListEvents;
 using DBWrapper;
 using PelveVia;
 using PelveVia.Ui;

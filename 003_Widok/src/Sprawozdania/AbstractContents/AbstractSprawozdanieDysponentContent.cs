@@ -12,7 +12,6 @@ using DBWrapper;
 using DBWrapper.Queries;
 
 using PelveVia;
-using PelveVia.Structures;
 
 using Janus.Windows.GridEX;
 

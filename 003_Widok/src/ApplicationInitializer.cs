@@ -15,10 +15,9 @@ namespace Widok
 	/// Kroki startu programu przed zalogowaniem i po nim: baza danych (ustawienia, struktura nowej
 	/// bazy, aktualizacja), licencja, informacje o jednostce.
 	/// </summary>
-	public class ApplicationInitializer
+	public partial class ApplicationInitializer
 	{
 		private readonly Form _owner;
-		private static bool _fabrykaUstawiona;
 
 		/// <summary>
 		/// Postęp aktualizacji bazy (licznik wykonanych skryptów; poniżej zera: koniec).
@@ -230,29 +229,8 @@ namespace Widok
 		}
 
 		/// <summary>
-		/// Raz na cały program: fabryka podsystemu (SubSystemFactory.Concrete) według typu jednostki
-		/// z licencji.
+		/// Fabryka podsystemu według typu jednostki z licencji (ApplicationInitializer.Podsystem.cs).
 		/// </summary>
-		public static void UstawFabrykePodsystemu()
-		{
-			if (_fabrykaUstawiona)
-				return;
-			switch (Licencja.Instance.TypJednostki)
-			{
-				case Licencja.TypJednostkiEnum.MF:
-					SubSystemFactory.Concrete = new MfFactory();
-					break;
-				case Licencja.TypJednostkiEnum.RIO:
-					SubSystemFactory.Concrete = new RioFactory();
-					break;
-				case Licencja.TypJednostkiEnum.JO:
-					SubSystemFactory.Concrete = new JoFactory();
-					break;
-				default:
-					SubSystemFactory.Concrete = new JstFactory();
-					break;
-			}
-			_fabrykaUstawiona = true;
-		}
+		static partial void UstawFabrykePodsystemu();
 	}
 }

@@ -82,6 +82,12 @@ namespace Widok.Common
 
 		private void Odswiez()
 		{
+			// Zmiany drzewka przychodzą też z wątków powiadomień (np. odświeżenie drzewka komunikacji).
+			if (InvokeRequired)
+			{
+				BeginInvoke(new MethodInvoker(Odswiez));
+				return;
+			}
 			string wybrany = uiNavigationTreeView.selectedNodeId;
 			DataTable wezly = new DataTable("Drzewko");
 			wezly.Columns.Add("Id", typeof(string));

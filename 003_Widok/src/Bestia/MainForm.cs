@@ -243,6 +243,16 @@ namespace Bestia
 			new BestiaWaitingContent(e).ShowProgress();
 		}
 
+		/// <summary>
+		/// Koniec pracy: blokady zalogowanego użytkownika (logowania, sprawozdań) przestają obowiązywać.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			base.OnFormClosed(e);
+			if (DBWrapper.ACL.Manager.Acl.LoggedUser != null)
+				Model.Administracja.ListaBlokad.UsunBlokadyUzytkownika(DBWrapper.ACL.Manager.Acl.LoggedUser.Id);
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

@@ -18,5 +18,15 @@ namespace DBWrapper.NameFactory
         {
             get { return "tyt_RokOd"; }
         }
+
+        public static string Nazwa
+        {
+            get { return "tyt_Nazwa"; }
+        }
+
+        public static string Typ_slo_ID
+        {
+            get { return "tyt_Typ_slo_ID"; }
+        }
     }
 }

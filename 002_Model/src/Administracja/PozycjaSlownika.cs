@@ -18,6 +18,8 @@ namespace Model.Administracja
         public event Model.Common.DomainObjectChangedEventHandler PozycjaSlownikaChanged;
         public static event Model.Common.DomainObjectChangedEventHandler StaticPozycjaSlownikaChanged;
 
+        public enum TypJednostki { FC, G, GP, JB, JOP, JP, M, ORG, P, RDW, SS, W, WRSJO, Z, ZB }
+
         protected void OnPozycjaSlownikaChanged(Model.Common.DomainObjectChangedEventArgs e)
         {
             if (PozycjaSlownikaChanged != null)

@@ -317,6 +317,7 @@ namespace Model.Administracja
         private DataTable Kopia(DataRow[] rows)
         {
             DataTable dt = Slowniki.Clone();
+            dt.Columns.Add("Zaznacz", typeof(bool)).DefaultValue = false;
             foreach (DataRow dr in rows)
                 dt.ImportRow(dr);
             dt.AcceptChanges();
@@ -437,6 +438,9 @@ namespace Model.Administracja
         {
             if (dv == null || dv.Table == null)
                 return;
+            dv.Table.PrimaryKey = null;
+            foreach (DataColumn dc in dv.Table.Columns)
+                dc.AllowDBNull = true;
             DataRow dr = dv.Table.NewRow();
             if (dv.Table.Columns.Contains(NameFactory.ad_Slownik.Nazwa))
                 dr[NameFactory.ad_Slownik.Nazwa] = string.Empty;

@@ -494,7 +494,7 @@ GO
 
 CREATE TABLE [dbo].[ad_PodpisXades] (
 	[pxs_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[pxs_Data] datetime NULL,
+	[pxs_Data] varbinary(max) NULL,
 	[pxs_Sprawozdanie_spr_ID] uniqueidentifier NULL,
 	[pxs_Plan_pl_ID] uniqueidentifier NULL,
 	[pxs_SubjectShort] nvarchar(255) NULL,
@@ -738,7 +738,9 @@ GO
 CREATE TABLE [dbo].[ad_Tytul] (
 	[tyt_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[tyt_RokDo] int NULL,
-	[tyt_RokOd] int NULL
+	[tyt_RokOd] int NULL,
+	[tyt_Nazwa] nvarchar(255) NULL,
+	[tyt_Typ_slo_ID] uniqueidentifier NULL
 )
 GO
 
@@ -4548,6 +4550,24 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('51A95D4E-17AE-5ADA-974A-6B610978907F', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.UchwalyWPF.SzablonImportuZalacznikaWPF', N'Model.UchwalyWPF.SzablonImportuZalacznikaWPF', 37, 68719476736, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('328DA4D9-F552-5C91-B9AC-B9C2EEE87142', N'kolumnyDanychKontrolnych', N'kolumnyDanychKontrolnych', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'kolumnyPozycjiZalacznikowBudzetowych', N'kolumnyPozycjiZalacznikowBudzetowych', 0, 1, 0, 0)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7653F8D4-42E5-5C10-912F-090657C4A31E', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_dz_ID', N'poz_dz_ID', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('262A9D8A-5F0F-5619-AE4C-92456C6BF74E', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_roz_ID', N'poz_roz_ID', 2, 2, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2E75EE49-801C-5261-9F8B-0CECD4FBF693', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_par_ID', N'poz_par_ID', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('EE134ADA-85C9-537A-9BDB-062142B7FC2C', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_gpr_ID', N'poz_gpr_ID', 4, 8, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0E239F09-C7E0-50CA-9292-D943048ED10F', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_gp_ID', N'poz_gp_ID', 5, 16, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8743736A-52EC-542A-A255-C2F2CB677032', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_fp_ID', N'poz_fp_ID', 6, 32, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('DE14E7B4-FA7D-5593-A2F2-D948052A9A2F', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_tyt_ID', N'poz_tyt_ID', 7, 64, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5A82D014-BAB8-5432-93B7-900B52B3BBD3', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_jst_ID', N'poz_jst_ID', 8, 128, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('355C9CEA-65B8-5208-AD45-6BD14965A3D6', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_Czesc_slo_ID', N'poz_Czesc_slo_ID', 9, 256, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('6D7DC5E4-ADE8-5B03-8E06-AA20FD0A6086', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_Finansowanie_slo_ID', N'poz_Finansowanie_slo_ID', 10, 512, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3F944169-4FE2-55C0-94ED-495AF0F5CB14', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_Typ_slo_ID', N'poz_Typ_slo_ID', 11, 1024, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('12372634-A58C-5FA2-90B3-F4F1175D100C', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_Wartosc', N'poz_Wartosc', 12, 2048, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('506B57C0-766E-5771-A295-328BBAF2E458', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_PrzedZmiana', N'poz_PrzedZmiana', 13, 4096, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('D91BBAA4-2DD2-558C-9167-5511F54A3147', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_PoZmianie', N'poz_PoZmianie', 14, 8192, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8A510C2D-489A-5C2D-A434-3D94800DAC05', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_zfi_ID', N'poz_zfi_ID', 15, 16384, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3F337F42-7C52-52CD-87CA-FD1701E6D816', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_zad_ID', N'poz_zad_ID', 16, 32768, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('A144EF69-E41C-5804-84E3-338D44C63267', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_RokRozpoczecia', N'poz_RokRozpoczecia', 17, 65536, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('133DF69C-D6FC-5524-9177-092A3AAB9075', '2BE7EE4E-E136-562B-91ED-649C9EC9EE8A', N'poz_RokZakonczenia', N'poz_RokZakonczenia', 18, 131072, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('B30E8AB9-D812-4AE5-BA02-AFA3C820A78F', N'kolumnyZalacznikaWPF', N'Kolumny załącznika WPF', 0, 1, 1, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9C762E3C-4511-59E6-A107-C467E1B0807D', 'B30E8AB9-D812-4AE5-BA02-AFA3C820A78F', N'Symbol', N'Symbol', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('43E4E29B-80ED-5764-B9EA-22FFECE5E962', 'B30E8AB9-D812-4AE5-BA02-AFA3C820A78F', N'Formula', N'Formuła', 2, 2, 0, 0, '20000101')
@@ -4839,9 +4859,9 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AC5D84F7-F333-5545-8DA5-96B6F04A06CE', '2721C803-B1DB-5F55-8F41-671623FFADBB', N'ZadaniaWydatkowe', N'ZadaniaWydatkowe', 3, 4, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8872D78F-DCBD-567E-82E2-3721EED55E99', '2721C803-B1DB-5F55-8F41-671623FFADBB', N'ZadaniaDochodowe', N'ZadaniaDochodowe', 4, 8, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('8093B17C-B265-4608-A0F5-16EE48B31775', N'typyUkladowDokumentowPlanistycznych', N'typyUkladowDokumentowPlanistycznych', 0, 1, 0, 0)
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('35A77993-6947-51EF-A635-F4A6A107678A', '8093B17C-B265-4608-A0F5-16EE48B31775', N'Projekty', N'Projekty', 1, 1, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0F72845D-B304-538D-A353-294D0F80CC58', '8093B17C-B265-4608-A0F5-16EE48B31775', N'Uchwaly', N'Uchwaly', 2, 2, 0, 0, '20000101')
-INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('AA36AC3F-605A-5675-AEC1-C4607225DDAC', '8093B17C-B265-4608-A0F5-16EE48B31775', N'UchwalyDo2008', N'UchwalyDo2008', 3, 4, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('35A77993-6947-51EF-A635-F4A6A107678A', '8093B17C-B265-4608-A0F5-16EE48B31775', N'Projekty', N'Projekty', 1, 1, 4, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0F72845D-B304-538D-A353-294D0F80CC58', '8093B17C-B265-4608-A0F5-16EE48B31775', N'Uchwaly', N'Uchwaly', 2, 2, 16, 0, '20080101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd, slo_DataDo) VALUES ('AA36AC3F-605A-5675-AEC1-C4607225DDAC', '8093B17C-B265-4608-A0F5-16EE48B31775', N'UchwalyDo2008', N'UchwalyDo2008', 3, 4, 16, 0, '20000101', '20071231')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('B6BAB2D0-74A5-5651-8AEB-2E28FF1A1FC1', N'typyWariantow', N'typyWariantow', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('6E536C13-D755-5D76-9E21-63160201A287', N'typyWynikowWeryfikacji', N'typyWynikowWeryfikacji', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('31B55547-1412-5FD8-A6E0-5349701061AD', '6E536C13-D755-5D76-9E21-63160201A287', N'Blad', N'Blad', 1, 1, 0, 0, '20000101')

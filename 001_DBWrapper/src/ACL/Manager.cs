@@ -19,6 +19,8 @@ namespace DBWrapper.ACL
 		private static UserOptions opcjeDomyslne;
 		private static UserOptions opcjeUzytkownika;
 
+		public static readonly Ulubione Ulubione = new Ulubione();
+
 		public static AclManager Acl
 		{
 			get

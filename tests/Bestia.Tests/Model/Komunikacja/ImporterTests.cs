@@ -1,0 +1,59 @@
+using System;
+using System.Collections;
+using System.Data.SqlClient;
+using DBWrapper.Komunikacja;
+using Model.Administracja;
+using Model.Komunikacja;
+using Velletec.Library.DbWrapper;
+using Xunit;
+
+namespace Bestia.Tests.Model.Komunikacja
+{
+	/// <summary>
+	/// A received package that asks to be processed: its SQL script component runs on the
+	/// recipient's database and the message moves to the imported ones.
+	/// </summary>
+	[Collection("Database")]
+	public class ImporterTests
+	{
+		public ImporterTests()
+		{
+			BazaModelu.Ustaw();
+		}
+
+		private static object Wartosc(string sql, Guid id)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", id);
+			return cmd.ExecuteScalar();
+		}
+
+		[Fact]
+		public void Odebrana_paczka_ze_skryptem_zmienia_baze_i_trafia_do_zaimportowanych()
+		{
+			Guid konfiguracja = Guid.NewGuid();
+			Wartosc("INSERT INTO kom_Konfiguracja (kon_ID, kon_OkresSynchronizacji) VALUES (@id, 5)", konfiguracja);
+			PaczkaKomunikacyjna paczka = new PaczkaKomunikacyjna("Skrypt sql", true, true, true);
+			paczka.WymagajPrzetworzenia = true;
+			SkryptSkladnik skrypt = new SkryptSkladnik();
+			skrypt.Tekst = "UPDATE kom_Konfiguracja SET kon_OkresSynchronizacji = 15 WHERE kon_ID = '" + konfiguracja + "'\nGO";
+			paczka.DodajSkladnik(skrypt);
+
+			RekordWiad rekord = new RekordWiad();
+			rekord.DaneID = Guid.NewGuid();
+			rekord.Status = Skrzynka.StatusOdebrana;
+			rekord.Nazwa = paczka.Nazwa;
+			rekord.NazwaKlasy = paczka.NazwaKlasy;
+			rekord.DataPrzyjscia = DateTime.Now;
+			rekord.Dane = Skrzynka.ZapiszPaczke(paczka);
+			rekord.Od = Guid.NewGuid();
+			new DBKomKlient().ZapiszWiadomoscDoBazy(rekord);
+
+			new Importer().PrzetworzWiadomosci(new ArrayList { rekord.DaneID }, false, false, false);
+
+			Assert.Equal(15, Convert.ToInt32(Wartosc("SELECT kon_OkresSynchronizacji FROM kom_Konfiguracja WHERE kon_ID = @id", konfiguracja)));
+			Assert.Equal(Skrzynka.StatusPrzetworzona, Convert.ToInt32(Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", rekord.DaneID)));
+			Wartosc("DELETE FROM kom_Konfiguracja WHERE kon_ID = @id", konfiguracja);
+		}
+	}
+}

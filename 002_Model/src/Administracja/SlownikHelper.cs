@@ -377,12 +377,17 @@ namespace Model.Administracja
 
         public DataView PodajSlownik(Kod kod)
         {
-            return PodajKopieSlownika(kod).DefaultView;
+            return PodajSlownik(PodajGiudDlaMetaslownika(kod));
         }
 
+        /// <summary>
+        /// Kopia pozycji słownika w widoku z filtrem słownika, do którego wołający dopisują " and ...".
+        /// </summary>
         public DataView PodajSlownik(Guid metaSlownikID)
         {
-            return Kopia(Pozycje(metaSlownikID, null, true)).DefaultView;
+            DataView dv = Kopia(Pozycje(metaSlownikID, null, true)).DefaultView;
+            dv.RowFilter = NameFactory.ad_Slownik.mslo_ID + " = '" + metaSlownikID + "'";
+            return dv;
         }
 
         public DataTable PodajKopieSlownika(Kod kod)

@@ -35,6 +35,8 @@ namespace Bestia.Tests.Widok
 			new DbUpdater(cs).UpdateDatabase();
 			Manager.Acl.Refresh();
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			// Za krokiem licencji: fabryka podsystemu jednostki JST.
+			SubSystemFactory.Concrete = new JstFactory();
 		}
 
 		[Fact]

@@ -8,6 +8,7 @@ using Janus.Windows.EditControls;
 using Janus.Windows.ExplorerBar;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.UI.Tab;
+using Model.Administracja;
 using Model.Common;
 using Model.Sprawozdania;
 using PelveVia.Ui;

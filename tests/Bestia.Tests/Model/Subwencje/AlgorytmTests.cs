@@ -8,8 +8,7 @@ namespace Bestia.Tests.Model.Subwencje
 {
 	/// <summary>
 	/// A subsidy algorithm (user C# compiled at run time) tested for a unit and a year: it reads the
-	/// values of its parameters stored for that unit and year. Waits (.pending) until Algorytm.cs
-	/// builds (Administracja.SlownikHelper, jstSelector, Sprawozdania.Rb27s and RbPDP).
+	/// values of its parameters stored for that unit and year.
 	/// </summary>
 	[Collection("Database")]
 	public class AlgorytmTests
@@ -39,7 +38,7 @@ namespace Bestia.Tests.Model.Subwencje
 			algorytm.AutomatycznaAktualizacjaParametrow = true;
 
 			Assert.Equal(300m, algorytm.TestujAlgorytm());
-			Assert.Equal(0, algorytm.ListaBledow.Count);
+			Assert.Empty(algorytm.ListaBledow);
 
 			algorytm.Kod = "return parametry[\"brak\"];";
 			Assert.Null(algorytm.TestujAlgorytm());

@@ -2674,7 +2674,10 @@ CREATE TABLE [dbo].[sub_CzescSubwencjiRealizacja] (
 	[cre_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[cre_sur_ID] uniqueidentifier NULL,
 	[cre_czs_ID] uniqueidentifier NULL,
-	[cre_Kwota] money NULL
+	[cre_Kwota] money NULL,
+	[cre_KwotaDobrowolnegoZwrotu] money NULL,
+	[cre_Uwagi] nvarchar(max) NULL,
+	[cre_DataUtworzenia] datetime NULL
 )
 GO
 
@@ -2682,6 +2685,14 @@ CREATE TABLE [dbo].[sub_KwotaSubwencjiDefinicja] (
 	[ksd_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[ks_czs_ID] uniqueidentifier NULL,
 	[ks_Nazwa] nvarchar(255) NULL
+)
+GO
+
+CREATE TABLE [dbo].[sub_KwotaSubwencjiRealizacja] (
+	[kwr_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
+	[kwr_cre_ID] uniqueidentifier NULL,
+	[kwr_ksd_ID] uniqueidentifier NULL,
+	[kwr_Kwota] money NULL
 )
 GO
 

@@ -19,7 +19,7 @@ namespace Model.Subwencje
         private Jednostka _jednostka;
 
         public CzescSubwencji(Guid cre_ID)
-            : base(cre_ID, new DBWrapper.Subwencje.DBCzescSubwencjiRealizacja(), DBWrapper.ACL.Subwencje.Domain)
+            : base(cre_ID, new DBWrapper.Subwencje.DBCzescSubwencjiRealizacja())
         {
         }
 
@@ -62,13 +62,21 @@ namespace Model.Subwencje
         public object Kwota
         {
             get { return _row["cre_Kwota"]; }
-            set { _row["cre_Kwota"] = value ?? DBNull.Value; }
+            set { _row["cre_Kwota"] = Wartosc(value); }
         }
 
         public object KwotaDobrowolnegoZwrotu
         {
             get { return _row["cre_KwotaDobrowolnegoZwrotu"]; }
-            set { _row["cre_KwotaDobrowolnegoZwrotu"] = value ?? DBNull.Value; }
+            set { _row["cre_KwotaDobrowolnegoZwrotu"] = Wartosc(value); }
+        }
+
+        /// <summary>
+        /// Pusty tekst z pola edycji to brak kwoty.
+        /// </summary>
+        private static object Wartosc(object value)
+        {
+            return value == null || value.ToString().Trim() == "" ? DBNull.Value : value;
         }
 
         public string Uwagi
@@ -77,10 +85,13 @@ namespace Model.Subwencje
             set { _row["cre_Uwagi"] = value; }
         }
 
-        public object DataUtworzenia
+        /// <summary>
+        /// Data utworzenia; część bez niej ma datę dzisiejszą.
+        /// </summary>
+        public DateTime DataUtworzenia
         {
-            get { return _row["cre_DataUtworzenia"]; }
-            set { _row["cre_DataUtworzenia"] = value ?? DBNull.Value; }
+            get { return _row["cre_DataUtworzenia"] is DateTime ? (DateTime)_row["cre_DataUtworzenia"] : DateTime.Today; }
+            set { _row["cre_DataUtworzenia"] = value; }
         }
 
         public DataTable TableKwoty { get { return _tableKwoty; } }

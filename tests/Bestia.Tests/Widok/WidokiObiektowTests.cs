@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DBWrapper.ACL;
+using Model.Administracja;
+using Model.Common;
+using PelveVia.Ui;
+using Velletec.Library.DbWrapper;
+using Velletec.Utils.ReportTool.DbWrapper;
+using Widok.Administracja;
+using Widok.Common;
+using Xunit;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Ekrany obiektów z ad_WidokObiektu nowej bazy: każdy wiersz wskazuje klasę obiektu i ekran, który
+	/// BestiaObjectViewer umie zbudować; lista i szczegóły obiektów bazy otwierają się w oknie głównym.
+	/// </summary>
+	[Collection("Database")]
+	public class WidokiObiektowTests
+	{
+		/// <summary>Jak LoginForm po kroku licencji: nowa baza, zalogowany administrator.</summary>
+		private static void ZalogujAdministratora(string baza)
+		{
+			string cs = TestServer.CreateDatabase(baza);
+			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = cs;
+			WrapperFactory.Instance.ConnectionString = cs;
+			new DbUpdater(cs).UpdateDatabase();
+			Manager.Acl.Refresh();
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+		}
+
+		[Fact]
+		public void Kazdy_wiersz_ad_WidokObiektu_wskazuje_klase_obiektu_i_ekran_z_konstruktorem_przegladarki()
+		{
+			ZalogujAdministratora("bestia_widoki_obiektow");
+			DataTable widoki = new DataTable();
+			new SqlDataAdapter(new SqlCommand(
+				"SELECT o.slo_Kod, w.wo_NazwaKlasyWidoku FROM ad_WidokObiektu w INNER JOIN ad_Slownik o ON o.slo_ID = w.wo_Obiekt_slo_ID " +
+				"INNER JOIN ad_Slownik c ON c.slo_ID = w.wo_Czynnosc_slo_ID WHERE c.slo_Kod = @czynnosc", AbstractMSSQLWrapper.Connection)
+			{ Parameters = { new SqlParameter("@czynnosc", "Edycja") } }).Fill(widoki);
+			Assert.True(widoki.Rows.Count >= 50, "Wierszy: " + widoki.Rows.Count);
+
+			List<string> bledy = new List<string>();
+			foreach (DataRow w in widoki.Rows)
+			{
+				Type klasa = typeof(Element).Assembly.GetType((string)w["slo_Kod"], false);
+				Type ekran = typeof(BestiaObjectViewer).Assembly.GetType((string)w["wo_NazwaKlasyWidoku"], false);
+				if (klasa == null || ekran == null || !typeof(AbstractContent).IsAssignableFrom(ekran))
+					bledy.Add(w["slo_Kod"] + " -> " + w["wo_NazwaKlasyWidoku"] + ": brak klasy");
+				else if (!ekran.GetConstructors().Any(k => PasujeDoPrzegladarki(k.GetParameters(), klasa)))
+					bledy.Add(w["slo_Kod"] + " -> " + w["wo_NazwaKlasyWidoku"] + ": brak konstruktora");
+			}
+			Assert.Empty(bledy);
+		}
+
+		/// <summary>Konstruktor (obiekt, zawartość nadrzędna) albo (obiekt), jak w BestiaObjectViewer.UtworzWidok.</summary>
+		private static bool PasujeDoPrzegladarki(ParameterInfo[] p, Type klasa)
+		{
+			if (p.Length == 0 || !p[0].ParameterType.IsAssignableFrom(klasa))
+				return false;
+			return p.Length == 1 || (p.Length == 2 && typeof(AbstractContent).IsAssignableFrom(p[1].ParameterType));
+		}
+
+		[Fact]
+		public void Lista_dzialow_i_administrator_z_bazy_otwieraja_swoje_ekrany()
+		{
+			ZalogujAdministratora("bestia_widoki_lista_szczegoly");
+			using (SqlCommand cmd = new SqlCommand(
+				"INSERT INTO ad_Rozporzadzenie (rozp_ID, rozp_DziennikUstaw) VALUES (@rozp, @dziennik); " +
+				"INSERT INTO ad_Dzial (dz_ID, dz_ConstID, dz_Symbol, dz_Tekst, dz_Wersja, dz_DataOd, dz_rozp_ID) VALUES (@id, @id, @symbol, @tekst, 1, @od, @rozp)", AbstractMSSQLWrapper.Connection))
+			{
+				cmd.Parameters.AddWithValue("@rozp", Guid.NewGuid());
+				cmd.Parameters.AddWithValue("@dziennik", "Dz.U. 2010 nr 38 poz. 207");
+				cmd.Parameters.AddWithValue("@id", Guid.NewGuid());
+				cmd.Parameters.AddWithValue("@symbol", "010");
+				cmd.Parameters.AddWithValue("@tekst", "Rolnictwo i łowiectwo");
+				cmd.Parameters.AddWithValue("@od", new DateTime(2000, 1, 1));
+				cmd.ExecuteNonQuery();
+			}
+			Guid administrator = (Guid)new SqlCommand("SELECT usr_ID FROM AppUser WHERE usr_Login = N'sysadmin'", AbstractMSSQLWrapper.Connection).ExecuteScalar();
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				okno.Show();
+				TabControl zakladki = (TabControl)okno.Controls[0];
+
+				ListaDzialow dzialy = ListaDzialow.PodajListeDzialowHierarchicznie();
+				BestiaObjectViewer.DisplayObject(dzialy);
+				Application.DoEvents();
+				ListaDzialowContent lista = Assert.IsType<ListaDzialowContent>(zakladki.SelectedTab.Controls[0]);
+				Assert.Contains(dzialy.Tabela.Rows.Cast<DataRow>(), r => (string)r["dz_Symbol"] == "010");
+
+				BestiaObjectViewer.DisplayObject(new Uzytkownik(administrator));
+				Application.DoEvents();
+				Assert.IsType<UzytkownikContent>(zakladki.SelectedTab.Controls[0]);
+				Assert.Equal(2, zakladki.TabCount);
+			}
+		}
+	}
+}

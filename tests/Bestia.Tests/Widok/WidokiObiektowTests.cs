@@ -68,12 +68,13 @@ namespace Bestia.Tests.Widok
 		}
 
 		[Fact]
-		public void Lista_dzialow_i_administrator_z_bazy_otwieraja_swoje_ekrany()
+		public void Lista_dzialow_i_dzial_z_bazy_otwieraja_swoje_ekrany()
 		{
 			ZalogujAdministratora("bestia_widoki_lista_szczegoly");
 			using (SqlCommand cmd = new SqlCommand(
-				"INSERT INTO ad_Rozporzadzenie (rozp_ID, rozp_DziennikUstaw) VALUES (@rozp, @dziennik); " +
-				"INSERT INTO ad_Dzial (dz_ID, dz_ConstID, dz_Symbol, dz_Tekst, dz_Wersja, dz_DataOd, dz_rozp_ID) VALUES (@id, @id, @symbol, @tekst, 1, @od, @rozp)", AbstractMSSQLWrapper.Connection))
+				"INSERT INTO ad_Rozporzadzenie (rozp_ID, rozp_DziennikUstaw, rozp_Status_slo_ID) SELECT @rozp, @dziennik, s.slo_ID FROM ad_Slownik s " +
+				"INNER JOIN ad_MetaSlownik m ON m.mslo_ID = s.slo_mslo_ID WHERE m.mslo_Kod = N'statusyRozporzadzen' AND s.slo_Kod = N'Zatwierdzony'; " +
+				"INSERT INTO ad_Dzial (dz_ID, dz_ConstID, dz_Symbol, dz_Tekst, dz_Uwagi, dz_Wersja, dz_DataOd, dz_rozp_ID) VALUES (@id, @id, @symbol, @tekst, N'', 1, @od, @rozp)", AbstractMSSQLWrapper.Connection))
 			{
 				cmd.Parameters.AddWithValue("@rozp", Guid.NewGuid());
 				cmd.Parameters.AddWithValue("@dziennik", "Dz.U. 2010 nr 38 poz. 207");
@@ -83,7 +84,6 @@ namespace Bestia.Tests.Widok
 				cmd.Parameters.AddWithValue("@od", new DateTime(2000, 1, 1));
 				cmd.ExecuteNonQuery();
 			}
-			Guid administrator = (Guid)new SqlCommand("SELECT usr_ID FROM AppUser WHERE usr_Login = N'sysadmin'", AbstractMSSQLWrapper.Connection).ExecuteScalar();
 			using (AbstractMainForm okno = new AbstractMainForm())
 			{
 				okno.Show();
@@ -93,11 +93,12 @@ namespace Bestia.Tests.Widok
 				BestiaObjectViewer.DisplayObject(dzialy);
 				Application.DoEvents();
 				ListaDzialowContent lista = Assert.IsType<ListaDzialowContent>(zakladki.SelectedTab.Controls[0]);
-				Assert.Contains(dzialy.Tabela.Rows.Cast<DataRow>(), r => (string)r["dz_Symbol"] == "010");
+				DataRow wiersz = Assert.Single(dzialy.Tabela.Rows.Cast<DataRow>());
+				Assert.Equal("010", wiersz["dz_Symbol"]);
 
-				BestiaObjectViewer.DisplayObject(new Uzytkownik(administrator));
+				BestiaObjectViewer.DisplayObject(new Dzial((Guid)wiersz["dz_ID"]), lista);
 				Application.DoEvents();
-				Assert.IsType<UzytkownikContent>(zakladki.SelectedTab.Controls[0]);
+				Assert.IsType<DzialContent>(zakladki.SelectedTab.Controls[0]);
 				Assert.Equal(2, zakladki.TabCount);
 			}
 		}

@@ -24,7 +24,7 @@ namespace Bestia.Tests.Widok
 	[Collection("Database")]
 	public class WidokiObiektowTests
 	{
-		/// <summary>Jak LoginForm po kroku licencji: nowa baza, zalogowany administrator.</summary>
+		/// <summary>Jak LoginForm po kroku licencji: nowa baza, zalogowany administrator, fabryka podsystemu.</summary>
 		private static void ZalogujAdministratora(string baza)
 		{
 			string cs = TestServer.CreateDatabase(baza);
@@ -33,6 +33,14 @@ namespace Bestia.Tests.Widok
 			new DbUpdater(cs).UpdateDatabase();
 			Manager.Acl.Refresh();
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			try
+			{
+				Assert.NotNull(SubSystemFactory.Concrete);
+			}
+			catch (Exception e) when (!(e is Xunit.Sdk.XunitException))
+			{
+				SubSystemFactory.Concrete = new JstFactory();
+			}
 		}
 
 		[Fact]
@@ -74,7 +82,7 @@ namespace Bestia.Tests.Widok
 			using (SqlCommand cmd = new SqlCommand(
 				"INSERT INTO ad_Rozporzadzenie (rozp_ID, rozp_DziennikUstaw, rozp_Status_slo_ID) SELECT @rozp, @dziennik, s.slo_ID FROM ad_Slownik s " +
 				"INNER JOIN ad_MetaSlownik m ON m.mslo_ID = s.slo_mslo_ID WHERE m.mslo_Kod = N'statusyRozporzadzen' AND s.slo_Kod = N'Zatwierdzony'; " +
-				"INSERT INTO ad_Dzial (dz_ID, dz_ConstID, dz_Symbol, dz_Tekst, dz_Uwagi, dz_Wersja, dz_DataOd, dz_rozp_ID) VALUES (@id, @id, @symbol, @tekst, N'', 1, @od, @rozp)", AbstractMSSQLWrapper.Connection))
+				"INSERT INTO ad_Dzial (dz_ID, dz_ConstID, dz_Symbol, dz_Tekst, dz_Uwagi, dz_Wersja, dz_DataOd, dz_rozp_ID, dz_Atrybut, dz_WystepujeWTypieJednostki) VALUES (@id, @id, @symbol, @tekst, N'', 1, @od, @rozp, 0, 1)", AbstractMSSQLWrapper.Connection))
 			{
 				cmd.Parameters.AddWithValue("@rozp", Guid.NewGuid());
 				cmd.Parameters.AddWithValue("@dziennik", "Dz.U. 2010 nr 38 poz. 207");

@@ -876,9 +876,8 @@ namespace Model.Administracja {
         private Assembly GenerujAssembly(string zrodlo)
         {
             CompilerSettings cs = new CompilerSettings(CompilerSettings.CompilerLanguage.CSharp);
-            // The compiler is taken from the entry assembly's directory through CompilerSettings,
-            // so csc.exe must be located next to the executable.
-            CSharpCodeProvider compiler = new CSharpCodeProvider(new CompilerSettings(CompilerSettings.CompilerLanguage.CSharp));
+            // The runtime's own C# compiler (Mono's under Mono): no csc.exe next to the executable is needed.
+            var compiler = new Microsoft.CSharp.CSharpCodeProvider();
 
             CompilerParameters cp = new CompilerParameters();
             cp.ReferencedAssemblies.Add("system.dll");
@@ -886,7 +885,7 @@ namespace Model.Administracja {
 
             // The project libraries are referenced from the executable's directory, so the
             // generated rules compile against the same copies the program loads.
-            string mojaLokalizacja = new FileInfo(System.Reflection.Assembly.GetEntryAssembly().Location).Directory.ToString();
+            string mojaLokalizacja = new FileInfo((System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly()).Location).Directory.ToString();
             cp.ReferencedAssemblies.Add(Path.Combine(mojaLokalizacja, "DBWrapper.dll"));
             cp.ReferencedAssemblies.Add(Path.Combine(mojaLokalizacja, "Velletec.DbWrapper.dll"));
             cp.ReferencedAssemblies.Add(Path.Combine(mojaLokalizacja, "Velletec.Library.Utils2.dll"));
@@ -1164,7 +1163,7 @@ namespace Model.Administracja {
             /// </summary>
             private string _compilerPath { get { return @"csc.exe"; } }
 
-            private readonly string _rootDirectory = new FileInfo(System.Reflection.Assembly.GetEntryAssembly().Location).Directory.ToString();
+            private readonly string _rootDirectory = new FileInfo((System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly()).Location).Directory.ToString();
 
             public CompilerSettings(CompilerLanguage compiler = CompilerLanguage.CSharp)
             {

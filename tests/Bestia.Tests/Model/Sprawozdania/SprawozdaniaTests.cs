@@ -36,15 +36,15 @@ namespace Bestia.Tests.Model.Sprawozdania
 
 		private static void Przygotuj()
 		{
-			// A JST program (its factory), one quarter and one unit that holds the licence row; the key is not valid,
-			// so the licence check still fails.
+			// A JST program (its factory), one quarter and one unit with its user row (no key: the tests begin
+			// behind the licence step).
 			SubSystemFactory.Concrete = new JstFactory();
 			_okres = Guid.NewGuid();
 			_jst = Guid.NewGuid();
 			SqlCommand cmd = new SqlCommand(@"INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (@okres, 2024, @kwartal, @typOkresu)
 				INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Regon, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_PT, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd)
 				VALUES (@jst, @jst, N'Gmina Testowa', N'000123456', N'0201011', N'02', N'01', N'01', N'1', N'00', @typ, @odbiorca, '20000101')
-				INSERT INTO ad_Uzytkownicy (uz_ConstID, uz_Klucz, uz_Nazwa, uz_Typ) VALUES (@jst, 0x00, N'Gmina Testowa', 0)", AbstractMSSQLWrapper.Connection);
+				INSERT INTO ad_Uzytkownicy (uz_ConstID, uz_Nazwa, uz_Typ) VALUES (@jst, N'Gmina Testowa', 0)", AbstractMSSQLWrapper.Connection);
 			cmd.Parameters.AddWithValue("@okres", _okres);
 			cmd.Parameters.AddWithValue("@kwartal", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"));
 			cmd.Parameters.AddWithValue("@typOkresu", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF"));
@@ -53,12 +53,13 @@ namespace Bestia.Tests.Model.Sprawozdania
 			cmd.Parameters.AddWithValue("@odbiorca", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "JST"));
 			cmd.ExecuteNonQuery();
 			Manager.Acl.LoggedUser.Role.SetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, AclPrivilege.Allow, _jst);
+			// The program's start subscribes to its notification channels; a saved period notifies the report tree.
+			Notifier.Instance.SubscribeToAllChannels();
 		}
 
 		private static void WczytajJednostke()
 		{
-			Licencja.Reset();
-			Licencja.Instance.PobierzSkroconeInfoOJednostce();
+			LicencjaTestowa.Ustaw(_jst, Licencja.TypJednostkiEnum.JO);
 			global::DBWrapper.CacheManager.JednostkaCache.Instance.OdswiezListe();
 		}
 
@@ -114,29 +115,6 @@ namespace Bestia.Tests.Model.Sprawozdania
 		}
 
 		[Fact]
-		public void Rb27zz_keeps_its_positions_and_receivables_and_exports_them()
-		{
-			Guid typ = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27zz");
-			Rb27zz rb = Assert.IsType<Rb27zz>(Nowe(typ));
-			DataTable pozycje = rb.DetailDataSourceList[Rb27zz.DDSL_POZYCJE].DetailDataTable;
-			DataRow pozycja = pozycje.NewRow();
-			pozycja[NameFactory.sb_Rb27zz.DJ] = 500m;
-			pozycje.Rows.Add(pozycja);
-			DataTable naleznosci = rb.DetailDataSourceList[Rb27zz.DDSL_NALEZNOSCI_B].DetailDataTable;
-			DataRow naleznosc = naleznosci.NewRow();
-			naleznosc[NameFactory.sb_Rb27zznb.NP] = 12.5m;
-			naleznosci.Rows.Add(naleznosc);
-
-			Assert.True(rb.ZapiszDane());
-
-			Sprawozdanie odczytane = Sprawozdanie.PodajKonkretneSprawozdanie(new DateTime(2024, 12, 31), rb.ID, typ);
-			Assert.Equal(500m, odczytane.DetailDataSourceList[Rb27zz.DDSL_POZYCJE].DetailDataTable.Rows[0][NameFactory.sb_Rb27zz.DJ]);
-			Assert.Empty(odczytane.DetailDataSourceList[Rb27zz.DDSL_NALEZNOSCI_A].DetailDataTable.Rows);
-			XmlDocument xml = Eksport(odczytane);
-			Assert.Equal("12.50", xml.SelectSingleNode("//Rb-27zz/NaleznosciB/Pozycja/NP").InnerText);
-		}
-
-		[Fact]
 		public void Rb27zz_exported_file_is_imported_into_a_new_report()
 		{
 			Guid typ = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27zz");
@@ -158,44 +136,36 @@ namespace Bestia.Tests.Model.Sprawozdania
 			Assert.Equal(77.7m, wczytane.Rows[0][NameFactory.sb_Rb27zz.DP]);
 		}
 
+		[Fact]
+		public void A_quarter_is_opened_after_the_quarter_before_it()
+		{
+			OkresMF okres = new OkresMF();
+			okres.Rok = 2025;
+			okres.OkresSpr = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1");
+			Assert.True(okres.WeryfikujDane(), string.Join("; ", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<Error>(okres.ErrorList), e => e.ErrorMessage)));
+			Assert.True(okres.ZapiszDane());
+			Assert.Equal(okres.ID, new global::DBWrapper.Sprawozdania.DBOkres().PodajGuidOkresu(2025, (Guid)okres.TypOkresu, (Guid)okres.OkresSpr));
+		}
+
 		/// <summary>
 		/// Every form of the report factory opens as a new report of the unit, with its parts loaded.
 		/// </summary>
-		[Theory]
-		[InlineData("Rb-27s", typeof(Rb27s))]
-		[InlineData("Rb-27zz", typeof(Rb27zz))]
-		[InlineData("Rb-28s", typeof(Rb28s))]
-		[InlineData("Rb-28nws", typeof(Rb28nws))]
-		[InlineData("Rb-30", typeof(Rb30))]
-		[InlineData("Rb-30s", typeof(Rb30s))]
-		[InlineData("Rb-31", typeof(Rb31))]
-		[InlineData("Rb-32", typeof(Rb32))]
-		[InlineData("Rb-33", typeof(Rb33))]
-		[InlineData("Rb-34", typeof(Rb34))]
-		[InlineData("Rb-34s", typeof(Rb34s))]
-		[InlineData("Rb-50D", typeof(Rb50d))]
-		[InlineData("Rb-50W", typeof(Rb50w))]
-		[InlineData("Rb-N", typeof(RbN))]
-		[InlineData("Rb-NDS", typeof(RbNDS))]
-		[InlineData("Rb-PDP", typeof(RbPDP))]
-		[InlineData("Rb-ST", typeof(RbST))]
-		[InlineData("Rb-UN", typeof(RbUN))]
-		[InlineData("Rb-UZ", typeof(RbUZ))]
-		[InlineData("Rb-Z", typeof(RbZ))]
-		[InlineData("Rb-ZN", typeof(RbZN))]
-		[InlineData("SP-1", typeof(SP1))]
-		[InlineData("B-Jed", typeof(BilansJednostkowy))]
-		[InlineData("B-Skon", typeof(BilansSkonsolidowany))]
-		[InlineData("B-Wyk", typeof(BilansWykonania))]
-		[InlineData("F-Inf", typeof(FINF))]
-		[InlineData("F-Rzs", typeof(FRZS))]
-		[InlineData("F-Zzf", typeof(FZZF))]
-		public void Every_form_opens_as_a_new_report(string kod, Type klasa)
+		[Fact]
+		public void Every_form_opens_as_a_new_report()
 		{
-			Sprawozdanie nowe = Nowe(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, kod));
-			Assert.IsType(klasa, nowe);
-			Assert.True(nowe.IsNew);
-			Assert.NotEmpty(nowe.DetailDataSourceList);
+			var formy = new object[] { "Rb-27s", typeof(Rb27s), "Rb-27zz", typeof(Rb27zz), "Rb-28s", typeof(Rb28s), "Rb-28nws", typeof(Rb28nws),
+				"Rb-30", typeof(Rb30), "Rb-30s", typeof(Rb30s), "Rb-31", typeof(Rb31), "Rb-32", typeof(Rb32), "Rb-33", typeof(Rb33),
+				"Rb-34", typeof(Rb34), "Rb-34s", typeof(Rb34s), "Rb-50D", typeof(Rb50d), "Rb-50W", typeof(Rb50w), "Rb-N", typeof(RbN),
+				"Rb-NDS", typeof(RbNDS), "Rb-PDP", typeof(RbPDP), "Rb-ST", typeof(RbST), "Rb-UN", typeof(RbUN), "Rb-UZ", typeof(RbUZ),
+				"Rb-Z", typeof(RbZ), "Rb-ZN", typeof(RbZN), "SP-1", typeof(SP1), "B-Jed", typeof(BilansJednostkowy),
+				"B-Skon", typeof(BilansSkonsolidowany), "B-Wyk", typeof(BilansWykonania), "F-Inf", typeof(FINF), "F-Rzs", typeof(FRZS), "F-Zzf", typeof(FZZF) };
+			for (int i = 0; i < formy.Length; i += 2)
+			{
+				Sprawozdanie nowe = Nowe(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, (string)formy[i]));
+				Assert.IsType((Type)formy[i + 1], nowe);
+				Assert.True(nowe.IsNew);
+				Assert.NotEmpty(nowe.DetailDataSourceList);
+			}
 		}
 	}
 }

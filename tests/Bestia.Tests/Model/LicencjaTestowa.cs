@@ -1,0 +1,42 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+using Model.Common;
+using Velletec.Library.DbWrapper;
+
+namespace Bestia.Tests.Model
+{
+	/// <summary>
+	/// Tests begin behind the licence step: no key or hash is written and the check is not called. The unit's
+	/// ad_Jednostka row and its ad_Uzytkownicy row (without key) are test data; Licencja.Instance gets the state
+	/// the licence step leaves (the unit row, its ID and type) through its private fields.
+	/// </summary>
+	internal static class LicencjaTestowa
+	{
+		public static void Ustaw(Guid constID, Licencja.TypJednostkiEnum typJednostki)
+		{
+			Licencja.Reset();
+			DataTable dt = new DataTable();
+			SqlCommand cmd = new SqlCommand(@"SELECT uz_ConstID, ad_Jednostka.*, slo_Nazwa, slo_Kod FROM ad_Uzytkownicy
+				INNER JOIN ad_Jednostka ON jst_ConstID = uz_ConstID AND jst_DataDo IS NULL
+				LEFT OUTER JOIN ad_Slownik ON slo_ID = jst_Typ_slo_ID
+				WHERE uz_ConstID = @constID", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@constID", constID);
+			new SqlDataAdapter(cmd).Fill(dt);
+			DataRow row = dt.Rows[0];
+			Licencja.TypJSTEnum typJST;
+			if (!Enum.TryParse(row["slo_Kod"] as string, out typJST))
+				typJST = Licencja.TypJSTEnum.NieDotyczy;
+			Pole("_row", row);
+			Pole("_jstID", row["jst_ID"]);
+			Pole("_typJednostki", typJednostki);
+			Pole("_typJST", typJST);
+		}
+
+		private static void Pole(string nazwa, object wartosc)
+		{
+			typeof(Licencja).GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Licencja.Instance, wartosc);
+		}
+	}
+}

@@ -880,14 +880,15 @@ namespace Model.Administracja {
             var compiler = new Microsoft.CSharp.CSharpCodeProvider();
 
             CompilerParameters cp = new CompilerParameters();
-            cp.ReferencedAssemblies.Add("system.dll");
+            cp.ReferencedAssemblies.Add("System.dll");
             cp.ReferencedAssemblies.Add("System.Windows.Forms.dll");
 
             // The project libraries are referenced from the executable's directory, so the
             // generated rules compile against the same copies the program loads.
-            string mojaLokalizacja = new FileInfo((System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly()).Location).Directory.ToString();
+            string mojaLokalizacja = System.Reflection.Assembly.GetEntryAssembly() == null ? AppDomain.CurrentDomain.BaseDirectory : new FileInfo(System.Reflection.Assembly.GetEntryAssembly().Location).Directory.ToString();
             cp.ReferencedAssemblies.Add(Path.Combine(mojaLokalizacja, "DBWrapper.dll"));
             cp.ReferencedAssemblies.Add(Path.Combine(mojaLokalizacja, "Velletec.DbWrapper.dll"));
+            cp.ReferencedAssemblies.Add(Path.Combine(mojaLokalizacja, "Velletec.Library.DbWrapper.dll"));
             cp.ReferencedAssemblies.Add(Path.Combine(mojaLokalizacja, "Velletec.Library.Utils2.dll"));
             
             cp.ReferencedAssemblies.Add("System.Data.dll");
@@ -1163,7 +1164,7 @@ namespace Model.Administracja {
             /// </summary>
             private string _compilerPath { get { return @"csc.exe"; } }
 
-            private readonly string _rootDirectory = new FileInfo((System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly()).Location).Directory.ToString();
+            private readonly string _rootDirectory = System.Reflection.Assembly.GetEntryAssembly() == null ? AppDomain.CurrentDomain.BaseDirectory : new FileInfo(System.Reflection.Assembly.GetEntryAssembly().Location).Directory.ToString();
 
             public CompilerSettings(CompilerLanguage compiler = CompilerLanguage.CSharp)
             {

@@ -136,6 +136,25 @@ namespace Bestia.Tests.Model.Sprawozdania
 			Assert.Equal(77.7m, wczytane.Rows[0][NameFactory.sb_Rb27zz.DP]);
 		}
 
+		/// <summary>
+		/// The report's verifier compiles the control rules of its form at run time (the rule text against the
+		/// program's libraries); a rule set that does not compile marks the verifier broken and blocks every save.
+		/// </summary>
+		[Fact]
+		public void The_control_rules_of_a_form_compile_for_its_verifier()
+		{
+			Rb27s rb = Assert.IsType<Rb27s>(Nowe(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s")));
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_RegulaKontrolna (rk_ID, rk_Nazwa, rk_Algorytm, rk_TypDokumentu_slo_ID, rk_AtrybutWykonujDlaTypowJednostek, rk_Atrybut, rk_Wersja)
+				VALUES (NEWID(), N'Test', @algorytm, @typ, 0, 0, 1)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@algorytm", "Sprawozdanie s = (Sprawozdanie)Obiekt; DataTable t = s.DetailDataSourceList[Rb27s.DDSL_POZYCJE].DetailDataTable;");
+			cmd.Parameters.AddWithValue("@typ", rb.TypObiektuDoWeryfikacjiID);
+			cmd.ExecuteNonQuery();
+			Weryfikator weryfikator = rb.Weryfikator;
+			Assert.True(weryfikator.CompilingErrors != null && !weryfikator.CompilingErrors.HasErrors,
+				weryfikator.CompilingErrors == null ? "" : string.Join("; ", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<System.CodeDom.Compiler.CompilerError>(weryfikator.CompilingErrors), e => e.ErrorText)));
+			Assert.False(weryfikator.Uszkodzony);
+		}
+
 		[Fact]
 		public void A_quarter_is_opened_after_the_quarter_before_it()
 		{

@@ -34,6 +34,18 @@ namespace Bestia.Tests.Model
 			Pole("_typJST", typJST);
 		}
 
+		/// <summary>
+		/// The licence step also sets the subsystem factory of the unit's program, once per run. A test sets its own
+		/// and puts back the previous one (null) when done, so that each test class begins as the program starts.
+		/// </summary>
+		public static SubSystemFactory UstawFabryke(SubSystemFactory fabryka)
+		{
+			FieldInfo pole = typeof(SubSystemFactory).GetField("_concretFactory", BindingFlags.NonPublic | BindingFlags.Static);
+			SubSystemFactory poprzednia = (SubSystemFactory)pole.GetValue(null);
+			pole.SetValue(null, fabryka);
+			return poprzednia;
+		}
+
 		private static void Pole(string nazwa, object wartosc)
 		{
 			typeof(Licencja).GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Licencja.Instance, wartosc);

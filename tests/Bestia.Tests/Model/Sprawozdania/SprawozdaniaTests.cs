@@ -21,24 +21,31 @@ namespace Bestia.Tests.Model.Sprawozdania
 	/// and imported from that file.
 	/// </summary>
 	[Collection("Database")]
-	public class SprawozdaniaTests
+	public class SprawozdaniaTests : IDisposable
 	{
 		private static Guid _okres, _jst;
+		private readonly SubSystemFactory _poprzedniaFabryka;
 
 		public SprawozdaniaTests()
 		{
 			BazaModelu.Ustaw();
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(new JstFactory());
 			if (_jst == Guid.Empty)
 				Przygotuj();
 			WczytajJednostke();
 		}
 
+		public void Dispose()
+		{
+			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
+			Licencja.Reset();
+		}
+
 		private static void Przygotuj()
 		{
-			// A JST program (its factory), one quarter and one unit with its user row (no key: the tests begin
+			// One quarter and one unit with its user row (no key: the tests begin
 			// behind the licence step).
-			SubSystemFactory.Concrete = new JstFactory();
 			_okres = Guid.NewGuid();
 			_jst = Guid.NewGuid();
 			SqlCommand cmd = new SqlCommand(@"INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (@okres, 2024, @kwartal, @typOkresu)

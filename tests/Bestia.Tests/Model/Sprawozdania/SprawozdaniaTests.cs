@@ -1,7 +1,9 @@
 using System;
+using System.CodeDom.Compiler;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using System.Xml.Schema;
 using DBWrapper.ACL;
@@ -158,7 +160,7 @@ namespace Bestia.Tests.Model.Sprawozdania
 			cmd.ExecuteNonQuery();
 			Weryfikator weryfikator = rb.Weryfikator;
 			Assert.True(weryfikator.CompilingErrors != null && !weryfikator.CompilingErrors.HasErrors,
-				weryfikator.CompilingErrors == null ? "" : string.Join("; ", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<System.CodeDom.Compiler.CompilerError>(weryfikator.CompilingErrors), e => e.ErrorText)));
+				weryfikator.CompilingErrors == null ? "" : string.Join("; ", weryfikator.CompilingErrors.Cast<CompilerError>().Select(e => e.ErrorText)));
 			Assert.False(weryfikator.Uszkodzony);
 		}
 
@@ -168,7 +170,7 @@ namespace Bestia.Tests.Model.Sprawozdania
 			OkresMF okres = new OkresMF();
 			okres.Rok = 2025;
 			okres.OkresSpr = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1");
-			Assert.True(okres.WeryfikujDane(), string.Join("; ", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<Error>(okres.ErrorList), e => e.ErrorMessage)));
+			Assert.True(okres.WeryfikujDane(), string.Join("; ", okres.ErrorList.Cast<Error>().Select(e => e.ErrorMessage)));
 			Assert.True(okres.ZapiszDane());
 			Assert.Equal(okres.ID, new global::DBWrapper.Sprawozdania.DBOkres().PodajGuidOkresu(2025, (Guid)okres.TypOkresu, (Guid)okres.OkresSpr));
 		}

@@ -14,9 +14,16 @@ namespace Bestia.Tests.Model.Uchwaly
 	[Collection("Database")]
 	public class DokumentTests
 	{
+		private static Guid _jst;
+
 		public DokumentTests()
 		{
 			Zaloguj();
+			if (_jst == Guid.Empty)
+			{
+				_jst = LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
+				global::DBWrapper.CacheManager.JednostkaCache.Instance.OdswiezListe();
+			}
 		}
 
 		/// <summary>As LoginForm leaves it: the first administrator logged in, on the JST subsystem.</summary>

@@ -317,6 +317,7 @@ namespace Model.Administracja
         private DataTable Kopia(DataRow[] rows)
         {
             DataTable dt = Slowniki.Clone();
+            dt.TableName = "ad_Slownik";
             dt.Columns.Add("Zaznacz", typeof(bool)).DefaultValue = false;
             foreach (DataRow dr in rows)
                 dt.ImportRow(dr);
@@ -377,7 +378,7 @@ namespace Model.Administracja
 
         public DataView PodajSlownik(Kod kod)
         {
-            return PodajKopieSlownika(kod).DefaultView;
+            return new DataView(PodajKopieSlownika(kod));
         }
 
         public DataView PodajSlownik(Guid metaSlownikID)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DBWrapper.ACL;
 using global::Model.Administracja;
 using global::Model.Common;
@@ -53,6 +54,11 @@ namespace Bestia.Tests.Model.Uchwaly
 			return SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(slownik, kod);
 		}
 
+		private static string Bledy(AbstractDomainClass obiekt)
+		{
+			return string.Join("; ", obiekt.ErrorList.Cast<Error>().Select(e => e.ErrorMessage));
+		}
+
 		[Fact]
 		public void Uchwala_budzetowa_z_tekstem_zapisuje_sie_i_wraca_z_bazy()
 		{
@@ -62,11 +68,12 @@ namespace Bestia.Tests.Model.Uchwaly
 			dokument.Kategoria = Pozycja(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaBudzetowa");
 			dokument.UstawDomyslneWartosciDlaNowego();
 			dokument.Numer = "XII/12/2023";
-			Assert.True(dokument.ZapiszDane());
+			dokument.JstID = _jst;
+			Assert.True(dokument.ZapiszDane(), Bledy(dokument));
 
 			Tekst tekst = (Tekst)dokument.PodajZalacznik("Tekst");
 			tekst.SformatowanyTekst = "{\\rtf1 Uchwała budżetowa}";
-			Assert.True(tekst.ZapiszDane());
+			Assert.True(tekst.ZapiszDane(), Bledy(tekst));
 
 			Dokument odczytany = new Dokument(dokument.ID);
 			Assert.False(odczytany.IsNew);

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
-using Model.Common;
+using global::Model.Common;
 using Velletec.Library.DbWrapper;
 
 namespace Bestia.Tests.Model
@@ -14,6 +14,21 @@ namespace Bestia.Tests.Model
 	/// </summary>
 	internal static class LicencjaTestowa
 	{
+		/// <summary>Adds a unit of the given typyJst code and makes it the licensed unit; returns its jst_ID (= ConstID).</summary>
+		public static Guid UstawJednostke(Licencja.TypJednostkiEnum typJednostki, string kodTypuJst)
+		{
+			Guid jst = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_DataOd)
+					SELECT @jst, @jst, N'Gmina testowa', slo_ID, '20000101' FROM ad_Slownik INNER JOIN ad_MetaSlownik ON mslo_ID = slo_mslo_ID
+					WHERE mslo_Kod = 'typyJst' AND slo_Kod = @kod;
+				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@jst", jst);
+			cmd.Parameters.AddWithValue("@kod", kodTypuJst);
+			cmd.ExecuteNonQuery();
+			Ustaw(jst, typJednostki);
+			return jst;
+		}
+
 		public static void Ustaw(Guid constID, Licencja.TypJednostkiEnum typJednostki)
 		{
 			Licencja.Reset();

@@ -33,6 +33,13 @@ namespace DBWrapper.Administracja
 				cmd.Parameters.Add("@zal_ID", SqlDbType.UniqueIdentifier);
 				cmd.Parameters.Add("@usr_ID", SqlDbType.UniqueIdentifier);
 				this.setExtendedSelectCommand("BlokadyDokumentu", cmd, "blk_ID");
+
+				// The locks the user holds on one attachment of the document.
+				cmd = new SqlCommand("SELECT blk_ID FROM ad_Blokada WHERE blk_dok_ID = @dok_ID AND blk_zal_ID = @zal_ID AND blk_usr_ID = @usr_ID");
+				cmd.Parameters.Add("@dok_ID", SqlDbType.UniqueIdentifier);
+				cmd.Parameters.Add("@zal_ID", SqlDbType.UniqueIdentifier);
+				cmd.Parameters.Add("@usr_ID", SqlDbType.UniqueIdentifier);
+				this.setExtendedSelectCommand("BlokadyUzytkownikaZalacznika", cmd, "blk_ID");
 			}
 		}
 
@@ -53,6 +60,15 @@ namespace DBWrapper.Administracja
 			var uzytkownik = DBWrapper.ACL.Manager.Acl.LoggedUser;
 			pc.Add("usr_ID", uzytkownik != null ? (object)uzytkownik.Id : DBNull.Value);
 			return this.GetExtendedTable(pc, "BlokadyDokumentu");
+		}
+
+		public DataTable PodajID_UzytkownikaDlaZalacznika(Guid dokumentID, Guid zalacznikID, Guid uzytkownikID)
+		{
+			SimpleParameterCollection pc = new SimpleParameterCollection();
+			pc.Add("dok_ID", dokumentID);
+			pc.Add("zal_ID", zalacznikID);
+			pc.Add("usr_ID", uzytkownikID);
+			return this.GetExtendedTable(pc, "BlokadyUzytkownikaZalacznika");
 		}
 	}
 }

@@ -39,6 +39,30 @@ namespace Model.Administracja
             return new DBBlokadaDokumentuPl().PodajID_DlaDokumentu(dokumentID, zalacznikID);
         }
 
+        /// <summary>
+        /// Blokada załącznika dokumentu na zalogowanego użytkownika; element nie jest używany.
+        /// </summary>
+        public static void DodajBlokadeDokZal(Element _element, Guid dokumentID, Guid zalacznikID)
+        {
+            BlokadaDokumentu blokada = new BlokadaDokumentu(Guid.Empty);
+            blokada.UzytkownikID = DBWrapper.ACL.Manager.Acl.LoggedUser.Id;
+            blokada.DataUstawienia = DateTime.Now;
+            blokada.BlokadaLogowania = false;
+            blokada.DokumentID = dokumentID;
+            blokada.ZalacznikID = zalacznikID;
+            blokada.ZapiszDane();
+        }
+
+        /// <summary>
+        /// Zdejmuje tylko blokady zalogowanego użytkownika na załączniku dokumentu.
+        /// </summary>
+        public static void UsunBlokadeDokumentuZalacznik(Guid dokumentID, Guid zalacznikID)
+        {
+            DataTable tbl = new DBBlokadaDokumentuPl().PodajID_UzytkownikaDlaZalacznika(dokumentID, zalacznikID, DBWrapper.ACL.Manager.Acl.LoggedUser.Id);
+            foreach (DataRow row in tbl.Rows)
+                new BlokadaDokumentu((Guid)row[DBWrapper.NameFactory.ad_Blokada.ID]).Usun();
+        }
+
         public override Element Dodaj()
         {
             throw new NotImplementedException();

@@ -188,7 +188,7 @@ namespace Bestia
 		private void button1_Click(object sender, System.EventArgs e)
 		{
 			MessageBox.Show(SlownikHelper.GetInstance().
-				PodajSlownikAtrybutowSlownika( Model.Common.SubSystemFactory.Concrete.MakeKodSlownikaStatusowSprawozdan()).ToString());
+				PodajSlownikAtrybutowSlownika(SlownikHelper.GetInstance().PodajGiudDlaMetaslownika(Model.Common.SubSystemFactory.Concrete.MakeKodSlownikaStatusowSprawozdan())).ToString());
 
 			try
 			{

@@ -19,11 +19,8 @@ namespace Bestia.Tests.Model.Komunikacja
 		public PaczkaKomunikacyjnaTests()
 		{
 			BazaModelu.Ustaw();
-			// The sender of a package is the unit of the licence (ad_Uzytkownicy); its key proves nothing here.
-			new SqlCommand("IF NOT EXISTS (SELECT * FROM ad_Uzytkownicy) INSERT INTO ad_Uzytkownicy (uz_ConstID, uz_Klucz, uz_Nazwa, uz_Typ) VALUES (NEWID(), 0x00, N'Gmina Nadawcza', 0)",
-				AbstractMSSQLWrapper.Connection).ExecuteNonQuery();
-			Licencja.Reset();
-			Licencja.Instance.PobierzSkroconeInfoOJednostce();
+			// The sender of a package is the licensed unit: test data behind the licence step, no key.
+			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
 		}
 
 		[Fact]

@@ -122,6 +122,7 @@ namespace Widok.Common
 			_uiUsun = new UICommand("_uiUsun", "Usuń");
 			_uiZamknij = new UICommand("_uiZamknij", "Zamknij");
 			_uiDrukuj = new UICommand("_uiDrukuj", "Drukuj");
+			UICommand uiExport = new UICommand("_uiExport", "Eksport do pliku XML");
 			((ISupportInitialize)uiCommandManager).BeginInit();
 			((ISupportInitialize)_uiMenu).BeginInit();
 			((ISupportInitialize)_uiToolBar).BeginInit();
@@ -135,13 +136,14 @@ namespace Widok.Common
 			_uiZamknij.Icon = Resources.IconManager.GetIcon("ZAMKNIJ.ICO");
 			_uiDrukuj.Icon = Resources.IconManager.GetIcon("podglad.ico");
 			_uiDrukuj.Visible = Janus.Windows.UI.InheritableBoolean.False;
+			uiExport.Visible = Janus.Windows.UI.InheritableBoolean.False;
 			_uiPlik.Commands.AddRange(new UICommand[] {
 				new UICommand("_uiNowy", "Dodaj"),
 				new UICommand("_uiOtworz", "Edytuj"),
 				new UICommand("_uiUsun", "Usuń"),
 				new UICommand("_uiDrukuj", "Drukuj"),
 				new UICommand("_uiZamknij", "Zamknij") });
-			uiCommandManager.Commands.AddRange(new UICommand[] { _uiPlik, _uiNowy, _uiOtworz, _uiUsun, _uiZamknij, _uiDrukuj });
+			uiCommandManager.Commands.AddRange(new UICommand[] { _uiPlik, _uiNowy, _uiOtworz, _uiUsun, _uiZamknij, _uiDrukuj, uiExport });
 			uiCommandManager.CommandClick += new CommandEventHandler(uiCommandManager_CommandClick);
 
 			_uiMenu.CommandBarType = CommandBarType.Menu;

@@ -18,6 +18,15 @@ namespace Janus.Windows.GridEX.EditControls
 			Text = "0";
 		}
 
+		/// <summary>
+		/// A transparent colour leaves the edit box its own background (its text box can't be transparent).
+		/// </summary>
+		public override System.Drawing.Color BackColor
+		{
+			get { return base.BackColor; }
+			set { if (value.A == 255) base.BackColor = value; }
+		}
+
 		[Bindable(true), DefaultValue(0)]
 		public int Value
 		{

@@ -317,6 +317,7 @@ namespace Model.Administracja
         private DataTable Kopia(DataRow[] rows)
         {
             DataTable dt = Slowniki.Clone();
+            dt.TableName = "ad_Slownik";
             dt.Columns.Add("Zaznacz", typeof(bool)).DefaultValue = false;
             foreach (DataRow dr in rows)
                 dt.ImportRow(dr);
@@ -385,7 +386,7 @@ namespace Model.Administracja
         /// </summary>
         public DataView PodajSlownik(Guid metaSlownikID)
         {
-            DataView dv = Kopia(Pozycje(metaSlownikID, null, true)).DefaultView;
+            DataView dv = new DataView(Kopia(Pozycje(metaSlownikID, null, true)));
             dv.RowFilter = NameFactory.ad_Slownik.mslo_ID + " = '" + metaSlownikID + "'";
             return dv;
         }

@@ -62,13 +62,17 @@ namespace Model.Subwencje
         public object Kwota
         {
             get { return _row["cre_Kwota"]; }
-            set { _row["cre_Kwota"] = Wartosc(value); }
+            set
+            {
+                if (Ustaw("cre_Kwota", Wartosc(value)) && KwotaChanged != null)
+                    KwotaChanged(this, EventArgs.Empty);
+            }
         }
 
         public object KwotaDobrowolnegoZwrotu
         {
             get { return _row["cre_KwotaDobrowolnegoZwrotu"]; }
-            set { _row["cre_KwotaDobrowolnegoZwrotu"] = Wartosc(value); }
+            set { Ustaw("cre_KwotaDobrowolnegoZwrotu", Wartosc(value)); }
         }
 
         /// <summary>
@@ -79,10 +83,24 @@ namespace Model.Subwencje
             return value == null || value.ToString().Trim() == "" ? DBNull.Value : value;
         }
 
+        /// <summary>
+        /// Zapisuje wartość w wierszu tylko, gdy się zmieniła (powiązania ekranu odsyłają wartości przy zamykaniu).
+        /// </summary>
+        private bool Ustaw(string kolumna, object wartosc)
+        {
+            object stara = _row[kolumna];
+            if (stara.Equals(wartosc) || (stara is decimal && !(wartosc is DBNull) && (decimal)stara == Convert.ToDecimal(wartosc)))
+                return false;
+            _row[kolumna] = wartosc;
+            return true;
+        }
+
+        public event EventHandler KwotaChanged;
+
         public string Uwagi
         {
             get { return _row["cre_Uwagi"].ToString(); }
-            set { _row["cre_Uwagi"] = value; }
+            set { Ustaw("cre_Uwagi", Wartosc(value)); }
         }
 
         /// <summary>
@@ -91,7 +109,11 @@ namespace Model.Subwencje
         public DateTime DataUtworzenia
         {
             get { return _row["cre_DataUtworzenia"] is DateTime ? (DateTime)_row["cre_DataUtworzenia"] : DateTime.Today; }
-            set { _row["cre_DataUtworzenia"] = value; }
+            set
+            {
+                if (value != DataUtworzenia)
+                    _row["cre_DataUtworzenia"] = value;
+            }
         }
 
         public DataTable TableKwoty { get { return _tableKwoty; } }

@@ -50,9 +50,11 @@ namespace Bestia.Tests.Model.Subwencje
 				CzesciSzczegolyContent ekran = Assert.IsType<CzesciSzczegolyContent>(((TabControl)okno.Controls[0]).TabPages[0].Controls[0]);
 				Assert.Equal("Część oświatowa - (Gmina Próbna - 0201011)", ekran.Caption);
 
+				// The amounts and instalments groups open collapsed; the user expands them.
+				Janus.Windows.ExplorerBar.ExplorerBar grupy = (Janus.Windows.ExplorerBar.ExplorerBar)ekran.Controls.Find("explorerBar1", true)[0];
+				grupy.Groups["Kwoty"].Expanded = true;
+				grupy.Groups["Raty"].Expanded = true;
 				((Button)ekran.Controls.Find("_uibtnPrzelicz", true)[0]).PerformClick();
-				var cz = (CzescSubwencji)typeof(CzesciSzczegolyContent).GetField("_czescSubwencji", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ekran);
-				System.IO.File.WriteAllText("/tmp/sub2-dbg", cz.Kwota + " " + cz.TableKwoty.Rows.Count + " " + cz.ReadOnly + " " + ((Button)ekran.Controls.Find("_uibtnPrzelicz", true)[0]).CanSelect);
 				((Button)ekran.Controls.Find("_uibtnPrzeliczRaty", true)[0]).PerformClick();
 				((Button)ekran.Controls.Find("_uiZapiszBtn", true)[0]).PerformClick();
 			}

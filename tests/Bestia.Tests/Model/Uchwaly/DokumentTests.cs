@@ -69,6 +69,7 @@ namespace Bestia.Tests.Model.Uchwaly
 			dokument.UstawDomyslneWartosciDlaNowego();
 			dokument.Numer = "XII/12/2023";
 			dokument.JstID = _jst;
+			dokument.Zalaczniki = SlownikHelper.GetInstance().PodajPozycjeSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "Tekst").WartoscBitowa;
 			Assert.True(dokument.ZapiszDane(), Bledy(dokument));
 
 			Tekst tekst = (Tekst)dokument.PodajZalacznik("Tekst");

@@ -20,11 +20,20 @@ namespace Bestia.Tests.Model.Uchwaly
 		public DokumentTests()
 		{
 			Zaloguj();
+			Jednostka();
+		}
+
+		/// <summary>The licensed unit (a commune), one for the resolution tests, put back as the licence step leaves it.</summary>
+		internal static Guid Jednostka()
+		{
 			if (_jst == Guid.Empty)
 			{
 				_jst = LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
 				global::DBWrapper.CacheManager.JednostkaCache.Instance.OdswiezListe();
 			}
+			else
+				LicencjaTestowa.Ustaw(_jst, Licencja.TypJednostkiEnum.JST);
+			return _jst;
 		}
 
 		/// <summary>As LoginForm leaves it: the first administrator logged in, on the JST subsystem.</summary>
@@ -54,7 +63,7 @@ namespace Bestia.Tests.Model.Uchwaly
 			return SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(slownik, kod);
 		}
 
-		private static string Bledy(AbstractDomainClass obiekt)
+		internal static string Bledy(AbstractDomainClass obiekt)
 		{
 			return string.Join("; ", obiekt.ErrorList.Cast<Error>().Select(e => e.ErrorMessage));
 		}

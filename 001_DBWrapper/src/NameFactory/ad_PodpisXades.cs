@@ -67,5 +67,10 @@ namespace DBWrapper.NameFactory
         /// Pole z Xades element Rejection
         /// </summary>
         public static string Rejection { get { return "pxs_Rejection"; } }
+
+        /// <summary>
+        /// Data weryfikacji podpisu
+        /// </summary>
+        public static string VerificationData { get { return "pxs_VerificationData"; } }
     }
 }

@@ -27,7 +27,6 @@ namespace Model.Administracja
     public class PodpisXades : Element
     {
         private const string OidQcStatements = "1.3.6.1.5.5.7.1.3";
-        private const string KolumnaDatyWeryfikacji = "pxs_VerificationData";
 
         public class SignRole
         {
@@ -54,10 +53,10 @@ namespace Model.Administracja
         public PodpisXades(Guid id)
             : base(id, new DBPodpisXades())
         {
-            if (!IsNew && Row[KolumnaDatyWeryfikacji] != DBNull.Value)
+            if (!IsNew && Row[ad_PodpisXades.VerificationData] != DBNull.Value)
                 _verData = new DaneWeryfikacji
                 {
-                    Data = (DateTime)Row[KolumnaDatyWeryfikacji],
+                    Data = (DateTime)Row[ad_PodpisXades.VerificationData],
                     StatusEnum = Poprawny ? PodpisWeryfikacjaEnum.Poprawny : PodpisWeryfikacjaEnum.Niepoprawny
                 };
         }
@@ -240,7 +239,7 @@ namespace Model.Administracja
                 StatusEnum = Poprawny ? PodpisWeryfikacjaEnum.Poprawny : PodpisWeryfikacjaEnum.Niepoprawny,
                 Komunikat = komunikat
             };
-            Row[KolumnaDatyWeryfikacji] = _verData.Data;
+            Row[ad_PodpisXades.VerificationData] = _verData.Data;
         }
 
         /// <summary>

@@ -779,6 +779,8 @@ namespace Velletec.Library.DbWrapper
 			insert.CommandText = "INSERT INTO " + baseTable + " (" + names + ") VALUES (" + values + ")";
 
 			if (key == null || !types.ContainsKey(key))
+				key = KeyColumn;
+			if (key == null || !types.ContainsKey(key))
 				return;
 			SqlParameter original = new SqlParameter("@original_key", types[key], 0, table.Columns[key].ColumnName);
 			original.SourceVersion = DataRowVersion.Original;

@@ -421,7 +421,7 @@ CREATE TABLE [dbo].[ad_MetaSlownik] (
 	[mslo_DostepnyJakoAtrybutowy] bit NULL DEFAULT 0,
 	[mslo_SlownikStatusowy] bit NULL DEFAULT 0,
 	[mslo_Atrybut_mslo_ID] uniqueidentifier NULL,
-	[mslo_DodawanieDozwolone] bit NULL DEFAULT 0,
+	[mslo_DodawanieDozwolone] bit NULL DEFAULT 1,
 	[mslo_Atrybut] bigint NULL
 )
 GO
@@ -4370,7 +4370,10 @@ INSERT INTO [dbo].[AppRoleTree2] (rotr_ID, rotr_Child_rol_ID, rotr_Parent_rol_ID
 INSERT INTO [dbo].[AppAccessControlList] (acl_ID, acl_EntityID, acl_rol_ID, acl_vrb_ID, acl_Permission, acl_IsPrivate)
 SELECT NEWID(), NULL, 'A0D3B1E5-7C2F-4E8A-9B61-5D4C3B2A1F00', vrb_ID, 1, 0 FROM [dbo].[AppAclVerb]
 INSERT INTO [dbo].[AppPasswordHistory] (ph_ID, ph_usr_ID, ph_Password, ph_Date) VALUES ('3C5628B3-BC2C-519F-B106-57644F68E0EF', '5A0D3B1E-0000-4C2F-8E8A-9B615D4C3B2A', N'klCyoo+a0q84EBC3T0bNbF+6joRU1moZpwuK9c/mcpw=', GETDATE())
-INSERT INTO [dbo].[ad_PolitykaHasel] (ph_ID, ph_Typ, ph_Wymuszaj, ph_CzyGrupaHistorii, ph_DlugoscHistorii, ph_MaksLiczbaDniWaznosc, ph_MinLiczbaDniWaznosc, ph_MinDlugosc, ph_Zlozonosc, ph_CzyGrupaBlokady, ph_ProgBlokadyKonta, ph_BlokadaCzasowa, ph_LiczbaMinutBlokadyKonta, ph_CzyGrupaZlozonosci, ph_LiczbaMinutOpoznNieudLogowan, ph_CzyAktywna_LiczbaDniOstrzPrzedWygasnieciem, ph_LiczbaDniOstrzPrzedWygasnieciem, ph_BlokujTozsamoscLoginuiIHasla, ph_BlokujZawieranieHaslaWLoginie) VALUES ('54ACDEE3-4626-5A92-817A-5FB20A0D9BF4', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0)
+INSERT INTO [dbo].[ad_PolitykaHasel] (ph_ID, ph_Typ, ph_Wymuszaj, ph_CzyGrupaHistorii, ph_CzyGrupaBlokady, ph_CzyGrupaZlozonosci, ph_CzyAktywna_LiczbaDniOstrzPrzedWygasnieciem, ph_BlokujTozsamoscLoginuiIHasla, ph_BlokujZawieranieHaslaWLoginie) VALUES ('54ACDEE3-4626-5A92-817A-5FB20A0D9BF4', 0, 0, 0, 0, 0, 0, 0, 0)
+-- The bounds of the policy's values (PolitykaHasel.TYP_MIN, TYP_MAX)
+INSERT INTO [dbo].[ad_PolitykaHasel] (ph_ID, ph_Typ, ph_DlugoscHistorii, ph_MaksLiczbaDniWaznosc, ph_MinLiczbaDniWaznosc, ph_MinDlugosc, ph_ProgBlokadyKonta, ph_LiczbaMinutBlokadyKonta, ph_LiczbaMinutOpoznNieudLogowan, ph_LiczbaDniOstrzPrzedWygasnieciem) VALUES ('6F1C2A40-3B7D-4E59-A8C1-0D2E4F6A8B10', -1, 1, 1, 0, 1, 1, 1, 1, 1)
+INSERT INTO [dbo].[ad_PolitykaHasel] (ph_ID, ph_Typ, ph_DlugoscHistorii, ph_MaksLiczbaDniWaznosc, ph_MinLiczbaDniWaznosc, ph_MinDlugosc, ph_ProgBlokadyKonta, ph_LiczbaMinutBlokadyKonta, ph_LiczbaMinutOpoznNieudLogowan, ph_LiczbaDniOstrzPrzedWygasnieciem) VALUES ('6F1C2A40-3B7D-4E59-A8C1-0D2E4F6A8B11', 1, 20, 999, 998, 128, 999, 99999, 99999, 999)
 GO
 
 -- Dictionaries the code looks up by code (ad_MetaSlownik.mslo_Kod = SlownikHelper.Kod member) and the items it names

@@ -1,3 +1,4 @@
+using System.Linq;
 using DBWrapper.ACL;
 using Model.Administracja;
 using Model.Administracja.Drzewko;
@@ -38,6 +39,18 @@ namespace Bestia.Tests.Model.Administracja
 			Assert.True(odczytana.CzyGrupaHistoriiEnabled);
 			Assert.Equal(8, odczytana.DlugoscHistorii);
 			Assert.False(odczytana.CzyGrupaZlozonosciEnabled);
+		}
+
+		[Fact]
+		public void Wartosci_poza_granicami_polityki_nie_przechodza_weryfikacji()
+		{
+			PolitykaHasel polityka = new PolitykaHasel();
+			polityka.DlugoscHistorii = PolitykaHasel.MAKS_DLUGOSC_HISTORII_HASEL + 1;
+			polityka.MinDlugosc = 0;
+
+			Assert.False(polityka.WeryfikujDane());
+			Assert.Equal(new[] { "DlugoscHistorii", "MinDlugosc" },
+				polityka.ErrorList.Cast<Error>().Select(b => b.Properties[0]).ToArray());
 		}
 	}
 }

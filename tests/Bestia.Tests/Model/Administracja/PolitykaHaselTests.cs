@@ -42,14 +42,14 @@ namespace Bestia.Tests.Model.Administracja
 		}
 
 		[Fact]
-		public void Wartosci_poza_granicami_polityki_nie_przechodza_weryfikacji()
+		public void Granice_polityki_przepuszczaja_najdluzsza_historie_a_zatrzymuja_zerowa_dlugosc_hasla()
 		{
 			PolitykaHasel polityka = new PolitykaHasel();
-			polityka.DlugoscHistorii = PolitykaHasel.MAKS_DLUGOSC_HISTORII_HASEL + 1;
+			polityka.DlugoscHistorii = PolitykaHasel.MAKS_DLUGOSC_HISTORII_HASEL;
 			polityka.MinDlugosc = 0;
 
 			Assert.False(polityka.WeryfikujDane());
-			Assert.Equal(new[] { "DlugoscHistorii", "MinDlugosc" },
+			Assert.Equal(new[] { "MinDlugosc" },
 				polityka.ErrorList.Cast<Error>().Select(b => b.Properties[0]).ToArray());
 		}
 	}

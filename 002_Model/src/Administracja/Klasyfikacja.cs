@@ -216,7 +216,7 @@ namespace Model.Administracja
             foreach (DataRow dr in dt.Select(filtr, sortowanie))
                 kopia.ImportRow(dr);
             kopia.AcceptChanges();
-            return new DataView(kopia, null, sortowanie, DataViewRowState.CurrentRows);
+            return new DataView(kopia, filtr, sortowanie, DataViewRowState.CurrentRows);
         }
 
         private static object Wartosc(DataTable dt, string filtr, string kolumna)

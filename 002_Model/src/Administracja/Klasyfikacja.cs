@@ -107,7 +107,7 @@ namespace Model.Administracja
 
         #region Dane
 
-        private static DataTable Tabela(string tabela, string klucz)
+        private static DataTable Tabela(string tabela, string klucz, string zapytanie = null)
         {
             lock (_sync)
             {
@@ -120,7 +120,7 @@ namespace Model.Administracja
                 DataTable dt;
                 if (!_tabele.TryGetValue(tabela, out dt))
                 {
-                    dt = Zapytanie("SELECT * FROM " + tabela);
+                    dt = Zapytanie(zapytanie ?? "SELECT * FROM " + tabela);
                     dt.TableName = tabela;
                     dt.PrimaryKey = new[] { dt.Columns[klucz] };
                     _tabele[tabela] = dt;
@@ -178,7 +178,9 @@ namespace Model.Administracja
 
         private static DataTable Przedsiewziecia
         {
-            get { return Tabela("uch_Przedsiewziecie", NameFactory.uch_Przedsiewziecie.ID); }
+            // with the bit of the project's category, on which the WPF screens filter
+            get { return Tabela("uch_Przedsiewziecie", NameFactory.uch_Przedsiewziecie.ID,
+                "SELECT p.*, s.slo_WartoscBitowa FROM uch_Przedsiewziecie p LEFT OUTER JOIN ad_Slownik s ON s.slo_ID = p.pds_Kategoria_slo_ID"); }
         }
 
         private static DataTable ProgramyInwestycyjne

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using DBWrapper.Common;
@@ -46,6 +47,8 @@ namespace Widok
 				using (DBSettingsForm okno = new DBSettingsForm(ustawienia))
 				{
 					okno.ShowInfoAboutClosingApplication = false;
+					okno.AddEmptyDatabase = true;
+					okno.AddDatabese += new AddDatabeseEventHandler(DodajBaze);
 					if (okno.ShowDialog(_owner) != DialogResult.OK)
 						return false;
 				}
@@ -64,6 +67,69 @@ namespace Widok
 			}
 			new DBDataBaseInitializer().CheckIfDatabaseIsProper();
 			return true;
+		}
+
+		/// <summary>
+		/// Pozycja „nowa baza” okna ustawień bazy: zakłada na serwerze z okna pustą bazę o nazwie
+		/// podanej przez użytkownika; strukturę programu zakłada w niej DBInitialize.
+		/// </summary>
+		public static void DodajBaze(object sender, AddDatabaseEventArgs e)
+		{
+			DBSettingsForm okno = (DBSettingsForm)sender;
+			string nazwa = PodajNazweBazy(okno);
+			if (nazwa.Length == 0)
+				return;
+			SqlConnectionStringBuilder serwer = new SqlConnectionStringBuilder();
+			serwer.DataSource = okno.Server;
+			serwer.InitialCatalog = "master";
+			serwer.UserID = okno.Login;
+			serwer.Password = okno.Password;
+			string poprzednie = AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString;
+			try
+			{
+				AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = serwer.ConnectionString;
+				new DBDataBaseInitializer().CreateNewDataBase(nazwa);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(okno, "Nie udało się utworzyć bazy danych.\n" + ex.Message, "Baza danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			finally
+			{
+				AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = poprzednie;
+			}
+			e.NewDataBaseName = nazwa;
+			e.DatabaseAddedSuccessfully = true;
+		}
+
+		private static string PodajNazweBazy(IWin32Window wlasciciel)
+		{
+			using (Form okno = new Form())
+			using (TextBox nazwa = new TextBox())
+			using (Button ok = new Button())
+			using (Button anuluj = new Button())
+			{
+				okno.Text = "Nowa baza danych";
+				okno.FormBorderStyle = FormBorderStyle.FixedDialog;
+				okno.StartPosition = FormStartPosition.CenterParent;
+				okno.MinimizeBox = okno.MaximizeBox = false;
+				okno.ClientSize = new Size(300, 70);
+				nazwa.Name = "nazwa";
+				nazwa.SetBounds(10, 10, 280, 20);
+				ok.Text = "OK";
+				ok.DialogResult = DialogResult.OK;
+				ok.SetBounds(130, 40, 75, 23);
+				anuluj.Text = "Anuluj";
+				anuluj.DialogResult = DialogResult.Cancel;
+				anuluj.SetBounds(215, 40, 75, 23);
+				okno.Controls.AddRange(new Control[] { nazwa, ok, anuluj });
+				okno.AcceptButton = ok;
+				okno.CancelButton = anuluj;
+				if (okno.ShowDialog(wlasciciel) != DialogResult.OK)
+					return "";
+				return nazwa.Text.Trim();
+			}
 		}
 
 		private bool OtworzBaze(DBSettings ustawienia, bool pokazBlad)

@@ -28,8 +28,16 @@ namespace Bestia
 			{
 				otwarta = false;
 			}
-			if (!otwarta && new DBSettingsForm(Config.dbSettings).ShowDialog() != DialogResult.OK)
-				return;
+			if (!otwarta)
+			{
+				using (DBSettingsForm okno = new DBSettingsForm(Config.dbSettings))
+				{
+					okno.AddEmptyDatabase = true;
+					okno.AddDatabese += new AddDatabeseEventHandler(ApplicationInitializer.DodajBaze);
+					if (okno.ShowDialog() != DialogResult.OK)
+						return;
+				}
+			}
 
 			using (LoginForm loginForm = new LoginForm())
 			{

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DBWrapper.ACL;
 using Model.Common;
@@ -9,6 +10,7 @@ using Velletec.Utils.ReportTool.DbWrapper;
 using Widok;
 using Widok.Administracja;
 using Widok.Common;
+using Bestia.Tests.Model;
 using Xunit;
 
 namespace Bestia.Tests.Widok
@@ -41,7 +43,7 @@ namespace Bestia.Tests.Widok
 			Assert.True(pierwszeOkno == typeof(DBSettingsForm) || pierwszeOkno == typeof(LoginForm), "Pierwsze okno: " + pierwszeOkno);
 		}
 
-		/// <summary>Jak LoginForm po kroku licencji: baza, zalogowany administrator, fabryka podsystemu.</summary>
+		/// <summary>Jak LoginForm po kroku licencji: baza, jednostka licencji, fabryka podsystemu, zalogowany administrator.</summary>
 		private static void ZalogujAdministratora()
 		{
 			string cs = TestServer.CreateDatabase("bestia_start");
@@ -49,46 +51,57 @@ namespace Bestia.Tests.Widok
 			WrapperFactory.Instance.ConnectionString = cs;
 			new DbUpdater(cs).UpdateDatabase();
 			Manager.Acl.Refresh();
+			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
+			LicencjaTestowa.UstawFabryke(new JstFactory());
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
-			try
-			{
-				Assert.NotNull(SubSystemFactory.Concrete);
-			}
-			catch (Exception e) when (!(e is Xunit.Sdk.XunitException))
-			{
-				SubSystemFactory.Concrete = new JstFactory();
-			}
-		}
-
-		/// <summary>Gałęzie drzewka administracji bez słowników (drzewko całe: SlownikHelper.PodajSlownik bez filtra).</summary>
-		private class DrzewkoAdministracji : AbstractDrzewko
-		{
-			public override void StworzDrzewko()
-			{
-				DodajGalaz(new global::Model.Administracja.Drzewko.PozycjaWzorzecWPF());
-				DodajGalaz(new global::Model.Administracja.Drzewko.PozycjaZalogowaniUzytkownicy());
-			}
 		}
 
 		[Fact]
-		public void Menu_pozycji_drzewka_modulu_otwiera_ekran_jej_obiektu_w_oknie_glownym()
+		public void Okno_glowne_pokazuje_drzewka_modulow_a_menu_pozycji_otwiera_ekran_jej_obiektu()
 		{
 			ZalogujAdministratora();
-			using (AbstractMainForm okno = new AbstractMainForm())
-			using (AdministracjaStaticNavigator nawigator = new AdministracjaStaticNavigator())
+			// Pozycja drzewka (ścieżka węzłów), której pierwsza pozycja menu otwiera ekran; null: drzewko bez ekranu (README, Start).
+			var pozycje = new System.Collections.Generic.Dictionary<string, string[]>
+			{
+				{ "Administracja", new[] { "Polityka haseł" } },
+				{ "Sprawozdania", new[] { "Dane kontrolne" } },
+				{ "Uchwały", null },
+				{ "WPF", null },
+				{ "Analiza", new[] { "Symulacje" } },
+				{ "Komunikacja", null },
+			};
+			using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
 			{
 				okno.Show();
-				nawigator.Drzewko = new DrzewkoAdministracji();
-				TreeView drzewo = nawigator.Controls.OfType<TreeView>().Single();
-				Assert.Equal(new[] { "WzorzecWpf", "Zalogowani użytkownicy" }, drzewo.Nodes.Cast<TreeNode>().Select(w => w.Text));
+				TabControl zakladki = okno.Controls.OfType<TabControl>().Single();
+				Assert.Equal(pozycje.Keys, okno.Nawigatory.Select(n => n.Caption));
+				foreach (DrzewkoStaticNavigator nawigator in okno.Nawigatory)
+				{
+					TreeView drzewo = nawigator.Controls.OfType<TreeView>().Single();
+					Assert.Equal(nawigator.Drzewko.TablicaPozycji.Count(p => p.PrawoCzytanie), drzewo.Nodes.Count);
+					if (pozycje[nawigator.Caption] == null)
+						continue;
+					TreeNodeCollection wezly = drzewo.Nodes;
+					TreeNode wezel = null;
+					foreach (string nazwa in pozycje[nawigator.Caption])
+					{
+						wezel = wezly.Cast<TreeNode>().First(w => w.Text == nazwa);
+						wezly = wezel.Nodes;
+					}
+					AbstractPozycjaDrzewka pozycja = nawigator.PodajPozycje(wezel);
+					Type typObiektu = pozycja.WykonajMenu(pozycja.MenuPozycji.Cast<object>().OfType<ElementMenu>().First()).GetType();
 
-				ContextMenuStrip menu = nawigator.PodajMenu(nawigator.PodajPozycje(drzewo.Nodes[1]));
-				menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Zalogowani użytkownicy").PerformClick();
-				Application.DoEvents();
+					nawigator.PodajMenu(pozycja).Items[0].PerformClick();
+					Application.DoEvents();
 
-				TabControl zakladki = (TabControl)okno.Controls[0];
-				Assert.IsType<ZalogowaniUzytkownicyContent>(zakladki.SelectedTab.Controls[0]);
-				Assert.Same(nawigator.Drzewko.TablicaPozycji[1], nawigator.Drzewko.AktualnaPozycja);
+					Control ekran = zakladki.SelectedTab.Controls[0];
+					bool zObiektem = false;
+					for (Type typ = ekran.GetType(); typ != typeof(UserControl); typ = typ.BaseType)
+						zObiektem |= typ.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)
+							.Any(p => typObiektu.IsInstanceOfType(p.GetValue(ekran)));
+					Assert.True(zObiektem, nawigator.Caption + ": " + ekran.GetType().Name + " bez obiektu " + typObiektu.Name);
+					Assert.Same(pozycja, nawigator.Drzewko.AktualnaPozycja);
+				}
 			}
 		}
 	}

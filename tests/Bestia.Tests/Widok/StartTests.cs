@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DBWrapper.ACL;
 using Model.Common;
 using PelveVia.Ui;
+using PelveVia.Utils;
 using Velletec.Library.DbWrapper;
 using Velletec.Utils.ReportTool.DbWrapper;
 using Widok;
@@ -103,6 +104,45 @@ namespace Bestia.Tests.Widok
 					Assert.Same(pozycja, nawigator.Drzewko.AktualnaPozycja);
 				}
 			}
+		}
+
+		[Fact]
+		public void Nowa_baza_z_okna_ustawien_bazy_jest_zakladana_na_serwerze_i_wypelniana()
+		{
+			string nazwa = "bestia_nowa_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			DBSettings ustawienia = new DBSettings("BestiaTest");
+			ustawienia.Server = "127.0.0.1," + TestServer.Port;
+			ustawienia.Login = "sa";
+			ustawienia.Password = TestServer.Password;
+			ustawienia.Database = "master";
+			using (DBSettingsForm okno = new DBSettingsForm(ustawienia))
+			using (Timer zegar = new Timer())
+			{
+				okno.AddEmptyDatabase = true;
+				okno.AddDatabese += new AddDatabeseEventHandler(ApplicationInitializer.DodajBaze);
+				okno.Show();
+				// Rozwinięcie listy baz, wybór „nowa baza”, nazwa w oknie nazwy.
+				typeof(DBSettingsForm).GetMethod("LoadDatabases", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, null);
+				var bazy = (Janus.Windows.EditControls.UIComboBox)typeof(DBSettingsForm).GetField("_uiDatabasesComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno);
+				zegar.Interval = 200;
+				zegar.Tick += delegate
+				{
+					Form pytanie = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Nowa baza danych");
+					if (pytanie == null)
+						return;
+					pytanie.Controls["nazwa"].Text = nazwa;
+					((Button)pytanie.AcceptButton).PerformClick();
+				};
+				zegar.Start();
+				bazy.SelectedIndex = bazy.Items.Count - 1;
+				Assert.Equal(nazwa, bazy.Text);
+			}
+
+			string cs = TestServer.ConnectionString(nazwa);
+			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = cs;
+			Assert.True(new DbUpdater(cs).DatabaseEmpty);
+			new ApplicationInitializer(null).UpdateDatabase(false);
+			Assert.Equal(0, new DbUpdater(cs).IsDbVersionCurrent());
 		}
 	}
 }

@@ -16,10 +16,16 @@ namespace Widok.Common
 		private AbstractDrzewko _drzewko;
 		private readonly Dictionary<string, AbstractPozycjaDrzewka> _pozycje = new Dictionary<string, AbstractPozycjaDrzewka>();
 		private ContextMenuStrip _uiMenuPozycji;
+		private ImageList _uiIkony;
 
 		public DrzewkoStaticNavigator()
 		{
 			_uiMenuPozycji = new ContextMenuStrip();
+			_uiIkony = new ImageList();
+			_uiIkony.ColorDepth = ColorDepth.Depth32Bit;
+			uiNavigationTreeView.ImageList = _uiIkony;
+			uiNavigationTreeView.CollapsedIconColumn = "Icon";
+			uiNavigationTreeView.ExpandedIconColumn = "Icon";
 			uiNavigationTreeView.IdColumn = "Id";
 			uiNavigationTreeView.ParentColumn = "Parent";
 			uiNavigationTreeView.NameColumn = "Name";
@@ -94,6 +100,7 @@ namespace Widok.Common
 			wezly.Columns.Add("Parent", typeof(string));
 			wezly.Columns.Add("Name", typeof(string));
 			wezly.Columns.Add("Order", typeof(int));
+			wezly.Columns.Add("Icon", typeof(int));
 			_pozycje.Clear();
 			if (_drzewko != null)
 				DodajWezly(wezly, _drzewko.TablicaPozycji, null, "");
@@ -110,9 +117,21 @@ namespace Widok.Common
 					continue;
 				string id = prefiks + i;
 				_pozycje[id] = pozycja;
-				wezly.Rows.Add(id, rodzic, pozycja.Nazwa, wezly.Rows.Count);
+				wezly.Rows.Add(id, rodzic, pozycja.Nazwa, wezly.Rows.Count, PodajIkone(pozycja.NazwaIkonki));
 				DodajWezly(wezly, pozycja.ListaDzieci, id, id + ".");
 			}
+		}
+
+		/// <summary>
+		/// Numer ikony pozycji (NazwaIkonki, zasób IconManager) na liście ikon drzewka; bez nazwy: brak.
+		/// </summary>
+		private object PodajIkone(string nazwa)
+		{
+			if (string.IsNullOrEmpty(nazwa))
+				return DBNull.Value;
+			if (!_uiIkony.Images.ContainsKey(nazwa))
+				_uiIkony.Images.Add(nazwa, Resources.IconManager.GetIcon(nazwa, 16, 16));
+			return _uiIkony.Images.IndexOfKey(nazwa);
 		}
 
 		private void Drzewko_Changed(object sender, EventArgs e)
@@ -212,6 +231,7 @@ namespace Widok.Common
 					_drzewko.PozycjaModified -= new PozycjaDrzewkaModifiedEventHandler(Drzewko_PozycjaModified);
 				}
 				_uiMenuPozycji.Dispose();
+				_uiIkony.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -80,6 +80,7 @@ namespace Bestia.Tests.Widok
 				{
 					TreeView drzewo = nawigator.Controls.OfType<TreeView>().Single();
 					Assert.Equal(nawigator.Drzewko.TablicaPozycji.Count(p => p.PrawoCzytanie), drzewo.Nodes.Count);
+					Assert.NotEmpty(drzewo.ImageList.Images);
 					if (pozycje[nawigator.Caption] == null)
 						continue;
 					TreeNodeCollection wezly = drzewo.Nodes;

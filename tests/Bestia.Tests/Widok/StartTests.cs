@@ -61,14 +61,14 @@ namespace Bestia.Tests.Widok
 		public void Okno_glowne_pokazuje_drzewka_modulow_a_menu_pozycji_otwiera_ekran_jej_obiektu()
 		{
 			ZalogujAdministratora();
-			// Pozycja drzewka (ścieżka węzłów), której pierwsza pozycja menu otwiera ekran; null: drzewko bez ekranu (README, Start).
-			var pozycje = new System.Collections.Generic.Dictionary<string, string[]>
+			// Pozycja drzewka, której pierwsza pozycja menu otwiera ekran; null: drzewko bez ekranu (README, Start).
+			var pozycje = new System.Collections.Generic.Dictionary<string, string>
 			{
-				{ "Administracja", new[] { "Polityka haseł" } },
-				{ "Sprawozdania", new[] { "Dane kontrolne" } },
+				{ "Administracja", "Polityka haseł" },
+				{ "Sprawozdania", "Dane kontrolne" },
 				{ "Uchwały", null },
 				{ "WPF", null },
-				{ "Analiza", new[] { "Symulacje" } },
+				{ "Analiza", "Symulacje" },
 				{ "Komunikacja", null },
 			};
 			using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
@@ -83,14 +83,7 @@ namespace Bestia.Tests.Widok
 					Assert.NotEmpty(drzewo.ImageList.Images);
 					if (pozycje[nawigator.Caption] == null)
 						continue;
-					TreeNodeCollection wezly = drzewo.Nodes;
-					TreeNode wezel = null;
-					foreach (string nazwa in pozycje[nawigator.Caption])
-					{
-						wezel = wezly.Cast<TreeNode>().First(w => w.Text == nazwa);
-						wezly = wezel.Nodes;
-					}
-					AbstractPozycjaDrzewka pozycja = nawigator.PodajPozycje(wezel);
+					AbstractPozycjaDrzewka pozycja = nawigator.PodajPozycje(drzewo.Nodes.Cast<TreeNode>().First(w => w.Text == pozycje[nawigator.Caption]));
 					Type typObiektu = pozycja.WykonajMenu(pozycja.MenuPozycji.Cast<object>().OfType<ElementMenu>().First()).GetType();
 
 					nawigator.PodajMenu(pozycja).Items[0].PerformClick();

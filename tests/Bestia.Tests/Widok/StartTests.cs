@@ -1,14 +1,17 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DBWrapper.ACL;
 using Model.Common;
 using PelveVia.Ui;
+using PelveVia.Utils;
 using Velletec.Library.DbWrapper;
 using Velletec.Utils.ReportTool.DbWrapper;
 using Widok;
 using Widok.Administracja;
 using Widok.Common;
+using Bestia.Tests.Model;
 using Xunit;
 
 namespace Bestia.Tests.Widok
@@ -41,7 +44,7 @@ namespace Bestia.Tests.Widok
 			Assert.True(pierwszeOkno == typeof(DBSettingsForm) || pierwszeOkno == typeof(LoginForm), "Pierwsze okno: " + pierwszeOkno);
 		}
 
-		/// <summary>Jak LoginForm po kroku licencji: baza, zalogowany administrator, fabryka podsystemu.</summary>
+		/// <summary>Jak LoginForm po kroku licencji: baza, jednostka licencji, fabryka podsystemu, zalogowany administrator.</summary>
 		private static void ZalogujAdministratora()
 		{
 			string cs = TestServer.CreateDatabase("bestia_start");
@@ -49,47 +52,91 @@ namespace Bestia.Tests.Widok
 			WrapperFactory.Instance.ConnectionString = cs;
 			new DbUpdater(cs).UpdateDatabase();
 			Manager.Acl.Refresh();
+			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
+			LicencjaTestowa.UstawFabryke(new JstFactory());
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
-			try
-			{
-				Assert.NotNull(SubSystemFactory.Concrete);
-			}
-			catch (Exception e) when (!(e is Xunit.Sdk.XunitException))
-			{
-				SubSystemFactory.Concrete = new JstFactory();
-			}
 		}
 
-		/// <summary>Gałęzie drzewka administracji bez słowników (drzewko całe: SlownikHelper.PodajSlownik bez filtra).</summary>
-		private class DrzewkoAdministracji : AbstractDrzewko
+		[Fact]
+		public void Okno_glowne_pokazuje_drzewka_modulow_a_menu_pozycji_otwiera_ekran_jej_obiektu()
 		{
-			public override void StworzDrzewko()
+			ZalogujAdministratora();
+			// Pozycja drzewka, której pierwsza pozycja menu otwiera ekran; null: drzewko bez ekranu (README, Start).
+			var pozycje = new System.Collections.Generic.Dictionary<string, string>
 			{
-				DodajGalaz(new global::Model.Administracja.Drzewko.PozycjaWzorzecWPF());
-				DodajGalaz(new global::Model.Administracja.Drzewko.PozycjaZalogowaniUzytkownicy());
+				{ "Administracja", "Polityka haseł" },
+				{ "Sprawozdania", "Dane kontrolne" },
+				{ "Uchwały", null },
+				{ "WPF", null },
+				{ "Analiza", "Symulacje" },
+				{ "Komunikacja", null },
+			};
+			using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
+			{
+				okno.Show();
+				TabControl zakladki = okno.Controls.OfType<TabControl>().Single();
+				Assert.Equal(pozycje.Keys, okno.Nawigatory.Select(n => n.Caption));
+				foreach (DrzewkoStaticNavigator nawigator in okno.Nawigatory)
+				{
+					TreeView drzewo = nawigator.Controls.OfType<TreeView>().Single();
+					Assert.Equal(nawigator.Drzewko.TablicaPozycji.Count(p => p.PrawoCzytanie), drzewo.Nodes.Count);
+					Assert.NotEmpty(drzewo.ImageList.Images);
+					if (pozycje[nawigator.Caption] == null)
+						continue;
+					AbstractPozycjaDrzewka pozycja = nawigator.PodajPozycje(drzewo.Nodes.Cast<TreeNode>().First(w => w.Text == pozycje[nawigator.Caption]));
+					Type typObiektu = pozycja.WykonajMenu(pozycja.MenuPozycji.Cast<object>().OfType<ElementMenu>().First()).GetType();
+
+					nawigator.PodajMenu(pozycja).Items[0].PerformClick();
+					Application.DoEvents();
+
+					Control ekran = zakladki.SelectedTab.Controls[0];
+					bool zObiektem = false;
+					for (Type typ = ekran.GetType(); typ != typeof(UserControl); typ = typ.BaseType)
+						zObiektem |= typ.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)
+							.Any(p => typObiektu.IsInstanceOfType(p.GetValue(ekran)));
+					Assert.True(zObiektem, nawigator.Caption + ": " + ekran.GetType().Name + " bez obiektu " + typObiektu.Name);
+					Assert.Same(pozycja, nawigator.Drzewko.AktualnaPozycja);
+				}
 			}
 		}
 
 		[Fact]
-		public void Menu_pozycji_drzewka_modulu_otwiera_ekran_jej_obiektu_w_oknie_glownym()
+		public void Nowa_baza_z_okna_ustawien_bazy_jest_zakladana_na_serwerze_i_wypelniana()
 		{
-			ZalogujAdministratora();
-			using (AbstractMainForm okno = new AbstractMainForm())
-			using (AdministracjaStaticNavigator nawigator = new AdministracjaStaticNavigator())
+			string nazwa = "bestia_nowa_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			DBSettings ustawienia = new DBSettings("BestiaTest");
+			ustawienia.Server = "127.0.0.1," + TestServer.Port;
+			ustawienia.Login = "sa";
+			ustawienia.Password = TestServer.Password;
+			ustawienia.Database = "master";
+			using (DBSettingsForm okno = new DBSettingsForm(ustawienia))
+			using (Timer zegar = new Timer())
 			{
+				okno.AddEmptyDatabase = true;
+				okno.AddDatabese += new AddDatabeseEventHandler(ApplicationInitializer.DodajBaze);
 				okno.Show();
-				nawigator.Drzewko = new DrzewkoAdministracji();
-				TreeView drzewo = nawigator.Controls.OfType<TreeView>().Single();
-				Assert.Equal(new[] { "WzorzecWpf", "Zalogowani użytkownicy" }, drzewo.Nodes.Cast<TreeNode>().Select(w => w.Text));
-
-				ContextMenuStrip menu = nawigator.PodajMenu(nawigator.PodajPozycje(drzewo.Nodes[1]));
-				menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Zalogowani użytkownicy").PerformClick();
-				Application.DoEvents();
-
-				TabControl zakladki = (TabControl)okno.Controls[0];
-				Assert.IsType<ZalogowaniUzytkownicyContent>(zakladki.SelectedTab.Controls[0]);
-				Assert.Same(nawigator.Drzewko.TablicaPozycji[1], nawigator.Drzewko.AktualnaPozycja);
+				// Rozwinięcie listy baz, wybór „nowa baza”, nazwa w oknie nazwy.
+				typeof(DBSettingsForm).GetMethod("LoadDatabases", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, null);
+				var bazy = (Janus.Windows.EditControls.UIComboBox)typeof(DBSettingsForm).GetField("_uiDatabasesComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno);
+				zegar.Interval = 200;
+				zegar.Tick += delegate
+				{
+					Form pytanie = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Nowa baza danych");
+					if (pytanie == null)
+						return;
+					pytanie.Controls["nazwa"].Text = nazwa;
+					((Button)pytanie.AcceptButton).PerformClick();
+				};
+				zegar.Start();
+				bazy.SelectedIndex = bazy.Items.Count - 1;
+				Assert.Equal(nazwa, bazy.Text);
 			}
+
+			string cs = TestServer.ConnectionString(nazwa);
+			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = cs;
+			Assert.True(new DbUpdater(cs).DatabaseEmpty);
+			new ApplicationInitializer(null).UpdateDatabase(false);
+			Assert.Equal(0, new DbUpdater(cs).IsDbVersionCurrent());
 		}
 	}
 }

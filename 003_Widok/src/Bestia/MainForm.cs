@@ -33,6 +33,7 @@ namespace Bestia
 		private UICommand _uiPanelKontekstu;
 		private UICommand _uiPomoc;
 		private UICommand _uiOProgramie;
+		private UICommand _uiZmianaHasla;
 		private Panel _uiNawigatoryPanel;
 		private TabControl _uiModuly;
 		private Splitter _uiNawigatorySplitter;
@@ -64,6 +65,7 @@ namespace Bestia
 			_uiPanelKontekstu = new UICommand("_uiPanelKontekstu", "Panel &kontekstu");
 			_uiPomoc = new UICommand("_uiPomoc", "Pomo&c");
 			_uiOProgramie = new UICommand("_uiOProgramie", "&O programie");
+			_uiZmianaHasla = new UICommand("_uiZmianaHasla", "&Zmiana hasła");
 			_uiNawigatoryPanel = new Panel();
 			_uiModuly = new TabControl();
 			_uiNawigatorySplitter = new Splitter();
@@ -81,12 +83,13 @@ namespace Bestia
 			_uiPanelKontekstu.Checked = Janus.Windows.UI.InheritableBoolean.True;
 			_uiPlik.Commands.AddRange(new UICommand[] {
 				new UICommand("_uiStronaDomowa", "&Strona domowa"),
+				new UICommand("_uiZmianaHasla", "&Zmiana hasła"),
 				new UICommand("_uiKoniec", "&Koniec") });
 			_uiWidok.Commands.AddRange(new UICommand[] {
 				new UICommand("_uiNawigatory", "&Nawigator modułów"),
 				new UICommand("_uiPanelKontekstu", "Panel &kontekstu") });
 			_uiPomoc.Commands.Add(new UICommand("_uiOProgramie", "&O programie"));
-			uiCommandManager.Commands.AddRange(new UICommand[] { _uiPlik, _uiStronaDomowa, _uiKoniec, _uiWidok, _uiNawigatory, _uiPanelKontekstu, _uiPomoc, _uiOProgramie });
+			uiCommandManager.Commands.AddRange(new UICommand[] { _uiPlik, _uiStronaDomowa, _uiKoniec, _uiWidok, _uiNawigatory, _uiPanelKontekstu, _uiPomoc, _uiOProgramie, _uiZmianaHasla });
 			uiCommandManager.CommandClick += new CommandEventHandler(uiCommandManager_CommandClick);
 
 			_uiMenu.CommandBarType = CommandBarType.Menu;
@@ -209,6 +212,9 @@ namespace Bestia
 					break;
 				case "_uiKoniec":
 					Close();
+					break;
+				case "_uiZmianaHasla":
+					BestiaObjectViewer.DisplayObject(new Model.Administracja.Haslo());
 					break;
 				case "_uiNawigatory":
 					_uiNawigatoryPanel.Visible = _uiNawigatorySplitter.Visible = !_uiNawigatoryPanel.Visible;

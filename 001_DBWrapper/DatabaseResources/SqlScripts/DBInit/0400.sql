@@ -421,7 +421,7 @@ CREATE TABLE [dbo].[ad_MetaSlownik] (
 	[mslo_DostepnyJakoAtrybutowy] bit NULL DEFAULT 0,
 	[mslo_SlownikStatusowy] bit NULL DEFAULT 0,
 	[mslo_Atrybut_mslo_ID] uniqueidentifier NULL,
-	[mslo_DodawanieDozwolone] bit NULL DEFAULT 0,
+	[mslo_DodawanieDozwolone] bit NULL DEFAULT 1,
 	[mslo_Atrybut] bigint NULL
 )
 GO
@@ -4381,7 +4381,10 @@ INSERT INTO [dbo].[AppRoleTree2] (rotr_ID, rotr_Child_rol_ID, rotr_Parent_rol_ID
 INSERT INTO [dbo].[AppAccessControlList] (acl_ID, acl_EntityID, acl_rol_ID, acl_vrb_ID, acl_Permission, acl_IsPrivate)
 SELECT NEWID(), NULL, 'A0D3B1E5-7C2F-4E8A-9B61-5D4C3B2A1F00', vrb_ID, 1, 0 FROM [dbo].[AppAclVerb]
 INSERT INTO [dbo].[AppPasswordHistory] (ph_ID, ph_usr_ID, ph_Password, ph_Date) VALUES ('3C5628B3-BC2C-519F-B106-57644F68E0EF', '5A0D3B1E-0000-4C2F-8E8A-9B615D4C3B2A', N'klCyoo+a0q84EBC3T0bNbF+6joRU1moZpwuK9c/mcpw=', GETDATE())
-INSERT INTO [dbo].[ad_PolitykaHasel] (ph_ID, ph_Typ, ph_Wymuszaj, ph_CzyGrupaHistorii, ph_DlugoscHistorii, ph_MaksLiczbaDniWaznosc, ph_MinLiczbaDniWaznosc, ph_MinDlugosc, ph_Zlozonosc, ph_CzyGrupaBlokady, ph_ProgBlokadyKonta, ph_BlokadaCzasowa, ph_LiczbaMinutBlokadyKonta, ph_CzyGrupaZlozonosci, ph_LiczbaMinutOpoznNieudLogowan, ph_CzyAktywna_LiczbaDniOstrzPrzedWygasnieciem, ph_LiczbaDniOstrzPrzedWygasnieciem, ph_BlokujTozsamoscLoginuiIHasla, ph_BlokujZawieranieHaslaWLoginie) VALUES ('54ACDEE3-4626-5A92-817A-5FB20A0D9BF4', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0)
+INSERT INTO [dbo].[ad_PolitykaHasel] (ph_ID, ph_Typ, ph_DlugoscHistorii, ph_MaksLiczbaDniWaznosc, ph_MinLiczbaDniWaznosc, ph_MinDlugosc, ph_Zlozonosc, ph_ProgBlokadyKonta, ph_BlokadaCzasowa, ph_LiczbaMinutBlokadyKonta, ph_LiczbaMinutOpoznNieudLogowan, ph_LiczbaDniOstrzPrzedWygasnieciem) VALUES ('54ACDEE3-4626-5A92-817A-5FB20A0D9BF4', 0, 5, 90, 2, 12, 7, 5, 1, 30, 5, 5)
+-- The bounds of the policy's values (PolitykaHasel.TYP_MIN, TYP_MAX)
+INSERT INTO [dbo].[ad_PolitykaHasel] (ph_ID, ph_Typ, ph_DlugoscHistorii, ph_MaksLiczbaDniWaznosc, ph_MinLiczbaDniWaznosc, ph_MinDlugosc, ph_Zlozonosc, ph_ProgBlokadyKonta, ph_BlokadaCzasowa, ph_LiczbaMinutBlokadyKonta, ph_LiczbaMinutOpoznNieudLogowan, ph_LiczbaDniOstrzPrzedWygasnieciem) VALUES ('6F1C2A40-3B7D-4E59-A8C1-0D2E4F6A8B10', -1, 1, 1, 0, 1, 0, 1, 1, 1, 1, 1)
+INSERT INTO [dbo].[ad_PolitykaHasel] (ph_ID, ph_Typ, ph_DlugoscHistorii, ph_MaksLiczbaDniWaznosc, ph_MinLiczbaDniWaznosc, ph_MinDlugosc, ph_Zlozonosc, ph_ProgBlokadyKonta, ph_BlokadaCzasowa, ph_LiczbaMinutBlokadyKonta, ph_LiczbaMinutOpoznNieudLogowan, ph_LiczbaDniOstrzPrzedWygasnieciem) VALUES ('6F1C2A40-3B7D-4E59-A8C1-0D2E4F6A8B11', 1, 20, 999, 998, 128, 15, 999, 1, 99999, 99999, 999)
 GO
 
 -- Dictionaries the code looks up by code (ad_MetaSlownik.mslo_Kod = SlownikHelper.Kod member) and the items it names
@@ -4692,6 +4695,7 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('CA90FB63-90FD-52A9-B7E1-8C2CE8766FCB', N'organWykonawczy', N'organWykonawczy', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('BC145E89-CA05-5CC3-806B-EEC8AA15E422', N'organy', N'organy', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('4D2CF226-56C1-5514-8DF8-EDA7BE12D6BD', 'BC145E89-CA05-5CC3-806B-EEC8AA15E422', N'Kierownik Jednostki', N'Kierownik Jednostki', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A21', 'BC145E89-CA05-5CC3-806B-EEC8AA15E422', N'Rada', N'Rada', 2, 2, 4800, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('063BF28D-8039-5318-B450-3ECA64111DA2', N'podstawaPrawnaProcNaprawczejWPF', N'podstawaPrawnaProcNaprawczejWPF', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FCCC8C3E-9C25-537B-BB43-FDC22F52763F', '063BF28D-8039-5318-B450-3ECA64111DA2', N'0', N'0', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('E53D2BF7-24CC-5CB3-ACDD-1B9390DBFA96', N'podtypJednostki', N'podtypJednostki', 0, 1, 0, 0)
@@ -4965,6 +4969,23 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('38D3F1BD-38AD-515B-B9EA-F7E689DCE615', N'ZrodloFinansowaniaPozycji', N'ZrodloFinansowaniaPozycji', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('ABE2502B-A6CD-5E7E-8346-0390C00370D3', '38D3F1BD-38AD-515B-B9EA-F7E689DCE615', N'Zlecone', N'Zlecone', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('1B3F3D37-0ED3-415B-AF66-88F51A0F4361', N'zrodlaFinansowaniaInwestycji', N'Źródła finansowania inwestycji', 0, 1, 1, 0)
+GO
+
+-- Planning documents (uch_): the WPF supercategory of the WPF document categories, and the plainest multi-year
+-- forecast template (uch_WPFWzorzec for uch_WPF, its regulation and rows: income, expenditure and the result computed from them;
+-- 15a-16, the debt repayment ratio rows the WPF class computes for a template outside the 2013-2022 regulations)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A01', 'BDE81025-4D02-5164-8EB0-D616F589F69A', N'WPF', N'WPF', 5, 16, 24836, 0, '20000101')
+UPDATE [dbo].[ad_Slownik] SET slo_Nadrzedny_slo_ID = '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A01' WHERE slo_mslo_ID = 'FA6CA668-5E9E-5D2F-A78B-9092C9CA9A2A' AND slo_Kod IN (N'WPF', N'ProjektWPF', N'ZmianaWPF', N'ProjektZmianyWPF', N'AutopoprawkaWPF')
+INSERT INTO [dbo].[uch_Rozporzadzenie] (rzp_ID, rzp_Symbol, rzp_Opis, rzp_DataOd, rzp_DataDo) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A02', N'WPF', N'Wieloletnia prognoza finansowa', '20130101', NULL)
+INSERT INTO [dbo].[uch_WPFWzorzec] (wpfw_ID, wpfw_DlaTabeli, wpfw_RokOd, wpfw_RokDo, wpfw_Kod, wpfw_DataOd, wpfw_DataDo, wpfw_rzp_ID) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A03', N'uch_WPF', 2013, NULL, N'WPF', '20130101', NULL, '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A02')
+INSERT INTO [dbo].[uch_RozpWPFWzr] (rwz_ID, rwz_rzp_ID, rwz_wpfw_ID) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A04', '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A02', '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A03')
+INSERT INTO [dbo].[uch_WPFPozycjaWzorca] (wpfpw_ID, wpfpw_wpfw_ID, wpfpw_Symbol, wpfpw_Formula, wpfpw_Lp, wpfpw_Wyszczegolnienie, wpfpw_Kolejnosc, wpfpw_Wyliczany, wpfpw_Techniczny, wpfpw_Ukryty) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A11', '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A03', N'1', NULL, N'1', N'Dochody ogółem', 1, 0, 0, 0)
+INSERT INTO [dbo].[uch_WPFPozycjaWzorca] (wpfpw_ID, wpfpw_wpfw_ID, wpfpw_Symbol, wpfpw_Formula, wpfpw_Lp, wpfpw_Wyszczegolnienie, wpfpw_Kolejnosc, wpfpw_Wyliczany, wpfpw_Techniczny, wpfpw_Ukryty) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A12', '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A03', N'2', NULL, N'2', N'Wydatki ogółem', 2, 0, 0, 0)
+INSERT INTO [dbo].[uch_WPFPozycjaWzorca] (wpfpw_ID, wpfpw_wpfw_ID, wpfpw_Symbol, wpfpw_Formula, wpfpw_Lp, wpfpw_Wyszczegolnienie, wpfpw_Kolejnosc, wpfpw_Wyliczany, wpfpw_Techniczny, wpfpw_Ukryty) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A13', '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A03', N'3', N'[1]-[2]', N'3', N'Wynik budżetu', 3, 1, 0, 0)
+INSERT INTO [dbo].[uch_WPFPozycjaWzorca] (wpfpw_ID, wpfpw_wpfw_ID, wpfpw_Symbol, wpfpw_Formula, wpfpw_Lp, wpfpw_Wyszczegolnienie, wpfpw_Kolejnosc, wpfpw_Wyliczany, wpfpw_Techniczny, wpfpw_Ukryty) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A14', '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A03', N'15a', NULL, N'15a', N'Średnia arytmetyczna relacji z trzech poprzednich lat', 4, 0, 0, 0)
+INSERT INTO [dbo].[uch_WPFPozycjaWzorca] (wpfpw_ID, wpfpw_wpfw_ID, wpfpw_Symbol, wpfpw_Formula, wpfpw_Lp, wpfpw_Wyszczegolnienie, wpfpw_Kolejnosc, wpfpw_Wyliczany, wpfpw_Techniczny, wpfpw_Ukryty) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A15', '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A03', N'15b', NULL, N'15b', N'Relacja obsługi długu', 5, 0, 0, 0)
+INSERT INTO [dbo].[uch_WPFPozycjaWzorca] (wpfpw_ID, wpfpw_wpfw_ID, wpfpw_Symbol, wpfpw_Formula, wpfpw_Lp, wpfpw_Wyszczegolnienie, wpfpw_Kolejnosc, wpfpw_Wyliczany, wpfpw_Techniczny, wpfpw_Ukryty) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A16', '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A03', N'15c', NULL, N'15c', N'Relacja dochodów bieżących powiększonych o dochody ze sprzedaży majątku pomniejszonych o wydatki bieżące, do dochodów ogółem', 6, 0, 0, 0)
+INSERT INTO [dbo].[uch_WPFPozycjaWzorca] (wpfpw_ID, wpfpw_wpfw_ID, wpfpw_Symbol, wpfpw_Formula, wpfpw_Lp, wpfpw_Wyszczegolnienie, wpfpw_Kolejnosc, wpfpw_Wyliczany, wpfpw_Techniczny, wpfpw_Ukryty) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A17', '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A03', N'16', NULL, N'16', N'Różnica relacji 15a i 15b', 7, 0, 0, 0)
 GO
 
 -- Screens of the domain classes (ad_WidokObiektu): class and action to the screen class of 003; the newest screen version is in force

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using DBWrapper.ACL;
 using DBWrapper.Administracja;
+using DBWrapper.NameFactory;
 using Velletec.Library.DbWrapper;
 using Velletec.Library.UserAccess;
 using Velletec.Library.UserAccess.AclElements;
@@ -36,6 +37,9 @@ namespace Model.Administracja
         private bool _wymusZmianeHasla;
         private string _password = string.Empty;
         private string _passwordRepeat = string.Empty;
+        private string _obiegDokLogin = string.Empty;
+        private string _obiegDokHaslo = string.Empty;
+        private string _obiegDokHasloPowtorzone = string.Empty;
         private bool _verifyThePassword;
         private int _liczbaBlednychProbLogowaniaBlokady;
         private DataRow _wiersz;
@@ -71,6 +75,12 @@ namespace Model.Administracja
                 _zablokowany = Flaga(_wiersz["usr_Blocked"]);
                 _wymusZmianeHasla = Flaga(_wiersz["usr_EnforceChangingPassword"]);
                 _liczbaBlednychProbLogowaniaBlokady = Liczba(_wiersz["usr_NumberOfFailedLoginAttemptsBlock"]);
+                DataTable szczegoly = Tabela("SELECT * FROM ad_UzytkownikSzczegoly WHERE " + ad_UzytkownikSzczegoly.usr_ID + " = @id", "@id", guid);
+                if (szczegoly.Rows.Count > 0)
+                {
+                    _obiegDokLogin = szczegoly.Rows[0][ad_UzytkownikSzczegoly.ObiegDokLogin] as string ?? string.Empty;
+                    _obiegDokHaslo = _obiegDokHasloPowtorzone = szczegoly.Rows[0][ad_UzytkownikSzczegoly._ObiegDokHaslo] as string ?? string.Empty;
+                }
             }
             _role = ExtendedAclRolesCollection.getExtendedRoles(AktualnyUzytkownik == null ? null : AktualnyUzytkownik.Role);
         }
@@ -142,6 +152,35 @@ namespace Model.Administracja
             {
                 _passwordRepeat = value ?? string.Empty;
                 ErrorList.ClearErrorForProperty("PasswordRepeat");
+            }
+        }
+
+        /// <summary>
+        /// Login i hasło użytkownika w obiegu dokumentów (ad_UzytkownikSzczegoly).
+        /// </summary>
+        public string ObiegDokLogin
+        {
+            get { return _obiegDokLogin; }
+            set { _obiegDokLogin = (value ?? string.Empty).Trim(); }
+        }
+
+        public string ObiegDokHasloDoFormatki
+        {
+            get { return _obiegDokHaslo; }
+            set
+            {
+                _obiegDokHaslo = value ?? string.Empty;
+                ErrorList.ClearErrorForProperty("ObiegDokHasloDoFormatkiPowtorzone");
+            }
+        }
+
+        public string ObiegDokHasloDoFormatkiPowtorzone
+        {
+            get { return _obiegDokHasloPowtorzone; }
+            set
+            {
+                _obiegDokHasloPowtorzone = value ?? string.Empty;
+                ErrorList.ClearErrorForProperty("ObiegDokHasloDoFormatkiPowtorzone");
             }
         }
 
@@ -273,6 +312,8 @@ namespace Model.Administracja
                     foreach (string blad in SprawdzHaslo(new PolitykaHasel(), _login, _password, IsNew ? null : (object)_guid))
                         ErrorList.Add(new Common.Error(blad, "Password"));
             }
+            if (_obiegDokHaslo != _obiegDokHasloPowtorzone)
+                ErrorList.Add(new Common.Error("Hasła nie są zgodne", "ObiegDokHasloDoFormatkiPowtorzone"));
             return ErrorList.Count == 0;
         }
 
@@ -306,6 +347,7 @@ namespace Model.Administracja
                 Manager.Acl.Refresh();
             }
             ZapiszRole();
+            ZapiszObiegDok();
             _wiersz = WierszUzytkownika("usr_ID", _guid);
             _verifyThePassword = false;
             _password = _passwordRepeat = string.Empty;
@@ -333,6 +375,16 @@ namespace Model.Administracja
             }
         }
 
+        private void ZapiszObiegDok()
+        {
+            string kolumny = ad_UzytkownikSzczegoly.ObiegDokLogin + " = @login, " + ad_UzytkownikSzczegoly._ObiegDokHaslo + " = @haslo";
+            if (Wykonaj("UPDATE ad_UzytkownikSzczegoly SET " + kolumny + " WHERE " + ad_UzytkownikSzczegoly.usr_ID + " = @id",
+                    "@login", _obiegDokLogin, "@haslo", _obiegDokHaslo, "@id", _guid) == 0)
+                Wykonaj("INSERT INTO ad_UzytkownikSzczegoly (" + ad_UzytkownikSzczegoly.ID + ", " + ad_UzytkownikSzczegoly.usr_ID + ", "
+                    + ad_UzytkownikSzczegoly.ObiegDokLogin + ", " + ad_UzytkownikSzczegoly._ObiegDokHaslo + ") VALUES (@nowe, @id, @login, @haslo)",
+                    "@nowe", Guid.NewGuid(), "@id", _guid, "@login", _obiegDokLogin, "@haslo", _obiegDokHaslo);
+        }
+
         public void Usun()
         {
             if (DomainObjectRemoved != null)
@@ -340,6 +392,7 @@ namespace Model.Administracja
             AclRole wlasna = Manager.Acl.Roles.Contains(_guid) ? Manager.Acl.Roles[_guid] : null;
             if (wlasna != null)
                 Manager.Acl.RemoveRole(wlasna);
+            Wykonaj("DELETE FROM ad_UzytkownikSzczegoly WHERE " + ad_UzytkownikSzczegoly.usr_ID + " = @id", "@id", _guid);
             Wykonaj("DELETE FROM AppPasswordHistory WHERE ph_usr_ID = @id", "@id", _guid);
             Wykonaj("DELETE FROM AppUser WHERE usr_ID = @id", "@id", _guid);
             Manager.Acl.Refresh();

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Bestia.Tests.Model;
 using DBWrapper.ACL;
@@ -77,6 +78,9 @@ namespace Bestia.Tests.Widok
 		{
 			ZalogujAdministratora("bestia_lista_dokumentow_ekran");
 			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
+			// Jak po zalogowaniu: wybór jednostek sesji (#zaznaczoneJst) na połączeniu tej bazy.
+			typeof(jstSelector).GetField("_jstSelector", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			jstSelector.GetInstance();
 			SimpleParameterCollection p = new SimpleParameterCollection();
 			p.Add(new SimpleParameter("typDokSumaWartBitowej", 123));
 			p.Add(new SimpleParameter("rok", 2026));

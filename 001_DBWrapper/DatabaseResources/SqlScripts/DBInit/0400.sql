@@ -3880,9 +3880,11 @@ LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbztk_sw_ID
 GO
 
 CREATE VIEW [dbo].[vRbZ_ZawarteUmowy] AS
-SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis
+SELECT t.*, w.sw_Symbol, w.sw_Kod, w.sw_Kolejnosc, w.sw_Opis, b.slo_Kod AS CzyUjetoBiezace, i.slo_Kod AS CzyUjetoInwestycyjne
 FROM [dbo].[sb_RbZzu] t
 LEFT JOIN [dbo].[ad_SprawozdanieWiersz] w ON w.sw_ID = t.rbzzu_sw_ID
+LEFT JOIN [dbo].[ad_Slownik] b ON b.slo_ID = t.rbzzu_BCzyUjeto_slo_ID
+LEFT JOIN [dbo].[ad_Slownik] i ON i.slo_ID = t.rbzzu_ICzyUjeto_slo_ID
 GO
 
 CREATE VIEW [dbo].[vRbZ_ZobowiazaniaKrotkoterminowe] AS
@@ -4684,6 +4686,7 @@ INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_Usuwanie
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('BC145E89-CA05-5CC3-806B-EEC8AA15E422', N'organy', N'organy', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('4D2CF226-56C1-5514-8DF8-EDA7BE12D6BD', 'BC145E89-CA05-5CC3-806B-EEC8AA15E422', N'Kierownik Jednostki', N'Kierownik Jednostki', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A21', 'BC145E89-CA05-5CC3-806B-EEC8AA15E422', N'Rada', N'Rada', 2, 2, 4800, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('8B0505F6-DEC7-481D-91A0-74594213BB0B', 'BC145E89-CA05-5CC3-806B-EEC8AA15E422', N'Skarbnik', N'Skarbnik', 3, 4, 3, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('063BF28D-8039-5318-B450-3ECA64111DA2', N'podstawaPrawnaProcNaprawczejWPF', N'podstawaPrawnaProcNaprawczejWPF', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FCCC8C3E-9C25-537B-BB43-FDC22F52763F', '063BF28D-8039-5318-B450-3ECA64111DA2', N'0', N'0', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('E53D2BF7-24CC-5CB3-ACDD-1B9390DBFA96', N'podtypJednostki', N'podtypJednostki', 0, 1, 0, 0)
@@ -4875,6 +4878,7 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('5D07DE69-A056-403D-A32C-AE08B2343A44', 'FCADF702-E8C2-5BDB-91EC-7170A00F6A58', N'JST', N'JST', 4, 8, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2FE1BB54-FB3E-5404-8D3B-2075F0AEA6D4', 'FCADF702-E8C2-5BDB-91EC-7170A00F6A58', N'KBW', N'KBW', 5, 16, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('BAA6230A-D5D2-4139-BF5F-DA3085CEBE13', 'FCADF702-E8C2-5BDB-91EC-7170A00F6A58', N'RIO', N'RIO', 6, 32, 0, 0, '20000101')
+UPDATE [dbo].[ad_Slownik] SET slo_Nadrzedny_slo_ID = CASE WHEN slo_Kod IN (N'G', N'M', N'P', N'W', N'Z') THEN '5D07DE69-A056-403D-A32C-AE08B2343A44' ELSE '67BDDC0D-91E7-4CC7-8B5F-0F80CC1F1338' END WHERE slo_mslo_ID = '15887453-FB3B-5A9B-BC8C-D2D4F3B308C5'
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('9B5F64F1-9759-5E59-8CCC-F28ECA85D207', N'typyOkresowSprawozdawczych', N'typyOkresowSprawozdawczych', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('92DC1117-D112-54DF-9B8E-D17FFFF1E328', '9B5F64F1-9759-5E59-8CCC-F28ECA85D207', N'Miesiac', N'Miesiac', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('0348F1B9-3978-55A8-8AC6-5765A88CE967', '9B5F64F1-9759-5E59-8CCC-F28ECA85D207', N'OkresMF', N'OkresMF', 2, 2, 0, 0, '20000101')
@@ -4894,6 +4898,7 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FDFD16D5-9550-5986-B06F-1E23C73A2D7D', 'EAF0D4AC-42E1-5C3F-AD88-555076DED8DF', N'przychod', N'przychod', 4, 8, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DodawanieDozwolone, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('1179910F-82A7-58CC-B90B-D157BF29066D', N'typySlownikow', N'typySlownikow', 0, 1, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('C8CACB26-9B5D-59DE-B393-F199534FDE14', '1179910F-82A7-58CC-B90B-D157BF29066D', N'Uzytkownika', N'Uzytkownika', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('098056AF-4F06-4E40-AF58-58920BA52838', '1179910F-82A7-58CC-B90B-D157BF29066D', N'Systemowe', N'Systemowe', 2, 2, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('2721C803-B1DB-5F55-8F41-671623FFADBB', N'typyTytulow', N'typyTytulow', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('2F08022D-8A0E-5C9A-A647-1860FA3D7741', '2721C803-B1DB-5F55-8F41-671623FFADBB', N'SzczegolyPrzychodow', N'SzczegolyPrzychodow', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('FE9503B9-2FE3-5BCA-8DBC-FBB85FC20025', '2721C803-B1DB-5F55-8F41-671623FFADBB', N'SzczegolyRozchodowy', N'SzczegolyRozchodowy', 2, 2, 0, 0, '20000101')
@@ -4957,6 +4962,7 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('38D3F1BD-38AD-515B-B9EA-F7E689DCE615', N'ZrodloFinansowaniaPozycji', N'ZrodloFinansowaniaPozycji', 0, 1, 0, 0)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('ABE2502B-A6CD-5E7E-8346-0390C00370D3', '38D3F1BD-38AD-515B-B9EA-F7E689DCE615', N'Zlecone', N'Zlecone', 1, 1, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_MetaSlownik] (mslo_ID, mslo_Kod, mslo_Nazwa, mslo_UsuwanieDozwolone, mslo_EdycjaDozwolona, mslo_DostepnyJakoAtrybutowy, mslo_SlownikStatusowy) VALUES ('1B3F3D37-0ED3-415B-AF66-88F51A0F4361', N'zrodlaFinansowaniaInwestycji', N'Źródła finansowania inwestycji', 0, 1, 1, 0)
+UPDATE [dbo].[ad_MetaSlownik] SET mslo_TypSlownika_slo_ID = '098056AF-4F06-4E40-AF58-58920BA52838' WHERE mslo_TypSlownika_slo_ID IS NULL
 GO
 
 -- Planning documents (uch_): the WPF supercategory of the WPF document categories, and the plainest multi-year

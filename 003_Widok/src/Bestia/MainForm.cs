@@ -133,7 +133,7 @@ namespace Bestia
 			Icon = Resources.IconManager.GetIcon("soltenor_ico.ico");
 			Name = "MainForm";
 			StartPosition = FormStartPosition.CenterScreen;
-			Text = "SOLTENOR Bestia";
+			Text = "Bestia";
 			WindowState = FormWindowState.Maximized;
 
 			((ISupportInitialize)_uiToolBar).EndInit();
@@ -225,7 +225,7 @@ namespace Bestia
 					_uiPanelKontekstu.IsChecked = _uiKontekstPanel.Visible;
 					break;
 				case "_uiOProgramie":
-					MessageBox.Show(this, "SOLTENOR Bestia\nWersja " + Application.ProductVersion,
+					MessageBox.Show(this, "Bestia\nWersja " + Application.ProductVersion,
 						"O programie", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					break;
 			}

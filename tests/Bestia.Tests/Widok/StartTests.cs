@@ -61,12 +61,13 @@ namespace Bestia.Tests.Widok
 		public void Okno_glowne_pokazuje_drzewka_modulow_a_menu_pozycji_otwiera_ekran_jej_obiektu()
 		{
 			ZalogujAdministratora();
+			new System.Data.SqlClient.SqlCommand("INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026)", AbstractMSSQLWrapper.Connection).ExecuteNonQuery();
 			// Pozycja drzewka, której pierwsza pozycja menu otwiera ekran; null: drzewko bez ekranu (README, Start).
 			var pozycje = new System.Collections.Generic.Dictionary<string, string>
 			{
 				{ "Administracja", "Polityka haseł" },
 				{ "Sprawozdania", "Dane kontrolne" },
-				{ "Uchwały", null },
+				{ "Uchwały", "2026" },
 				{ "WPF", null },
 				{ "Analiza", "Symulacje" },
 				{ "Komunikacja", null },
@@ -83,7 +84,7 @@ namespace Bestia.Tests.Widok
 					Assert.NotEmpty(drzewo.ImageList.Images);
 					if (pozycje[nawigator.Caption] == null)
 						continue;
-					AbstractPozycjaDrzewka pozycja = nawigator.PodajPozycje(drzewo.Nodes.Cast<TreeNode>().First(w => w.Text == pozycje[nawigator.Caption]));
+					AbstractPozycjaDrzewka pozycja = nawigator.PodajPozycje(drzewo.Nodes.Cast<TreeNode>().SelectMany(w => w.Nodes.Cast<TreeNode>().Prepend(w)).First(w => w.Text == pozycje[nawigator.Caption]));
 					Type typObiektu = pozycja.WykonajMenu(pozycja.MenuPozycji.Cast<object>().OfType<ElementMenu>().First()).GetType();
 
 					nawigator.PodajMenu(pozycja).Items[0].PerformClick();

@@ -68,7 +68,7 @@ namespace Bestia.Tests.Widok
 				{ "Administracja", "Polityka haseł" },
 				{ "Sprawozdania", "Dane kontrolne" },
 				{ "Uchwały", "2026" },
-				{ "WPF", null },
+				{ "WPF", "WPF" },
 				{ "Analiza", "Symulacje" },
 				{ "Komunikacja", null },
 			};

@@ -69,7 +69,7 @@ namespace Bestia.Tests.Model.Sprawozdania
 		private static void WczytajJednostke()
 		{
 			LicencjaTestowa.Ustaw(_jst, Licencja.TypJednostkiEnum.JO);
-			global::DBWrapper.CacheManager.JednostkaCache.Instance.OdswiezListe();
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
 		}
 
 		private static Sprawozdanie Nowe(Guid typ)

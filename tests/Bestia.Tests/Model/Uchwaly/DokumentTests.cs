@@ -29,7 +29,7 @@ namespace Bestia.Tests.Model.Uchwaly
 			if (_jst == Guid.Empty)
 			{
 				_jst = LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
-				global::DBWrapper.CacheManager.JednostkaCache.Instance.OdswiezListe();
+				global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
 			}
 			else
 				LicencjaTestowa.Ustaw(_jst, Licencja.TypJednostkiEnum.JST);

@@ -1,7 +1,7 @@
 namespace DBWrapper.NameFactory
 {
     /// <summary>
-    /// Column names of the uch_Pozycja table, all with the "poz_" prefix.
+    /// Column names of the uch_Pozycja table: "poz_" columns and the amounts before and after the change.
     /// </summary>
     public class uch_Pozycja
     {
@@ -61,12 +61,12 @@ namespace DBWrapper.NameFactory
 
         public static string PoZmianie
         {
-            get { return "poz_PoZmianie"; }
+            get { return "PoZmianie"; }
         }
 
         public static string PrzedZmiana
         {
-            get { return "poz_PrzedZmiana"; }
+            get { return "PrzedZmiana"; }
         }
 
         public static string Rozdzial
@@ -96,7 +96,7 @@ namespace DBWrapper.NameFactory
 
         public static string WynikaZPoprzedniego
         {
-            get { return "poz_WynikaZPoprzedniego"; }
+            get { return "WynikaZPoprzedniego"; }
         }
 
         public static string dz_ID

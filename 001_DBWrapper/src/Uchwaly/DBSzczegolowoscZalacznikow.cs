@@ -18,13 +18,14 @@ namespace DBWrapper.Uchwaly
 				this.selectCommand = this.createSelectCommand("uch_SzczegolowoscZalacznikow");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
 
-				SqlCommand cmd = new SqlCommand("SELECT * FROM uch_SzczegolowoscZalacznikow WHERE sz_udp_ID = @IdUkladu");
+				// The layout screen marks rows it adds (new) and rows it leaves out (ignore) in these columns.
+				SqlCommand cmd = new SqlCommand("SELECT *, 0 AS [new], 0 AS [ignore] FROM uch_SzczegolowoscZalacznikow WHERE sz_udp_ID = @IdUkladu");
 				cmd.Parameters.Add("@IdUkladu", SqlDbType.UniqueIdentifier);
 				cmd.Parameters.Add("@StanNaDzien", SqlDbType.DateTime);
 				this.setExtendedSelectCommand("KonfiguracjaUkladu", cmd, "sz_ID");
 
 				// From 2008 on only the attachments the template of the layout's detail level has.
-				cmd = new SqlCommand(@"SELECT sz.* FROM uch_SzczegolowoscZalacznikow sz
+				cmd = new SqlCommand(@"SELECT sz.*, 0 AS [new], 0 AS [ignore] FROM uch_SzczegolowoscZalacznikow sz
 					WHERE sz.sz_udp_ID = @IdUkladu AND EXISTS (SELECT * FROM uch_SzczegolowoscZalacznikowWzor zw
 						WHERE zw.zw_Nadkategoria_slo_ID = sz.sz_Nadkategoria_slo_ID AND zw.zw_Zalacznik_slo_ID = sz.sz_Zalacznik_slo_ID
 							AND zw.zw_UchwalyPelnaSzczegolowosc = @pelnaSzczegolowosc)");

@@ -61,6 +61,15 @@ namespace Bestia.Tests.Model
 			return poprzednia;
 		}
 
+		/// <summary>
+		/// As after login: the session's unit selection (#zaznaczoneJst) made again on this database's connection.
+		/// </summary>
+		public static void WybierzJednostkiSesji()
+		{
+			typeof(global::Model.Administracja.jstSelector).GetField("_jstSelector", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			global::Model.Administracja.jstSelector.GetInstance();
+		}
+
 		private static void Pole(string nazwa, object wartosc)
 		{
 			typeof(Licencja).GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Licencja.Instance, wartosc);

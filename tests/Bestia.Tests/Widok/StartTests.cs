@@ -55,9 +55,7 @@ namespace Bestia.Tests.Widok
 			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
 			LicencjaTestowa.UstawFabryke(new JstFactory());
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
-			// Wybór jednostek sesji (#zaznaczoneJst) na połączeniu tej bazy.
-			typeof(global::Model.Administracja.jstSelector).GetField("_jstSelector", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-			global::Model.Administracja.jstSelector.GetInstance();
+			LicencjaTestowa.WybierzJednostkiSesji();
 		}
 
 		[Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Bestia.Tests.Model;
 using DBWrapper.ACL;
@@ -78,9 +77,7 @@ namespace Bestia.Tests.Widok
 		{
 			ZalogujAdministratora("bestia_lista_dokumentow_ekran");
 			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
-			// Jak po zalogowaniu: wybór jednostek sesji (#zaznaczoneJst) na połączeniu tej bazy.
-			typeof(jstSelector).GetField("_jstSelector", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-			jstSelector.GetInstance();
+			LicencjaTestowa.WybierzJednostkiSesji();
 			SimpleParameterCollection p = new SimpleParameterCollection();
 			p.Add(new SimpleParameter("typDokSumaWartBitowej", 123));
 			p.Add(new SimpleParameter("rok", 2026));

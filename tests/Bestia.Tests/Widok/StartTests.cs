@@ -63,7 +63,7 @@ namespace Bestia.Tests.Widok
 		{
 			ZalogujAdministratora();
 			new System.Data.SqlClient.SqlCommand("INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026)", AbstractMSSQLWrapper.Connection).ExecuteNonQuery();
-			// Pozycja drzewka, której pierwsza pozycja menu otwiera ekran; null: drzewko bez ekranu (README, Start).
+			// Pozycja drzewka, której pierwsza pozycja menu otwiera ekran.
 			var pozycje = new System.Collections.Generic.Dictionary<string, string>
 			{
 				{ "Administracja", "Polityka haseł" },
@@ -71,7 +71,7 @@ namespace Bestia.Tests.Widok
 				{ "Uchwały", "2026" },
 				{ "WPF", "WPF" },
 				{ "Analiza", "Symulacje" },
-				{ "Komunikacja", null },
+				{ "Komunikacja", "Skrzynka odbiorcza" },
 			};
 			using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
 			{
@@ -83,8 +83,6 @@ namespace Bestia.Tests.Widok
 					TreeView drzewo = nawigator.Controls.OfType<TreeView>().Single();
 					Assert.Equal(nawigator.Drzewko.TablicaPozycji.Count(p => p.PrawoCzytanie), drzewo.Nodes.Count);
 					Assert.NotEmpty(drzewo.ImageList.Images);
-					if (pozycje[nawigator.Caption] == null)
-						continue;
 					AbstractPozycjaDrzewka pozycja = nawigator.PodajPozycje(drzewo.Nodes.Cast<TreeNode>().SelectMany(w => w.Nodes.Cast<TreeNode>().Prepend(w)).First(w => w.Text == pozycje[nawigator.Caption]));
 					Type typObiektu = pozycja.WykonajMenu(pozycja.MenuPozycji.Cast<object>().OfType<ElementMenu>().First()).GetType();
 

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using Model.Common;
 using Model.Administracja.Xml;
 using DBWrapper.Administracja;
@@ -49,10 +48,7 @@ namespace Model.Administracja
             onDomainDialog(this, e);
             if (e.DomainDialog.DialogResult != DomainDialog.Result.Yes)
                 return;
-            DataTable tabela = dbWrapper.GetItem(id);
-            foreach (DataRow row in tabela.Rows)
-                row.Delete();
-            dbWrapper.UpdateTable(tabela);
+            UsunWierszeZBazy(id);
             OdswiezDane();
         }
 

@@ -38,10 +38,7 @@ namespace Model.Administracja
             onDomainDialog(this, e);
             if (e.DomainDialog.DialogResult != DomainDialog.Result.Yes)
                 return;
-            DataTable tabela = dbWrapper.GetItem(id);
-            foreach (DataRow row in tabela.Rows)
-                row.Delete();
-            dbWrapper.UpdateTable(tabela);
+            UsunWierszeZBazy(id);
             OdswiezDane();
         }
 

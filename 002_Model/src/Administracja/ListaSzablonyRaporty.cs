@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using Model.Common;
 using DBWrapper.Administracja;
 
@@ -39,11 +38,7 @@ namespace Model.Administracja
             onDomainDialog(this, e);
             if (e.DomainDialog.DialogResult != DomainDialog.Result.Yes)
                 return;
-            DBSzablonyRaporty db = new DBSzablonyRaporty();
-            DataTable tabela = db.GetItem(id);
-            foreach (DataRow row in tabela.Rows)
-                row.Delete();
-            db.UpdateTable(tabela);
+            UsunWierszeZBazy(id);
             OdswiezDane();
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using Model.Common;
 using DBWrapper.Administracja;
 
@@ -23,10 +22,7 @@ namespace Model.Administracja
 
         public override void Usun(Guid id)
         {
-            DataTable tabela = dbWrapper.GetItem(id);
-            foreach (DataRow row in tabela.Rows)
-                row.Delete();
-            dbWrapper.UpdateTable(tabela);
+            UsunWierszeZBazy(id);
             OdswiezDane();
         }
 

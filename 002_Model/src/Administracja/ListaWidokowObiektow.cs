@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using Model.Common;
 using DBWrapper.Administracja;
 using Velletec.Library.DbWrapper;
@@ -60,11 +59,7 @@ namespace Model.Administracja
             onDomainDialog(this, e);
             if (e.DomainDialog.DialogResult != DomainDialog.Result.Yes)
                 return;
-            DBWidokObiektu db = new DBWidokObiektu();
-            DataTable tabela = db.GetItem(id);
-            foreach (DataRow row in tabela.Rows)
-                row.Delete();
-            db.UpdateTable(tabela);
+            UsunWierszeZBazy(id);
             DomainObjectChangedEventArgs args = new DomainObjectChangedEventArgs();
             args.ID = id;
             args.Type = DomainObjectChangedEventArgs.ActionType.deleted;

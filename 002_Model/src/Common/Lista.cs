@@ -572,6 +572,17 @@ namespace Model.Common
 			return true;
 		}
 
+		/// <summary>
+		/// Usuwa z bazy wiersze obiektu o podanym ID (GetItem, UpdateTable wrappera listy).
+		/// </summary>
+		protected void UsunWierszeZBazy(Guid id)
+		{
+			DataTable tabela = dbWrapper.GetItem(id);
+			foreach (DataRow row in tabela.Rows)
+				row.Delete();
+			dbWrapper.UpdateTable(tabela);
+		}
+
 		private void PobierzZaznaczoneElementyDoTabeliTymczasowej()
 		{
 			// Creates the temporary table and fills it with one ID row for each selected GUID.

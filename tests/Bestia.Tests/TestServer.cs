@@ -1,5 +1,7 @@
 using System;
 using System.Data.SqlClient;
+using Velletec.Library.DbWrapper;
+using Velletec.Utils.ReportTool.DbWrapper;
 
 namespace Bestia.Tests
 {
@@ -33,6 +35,17 @@ namespace Bestia.Tests
 				cmd.ExecuteNonQuery();
 			}
 			return ConnectionString(name);
+		}
+
+		/// <summary>A new database with the program's schema (DbUpdater), set as the program's connection, its rights read anew.</summary>
+		public static string CreateProgramDatabase(string name)
+		{
+			string cs = CreateDatabase(name);
+			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = cs;
+			WrapperFactory.Instance.ConnectionString = cs;
+			new DbUpdater(cs).UpdateDatabase();
+			global::DBWrapper.ACL.Manager.Acl.Refresh();
+			return cs;
 		}
 	}
 }

@@ -16,18 +16,10 @@ namespace Bestia.Tests.Widok
 	[Collection("WinForms")]
 	public class EkranyTests
 	{
-		/// <summary>Baza programu: schemat i dane startowe (ekrany obiektów w ad_WidokObiektu).</summary>
-		private static void NowaBazaProgramu(string nazwa)
-		{
-			string cs = TestServer.CreateDatabase(nazwa);
-			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = cs;
-			new DbUpdater(cs).UpdateDatabase();
-		}
-
 		[Fact]
 		public void ObiektOtwieraSieWEkranieZAdWidokObiektuWZakladceOknaGlownego()
 		{
-			NowaBazaProgramu("bestia_widok_ekrany");
+			TestServer.CreateProgramDatabase("bestia_widok_ekrany");
 			using (AbstractMainForm okno = new AbstractMainForm())
 			{
 				okno.Show();
@@ -47,7 +39,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void DziennikZdarzenPokazujeZdarzenieZapisaneWBazie()
 		{
-			NowaBazaProgramu("bestia_widok_dziennik");
+			TestServer.CreateProgramDatabase("bestia_widok_dziennik");
 			Assert.True(global::DBWrapper.ACL.Manager.LoginUser("sysadmin", "Bestia2026!"));
 			Assert.True(EventLog.Instance.LogEvent("Eksport danych zakończony", EventDomain.Administracja, EventType.Warning));
 			using (AbstractMainForm okno = new AbstractMainForm())
@@ -70,7 +62,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void ListaDefinicjiCechPokazujeDefinicjeZBazy()
 		{
-			NowaBazaProgramu("bestia_widok_cechy");
+			TestServer.CreateProgramDatabase("bestia_widok_cechy");
 			Guid definicja = Guid.NewGuid();
 			using (SqlCommand cmd = new SqlCommand("INSERT INTO ad_CechaDefinicja (ced_ID, ced_Nazwa, ced_Kod, ced_Typ_slo_ID) SELECT TOP 1 @id, @nazwa, @kod, slo_ID FROM ad_Slownik", AbstractMSSQLWrapper.Connection))
 			{
@@ -98,7 +90,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void ListaSymulacjiPokazujeSymulacjeZBazy()
 		{
-			NowaBazaProgramu("bestia_widok_symulacje");
+			TestServer.CreateProgramDatabase("bestia_widok_symulacje");
 			using (SqlCommand cmd = new SqlCommand("INSERT INTO ma_Symulacja (sym_ID, sym_Nazwa, sym_Data) VALUES (@id, @nazwa, @data)", AbstractMSSQLWrapper.Connection))
 			{
 				cmd.Parameters.AddWithValue("@id", Guid.NewGuid());

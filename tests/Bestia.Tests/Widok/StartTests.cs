@@ -7,7 +7,6 @@ using Model.Common;
 using PelveVia.Ui;
 using PelveVia.Utils;
 using Velletec.Library.DbWrapper;
-using Velletec.Utils.ReportTool.DbWrapper;
 using Widok;
 using Widok.Administracja;
 using Widok.Common;
@@ -47,11 +46,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>Jak LoginForm po kroku licencji: baza, jednostka licencji, fabryka podsystemu, zalogowany administrator.</summary>
 		private static void ZalogujAdministratora()
 		{
-			string cs = TestServer.CreateDatabase("bestia_start");
-			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = cs;
-			WrapperFactory.Instance.ConnectionString = cs;
-			new DbUpdater(cs).UpdateDatabase();
-			Manager.Acl.Refresh();
+			TestServer.CreateProgramDatabase("bestia_start");
 			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
 			LicencjaTestowa.UstawFabryke(new JstFactory());
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));

@@ -7,7 +7,6 @@ using Model.Common;
 using Model.Uchwaly;
 using PelveVia.Ui;
 using Velletec.Library.DbWrapper;
-using Velletec.Utils.ReportTool.DbWrapper;
 using Widok.Administracja;
 using Widok.Common;
 using Widok.Uchwaly;
@@ -26,11 +25,7 @@ namespace Bestia.Tests.Widok
 
 		private void ZalogujAdministratora(string baza)
 		{
-			string cs = TestServer.CreateDatabase(baza);
-			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = cs;
-			WrapperFactory.Instance.ConnectionString = cs;
-			new DbUpdater(cs).UpdateDatabase();
-			Manager.Acl.Refresh();
+			TestServer.CreateProgramDatabase(baza);
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
 			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(new JstFactory());
 		}

@@ -10,7 +10,6 @@ using Model.Administracja;
 using Model.Common;
 using PelveVia.Ui;
 using Velletec.Library.DbWrapper;
-using Velletec.Utils.ReportTool.DbWrapper;
 using Widok.Administracja;
 using Widok.Common;
 using Xunit;
@@ -27,11 +26,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>Jak LoginForm po kroku licencji: nowa baza, zalogowany administrator, fabryka podsystemu.</summary>
 		private static void ZalogujAdministratora(string baza)
 		{
-			string cs = TestServer.CreateDatabase(baza);
-			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = cs;
-			WrapperFactory.Instance.ConnectionString = cs;
-			new DbUpdater(cs).UpdateDatabase();
-			Manager.Acl.Refresh();
+			TestServer.CreateProgramDatabase(baza);
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
 			try
 			{

@@ -21,9 +21,7 @@ namespace Bestia.Tests.Model.Subwencje
 		[Fact]
 		public void Ekran_czesci_przelicza_kwote_generuje_raty_i_zapisuje()
 		{
-			string cs = TestServer.CreateDatabase("bestia_sub_czesc");
-			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = cs;
-			new DbUpdater(cs).UpdateDatabase();
+			TestServer.CreateProgramDatabase("bestia_sub_czesc");
 			Assert.True(global::DBWrapper.ACL.Manager.LoginUser("sysadmin", "Bestia2026!"));
 			Guid jst = Guid.NewGuid(), czs = Guid.NewGuid(), cre = Guid.NewGuid(), sur = Guid.NewGuid(), rez = Guid.NewGuid(), ksd = Guid.NewGuid();
 			using (SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_KodGUS) VALUES (@jst, @jst, N'Gmina Próbna', '0201011')

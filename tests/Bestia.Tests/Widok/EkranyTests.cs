@@ -13,7 +13,6 @@ using Xunit;
 
 namespace Bestia.Tests.Widok
 {
-	[Collection("WinForms")]
 	public class EkranyTests
 	{
 		[Fact]

@@ -15,7 +15,6 @@ namespace Bestia.Tests.Model.Subwencje
 	/// part's amount is recalculated from its amounts, the reserve increase gets its instalment and
 	/// both are saved.
 	/// </summary>
-	[Collection("WinForms")]
 	public class CzescSubwencjiTests
 	{
 		[Fact]

@@ -56,7 +56,7 @@ namespace Velletec.Utils.ReportTool
 
             public static Guid OwnerId = Guid.Empty;
 
-            public static string WebServiceUrl = "http://reports-host.example/ReportToolWebService/ReportToolSubscriber.asmx";
+            public static string WebServiceUrl = System.Configuration.ConfigurationManager.AppSettings["ReportToolWebServiceUrl"];
 
             public static bool SimplySqlEditor
             {

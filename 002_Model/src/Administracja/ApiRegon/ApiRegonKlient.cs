@@ -51,13 +51,25 @@ namespace Model.Administracja.ApiRegon
         public void Inicjalizacja()
         {
             // tworzenie klienta serwisu na podstawie adresu serwisu(pobranego z konfiguracji)
-            var binding = new WSHttpBinding();
-            // HTTPS transport security with no client credential. The caller's identity is sent
-            // later as a session id in a header.
-            binding.Security.Mode = SecurityMode.Transport;
-            binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
-            // MTOM encoding must match the service binding, otherwise messages fail to decode.
-            binding.MessageEncoding = WSMessageEncoding.Mtom;
+            Binding binding;
+            if (new Uri(EndpointAddress).Scheme == Uri.UriSchemeHttps)
+            {
+                var wsBinding = new WSHttpBinding();
+                // HTTPS transport security with no client credential. The caller's identity is sent
+                // later as a session id in a header.
+                wsBinding.Security.Mode = SecurityMode.Transport;
+                wsBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
+                // MTOM encoding must match the service binding, otherwise messages fail to decode.
+                wsBinding.MessageEncoding = WSMessageEncoding.Mtom;
+                binding = wsBinding;
+            }
+            else
+            {
+                // Plain HTTP (a service on this machine): the messages of WSHttpBinding (SOAP 1.2 with
+                // WS-Addressing) as text. Under Mono WSHttpBinding leaves an ambient transaction open,
+                // which breaks the next database connection, and writes no valid MTOM request.
+                binding = new CustomBinding(new TextMessageEncodingBindingElement(MessageVersion.Soap12WSAddressing10, System.Text.Encoding.UTF8), new HttpTransportBindingElement());
+            }
 
             ApiKlient = new UslugaBIRzewnPublClient(binding, new EndpointAddress(EndpointAddress));
             ApiKlient.Open();

@@ -20,12 +20,6 @@ namespace Widok
 {
     public class LoginForm : System.Windows.Forms.Form
     {
-        private const int VK_NUMLOCK = 0x90;
-        private const int VK_CAPSLOCK = 0x14;
-
-        [DllImport("user32.dll", ExactSpelling = true, CharSet = CharSet.Auto)]
-        public static extern short GetKeyState(int keyCode);
-
         private Janus.Windows.EditControls.UIProgressBar uiProgressBar;
         private ApplicationInitializer _initializer;
         private bool _firstRun = true;
@@ -288,7 +282,7 @@ namespace Widok
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Bestia:  logowanie";
-            this.Activated += new System.EventHandler(this.LoginForm_Activated);
+            this.Shown += new System.EventHandler(this.LoginForm_Activated);
             this._uiPanel1.ResumeLayout(false);
             this._uiPanel1.PerformLayout();
             this.ResumeLayout(false);
@@ -657,8 +651,8 @@ namespace Widok
 
         private void HandleKeyDown (object sender, KeyEventArgs e)
         {
-            bool isNumOn = (GetKeyState(VK_NUMLOCK) & 1) != 0;
-            bool isCapsOn = (GetKeyState(VK_CAPSLOCK) & 1) != 0;
+            bool isNumOn = Control.IsKeyLocked(Keys.NumLock);
+            bool isCapsOn = Control.IsKeyLocked(Keys.CapsLock);
 
             if (!isNumOn && !isCapsOn)
             {
@@ -672,8 +666,8 @@ namespace Widok
 
         private void CheckLockState(object sender, EventArgs e)
         {
-            bool isNumOn = (GetKeyState(VK_NUMLOCK) & 1) != 0;
-            bool isCapsOn = (GetKeyState(VK_CAPSLOCK) & 1) != 0;
+            bool isNumOn = Control.IsKeyLocked(Keys.NumLock);
+            bool isCapsOn = Control.IsKeyLocked(Keys.CapsLock);
 
             if (!isNumOn && !isCapsOn)
             {

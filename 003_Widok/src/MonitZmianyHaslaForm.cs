@@ -50,6 +50,7 @@ namespace Widok
 		{
 			if( disposing )
 			{
+				AbstractDomainClass.DomainDialogE -= new DomainDialogEventHandler(DomainDialogE);
 				if(components != null)
 				{
 					components.Dispose();

@@ -154,7 +154,7 @@ namespace Velletec.Library.UserAccess
 		/// <summary>
 		/// True when the login exists, is not blocked and the password matches; the user is then
 		/// the logged one. Throws HaveToChangePasswordException (the user logged in) when the user
-		/// must change the password first.
+		/// must change the password first. A failed try is counted by the caller (the login form).
 		/// </summary>
 		public bool LoginUser(string login, string password)
 		{
@@ -166,11 +166,7 @@ namespace Velletec.Library.UserAccess
 			if (Flag(row, "usr_Blocked") || Flag(row, "usr_IsBlocked"))
 				return false;
 			if (!string.Equals(row["usr_Password"] as string, HashPassword(password), StringComparison.Ordinal))
-			{
-				Db.Execute("UPDATE AppUser SET usr_NumberOfFailedLoginAttempts = ISNULL(usr_NumberOfFailedLoginAttempts, 0) + 1, usr_DateOfLastUnsuccessfulLogin = @now WHERE usr_ID = @id",
-					"@now", DateTime.Now, "@id", id);
 				return false;
-			}
 			Db.Execute("UPDATE AppUser SET usr_DateOfPrevSuccessfulLogin = usr_DateOfLastSuccessfulLogin, usr_DateOfLastSuccessfulLogin = @now, usr_NumberOfFailedLoginAttempts = 0 WHERE usr_ID = @id",
 				"@now", DateTime.Now, "@id", id);
 			if (!_users.Contains(id))

@@ -112,7 +112,7 @@ namespace Model.Administracja
         private DataView tabela_Dv;
         private DBWrapper.Administracja.DBEventLog _dbWrapper;
 
-        public string[] EventDomainsNames = new string[] {"Ogólne", "Administracja", "Sprawozdania", "Uchwały", "Komunikacja"};
+        public string[] EventDomainsNames = new string[] {"Ogólne", "Administracja", "Sprawozdania", "Uchwały", "Komunikacja", "Subwencje", "Raporty", "Analiza", "Logowanie"};
         public string[] EventTypesNames = new string[] {"Normalny", "Ostrzeżenie", "Błąd", "Błąd krytyczny"};
         
         /// <summary>
@@ -142,7 +142,7 @@ namespace Model.Administracja
 
         /// <summary>
         /// A filter value of 0 means no filter and sends null to the query. Values 1 and up select
-        /// names from the arrays by index minus one, so Typ above 4 or Dziedzina above 5 throws an
+        /// names from the arrays by index minus one, so a value past the end of its array throws an
         /// exception.
         /// </summary>
         private DataTable PobierzDane()

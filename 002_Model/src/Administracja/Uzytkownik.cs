@@ -515,6 +515,21 @@ namespace Model.Administracja
                 && ostatnie.HasValue && ostatnie.Value.AddMinutes(polityka.LiczbaMinutBlokadyKonta) > DateTime.Now;
         }
 
+        /// <summary>
+        /// Dni do wygaśnięcia hasła (od jego zmiany do końca okresu ważności polityki haseł), gdy
+        /// polityka każe przypominać i zostało ich nie więcej niż dni ostrzeżenia; inaczej null.
+        /// </summary>
+        public static int? PodajDniDoWygasnieciaHasla(string login)
+        {
+            PolitykaHasel polityka = new PolitykaHasel();
+            DataRow dr = WierszUzytkownika("usr_Login", login);
+            DateTime? zmiana = dr == null ? null : Data(dr["usr_PasswordChangedDate"]);
+            if (!zmiana.HasValue || !polityka.CzyGrupaHistoriiEnabled || !polityka.LiczbaDniOstrzPrzedWygasnieciemEnabled)
+                return null;
+            int dni = (zmiana.Value.Date.AddDays(polityka.MaksLiczbaDniWaznosc) - DateTime.Today).Days;
+            return dni <= polityka.LiczbaDniOstrzPrzedWygasnieciem ? (int?)dni : null;
+        }
+
         public static void ZarejestrujNieudaneLogowanie(string login)
         {
             Wykonaj(@"UPDATE AppUser SET usr_NumberOfFailedLoginAttempts = ISNULL(usr_NumberOfFailedLoginAttempts, 0) + 1,

@@ -63,6 +63,48 @@ namespace Model.Administracja
             // only the applications that answer after this point are counted.
             Common.Notifier.Instance.Notify(Common.NotifyChannels.DataBaseUpdater1);
             ZalogowaniUzytkownicy._zalogowaniUzytkownicy.UsunInformacjeOZalogowanychAplikacjach();
+            // This program does not hear its own question, so it reports in itself.
+            if (_zgloszona)
+                ZarejestrujAplikacje();
+        }
+
+        private static bool _zgloszona;
+
+        /// <summary>
+        /// Zgłasza ten program zalogowanego użytkownika w ad_ZalogowaneAplikacje i odtąd odpowiada
+        /// zgłoszeniem na zapytanie innych programów (kanał DataBaseUpdater1).
+        /// </summary>
+        public static void ZglosAplikacje()
+        {
+            ZarejestrujAplikacje();
+            if (!_zgloszona)
+                Common.Notifier.Instance.NotifiedFromOthers += new PelveVia.DbNotifier.NotifiedEventHandler(Notifier_NotifiedFromOthers);
+            _zgloszona = true;
+        }
+
+        /// <summary>
+        /// Koniec pracy programu: jego zgłoszenie znika z listy.
+        /// </summary>
+        public static void WycofajAplikacje()
+        {
+            if (!_zgloszona)
+                return;
+            Common.Notifier.Instance.NotifiedFromOthers -= new PelveVia.DbNotifier.NotifiedEventHandler(Notifier_NotifiedFromOthers);
+            _zgloszona = false;
+            new DBWrapper.Administracja.DBDatabaseUpdate().WyrejestrujAplikacje(new System.Guid(Common.Notifier.Instance.ApplicationID));
+        }
+
+        private static void Notifier_NotifiedFromOthers(object sender, PelveVia.DbNotifier.NotifierEventArgs args)
+        {
+            if (args.NotifiedChannels.Contains(Common.NotifyChannels.DataBaseUpdater1))
+                ZarejestrujAplikacje();
+        }
+
+        private static void ZarejestrujAplikacje()
+        {
+            Velletec.Library.UserAccess.AclElements.AclUser uzytkownik = DBWrapper.ACL.Manager.Acl.LoggedUser;
+            new DBWrapper.Administracja.DBDatabaseUpdate().ZarejestrujAplikacje(new System.Guid(Common.Notifier.Instance.ApplicationID),
+                "Bestia", uzytkownik == null ? null : (object)uzytkownik.Id, System.Environment.MachineName);
         }
 
         /// <summary>

@@ -34,6 +34,8 @@ namespace Bestia
 		private UICommand _uiPomoc;
 		private UICommand _uiOProgramie;
 		private UICommand _uiZmianaHasla;
+		private UICommand _uiKopiaBazy;
+		private UICommand _uiPrzywrocBaze;
 		private Panel _uiNawigatoryPanel;
 		private TabControl _uiModuly;
 		private Splitter _uiNawigatorySplitter;
@@ -48,6 +50,7 @@ namespace Bestia
 			DodajNawigatory();
 			DodajPanelKontekstu();
 			PokazStroneDomowa();
+			Model.Administracja.ZalogowaniUzytkownicy.ZglosAplikacje();
 		}
 
 		private void InitializeComponent()
@@ -66,6 +69,8 @@ namespace Bestia
 			_uiPomoc = new UICommand("_uiPomoc", "Pomo&c");
 			_uiOProgramie = new UICommand("_uiOProgramie", "&O programie");
 			_uiZmianaHasla = new UICommand("_uiZmianaHasla", "&Zmiana hasła");
+			_uiKopiaBazy = new UICommand("_uiKopiaBazy", "Kopia &bazy danych...");
+			_uiPrzywrocBaze = new UICommand("_uiPrzywrocBaze", "&Przywróć bazę danych...");
 			_uiNawigatoryPanel = new Panel();
 			_uiModuly = new TabControl();
 			_uiNawigatorySplitter = new Splitter();
@@ -84,12 +89,14 @@ namespace Bestia
 			_uiPlik.Commands.AddRange(new UICommand[] {
 				new UICommand("_uiStronaDomowa", "&Strona domowa"),
 				new UICommand("_uiZmianaHasla", "&Zmiana hasła"),
+				new UICommand("_uiKopiaBazy", "Kopia &bazy danych..."),
+				new UICommand("_uiPrzywrocBaze", "&Przywróć bazę danych..."),
 				new UICommand("_uiKoniec", "&Koniec") });
 			_uiWidok.Commands.AddRange(new UICommand[] {
 				new UICommand("_uiNawigatory", "&Nawigator modułów"),
 				new UICommand("_uiPanelKontekstu", "Panel &kontekstu") });
 			_uiPomoc.Commands.Add(new UICommand("_uiOProgramie", "&O programie"));
-			uiCommandManager.Commands.AddRange(new UICommand[] { _uiPlik, _uiStronaDomowa, _uiKoniec, _uiWidok, _uiNawigatory, _uiPanelKontekstu, _uiPomoc, _uiOProgramie, _uiZmianaHasla });
+			uiCommandManager.Commands.AddRange(new UICommand[] { _uiPlik, _uiStronaDomowa, _uiKoniec, _uiWidok, _uiNawigatory, _uiPanelKontekstu, _uiPomoc, _uiOProgramie, _uiZmianaHasla, _uiKopiaBazy, _uiPrzywrocBaze });
 			uiCommandManager.CommandClick += new CommandEventHandler(uiCommandManager_CommandClick);
 
 			_uiMenu.CommandBarType = CommandBarType.Menu;
@@ -216,6 +223,12 @@ namespace Bestia
 				case "_uiZmianaHasla":
 					BestiaObjectViewer.DisplayObject(new Model.Administracja.Haslo());
 					break;
+				case "_uiKopiaBazy":
+					UtworzKopieBazy();
+					break;
+				case "_uiPrzywrocBaze":
+					PrzywrocBaze();
+					break;
 				case "_uiNawigatory":
 					_uiNawigatoryPanel.Visible = _uiNawigatorySplitter.Visible = !_uiNawigatoryPanel.Visible;
 					_uiNawigatory.IsChecked = _uiNawigatoryPanel.Visible;
@@ -229,6 +242,28 @@ namespace Bestia
 						"O programie", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					break;
 			}
+		}
+
+		protected override void OnShown(EventArgs e)
+		{
+			base.OnShown(e);
+			PrzypomnijOZmianieHasla();
+		}
+
+		/// <summary>
+		/// Hasło zalogowanego użytkownika wygasa w dniach ostrzeżenia polityki haseł: przypomnienie,
+		/// z którego „Zmień hasło” otwiera zmianę hasła.
+		/// </summary>
+		private void PrzypomnijOZmianieHasla()
+		{
+			if (DBWrapper.ACL.Manager.Acl.LoggedUser == null)
+				return;
+			int? dni = Model.Administracja.Uzytkownik.PodajDniDoWygasnieciaHasla(DBWrapper.ACL.Manager.Acl.LoggedUser.Name);
+			if (!dni.HasValue)
+				return;
+			using (Widok.MonitZmianyHaslaForm monit = new Widok.MonitZmianyHaslaForm(dni.Value))
+				if (monit.ShowDialog(this) == DialogResult.OK)
+					BestiaObjectViewer.DisplayObject(new Model.Administracja.Haslo());
 		}
 
 		/// <summary>
@@ -250,11 +285,13 @@ namespace Bestia
 		}
 
 		/// <summary>
-		/// Koniec pracy: blokady zalogowanego użytkownika (logowania, sprawozdań) przestają obowiązywać.
+		/// Koniec pracy: blokady zalogowanego użytkownika (logowania, sprawozdań) przestają obowiązywać,
+		/// program znika z listy zalogowanych.
 		/// </summary>
 		protected override void OnFormClosed(FormClosedEventArgs e)
 		{
 			base.OnFormClosed(e);
+			Model.Administracja.ZalogowaniUzytkownicy.WycofajAplikacje();
 			if (DBWrapper.ACL.Manager.Acl.LoggedUser != null)
 				Model.Administracja.ListaBlokad.UsunBlokadyUzytkownika(DBWrapper.ACL.Manager.Acl.LoggedUser.Id);
 		}

@@ -32,6 +32,7 @@ namespace Bestia
 			{
 				using (DBSettingsForm okno = new DBSettingsForm(Config.dbSettings))
 				{
+					okno.ShowInfoAboutClosingApplication = false;
 					okno.AddEmptyDatabase = true;
 					okno.AddDatabese += new AddDatabeseEventHandler(ApplicationInitializer.DodajBaze);
 					if (okno.ShowDialog() != DialogResult.OK)

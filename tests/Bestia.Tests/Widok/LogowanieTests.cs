@@ -1,0 +1,129 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Bestia.Tests.Model;
+using DBWrapper.ACL;
+using Model.Administracja;
+using Model.Common;
+using PelveVia.Ui;
+using Velletec.Library.DbWrapper;
+using Widok;
+using Widok.Administracja;
+using Widok.Common;
+using Xunit;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Za krokiem licencji: nieudane logowania w LoginForm wobec progu blokady polityki haseł, przypomnienie o
+	/// wygasającym haśle w oknie głównym, dziedziny zdarzeń w Dzienniku zdarzeń.
+	/// </summary>
+	[Collection("Database")]
+	public class LogowanieTests : IDisposable
+	{
+		private SubSystemFactory _poprzedniaFabryka;
+
+		public void Dispose()
+		{
+			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
+			Licencja.Reset();
+		}
+
+		private static object Wykonaj(string sql, object data = null)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@data", data ?? DBNull.Value);
+			return cmd.ExecuteScalar();
+		}
+
+		private static void Zaloguj(LoginForm okno, string login, string haslo)
+		{
+			((Control)typeof(LoginForm).GetField("_uiLoginTextBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno)).Text = login;
+			((Control)typeof(LoginForm).GetField("_uiPasswordTextBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno)).Text = haslo;
+			typeof(LoginForm).GetMethod("_uiOkButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { null, EventArgs.Empty });
+		}
+
+		[Fact]
+		public void Dwa_bledne_hasla_przy_progu_trzech_zostawiaja_konto_otwarte_trzecie_je_blokuje()
+		{
+			TestServer.CreateProgramDatabase("bestia_logowanie_proby");
+			Wykonaj("UPDATE ad_PolitykaHasel SET ph_Wymuszaj = 1, ph_CzyGrupaBlokady = 1, ph_ProgBlokadyKonta = 3 WHERE ph_Typ = 0");
+			using (LoginForm okno = new LoginForm())
+			{
+				Zaloguj(okno, "sysadmin", "zle");
+				Zaloguj(okno, "sysadmin", "zle");
+				Assert.Equal(2, Wykonaj("SELECT usr_NumberOfFailedLoginAttempts FROM AppUser WHERE usr_Login = 'sysadmin'"));
+				Assert.False(Uzytkownik.CzyCzasowoZablokowany("sysadmin"));
+				Zaloguj(okno, "sysadmin", "zle");
+				Assert.True(Uzytkownik.CzyCzasowoZablokowany("sysadmin"));
+			}
+		}
+
+		[Fact]
+		public void Haslo_wygasajace_w_dniach_ostrzezenia_przypomina_sie_a_Zmien_haslo_otwiera_zmiane_hasla()
+		{
+			TestServer.CreateProgramDatabase("bestia_logowanie_wygasanie");
+			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
+			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(new JstFactory());
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			LicencjaTestowa.WybierzJednostkiSesji();
+			Wykonaj(@"UPDATE ad_PolitykaHasel SET ph_Wymuszaj = 1, ph_CzyGrupaHistorii = 1, ph_MaksLiczbaDniWaznosc = 30,
+				ph_CzyAktywna_LiczbaDniOstrzPrzedWygasnieciem = 1, ph_LiczbaDniOstrzPrzedWygasnieciem = 5 WHERE ph_Typ = 0");
+			Wykonaj("UPDATE AppUser SET usr_PasswordChangedDate = @data", DateTime.Today.AddDays(-27));
+
+			string monit = null;
+			using (Timer zegar = new Timer())
+			using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
+			{
+				zegar.Interval = 200;
+				zegar.Tick += delegate
+				{
+					MonitZmianyHaslaForm forma = Application.OpenForms.OfType<MonitZmianyHaslaForm>().FirstOrDefault();
+					if (forma == null)
+						return;
+					monit = forma.Controls[0].Controls.OfType<Label>().Single().Text;
+					forma.Controls[0].Controls.OfType<Button>().Single(b => b.Text == "Zmień hasło").PerformClick();
+				};
+				zegar.Start();
+				okno.Show();
+				TabControl zakladki = okno.Controls.OfType<TabControl>().Single();
+				for (int i = 0; i < 100 && !(zakladki.SelectedTab.Controls[0] is HasloContent); i++)
+				{
+					Application.DoEvents();
+					System.Threading.Thread.Sleep(50);
+				}
+				Assert.Equal(" Hasło wygasa za: 3 dni", monit);
+				Assert.IsType<HasloContent>(zakladki.SelectedTab.Controls[0]);
+			}
+		}
+
+		[Fact]
+		public void Kazda_dziedzina_zdarzen_zapisuje_sie_i_pokazuje_w_dzienniku_zdarzen()
+		{
+			TestServer.CreateProgramDatabase("bestia_dziennik_zdarzen");
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			EventLog dziennik = EventLog.Instance;
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				okno.Show();
+				BestiaObjectViewer.DisplayObject(dziennik);
+				Application.DoEvents();
+				EventLogContent ekran = Assert.IsType<EventLogContent>(((TabControl)okno.Controls[0]).SelectedTab.Controls[0]);
+				ComboBox dziedziny = (ComboBox)typeof(EventLogContent).GetField("uiDziedzinaComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran);
+				foreach (EventDomain dziedzina in Enum.GetValues(typeof(EventDomain)))
+				{
+					Assert.True(dziennik.LogEvent("Zdarzenie " + dziedzina, dziedzina));
+					// Wybór dziedziny na liście ekranu, zatwierdzony jak przy opuszczeniu pola.
+					dziedziny.SelectedIndex = (int)dziedzina + 1;
+					dziedziny.DataBindings["SelectedIndex"].WriteValue();
+					Assert.Equal(new[] { "Zdarzenie " + dziedzina }, dziennik.Pozycje.ToTable().Rows.Cast<DataRow>().Select(r => r["log_Text"]));
+				}
+				dziedziny.SelectedIndex = 0;
+				dziedziny.DataBindings["SelectedIndex"].WriteValue();
+			}
+		}
+	}
+}

@@ -1173,11 +1173,14 @@ namespace Velletec.Utils.ReportTool
                 {
                     // SQL Server's FMTONLY returns only column metadata, so each data source
                     // yields an empty table with the right schema without running the query; the
-                    // trailing "off" restores normal execution on that connection.
+                    // trailing "off" restores normal execution on that connection. The other
+                    // servers give the columns of the query through the wrapper's empty table.
                     string filterStructure = "set fmtonly on;\n\n"; ;
                     filterStructure += item.Sql;
                     filterStructure += "\n\nset fmtonly off;\n";
-                    DataTable dt = ((IDBWrapper)((IDynamicWrapper)WrapperFactory.Instance.GetWrapper("DynamicWrapper", filterStructure))).GetTable();
+                    DataTable dt = WrapperFactory.Instance.Serwer == DBServer.MSSQL
+                        ? ((IDBWrapper)((IDynamicWrapper)WrapperFactory.Instance.GetWrapper("DynamicWrapper", filterStructure))).GetTable()
+                        : ((IDynamicWrapper)WrapperFactory.Instance.GetWrapper("DynamicWrapper", item.Sql)).GetEmptyTable();
                     dt.TableName = item.Name;
                     ds.Tables.Add(dt);
                 }

@@ -8,8 +8,9 @@ using System.Xml.Serialization;
 namespace PerpetuumSoft.Framework.Serialization
 {
 	/// <summary>
-	/// Reads an object written as XML: the root element names the type (a loaded type of that name that
-	/// implements IXmlSerializable), which then reads itself.
+	/// Reads an object written as XML: the root element names the type (a type of that name in a
+	/// PerpetuumSoft assembly, loaded or referenced by a loaded one, that implements IXmlSerializable),
+	/// which then reads itself.
 	/// </summary>
 	public class XSerializationManager
 	{
@@ -17,6 +18,9 @@ namespace PerpetuumSoft.Framework.Serialization
 		{
 			reader.MoveToContent();
 			string name = reader.LocalName;
+			foreach (var reference in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a => a.GetReferencedAssemblies()).ToList())
+				if (reference.Name.StartsWith("PerpetuumSoft", StringComparison.Ordinal))
+					System.Reflection.Assembly.Load(reference);
 			Type type = AppDomain.CurrentDomain.GetAssemblies()
 				.Where(a => a.GetName().Name.StartsWith("PerpetuumSoft", StringComparison.Ordinal))
 				.SelectMany(a => a.GetTypes())

@@ -5,6 +5,8 @@ using System.Globalization;
 using Velletec.Library.UserAccess;
 using Velletec.Library.UserAccess.AclElements;
 using Velletec.Library.UserAccess.Collections;
+using Velletec.Utils.ReportTool;
+using Velletec.Utils.ReportTool.Model;
 
 namespace DBWrapper.ACL
 {
@@ -37,7 +39,10 @@ namespace DBWrapper.ACL
 		public static bool LoginUser(string login, string haslo)
 		{
 			opcjeUzytkownika = null;
-			return Acl.LoginUser(login, haslo);
+			bool zalogowany = Acl.LoginUser(login, haslo);
+			if (zalogowany)
+				UstawPrawaRaportow();
+			return zalogowany;
 		}
 
 		/// <summary>
@@ -72,6 +77,44 @@ namespace DBWrapper.ACL
 		public static void updateReportGlobalRights()
 		{
 			Acl.Refresh();
+			if (Acl.LoggedUser != null)
+				UstawPrawaRaportow();
+		}
+
+		/// <summary>
+		/// Gives the report tool the logged user's rights: viewing from the access to the Raporty
+		/// module, adding, editing and deleting from the report templates' domain, sharing from the
+		/// editing of roles, and each report's and group's own from its domain's verbs on it. The
+		/// user owns what the user saves.
+		/// </summary>
+		private static void UstawPrawaRaportow()
+		{
+			RightsManager.GlobalRights.CanViewReports = RightsManager.GlobalRights.CanViewGroups = UserHasAccess(Raporty.Dostep);
+			RightsManager.GlobalRights.CanAddReports = RightsManager.GlobalRights.CanAddGroups = UserHasAccess(Administracja_SzablonRaportu.Dodawanie);
+			RightsManager.GlobalRights.CanEditReports = RightsManager.GlobalRights.CanEditGroups = UserHasAccess(Administracja_SzablonRaportu.Edytowanie);
+			RightsManager.GlobalRights.CanDeleteReports = RightsManager.GlobalRights.CanDeleteGroups = UserHasAccess(Administracja_SzablonRaportu.Usuwanie);
+			RightsManager.GlobalRights.CanShareReports = UserHasAccess(Administracja_Rola.Edytowanie);
+			ReportEngine.Config.OwnerId = Acl.LoggedUser.Id;
+			ReportEngine.Config.Owner = Acl.LoggedUser.Name;
+			RightsManager.RightsChangeRequest -= PrawaElementow;
+			RightsManager.RightsChangeRequest += PrawaElementow;
+		}
+
+		/// <summary>
+		/// The rights of the reports and groups the tool asks for: the logged user's verbs of
+		/// Raporty_Raport or Raporty_GrupaRaportów on each.
+		/// </summary>
+		private static void PrawaElementow(object sender, RightsChangeRequestEventArgs e)
+		{
+			foreach (ElementRights prawa in e.ElementRightsCollection)
+			{
+				ReportRights raport = prawa as ReportRights;
+				AclDomain domena = raport != null ? Raporty_Raport.Domain : Raporty_GrupaRaportow.Domain;
+				Guid id = raport != null ? raport.ReportId : ((ReportGroupRights)prawa).ReportGroupID;
+				prawa.CanView = UserHasAccess(domena.Verbs["Czytanie"], id);
+				prawa.CanEdit = UserHasAccess(domena.Verbs["Edytowanie"], id);
+				prawa.CanDelete = UserHasAccess(domena.Verbs["Usuwanie"], id);
+			}
 		}
 
 		public static SystemOptions OpcjeSystemowe

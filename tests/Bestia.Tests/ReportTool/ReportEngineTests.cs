@@ -1,42 +1,57 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DBWrapper.ACL;
+using Model.Administracja;
+using PelveVia.Ui;
 using Velletec.Library.DbWrapper;
 using Velletec.Utils.ReportTool;
 using Velletec.Utils.ReportTool.DbWrapper;
 using Velletec.Utils.ReportTool.Model;
+using Widok.Administracja;
+using Widok.Common;
 using Xunit;
 
 namespace Bestia.Tests.ReportTool
 {
 	/// <summary>
-	/// A report stored with its version in the rt_* tables of the program's schema, run on a filter value and exported.
+	/// A report stored with its version in the rt_* tables of the program's schema, run on a filter value and exported;
+	/// run from the filter form in the main window; listed by the logged user's rights; the same on PostgreSQL.
 	/// </summary>
 	[Collection("Database")]
 	public class ReportEngineTests
 	{
 		private const string Template = "<Document Name=\"Kwoty\" Title=\"Kwoty wg roku\"><Page Name=\"Page1\" Orientation=\"Portrait\" /></Document>";
 
-		public ReportEngineTests()
+		private static void TabelaKwot(DbConnection polaczenie)
 		{
-			string cs = TestServer.CreateDatabase("reporttool_" + Guid.NewGuid().ToString("N"));
-			typeof(global::DBWrapper.Raporty.DBReportWrapper).Assembly.GetManifestResourceNames();
-			new DbUpdater(cs).UpdateDatabase();
-			WrapperFactory.Instance.ConnectionString = cs;
-			new SqlCommand(@"CREATE TABLE test_kwoty (rok int NOT NULL, kwota decimal(18,2) NOT NULL)
-				INSERT INTO test_kwoty VALUES (2023, 10.50)
-				INSERT INTO test_kwoty VALUES (2024, 20.25)
-				INSERT INTO test_kwoty VALUES (2024, 4.75)", AbstractMSSQLWrapper.Connection).ExecuteNonQuery();
+			DbCommand cmd = polaczenie.CreateCommand();
+			cmd.CommandText = @"CREATE TABLE test_kwoty (rok int NOT NULL, kwota decimal(18,2) NOT NULL);
+				INSERT INTO test_kwoty VALUES (2023, 10.50);
+				INSERT INTO test_kwoty VALUES (2024, 20.25);
+				INSERT INTO test_kwoty VALUES (2024, 4.75)";
+			cmd.ExecuteNonQuery();
+		}
+
+		private static void BazaProgramu()
+		{
+			TestServer.CreateProgramDatabase("reporttool_" + Guid.NewGuid().ToString("N"));
+			TabelaKwot(AbstractMSSQLWrapper.Connection);
 		}
 
 		/// <summary>
 		/// A form with the text filter Rok and the data source Tabela reading the filter's table.
 		/// </summary>
-		private static string FilterForm()
+		private static string FilterForm(string tabelaFiltra)
 		{
 			ReportForm form = new ReportForm();
-			((ReportDataSource)form.DataSources[0]).Sql = "SELECT rok, kwota FROM test_kwoty WHERE rok IN (SELECT CAST(wartosc AS int) FROM [#Rok]) ORDER BY kwota";
+			((ReportDataSource)form.DataSources[0]).Sql = "SELECT rok, kwota FROM test_kwoty WHERE rok IN (SELECT CAST(wartosc AS int) FROM " + tabelaFiltra + ") ORDER BY kwota";
 			GroupGrid group = new GroupGrid { ReportForm = form };
 			TextBoxControl rok = new TextBoxControl { Grid = group };
 			rok.Row = 1;
@@ -46,33 +61,30 @@ namespace Bestia.Tests.ReportTool
 			return form.WriteXml();
 		}
 
-		private static Guid SaveReport()
+		private static Guid SaveGroup()
 		{
 			IDBWrapper groups = WrapperFactory.Instance.GetWrapper("ReportGroupWrapper");
 			DataTable group = groups.GetEmptyTable();
 			Guid groupId = Guid.NewGuid();
-			group.Rows.Add(groupId, "Finanse", DBNull.Value);
+			group.Rows.Add(group.Columns[0].DataType == typeof(string) ? (object)groupId.ToString() : groupId, "Finanse", DBNull.Value);
 			groups.UpdateTable(group);
+			return groupId;
+		}
 
+		private static Guid SaveReport(Guid groupId, string name, string tabelaFiltra)
+		{
 			Report report = new Report(groupId, true);
-			report.ReportName = "Kwoty wg roku";
-			report.Filter = FilterForm();
+			report.ReportName = name;
+			report.Filter = FilterForm(tabelaFiltra);
 			report.PresentationType = TypeProvider.PresentationType.Report2;
 			report.PresentationDataAsString = Template;
 			report.SaveReport(false);
 			return report.ReportId;
 		}
 
-		[Fact]
-		public void ZapisanyRaportDajeDaneWedlugFiltraIEksportujeSieDoPdf()
+		/// <summary>The rows of Tabela that the report is bound to, generated to a PDF on the filter value 2024.</summary>
+		private static DataTable RunToPdf(Guid reportId)
 		{
-			Guid reportId = SaveReport();
-			IReportWrapper reports = (IReportWrapper)WrapperFactory.Instance.GetWrapper("ReportWrapper");
-			Report stored = new Report(reports.GetLastVersion(reportId));
-			Assert.Equal("Kwoty wg roku", stored.ReportName);
-			Assert.Equal("0.0", stored.Version);
-			Assert.Equal(TypeProvider.PresentationType.Report2, stored.PresentationType);
-
 			DataSet data = null;
 			BeforeDataBindEventHandler capture = (sender, args) => data = args.Data;
 			ReportEngine.BeforeDataBind += capture;
@@ -82,19 +94,184 @@ namespace Bestia.Tests.ReportTool
 				SimpleParameterCollection parameters = new SimpleParameterCollection();
 				parameters.Add("Rok", "2024");
 				Assert.True(new ReportEngine().GenerateReportToPdf(reportId, parameters, pdf));
-
-				DataTable tabela = data.Tables["Tabela"];
-				Assert.Equal(2, tabela.Rows.Count);
-				Assert.Equal(4.75m, tabela.Rows[0]["kwota"]);
-				Assert.Equal(20.25m, tabela.Rows[1]["kwota"]);
-				byte[] file = File.ReadAllBytes(pdf);
-				Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(file, 0, 4));
+				Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(pdf), 0, 4));
+				return data.Tables["Tabela"];
 			}
 			finally
 			{
 				ReportEngine.BeforeDataBind -= capture;
 				File.Delete(pdf);
 			}
+		}
+
+		[Fact]
+		public void ZapisanyRaportDajeDaneWedlugFiltraIEksportujeSieDoPdf()
+		{
+			BazaProgramu();
+			Guid reportId = SaveReport(SaveGroup(), "Kwoty wg roku", "[#Rok]");
+			IReportWrapper reports = (IReportWrapper)WrapperFactory.Instance.GetWrapper("ReportWrapper");
+			Report stored = new Report(reports.GetLastVersion(reportId));
+			Assert.Equal("Kwoty wg roku", stored.ReportName);
+			Assert.Equal("0.0", stored.Version);
+			Assert.Equal(TypeProvider.PresentationType.Report2, stored.PresentationType);
+
+			DataTable tabela = RunToPdf(reportId);
+			Assert.Equal(new[] { 4.75m, 20.25m }, tabela.Rows.Cast<DataRow>().Select(r => (decimal)r["kwota"]));
+		}
+
+		/// <summary>
+		/// The report's filter form in a tab of the main window: the value typed in the text filter, the fields left, OK;
+		/// the rendered report takes the form's place. An unknown report ends in a message.
+		/// </summary>
+		[Fact]
+		public void OkFormatkiFiltrowPokazujeWygenerowanyRaportWZakladce()
+		{
+			BazaProgramu();
+			Guid reportId = SaveReport(SaveGroup(), "Kwoty wg roku", "[#Rok]");
+			List<string> komunikaty = new List<string>();
+			using (Timer zegar = new Timer { Interval = 100 })
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				zegar.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+					{
+						komunikaty.AddRange(f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(p => p.FieldType == typeof(string)).Select(p => (string)p.GetValue(f)));
+						f.Close();
+					}
+				};
+				zegar.Start();
+				okno.Show();
+				TabControl zakladki = (TabControl)okno.Controls[0];
+				BestiaObjectViewer.DisplayReport(null, reportId, new SimpleParameterCollection());
+				Application.DoEvents();
+				AbstractContent zawartosc = (AbstractContent)zakladki.SelectedTab.Controls[0];
+				UiReportForm formatka = Assert.IsType<UiReportForm>(zawartosc.Controls[0]);
+				Assert.Equal("Kwoty wg roku", zakladki.SelectedTab.Text);
+				UiTextBoxControl rok = Wszystkie(formatka).OfType<UiTextBoxControl>().Single();
+				rok.Text = "2024";
+				zawartosc.ValidateChildren();
+				Wszystkie(formatka).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+				Application.DoEvents();
+
+				Assert.Equal(1, zakladki.TabCount);
+				UiAbstractReport raport = Assert.IsAssignableFrom<UiAbstractReport>(zakladki.SelectedTab.Controls[0].Controls[0]);
+				Assert.Equal("Kwoty wg roku", raport.ReportName);
+				DataGridView siatka = Wszystkie(raport).OfType<DataGridView>().First();
+				Assert.Equal(new[] { 4.75m, 20.25m }, ((DataTable)siatka.DataSource).Rows.Cast<DataRow>().Select(r => (decimal)r["kwota"]));
+
+				Guid nieznany = Guid.NewGuid();
+				BestiaObjectViewer.DisplayReport(null, nieznany, new SimpleParameterCollection());
+				Assert.Contains(komunikaty, k => k != null && k.Contains("Raport o ID = " + nieznany + " nie istnieje."));
+				Assert.Equal(1, zakladki.TabCount);
+			}
+		}
+
+		private static IEnumerable<Control> Wszystkie(Control c)
+		{
+			foreach (Control d in c.Controls)
+			{
+				yield return d;
+				foreach (Control e in Wszystkie(d))
+					yield return e;
+			}
+		}
+
+		private static string[] ListaRaportow()
+		{
+			ListaSzablonyRaportyContent lista = new ListaSzablonyRaportyContent(new ListaSzablonyRaporty());
+			TreeView drzewo = Wszystkie(lista).OfType<TreeView>().Single();
+			return drzewo.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>().Select(r => g.Text + "/" + r.Text)).ToArray();
+		}
+
+		/// <summary>
+		/// The report list shows the logged user what the ACL lets the user read: a user of a role that reads reports,
+		/// denied one of them, lists the other; the administrator lists both.
+		/// </summary>
+		[Fact]
+		public void ListaSzablonowPokazujeRaportyWedlugPrawZalogowanego()
+		{
+			BazaProgramu();
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			Guid groupId = SaveGroup();
+			Guid tajny = SaveReport(groupId, "Tajny", "[#Rok]");
+			SaveReport(groupId, "Jawny", "[#Rok]");
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO AppUser (usr_ID, usr_Login, usr_Password, usr_Blocked, usr_IsBlocked, usr_EnforceChangingPassword, usr_PasswordChangedDate) VALUES (@jan, N'jan', @haslo, 0, 0, 0, GETDATE())
+				INSERT INTO AppRole (rol_ID, rol_Name, rol_Description, rol_IsSystem) VALUES (@jan, N'jan', N'', 0)
+				INSERT INTO AppRole (rol_ID, rol_Name, rol_Description, rol_IsSystem) VALUES (@rola, N'Czytelnicy raportów', N'', 0)
+				INSERT INTO AppRoleTree2 (rotr_ID, rotr_Child_rol_ID, rotr_Parent_rol_ID, rotr_IsHidden) VALUES (NEWID(), @jan, @rola, 0)
+				INSERT INTO AppAccessControlList (acl_ID, acl_EntityID, acl_rol_ID, acl_vrb_ID, acl_Permission, acl_IsPrivate)
+				SELECT NEWID(), NULL, @rola, v.vrb_ID, 1, 0 FROM AppAclVerb v INNER JOIN AppAclDomain d ON d.dom_ID = v.vrb_Dom_ID
+				WHERE d.dom_Name IN (N'Raporty', N'Raporty_Raport', N'Raporty_GrupaRaportów')
+				INSERT INTO AppAccessControlList (acl_ID, acl_EntityID, acl_rol_ID, acl_vrb_ID, acl_Permission, acl_IsPrivate)
+				SELECT NEWID(), @tajny, @jan, v.vrb_ID, 0, 0 FROM AppAclVerb v INNER JOIN AppAclDomain d ON d.dom_ID = v.vrb_Dom_ID
+				WHERE d.dom_Name = N'Raporty_Raport' AND v.vrb_Name = N'Czytanie'", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@jan", Guid.NewGuid());
+			cmd.Parameters.AddWithValue("@rola", Guid.NewGuid());
+			cmd.Parameters.AddWithValue("@tajny", tajny);
+			cmd.Parameters.AddWithValue("@haslo", Velletec.Library.UserAccess.AclManager.HashPassword("Czytelnik2026!"));
+			cmd.ExecuteNonQuery();
+			Manager.Acl.Refresh();
+
+			Assert.Equal(new[] { "Finanse/Jawny", "Finanse/Tajny" }, ListaRaportow());
+			Assert.True(Manager.LoginUser("jan", "Czytelnik2026!"));
+			Assert.Equal(new[] { "Finanse/Jawny" }, ListaRaportow());
+			Assert.False(RightsManager.GlobalRights.CanAddReports);
+		}
+
+		/// <summary>
+		/// The tool on a PostgreSQL database with the shipped rt_* script (where .ci/run started Debian's PostgreSQL and
+		/// set BESTIA_PG_PORT): a report saved, run on the filter value, renamed in place.
+		/// </summary>
+		[PostgreSqlFact]
+		public void NaPostgreSqlRaportZapisujeSieIDajeDaneWedlugFiltra()
+		{
+			string baza = "reporttool_" + Guid.NewGuid().ToString("N");
+			using (Npgsql.NpgsqlConnection serwer = new Npgsql.NpgsqlConnection(PostgreSqlFactAttribute.ConnectionString("postgres")))
+			{
+				serwer.Open();
+				new Npgsql.NpgsqlCommand("CREATE DATABASE " + baza, serwer).ExecuteNonQuery();
+			}
+			string cs = PostgreSqlFactAttribute.ConnectionString(baza);
+			using (Npgsql.NpgsqlConnection polaczenie = new Npgsql.NpgsqlConnection(cs))
+			{
+				polaczenie.Open();
+				new Npgsql.NpgsqlCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlScripts", "rt_PostgreSQL.sql")), polaczenie).ExecuteNonQuery();
+				TabelaKwot(polaczenie);
+			}
+			WrapperFactory.Instance.Serwer = DBServer.PostgreSQL;
+			try
+			{
+				WrapperFactory.Instance.ConnectionString = cs;
+				Guid reportId = SaveReport(SaveGroup(), "Kwoty wg roku", "Rok");
+				RightsManager.RefreshAllRights();
+				Assert.Equal(new[] { 4.75m, 20.25m }, RunToPdf(reportId).Rows.Cast<DataRow>().Select(r => (decimal)r["kwota"]));
+
+				IReportWrapper reports = (IReportWrapper)WrapperFactory.Instance.GetWrapper("ReportWrapper");
+				Report stored = new Report(reports.GetLastVersion(reportId));
+				stored.ReportName = "Kwoty";
+				stored.SaveReport(false);
+				Assert.Equal("Kwoty", new Report(reports.GetLastVersion(reportId)).ReportName);
+			}
+			finally
+			{
+				WrapperFactory.Instance.Serwer = DBServer.MSSQL;
+			}
+		}
+	}
+
+	/// <summary>A test that needs the PostgreSQL server that .ci/run starts (BESTIA_PG_PORT); skipped without it.</summary>
+	public sealed class PostgreSqlFactAttribute : FactAttribute
+	{
+		public PostgreSqlFactAttribute()
+		{
+			if (Environment.GetEnvironmentVariable("BESTIA_PG_PORT") == null)
+				Skip = "Brak serwera PostgreSQL (BESTIA_PG_PORT).";
+		}
+
+		public static string ConnectionString(string baza)
+		{
+			return "Host=127.0.0.1;Port=" + Environment.GetEnvironmentVariable("BESTIA_PG_PORT") + ";Username=postgres;Database=" + baza;
 		}
 	}
 }

@@ -141,6 +141,7 @@ public class Drzewko : AbstractDrzewko
         DodajGalaz(stworzPoddrzewkoKlasyfikacji());
         DodajGalaz(stworzPoddrzewkoRegulyKontrolnej());
         DodajGalaz(stworzPoddrzewkoWidokowObiektow());
+        DodajGalaz(new PozycjaSzablonyRaporty());
         if (Licencja.Instance.TypJednostki != Licencja.TypJednostkiEnum.JO)
             DodajGalaz(stworzPoddrzewkoUkladowKlasyfikacji());
         DodajGalaz(stworzPoddrzewkoUkladuDokumentuPlanistycznego());

@@ -29,9 +29,13 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MySQLWrapper
             this.selectCommand.ExecuteNonQuery();
         }
 
+        /// <summary>
+        /// No SQL Server command exists for this MySQL wrapper, so there is none to keep for the XML
+        /// export.
+        /// </summary>
         public System.Data.SqlClient.SqlCommand GetSqlCommand()
         {
-            throw new System.NotSupportedException();
+            return null;
         }
 
         #endregion

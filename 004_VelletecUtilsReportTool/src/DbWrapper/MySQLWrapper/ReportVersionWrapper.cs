@@ -27,7 +27,7 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MySQLWrapper
 								   rv_version = ?rv_version,
 								   rv_report_rp_ID = ?rv_report_rp_ID,
 								   rv_engine_ver = ?rv_engine_ver,
-								   rv_create_date = GETDATE(),
+								   rv_create_date = CURRENT_TIMESTAMP,
 								   rv_owner = ?rv_owner,
 								   rv_version_stamp = ?rv_version_stamp
 							   WHERE rv_ID = ?rv_ID";

@@ -26,7 +26,7 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MySQLWrapper
             setReportListView();
             setReportLastVersion();
 
-            String sqlCommand = @"SELECT rp_ID, rp_name, rp_owner_ID, rp_state FROM rt_report";
+            String sqlCommand = @"SELECT rp_ID, rp_name, rp_owner_ID, rp_state, rp_servicetype FROM rt_report";
             setExtendedSelectCommand("GetReportRights", new MySqlCommand(sqlCommand), "rp_ID");
             // rozszerzenie metody select o ostatnią wersję szablonu
             sqlCommand = @"SELECT t.rp_ID, t.rv_ID, v.rv_version, v.rv_version_stamp
@@ -129,14 +129,14 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MySQLWrapper
             this.deleteCommand.Parameters.Add(deleteParameter);
 
             // przygotowanie zapytania do wyciągania szablonów
-            String getChildrenSql = @"SELECT t.rp_ID, t.rv_ID, t.rp_name, v.rv_version, v.rv_create_date
+            String getChildrenSql = @"SELECT t.rp_ID, t.rv_ID, t.rp_name, v.rv_version, v.rv_create_date, t.rp_hidden
 											FROM (
 												SELECT rp_ID, (
 													SELECT rv_ID
 													FROM rt_report_version
 													WHERE rv_report_rp_ID = rt_report.rp_ID
 													ORDER BY rv_create_date DESC
-													LIMIT 1) AS rv_ID, rp_name
+													LIMIT 1) AS rv_ID, rp_name, rp_hidden
 												FROM rt_report
 												WHERE rp_grup_rg_ID = ?id) t 
 											INNER JOIN rt_report_version v

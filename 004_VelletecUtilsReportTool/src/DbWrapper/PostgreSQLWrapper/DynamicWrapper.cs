@@ -36,11 +36,12 @@ namespace Velletec.Utils.ReportTool.DbWrapper.PostgreSQLWrapper
 		}
 
 		/// <summary>
-		/// No SQL Server command exists for this PostgreSQL wrapper.
+		/// No SQL Server command exists for this PostgreSQL wrapper, so there is none to keep for the
+		/// XML export.
 		/// </summary>
 		public SqlCommand GetSqlCommand()
 		{
-			throw new NotSupportedException();
+			return null;
 		}
 		#endregion
 	}

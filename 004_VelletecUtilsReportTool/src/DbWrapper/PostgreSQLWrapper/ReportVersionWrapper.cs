@@ -9,8 +9,8 @@ namespace Velletec.Utils.ReportTool.DbWrapper.PostgreSQLWrapper {
 		public ReportVersionWrapper() {
 			this.primaryKey = "rv_ID";
 			this.selectCommand = this.createSelectCommand("rt_report_version", this.primaryKey, NpgsqlTypes.NpgsqlDbType.Varchar);
-			// GETDATE() is a SQL Server function, so rv_create_date is never taken from the
-			// :rv_create_date parameter.
+			// rv_create_date is set by the server on each update, so the :rv_create_date parameter
+			// added below is never used by this SQL.
 			string result = @"UPDATE
 								rt_report_version
 							   SET
@@ -21,7 +21,7 @@ namespace Velletec.Utils.ReportTool.DbWrapper.PostgreSQLWrapper {
 								rv_version = :rv_version,
 								rv_report_rp_ID = :rv_report_rp_ID,
 								rv_engine_ver = :rv_engine_ver,
-								rv_create_date = GETDATE(),
+								rv_create_date = CURRENT_TIMESTAMP,
 								rv_owner = :rv_owner,
 								rv_version_stamp = :rv_version_stamp
 							   WHERE

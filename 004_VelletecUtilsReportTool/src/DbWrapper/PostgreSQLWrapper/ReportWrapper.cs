@@ -18,13 +18,13 @@ namespace Velletec.Utils.ReportTool.DbWrapper.PostgreSQLWrapper
 		{
 			// Each report row is read, deleted and selected by rp_ID.
 			this.primaryKey = "rp_ID";
-			selectCommand = createSelectCommand("rt_report", primaryKey, NpgsqlTypes.NpgsqlDbType.Timestamp);
+			selectCommand = createSelectCommand("rt_report", primaryKey, NpgsqlTypes.NpgsqlDbType.Varchar);
 			setCommands();
 			setReportListView();
 			// setCommands, the list view and the last-version command are registered before the
 			// named commands below, so these all live together in the same command set.
 			setReportLastVersion();
-			string sql = @"SELECT rp_ID, rp_name, rp_owner_ID, rp_state FROM rt_report";
+			string sql = @"SELECT rp_ID, rp_name, rp_owner_ID, rp_state, rp_servicetype FROM rt_report";
 			setExtendedSelectCommand("GetReportRights"
 				, new NpgsqlCommand(sql)
 				, "rp_ID"
@@ -44,7 +44,7 @@ namespace Velletec.Utils.ReportTool.DbWrapper.PostgreSQLWrapper
 					ON t.rv_ID = v.rv_ID
 					WHERE :rp_ID IS NULL OR rp_ID = :rp_ID";
 			NpgsqlCommand command = new NpgsqlCommand(sql);
-			command.Parameters.Add(":rp_ID", NpgsqlTypes.NpgsqlDbType.Timestamp);
+			command.Parameters.Add(":rp_ID", NpgsqlTypes.NpgsqlDbType.Varchar);
 			setExtendedSelectCommand("GetReportCurrentVersion"
 				, command
 				, "rp_ID"
@@ -53,7 +53,7 @@ namespace Velletec.Utils.ReportTool.DbWrapper.PostgreSQLWrapper
 			// reports with no state get state 0. Rows that already have a value are left as they
 			// are.
 			command = new NpgsqlCommand("UPDATE rt_report SET rp_owner_ID = :rp_owner_ID WHERE rp_owner_ID IS NULL; UPDATE rt_report SET rp_state = 0 WHERE rp_state IS NULL");
-			command.Parameters.Add(":rp_owner_ID", NpgsqlTypes.NpgsqlDbType.Timestamp);
+			command.Parameters.Add(":rp_owner_ID", NpgsqlTypes.NpgsqlDbType.Varchar);
 			setCustomCommand("SetReportDefaultOwner",
 				command);
 			// The version wrapper comes from the factory, so GetLastVersionInformation reads
@@ -116,7 +116,7 @@ namespace Velletec.Utils.ReportTool.DbWrapper.PostgreSQLWrapper
 								WHERE t.rp_ID = :rp_ID";
 
 			NpgsqlCommand command = new NpgsqlCommand(sql);
-			command.Parameters.Add(":rp_ID", NpgsqlTypes.NpgsqlDbType.Timestamp);
+			command.Parameters.Add(":rp_ID", NpgsqlTypes.NpgsqlDbType.Varchar);
 			setCustomCommand("LastReportVersionId", command);
 		}
 
@@ -147,21 +147,21 @@ namespace Velletec.Utils.ReportTool.DbWrapper.PostgreSQLWrapper
 			deleteCommand.Parameters.Add(param);
 
 			//get children
-			NpgsqlCommand getChildrenCommand = new NpgsqlCommand(@"SELECT t.rp_ID, t.rv_ID, t.rp_name, v.rv_version, v.rv_create_date
+			NpgsqlCommand getChildrenCommand = new NpgsqlCommand(@"SELECT t.rp_ID, t.rv_ID, t.rp_name, v.rv_version, v.rv_create_date, t.rp_hidden
 																	FROM (
 																		SELECT rp_ID, (
 																			SELECT rv_ID
 																			FROM rt_report_version
 																			WHERE rv_report_rp_ID = rt_report.rp_ID
 																			ORDER BY rv_create_date DESC
-																			LIMIT 1) AS rv_ID, rp_name
+																			LIMIT 1) AS rv_ID, rp_name, rp_hidden
 																		FROM rt_report
 																		WHERE rp_grup_rg_ID = :id) t 
 																	INNER JOIN rt_report_version v
 																	ON t.rv_ID = v.rv_ID
 																	ORDER BY t.rp_name");
 			// :id is a group id here, matched against rp_grup_rg_ID.
-			getChildrenCommand.Parameters.Add(":id", NpgsqlTypes.NpgsqlDbType.Timestamp);
+			getChildrenCommand.Parameters.Add(":id", NpgsqlTypes.NpgsqlDbType.Varchar);
 			setExtendedSelectCommand("GetChildren", getChildrenCommand);
 
 			//get all
@@ -177,7 +177,7 @@ namespace Velletec.Utils.ReportTool.DbWrapper.PostgreSQLWrapper
 									FROM rt_report_version v 
 									WHERE v.rv_report_rp_ID = :id 
 									ORDER BY v.rv_create_date");
-			getChildrenCommand.Parameters.Add(":id", NpgsqlTypes.NpgsqlDbType.Timestamp);
+			getChildrenCommand.Parameters.Add(":id", NpgsqlTypes.NpgsqlDbType.Varchar);
 			setExtendedSelectCommand("GetVersions", getChildrenCommand);
 		}
         #endregion

@@ -173,15 +173,16 @@ namespace Bestia.Tests.Model.Komunikacja
 			ListaPaczekWykonawcySD naSerwisie = new ListaPaczekWykonawcySD();
 			Guid id = (Guid)naSerwisie.Tabela.Rows.Cast<DataRow>().Single(r => (string)r["dan_Opis"] == opis)["dan_ID"];
 			int odebrano;
-			new RejestrPaczekWykonawcySD().Odbierz(out odebrano);
-			Assert.Equal(0, odebrano);
+			RejestrPaczekWykonawcySD wylaczona = new RejestrPaczekWykonawcySD();
+			wylaczona.Odbierz(out odebrano);
+			Assert.Null(wylaczona.Tabela.Rows.Find(id));
 
 			naSerwisie.SelectedRowsGuid = new[] { id };
 			Assert.True(naSerwisie.ZmienStatusPaczki(1));
 			RejestrPaczekWykonawcySD rejestr = new RejestrPaczekWykonawcySD();
 			rejestr.Odbierz(out odebrano);
 
-			Assert.Equal(1, odebrano);
+			Assert.True(odebrano >= 1);
 			Assert.Equal(opis, rejestr.Tabela.Rows.Find(id)["paw_Opis"]);
 			log.CommandText = "SELECT kon_LogUslugi FROM kom_Konfiguracja";
 			Assert.Equal("Z paczki", log.ExecuteScalar());

@@ -565,10 +565,12 @@ namespace Model.Common
 			return usunieto;
 		}
 		/// <summary>
-		/// Subclasses do the actual delete; the base returns true without deleting anything.
+		/// Usuwa zaznaczone elementy, każdy metodą Usun listy.
 		/// </summary>
 		protected virtual bool UsunZaznaczoneElementyZBazy()
 		{
+			foreach (Guid id in SelectedRowsGuid)
+				Usun(id);
 			return true;
 		}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Janus.Windows.UI.CommandBars;
@@ -19,12 +20,21 @@ namespace Widok.Common
 		private AbstractContent _parentContent;
 		private bool _czyPytacOZapisanieDanych = true;
 		private bool _zamykanieBezPytania;
+		private ErrorProvider _uiErrorProvider;
+
+		/// <summary>
+		/// Właściwości stanu kontrolki (czy wolno ją edytować, czy jest widoczna): ich powiązania tylko
+		/// pokazują obiekt, nie przenoszą do niego wartości.
+		/// </summary>
+		private static readonly string[] _wlasciwosciStanu = { "Enabled", "Visible", "ReadOnly", "AllowEditBoolean", "AllowAddNewBoolean", "AllowDeleteBoolean" };
 
 		public BestiaDetailedContent()
 		{
 			components = new Container();
 			uiCommandManager = new UICommandManager(components);
 			uiCommandManager.ContainerControl = this;
+			_uiErrorProvider = new ErrorProvider(components);
+			_uiErrorProvider.BlinkStyle = ErrorBlinkStyle.NeverBlink;
 			this.Closing += new CancelEventHandler(BestiaDetailedContent_Closing);
 			this.Closed += new CloseContentEventHandler(BestiaDetailedContent_Closed);
 		}
@@ -40,7 +50,11 @@ namespace Widok.Common
 		{
 			_element = element;
 			if (_element != null)
+			{
 				_element.DomainDlg += new DomainDialogEventHandler(DomainDialogE);
+				_element.ErrorListChangedE += new ErrorListChangedEventHandler(Element_ErrorListChangedE);
+				_element.PropertyChanged += new EventHandler(Element_PropertyChanged);
+			}
 		}
 
 		/// <summary>
@@ -128,15 +142,111 @@ namespace Widok.Common
 		}
 
 		/// <summary>
-		/// Przepisuje do obiektu wartości wszystkich powiązań kontrolki i jej kontrolek podrzędnych
-		/// (także te, które kontrolki przekazałyby dopiero po utracie fokusu).
+		/// Przepisuje do obiektu zmienione wartości powiązań kontrolki i jej kontrolek podrzędnych
+		/// (także te, które kontrolki przekazałyby dopiero po utracie fokusu); powiązania stanu
+		/// kontrolek (Enabled, ReadOnly, ...) tylko pokazują obiekt i nie są przepisywane.
 		/// </summary>
 		protected void commitBinding(Control control)
 		{
 			foreach (Binding binding in control.DataBindings)
-				binding.WriteValue();
+				if (CzyPowiazanieWartosci(binding) && CzyZmieniona(binding))
+					binding.WriteValue();
 			foreach (Control c in control.Controls)
 				commitBinding(c);
+		}
+
+		private static bool CzyPowiazanieWartosci(Binding binding)
+		{
+			return !Array.Exists(_wlasciwosciStanu, w => string.Equals(w, binding.PropertyName, StringComparison.OrdinalIgnoreCase));
+		}
+
+		/// <summary>
+		/// Czy wartość kontrolki różni się od wartości właściwości obiektu; pusta kontrolka nad pustą
+		/// właściwością (null, DBNull, pusty tekst) nie jest zmianą.
+		/// </summary>
+		private static bool CzyZmieniona(Binding binding)
+		{
+			BindingManagerBase manager = binding.BindingManagerBase;
+			if (manager == null || manager.Position < 0)
+				return false;
+			PropertyDescriptor wlasciwosc = manager.GetItemProperties().Find(binding.BindingMemberInfo.BindingField, true);
+			if (wlasciwosc == null)
+				return false;
+			object wObiekcie = wlasciwosc.GetValue(manager.Current);
+			object wKontrolce = TypeDescriptor.GetProperties(binding.Control).Find(binding.PropertyName, true).GetValue(binding.Control);
+			return !Equals(Pusta(wObiekcie) ? null : wObiekcie, Pusta(wKontrolce) ? null : wKontrolce);
+		}
+
+		private static bool Pusta(object wartosc)
+		{
+			return wartosc == null || wartosc == DBNull.Value || "".Equals(wartosc);
+		}
+
+		/// <summary>
+		/// Zmiana właściwości obiektu (onPropertyChanged) odświeża powiązania stanu kontrolek, np.
+		/// Enabled pól zależnych od zaznaczonej opcji.
+		/// </summary>
+		private void Element_PropertyChanged(object sender, EventArgs e)
+		{
+			OdswiezPowiazaniaStanu(this);
+		}
+
+		private static void OdswiezPowiazaniaStanu(Control control)
+		{
+			foreach (Binding binding in control.DataBindings)
+				if (!CzyPowiazanieWartosci(binding))
+					binding.ReadValue();
+			foreach (Control c in control.Controls)
+				OdswiezPowiazaniaStanu(c);
+		}
+
+		/// <summary>
+		/// Kontrolka, przy której ikonka błędu pokazuje błędy obiektu niezwiązane z żadną kontrolką
+		/// ekranu; null: tylko błędy przy kontrolkach.
+		/// </summary>
+		protected virtual Control KontrolkaBledowObiektu
+		{
+			get { return null; }
+		}
+
+		/// <summary>
+		/// Błędy obiektu (ErrorList) jako ikonki błędu: przy kontrolkach powiązanych z właściwościami,
+		/// których dotyczą, a pozostałe przy KontrolkaBledowObiektu; komunikat błędu jest podpowiedzią
+		/// ikonki.
+		/// </summary>
+		private void Element_ErrorListChangedE(object sender, ErrorListChangedEventArgs e)
+		{
+			_uiErrorProvider.Clear();
+			Dictionary<Control, string> komunikaty = new Dictionary<Control, string>();
+			foreach (Error blad in _element.ErrorList)
+			{
+				List<Control> kontrolki = new List<Control>();
+				foreach (string wlasciwosc in blad.Properties)
+					ZnajdzKontrolki(this, wlasciwosc, kontrolki);
+				if (kontrolki.Count == 0 && KontrolkaBledowObiektu != null)
+				{
+					kontrolki.Add(KontrolkaBledowObiektu);
+					_uiErrorProvider.SetIconAlignment(KontrolkaBledowObiektu, ErrorIconAlignment.MiddleLeft);
+				}
+				foreach (Control kontrolka in kontrolki)
+				{
+					string komunikat;
+					komunikaty.TryGetValue(kontrolka, out komunikat);
+					komunikaty[kontrolka] = komunikat == null ? blad.ErrorMessage : komunikat + Environment.NewLine + blad.ErrorMessage;
+				}
+			}
+			foreach (KeyValuePair<Control, string> para in komunikaty)
+				_uiErrorProvider.SetError(para.Key, para.Value);
+		}
+
+		private void ZnajdzKontrolki(Control control, string wlasciwosc, List<Control> kontrolki)
+		{
+			foreach (Binding binding in control.DataBindings)
+				if (binding.DataSource == _element && CzyPowiazanieWartosci(binding) && !kontrolki.Contains(control)
+					&& string.Equals(binding.BindingMemberInfo.BindingField, wlasciwosc, StringComparison.OrdinalIgnoreCase))
+					kontrolki.Add(control);
+			foreach (Control c in control.Controls)
+				ZnajdzKontrolki(c, wlasciwosc, kontrolki);
 		}
 
 		/// <summary>
@@ -169,7 +279,7 @@ namespace Widok.Common
 
 		private void BestiaDetailedContent_Closing(object sender, CancelEventArgs e)
 		{
-			if (_zamykanieBezPytania || !_czyPytacOZapisanieDanych || _element == null)
+			if (_zamykanieBezPytania || !_czyPytacOZapisanieDanych || _element == null || _element.ReadOnly)
 				return;
 			commitBinding(this);
 			if (!_element.IsDirty)
@@ -191,7 +301,11 @@ namespace Widok.Common
 		private void BestiaDetailedContent_Closed(object sender, CloseContentEventArgs e)
 		{
 			if (_element != null)
+			{
 				_element.DomainDlg -= new DomainDialogEventHandler(DomainDialogE);
+				_element.ErrorListChangedE -= new ErrorListChangedEventHandler(Element_ErrorListChangedE);
+				_element.PropertyChanged -= new EventHandler(Element_PropertyChanged);
+			}
 			if (_bindingManager != null)
 			{
 				_bindingManager.Dispose();

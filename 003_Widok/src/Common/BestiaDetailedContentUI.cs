@@ -178,6 +178,14 @@ namespace Widok.Common
 			_uiZapisziZamknij.IsEnabled = zapisDozwolony;
 		}
 
+		/// <summary>
+		/// Błędy obiektu bez kontrolki na ekranie stają przy przycisku zapisu.
+		/// </summary>
+		protected override Control KontrolkaBledowObiektu
+		{
+			get { return uiOKButton; }
+		}
+
 		protected virtual void BestiaDetailedContentUI_Closing(object sender, CancelEventArgs e)
 		{
 		}

@@ -7,7 +7,8 @@ namespace Widok.Common
 	/// <summary>
 	/// Wybór jednostki z listy jednostek (JSTDataView: wiersze z kolumnami [prefiks]_ID,
 	/// [prefiks]_ConstID i [prefiks]_Nazwa). JstID i JstConstID to identyfikatory wybranej jednostki
-	/// albo null.
+	/// albo null. Jednostka ustawiona spoza listy (np. jednostka licencji, której lista zaznaczonych
+	/// jednostek nie zawiera) jest dokładana ze słownika jednostek, więc pole ją pokazuje i zachowuje.
 	/// </summary>
 	public class BestiaJSTCombo : UserControl
 	{
@@ -45,7 +46,7 @@ namespace Widok.Common
 					_uiCombo.Items.Clear();
 					if (_jstDataView != null)
 						foreach (DataRowView wiersz in _jstDataView)
-							_uiCombo.Items.Add(new Pozycja(wiersz, _kolumnaNazwa));
+							_uiCombo.Items.Add(new Pozycja(wiersz.Row, _kolumnaNazwa));
 				}
 				finally
 				{
@@ -123,6 +124,17 @@ namespace Widok.Common
 						indeks = i;
 						break;
 					}
+			if (indeks < 0 && kolumna != null && wartosc != null && wartosc != DBNull.Value)
+			{
+				DataTable jednostki = DBWrapper.CacheManager.JednostkaCache.Instance.TabelaJednostek;
+				if (jednostki.Columns.Contains(kolumna))
+					foreach (DataRow wiersz in jednostki.Rows)
+						if (wartosc.Equals(wiersz[kolumna]))
+						{
+							indeks = _uiCombo.Items.Add(new Pozycja(wiersz, _kolumnaNazwa));
+							break;
+						}
+			}
 			if (indeks != _uiCombo.SelectedIndex)
 				_uiCombo.SelectedIndex = indeks;
 		}
@@ -141,13 +153,13 @@ namespace Widok.Common
 		{
 			private readonly string _kolumnaNazwa;
 
-			public Pozycja(DataRowView wiersz, string kolumnaNazwa)
+			public Pozycja(DataRow wiersz, string kolumnaNazwa)
 			{
 				Wiersz = wiersz;
 				_kolumnaNazwa = kolumnaNazwa;
 			}
 
-			public DataRowView Wiersz { get; private set; }
+			public DataRow Wiersz { get; private set; }
 
 			public override string ToString()
 			{

@@ -67,7 +67,14 @@ namespace PelveVia.Ui
 
             Control host = this.Parent is TabPage ? this.Parent : this;
             if (host.Parent != null)
+            {
+                // Fokus przechodzi najpierw na rodzica (kontrolkę zakładek): zdjęcie zakładki z
+                // fokusem w środku przenosiłoby go przez zakładki jeszcze przed poprawieniem
+                // wybranej zakładki.
+                if (host.ContainsFocus)
+                    host.Parent.Focus();
                 host.Parent.Controls.Remove(host);
+            }
 
             if (Closed != null)
                 Closed(this, new CloseContentEventArgs());

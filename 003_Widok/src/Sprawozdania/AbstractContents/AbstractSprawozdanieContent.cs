@@ -108,6 +108,21 @@ namespace Widok.Sprawozdania.AbstractContents
 			_uiUwagiJSTEditBox.DataBindings.Add("Text", sprawozdanie, "UwagaJst");
 			_uiUwagiRIOEditBox.DataBindings.Add("Text", sprawozdanie, "UwagaRio");
 			_uiBledyGrid.GridControl.SetDataSource("", sprawozdanie.Weryfikator.TabelaBledow, false);
+			sprawozdanie.WyborRoli += new WyborRoliEventHandler(Sprawozdanie_WyborRoli);
+			Closed += delegate { sprawozdanie.WyborRoli -= new WyborRoliEventHandler(Sprawozdanie_WyborRoli); };
+		}
+
+		/// <summary>
+		/// Rola podpisującego wybierana w oknie SignerRolesForm; zamknięcie okna bez wyboru przerywa
+		/// podpisywanie.
+		/// </summary>
+		private void Sprawozdanie_WyborRoli(object sender, WyborRoliEventArgs e)
+		{
+			using (SignerRolesForm okno = new SignerRolesForm(e.Roles, e.CertSubject))
+			{
+				okno.ShowDialog(this);
+				e.SelectedRole = okno.SelectedRole;
+			}
 		}
 
 		protected Sprawozdanie Sprawozdanie

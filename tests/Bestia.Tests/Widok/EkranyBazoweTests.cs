@@ -1,0 +1,157 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Bestia.Tests.Model;
+using DBWrapper.ACL;
+using Model.Administracja;
+using Model.Common;
+using Widok.Administracja;
+using Widok.Common;
+using Xunit;
+using Rola = Model.Administracja.Rola;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Kroki wspólne ekranów (bazy BestiaDetailedContent, BestiaListContentUI, AbstractContent) w oknie
+	/// głównym, za krokiem licencji: zapis i zamknięcie, odmowa zapisu z komunikatami, usuwanie z listy.
+	/// </summary>
+	[Collection("Database")]
+	public class EkranyBazoweTests : IDisposable
+	{
+		private readonly global::Bestia.MainForm _okno;
+		private readonly TabControl _zakladki;
+		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
+		private readonly SubSystemFactory _poprzedniaFabryka;
+		private Exception _blad;
+
+		public EkranyBazoweTests()
+		{
+			TestServer.CreateProgramDatabase("bestia_ekrany_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
+			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(new JstFactory());
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			LicencjaTestowa.WybierzJednostkiSesji();
+			Application.ThreadException += ZapiszBlad;
+			// Pytania i komunikaty ekranów (MessageBox) dostają odpowiedź "Tak".
+			_odpowiedzi.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					f.DialogResult = DialogResult.Yes;
+			};
+			_odpowiedzi.Start();
+			_okno = new global::Bestia.MainForm();
+			_okno.Show();
+			_zakladki = _okno.Controls.OfType<TabControl>().Single();
+		}
+
+		public void Dispose()
+		{
+			_okno.Dispose();
+			_odpowiedzi.Dispose();
+			Application.ThreadException -= ZapiszBlad;
+			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
+			Licencja.Reset();
+		}
+
+		private void ZapiszBlad(object sender, System.Threading.ThreadExceptionEventArgs e)
+		{
+			_blad = e.Exception;
+		}
+
+		private Control Otworz(object obiekt)
+		{
+			BestiaObjectViewer.DisplayObject(obiekt);
+			Application.DoEvents();
+			return _zakladki.SelectedTab.Controls[0];
+		}
+
+		/// <summary>Kliknięcie przycisku ekranu, jak myszą: przycisk dostaje najpierw fokus.</summary>
+		private static void Kliknij(Control ekran, string przycisk)
+		{
+			Control c = ekran.Controls.Find(przycisk, true)[0];
+			c.Focus();
+			Application.DoEvents();
+			((IButtonControl)c).PerformClick();
+			Application.DoEvents();
+		}
+
+		private static string IkonkaBledu(Control ekran, string kontrolka)
+		{
+			ErrorProvider ikonki = (ErrorProvider)typeof(BestiaDetailedContent).GetField("_uiErrorProvider", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran);
+			return ikonki.GetError(ekran.Controls.Find(kontrolka, true)[0]);
+		}
+
+		[Fact]
+		public void Zapisz_i_zamknij_oraz_Anuluj_zamykaja_zakladke_a_nastepny_ekran_sie_otwiera()
+		{
+			int zakladki = _zakladki.TabCount;
+			Otworz(new PolitykaHasel());
+			Control rola = Otworz(new Rola(Guid.Empty));
+			rola.Controls.Find("editBoxName", true)[0].Text = "Księgowa";
+
+			Kliknij(rola, "uiOKButton");
+			Assert.Equal(zakladki + 1, _zakladki.TabCount);
+			Assert.Contains(Manager.Acl.Roles.Cast<Velletec.Library.UserAccess.AclElements.AclRole>(), r => r.Name == "Księgowa");
+			Kliknij(_zakladki.SelectedTab.Controls[0], "uiAnulujButton");
+			Assert.Equal(zakladki, _zakladki.TabCount);
+
+			Control nastepny = Otworz(new Rola(Guid.Empty));
+			_okno.Refresh();
+			Assert.True(nastepny.Visible);
+			Assert.Null(_blad);
+		}
+
+		[Fact]
+		public void Odmowa_zapisu_pokazuje_bledy_obiektu_przy_ich_polach()
+		{
+			Control rozdzial = Otworz(new ListaRozdzialow().Dodaj());
+			rozdzial.Controls.Find("uiTekstEditBox", true)[0].Text = "Szkoły podstawowe";
+
+			Kliknij(rozdzial, "uiOKButton");
+
+			Assert.Same(rozdzial, _zakladki.SelectedTab.Controls[0]);
+			Assert.Equal("Nie wybrano działu", IkonkaBledu(rozdzial, "uiSymbolDzialuComboBox"));
+			Assert.Equal("Nie wybrano rozdziału lub symbol nie składa się z 5 znaków", IkonkaBledu(rozdzial, "uiSymbolEditBox"));
+			Assert.Equal("", IkonkaBledu(rozdzial, "uiTekstEditBox"));
+		}
+
+		[Fact]
+		public void Wymuszanie_polityki_hasel_odblokowuje_jej_grupy_zapisuje_sie_i_obowiazuje()
+		{
+			int zakladki = _zakladki.TabCount;
+			PolitykaHaselContent ekran = (PolitykaHaselContent)Otworz(new PolitykaHasel());
+			CheckBox zlozonosc = (CheckBox)ekran.Controls.Find("_uiCzyGrupaZlozonosciCheckBox", true)[0];
+			Assert.False(zlozonosc.Enabled);
+
+			((CheckBox)ekran.Controls.Find("_uiWymuszajCheckBox", true)[0]).Checked = true;
+			Assert.True(zlozonosc.Enabled);
+			zlozonosc.Checked = true;
+			ekran.Controls.Find("_uiMinDlugoscEditBox", true)[0].Text = "8";
+			((AttributeViewer.AttributeViewerControl)ekran.Controls.Find("attributeViewerControlZlozonosc", true)[0]).Value = PolitykaHasel.ZLOZONOSC_CYFRY;
+			Kliknij(ekran, "uiOKButton");
+
+			Assert.Equal(zakladki, _zakladki.TabCount);
+			PolitykaHasel zapisana = new PolitykaHasel();
+			Assert.True(zapisana.Wymuszaj);
+			Assert.Equal(new[] { "Hasło musi mieć co najmniej 8 znaków", "Hasło musi zawierać cyfrę" }, Uzytkownik.SprawdzHaslo(zapisana, "jan", "abc", null));
+		}
+
+		[Fact]
+		public void Usun_w_liscie_usuwa_zaznaczone_wiersze_z_bazy()
+		{
+			Rola ksiegowa = new Rola(Guid.Empty);
+			ksiegowa.Nazwa = "Księgowa";
+			Assert.True(ksiegowa.ZapiszDane());
+			BestiaListContentUI lista = (BestiaListContentUI)Otworz(new ListaRol());
+			Janus.Windows.GridEX.GridEX siatka = (Janus.Windows.GridEX.GridEX)lista.Controls.Find("uiGrid", true)[0];
+			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)w.GetValue(global::DBWrapper.ACL.Rola.Name) == "Księgowa"));
+
+			Kliknij(lista, "uiUsunButton");
+
+			Assert.DoesNotContain(Manager.Acl.Roles.Cast<Velletec.Library.UserAccess.AclElements.AclRole>(), r => r.Name == "Księgowa");
+			Assert.DoesNotContain(siatka.GetRows(), w => (string)w.GetValue(global::DBWrapper.ACL.Rola.Name) == "Księgowa");
+		}
+	}
+}

@@ -101,6 +101,8 @@ namespace Widok.Uchwaly
             : base(pozycje, parent)
         {
             this.InitializeComponent();
+            Caption = pozycje.Dokument.NazwaDlaUzytkownika + " - " + pozycje.Nazwa;
+            CaptionOnTab = pozycje.Nazwa;
             try
             {
                 // If the verifier is already loaded, subscribe now; otherwise the

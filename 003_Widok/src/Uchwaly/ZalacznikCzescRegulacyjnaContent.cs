@@ -49,6 +49,8 @@ namespace Widok.Uchwaly
 			: base(element, parent)
 		{
 			InitializeComponent();
+			Caption = ((Zalacznik)element).Dokument.NazwaDlaUzytkownika + " - " + ((Zalacznik)element).Nazwa;
+			CaptionOnTab = ((Zalacznik)element).Nazwa;
 
 			// Enabled follows the element's AllowEdit, so the button turns off whenever editing is
 			// not allowed.
@@ -63,6 +65,7 @@ namespace Widok.Uchwaly
 
 			// The grid shows the element's Tabela directly, so cell edits change that table.
 			_uiPozycjeGrid.SetDataSource("", ((ZalacznikCzescRegulacyjna)element).Tabela, false);
+			_uiPozycjeGrid.PrimaryKeyColumn = DBWrapper.NameFactory.uch_czRegulacyjna.ID;
 
 			// Keeps the element's selected row keys in step with the rows selected in the grid.
 			// UsunAktualnaPozycje and the editor choice depend on this selection.

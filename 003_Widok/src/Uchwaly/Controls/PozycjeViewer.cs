@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using Janus.Windows.GridEX;
+using Model.Administracja;
 using Model.Common;
 using Model.Uchwaly;
 using Velletec.Library.Grid;
@@ -65,7 +66,44 @@ namespace Widok.Uchwaly.Controls
 				return;
 			if (_pozycje.TabelaPozycji != null)
 				_pozycje.TabelaPozycji.TableNewRow += new DataTableNewRowEventHandler(TabelaPozycji_TableNewRow);
-			SetDataSource("Pozycje", _pozycje.Szczegoly, false);
+			UstawListe("Dzialy", _pozycje.Dzialy);
+			UstawListe("Rozdzialy", _pozycje.Rozdzialy);
+			UstawListe("GrupyParagrafow", _pozycje.GrupyParagrafow);
+			UstawListe("GrupyParagrafowRozp", _pozycje.GrupyParagrafowRozp);
+			UstawListe("Paragrafy", _pozycje.Paragrafy);
+			UstawListe("Finansowania", _pozycje.Finansowania);
+			UstawListe("CzesciBudzetu", _pozycje.CzesciBudzetu);
+			UstawListe("Jednostki", _pozycje.Jednostki);
+			UstawListe("Szczegoly", _pozycje.Szczegoly);
+			UstawListe("ZrodlaFinansowania", _pozycje.ZrodlaFinansowania);
+			UstawListe("ZrodlaFinansowaniaInwestycji", _pozycje.ZrodlaFinansowaniaInwestycji);
+			SetDataSource("Pozycje", _pozycje.TabelaPozycji.DefaultView, false);
+			UkryjKolumnySpozaUkladu();
+		}
+
+		/// <summary>
+		/// Lista wartości kolumny (słownik załącznika), gdy układ siatki ją ma.
+		/// </summary>
+		private void UstawListe(string klucz, DataView lista)
+		{
+			if (DropDowns.Contains(klucz))
+				DropDowns[klucz].DataSource = lista;
+		}
+
+		/// <summary>
+		/// Kolumny słownika kolumn pozycji, których układ dokumentu nie wypełnia w tym załączniku, są ukryte.
+		/// </summary>
+		private void UkryjKolumnySpozaUkladu()
+		{
+			if (RootTable == null)
+				return;
+			List<string> edytowalne = new List<string>(_pozycje.EdytowalneKolumny.Split(','));
+			foreach (DataRowView kolumna in SlownikHelper.GetInstance(_pozycje.StanSlownikaNaDzien).PodajSlownik(SlownikHelper.Kod.kolumnyPozycjiZalacznikowBudzetowych))
+			{
+				GridEXColumn c = RootTable.Columns[(string)kolumna[DBWrapper.NameFactory.ad_Slownik.Kod]];
+				if (c != null)
+					c.Visible = edytowalne.Contains(c.Key);
+			}
 		}
 
 		/// <summary>

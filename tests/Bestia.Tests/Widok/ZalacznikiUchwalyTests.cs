@@ -1,0 +1,302 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Bestia.Tests.Model;
+using DBWrapper.ACL;
+using Janus.Windows.GridEX;
+using Model.Administracja;
+using Model.Common;
+using Model.Uchwaly;
+using PelveVia.Ui;
+using Velletec.Library.DbWrapper;
+using Widok.Common;
+using Widok.Uchwaly;
+using Xunit;
+using NameFactory = DBWrapper.NameFactory;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Załączniki uchwały budżetowej otwierane jak polecenie „Przejdź do załącznika” (BestiaObjectViewer.DisplayObject
+	/// załącznika dokumentu) za krokiem licencji: pozycje w płaskiej siatce, część regulacyjna, eksport XML dokumentu
+	/// i jego import do innej bazy.
+	/// </summary>
+	[Collection("Database")]
+	public class ZalacznikiUchwalyTests : IDisposable
+	{
+		private static readonly Guid Poziom = new Guid("5D07DE69-A056-403D-A32C-AE08B2343A44");
+		private SubSystemFactory _poprzedniaFabryka;
+		private bool _fabrykaUstawiona;
+		private Guid _uklad, _dzial, _rozdzial, _paragrafDochodowy, _paragrafWydatkowy;
+
+		public void Dispose()
+		{
+			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
+			Licencja.Reset();
+		}
+
+		private static Guid Pozycja(SlownikHelper.Kod slownik, string kod)
+		{
+			return SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(slownik, kod);
+		}
+
+		private static void Zapisz(Element element)
+		{
+			Assert.True(element.ZapiszDane(), string.Join("; ", element.ErrorList.Cast<Error>().Select(e => e.ErrorMessage)));
+		}
+
+		private static void Sql(string sql, params object[] parametry)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			for (int i = 0; i < parametry.Length; i += 2)
+				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
+			cmd.ExecuteNonQuery();
+		}
+
+		/// <summary>
+		/// Nowa baza za krokiem licencji (gmina z kodem GUS, administrator, kanały powiadomień jak po LoginForm), wzorzec
+		/// szczegółowości załączników Dochody i Wydatki (dział, rozdział, paragraf, kwota; dane systemowe, których ziarno
+		/// bazy nie ma), układ gminy na 2026 r. i klasyfikacja zapisana przez model.
+		/// </summary>
+		private void Baza(string nazwa, Guid jst)
+		{
+			TestServer.CreateProgramDatabase(nazwa);
+			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
+					SELECT @jst, @jst, N'Gmina testowa', slo_ID, '20000101', N'0201011', N'02', N'01', N'01', N'1', N'123456789' FROM ad_Slownik
+					INNER JOIN ad_MetaSlownik ON mslo_ID = slo_mslo_ID WHERE mslo_Kod = 'typyJst' AND slo_Kod = 'G';
+				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0)", "@jst", jst);
+			LicencjaTestowa.Ustaw(jst, Licencja.TypJednostkiEnum.JST);
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+			SubSystemFactory poprzednia = LicencjaTestowa.UstawFabryke(new JstFactory());
+			if (!_fabrykaUstawiona)
+				_poprzedniaFabryka = poprzednia;
+			_fabrykaUstawiona = true;
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			LicencjaTestowa.WybierzJednostkiSesji();
+			Notifier.Instance.SubscribeToAllChannels();
+
+			Guid uchwaly = Pozycja(SlownikHelper.Kod.nadkategorieDokumentuPlanistycznego, "uchwaly");
+			_uklad = Guid.NewGuid();
+			Sql(@"INSERT INTO uch_UkladDokumentowPlanistycznych (udp_ID, udp_UchwalyPelnaSzczegolowosc, udp_jst_ID, udp_jst_ConstID, udp_DataOd, udp_PoziomSystemu_slo_ID, udp_TypUkladuDokPlanistycznych_slo_ID, udp_GrupyWPlanachFinansowych)
+				VALUES (@udp, 1, @jst, @jst, '20260101', @poziom, @typ, 0)", "@udp", _uklad, "@jst", jst, "@poziom", Poziom,
+				"@typ", Pozycja(SlownikHelper.Kod.typyUkladowDokumentowPlanistycznych, "Uchwaly"));
+			foreach (string zalacznik in new[] { "Dochody", "Wydatki" })
+			{
+				object[] p = { "@n", uchwaly, "@z", Pozycja(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, zalacznik), "@udp", _uklad };
+				Sql(@"INSERT INTO uch_SzczegolowoscZalacznikowWzor (zw_ID, zw_UchwalyPelnaSzczegolowosc, zw_Nadkategoria_slo_ID, zw_Zalacznik_slo_ID, zw_DostepneKolumny, zw_DomyslneKolumny, zw_WymaganeKolumny, zw_DopuszczalneKolumny)
+						VALUES (NEWID(), 1, @n, @z, 2055, 2055, 2055, 0);
+					INSERT INTO uch_SzczegolowoscZalacznikow (sz_ID, sz_Nadkategoria_slo_ID, sz_Zalacznik_slo_ID, sz_WypelnianeKolumny, sz_udp_ID) VALUES (NEWID(), @n, @z, 2055, @udp)", p);
+			}
+
+			Rozporzadzenie rozporzadzenie = new Rozporzadzenie(Guid.Empty);
+			rozporzadzenie.DziennikUstaw = "Dz.U. 2010 nr 38 poz. 207";
+			rozporzadzenie.StatusID = Rozporzadzenie.GuidStatusuZatwierdzonego;
+			Zapisz(rozporzadzenie);
+			Dzial dzial = (Dzial)new ListaDzialow().Dodaj();
+			Rozdzial rozdzial = new Rozdzial(Guid.Empty);
+			rozdzial.SymbolDzialu = "801";
+			Paragraf dochodowy = new Paragraf(Guid.Empty), drugiDochodowy = new Paragraf(Guid.Empty), wydatkowy = new Paragraf(Guid.Empty);
+			dochodowy.TypSlownikaID = drugiDochodowy.TypSlownikaID = Paragraf.GuidTypuDochodowego;
+			wydatkowy.TypSlownikaID = Paragraf.GuidTypuWydatkowego;
+			foreach (var (slownik, symbol) in new (AbstractSlownik, string)[] { (dzial, "801"), (rozdzial, "80101"), (dochodowy, "075"), (drugiDochodowy, "083"), (wydatkowy, "421") })
+			{
+				slownik.RozporzadzenieID = rozporzadzenie.ID;
+				slownik.Symbol = symbol;
+				slownik.Tekst = "Pozycja " + symbol;
+				slownik.DataOd = new DateTime(2020, 1, 1);
+				Zapisz(slownik);
+			}
+			_dzial = dzial.ID;
+			_rozdzial = rozdzial.ID;
+			_paragrafDochodowy = dochodowy.ID;
+			_paragrafWydatkowy = wydatkowy.ID;
+		}
+
+		/// <summary>
+		/// Dokument, którego układ załączników to układ gminy na jego rok, podany wprost: układ znaleziony po jednostce
+		/// i roku nie ma jeszcze ID (Element.ID nie czyta klucza wiersza).
+		/// </summary>
+		private Dokument NowyDokument()
+		{
+			Dokument dokument = new Dokument(Guid.Empty);
+			dokument.UkladDokumentu = SubSystemFactory.Concrete.MakeUkladDokumentowPlanistycznych(_uklad);
+			dokument.RokBudzetowy = 2026;
+			dokument.Typ = Pozycja(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala");
+			dokument.JstID = Licencja.Instance.ConstID;
+			return dokument;
+		}
+
+		private Dokument Uchwala(params string[] zalaczniki)
+		{
+			Dokument dokument = NowyDokument();
+			dokument.Kategoria = Pozycja(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaBudzetowa");
+			dokument.UstawDomyslneWartosciDlaNowego();
+			dokument.Numer = "I/1/2026";
+			foreach (string kod in zalaczniki)
+				dokument.Zalaczniki |= SlownikHelper.GetInstance().PodajPozycjeSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, kod).WartoscBitowa;
+			Zapisz(dokument);
+			return new Dokument(dokument.ID);
+		}
+
+		private static void DodajPozycje(Pozycje pozycje, Guid dzial, Guid rozdzial, Guid paragraf, decimal kwota)
+		{
+			DataRow wiersz = pozycje.TabelaPozycji.NewRow();
+			wiersz[NameFactory.uch_Pozycja.dz_ID] = dzial;
+			wiersz[NameFactory.uch_Pozycja.roz_ID] = rozdzial;
+			wiersz[NameFactory.uch_Pozycja.par_ID] = paragraf;
+			wiersz[NameFactory.uch_Pozycja.Wartosc] = kwota;
+			pozycje.TabelaPozycji.Rows.Add(wiersz);
+		}
+
+		private static string Pozycje(Dokument dokument, string kod)
+		{
+			return string.Join(" ", ((Pozycje)dokument.PodajZalacznik(kod)).TabelaPozycji.Rows.Cast<DataRow>()
+				.Select(w => w[NameFactory.uch_Pozycja.Dzial] + "/" + w[NameFactory.uch_Pozycja.Rozdzial] + "/" + w[NameFactory.uch_Pozycja.Paragraf] + "=" + ((decimal)w[NameFactory.uch_Pozycja.Wartosc]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture))
+				.OrderBy(s => s));
+		}
+
+		private static Control Otworz(AbstractMainForm okno, Dokument dokument, string kod)
+		{
+			BestiaObjectViewer.DisplayObject(dokument.PodajZalacznik(Pozycja(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, kod)));
+			Application.DoEvents();
+			return ((TabControl)okno.Controls[0]).SelectedTab.Controls[0];
+		}
+
+		/// <summary>Wartość komórki bieżącego wiersza wybrana albo wpisana w jej edytorze, jak użytkownik; zwraca teksty listy edytora.</summary>
+		private static string[] Wpisz(GridEX siatka, string kolumna, string tekst)
+		{
+			siatka.CurrentColumn = siatka.RootTable.Columns[kolumna];
+			Assert.True(siatka.BeginEdit(), kolumna);
+			ComboBox lista = siatka.EditControl as ComboBox;
+			if (lista != null)
+				lista.SelectedIndex = lista.FindStringExact(tekst);
+			else
+				siatka.EditControl.Text = tekst;
+			Assert.True(siatka.UpdateData(), kolumna);
+			return lista == null ? null : lista.Items.Cast<object>().Select(o => o.ToString()).ToArray();
+		}
+
+		private static void Polecenie(Control ekran, string klucz)
+		{
+			ekran.GetType().GetMethod("uiCommandManager_CommandClick", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(ekran, new object[] { null, new Janus.Windows.UI.CommandBars.CommandEventArgs(new Janus.Windows.UI.CommandBars.UICommand(klucz)) });
+			Application.DoEvents();
+		}
+
+		[Fact]
+		public void Pozycje_wpisane_w_plaskiej_siatce_zalacznika_Dochody_zapisuja_sie_obok_istniejacej()
+		{
+			Baza("bestia_zalaczniki_pozycje", Guid.NewGuid());
+			Dokument dokument = Uchwala("Dochody", "Wydatki");
+			DodajPozycje((Pozycje)dokument.PodajZalacznik("Dochody"), _dzial, _rozdzial, _paragrafDochodowy, 100m);
+			Zapisz(dokument);
+
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				okno.Show();
+				Dokument otwarty = new Dokument(dokument.ID);
+				PozycjePlaskieContent ekran = Assert.IsType<PozycjePlaskieContent>(Otworz(okno, otwarty, "Dochody"));
+				Assert.Equal("Dochody", ((TabControl)okno.Controls[0]).SelectedTab.Text);
+				GridEX siatka = (GridEX)ekran.Controls.Find("uiPozycjeGrid", true)[0];
+				string[] widoczne = siatka.RootTable.Columns.Cast<GridEXColumn>().Where(c => c.Visible).Select(c => c.Key).ToArray();
+				Assert.Subset(new System.Collections.Generic.HashSet<string>(widoczne), new System.Collections.Generic.HashSet<string> { NameFactory.uch_Pozycja.dz_ID, NameFactory.uch_Pozycja.roz_ID, NameFactory.uch_Pozycja.par_ID, NameFactory.uch_Pozycja.Wartosc });
+				Assert.DoesNotContain(NameFactory.uch_Pozycja.Czesc_slo_ID, widoczne);
+				GridEXRow istniejaca = Assert.Single(siatka.GetRows());
+				Assert.Equal("075", istniejaca.Cells[NameFactory.uch_Pozycja.par_ID].Text);
+
+				// „Dodaj rekord” menu siatki.
+				typeof(GridEX).GetMethod("AddNewRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, null);
+				siatka.CancelEdit();
+				Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
+				Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
+				Assert.Equal(new[] { "075", "083" }, Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, "083"));
+				Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, "1500.50");
+				Polecenie(ekran, "_uiZapisz");
+			}
+			Assert.Equal("801/80101/075=100.00 801/80101/083=1500.50", Pozycje(new Dokument(dokument.ID), "Dochody"));
+		}
+
+		[Fact]
+		public void Czesc_regulacyjna_pokazuje_wybrane_upowaznienie_i_zapisuje_jego_wartosc()
+		{
+			Baza("bestia_zalaczniki_czesc_regulacyjna", Guid.NewGuid());
+			PozycjaSlownika liczba = new PozycjaSlownika(Guid.Empty);
+			liczba.MetaSlownik = SlownikHelper.GetInstance().PodajGiudDlaMetaslownika(SlownikHelper.Kod.typyDanychDoUpowaznien);
+			liczba.Kod = liczba.Nazwa = "Liczba";
+			liczba.WartoscBitowa = 2;
+			Zapisz(liczba);
+			Upowaznienie upowaznienie = new Upowaznienie(Guid.NewGuid());
+			upowaznienie.Nazwa = "Limit zobowiązań z tytułu kredytów i pożyczek";
+			upowaznienie.Typ = liczba.ID;
+			upowaznienie.DataOd = new DateTime(2020, 1, 1);
+			Zapisz(upowaznienie);
+			Dokument dokument = Uchwala("CzescRegulacyjna");
+
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				okno.Show();
+				TabControl zakladki = (TabControl)okno.Controls[0];
+				ZalacznikCzescRegulacyjnaContent ekran = Assert.IsType<ZalacznikCzescRegulacyjnaContent>(Otworz(okno, dokument, "CzescRegulacyjna"));
+				Assert.Equal(dokument.CzescRegulacyjna.Nazwa, zakladki.SelectedTab.Text);
+
+				((Button)ekran.Controls.Find("_uiWybierzButton", true)[0]).PerformClick();
+				Application.DoEvents();
+				BestiaListContentUI lista = Assert.IsType<BestiaListContentUI>(zakladki.SelectedTab.Controls[0]);
+				((DataRowView)Assert.Single(((GridEX)lista.Controls.Find("uiGrid", true)[0]).GetRows()).DataRow).Row["WybierzWiersz"] = true;
+				((Button)lista.Controls.Find("_uiWybierzBtn", true)[0]).PerformClick();
+				Application.DoEvents();
+
+				GridEX siatka = (GridEX)ekran.Controls.Find("_uiPozycjeGrid", true)[0];
+				Assert.Equal(upowaznienie.Nazwa, ((DataRowView)Assert.Single(siatka.GetRows()).DataRow)[NameFactory.uch_czRegulacyjnaSlownik.Nazwa]);
+				siatka.MoveFirst();
+				Wpisz(siatka, NameFactory.uch_czRegulacyjna.Wartosc, "250000");
+				Polecenie(ekran, "_uiZapisz");
+			}
+			DataRow zapisany = Assert.Single(((ZalacznikCzescRegulacyjna)new Dokument(dokument.ID).PodajZalacznik("CzescRegulacyjna")).Tabela.Rows.Cast<DataRow>());
+			Assert.Equal(upowaznienie.Nazwa, zapisany[NameFactory.uch_czRegulacyjnaSlownik.Nazwa]);
+			Assert.Equal("250000", zapisany[NameFactory.uch_czRegulacyjna.Wartosc]);
+		}
+
+		[Fact]
+		public void Eksport_XML_uchwaly_niesie_jej_pozycje_a_import_do_innej_bazy_je_odtwarza()
+		{
+			Guid jst = Guid.NewGuid();
+			Baza("bestia_zalaczniki_eksport", jst);
+			Dokument dokument = Uchwala("Dochody", "Wydatki");
+			DodajPozycje((Pozycje)dokument.PodajZalacznik("Dochody"), _dzial, _rozdzial, _paragrafDochodowy, 1500.5m);
+			DodajPozycje((Pozycje)dokument.PodajZalacznik("Wydatki"), _dzial, _rozdzial, _paragrafWydatkowy, 700m);
+			Zapisz(dokument);
+			string plik = Path.Combine(Path.GetTempPath(), "uchwala_" + Guid.NewGuid().ToString("N") + ".xml");
+			DomainDialogEventHandler tak = delegate(object nadawca, DomainDialogEventArgs e) { e.DomainDialog.DialogResult = DomainDialog.Result.Yes; };
+			AbstractDomainClass.DomainDialogE += tak;
+			try
+			{
+				Assert.True(new Dokument(dokument.ID).EksportXML(plik, new Logger()));
+				Assert.Contains("<Dochody><Pozycja><Dzial>801</Dzial><Rozdzial>80101</Rozdzial><Paragraf>075</Paragraf><Wartosc>1500.50</Wartosc></Pozycja></Dochody>",
+					string.Concat(File.ReadAllLines(plik).Select(l => l.Trim())));
+
+				Baza("bestia_zalaczniki_import", jst);
+				// Kategoria uchwały budżetowej należy do typu „Uchwala” (bit typu w atrybucie kategorii).
+				PozycjaSlownika kategoria = new PozycjaSlownika(Pozycja(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaBudzetowa"));
+				kategoria.Atrybut |= SlownikHelper.GetInstance().PodajPozycjeSlownika(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala").WartoscBitowa;
+				Zapisz(kategoria);
+				Dokument nowy = NowyDokument();
+				Assert.True(nowy.ImportXML(plik, new Logger()));
+
+				Dokument zaimportowany = new Dokument(nowy.ID);
+				Assert.Equal("I/1/2026", zaimportowany.Numer);
+				Assert.Equal("801/80101/075=1500.50", Pozycje(zaimportowany, "Dochody"));
+				Assert.Equal("801/80101/421=700.00", Pozycje(zaimportowany, "Wydatki"));
+			}
+			finally
+			{
+				AbstractDomainClass.DomainDialogE -= tak;
+				File.Delete(plik);
+			}
+		}
+	}
+}

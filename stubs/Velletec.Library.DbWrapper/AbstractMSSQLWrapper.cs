@@ -279,9 +279,17 @@ namespace Velletec.Library.DbWrapper
 			set { _fillAfterUpdate = value; }
 		}
 
+		/// <summary>
+		/// The select runs on the session's connection, which callers take from it for their own commands.
+		/// </summary>
 		protected SqlCommand selectCommand
 		{
-			get { return _state.Select; }
+			get
+			{
+				if (_state.Select != null && _shared != null)
+					_state.Select.Connection = Connection;
+				return _state.Select;
+			}
 			set { _state.Select = value; _state.EmptyTable = null; }
 		}
 
@@ -655,20 +663,19 @@ namespace Velletec.Library.DbWrapper
 			foreach (DataRow row in table.Rows)
 				if (row.RowState != DataRowState.Deleted && object.Equals(row[key], id))
 					old.Add(row);
+			// A command that ignores the identifier gives more rows: only the first of the key is read.
+			DataRow found = null;
 			foreach (DataRow row in fresh.Rows)
+				if (found == null && fresh.Columns.Contains(key) && object.Equals(row[key], id))
+					found = row;
+			if (found != null)
 			{
-				DataRow target = old.Count > 0 ? old[0] : null;
-				if (target == null)
-				{
-					target = table.NewRow();
-					CopyRow(row, target);
-					table.Rows.Add(target);
-				}
-				else
-				{
+				DataRow target = old.Count > 0 ? old[0] : table.NewRow();
+				CopyRow(found, target);
+				if (old.Count > 0)
 					old.RemoveAt(0);
-					CopyRow(row, target);
-				}
+				else
+					table.Rows.Add(target);
 				target.AcceptChanges();
 			}
 			foreach (DataRow row in old)

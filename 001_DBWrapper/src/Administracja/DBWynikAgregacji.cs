@@ -17,7 +17,12 @@ namespace DBWrapper.Administracja
 			if (!isInCache())
 			{
 				this.selectCommand = this.createSelectCommand("sb_Agregacja");
-				this.setExtendedSelectCommand(this.selectCommand, "agr_ID");
+
+				// The rows of one summary report, with the version described as the aggregation grid shows it.
+				SqlCommand agregacje = new SqlCommand(@"SELECT sb_Agregacja.*, CASE agr_Wersja WHEN 0 THEN N'Pierwotna' ELSE N'Korekta nr ' + CONVERT(nvarchar(10), agr_Wersja) END AS WersjaOpis
+					FROM sb_Agregacja WHERE agr_spr_ID = @id");
+				agregacje.Parameters.Add("@id", SqlDbType.UniqueIdentifier);
+				this.setExtendedSelectCommand(agregacje, "agr_ID");
 
 				SqlCommand cmd = new SqlCommand("DELETE FROM sb_Agregacja WHERE agr_spr_ID = @spr_ID");
 				cmd.Parameters.Add("@spr_ID", SqlDbType.UniqueIdentifier);

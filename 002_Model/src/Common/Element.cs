@@ -84,10 +84,29 @@ namespace Model.Common
 
         #region Właściwości
 
+        /// <summary>
+        /// Klucz wiersza, gdy wiersz go ma; zapis ustawia też klucz wiersza.
+        /// </summary>
         public virtual Guid ID
         {
-            get { return _id; }
-            set { _id = value; }
+            get
+            {
+                DataColumn klucz = KolumnaKluczaWiersza();
+                return klucz != null && _row[klucz] is Guid ? (Guid)_row[klucz] : _id;
+            }
+            set
+            {
+                _id = value;
+                DataColumn klucz = KolumnaKluczaWiersza();
+                if (klucz != null && !klucz.ReadOnly && !value.Equals(_row[klucz]))
+                    _row[klucz] = value;
+            }
+        }
+
+        private DataColumn KolumnaKluczaWiersza()
+        {
+            DataColumn klucz = _row != null && _row.RowState != DataRowState.Deleted ? KolumnaKlucza(_row.Table) : null;
+            return klucz != null && klucz.DataType == typeof(Guid) ? klucz : null;
         }
 
         public DataRow Row

@@ -37,6 +37,8 @@ namespace Model.Komunikacja
             else
             {
                 _row = _sourceDataTable.NewRow();
+                ID = Guid.NewGuid();
+                _sourceDataTable.Rows.Add(_row);
             }
 
             this.PobierzDaneUslugi();

@@ -978,6 +978,9 @@ namespace Model.Sprawozdania
                 }
                 else
                 {
+                    // The first period of a database follows none.
+                    if (((DBWrapper.Sprawozdania.DBOkres)dbWrapper).PodajIloscOkresow() == 0)
+                        return true;
                     //pobieram ostatni okres sprawozdawczy
                     Guid typyOkresu = (Guid)((DBWrapper.Sprawozdania.DBOkres)dbWrapper).PodajGuidSloOstatniegoOkresu();
                     Guid rodzajOkresu = (Guid)((DBWrapper.Sprawozdania.DBOkres)dbWrapper).PodajGuidTypuOstatniegoOkresu();
@@ -1130,8 +1133,9 @@ namespace Model.Sprawozdania
             Guid selectedKwartalGuid;
             object selectedKwartalGuid2 = null;
 
-            // PodajGuidSloOstatniegoOkresu and PodajGuidTypuOstatniegoOkresu are cast directly to
-            // Guid, so this method expects at least one period to exist already.
+            // The first period of a database follows none.
+            if (((DBWrapper.Sprawozdania.DBOkres)dbWrapper).PodajIloscOkresow() == 0)
+                return true;
             Guid typyOkresu = (Guid)((DBWrapper.Sprawozdania.DBOkres)dbWrapper).PodajGuidSloOstatniegoOkresu();
             Guid rodzajOkresu = (Guid)((DBWrapper.Sprawozdania.DBOkres)dbWrapper).PodajGuidTypuOstatniegoOkresu();
 
@@ -1210,6 +1214,9 @@ namespace Model.Sprawozdania
             bool czyZBiezacegoRoku = true;
             // Unlike the quarterly check, this uses only the local clock.
             DateTime dataBiezaca = DateTime.Now;
+            // The first period of a database follows none.
+            if (((DBWrapper.Sprawozdania.DBOkres)dbWrapper).PodajIloscOkresow() == 0)
+                return true;
             Guid typyOkresu = (Guid)((DBWrapper.Sprawozdania.DBOkres)dbWrapper).PodajGuidSloOstatniegoOkresu();
             Guid rodzajOkresu = (Guid)((DBWrapper.Sprawozdania.DBOkres)dbWrapper).PodajGuidTypuOstatniegoOkresu();
             int ostatniRokZawartosci = ((DBWrapper.Sprawozdania.DBOkres)dbWrapper).PodajRokOstatniegoOkresu();

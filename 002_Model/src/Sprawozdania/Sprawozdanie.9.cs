@@ -164,7 +164,7 @@ namespace Model.Sprawozdania
                 else onSubProgressChanged(++itr, drSprawozdanie[NameFactory.ad_Jednostka.Nazwa].ToString());
             }
 
-            _agregator.DodajRekordyDoGridAgregacja(lidSpr, lversjaSpr, lRegon);
+            Agregator.DodajRekordyDoGridAgregacja(lidSpr, lversjaSpr, lRegon);
 
             // The status changes only after every unit report has been summed. An exception inside
             // the loop leaves the status as it was while the data is already partly overwritten.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Xml;
 using DBWrapper.Uchwaly;
 using Model.Administracja;
 using Model.Common;
@@ -120,9 +121,7 @@ namespace Model.Uchwaly
         /// </summary>
         public Element Dodaj(Guid kategoria, string kodZalacznika)
         {
-            SlownikHelper sh = SlownikHelper.GetInstance();
-            Guid typ = (Guid)sh.PodajPozycjeSlownika(kategoria).NadrzednaPozycja;
-            Dokument dokument = UtworzObiektDokumentu(typ, Rok ?? DateTime.Today.Year, kategoria);
+            Dokument dokument = UtworzObiektDokumentu(TypKategorii(kategoria), Rok ?? DateTime.Today.Year, kategoria);
             if (!string.IsNullOrEmpty(kodZalacznika))
             {
                 Zalacznik zalacznik = dokument.PodajZalacznik(kodZalacznika);
@@ -133,8 +132,27 @@ namespace Model.Uchwaly
         }
 
         /// <summary>
+        /// Typ dokumentu kategorii: typ listy, a na liście kilku typów ten z nich, którego bit
+        /// kategoria ma w atrybucie; Guid.Empty, gdy żaden.
+        /// </summary>
+        private Guid TypKategorii(Guid kategoria)
+        {
+            if (_parameters.Contains("typ") && _parameters["typ"].Value is Guid)
+                return (Guid)_parameters["typ"].Value;
+            SlownikHelper sh = SlownikHelper.GetInstance(StanSlownika);
+            PozycjaSlownika pozycja = sh.PodajPozycjeSlownika(kategoria);
+            long bity = pozycja != null ? pozycja.Atrybut : 0;
+            if (_parameters.Contains("typDokSumaWartBitowej") && _parameters["typDokSumaWartBitowej"].Value != null)
+                bity &= Convert.ToInt64(_parameters["typDokSumaWartBitowej"].Value);
+            foreach (DataRow typ in sh.PodajKopieSlownika(SlownikHelper.Kod.typyDokumentowPlanistycznych).Rows)
+                if ((Convert.ToInt64(typ[NameFactory.ad_Slownik.WartoscBitowa]) & bity) != 0)
+                    return (Guid)typ[NameFactory.ad_Slownik.ID];
+            return Guid.Empty;
+        }
+
+        /// <summary>
         /// Nowy dokument typu i kategorii w roku budżetowym, dla jednostki listy, gdy lista jest do
-        /// niej zawężona.
+        /// niej zawężona, a w JST dla jednostki licencji.
         /// </summary>
         public Dokument UtworzObiektDokumentu(Guid typ, int rok, Guid kategoria)
         {
@@ -143,6 +161,8 @@ namespace Model.Uchwaly
             dokument.Typ = typ;
             if (_parameters.Contains("jstConstID") && _parameters["jstConstID"].Value is Guid)
                 dokument.jstConstId = _parameters["jstConstID"].Value;
+            else if (Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JST)
+                dokument.jstConstId = Licencja.Instance.ConstID;
             dokument.Kategoria = kategoria;
             dokument.UstawDomyslneWartosciDlaNowego();
             return dokument;
@@ -218,7 +238,7 @@ namespace Model.Uchwaly
                 foreach (DataRowView drv in widok)
                     if ((Convert.ToInt64(drv[NameFactory.ad_Slownik.WartoscBitowa]) & maska) > 0)
                         kody.Add("'" + drv[NameFactory.ad_Slownik.ID] + "'");
-                widok.RowFilter = kody.Count > 0 ? NameFactory.ad_Slownik.ID + " IN (" + string.Join(",", kody.ToArray()) + ")" : "1=2";
+                widok.RowFilter = kody.Count > 0 ? "Convert(" + NameFactory.ad_Slownik.ID + ", 'System.String') IN (" + string.Join(",", kody.ToArray()) + ")" : "1=2";
                 return widok;
             }
         }
@@ -403,12 +423,22 @@ namespace Model.Uchwaly
         }
 
         /// <summary>
-        /// Import dokumentu z pliku XML jako nowego dokumentu; tylkoInnaPlanistyczna importuje
-        /// dokument innej jednostki planistycznej.
+        /// Import dokumentu z pliku XML jako nowego dokumentu roku listy, typu kategorii z nagłówka
+        /// pliku; tylkoInnaPlanistyczna importuje dokument innej jednostki planistycznej.
         /// </summary>
         public void Importuj(string sciezka, bool tylkoInnaPlanistyczna)
         {
-            Dokument dokument = new Dokument(Guid.Empty);
+            XmlDocument plik = new XmlDocument();
+            plik.Load(sciezka);
+            XmlNode kod = plik.SelectSingleNode("/DokumentPlanistyczny/Dokument/Naglowek/Kategoria");
+            PozycjaSlownika kategoria = kod == null ? null : SlownikHelper.GetInstance(StanSlownika).PodajPozycjeSlownika(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, kod.InnerText);
+            Guid typ = TypKategorii(kategoria != null ? kategoria.ID : Guid.Empty);
+            if (kategoria == null || typ == Guid.Empty)
+            {
+                onDomainDialog("Nie możesz zaimportować tego dokumentu do tego katalogu", DomainDialog.MessageType.error);
+                return;
+            }
+            Dokument dokument = UtworzObiektDokumentu(typ, Rok.Value, kategoria.ID);
             if (dokument.ImportXML(sciezka, null, tylkoInnaPlanistyczna))
                 OdswiezDane();
         }

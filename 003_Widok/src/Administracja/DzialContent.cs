@@ -619,9 +619,13 @@ namespace Widok.Administracja
 			_dzial.ZamkniecieSlownika+=new Model.Administracja.SelectDateEventHandler(_dzial_ZamkniecieSlownika);
 
 			// The content is saved and closed only when ZamknijSlownik returns true; a cancelled
-			// date dialog sets e.Cancel, which the model can use to refuse.
+			// date dialog sets e.Cancel, which the model can use to refuse. The closing date goes to
+			// its field first, since saving writes the fields back to the object.
 			if (((Model.Administracja.Dzial)_element).ZamknijSlownik())
+			{
+				uiDataDoCal.DataBindings["Value"].ReadValue();
 				base.ZapisziZamknij();
+			}
 		}
 
 		private void uiUwagiEditBox_Leave(object sender, System.EventArgs e)

@@ -81,5 +81,26 @@ namespace Bestia.Tests.Model.Administracja
 			Assert.Equal("PaczkaSprawozdan.xslt", lista.NazwaPliku(DateTime.Today));
 			Assert.Equal("PaczkaSprawozdan2090.xslt", lista.NazwaPliku(new DateTime(2090, 6, 30)));
 		}
+
+		/// <summary>"Zaznacz wszystkie" and "Odznacz wszystkie" of the unit panel fill and empty the session's unit selection.</summary>
+		[Fact]
+		public void Panel_jednostek_zaznacza_i_odznacza_wszystkie()
+		{
+			LicencjaTestowa.UstawJednostke(global::Model.Common.Licencja.TypJednostkiEnum.JST, "G");
+			global::Model.Common.SubSystemFactory poprzednia = LicencjaTestowa.UstawFabryke(new global::Model.Common.JstFactory());
+			try
+			{
+				LicencjaTestowa.WybierzJednostkiSesji();
+				jstSelector panel = jstSelector.GetInstance();
+				panel.ZaznaczWszystkie();
+				panel.OdznaczWszystkie();
+				Assert.Equal(0, new SqlCommand("SELECT COUNT(*) FROM #zaznaczoneJst", AbstractMSSQLWrapper.Connection).ExecuteScalar());
+				Assert.Equal(0, panel.PodajZaznaczone().Count);
+			}
+			finally
+			{
+				LicencjaTestowa.UstawFabryke(poprzednia);
+			}
+		}
 	}
 }

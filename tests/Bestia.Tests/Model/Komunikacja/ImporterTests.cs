@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data.SqlClient;
 using DBWrapper.Komunikacja;
 using Model.Administracja;
+using Model.Common;
 using Model.Komunikacja;
 using Velletec.Library.DbWrapper;
 using Xunit;
@@ -54,6 +55,47 @@ namespace Bestia.Tests.Model.Komunikacja
 			Assert.Equal(15, Convert.ToInt32(Wartosc("SELECT kon_OkresSynchronizacji FROM kom_Konfiguracja WHERE kon_ID = @id", konfiguracja)));
 			Assert.Equal(Skrzynka.StatusPrzetworzona, Convert.ToInt32(Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", rekord.DaneID)));
 			Wartosc("DELETE FROM kom_Konfiguracja WHERE kon_ID = @id", konfiguracja);
+		}
+
+		/// <summary>
+		/// A settings package of the communication server, received by a unit that has no settings yet: processing
+		/// it saves them.
+		/// </summary>
+		[Fact]
+		public void Odebrana_paczka_ustawien_komunikacji_zapisuje_je_u_odbiorcy()
+		{
+			Wartosc("DELETE FROM kom_Konfiguracja WHERE @id IS NOT NULL", Guid.Empty);
+			// The sender, behind the licence step, sends to the units ticked in its unit panel.
+			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
+			SubSystemFactory poprzednia = LicencjaTestowa.UstawFabryke(new JstFactory());
+			PaczkaKomunikacyjna paczka;
+			try
+			{
+				LicencjaTestowa.WybierzJednostkiSesji();
+				KomSerwSettings ustawienia = new KomSerwSettings();
+				ustawienia.Dystrybucja_SerwerKomunikacyjny = true;
+				ustawienia.Url = "https://komunikacja.example/serwis";
+				paczka = ustawienia.Wyslij();
+			}
+			finally
+			{
+				LicencjaTestowa.UstawFabryke(poprzednia);
+			}
+
+			RekordWiad rekord = new RekordWiad();
+			rekord.DaneID = Guid.NewGuid();
+			rekord.Status = Skrzynka.StatusOdebrana;
+			rekord.Nazwa = paczka.Nazwa;
+			rekord.NazwaKlasy = paczka.NazwaKlasy;
+			rekord.DataPrzyjscia = DateTime.Now;
+			rekord.Dane = Skrzynka.ZapiszPaczke(paczka);
+			rekord.Od = Guid.NewGuid();
+			new DBKomKlient().ZapiszWiadomoscDoBazy(rekord);
+
+			new Importer().PrzetworzWiadomosci(new ArrayList { rekord.DaneID }, false, false, false);
+
+			Assert.Equal("https://komunikacja.example/serwis", Wartosc("SELECT kon_UrlSerwera FROM kom_Konfiguracja WHERE @id IS NOT NULL", Guid.Empty));
+			Assert.Equal(Skrzynka.StatusPrzetworzona, Convert.ToInt32(Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", rekord.DaneID)));
 		}
 	}
 }

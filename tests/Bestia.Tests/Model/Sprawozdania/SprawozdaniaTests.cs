@@ -164,6 +164,68 @@ namespace Bestia.Tests.Model.Sprawozdania
 			Assert.False(weryfikator.Uszkodzony);
 		}
 
+		/// <summary>
+		/// A control rule saved from the rule screen's object runs on the reports of its form: its result is
+		/// written with the report, for the report that breaks it only.
+		/// </summary>
+		[Fact]
+		public void A_control_rule_reports_the_report_that_breaks_it_and_passes_the_one_that_keeps_it()
+		{
+			Guid typ = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s");
+			// Test data: a rule category (the new database has none).
+			Guid kategoria = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Slownik (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd)
+				SELECT @id, mslo_ID, N'Kwoty', N'Kwoty', 1, 1, 0, 0, '20000101' FROM ad_MetaSlownik WHERE mslo_Kod = 'kategorieRegulKontrolnych'", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", kategoria);
+			cmd.ExecuteNonQuery();
+			SlownikHelper.Odswiez();
+			SlownikHelper sh = SlownikHelper.GetInstance();
+
+			RegulaKontrolna regula = new RegulaKontrolna(Guid.Empty);
+			regula.Nazwa = "DW nie większe niż PL";
+			regula.Kategoria = kategoria;
+			regula.Status = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.statusyRegulKontrolnych, "Aktywna");
+			regula.TypWyniku = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyWynikowWeryfikacji, "Blad");
+			regula.TypObiektuID = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.obiektyPodlegajaceWeryfikacji, "rb27s");
+			regula.DataOd = new DateTime(2000, 1, 1);
+			// The reports of a commune and of its organ.
+			regula.AtrybutWykonujDlaTypowJednostek = sh.PodajWartoscBitowaPozycjiSlownika(SlownikHelper.Kod.typyJst, "G") | sh.PodajWartoscBitowaPozycjiSlownika(SlownikHelper.Kod.typyJst, "ORG");
+			regula.Algorytm = @"foreach (DataRow w in ((Sprawozdanie)Obiekt).DetailDataSourceList[Rb27s.DDSL_POZYCJE].DetailDataTable.Rows)
+				if ((decimal)w[sb_Rb27s.DW] > (decimal)w[sb_Rb27s.PL]) DodajBlad(""DW większe niż PL"");";
+			Assert.True(regula.ZapiszDane(), string.Join("; ", regula.ErrorList.Cast<Error>().Select(e => e.ErrorMessage)));
+			try
+			{
+				foreach (var (dw, wyniki) in new[] { (1500m, 1), (750m, 0) })
+				{
+					Rb27s rb = Assert.IsType<Rb27s>(Nowe(typ));
+					DataTable pozycje = rb.DetailDataSourceList[Rb27s.DDSL_POZYCJE].DetailDataTable;
+					DataRow wiersz = pozycje.NewRow();
+					wiersz[NameFactory.sb_Rb27s.Dzial] = "756";
+					wiersz[NameFactory.sb_Rb27s.Rozdzial] = "75621";
+					wiersz[NameFactory.sb_Rb27s.Paragraf] = "001";
+					wiersz[NameFactory.sb_Rb27s.PL] = 1000m;
+					wiersz[NameFactory.sb_Rb27s.DW] = dw;
+					pozycje.Rows.Add(wiersz);
+					rb.Weryfikuj(true);
+					Assert.True(rb.ZapiszDane());
+
+					cmd = new SqlCommand("SELECT ww_Komunikat FROM ad_WynikWeryfikacji WHERE ww_IdObiektu = @spr AND ww_rk_ID = @regula", AbstractMSSQLWrapper.Connection);
+					cmd.Parameters.AddWithValue("@spr", rb.ID);
+					cmd.Parameters.AddWithValue("@regula", regula.ID);
+					DataTable zapisane = new DataTable();
+					new SqlDataAdapter(cmd).Fill(zapisane);
+					Assert.Equal(wyniki, zapisane.Rows.Count);
+					Assert.Equal(wyniki, new Weryfikator(rb).TabelaBledow.Select("NazwaReguly = 'DW nie większe niż PL' AND Kategoria = 'Kwoty'").Length);
+				}
+			}
+			finally
+			{
+				cmd = new SqlCommand("DELETE FROM ad_RegulaKontrolna WHERE rk_ID = @id", AbstractMSSQLWrapper.Connection);
+				cmd.Parameters.AddWithValue("@id", regula.ID);
+				cmd.ExecuteNonQuery();
+			}
+		}
+
 		[Fact]
 		public void A_quarter_is_opened_after_the_quarter_before_it()
 		{

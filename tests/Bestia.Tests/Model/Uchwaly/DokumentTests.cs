@@ -1,9 +1,12 @@
 using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using DBWrapper.ACL;
 using global::Model.Administracja;
 using global::Model.Common;
 using global::Model.Uchwaly;
+using Velletec.Library.DbWrapper;
 using Xunit;
 
 namespace Bestia.Tests.Model.Uchwaly
@@ -91,6 +94,45 @@ namespace Bestia.Tests.Model.Uchwaly
 			Assert.Equal("XII/12/2023", odczytany.Numer);
 			Assert.Equal(new DateTime(2024, 1, 1), Convert.ToDateTime(odczytany.DataWejscia));
 			Assert.Equal("{\\rtf1 Uchwała budżetowa}", ((Tekst)odczytany.PodajZalacznik("Tekst")).SformatowanyTekst);
+		}
+
+		/// <summary>
+		/// The list of a type's documents of a year (its tree item), open while two documents added from it are
+		/// saved: each saved document comes into the list once.
+		/// </summary>
+		[Fact]
+		public void Lista_typu_w_roku_ma_kazdy_zapisany_dokument_raz()
+		{
+			LicencjaTestowa.WybierzJednostkiSesji();
+			// The licensed unit ticked in the unit panel.
+			SqlCommand cmd = new SqlCommand("INSERT INTO #zaznaczoneJst (jst_ID, jst_ConstId) VALUES (@jst, @jst)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@jst", _jst);
+			cmd.ExecuteNonQuery();
+			SimpleParameterCollection parametry = new SimpleParameterCollection();
+			parametry.Add("rok", 2023);
+			parametry.Add("typ", Pozycja(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala"));
+			ListaDokumentow lista = new ListaDokumentow(parametry);
+			try
+			{
+				Guid[] zapisane = new Guid[2];
+				for (int i = 0; i < 2; i++)
+				{
+					Dokument dokument = (Dokument)lista.Dodaj(Pozycja(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, i == 0 ? "UchwalaBudzetowa" : "UchwalaZmieniajaca"), null);
+					Assert.Equal(_jst, dokument.jstConstId);
+					dokument.Numer = (i + 1) + "/2023";
+					dokument.DataPodjecia = new DateTime(2022, 12, i + 1);
+					dokument.DataWejscia = new DateTime(2023, i + 1, 1);
+					Assert.True(dokument.ZapiszDane(), Bledy(dokument));
+					zapisane[i] = dokument.ID;
+				}
+
+				Guid[] wiersze = lista.Tabela.Rows.Cast<DataRow>().Select(w => (Guid)w["pl_ID"]).ToArray();
+				Assert.Equal(zapisane.OrderBy(g => g), wiersze.OrderBy(g => g));
+			}
+			finally
+			{
+				lista.Close();
+			}
 		}
 	}
 }

@@ -267,11 +267,6 @@ namespace Model.Uchwaly
             return new ListaZadan(typy);
         }
 
-        public override string ToString()
-        {
-            return Kod;
-        }
-
         public static implicit operator string(Zalacznik zalacznik)
         {
             return zalacznik == null ? null : zalacznik.Kod;

@@ -13,6 +13,8 @@ namespace Janus.Windows.EditControls
 		ComboStyle _comboStyle;
 		TextAlignment _textAlignment;
 		bool _autoComplete;
+		bool _connecting;
+		object _unlistedValue;
 		int _lastIndex = -1;
 
 		/// <summary>Raised before the list drops down; Cancel keeps it closed.</summary>
@@ -68,11 +70,55 @@ namespace Janus.Windows.EditControls
 			}
 		}
 
-		/// <summary>With a data source, the value of ValueMember; else the Value of the selected item.</summary>
+		/// <summary>The rows of the list; assigning them selects no row and raises no selection change, the bound or set value selects one.</summary>
+		public new object DataSource
+		{
+			get { return base.DataSource; }
+			set
+			{
+				_unlistedValue = null;
+				Connect(delegate { base.DataSource = value; }, -1);
+			}
+		}
+
+		public new string DisplayMember
+		{
+			get { return base.DisplayMember; }
+			set { Connect(delegate { base.DisplayMember = value; }, SelectedIndex); }
+		}
+
+		public new string ValueMember
+		{
+			get { return base.ValueMember; }
+			set { Connect(delegate { base.ValueMember = value; }, SelectedIndex); }
+		}
+
+		/// <summary>Connects the list to its rows again, leaving <paramref name="index"/> selected without a selection change.</summary>
+		void Connect(MethodInvoker connect, int index)
+		{
+			_connecting = true;
+			try
+			{
+				connect();
+				SelectedIndex = index < Items.Count ? index : -1;
+			}
+			finally
+			{
+				_connecting = false;
+			}
+			_lastIndex = SelectedIndex;
+		}
+
+		/// <summary>
+		/// With a data source, the value of ValueMember; else the Value of the selected item. A value
+		/// that no item holds selects none and is kept as the value until an item is selected.
+		/// </summary>
 		public new object SelectedValue
 		{
 			get
 			{
+				if (SelectedIndex < 0)
+					return _unlistedValue;
 				if (DataSource != null)
 					return base.SelectedValue;
 				UIComboBoxItem item = SelectedItem as UIComboBoxItem;
@@ -80,7 +126,8 @@ namespace Janus.Windows.EditControls
 			}
 			set
 			{
-				if (DataSource != null)
+				_unlistedValue = value;
+				if (DataSource != null && value != null)
 				{
 					base.SelectedValue = value;
 					return;
@@ -131,6 +178,10 @@ namespace Janus.Windows.EditControls
 
 		protected override void OnSelectedIndexChanged(EventArgs e)
 		{
+			if (_connecting)
+				return;
+			if (SelectedIndex >= 0)
+				_unlistedValue = null;
 			base.OnSelectedIndexChanged(e);
 			if (SelectedIndex != _lastIndex)
 			{

@@ -160,6 +160,9 @@ namespace Widok.Uchwaly
 			: base(dokument, parent)
 		{
 			InitializeComponent();
+			// Dokument jednostki samorządu bez jednostki dotyczy jednostki licencji.
+			if (Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JST && !(dokument.jstConstId is Guid))
+				dokument.jstConstId = Licencja.Instance.ConstID;
 			Caption = dokument.NazwaDlaUzytkownika;
 			CaptionOnTab = dokument.NazwaDlaUzytkownika;
 
@@ -176,7 +179,7 @@ namespace Widok.Uchwaly
 			uiKolejnosc.DataBindings.Add("ReadOnly", dokument, "KolejnoscReadOnly");
 			uiKolejnosc.Visible = dokument.KolejnoscVisible;
 			labelKolejnosc.Visible = dokument.KolejnoscVisible;
-			_uiJstCombo.JSTDataView = dokument.SloZaznaczoneJednostki;
+			_uiJstCombo.JSTDataView = JednostkiDokumentu(dokument);
 			_uiJstCombo.DataBindings.Add("JstConstID", dokument, "jstConstId");
 			_uiPelnaSzczegolowosc.DataBindings.Add("Checked", dokument, "PelnaSzczegolowosc");
 			_uiPelnaSzczegolowosc.Enabled = dokument.NiepelnaSzczegolowoscAllowed;
@@ -190,7 +193,7 @@ namespace Widok.Uchwaly
 
 			uiDotyczyTxt.DataBindings.Add("Text", dokument, "Dotyczy");
 			UstawSlownik(uiPodstawaPrawnaProcNaprawczejWPFCombo, dokument.SloPodstawyPrawnaProcNaprawczejWPF, dokument, "PodstawaPrawnaProcNaprawczejWPF");
-			UstawSlownik(uiRozporzadzenieCombo, dokument.SloRozporzadzenia, dokument, "RozporzadzenieID");
+			UstawSlownik(uiRozporzadzenieCombo, dokument.SloRozporzadzenia, NameFactory.uch_Rozporzadzenie.Symbol, NameFactory.uch_Rozporzadzenie.ID, dokument, "RozporzadzenieID");
 			uiRokBazowy.Value = dokument.RokBudzetowy;
 			uiOstRokPrognozyDlugu.DataBindings.Add("Value", dokument, "OstRokPrognozyDluguWPF");
 			uiOstRokLimituWydatkow.DataBindings.Add("Value", dokument, "OstRokLimituWydatkowWPF");
@@ -259,10 +262,27 @@ namespace Widok.Uchwaly
 
 		private static void UstawSlownik(Janus.Windows.EditControls.UIComboBox combo, DataView slownik, Dokument dokument, string wlasciwosc)
 		{
+			UstawSlownik(combo, slownik, NameFactory.ad_Slownik.Nazwa, NameFactory.ad_Slownik.ID, dokument, wlasciwosc);
+		}
+
+		private static void UstawSlownik(Janus.Windows.EditControls.UIComboBox combo, DataView slownik, string nazwa, string id, Dokument dokument, string wlasciwosc)
+		{
 			combo.DataSource = slownik;
-			combo.DisplayMember = NameFactory.ad_Slownik.Nazwa;
-			combo.ValueMember = NameFactory.ad_Slownik.ID;
+			combo.DisplayMember = nazwa;
+			combo.ValueMember = id;
 			combo.DataBindings.Add("SelectedValue", dokument, wlasciwosc);
+		}
+
+		/// <summary>
+		/// Jednostki do wyboru: zaznaczone jednostki typów dokumentu i jednostka samego dokumentu.
+		/// </summary>
+		private static DataView JednostkiDokumentu(Dokument dokument)
+		{
+			DataView zaznaczone = dokument.SloZaznaczoneJednostki;
+			if (!(dokument.jstConstId is Guid) || string.IsNullOrEmpty(zaznaczone.RowFilter))
+				return zaznaczone;
+			return new DataView(zaznaczone.Table, "(" + zaznaczone.RowFilter + ") OR " + NameFactory.ad_Jednostka.ConstID + " = '" + dokument.jstConstId + "'",
+				zaznaczone.Sort, DataViewRowState.CurrentRows);
 		}
 
 		/// <summary>

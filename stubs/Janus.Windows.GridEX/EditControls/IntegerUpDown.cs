@@ -1,4 +1,4 @@
-// Replaces Janus.Windows.GridEX.EditControls.IntegerUpDown: a whole number between Minimum and Maximum with spin buttons.
+// Replaces Janus.Windows.GridEX.EditControls.IntegerUpDown: a whole number between Minimum and Maximum with spin buttons; bound, an empty box stands for DBNull.
 using System;
 using System.ComponentModel;
 using System.Globalization;
@@ -6,9 +6,11 @@ using System.Windows.Forms;
 
 namespace Janus.Windows.GridEX.EditControls
 {
+	[TypeDescriptionProvider(typeof(BoundValueProvider))]
 	public class IntegerUpDown : UpDownBase
 	{
 		int _value;
+		bool _empty;
 		int _minimum;
 		int _maximum = 100;
 		TextAlignment _textAlignment = TextAlignment.Near;
@@ -38,8 +40,9 @@ namespace Janus.Windows.GridEX.EditControls
 			set
 			{
 				int v = Math.Max(_minimum, Math.Min(_maximum, value));
-				bool changed = v != _value;
+				bool changed = v != _value || _empty;
 				_value = v;
+				_empty = false;
 				UpdateEditText();
 				if (changed) OnValueChanged(EventArgs.Empty);
 			}
@@ -111,7 +114,7 @@ namespace Janus.Windows.GridEX.EditControls
 		protected override void UpdateEditText()
 		{
 			ChangingText = true;
-			Text = _value.ToString(CultureInfo.CurrentCulture);
+			Text = _empty ? "" : _value.ToString(CultureInfo.CurrentCulture);
 			UserEdit = false;
 		}
 
@@ -124,6 +127,11 @@ namespace Janus.Windows.GridEX.EditControls
 			{
 				if (NullBehavior == NumericEditNullBehavior.MinValue) Value = _minimum;
 				else if (NullBehavior == NumericEditNullBehavior.Value0) Value = 0;
+				else if (NullBehavior == NumericEditNullBehavior.AllowDBNull && !_empty)
+				{
+					_empty = true;
+					OnValueChanged(EventArgs.Empty);
+				}
 				return;
 			}
 			if (int.TryParse(text, NumberStyles.Integer, CultureInfo.CurrentCulture, out v)) Value = v;
@@ -135,6 +143,79 @@ namespace Janus.Windows.GridEX.EditControls
 			base.OnTextBoxKeyPress(source, e);
 			if (char.IsControl(e.KeyChar)) return;
 			if (!char.IsDigit(e.KeyChar) && e.KeyChar != '-') e.Handled = true;
+		}
+
+		/// <summary>An empty box, as a bound DBNull leaves it; the first value set or typed fills it.</summary>
+		void Empty()
+		{
+			bool changed = !_empty;
+			_empty = true;
+			UpdateEditText();
+			if (changed) OnValueChanged(EventArgs.Empty);
+		}
+
+		/// <summary>Shows data binding a Value of type object, so that a DBNull is bound as an empty box and an empty box as DBNull.</summary>
+		class BoundValueProvider : TypeDescriptionProvider
+		{
+			public BoundValueProvider() : base(TypeDescriptor.GetProvider(typeof(UpDownBase)))
+			{
+			}
+
+			public override ICustomTypeDescriptor GetTypeDescriptor(Type objectType, object instance)
+			{
+				return new Descriptor(base.GetTypeDescriptor(objectType, instance));
+			}
+		}
+
+		class Descriptor : CustomTypeDescriptor
+		{
+			public Descriptor(ICustomTypeDescriptor parent) : base(parent)
+			{
+			}
+
+			public override PropertyDescriptorCollection GetProperties(Attribute[] attributes)
+			{
+				PropertyDescriptorCollection properties = base.GetProperties(attributes);
+				PropertyDescriptor[] list = new PropertyDescriptor[properties.Count];
+				properties.CopyTo(list, 0);
+				for (int i = 0; i < list.Length; i++)
+					if (list[i].Name == "Value")
+						list[i] = new BoundValue(list[i]);
+				return new PropertyDescriptorCollection(list, true);
+			}
+
+			public override PropertyDescriptorCollection GetProperties()
+			{
+				return GetProperties(null);
+			}
+		}
+
+		class BoundValue : PropertyDescriptor
+		{
+			public BoundValue(PropertyDescriptor value) : base(value)
+			{
+			}
+
+			public override Type ComponentType { get { return typeof(IntegerUpDown); } }
+			public override Type PropertyType { get { return typeof(object); } }
+			public override bool IsReadOnly { get { return false; } }
+			public override bool CanResetValue(object component) { return false; }
+			public override void ResetValue(object component) { }
+			public override bool ShouldSerializeValue(object component) { return false; }
+
+			public override object GetValue(object component)
+			{
+				IntegerUpDown box = (IntegerUpDown)component;
+				int value = box.Value;
+				return box._empty ? DBNull.Value : (object)value;
+			}
+
+			public override void SetValue(object component, object value)
+			{
+				IntegerUpDown box = (IntegerUpDown)component;
+				if (value == null || value == DBNull.Value) box.Empty();
+				else box.Value = Convert.ToInt32(value, CultureInfo.CurrentCulture);
+			}
 		}
 	}
 }

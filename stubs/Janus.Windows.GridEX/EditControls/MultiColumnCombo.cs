@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Janus.Windows.GridEX.EditControls
 {
-	public class MultiColumnCombo : ComboBox
+	public class MultiColumnCombo : ComboBox, ISupportInitialize
 	{
 		GridEXLayout _designTimeLayout;
 		readonly GridEX _layoutGrid = new GridEX();
@@ -16,6 +16,14 @@ namespace Janus.Windows.GridEX.EditControls
 		public MultiColumnCombo()
 		{
 			DrawMode = DrawMode.OwnerDrawFixed;
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
 		}
 
 		/// <summary>Layout whose visible root columns the items show, side by side.</summary>

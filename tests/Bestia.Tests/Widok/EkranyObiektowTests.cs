@@ -1,0 +1,201 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DBWrapper.ACL;
+using Model.Administracja;
+using Model.Common;
+using Model.Sprawozdania;
+using Model.Uchwaly;
+using PelveVia.Ui;
+using Velletec.Library.DbWrapper;
+using Velletec.Library.UserAccess;
+using Widok.Common;
+using Bestia.Tests.Model;
+using Xunit;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Ekrany obiektów otwarte przeglądarką programu w zakładce okna głównego, za krokiem licencji jednostki
+	/// samorządu: obiekt wypełniony w kontrolkach ekranu i zapisany poleceniem Zapisz wraca z bazy.
+	/// </summary>
+	[Collection("Database")]
+	public class EkranyObiektowTests
+	{
+		/// <summary>Jednostka licencji (gmina) i jej jednostka organizacyjna, zaznaczone jak w nawigatorze jednostek.</summary>
+		private static Guid _gmina, _jednostka;
+
+		private static void Zaloguj(string baza)
+		{
+			TestServer.CreateProgramDatabase(baza);
+			_gmina = Jednostka("Gmina testowa", "0201011", "G", "JST", 16);
+			_jednostka = Jednostka("Szkoła testowa", "0201012", "G", "JST", 4);
+			LicencjaTestowa.Ustaw(_gmina, Licencja.TypJednostkiEnum.JST);
+			LicencjaTestowa.UstawFabryke(new JstFactory());
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			foreach (Guid jst in new[] { _gmina, _jednostka })
+				Manager.Acl.LoggedUser.Role.SetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, AclPrivilege.Allow, jst);
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+			LicencjaTestowa.WybierzJednostkiSesji();
+			jstSelector.GetInstance().ZaznaczWszystkie();
+		}
+
+		private static Guid Jednostka(string nazwa, string kodGus, string typ, string odbiorca, long atrybut)
+		{
+			Guid jst = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_KodGUS, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_Atrybut, jst_DataOd)
+				VALUES (@jst, @jst, @nazwa, @kod, @typ, @odbiorca, @atrybut, '20000101')
+				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, @nazwa, 0)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@jst", jst);
+			cmd.Parameters.AddWithValue("@nazwa", nazwa);
+			cmd.Parameters.AddWithValue("@kod", kodGus);
+			cmd.Parameters.AddWithValue("@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyJst, typ));
+			cmd.Parameters.AddWithValue("@odbiorca", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, odbiorca));
+			cmd.Parameters.AddWithValue("@atrybut", atrybut);
+			cmd.ExecuteNonQuery();
+			return jst;
+		}
+
+		private static object Wartosc(string sql, Guid id)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", id);
+			return cmd.ExecuteScalar();
+		}
+
+		/// <summary>Ekran obiektu otwarty przeglądarką programu w zakładce okna.</summary>
+		private static Control Otworz(AbstractMainForm okno, object obiekt)
+		{
+			okno.Show();
+			BestiaObjectViewer.DisplayObject(obiekt);
+			Application.DoEvents();
+			return ((TabControl)okno.Controls[0]).SelectedTab.Controls[0];
+		}
+
+		private static T Kontrolka<T>(Control ekran, string nazwa)
+		{
+			for (Type typ = ekran.GetType(); typ != null; typ = typ.BaseType)
+			{
+				FieldInfo pole = typ.GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (pole != null)
+					return (T)pole.GetValue(ekran);
+			}
+			throw new ArgumentException(nazwa);
+		}
+
+		/// <summary>Polecenie Zapisz z paska poleceń ekranu.</summary>
+		private static void Zapisz(Control ekran)
+		{
+			ToolStripItem zapisz = Potomne(ekran).OfType<ToolStrip>()
+				.SelectMany(pasek => pasek.Items.Cast<ToolStripItem>()).First(p => p.Name == "_uiZapisz");
+			zapisz.PerformClick();
+			Application.DoEvents();
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> Potomne(Control c)
+		{
+			foreach (Control dziecko in c.Controls)
+			{
+				yield return dziecko;
+				foreach (Control wnuk in Potomne(dziecko))
+					yield return wnuk;
+			}
+		}
+
+		[Fact]
+		public void Rok_sprawozdan_z_wysylka_do_GUS_i_bez_roku_konca_zapisuje_sie_z_ekranu()
+		{
+			Zaloguj("bestia_ekran_rok_sprawozdan");
+			SprawozdanieRok rok = new SprawozdanieRok();
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				Control ekran = Otworz(okno, rok);
+				Assert.IsType<global::Widok.Administracja.SprawozdanieRokContent>(ekran);
+				Assert.Equal("", Kontrolka<Control>(ekran, "_uiRokDoIntegerUpDown").Text);
+				Kontrolka<CheckBox>(ekran, "uiCheckBoxWysylkaDoGUS").Checked = true;
+				Zapisz(ekran);
+			}
+			Assert.Equal(true, Wartosc("SELECT sr_WysylkaDoGus FROM ad_SprawozdanieRok WHERE sr_ID = @id", rok.ID));
+			Assert.Equal(DBNull.Value, Wartosc("SELECT sr_RokDo FROM ad_SprawozdanieRok WHERE sr_ID = @id", rok.ID));
+		}
+
+		[Fact]
+		public void Sprawozdanie_Rb27s_jednostki_otwiera_sie_w_ekranie_i_zapisuje_potwierdzenie()
+		{
+			Zaloguj("bestia_ekran_rb27s");
+			Guid okres = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand("INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (@id, 2024, @kwartal, @typ)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", okres);
+			cmd.Parameters.AddWithValue("@kwartal", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"));
+			cmd.Parameters.AddWithValue("@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF"));
+			cmd.ExecuteNonQuery();
+			SprawozdanieParameters parametry = new SprawozdanieParameters { Okres_ID = okres, Jst_ID = _jednostka, CzySprawozdanieJednostkowe = true };
+			Sprawozdanie rb = Sprawozdanie.DzialajNaSprawozdaniu(new DateTime(2024, 12, 31), Guid.NewGuid(), parametry,
+				SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), Sprawozdanie.rodzajAkcji.Podaj);
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				Control ekran = Otworz(okno, rb);
+				Assert.IsType<global::Widok.Sprawozdania.Rb27sContent_7>(ekran);
+				CheckBox potwierdzone = Kontrolka<CheckBox>(ekran, "_uiPotwierdzoneCheckBox");
+				Assert.Equal(CheckState.Unchecked, potwierdzone.CheckState);
+				potwierdzone.Checked = true;
+				Zapisz(ekran);
+			}
+			Assert.Equal(true, Wartosc("SELECT spr_Potwierdzone FROM sb_Sprawozdanie WHERE spr_ID = @id", rb.ID));
+		}
+
+		[Fact]
+		public void Nowy_rozdzial_nie_ma_dzialu_dopoki_go_nie_wybrano_z_listy_i_wtedy_sie_zapisuje()
+		{
+			Zaloguj("bestia_ekran_rozdzial");
+			SqlCommand cmd = new SqlCommand(
+				"INSERT INTO ad_Slownik (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) " +
+				"SELECT @status, mslo_ID, N'Projekt', N'Projekt', 2, 2, 0, 0, '20000101' FROM ad_MetaSlownik WHERE mslo_Kod = N'statusyRozporzadzen'; " +
+				"INSERT INTO ad_Rozporzadzenie (rozp_ID, rozp_DziennikUstaw, rozp_DataWejscia, rozp_Status_slo_ID) VALUES (@rozp, N'Dz.U. 2024 poz. 1', '20240101', @status); " +
+				"INSERT INTO ad_Dzial (dz_ID, dz_ConstID, dz_Symbol, dz_Tekst, dz_Uwagi, dz_Wersja, dz_DataOd, dz_rozp_ID, dz_Atrybut, dz_WystepujeWTypieJednostki) VALUES (@dzial, @dzial, N'010', N'Rolnictwo i łowiectwo', N'', 1, '20000101', @rozp, 0, 1)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@status", Guid.NewGuid());
+			cmd.Parameters.AddWithValue("@rozp", Guid.NewGuid());
+			cmd.Parameters.AddWithValue("@dzial", Guid.NewGuid());
+			cmd.ExecuteNonQuery();
+			Rozdzial rozdzial = new Rozdzial(Guid.Empty);
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				Control ekran = Otworz(okno, rozdzial);
+				ComboBox dzial = Kontrolka<ComboBox>(ekran, "uiSymbolDzialuComboBox");
+				Assert.Equal(-1, dzial.SelectedIndex);
+				Kontrolka<Control>(ekran, "uiSymbolEditBox").Text = "01001";
+				Kontrolka<Control>(ekran, "uiTekstEditBox").Text = "Melioracje wodne";
+				Kontrolka<ComboBox>(ekran, "uiRozporzadzenieComboBox").SelectedIndex = 0;
+				Zapisz(ekran);
+				Assert.Contains(rozdzial.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Nie wybrano działu");
+
+				dzial.SelectedIndex = 0;
+				Zapisz(ekran);
+			}
+			Assert.Equal("010", Wartosc("SELECT roz_SymbolDzialu FROM ad_Rozdzial WHERE roz_ID = @id", rozdzial.ID));
+		}
+
+		[Fact]
+		public void Nowa_uchwala_budzetowa_gminy_zapisuje_sie_z_ekranu_dla_jednostki_licencji()
+		{
+			Zaloguj("bestia_ekran_uchwala");
+			Dokument dokument = new Dokument(Guid.Empty);
+			dokument.RokBudzetowy = 2026;
+			dokument.Typ = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala");
+			dokument.Kategoria = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaBudzetowa");
+			dokument.UstawDomyslneWartosciDlaNowego();
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				Control ekran = Otworz(okno, dokument);
+				Assert.IsType<global::Widok.Uchwaly.DokumentContent>(ekran);
+				Assert.Equal("Gmina testowa", Kontrolka<Control>(ekran, "_uiJstCombo").Controls[0].Text);
+				Kontrolka<Control>(ekran, "uiNumerTxt").Text = "XII/12/2025";
+				Zapisz(ekran);
+			}
+			Assert.Equal(_gmina, Wartosc("SELECT pl_jstConstID FROM uch_Plan WHERE pl_ID = @id", dokument.ID));
+			Assert.Equal("XII/12/2025", Wartosc("SELECT pl_Numer FROM uch_Plan WHERE pl_ID = @id", dokument.ID));
+		}
+	}
+}

@@ -74,19 +74,6 @@ namespace Bestia.Tests.Widok
 		public void Lista_dzialow_i_dzial_z_bazy_otwieraja_swoje_ekrany()
 		{
 			ZalogujAdministratora("bestia_widoki_lista_szczegoly");
-			using (SqlCommand cmd = new SqlCommand(
-				"INSERT INTO ad_Rozporzadzenie (rozp_ID, rozp_DziennikUstaw, rozp_Status_slo_ID) SELECT @rozp, @dziennik, s.slo_ID FROM ad_Slownik s " +
-				"INNER JOIN ad_MetaSlownik m ON m.mslo_ID = s.slo_mslo_ID WHERE m.mslo_Kod = N'statusyRozporzadzen' AND s.slo_Kod = N'Zatwierdzony'; " +
-				"INSERT INTO ad_Dzial (dz_ID, dz_ConstID, dz_Symbol, dz_Tekst, dz_Uwagi, dz_Wersja, dz_DataOd, dz_rozp_ID, dz_Atrybut, dz_WystepujeWTypieJednostki) VALUES (@id, @id, @symbol, @tekst, N'', 1, @od, @rozp, 0, 1)", AbstractMSSQLWrapper.Connection))
-			{
-				cmd.Parameters.AddWithValue("@rozp", Guid.NewGuid());
-				cmd.Parameters.AddWithValue("@dziennik", "Dz.U. 2010 nr 38 poz. 207");
-				cmd.Parameters.AddWithValue("@id", Guid.NewGuid());
-				cmd.Parameters.AddWithValue("@symbol", "010");
-				cmd.Parameters.AddWithValue("@tekst", "Rolnictwo i łowiectwo");
-				cmd.Parameters.AddWithValue("@od", new DateTime(2000, 1, 1));
-				cmd.ExecuteNonQuery();
-			}
 			using (AbstractMainForm okno = new AbstractMainForm())
 			{
 				okno.Show();
@@ -96,8 +83,7 @@ namespace Bestia.Tests.Widok
 				BestiaObjectViewer.DisplayObject(dzialy);
 				Application.DoEvents();
 				ListaDzialowContent lista = Assert.IsType<ListaDzialowContent>(zakladki.SelectedTab.Controls[0]);
-				DataRow wiersz = Assert.Single(dzialy.Tabela.Rows.Cast<DataRow>());
-				Assert.Equal("010", wiersz["dz_Symbol"]);
+				DataRow wiersz = Assert.Single(dzialy.Tabela.Rows.Cast<DataRow>(), w => (string)w["dz_Symbol"] == "010");
 
 				BestiaObjectViewer.DisplayObject(new Dzial((Guid)wiersz["dz_ID"]), lista);
 				Application.DoEvents();

@@ -42,9 +42,6 @@ namespace Bestia.Tests.Model.Uchwaly
 			dokument.Numer = "XII/13/2023";
 			dokument.OrganPodejmujacy = slownik.PodajGuidPozycjiSlownika(SlownikHelper.Kod.organy, "Rada");
 			dokument.PodstawaPrawnaProcNaprawczejWPF = slownik.PodajGuidPozycjiSlownika(SlownikHelper.Kod.podstawaPrawnaProcNaprawczejWPF, AbstractWPF.KOD_PODSTAWY_PRAWNEJ_PROC_NAPRAWCZEJ_NIE_DOTYCZY);
-			// The projects attachment the category ticks is unticked (no projects template is seeded), answering yes to removing it.
-			dokument.DomainDlg += (o, e) => e.DomainDialog.DialogResult = DomainDialog.Result.Yes;
-			dokument.Zalaczniki -= slownik.PodajPozycjeSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "PrzedsiewzieciaWPF").WartoscBitowa;
 			Assert.True(dokument.ZapiszDane(), DokumentTests.Bledy(dokument));
 
 			WPF wpf = (WPF)dokument.PodajZalacznik("WPF");

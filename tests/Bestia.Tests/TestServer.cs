@@ -44,6 +44,7 @@ namespace Bestia.Tests
 			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = cs;
 			WrapperFactory.Instance.ConnectionString = cs;
 			new DbUpdater(cs).UpdateDatabase();
+			global::Model.Administracja.SlownikHelper.Odswiez();
 			global::DBWrapper.ACL.Manager.Acl.Refresh();
 			return cs;
 		}

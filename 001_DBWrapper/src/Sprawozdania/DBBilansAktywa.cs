@@ -17,7 +17,7 @@ namespace DBWrapper.Sprawozdania
 				// Row definitions with no stored line get Nowy = 1 and a new key, so the update command inserts them.
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN bakt_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(bakt_ID, NEWID()) AS bakt_ID, bakt_spr_ID = @spr_id, bakt_sw_ID = sw_ID,
-						bakt_K, bakt_Opis, bakt_P, bakt_Symbol, bakt_Uszczeg, bakt_UwagaJST,
+						bakt_K, bakt_Opis, bakt_P, bakt_Symbol, ISNULL(bakt_Uszczeg, CONVERT(bit, 0)) AS bakt_Uszczeg, bakt_UwagaJST, sw_MoznaUszczeg,
 						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_BilansAktywa RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON bakt_sw_ID = sw_ID AND (bakt_spr_ID = @spr_id OR bakt_ID IS NULL) INNER JOIN

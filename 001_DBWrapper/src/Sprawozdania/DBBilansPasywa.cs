@@ -17,7 +17,7 @@ namespace DBWrapper.Sprawozdania
 				// Row definitions with no stored line get Nowy = 1 and a new key, so the update command inserts them.
 				this.setExtendedSelectCommand("defaultExtendedAdapter", new SqlCommand(@"SELECT Nowy = CASE WHEN bpas_ID IS NULL THEN CONVERT(bit, 1) ELSE CONVERT(bit, 0) END,
 						ISNULL(bpas_ID, NEWID()) AS bpas_ID, bpas_spr_ID = @spr_id, bpas_sw_ID = sw_ID,
-						bpas_K, bpas_Opis, bpas_P, bpas_Symbol, bpas_Uszczeg, bpas_UwagaJST,
+						bpas_K, bpas_Opis, bpas_P, bpas_Symbol, ISNULL(bpas_Uszczeg, CONVERT(bit, 0)) AS bpas_Uszczeg, bpas_UwagaJST, sw_MoznaUszczeg,
 						sw_Kod, sw_Symbol, sw_Opis, sw_NiedostepneKomorki, sw_KomorkiTylkoDoOdczytu
 					FROM sb_BilansPasywa RIGHT OUTER JOIN
 						ad_SprawozdanieWiersz ON bpas_sw_ID = sw_ID AND (bpas_spr_ID = @spr_id OR bpas_ID IS NULL) INNER JOIN

@@ -680,7 +680,7 @@ namespace Widok.Administracja
         /// </summary>
         private void uiSymbolDzialuComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            _rozdzial.SymbolDzialu = uiSymbolDzialuComboBox.SelectedValue.ToString();
+            _rozdzial.SymbolDzialu = Convert.ToString(uiSymbolDzialuComboBox.SelectedValue);
         }
         private void uiZamknijDateButton_Click(object sender, EventArgs e)
         {

@@ -92,28 +92,20 @@ namespace Bestia.Tests.Widok
 					INSERT INTO uch_SzczegolowoscZalacznikow (sz_ID, sz_Nadkategoria_slo_ID, sz_Zalacznik_slo_ID, sz_WypelnianeKolumny, sz_udp_ID) VALUES (NEWID(), @n, @z, 2055, @udp)", p);
 			}
 
-			Rozporzadzenie rozporzadzenie = new Rozporzadzenie(Guid.Empty);
-			rozporzadzenie.DziennikUstaw = "Dz.U. 2010 nr 38 poz. 207";
-			rozporzadzenie.StatusID = Rozporzadzenie.GuidStatusuZatwierdzonego;
-			Zapisz(rozporzadzenie);
-			Dzial dzial = (Dzial)new ListaDzialow().Dodaj();
-			Rozdzial rozdzial = new Rozdzial(Guid.Empty);
-			rozdzial.SymbolDzialu = "801";
-			Paragraf dochodowy = new Paragraf(Guid.Empty), drugiDochodowy = new Paragraf(Guid.Empty), wydatkowy = new Paragraf(Guid.Empty);
-			dochodowy.TypSlownikaID = drugiDochodowy.TypSlownikaID = Paragraf.GuidTypuDochodowego;
-			wydatkowy.TypSlownikaID = Paragraf.GuidTypuWydatkowego;
-			foreach (var (slownik, symbol) in new (AbstractSlownik, string)[] { (dzial, "801"), (rozdzial, "80101"), (dochodowy, "075"), (drugiDochodowy, "083"), (wydatkowy, "421") })
-			{
-				slownik.RozporzadzenieID = rozporzadzenie.ID;
-				slownik.Symbol = symbol;
-				slownik.Tekst = "Pozycja " + symbol;
-				slownik.DataOd = new DateTime(2020, 1, 1);
-				Zapisz(slownik);
-			}
-			_dzial = dzial.ID;
-			_rozdzial = rozdzial.ID;
-			_paragrafDochodowy = dochodowy.ID;
-			_paragrafWydatkowy = wydatkowy.ID;
+			// The classification the program seeds (801, 80101, 075, 421), and a second income paragraph under its regulation.
+			DataRow dzial = new ListaDzialow().Tabela.Select(NameFactory.ad_Dzial.Symbol + " = '801'").Single();
+			_dzial = (Guid)dzial[NameFactory.ad_Dzial.ID];
+			_rozdzial = (Guid)new ListaRozdzialow().Tabela.Select(NameFactory.ad_Rozdzial.Symbol + " = '80101'").Single()[NameFactory.ad_Rozdzial.ID];
+			DataTable paragrafy = new ListaParagrafow().Tabela;
+			_paragrafDochodowy = (Guid)paragrafy.Select(NameFactory.ad_Paragraf.Symbol + " = '075'").Single()[NameFactory.ad_Paragraf.ID];
+			_paragrafWydatkowy = (Guid)paragrafy.Select(NameFactory.ad_Paragraf.Symbol + " = '421'").Single()[NameFactory.ad_Paragraf.ID];
+			Paragraf drugiDochodowy = new Paragraf(Guid.Empty);
+			drugiDochodowy.TypSlownikaID = Paragraf.GuidTypuDochodowego;
+			drugiDochodowy.RozporzadzenieID = dzial[NameFactory.ad_Dzial.rozp_ID];
+			drugiDochodowy.Symbol = "083";
+			drugiDochodowy.Tekst = "Pozycja 083";
+			drugiDochodowy.DataOd = new DateTime(2020, 1, 1);
+			Zapisz(drugiDochodowy);
 		}
 
 		/// <summary>
@@ -213,7 +205,7 @@ namespace Bestia.Tests.Widok
 				siatka.CancelEdit();
 				Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
 				Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
-				Assert.Equal(new[] { "075", "083" }, Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, "083"));
+				Assert.Equal(new[] { "001", "002", "031", "075", "083", "292" }, Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, "083"));
 				Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, "1500.50");
 				Polecenie(ekran, "_uiZapisz");
 			}

@@ -30,10 +30,6 @@ namespace Bestia.Tests.Model.Sprawozdania
 				Assert.True(global::DBWrapper.ACL.Manager.LoginUser("sysadmin", "Bestia2026!"));
 				Notifier.Instance.SubscribeToAllChannels();
 				SlownikHelper sh = SlownikHelper.GetInstance();
-				OkresMF okres = new OkresMF();
-				okres.Rok = 2024;
-				okres.OkresSpr = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
-				Assert.True(okres.ZapiszDane());
 				Guid typ = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s");
 
 				// Test data: the commune and two of its budget units, which the administrator reaches.
@@ -51,6 +47,10 @@ namespace Bestia.Tests.Model.Sprawozdania
 					global::DBWrapper.ACL.Manager.Acl.LoggedUser.Role.SetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, AclPrivilege.Allow, jednostka);
 				}
 				global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+				OkresMF okres = new OkresMF();
+				okres.Rok = 2024;
+				okres.OkresSpr = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
+				Assert.True(okres.ZapiszDane());
 				for (int i = 0; i < 2; i++)
 				{
 					decimal dw = i == 0 ? 100m : 250m;

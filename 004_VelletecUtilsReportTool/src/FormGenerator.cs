@@ -364,6 +364,7 @@ namespace Velletec.Utils.ReportTool
                            titleWidth = controlTitleWidth;
 
                         if (row2 == 0) row2 = row;
+                        if (colNo == 0) colNo = 1;
                         // Title width is carved out of the cell, e.g. 2 columns of 200 with a 100
                         // title gives a 300 px control at left 100.
                         int w = controlColumns * width - titleWidth;

@@ -83,15 +83,15 @@ namespace DBWrapper.ACL
 
 		/// <summary>
 		/// Gives the report tool the logged user's rights: viewing from the access to the Raporty
-		/// module, adding, editing and deleting from the report templates' domain, sharing from the
-		/// editing of roles, and each report's and group's own from its domain's verbs on it. The
-		/// user owns what the user saves.
+		/// module, adding (and subscribing), editing (and publishing) and deleting from the report
+		/// templates' domain, sharing from the editing of roles, and each report's and group's own
+		/// from its domain's verbs on it. The user owns what the user saves.
 		/// </summary>
 		private static void UstawPrawaRaportow()
 		{
 			RightsManager.GlobalRights.CanViewReports = RightsManager.GlobalRights.CanViewGroups = UserHasAccess(Raporty.Dostep);
-			RightsManager.GlobalRights.CanAddReports = RightsManager.GlobalRights.CanAddGroups = UserHasAccess(Administracja_SzablonRaportu.Dodawanie);
-			RightsManager.GlobalRights.CanEditReports = RightsManager.GlobalRights.CanEditGroups = UserHasAccess(Administracja_SzablonRaportu.Edytowanie);
+			RightsManager.GlobalRights.CanAddReports = RightsManager.GlobalRights.CanAddGroups = RightsManager.GlobalRights.CanSubscribeReports = UserHasAccess(Administracja_SzablonRaportu.Dodawanie);
+			RightsManager.GlobalRights.CanEditReports = RightsManager.GlobalRights.CanEditGroups = RightsManager.GlobalRights.CanPublishReports = UserHasAccess(Administracja_SzablonRaportu.Edytowanie);
 			RightsManager.GlobalRights.CanDeleteReports = RightsManager.GlobalRights.CanDeleteGroups = UserHasAccess(Administracja_SzablonRaportu.Usuwanie);
 			RightsManager.GlobalRights.CanShareReports = UserHasAccess(Administracja_Rola.Edytowanie);
 			ReportEngine.Config.OwnerId = Acl.LoggedUser.Id;
@@ -102,7 +102,7 @@ namespace DBWrapper.ACL
 
 		/// <summary>
 		/// The rights of the reports and groups the tool asks for: the logged user's verbs of
-		/// Raporty_Raport or Raporty_GrupaRaportów on each.
+		/// Raporty_Raport or Raporty_GrupaRaportów on each; a report that may be edited may be published.
 		/// </summary>
 		private static void PrawaElementow(object sender, RightsChangeRequestEventArgs e)
 		{
@@ -113,6 +113,8 @@ namespace DBWrapper.ACL
 				Guid id = raport != null ? raport.ReportId : ((ReportGroupRights)prawa).ReportGroupID;
 				prawa.CanView = UserHasAccess(domena.Verbs["Czytanie"], id);
 				prawa.CanEdit = UserHasAccess(domena.Verbs["Edytowanie"], id);
+				if (raport != null)
+					raport.CanPublish = prawa.CanEdit;
 				prawa.CanDelete = UserHasAccess(domena.Verbs["Usuwanie"], id);
 			}
 		}

@@ -48,7 +48,7 @@ namespace DBWrapper.Administracja
             // The single-unit query does not join #dostepneJst, so it does not filter by access.
             // With @jstID NULL it returns every unit.
             SqlCommand sc = new SqlCommand(
-                                    @"SELECT     CONVERT(bit, 0) AS Zaznacz, ad_Jednostka.jst_ID, ad_Jednostka.jst_ConstID, ad_Jednostka.jst_Nazwa, ad_Jednostka.jst_WK, ad_Jednostka.jst_PK, 
+                                    @"SELECT     CONVERT(bit, 0) AS Zaznacz, ad_Jednostka.jst_ID, ad_Jednostka.jst_ConstID, CASE WHEN jst_NazwaSkr IS NOT NULL THEN jst_NazwaSkr ELSE jst_Nazwa END AS jst_NazwaSkr, ad_Jednostka.jst_Nazwa, ad_Jednostka.jst_WK, ad_Jednostka.jst_PK, 
                       ad_Jednostka.jst_GK, ad_Jednostka.jst_GT, ad_Jednostka.jst_PT, ad_Jednostka.jst_Typ_slo_ID, ad_Jednostka.jst_Podtyp_slo_ID, ad_Jednostka.jst_KodGUS, 
                       ad_Jednostka.jst_KodMSWiA, ad_Jednostka.jst_Regon, 
 					  ad_Jednostka.jst_RegonUrzedu, ad_Jednostka.jst_AdrNazwaUrzedu, ad_Jednostka.jst_AdrMiejscowoscUrzedu, ad_Jednostka.jst_AdrKodPocztowyUrzedu, ad_Jednostka.jst_AdrUlicaUrzedu,
@@ -66,7 +66,7 @@ namespace DBWrapper.Administracja
 					  ad_Jednostka.jst_TypOdbiorcy_slo_ID, TypOdbiorcy.slo_Nazwa AS TypOdbiorcyNazwa, Typ.slo_Nazwa AS TypJstNazwa, CONVERT(bit, 
                       1) AS isGhost, Typ.slo_Kod AS TypJST, Podtyp.slo_Kod AS PodtypJST, ISNULL(Typ.slo_Kod, '') + ISNULL(Podtyp.slo_Kod, '') AS TypPodtypJST, 
                       ad_Jednostka.jst_JednostkaNadrzedna_jst_ID, ad_Jednostka.jst_CzescBudzetowa,
-					  ad_Jednostka.jst_OrganWykonawczy_slo_ID, ad_Jednostka.jst_Aktywna, ad_Jednostka.jst_PodlegaLikwidacji
+					  ad_Jednostka.jst_OrganWykonawczy_slo_ID, ad_Jednostka.jst_Aktywna, ad_Jednostka.jst_PodlegaLikwidacji, ad_Jednostka.jst_DataLikwidacji, ad_Jednostka.jst_API_Regon, jst_AdrNazwaOdbiorca
 					FROM         ad_Jednostka LEFT OUTER JOIN
                       ad_Slownik Podtyp ON ad_Jednostka.jst_Podtyp_slo_ID = Podtyp.slo_ID LEFT OUTER JOIN
                       ad_Slownik TypOdbiorcy ON ad_Jednostka.jst_TypOdbiorcy_slo_ID = TypOdbiorcy.slo_ID LEFT OUTER JOIN

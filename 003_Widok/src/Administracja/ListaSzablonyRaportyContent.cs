@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Model.Administracja;
+using Model.Common;
 using PelveVia.Ui;
 using Velletec.Utils.ReportTool;
 using Velletec.Utils.ReportTool.Model;
@@ -10,10 +11,13 @@ namespace Widok.Administracja
 {
 	/// <summary>
 	/// Szablony raportów: grupy i raporty narzędzia raportowego. Projektant raportu, nazwa grupy,
-	/// formularz filtrów i wygenerowany raport otwierają się w zakładkach okna głównego.
+	/// formularz filtrów, wygenerowany raport i raporty opublikowane do subskrypcji otwierają się w
+	/// zakładkach okna głównego. Raporty publikuje ta aplikacja w imieniu klienta, jednostki
+	/// licencji.
 	/// </summary>
 	public class ListaSzablonyRaportyContent : AbstractContent
 	{
+		private static readonly Guid IdAplikacji = new Guid("5E7C3A4B-2F1D-4B8E-9A6C-0D3F8E1B2C47");
 		private readonly ListaSzablonyRaporty _lista;
 		private readonly UiReportList _uiLista = new UiReportList();
 
@@ -21,6 +25,9 @@ namespace Widok.Administracja
 		{
 			_lista = lista;
 			Caption = CaptionOnTab = "Szablony raportów";
+			ReportEngine.Config.ApplicationId = IdAplikacji;
+			ReportEngine.Config.ApplicationInstanceId = Licencja.Instance.ConstID;
+			ReportEngine.Config.ApplicationInstanceName = Licencja.Instance.Nazwa;
 			RightsManager.ShareReportRequest += PokazPrawaRaportu;
 			Closed += delegate
 			{
@@ -34,6 +41,11 @@ namespace Widok.Administracja
 			_uiLista.GroupNameChangeRequest += PokazNazweGrupy;
 			_uiLista.ShowReportFormRequest += delegate(object sender, UiReportFormEventArgs e) { BestiaObjectViewer.PokazFormularz(e.Form); };
 			_uiLista.ShowReportRequest += delegate(object sender, CreateReportEventArgs e) { BestiaObjectViewer.PokazRaport(e.Report); };
+			_uiLista.ShowSubscribeRequest += delegate(object sender, UiSubscribeEventArgs e)
+			{
+				AbstractContent content = BestiaObjectViewer.PokazWZakladce(e.Form, "Raporty opublikowane");
+				e.Form.Disposed += delegate { if (!content.Disposing) content.Close(); };
+			};
 			Controls.Add(_uiLista);
 			_uiLista.InitializeReportList();
 		}

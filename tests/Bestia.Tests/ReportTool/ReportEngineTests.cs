@@ -8,7 +8,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DBWrapper.ACL;
+using Bestia.Tests.Model;
 using Model.Administracja;
+using Model.Common;
 using PelveVia.Ui;
 using Velletec.Library.DbWrapper;
 using Velletec.Utils.ReportTool;
@@ -149,6 +151,7 @@ namespace Bestia.Tests.ReportTool
 				UiReportForm formatka = Assert.IsType<UiReportForm>(zawartosc.Controls[0]);
 				Assert.Equal("Kwoty wg roku", zakladki.SelectedTab.Text);
 				UiTextBoxControl rok = Wszystkie(formatka).OfType<UiTextBoxControl>().Single();
+				Assert.True(rok.Visible && rok.Parent.ClientRectangle.Contains(rok.Bounds), rok.Bounds + " poza " + rok.Parent.ClientRectangle);
 				rok.Text = "2024";
 				zawartosc.ValidateChildren();
 				Wszystkie(formatka).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
@@ -192,6 +195,7 @@ namespace Bestia.Tests.ReportTool
 		public void ListaSzablonowPokazujeRaportyWedlugPrawZalogowanego()
 		{
 			BazaProgramu();
+			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
 			Guid groupId = SaveGroup();
 			Guid tajny = SaveReport(groupId, "Tajny", "[#Rok]");

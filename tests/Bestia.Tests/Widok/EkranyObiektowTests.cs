@@ -146,6 +146,52 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(true, Wartosc("SELECT spr_Potwierdzone FROM sb_Sprawozdanie WHERE spr_ID = @id", rb.ID));
 		}
 
+		/// <summary>
+		/// Z dodatkową konfiguracją (DodatkowaKonfiguracja niepusta) nowe sprawozdania od 2021 czytają datę likwidacji
+		/// swojej jednostki, także jednostki spoza listy jednostek sesji (jednostki organizacyjnej JO gminy): „Uzupełnij
+		/// sprawozdania” okresu 2024 z drzewka Sprawozdań tworzy je, a Rb-27S gminy z listy otwiera się i zapisuje.
+		/// </summary>
+		[Fact]
+		public void Rb27s_2024_z_uzupelnienia_sprawozdan_otwiera_sie_z_listy_i_zapisuje_przy_dodatkowej_konfiguracji()
+		{
+			Zaloguj("bestia_ekran_rb27s_2024");
+			SqlCommand cmd = new SqlCommand(@"UPDATE ad_Jednostka SET jst_JednostkaNadrzedna_jst_ID = @gmina WHERE jst_ID = @jo
+				INSERT INTO ad_Slownik (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_DataOd) SELECT NEWID(), mslo_ID, N'CzyDostepnyOkresZlikwidowane', N'CzyDostepnyOkresZlikwidowane', '20000101'
+					FROM ad_MetaSlownik WHERE mslo_Kod = 'DodatkowaKonfiguracja'
+				INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (NEWID(), 2024, @kwartal, @typ)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@gmina", _gmina);
+			cmd.Parameters.AddWithValue("@jo", Jednostka("Przedszkole testowe", "0201013", "G", "JO", 0));
+			cmd.Parameters.AddWithValue("@kwartal", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"));
+			cmd.Parameters.AddWithValue("@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF"));
+			cmd.ExecuteNonQuery();
+			SlownikHelper.Odswiez();
+			object rb27s;
+			using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
+			{
+				okno.Show();
+				TabControl zakladki = okno.Controls.OfType<TabControl>().Single();
+				DrzewkoStaticNavigator nawigator = okno.Nawigatory.Single(n => n.Caption == "Sprawozdania");
+				TreeView drzewo = nawigator.Controls.OfType<TreeView>().Single();
+				drzewo.ExpandAll();
+				TreeNode kwartal = drzewo.Nodes.Cast<TreeNode>().SelectMany(w => w.Nodes.Cast<TreeNode>()).Single(w => w.Text == "2024").Nodes[0];
+				nawigator.PodajMenu(nawigator.PodajPozycje(kwartal)).Items.Cast<ToolStripItem>().Single(p => p.Text == "Uzupełnij sprawozdania").PerformClick();
+				Application.DoEvents();
+
+				rb27s = Wartosc(@"SELECT spr_ID FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_TypSprawozdania_slo_ID
+					WHERE slo_Kod = 'Rb-27s' AND spr_Jednostkowe = 1 AND spr_jst_ID = @id", _gmina);
+				Control lista = zakladki.SelectedTab.Controls[0];
+				Janus.Windows.GridEX.GridEX siatka = Potomne(lista).OfType<Janus.Windows.GridEX.GridEX>().Single();
+				siatka.Row = Enumerable.Range(0, siatka.RowCount).Single(i => ((System.Data.DataRowView)siatka.GetRow(i).DataRow)["spr_ID"].Equals(rb27s));
+				Potomne(lista).OfType<Button>().Single(b => b.Name == "uiEdytujButton").PerformClick();
+				Application.DoEvents();
+				Control ekran = zakladki.SelectedTab.Controls[0];
+				Assert.IsType<global::Widok.Sprawozdania.Rb27sContent_7>(ekran);
+				Kontrolka<CheckBox>(ekran, "_uiPotwierdzoneCheckBox").Checked = true;
+				Zapisz(ekran);
+			}
+			Assert.Equal(true, Wartosc("SELECT spr_Potwierdzone FROM sb_Sprawozdanie WHERE spr_ID = @id", (Guid)rb27s));
+		}
+
 		[Fact]
 		public void Nowy_rozdzial_nie_ma_dzialu_dopoki_go_nie_wybrano_z_listy_i_wtedy_sie_zapisuje()
 		{

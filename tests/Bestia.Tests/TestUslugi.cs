@@ -22,6 +22,8 @@ namespace Bestia.Tests
 		{
 			new SqlCommand("IF NOT EXISTS (SELECT * FROM kom_Konfiguracja) INSERT INTO kom_Konfiguracja (kon_ID) VALUES (NEWID())", AbstractMSSQLWrapper.Connection).ExecuteNonQuery();
 			KomSerwSettings ustawienia = new KomSerwSettings();
+			ustawienia.Url = Adres("Komunikacja");
+			ustawienia.ChunkSize = "4096";
 			ustawienia.TrezorUrl = Adres("Trezor");
 			ustawienia.TrezorIdSystemu = "BESTIA";
 			ustawienia.TrezorLogin = "jst";

@@ -113,6 +113,17 @@ namespace Model.Komunikacja
             }
         }
 
+        /// <summary>
+        /// Odbiera wiadomości z serwera i od razu przetwarza paczki, które tego wymagają; false, gdy odbiór się nie udał.
+        /// </summary>
+        public bool Odbierz()
+        {
+            if (KomunikacjaMng.Odbierz() == null)
+                return false;
+            new Importer().PrzetworzSystemoweZOdbiorczej(false);
+            return true;
+        }
+
         public Skrzynka Skrzynka
         {
             get

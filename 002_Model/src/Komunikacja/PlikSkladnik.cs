@@ -7,7 +7,8 @@ using Model.Common;
 namespace Model.Komunikacja
 {
     /// <summary>
-    /// Składnik paczki niosący jeden plik (nazwa i zawartość); odbiorca ogląda go w skrzynce.
+    /// Składnik paczki niosący jeden plik (nazwa i zawartość); odbiorca ogląda go w skrzynce, a przetworzony
+    /// zapisuje u siebie.
     /// </summary>
     public class PlikSkladnik : ISkladnikPaczkiKom
     {
@@ -75,11 +76,20 @@ namespace Model.Komunikacja
         }
 
         /// <summary>
-        /// Plik nie zmienia bazy: zostaje w wiadomości do obejrzenia.
+        /// Zapisuje plik u odbiorcy: w folderze Odebrane pliki (w dokumentach użytkownika), w podfolderze
+        /// wiadomości (data wysłania i nazwa); zwraca ścieżkę zapisanego pliku.
         /// </summary>
         public object Przetworz(PrzetworzInfo info)
         {
-            return null;
+            string wiadomosc = info.DataWyslania.ToString("yyyy-MM-dd HH-mm-ss") + " " + info.Paczka.Nazwa;
+            foreach (char znak in Path.GetInvalidFileNameChars())
+                wiadomosc = wiadomosc.Replace(znak, '_');
+            string katalog = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Odebrane pliki", wiadomosc.Trim());
+            Directory.CreateDirectory(katalog);
+            string sciezka = Path.Combine(katalog, Path.GetFileName(NazwaPliku));
+            File.WriteAllBytes(sciezka, Dane ?? new byte[0]);
+            Model.Administracja.EventLog.Instance.LogEvent("Zapisano odebrany plik " + sciezka, Model.Administracja.EventDomain.Komunikacja);
+            return sciezka;
         }
 
         public int PobierzWersje()

@@ -167,7 +167,7 @@ namespace Model.Komunikacja
         /// <summary>
         /// Przy ustawieniu natychmiastowej wysyłki wiadomości z nadawczej idą od razu na serwer.
         /// </summary>
-        private static void WyslijOdRazu(ArrayList ids)
+        internal static void WyslijOdRazu(ArrayList ids)
         {
             if (ids.Count > 0 && new KomSerwSettings().WysylajOdRazu)
                 Komunikacja.Instance.KomunikacjaMng.WyslijWiadomosci(ids);
@@ -175,7 +175,7 @@ namespace Model.Komunikacja
     }
 
     /// <summary>
-    /// Lista wiadomości jednej skrzynki (filtr jednostek: wszystkie).
+    /// Lista wiadomości jednej skrzynki (filtr jednostek: wszystkie), wczytana przy utworzeniu.
     /// </summary>
     public class SkrzynkaLista : Lista
     {
@@ -185,6 +185,41 @@ namespace Model.Komunikacja
             dbWrapper = db;
             NazwaListy = nazwa;
             Title = nazwa;
+            PobierzDane();
+        }
+
+        /// <summary>
+        /// Prawo przetwarzania wiadomości skrzynki: odebranych, a źle przetworzonych ponownego; w innych
+        /// skrzynkach null (nie przetwarza się ich).
+        /// </summary>
+        public Velletec.Library.UserAccess.AclElements.AclVerb PrzetwarzanieVerb
+        {
+            get
+            {
+                if (dbWrapper is DBOdbiorcza)
+                    return DBWrapper.ACL.Komunikacja_Wiadomosc.Przetwarzanie;
+                if (dbWrapper is DBZleZaimportowane)
+                    return DBWrapper.ACL.Komunikacja_Wiadomosc.Ponowne_przetwarzanie;
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Paczka zapisana w wiadomości listy (do obejrzenia).
+        /// </summary>
+        public PaczkaKomunikacyjna PobierzPaczke(Guid id)
+        {
+            return Komunikacja.Instance.Skrzynka.PobierzPaczke(id);
+        }
+
+        /// <summary>
+        /// Przetwarza wiadomości (odebrane albo źle przetworzone): udane idą do przetworzonych,
+        /// pozostałe do źle przetworzonych.
+        /// </summary>
+        public void Przetworz(Guid[] ids)
+        {
+            new Importer().PrzetworzWiadomosci(new ArrayList(ids), false, true, false);
+            PobierzDane();
         }
 
         public override Element Dodaj()
@@ -212,6 +247,21 @@ namespace Model.Komunikacja
         public SkrzynkaRobocza()
             : base(new DBRoboczaDane(), "Skrzynka robocza")
         {
+        }
+
+        /// <summary>
+        /// Przenosi wiadomości do skrzynki nadawczej (przy natychmiastowej wysyłce idą od razu na serwer).
+        /// </summary>
+        public void PrzeniesDoNadawczej(Guid[] ids)
+        {
+            DBRoboczaDane db = new DBRoboczaDane();
+            ArrayList przeniesione = new ArrayList();
+            foreach (Guid id in ids)
+                if (db.ZapiszDoNadawczej(id))
+                    przeniesione.Add(id);
+            Skrzynka.WyslijOdRazu(przeniesione);
+            PobierzDane();
+            Komunikacja.Instance.OnRefreshTree();
         }
 
         /// <summary>

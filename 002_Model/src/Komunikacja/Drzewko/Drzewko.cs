@@ -175,6 +175,7 @@ namespace Model.Komunikacja.Drzewko
 		{
 			// Returns null, so this item opens no view. The problem is handled by
 			// ProblemKomunikacji instead.
+			((Drzewko)Drzewko).ProblemKomunikacji();
 			return null;
 		}
 

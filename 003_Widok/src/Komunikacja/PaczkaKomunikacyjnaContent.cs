@@ -139,6 +139,7 @@ namespace Widok.Komunikacja
             // Both send buttons depend on the same flag, so a read-only package can neither be
             // saved nor queued.
             _uiDoRoboczejButton.Visible = _uiDoNadawczejButton.Visible = paczka.MozliwoscZapisu;
+            _uiZapiszDoRoboczej.IsVisible = _uiWyslij.IsVisible = paczka.MozliwoscZapisu;
             
 
             _uiDodajOdbiorce.Enabled = _uiUsunOdbiorce.Enabled = paczka.MozliwoscEdycjiOdbiorcow;

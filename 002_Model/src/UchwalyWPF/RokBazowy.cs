@@ -146,8 +146,8 @@ namespace Model.UchwalyWPF
                 {
                     var allItems = ctx.LataBazoweWPF;
 
-                    // Max throws on an empty table.
-                    return Convert.ToInt16(allItems.Max(lata => lata.Rok));
+                    // Without base years, the last year as DBRokBazowy gives it.
+                    return Convert.ToInt16(allItems.Max(lata => (int?)lata.Rok) ?? new DBRokBazowy().PodajOstatniRok());
                 }
             }
         }

@@ -140,7 +140,7 @@ namespace Bestia
 			Icon = Resources.IconManager.GetIcon("soltenor_ico.ico");
 			Name = "MainForm";
 			StartPosition = FormStartPosition.CenterScreen;
-			Text = "Bestia";
+			Text = SubSystemFactory.Concrete.getAdministracjaTytulGlownegoOkna(Application.ProductVersion);
 			WindowState = FormWindowState.Maximized;
 
 			((ISupportInitialize)_uiToolBar).EndInit();

@@ -1491,7 +1491,8 @@ namespace Widok.Uchwaly
 							}
 						}
 						//porównanie z planem
-						uiCommandManager.Commands["_uiDrukuj"].Commands["_uiPorownanieZPlanem"].Visible = Janus.Windows.UI.InheritableBoolean.False;
+						if (uiCommandManager.Commands["_uiDrukuj"].Commands.Contains("_uiPorownanieZPlanem"))
+							uiCommandManager.Commands["_uiDrukuj"].Commands["_uiPorownanieZPlanem"].Visible = Janus.Windows.UI.InheritableBoolean.False;
 						{
 							//wszystkie załączniki edytowalne z wyłączeniem stanu budżetu
 							DataView dv = new DataView(_lista.EdytowalneZalaczniki.ToTable());

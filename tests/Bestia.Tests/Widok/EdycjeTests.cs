@@ -107,6 +107,44 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
+		/// MF: lata budżetowe i bazowe WPF sięgają do roku po bieżącym roku serwera komunikacyjnego; kolejny rok lista odmawia
+		/// swoim komunikatem.
+		/// </summary>
+		[Fact]
+		public void MF_lista_lat_nie_dodaje_roku_za_rokiem_po_biezacym_roku_serwera()
+		{
+			int rok = DateTime.Now.Year;
+			Otworz(Licencja.TypJednostkiEnum.MF, new MfFactory(), () =>
+			{
+				System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), @rok); INSERT INTO uch_RokBazowyWPF (rbwpf_ID, rbwpf_Rok) VALUES (NEWID(), @rok)", AbstractMSSQLWrapper.Connection);
+				cmd.Parameters.AddWithValue("@rok", rok);
+				cmd.ExecuteNonQuery();
+			});
+			string komunikaty = "";
+			DomainDialogEventHandler zapisz = (o, e) => komunikaty += e.DomainDialog.Message + "\n";
+			AbstractDomainClass.DomainDialogE += zapisz;
+			try
+			{
+				foreach (var lista in new[] { new[] { "Uchwały", "Budżet", "Lista lat budżetowych" }, new[] { "WPF", "WPF", "Lista lat bazowych WPF" } })
+				{
+					Control ekran = Kliknij(lista[0], lista[1], lista[2]);
+					for (int i = 0; i < 2; i++)
+					{
+						((IButtonControl)ekran.Controls.Find("uiDodajButton", true)[0]).PerformClick();
+						Application.DoEvents();
+					}
+					Assert.Equal(new[] { rok + 1, rok }, Siatka(ekran).GetRows().Select(r => Convert.ToInt32(((System.Data.DataRowView)r.DataRow).Row[1])));
+				}
+			}
+			finally
+			{
+				AbstractDomainClass.DomainDialogE -= zapisz;
+			}
+			Assert.Equal("Czy chcesz zainicjalizować nowy rok budżetowy: " + (rok + 1) + " ?\nNie można zainicjalizować kolejnego roku budżetowego!\n"
+				+ "Czy chcesz zainicjalizować nowy rok bazowy: " + (rok + 1) + " ?\nNie można zainicjalizować kolejnego roku bazowego!\n", komunikaty);
+		}
+
+		/// <summary>
 		/// Poza JST lista dokumentów uchwał nie ma porównania z planem finansowym: otwarta bez zaznaczonego dokumentu
 		/// ustawia menu bez błędu (błąd menu ekran tylko wypisuje na konsolę).
 		/// </summary>

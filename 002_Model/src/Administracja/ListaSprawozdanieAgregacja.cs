@@ -57,7 +57,7 @@ namespace Model.Administracja
             onDomainDialog(this, e);
             if (e.DomainDialog.DialogResult == DomainDialog.Result.Yes)
             {
-                SprawozdanieOkres.Usun(id);
+                SprawozdanieAgregacja.Usun(id);
             }
         }
 

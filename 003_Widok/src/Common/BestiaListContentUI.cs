@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
@@ -16,8 +17,9 @@ namespace Widok.Common
 {
 	/// <summary>
 	/// Ekran listy obiektów (Lista): siatka wierszy listy, przyciski Dodaj, Edytuj, Usuń, Wybierz,
-	/// Zaznacz/Odznacz wszystkie i Zamknij, menu Plik i pasek narzędzi. Zaznaczenie siatki jest
-	/// zaznaczeniem listy; obiekty dodane i edytowane otwiera BestiaObjectViewer.
+	/// Zaznacz/Odznacz wszystkie i Zamknij, menu Plik, menu Kreatory listy i pasek narzędzi.
+	/// Zaznaczenie siatki jest zaznaczeniem listy; obiekty dodane i edytowane oraz wyniki kreatorów
+	/// otwiera BestiaObjectViewer.
 	/// </summary>
 	public class BestiaListContentUI : BestiaListContent
 	{
@@ -247,6 +249,7 @@ namespace Widok.Common
 					ustawPrawo(_lista.PrawoDodawanie, uiDodajButton, _uiNowy);
 					ustawPrawo(_lista.PrawoEdytowanie || _lista.PrawoCzytanie, uiEdytujButton, _uiOtworz);
 					ustawPrawo(_lista.PrawoUsuwanie && _lista.EnableDeleting, uiUsunButton, _uiUsun);
+					DodajKreatory();
 				}
 				_uiTopRebar.PerformLayout();
 				int wysokosc = _uiTopRebar.Height;
@@ -262,6 +265,47 @@ namespace Widok.Common
 				ResumeLayout(true);
 			}
 			base.OnLoad(e);
+		}
+
+		/// <summary>
+		/// Kreatory listy (jej właściwość Kreatory), do których użytkownik ma prawo, jako polecenia
+		/// "_uiKreator,[kreator]" menu Kreatory.
+		/// </summary>
+		private void DodajKreatory()
+		{
+			PropertyInfo wlasciwosc = _lista.GetType().GetProperty("Kreatory", typeof(KoleckcjaKreatorow));
+			if (wlasciwosc == null)
+				return;
+			UICommand kreatory = new UICommand("_uiKreatory", "Kreatory");
+			foreach (AbstractKreator kreator in (KoleckcjaKreatorow)wlasciwosc.GetValue(_lista, null))
+				if (kreator.Uprawnienie == null || kreator.CzyUzytkownikPosiadaUprawnienie)
+					kreatory.Commands.Add(new UICommand("_uiKreator," + kreator, kreator.PodajNazwe()));
+			if (kreatory.Commands.Count == 0)
+				return;
+			kreatory.Icon = Resources.IconManager.GetIcon("kreator.ico");
+			uiCommandManager.Commands.Add(kreatory);
+			_uiMenu.Commands.Add(new UICommand("_uiKreatory", "Kreatory"));
+		}
+
+		/// <summary>
+		/// Wykonuje kreator listy; jego pytania i komunikaty pokazuje ekran, a obiekt, który zwróci,
+		/// otwiera BestiaObjectViewer.
+		/// </summary>
+		protected void WykonajKreator(string klucz)
+		{
+			PropertyInfo wlasciwosc = _lista.GetType().GetProperty("Kreatory", typeof(KoleckcjaKreatorow));
+			AbstractKreator kreator = ((KoleckcjaKreatorow)wlasciwosc.GetValue(_lista, null))[klucz];
+			kreator.DomainDlg += new DomainDialogEventHandler(DomainDialogE);
+			Cursor = Cursors.WaitCursor;
+			try
+			{
+				BestiaObjectViewer.DisplayObject(kreator.Wykonaj(), this);
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+				kreator.DomainDlg -= new DomainDialogEventHandler(DomainDialogE);
+			}
 		}
 
 		/// <summary>
@@ -385,6 +429,8 @@ namespace Widok.Common
 
 		protected virtual void uiCommandManager_CommandClick(object sender, CommandEventArgs e)
 		{
+			if (e.Command.Key.StartsWith("_uiKreator,"))
+				WykonajKreator(e.Command.Key.Substring("_uiKreator,".Length));
 			switch (e.Command.Key)
 			{
 				case "_uiNowy":

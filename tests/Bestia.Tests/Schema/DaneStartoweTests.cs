@@ -340,7 +340,7 @@ namespace Bestia.Tests.Schema
 		public void Administracja_ma_galaz_konfiguracji_sprawozdan_z_agregacja()
 		{
 			AbstractPozycjaDrzewka konfiguracja = new global::Model.Administracja.Drzewko.Drzewko().TablicaPozycji.Single(p => p.Nazwa == "Konfiguracja sprawozdań");
-			Assert.Equal(new[] { "Agregacja" }, konfiguracja.ListaDzieci.Select(p => p.Nazwa));
+			Assert.Contains("Agregacja", konfiguracja.ListaDzieci.Select(p => p.Nazwa));
 		}
 
 		[Fact]

@@ -142,9 +142,13 @@ public class Drzewko : AbstractDrzewko
         DodajGalaz(stworzPoddrzewkoRegulyKontrolnej());
         DodajGalaz(stworzPoddrzewkoWidokowObiektow());
         DodajGalaz(new PozycjaSzablonyRaporty());
+        DodajGalaz(new PozycjaXslt());
         if (Licencja.Instance.TypJednostki != Licencja.TypJednostkiEnum.JO)
             DodajGalaz(stworzPoddrzewkoUkladowKlasyfikacji());
         DodajGalaz(stworzPoddrzewkoUkladuDokumentuPlanistycznego());
+        DodajGalaz(new PozycjaSzczegolowoscZalacznikowWzor());
+        if (Licencja.Instance.TypJednostki != Licencja.TypJednostkiEnum.JO)
+            DodajGalaz(new PozycjaWzorzecWPF());
         if (Licencja.Instance.TypJednostki != Licencja.TypJednostkiEnum.JO)
         {
             DodajGalaz(new PozycjaKategorie());
@@ -406,12 +410,19 @@ public class Drzewko : AbstractDrzewko
     }
 
     /// <summary>
-    /// The aggregation child is added only when its dictionary has entries. Otherwise the node has
-    /// no children and the method returns null.
+    /// The report definitions (years, periods, parts, columns, rows, packages) are its children; the
+    /// aggregation child is added only when its dictionary has entries. The method returns null when
+    /// the user can read none of them.
     /// </summary>
     private PozycjaKonfiguracjaSprawozdan stworzPoddrzewkoKonfiguracjaSprawozdan()
     {
         _konfiguracjaSprawozdan = new PozycjaKonfiguracjaSprawozdan();
+        _konfiguracjaSprawozdan.DodajDziecko(StworzPoddrzewkoSprawozdanieRok());
+        _konfiguracjaSprawozdan.DodajDziecko(StworzPoddrzewkoSprawozdanieOkres());
+        _konfiguracjaSprawozdan.DodajDziecko(StworzPoddrzewkoSprawozdanieCzesc());
+        _konfiguracjaSprawozdan.DodajDziecko(StworzPoddrzewkoSprawozdanieKolumna());
+        _konfiguracjaSprawozdan.DodajDziecko(StworzPoddrzewkoSprawozdanieWiersz());
+        _konfiguracjaSprawozdan.DodajDziecko(StworzPoddrzewkoPaczkiSprawozdan());
         if (SlownikHelper.GetInstance().PodajSlownik(SlownikHelper.Kod.KonfiguracjaAgregacjiSprawozdan).Count > 0)
             _konfiguracjaSprawozdan.DodajDziecko(StworzPoddrzewkoSprawozdanieAgregacja());
 

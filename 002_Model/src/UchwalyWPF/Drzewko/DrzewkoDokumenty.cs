@@ -56,6 +56,7 @@ namespace Model.UchwalyWPF.Drzewko
         protected virtual void stworzGalazSlownikow(PozycjaTypSlownika pts)
         {
             pts.DodajDziecko(new PozycjaPrzedsiewziecia());
+            pts.DodajDziecko(new PozycjaSzablonyImportuZalacznika());
             // Adds the branch once, on the first readable child, and then stops, so it never
             // appears twice.
             foreach (var gal in pts.ListaDzieci)
@@ -242,6 +243,28 @@ namespace Model.UchwalyWPF.Drzewko
                 default:
                     return null;
             }
+        }
+    }
+
+    /// <summary>
+    /// Szablony importu załącznika WPF z arkusza Excel.
+    /// </summary>
+    public class PozycjaSzablonyImportuZalacznika : AbstractPozycjaDrzewka
+    {
+        public PozycjaSzablonyImportuZalacznika()
+            : base(DBWrapper.ACL.WPF_Modul.Dostep)
+        {
+            Key = Guid.Empty;
+            Nazwa = "Szablony importu załącznika";
+            NazwaIkonki = "Import.ico";
+            MenuPozycji.Add(new ElementMenu("Lista szablonów importu", "lista", true));
+        }
+
+        public override AbstractDomainClass WykonajMenu(ElementMenu elementMenu)
+        {
+            if (elementMenu != null && elementMenu.Key == "lista")
+                return new ListaSzablonowImportuZalacznikaWPF();
+            return null;
         }
     }
 

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.ExplorerBar;
 using Janus.Windows.GridEX.EditControls;
+using Janus.Windows.UI.CommandBars;
 using Janus.Windows.UI.Tab;
 using Model.Administracja;
 using Model.Common;
@@ -20,7 +21,8 @@ namespace Widok.Sprawozdania.AbstractContents
 	/// <summary>
 	/// Ekran sprawozdania: nagłówek (jednostka, okres, data, wersja, znacznik), części sprawozdania
 	/// (siatki jego tabel pozycji, dodawane przez ekrany formularzy), podpisy elektroniczne,
-	/// wysyłka, status, uwagi, agregacje i wyniki weryfikacji, w grupach panelu _uiExplorerBar.
+	/// wysyłka, status, uwagi, agregacje i wyniki weryfikacji, w grupach panelu _uiExplorerBar; w menu
+	/// Edycja korekta, kopia, eksport i import XML oraz kreatory sprawozdania.
 	/// </summary>
 	public class AbstractSprawozdanieContent : BestiaDetailedContentUI
 	{
@@ -110,6 +112,101 @@ namespace Widok.Sprawozdania.AbstractContents
 			_uiBledyGrid.GridControl.SetDataSource("", sprawozdanie.Weryfikator.TabelaBledow, false);
 			sprawozdanie.WyborRoli += new WyborRoliEventHandler(Sprawozdanie_WyborRoli);
 			Closed += delegate { sprawozdanie.WyborRoli -= new WyborRoliEventHandler(Sprawozdanie_WyborRoli); };
+			DodajPoleceniaEdycji();
+		}
+
+		/// <summary>
+		/// Menu Edycja: korekta, kopia do innego okresu, eksport i import pliku XML, kreatory
+		/// sprawozdania ("_uiKreator,[kreator]"), do których użytkownik ma prawo.
+		/// </summary>
+		private void DodajPoleceniaEdycji()
+		{
+			UICommand kreatory = new UICommand("_uiKreatory", "Kreatory");
+			foreach (AbstractKreator kreator in Sprawozdanie.Kreatory)
+				if (kreator.Uprawnienie == null || kreator.CzyUzytkownikPosiadaUprawnienie)
+					kreatory.Commands.Add(new UICommand("_uiKreator," + kreator, kreator.PodajNazwe()));
+			UICommand[] polecenia = {
+				new UICommand("_uiKorekta", "Utwórz korektę"),
+				new UICommand("_uiKopia", "Utwórz kopię w okresie..."),
+				new UICommand("_uiEksportXML", "Eksport do pliku XML"),
+				new UICommand("_uiImportXML", "Import z pliku XML"),
+				kreatory };
+			kreatory.IsVisible = kreatory.Commands.Count > 0;
+			uiCommandManager.Commands.AddRange(polecenia);
+			foreach (UICommand polecenie in polecenia)
+				_uiEdytuj.Commands.Add(new UICommand(polecenie.Key, polecenie.Text));
+		}
+
+		protected override void uiCommandManager_CommandClick(object sender, CommandEventArgs e)
+		{
+			base.uiCommandManager_CommandClick(sender, e);
+			Cursor = Cursors.WaitCursor;
+			try
+			{
+				switch (e.Command.Key)
+				{
+					case "_uiKorekta":
+						BestiaObjectViewer.DisplayObject(Sprawozdanie.StworzKorekte(), ParentContent);
+						break;
+					case "_uiKopia":
+						object okres = WybierzOkres();
+						if (okres != null)
+							BestiaObjectViewer.DisplayObject(Sprawozdanie.StworzKopie((Guid)okres), ParentContent);
+						break;
+					case "_uiEksportXML":
+						using (SaveFileDialog plik = new SaveFileDialog())
+						{
+							plik.Filter = "Pliki XML (*.xml)|*.xml";
+							plik.FileName = Sprawozdanie.GetXMLFileName() + ".xml";
+							if (plik.ShowDialog(this) == DialogResult.OK)
+								Sprawozdanie.EksportXML(plik.FileName);
+						}
+						break;
+					case "_uiImportXML":
+						using (OpenFileDialog plik = new OpenFileDialog())
+						{
+							plik.Filter = "Pliki XML (*.xml)|*.xml";
+							if (plik.ShowDialog(this) == DialogResult.OK)
+								Sprawozdanie.ImportXML(plik.FileName);
+						}
+						break;
+				}
+				if (e.Command.Key.StartsWith("_uiKreator,"))
+					BestiaObjectViewer.DisplayObject(Sprawozdanie.WykonajKreator(e.Command.Key.Substring("_uiKreator,".Length)), ParentContent);
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+			}
+		}
+
+		/// <summary>
+		/// Okres sprawozdawczy kopii wybrany w oknie "Kopia sprawozdania"; null, gdy nie wybrano.
+		/// </summary>
+		private object WybierzOkres()
+		{
+			using (Form okno = new Form())
+			{
+				ComboBox okresy = new ComboBox();
+				okresy.Name = "okresy";
+				okresy.DropDownStyle = ComboBoxStyle.DropDownList;
+				okresy.Location = new Point(12, 12);
+				okresy.Width = 260;
+				okresy.DataSource = Sprawozdanie.OkresySprawozdawczeDataTable;
+				okresy.DisplayMember = "Nazwa";
+				okresy.ValueMember = NameFactory.sb_OkresSprawozdawczy.ID;
+				Button ok = new Button();
+				ok.Text = "OK";
+				ok.DialogResult = DialogResult.OK;
+				ok.Location = new Point(116, 44);
+				okno.Text = "Kopia sprawozdania";
+				okno.ClientSize = new Size(284, 78);
+				okno.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+				okno.StartPosition = FormStartPosition.CenterParent;
+				okno.AcceptButton = ok;
+				okno.Controls.AddRange(new Control[] { okresy, ok });
+				return okno.ShowDialog(this) == DialogResult.OK ? okresy.SelectedValue : null;
+			}
 		}
 
 		/// <summary>

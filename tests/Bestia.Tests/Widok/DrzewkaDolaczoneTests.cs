@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Bestia.Tests.Model;
+using DBWrapper.ACL;
+using Janus.Windows.GridEX.EditControls;
+using Model.Administracja;
+using Model.Common;
+using Velletec.Library.DbWrapper;
+using Widok.Common;
+using Xunit;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Pozycje drzewek okna głównego, za krokiem licencji, dołączone do ekranów: definicje sprawozdań z Konfiguracji
+	/// sprawozdań (otwarte, wypełnione, zapisane), wzorzec WPF, zasoby XSLT i wzorce szczegółowości załączników,
+	/// szablony importu załącznika WPF, import jednostek z REGON z okna jego parametrów (RIO), części subwencji.
+	/// </summary>
+	[Collection("Database")]
+	public class DrzewkaDolaczoneTests : IDisposable
+	{
+		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
+		private SubSystemFactory _poprzedniaFabryka;
+		private global::Bestia.MainForm _okno;
+		private Guid _jednostka;
+		/// <summary>Odpowiedź na okno dialogowe ekranu; null: okno dostaje "Tak".</summary>
+		private Func<Form, bool> _odpowiedz;
+
+		public DrzewkaDolaczoneTests()
+		{
+			_odpowiedzi.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					if (_odpowiedz == null || !_odpowiedz(f))
+						f.DialogResult = DialogResult.Yes;
+			};
+			_odpowiedzi.Start();
+		}
+
+		public void Dispose()
+		{
+			_okno?.Dispose();
+			_odpowiedzi.Dispose();
+			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
+			Licencja.Reset();
+		}
+
+		/// <summary>Administrator zalogowany na nowej bazie za krokiem licencji jednostki podanego rodzaju; okno główne.</summary>
+		private void Zaloguj(Licencja.TypJednostkiEnum typ, string kodTypu, SubSystemFactory fabryka, string widoki = null)
+		{
+			TestServer.CreateProgramDatabase("bestia_drzewka_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			SlownikHelper.Odswiez();
+			_jednostka = LicencjaTestowa.UstawJednostke(typ, kodTypu);
+			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(fabryka);
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			LicencjaTestowa.WybierzJednostkiSesji();
+			if (widoki != null)
+				Sql(widoki);
+			_okno = new global::Bestia.MainForm();
+			_okno.Show();
+		}
+
+		private static void Sql(string sql, params object[] parametry)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			for (int i = 0; i < parametry.Length; i += 2)
+				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
+			cmd.ExecuteNonQuery();
+		}
+
+		/// <summary>Test data until the seed has them: the class of the list and the list's screen in ad_WidokObiektu.</summary>
+		private static string Widok(string klasa, string ekran, string idKlasy, string idWidoku, int kolejnosc)
+		{
+			return string.Format(@"IF NOT EXISTS (SELECT * FROM ad_Slownik WHERE slo_ID = '{2}')
+				INSERT INTO ad_Slownik (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd)
+					VALUES ('{2}', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'{0}', N'{0}', {4}, POWER(CAST(2 AS bigint), {4} - 1), 0, 0, '20000101');
+				IF NOT EXISTS (SELECT * FROM ad_WidokObiektu WHERE wo_ID = '{3}')
+				INSERT INTO ad_WidokObiektu (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo)
+					VALUES ('{3}', '{2}', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'{1}', N'{0}', 0, '20000101', NULL)", klasa, ekran, idKlasy, idWidoku, kolejnosc);
+		}
+
+		private TabControl Zakladki
+		{
+			get { return _okno.Controls.OfType<TabControl>().Single(); }
+		}
+
+		/// <summary>Ekran otwarty pierwszą pozycją menu pozycji drzewka modułu o podanej ścieżce.</summary>
+		private Control Otworz(string modul, params string[] sciezka)
+		{
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
+			return Otworz(nawigator, sciezka);
+		}
+
+		private Control Otworz(DrzewkoStaticNavigator nawigator, params string[] sciezka)
+		{
+			TreeNodeCollection wezly = nawigator.Controls.OfType<TreeView>().Single().Nodes;
+			TreeNode wezel = null;
+			foreach (string nazwa in sciezka)
+			{
+				wezel = wezly.Cast<TreeNode>().Single(w => w.Text == nazwa);
+				wezly = wezel.Nodes;
+			}
+			nawigator.PodajMenu(nawigator.PodajPozycje(wezel)).Items[0].PerformClick();
+			Application.DoEvents();
+			return Zakladki.SelectedTab.Controls[0];
+		}
+
+		/// <summary>Przycisk ekranu kliknięty jak myszą; zwraca ekran w wybranej potem zakładce.</summary>
+		private Control Kliknij(Control ekran, string przycisk)
+		{
+			Control c = ekran.Controls.Find(przycisk, true)[0];
+			c.Focus();
+			Application.DoEvents();
+			((IButtonControl)c).PerformClick();
+			Application.DoEvents();
+			return Zakladki.SelectedTab.Controls[0];
+		}
+
+		private static void Wybierz(Control ekran, string lista)
+		{
+			MultiColumnCombo c = (MultiColumnCombo)ekran.Controls.Find(lista, true)[0];
+			c.Value = ((DataView)c.DataSource)[0][c.ValueMember];
+		}
+
+		private static int Wiersze(string tabela)
+		{
+			return Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM " + tabela, AbstractMSSQLWrapper.Connection).ExecuteScalar());
+		}
+
+		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
+		{
+			foreach (ToolStripItem pozycja in pozycje)
+			{
+				yield return pozycja;
+				if (pozycja is ToolStripDropDownItem menu)
+					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
+						yield return podrzedna;
+			}
+		}
+
+		private static void Polecenie(Control ekran, string klucz)
+		{
+			ekran.Controls.Cast<Control>().SelectMany(c => c is ToolStrip ? new[] { c } : c.Controls.OfType<ToolStrip>().Cast<Control>())
+				.Cast<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			Application.DoEvents();
+		}
+
+		[Fact]
+		public void Definicje_sprawozdan_z_Konfiguracji_sprawozdan_otwieraja_sie_wypelnione_i_zapisuja()
+		{
+			Zaloguj(Licencja.TypJednostkiEnum.JST, "G", new JstFactory());
+			var definicje = new (string Pozycja, string Tabela, string Ekran, Action<Control> Wypelnij)[]
+			{
+				("Sprawozdanie-Rok", "ad_SprawozdanieRok", "SprawozdanieRokContent", e => Wybierz(e, "_uiTypSprawozdaniaMultiColumnCombo")),
+				("Sprawozdanie-Czesc", "ad_SprawozdanieCzesc", "SprawozdanieCzescContent", e =>
+				{
+					Wybierz(e, "_uiTypSprawozdaniaMultiColumnCombo");
+					Wybierz(e, "_uiCzescSprawozdaniaMultiColumnCombo");
+					e.Controls.Find("_uiKodEditBox", true)[0].Text = "A";
+				}),
+				("Sprawozdanie-Kolumna", "ad_SprawozdanieKolumna", "SprawozdanieKolumnaContent", e =>
+				{
+					Wybierz(e, "_uiTypSprawozdaniaMultiColumnCombo");
+					Wybierz(e, "_uiCzescSprawozdaniaMultiColumnCombo");
+					e.Controls.Find("_uiNazwaEditBox", true)[0].Text = "PL";
+				}),
+				("Paczki sprawozdań", "ad_Paczka", "PaczkaSprawozdanContent", e =>
+				{
+					Wybierz(e, "_uiTypOkresuMultiColumnCombo");
+					e.Controls.Find("_uiNazwaEditBox", true)[0].Text = "Paczka testowa";
+				}),
+				("Agregacja", "ad_SprawozdanieAgregacja", "SprawozdanieAgregacjaContent", e => { }),
+			};
+			foreach (var definicja in definicje)
+			{
+				int przed = Wiersze(definicja.Tabela);
+				Control ekran = Kliknij(Otworz("Administracja", "Konfiguracja sprawozdań", definicja.Pozycja), "uiDodajButton");
+				Assert.Equal(definicja.Ekran, ekran.GetType().Name);
+				definicja.Wypelnij(ekran);
+				Assert.NotSame(ekran, Kliknij(ekran, "uiOKButton"));
+				Assert.Equal(przed + 1, Wiersze(definicja.Tabela));
+			}
+		}
+
+		[Fact]
+		public void Wzorzec_WPF_zasoby_XSLT_wzorce_szczegolowosci_i_szablony_importu_WPF_otwieraja_sie_z_drzewek()
+		{
+			Zaloguj(Licencja.TypJednostkiEnum.JST, "G", new JstFactory(), Widok("Model.UchwalyWPF.ListaSzablonowImportuZalacznikaWPF",
+				"Widok.UchwalyWPF.ListaSzablonowImportuZalacznikaWPFContent", "38BCBD89-56CC-5D1C-B74B-F46DF04ABF2F", "FEBBD9B3-218D-5398-B482-0B1D803B7C32", 60));
+			Sql(@"INSERT INTO uch_SzczegolowoscZalacznikowWzor (zw_ID, zw_UchwalyPelnaSzczegolowosc, zw_Nadkategoria_slo_ID, zw_Zalacznik_slo_ID, zw_DostepneKolumny, zw_DomyslneKolumny, zw_WymaganeKolumny, zw_DopuszczalneKolumny)
+				VALUES (NEWID(), 1, @n, @z, 7, 7, 7, 0)", "@n", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.nadkategorieDokumentuPlanistycznego, "uchwaly"),
+				"@z", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "Dochody"));
+
+			Assert.IsType<global::Widok.Administracja.WzorzecWpfContent>(Otworz("Administracja", "WzorzecWpf"));
+			Assert.IsType<global::Widok.Administracja.ListaXsltContent>(Otworz("Administracja", "Zasoby Xslt"));
+			Control wzorce = Otworz("Administracja", "Lista wzorcowej definicji szczegółowości");
+			((Janus.Windows.GridEX.GridEX)wzorce.Controls.Find("uiGrid", true)[0]).MoveFirst();
+			Assert.IsType<global::Widok.Uchwaly.SzczegolowoscZalacznikaWzorContent>(Kliknij(wzorce, "uiEdytujButton"));
+			Assert.IsType<global::Widok.UchwalyWPF.ListaSzablonowImportuZalacznikaWPFContent>(Otworz("WPF", "Słowniki", "Szablony importu załącznika"));
+		}
+
+		[Fact]
+		public void Import_jednostek_podleglych_z_REGON_z_okna_parametrow_na_ekranie_jednostek_REGON()
+		{
+			Zaloguj(Licencja.TypJednostkiEnum.RIO, "RDW", new RioFactory(), Widok("Model.Administracja.ListaJednostekRegon",
+				"Widok.Administracja.ListaJednostekRegonContent", "4FC382B0-D8E3-5109-B7AB-7BFF3172A247", "48F846C0-E540-5739-A3C7-C117E21A9F5B", 59));
+			TestUslugi.Ustaw();
+			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Regon, jst_JednostkaNadrzedna_jst_ID, jst_DataOd)
+				VALUES (NEWID(), NEWID(), N'Szkoła', N'990001010', @jst, '20000101')", "@jst", _jednostka);
+			List<string> okna = new List<string>();
+			_odpowiedz = delegate(Form f)
+			{
+				okna.Add(f.GetType().Name);
+				if (!(f is global::Widok.Administracja.WyborParamImportuRegonAPI_JednPodlegle))
+					return false;
+				((RadioButton)f.Controls.Find("_uiRadioButtonWszystkie", true)[0]).Checked = true;
+				((Janus.Windows.EditControls.UIButton)f.Controls.Find("_uiOKButton", true)[0]).PerformClick();
+				return true;
+			};
+			BestiaListContentUI lista = (BestiaListContentUI)Otworz("Administracja", "Jednostki REGON");
+
+			Polecenie(lista, "_uiImportRegonJednPodlegle");
+
+			Assert.Equal(new[] { "WyborParamImportuRegonAPI_JednPodlegle" }, okna);
+			DataRow jednostka = Assert.Single(lista.Lista.Tabela.Select("jor_Regon = '990001010'"));
+			Assert.Equal("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", jednostka["jor_Nazwa"]);
+		}
+
+		[Fact]
+		public void Czesc_subwencji_jednostki_otwiera_sie_z_listy_drzewka_Subwencje()
+		{
+			Zaloguj(Licencja.TypJednostkiEnum.JST, "G", new JstFactory());
+			Guid czs = Guid.NewGuid(), cre = Guid.NewGuid(), sur = Guid.NewGuid(), rez = Guid.NewGuid();
+			Sql(@"UPDATE ad_Jednostka SET jst_KodGUS = '0201011' WHERE jst_ID = @jst
+				INSERT INTO sub_RezerwaDefinicja (rez_ID, rez_NazwaRezerwy) VALUES (@rez, N'Część oświatowa')
+				INSERT INTO sub_CzescSubwencjiDefinicja (czs_ID) VALUES (@czs)
+				INSERT INTO sub_SubwencjaRezerwa (sre_ID, sre_rez_ID, sre_czs_ID) VALUES (NEWID(), @rez, @czs)
+				INSERT INTO sub_SubwencjaRealizacja (sur_ID, sur_jst_ID) VALUES (@sur, @jst)
+				INSERT INTO sub_CzescSubwencjiRealizacja (cre_ID, cre_sur_ID, cre_czs_ID, cre_Kwota) VALUES (@cre, @sur, @czs, 0)",
+				"@jst", _jednostka, "@czs", czs, "@cre", cre, "@sur", sur, "@rez", rez);
+			// Jak okno główne dodaje nawigator modułu Subwencje.
+			typeof(global::Bestia.MainForm).GetMethod("DodajNawigatorSubwencji", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_okno, null);
+
+			Control lista = Otworz("Subwencje", "Części subwencji");
+			((Janus.Windows.GridEX.GridEX)lista.Controls.Find("uiGrid", true)[0]).MoveFirst();
+			Control ekran = Kliknij(lista, "uiEdytujButton");
+
+			Assert.IsType<global::Widok.Subwencje.CzesciSzczegolyContent>(ekran);
+			Assert.Equal("Część oświatowa - (Gmina testowa - 0201011)", ((global::PelveVia.Ui.AbstractContent)ekran).Caption);
+		}
+	}
+}

@@ -160,6 +160,7 @@ namespace Bestia
 			DodajNawigatorAdministracji();
 			DodajNawigatoryPodsystemu();
 			DodajNawigatorAnalizy();
+			DodajNawigatorSubwencji();
 			DodajNawigatorKomunikacji();
 		}
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Bestia.Tests.Model;
 using DBWrapper.ACL;
@@ -243,8 +242,6 @@ namespace Bestia.Tests.Widok
 				INSERT INTO sub_SubwencjaRealizacja (sur_ID, sur_jst_ID) VALUES (@sur, @jst)
 				INSERT INTO sub_CzescSubwencjiRealizacja (cre_ID, cre_sur_ID, cre_czs_ID, cre_Kwota) VALUES (@cre, @sur, @czs, 0)",
 				"@jst", _jednostka, "@czs", czs, "@cre", cre, "@sur", sur, "@rez", rez);
-			// Jak okno główne dodaje nawigator modułu Subwencje.
-			typeof(global::Bestia.MainForm).GetMethod("DodajNawigatorSubwencji", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_okno, null);
 
 			Control lista = Otworz("Subwencje", "Części subwencji");
 			((Janus.Windows.GridEX.GridEX)lista.Controls.Find("uiGrid", true)[0]).MoveFirst();

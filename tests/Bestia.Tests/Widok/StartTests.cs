@@ -66,6 +66,7 @@ namespace Bestia.Tests.Widok
 				{ "Uchwały", "2026" },
 				{ "WPF", "WPF" },
 				{ "Analiza", "Symulacje" },
+				{ "Subwencje", "Części subwencji" },
 				{ "Komunikacja", "Skrzynka odbiorcza" },
 			};
 			using (global::Bestia.MainForm okno = new global::Bestia.MainForm())

@@ -32,8 +32,8 @@ namespace Widok.Sprawozdania.AbstractContents
 			: base(elem, parentContent)
 		{
 			InitializeComponent();
-			PowiazSiatke(_uiB1Grid, 0);
-			DodajPozostaleTabele(_uiTab, 1);
+			PowiazSiatke(_uiB1Grid, Rb30s.DDSL_KOSZTY_POZYCJE);
+			DodajPozostaleTabele(_uiTab, 0);
 		}
 
 		private void InitializeComponent()

@@ -26,8 +26,8 @@ namespace Widok.Sprawozdania.AbstractContents
 			: base(elem, parentContent)
 		{
 			InitializeComponent();
-			PowiazSiatke(_uiB1Grid, 0);
-			DodajPozostaleTabele(_uiTab, 1);
+			PowiazSiatke(_uiB1Grid, Rb34s.DDSL_WYDATKI_POZYCJE);
+			DodajPozostaleTabele(_uiTab, 0);
 		}
 
 		private void InitializeComponent()

@@ -15,6 +15,7 @@ namespace Widok.Sprawozdania.AbstractContents
 	public class AbstractRbUZContent : AbstractSprawozdanieContent
 	{
 		protected BestiaTab _uiTab;
+		protected Grid _uiTytulyDluzneGrid;
 		protected Grid _uiStrukturaWalutowaGrid;
 		protected Grid _uiStrukturaTerminowaC1Grid;
 		protected Grid _uiStrukturaTerminowaC2Grid;
@@ -34,14 +35,14 @@ namespace Widok.Sprawozdania.AbstractContents
 			: base(elem, parentContent)
 		{
 			InitializeComponent();
-			PowiazSiatke(_uiStrukturaWalutowaGrid, 0);
-			PowiazSiatke(_uiStrukturaTerminowaC1Grid, 1);
-			PowiazSiatke(_uiStrukturaTerminowaC2Grid, 2);
-			PowiazSiatke(_uiStrukturaTerminowaC3Grid, 3);
-			PowiazSiatke(_uiStrukturaTerminowaC4Grid, 4);
+			PowiazSiatke(_uiTytulyDluzneGrid, RbUZ.DDSL_TYTULY_DLUZNE);
+			PowiazSiatke(_uiStrukturaWalutowaGrid, RbUZ.DDSL_STRUKTURA_WALUTOWA);
+			PowiazSiatke(_uiStrukturaTerminowaC1Grid, RbUZ.DDSL_STRUKTURA_TERMINOWA_C1);
+			PowiazSiatke(_uiStrukturaTerminowaC2Grid, RbUZ.DDSL_STRUKTURA_TERMINOWA_C2);
+			PowiazSiatke(_uiStrukturaTerminowaC3Grid, RbUZ.DDSL_STRUKTURA_TERMINOWA_C3);
+			PowiazSiatke(_uiStrukturaTerminowaC4Grid, RbUZ.DDSL_STRUKTURA_TERMINOWA_C4);
 			Load += delegate
 			{
-				_uiTab.TabPages["StrukturaWalutowa"].Text = _strukturaWalutowaCaption;
 				_uiExplorerBar.Groups["Pozycje"].Visible = _TytulyDluzneExplorerBarVisible;
 			};
 		}
@@ -51,17 +52,19 @@ namespace Widok.Sprawozdania.AbstractContents
 			_uiSymbolLabel = DodajDoNaglowka(new Label(), "Symbol", 600, 8);
 			_uiSymbolMultiColumnCombo = DodajDoNaglowka(new Janus.Windows.GridEX.EditControls.MultiColumnCombo(), null, 680, 6);
 			_uiTab = new BestiaTab();
+			_uiTytulyDluzneGrid = UtworzSiatke("_uiTytulyDluzneGrid");
 			_uiStrukturaWalutowaGrid = UtworzSiatke("_uiStrukturaWalutowaGrid");
 			_uiStrukturaTerminowaC1Grid = UtworzSiatke("_uiStrukturaTerminowaC1Grid");
 			_uiStrukturaTerminowaC2Grid = UtworzSiatke("_uiStrukturaTerminowaC2Grid");
 			_uiStrukturaTerminowaC3Grid = UtworzSiatke("_uiStrukturaTerminowaC3Grid");
 			_uiStrukturaTerminowaC4Grid = UtworzSiatke("_uiStrukturaTerminowaC4Grid");
-			DodajZakladke(_uiTab, "StrukturaWalutowa", "Struktura walutowa", _uiStrukturaWalutowaGrid);
+			DodajZakladke(_uiTab, "TytulyDluzne", _strukturaWalutowaCaption, _uiStrukturaWalutowaGrid);
 			DodajZakladke(_uiTab, "StrukturaTerminowaC1", "Struktura terminowa C1", _uiStrukturaTerminowaC1Grid);
 			DodajZakladke(_uiTab, "StrukturaTerminowaC2", "Struktura terminowa C2", _uiStrukturaTerminowaC2Grid);
 			DodajZakladke(_uiTab, "StrukturaTerminowaC3", "Struktura terminowa C3", _uiStrukturaTerminowaC3Grid);
 			DodajZakladke(_uiTab, "StrukturaTerminowaC4", "Struktura terminowa C4", _uiStrukturaTerminowaC4Grid);
-			DodajGrupeCzesci("Pozycje", "Pozycje sprawozdania", _uiTab, 400);
+			DodajGrupeCzesci("Pozycje", "Tytuły dłużne", _uiTytulyDluzneGrid, 300);
+			DodajGrupeCzesci("Struktura", "Struktura zadłużenia", _uiTab, 400);
 		}
 
 		private T DodajDoNaglowka<T>(T kontrolka, string tekst, int x, int y) where T : Control

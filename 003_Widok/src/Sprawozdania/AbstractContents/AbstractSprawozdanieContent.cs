@@ -84,7 +84,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			_uiJednostkaBestiaJSTCombo.DataBindings.Add("JstConstID", sprawozdanie, "JstConstId");
 			_uiJednostkaBestiaJSTCombo.DataBindings.Add("ReadOnly", sprawozdanie, "FieldReadOnly");
 			if (sprawozdanie.Okres != null)
-				_uiOkresSprawozdawczyComboBox.SelectedItem = _uiOkresSprawozdawczyComboBox.Items.Add(sprawozdanie.Okres.ToString(), sprawozdanie.OkresId);
+				_uiOkresSprawozdawczyComboBox.SelectedItem = _uiOkresSprawozdawczyComboBox.Items.Add(sprawozdanie.NazwaDlaUzytkownikaTylkoOkres, sprawozdanie.OkresId);
 			_uiOkresSprawozdawczyComboBox.Enabled = false;
 			_uiDataSprawozdaniaCalendar.DataBindings.Add("Value", sprawozdanie, "DataSprawozdania");
 			_uiWersjaEditBox.DataBindings.Add("Text", sprawozdanie, "Wersja");
@@ -458,8 +458,15 @@ namespace Widok.Sprawozdania.AbstractContents
 			if (_element == null || numerTabeli >= Sprawozdanie.DetailDataSourceList.Count)
 				return;
 			siatka.SetDataSource(siatka.Name, Sprawozdanie.DetailDataSourceList[numerTabeli].DetailDataView, true);
+			_powiazaneTabele.Add(numerTabeli);
+			// Klucze, znacznik nowego wiersza i opis komórek definicji wiersza nie są kolumnami formularza.
+			foreach (Janus.Windows.GridEX.GridEXColumn kolumna in siatka.RootTable.Columns)
+				if (kolumna.Key.EndsWith("ID") || kolumna.Key == "Nowy" || kolumna.Key.StartsWith("sw_") && kolumna.Key != NameFactory.ad_SprawozdanieWiersz.Symbol && kolumna.Key != NameFactory.ad_SprawozdanieWiersz.Opis)
+					siatka.InvisibleColumns.Add(kolumna);
 			siatka.DataBindings.Add("AllowEditBoolean", Sprawozdanie, "ItemsAllowEdit");
 		}
+
+		private readonly HashSet<int> _powiazaneTabele = new HashSet<int>();
 
 		/// <summary>
 		/// Zakładka z siatką, dodana do podanych zakładek.
@@ -484,6 +491,8 @@ namespace Widok.Sprawozdania.AbstractContents
 				return;
 			for (int numer = odNumeru; numer < Sprawozdanie.DetailDataSourceList.Count; numer++)
 			{
+				if (_powiazaneTabele.Contains(numer))
+					continue;
 				Grid siatka = UtworzSiatke("_uiTabela" + numer + "Grid");
 				string tytul = Sprawozdanie.DetailDataSourceList[numer].DetailDataTable.TableName;
 				DodajZakladke(zakladki, "Tabela" + numer, tytul, siatka);

@@ -18,6 +18,7 @@ namespace Janus.Windows.GridEX
 		bool _hasPending;
 		object _pendingValue;
 		bool _closing;
+		bool _recordUpdated;
 
 		/// <summary>The control editing the current cell, or null.</summary>
 		[Browsable(false)]
@@ -228,7 +229,7 @@ namespace Janus.Windows.GridEX
 			if (!_closing) CommitEdit();
 		}
 
-		/// <summary>Writes the cell being edited: UpdatingCell may cancel; CellUpdated and RecordUpdated follow the write.</summary>
+		/// <summary>Writes the cell being edited: UpdatingCell may cancel; CellUpdated follows the write.</summary>
 		internal bool CommitEdit()
 		{
 			if (!Editing || _closing) return true;
@@ -276,9 +277,19 @@ namespace Janus.Windows.GridEX
 				OnError(new ErrorEventArgs(ex));
 				return false;
 			}
+			_recordUpdated = true;
 			OnCellUpdated(new ColumnActionEventArgs(column));
-			OnRecordUpdated(EventArgs.Empty);
 			OnCellEdited(new ColumnActionEventArgs(column));
+			return true;
+		}
+
+		/// <summary>Ends the edit of the current record (when it is left or its data updated): RecordUpdated follows when a cell of it was written.</summary>
+		internal bool CommitRecord()
+		{
+			if (!CommitEdit()) return false;
+			if (!_recordUpdated) return true;
+			_recordUpdated = false;
+			OnRecordUpdated(EventArgs.Empty);
 			return true;
 		}
 

@@ -93,6 +93,7 @@ namespace Janus.Windows.GridEX
 		public void SetDataBinding(object dataSource, string dataMember)
 		{
 			CancelEdit();
+			_recordUpdated = false;
 			_dataSource = dataSource;
 			_dataMember = dataMember ?? "";
 			Bind();
@@ -451,8 +452,10 @@ namespace Janus.Windows.GridEX
 			_currentKey = pos >= 0 ? _rows[pos].Key : null;
 			var keys = new HashSet<object>();
 			foreach (var r in _rows) keys.Add(r.Key);
+			// A selection whose rows are gone falls to the current row; one cleared on purpose stays empty.
+			bool selected = _selectedKeys.Count > 0;
 			_selectedKeys = _selectedKeys.FindAll(k => keys.Contains(k));
-			if (_selectedKeys.Count == 0 && _currentKey != null) _selectedKeys.Add(_currentKey);
+			if (_selectedKeys.Count == 0 && selected && _currentKey != null) _selectedKeys.Add(_currentKey);
 		}
 
 		List<GridEXRow> BuildTableRows(GridEXTable table, IList list, GridEXRow parent, int depth)
@@ -787,8 +790,16 @@ namespace Janus.Windows.GridEX
 		{
 			EnsureRows();
 			if (position < 0 || position >= _rows.Count) return;
+			if (position != _currentPosition)
+			{
+				// RecordUpdated may remove the record left, which moves the rows after it.
+				object key = _rows[position].Key;
+				CommitRecord();
+				EnsureRows();
+				position = PositionOfKey(key);
+				if (position < 0) return;
+			}
 			bool changed = position != _currentPosition;
-			if (changed) CommitEdit();
 			_currentPosition = position;
 			var row = _rows[position];
 			_currentKey = row.Key;
@@ -1038,10 +1049,10 @@ namespace Janus.Windows.GridEX
 
 		#endregion
 
-		/// <summary>Writes a pending edit of the current cell to the data.</summary>
+		/// <summary>Writes a pending edit of the current record to the data.</summary>
 		public bool UpdateData()
 		{
-			return CommitEdit();
+			return CommitRecord();
 		}
 
 		/// <summary>Reads the rows again from the data.</summary>
@@ -1060,7 +1071,7 @@ namespace Janus.Windows.GridEX
 		/// <summary>Adds a record to the root list and starts editing it.</summary>
 		protected internal bool AddNewRecord()
 		{
-			if (_currencyManager == null || !CommitEdit()) return false;
+			if (_currencyManager == null || !CommitRecord()) return false;
 			try
 			{
 				_currencyManager.AddNew();

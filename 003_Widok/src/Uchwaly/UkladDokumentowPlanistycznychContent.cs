@@ -87,6 +87,7 @@ namespace Widok.Uchwaly
 			uiTypUkladuCombo.DataBindings.Add("SelectedValue", udp, "TypUkladu");
 
 			_uiZalacznikiGrid.SetDataSource("", udp.SzczegolowoscZalacznikowDataView, false);
+			_uiZalacznikiGrid.PrimaryKeyColumn = NameFactory.uch_SzczegolowoscZalacznikow.ID;
 
 			// The ID columns show dictionary names instead of raw IDs.
 			_uiZalacznikiGrid.RootTable.Columns[NameFactory.uch_SzczegolowoscZalacznikow.Nadkategoria_slo_ID].HasValueList = true;

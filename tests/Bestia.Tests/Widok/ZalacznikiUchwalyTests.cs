@@ -21,9 +21,8 @@ using NameFactory = DBWrapper.NameFactory;
 namespace Bestia.Tests.Widok
 {
 	/// <summary>
-	/// Załączniki uchwały budżetowej otwierane jak polecenie „Przejdź do załącznika” (BestiaObjectViewer.DisplayObject
-	/// załącznika dokumentu) za krokiem licencji: pozycje w płaskiej siatce, część regulacyjna, eksport XML dokumentu
-	/// i jego import do innej bazy.
+	/// Załączniki uchwały budżetowej otwierane poleceniem „Przejdź do załącznika” ekranu dokumentu za krokiem licencji:
+	/// pozycje w płaskiej siatce i ich weryfikacja, część regulacyjna, eksport XML dokumentu i jego import do innej bazy.
 	/// </summary>
 	[Collection("Database")]
 	public class ZalacznikiUchwalyTests : IDisposable
@@ -151,14 +150,20 @@ namespace Bestia.Tests.Widok
 				.OrderBy(s => s));
 		}
 
+		/// <summary>Ekran dokumentu otwarty przeglądarką programu i jego polecenie „Przejdź do załącznika” danego typu.</summary>
 		private static Control Otworz(AbstractMainForm okno, Dokument dokument, string kod)
 		{
-			BestiaObjectViewer.DisplayObject(dokument.PodajZalacznik(Pozycja(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, kod)));
+			BestiaObjectViewer.DisplayObject(dokument);
 			Application.DoEvents();
+			Polecenie(Assert.IsType<DokumentContent>(((TabControl)okno.Controls[0]).SelectedTab.Controls[0]),
+				"_uiPrzejdzDoZalacznika," + Pozycja(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, kod));
 			return ((TabControl)okno.Controls[0]).SelectedTab.Controls[0];
 		}
 
-		/// <summary>Wartość komórki bieżącego wiersza wybrana albo wpisana w jej edytorze, jak użytkownik; zwraca teksty listy edytora.</summary>
+		/// <summary>
+		/// Wartość komórki bieżącego wiersza wybrana albo wpisana w jej edytorze, jak użytkownik; komórka zapisuje się, gdy
+		/// użytkownik przejdzie do innej albo opuści wiersz. Zwraca teksty listy edytora.
+		/// </summary>
 		private static string[] Wpisz(GridEX siatka, string kolumna, string tekst)
 		{
 			siatka.CurrentColumn = siatka.RootTable.Columns[kolumna];
@@ -168,7 +173,6 @@ namespace Bestia.Tests.Widok
 				lista.SelectedIndex = lista.FindStringExact(tekst);
 			else
 				siatka.EditControl.Text = tekst;
-			Assert.True(siatka.UpdateData(), kolumna);
 			return lista == null ? null : lista.Items.Cast<object>().Select(o => o.ToString()).ToArray();
 		}
 
@@ -186,6 +190,20 @@ namespace Bestia.Tests.Widok
 			Dokument dokument = Uchwala("Dochody", "Wydatki");
 			DodajPozycje((Pozycje)dokument.PodajZalacznik("Dochody"), _dzial, _rozdzial, _paragrafDochodowy, 100m);
 			Zapisz(dokument);
+			// Reguła kontrolna dokumentów: paragraf dochodów, który nie występuje w gminie (083), jest błędem pozycji.
+			SlownikHelper sh = SlownikHelper.GetInstance();
+			RegulaKontrolna regula = new RegulaKontrolna(Guid.Empty);
+			regula.Nazwa = "Paragraf dochodów gminy";
+			regula.Kategoria = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.kategorieRegulKontrolnych, "logiczna");
+			regula.Status = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.statusyRegulKontrolnych, "Aktywna");
+			regula.TypWyniku = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyWynikowWeryfikacji, "Blad");
+			regula.TypObiektuID = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.obiektyPodlegajaceWeryfikacji, "DokumentPlanistyczny");
+			regula.DataOd = new DateTime(2000, 1, 1);
+			regula.AtrybutWykonujDlaTypowJednostek = sh.PodajWartoscBitowaPozycjiSlownika(SlownikHelper.Kod.typyJst, "G");
+			regula.Algorytm = @"foreach (DataRow w in Tabela(""Dochody"").Table.Rows)
+				if (w.RowState != DataRowState.Deleted && !SprawdzCzyPoprawnyParagraf((Guid)w[uch_Pozycja.par_ID]))
+					DodajBlad(w[uch_Pozycja.ID], ""Dochody"", ""Paragraf "" + w[uch_Pozycja.Paragraf] + "" nie występuje w gminie"", uch_Pozycja.par_ID);";
+			Zapisz(regula);
 
 			using (AbstractMainForm okno = new AbstractMainForm())
 			{
@@ -200,13 +218,22 @@ namespace Bestia.Tests.Widok
 				GridEXRow istniejaca = Assert.Single(siatka.GetRows());
 				Assert.Equal("075", istniejaca.Cells[NameFactory.uch_Pozycja.par_ID].Text);
 
-				// „Dodaj rekord” menu siatki.
-				typeof(GridEX).GetMethod("AddNewRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, null);
+				// „Dodaj rekord” menu siatki; kwota wpisana przed klasyfikacją. Drugi nowy wiersz z samą kwotą,
+				// opuszczony, nie zostaje.
+				MethodInfo dodajRekord = typeof(GridEX).GetMethod("AddNewRecord", BindingFlags.Instance | BindingFlags.NonPublic);
+				dodajRekord.Invoke(siatka, null);
 				siatka.CancelEdit();
+				Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, "1500.50");
 				Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
 				Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
 				Assert.Equal(new[] { "001", "002", "031", "075", "083", "292" }, Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, "083"));
-				Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, "1500.50");
+				dodajRekord.Invoke(siatka, null);
+				Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, "5");
+				siatka.MoveFirst();
+
+				Polecenie(ekran, "_uiWeryfikuj");
+				GridEXRow blad = Assert.Single(((BestiaBledyGrid)ekran.Controls.Find("_uiBledyGrid", true)[0]).GridControl.GetRows());
+				Assert.Equal("Paragraf 083 nie występuje w gminie", ((DataRowView)blad.DataRow)[NameFactory.ad_WynikWeryfikacji.Komunikat]);
 				Polecenie(ekran, "_uiZapisz");
 			}
 			Assert.Equal("801/80101/075=100.00 801/80101/083=1500.50", Pozycje(new Dokument(dokument.ID), "Dochody"));
@@ -246,6 +273,7 @@ namespace Bestia.Tests.Widok
 				Assert.Equal(upowaznienie.Nazwa, ((DataRowView)Assert.Single(siatka.GetRows()).DataRow)[NameFactory.uch_czRegulacyjnaSlownik.Nazwa]);
 				siatka.MoveFirst();
 				Wpisz(siatka, NameFactory.uch_czRegulacyjna.Wartosc, "250000");
+				siatka.UpdateData();
 				Polecenie(ekran, "_uiZapisz");
 			}
 			DataRow zapisany = Assert.Single(((ZalacznikCzescRegulacyjna)new Dokument(dokument.ID).PodajZalacznik("CzescRegulacyjna")).Tabela.Rows.Cast<DataRow>());
@@ -272,10 +300,6 @@ namespace Bestia.Tests.Widok
 					string.Concat(File.ReadAllLines(plik).Select(l => l.Trim())));
 
 				Baza("bestia_zalaczniki_import", jst);
-				// Kategoria uchwały budżetowej należy do typu „Uchwala” (bit typu w atrybucie kategorii).
-				PozycjaSlownika kategoria = new PozycjaSlownika(Pozycja(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaBudzetowa"));
-				kategoria.Atrybut |= SlownikHelper.GetInstance().PodajPozycjeSlownika(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala").WartoscBitowa;
-				Zapisz(kategoria);
 				Dokument nowy = NowyDokument();
 				Assert.True(nowy.ImportXML(plik, new Logger()));
 

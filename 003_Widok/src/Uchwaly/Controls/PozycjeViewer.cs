@@ -121,10 +121,14 @@ namespace Widok.Uchwaly.Controls
 				wiersz.Delete();
 		}
 
-		private static bool CzyKlasyfikacja(DataColumn kolumna)
+		/// <summary>
+		/// Kolumna klasyfikacji: kolumna ..._ID, którą układ dokumentu daje wypełnić w załączniku (nie klucz ani powiązanie
+		/// z dokumentem, które model wypełnia sam).
+		/// </summary>
+		private bool CzyKlasyfikacja(DataColumn kolumna)
 		{
 			return kolumna.ColumnName.EndsWith("_ID", StringComparison.OrdinalIgnoreCase) && kolumna.DataType == typeof(Guid)
-				&& Array.IndexOf(kolumna.Table.PrimaryKey, kolumna) < 0;
+				&& Array.IndexOf(_pozycje.EdytowalneKolumny.Split(','), kolumna.ColumnName) >= 0;
 		}
 
 		private void TabelaPozycji_TableNewRow(object sender, DataTableNewRowEventArgs e)

@@ -565,9 +565,9 @@ namespace DBWrapper.Sprawozdania
         public byte[] ZwrocPodpisanyRaportPdf(Guid spr_id)
         {
             this.attachParameterToExtendedCommand("ZwrocPodpisanyRaportPdf", "@spr_id", spr_id);
-            // Throws if no signed PDF is stored: IndexOutOfRangeException when there is no row,
-            // and InvalidCastException when the cell is DBNull.
-            return (byte[])this.GetExtendedTable("ZwrocPodpisanyRaportPdf").Rows[0].ItemArray[0];
+            // null when no signed PDF is stored.
+            DataRowCollection wiersze = this.GetExtendedTable("ZwrocPodpisanyRaportPdf").Rows;
+            return wiersze.Count == 0 ? null : wiersze[0][0] as byte[];
         }
 
         #endregion

@@ -80,8 +80,10 @@ namespace Widok.Sprawozdania
 					Sprawozdanie sprawozdanie = Sprawozdanie.PodajKonkretneSprawozdanie(lista.StanSlownikaNaDzien, (Guid)wiersz[NameFactory.sb_Sprawozdanie.ID], (Guid)wiersz[NameFactory.sb_Sprawozdanie.TypSprawozdania_slo_ID]);
 					if (sprawozdanie.ZwrocIloscPodpisowSprawozdania() == 0)
 						continue;
-					sprawozdanie.SavePdfReport(Path.Combine(katalog, sprawozdanie.GetXMLFileName() + ".pdf"));
-					zapisane++;
+					string plik = Path.Combine(katalog, sprawozdanie.GetXMLFileName() + ".pdf");
+					sprawozdanie.SavePdfReport(plik);
+					if (File.Exists(plik))
+						zapisane++;
 				}
 			}
 			finally

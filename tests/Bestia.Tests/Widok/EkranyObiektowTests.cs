@@ -11,6 +11,9 @@ using Model.Uchwaly;
 using PelveVia.Ui;
 using Velletec.Library.DbWrapper;
 using Velletec.Library.UserAccess;
+using Velletec.Utils.ReportTool;
+using Velletec.Utils.ReportTool.DbWrapper;
+using Velletec.Utils.ReportTool.Model;
 using Widok.Common;
 using Bestia.Tests.Model;
 using Xunit;
@@ -242,6 +245,79 @@ namespace Bestia.Tests.Widok
 			}
 			Assert.Equal(_gmina, Wartosc("SELECT pl_jstConstID FROM uch_Plan WHERE pl_ID = @id", dokument.ID));
 			Assert.Equal("XII/12/2025", Wartosc("SELECT pl_Numer FROM uch_Plan WHERE pl_ID = @id", dokument.ID));
+		}
+		/// <summary>
+		/// Raport narzędzia raportowego przypisany na ekranie widoku obiektu (Administracja / Widoki obiektów / Uchwaly /
+		/// Dokument) podglądowi wydruku dokumentu: „Drukuj” ekranu uchwały pokazuje go w zakładce z danymi dokumentu.
+		/// </summary>
+		[Fact]
+		public void Raport_przypisany_na_ekranie_widoku_obiektu_drukuje_sie_z_ekranu_uchwaly()
+		{
+			Zaloguj("bestia_ekran_widok_obiektu");
+			// Test data: the object view's screen in ad_WidokObiektu (SEED_NEEDED.sql of issue 29), the report as the designer saves it.
+			new SqlCommand(@"IF NOT EXISTS (SELECT * FROM ad_WidokObiektu WHERE wo_NazwaKlasyWidoku = N'Widok.Administracja.WidokObiektuContent')
+				BEGIN
+					INSERT INTO ad_Slownik (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd)
+						VALUES ('B3E0C7A2-5D41-4F8E-9C2B-7A1D6E3F0B58', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.WidokObiektu', N'Model.Administracja.WidokObiektu', 63, 4611686018427387904, 0, 0, '20000101');
+					INSERT INTO ad_WidokObiektu (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo)
+						VALUES (NEWID(), 'B3E0C7A2-5D41-4F8E-9C2B-7A1D6E3F0B58', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.WidokObiektuContent', N'WidokObiektu', 0, '20000101', NULL);
+				END", AbstractMSSQLWrapper.Connection).ExecuteNonQuery();
+			SlownikHelper.Odswiez();
+			Guid grupa = Guid.NewGuid();
+			System.Data.DataTable grupy = WrapperFactory.Instance.GetWrapper("ReportGroupWrapper").GetEmptyTable();
+			grupy.Rows.Add(grupa, "Uchwały", DBNull.Value);
+			WrapperFactory.Instance.GetWrapper("ReportGroupWrapper").UpdateTable(grupy);
+			ReportForm formularz = new ReportForm();
+			((ReportDataSource)formularz.DataSources[0]).Sql = "SELECT pl_Numer FROM uch_Plan WHERE pl_ID IN (SELECT CAST(wartosc AS uniqueidentifier) FROM [#ID])";
+			GroupGrid filtry = new GroupGrid { ReportForm = formularz };
+			filtry.ContainedControls.Add(new TextBoxControl { Grid = filtry, Row = 1, FilterName = "ID" });
+			formularz.Groups.Add(filtry);
+			Report raport = new Report(grupa, true);
+			raport.ReportName = "Numer uchwały";
+			raport.Filter = formularz.WriteXml();
+			raport.PresentationType = TypeProvider.PresentationType.Report2;
+			raport.PresentationDataAsString = "<Document Name=\"Numer\" Title=\"Numer uchwały\"><Page Name=\"Page1\" Orientation=\"Portrait\" /></Document>";
+			raport.SaveReport(false);
+			Dokument dokument = new Dokument(Guid.Empty);
+			dokument.RokBudzetowy = 2026;
+			dokument.Typ = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala");
+			dokument.Kategoria = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaBudzetowa");
+			dokument.UstawDomyslneWartosciDlaNowego();
+			dokument.JstID = _gmina;
+			dokument.Numer = "III/7/2026";
+			Assert.True(dokument.ZapiszDane());
+			using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
+			{
+				okno.Show();
+				TabControl zakladki = okno.Controls.OfType<TabControl>().Single();
+				DrzewkoStaticNavigator nawigator = okno.Nawigatory.Single(n => n.Caption == "Administracja");
+				TreeNode klasa = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == "Widoki obiektów")
+					.Nodes.Cast<TreeNode>().Single(w => w.Text == "Uchwaly").Nodes.Cast<TreeNode>().Single(w => w.Text == "Dokument");
+				nawigator.PodajMenu(nawigator.PodajPozycje(klasa)).Items[0].PerformClick();
+				Application.DoEvents();
+				BestiaListContentUI lista = (BestiaListContentUI)zakladki.SelectedTab.Controls[0];
+				BestiaObjectViewer.DisplayObject(lista.Lista.Dodaj(), lista);
+				Application.DoEvents();
+				Control ekran = Assert.IsType<global::Widok.Administracja.WidokObiektuContent>(zakladki.SelectedTab.Controls[0]);
+				ComboBox[] listy = Potomne(ekran).OfType<ComboBox>().ToArray();
+				Assert.Equal("Model.Uchwaly.Dokument", listy[0].Text);
+				foreach (var wybor in new[] { Tuple.Create(listy[1], "Podgląd wydruku"), Tuple.Create(listy[2], "Numer uchwały") })
+				{
+					wybor.Item1.SelectedIndex = wybor.Item1.FindStringExact(wybor.Item2);
+					typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wybor.Item1, new object[] { EventArgs.Empty });
+				}
+				Assert.Equal(new[] { "Numer uchwały", "Velletec.ReportEngine:Numer uchwały" }, Potomne(ekran).OfType<TextBox>().Select(t => t.Text));
+				Potomne(ekran).OfType<DateTimePicker>().Single().Value = new DateTime(2020, 1, 1);
+				Zapisz(ekran);
+
+				ekran = Otworz(okno, new Dokument(dokument.ID));
+				Potomne(ekran).OfType<ToolStrip>().SelectMany(p => p.Items.Cast<ToolStripItem>()).OfType<ToolStripDropDownItem>()
+					.SelectMany(p => p.DropDownItems.Cast<ToolStripItem>()).First(p => p.Name == "_uiDrukuj," + raport.ReportId).PerformClick();
+				Application.DoEvents();
+				Assert.Equal("Numer uchwały", zakladki.SelectedTab.Text);
+				DataGridView dane = Potomne(zakladki.SelectedTab).OfType<DataGridView>().First();
+				Assert.Equal("III/7/2026", ((System.Data.DataTable)dane.DataSource).Rows[0]["pl_Numer"]);
+			}
 		}
 	}
 }

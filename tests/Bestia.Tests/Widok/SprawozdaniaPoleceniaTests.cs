@@ -300,19 +300,20 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Eksport_PDF_z_listy_zapisuje_podpisane_sprawozdania_wybrane_w_oknie_wg_daty_wplywu()
 		{
-			Guid[] typy = { _typ, SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-28s") };
-			Guid[] sprawozdania = new Guid[2];
-			for (int i = 0; i < 2; i++)
+			Guid[] typy = { _typ, SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-28s"),
+				SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27zz") };
+			Guid[] sprawozdania = new Guid[3];
+			for (int i = 0; i < 3; i++)
 			{
 				SprawozdanieParameters sp = new SprawozdanieParameters { Okres_ID = _okres, Jst_ID = _gmina, CzySprawozdanieJednostkowe = false };
 				Sprawozdanie sprawozdanie = Sprawozdanie.DzialajNaSprawozdaniu(KoniecRoku, Guid.NewGuid(), sp, typy[i], Sprawozdanie.rodzajAkcji.Podaj);
 				Assert.True(sprawozdanie.ZapiszDane());
 				sprawozdania[i] = sprawozdanie.ID;
-				// Test data: the report signed (with its signed PDF) and received on a day of its own.
+				// Test data: the report signed and received on a day of its own (the third on the second's, without a stored PDF).
 				Sql(@"INSERT INTO ad_PodpisXades (pxs_ID, pxs_Sprawozdanie_spr_ID, pxs_Rejection) VALUES (NEWID(), @spr, 0);
-					INSERT INTO sb_SprawozdaniePdf (spdf_spr_ID, spdf_Dane) VALUES (@spr, @pdf);
-					UPDATE sb_Sprawozdanie SET spr_DataWyslaniaJST = @wplyw WHERE spr_ID = @spr", "@spr", sprawozdanie.ID,
-					"@pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 " + i), "@wplyw", new DateTime(2025, 1, 10 + i));
+					IF @i < 2 INSERT INTO sb_SprawozdaniePdf (spdf_spr_ID, spdf_Dane) VALUES (@spr, @pdf);
+					UPDATE sb_Sprawozdanie SET spr_DataWyslaniaJST = @wplyw WHERE spr_ID = @spr", "@spr", sprawozdanie.ID, "@i", i,
+					"@pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 " + i), "@wplyw", new DateTime(2025, 1, 10 + Math.Min(i, 1)));
 			}
 			Application.DoEvents();
 			string katalog = Path.Combine(Path.GetTempPath(), "pdf_" + Guid.NewGuid().ToString("N"));
@@ -337,6 +338,7 @@ namespace Bestia.Tests.Widok
 				Assert.IsType<global::Widok.Sprawozdania.ListaSprawozdanContent>(lista);
 				Polecenie(lista, "_uiEksportPDF");
 
+				Assert.Contains("Zapisano pliki PDF podpisanych sprawozdań: 1.", _komunikaty);
 				string pdf = Assert.Single(Directory.GetFiles(katalog));
 				Assert.Equal("%PDF-1.4 1", File.ReadAllText(pdf));
 				Assert.Contains("[Rb-28s]", pdf);

@@ -14,7 +14,7 @@ namespace Model.Administracja
         private readonly Guid _obiektID;
 
         public ListaWidokowObiektow()
-            : base(ACL.Administracja_WidokObiektuSystemowy.Domain)
+            : base()
         {
             dbWrapper = new DBWidokObiektu();
             PobierzDane();
@@ -22,7 +22,7 @@ namespace Model.Administracja
         }
 
         public ListaWidokowObiektow(Guid obiektID)
-            : base(ACL.Administracja_WidokObiektuSystemowy.Domain)
+            : base()
         {
             _obiektID = obiektID;
             dbWrapper = new DBWidokObiektu();
@@ -32,7 +32,7 @@ namespace Model.Administracja
         }
 
         public ListaWidokowObiektow(string modul)
-            : base(ACL.Administracja_WidokObiektuSystemowy.Domain)
+            : base()
         {
             dbWrapper = new DBWidokObiektu();
             parameters.Add(new SimpleParameter("modul", modul));

@@ -296,7 +296,8 @@ namespace Bestia.Tests.Widok
 				nawigator.PodajMenu(nawigator.PodajPozycje(klasa)).Items[0].PerformClick();
 				Application.DoEvents();
 				BestiaListContentUI lista = (BestiaListContentUI)zakladki.SelectedTab.Controls[0];
-				BestiaObjectViewer.DisplayObject(lista.Lista.Dodaj(), lista);
+				Assert.True(lista.Controls.Find("uiDodajButton", true)[0].Enabled);
+				((IButtonControl)lista.Controls.Find("uiDodajButton", true)[0]).PerformClick();
 				Application.DoEvents();
 				Control ekran = Assert.IsType<global::Widok.Administracja.WidokObiektuContent>(zakladki.SelectedTab.Controls[0]);
 				ComboBox[] listy = Potomne(ekran).OfType<ComboBox>().ToArray();

@@ -5947,3 +5947,10 @@ BEGIN
 	SELECT @typ, @uzytkownik, @netbios, acl_ID, acl_EntityID, acl_rol_ID, acl_vrb_ID, acl_Permission, acl_IsPrivate FROM deleted WHERE @typ = N'deleted'
 END
 GO
+
+-- Screens of Wyliczenie and Historycznosc
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('B6268510-C51E-49F3-A696-2D2DB1BF2A8D', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Analiza.Wyliczenie', N'Model.Analiza.Wyliczenie', 80, 0, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('9BE2A908-F08D-4B7A-8ADA-259302DE8BE5', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.Historycznosc', N'Model.Administracja.Historycznosc', 81, 0, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('92BF8C20-54A0-412E-8EDE-22C9EEBBCAF8', 'B6268510-C51E-49F3-A696-2D2DB1BF2A8D', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Analiza.WyliczenieContent', N'Wyliczenie', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('4E58CD40-75EF-4DBC-9FB5-8F7A846B088D', '9BE2A908-F08D-4B7A-8ADA-259302DE8BE5', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.HistorycznoscContent', N'Historycznosc', 0, '20000101', NULL)
+GO

@@ -41,6 +41,10 @@ namespace Widok.Common
 		{
 			if (obiekt == null)
 				return;
+			if (obiekt is Model.Administracja.ListaJednostekPodleglych)
+				obiekt = new ListaWierszy(((Model.Administracja.ListaJednostekPodleglych)obiekt).Pozycje.Table);
+			else if (obiekt is Model.Administracja.ListaRejestrPism)
+				obiekt = new ListaWierszy(((Model.Administracja.ListaRejestrPism)obiekt).ListaRejestrPismTable);
 			DataTable widoki = null;
 			for (Type typ = obiekt.GetType(); typ != null && typ != typeof(object); typ = typ.BaseType)
 			{
@@ -52,6 +56,25 @@ namespace Widok.Common
 				throw new InvalidOperationException(string.Format("Brak widoku dla obiektu klasy {0}.", obiekt.GetType().FullName));
 			AbstractContent content = UtworzWidok((string)widoki.Rows[0]["wo_NazwaKlasyWidoku"], obiekt, parent);
 			Pokaz(content);
+		}
+
+		/// <summary>
+		/// Wiersze obiektu, który nie jest listą, jako lista do przeglądania w ekranie listy.
+		/// </summary>
+		private class ListaWierszy : Lista
+		{
+			public ListaWierszy(DataTable tabela)
+			{
+				Tabela = tabela;
+			}
+
+			public override bool PrawoDodawanie { get { return false; } }
+			public override bool PrawoEdytowanie { get { return false; } }
+			public override bool PrawoCzytanie { get { return false; } }
+			public override bool PrawoUsuwanie { get { return false; } }
+			public override Element Dodaj() { return null; }
+			public override Element Edytuj(Guid ID) { return null; }
+			public override void Usun(Guid ID) { }
 		}
 
 		/// <summary>

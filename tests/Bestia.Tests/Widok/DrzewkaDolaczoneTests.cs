@@ -55,11 +55,13 @@ namespace Bestia.Tests.Widok
 			TestServer.CreateProgramDatabase("bestia_drzewka_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			SlownikHelper.Odswiez();
 			_jednostka = LicencjaTestowa.UstawJednostke(typ, kodTypu);
-			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(fabryka);
+			SubSystemFactory poprzednia = LicencjaTestowa.UstawFabryke(fabryka);
+			_poprzedniaFabryka = _okno == null ? poprzednia : _poprzedniaFabryka;
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
 			LicencjaTestowa.WybierzJednostkiSesji();
 			if (widoki != null)
 				Sql(widoki);
+			_okno?.Dispose();
 			_okno = new global::Bestia.MainForm();
 			_okno.Show();
 		}
@@ -228,6 +230,31 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(new[] { "WyborParamImportuRegonAPI_JednPodlegle" }, okna);
 			DataRow jednostka = Assert.Single(lista.Lista.Tabela.Select("jor_Regon = '990001010'"));
 			Assert.Equal("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", jednostka["jor_Nazwa"]);
+		}
+
+		/// <summary>Rejestr Pism (JST) i Jednostki podległe (RIO) nie są listami: ich wiersze pokazuje ekran listy.</summary>
+		[Fact]
+		public void Rejestr_pism_i_jednostki_podlegle_otwieraja_sie_z_drzewka_w_ekranie_listy()
+		{
+			Zaloguj(Licencja.TypJednostkiEnum.JST, "G", new JstFactory());
+			Sql(@"INSERT INTO ad_RejestrPism (rej_ID, rej_DataOtrzymania, rej_NazwaPaczki) VALUES (@rej, '20260105', N'Paczka RIO')
+				INSERT INTO ad_Pisma (pis_ID, pis_rej_ID, pis_Nazwa) VALUES (NEWID(), @rej, N'Pismo.pdf')", "@rej", Guid.NewGuid());
+			BestiaListContentUI pisma = (BestiaListContentUI)Otworz("Administracja", "Rejestr Pism");
+			Assert.Equal("Pismo.pdf", Assert.Single(pisma.Lista.Tabela.Rows.Cast<DataRow>())["pis_Nazwa"]);
+
+			Zaloguj(Licencja.TypJednostkiEnum.RIO, "RDW", new RioFactory());
+			Guid gmina = Guid.NewGuid();
+			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_Aktywna, jst_DataOd)
+					SELECT @gmina, @gmina, N'Gmina nadzorowana', typ.slo_ID, odb.slo_ID, 1, '20000101' FROM ad_Slownik typ, ad_Slownik odb
+					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
+					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow')
+				INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_JednostkaNadrzedna_jst_ID, jst_Aktywna, jst_DataOd)
+					VALUES (NEWID(), NEWID(), N'Szkoła', @gmina, 1, '20000101')", "@gmina", gmina);
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+			LicencjaTestowa.WybierzJednostkiSesji();
+			jstSelector.GetInstance().ZaznaczWszystkie();
+			BestiaListContentUI podlegle = (BestiaListContentUI)Otworz("Administracja", "Jednostki podległe");
+			Assert.Equal("Szkoła", Assert.Single(podlegle.Lista.Tabela.Rows.Cast<DataRow>())["jst_Nazwa"]);
 		}
 
 		[Fact]

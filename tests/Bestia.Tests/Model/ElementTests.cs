@@ -27,11 +27,7 @@ namespace Bestia.Tests.Model
 
 		private static Guid RodzajCechy()
 		{
-			Guid id = Guid.NewGuid();
-			SqlCommand cmd = new SqlCommand("INSERT INTO ad_Slownik (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa) SELECT @id, mslo_ID, N'numeryczna', N'numeryczna' FROM ad_MetaSlownik WHERE mslo_Kod = N'SLOWNIK_TYP_CECHY'", AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@id", id);
-			cmd.ExecuteNonQuery();
-			return id;
+			return SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.SLOWNIK_TYP_CECHY, "numeryczna");
 		}
 
 		[Fact]

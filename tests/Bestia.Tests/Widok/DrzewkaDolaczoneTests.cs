@@ -50,7 +50,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Administrator zalogowany na nowej bazie za krokiem licencji jednostki podanego rodzaju; okno główne.</summary>
-		private void Zaloguj(Licencja.TypJednostkiEnum typ, string kodTypu, SubSystemFactory fabryka, string widoki = null)
+		private void Zaloguj(Licencja.TypJednostkiEnum typ, string kodTypu, SubSystemFactory fabryka)
 		{
 			TestServer.CreateProgramDatabase("bestia_drzewka_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			SlownikHelper.Odswiez();
@@ -59,8 +59,6 @@ namespace Bestia.Tests.Widok
 			_poprzedniaFabryka = _okno == null ? poprzednia : _poprzedniaFabryka;
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
 			LicencjaTestowa.WybierzJednostkiSesji();
-			if (widoki != null)
-				Sql(widoki);
 			_okno?.Dispose();
 			_okno = new global::Bestia.MainForm();
 			_okno.Show();
@@ -72,17 +70,6 @@ namespace Bestia.Tests.Widok
 			for (int i = 0; i < parametry.Length; i += 2)
 				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
 			cmd.ExecuteNonQuery();
-		}
-
-		/// <summary>Test data until the seed has them: the class of the list and the list's screen in ad_WidokObiektu.</summary>
-		private static string Widok(string klasa, string ekran, string idKlasy, string idWidoku, int kolejnosc)
-		{
-			return string.Format(@"IF NOT EXISTS (SELECT * FROM ad_Slownik WHERE slo_ID = '{2}')
-				INSERT INTO ad_Slownik (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd)
-					VALUES ('{2}', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'{0}', N'{0}', {4}, POWER(CAST(2 AS bigint), {4} - 1), 0, 0, '20000101');
-				IF NOT EXISTS (SELECT * FROM ad_WidokObiektu WHERE wo_ID = '{3}')
-				INSERT INTO ad_WidokObiektu (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo)
-					VALUES ('{3}', '{2}', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'{1}', N'{0}', 0, '20000101', NULL)", klasa, ekran, idKlasy, idWidoku, kolejnosc);
 		}
 
 		private TabControl Zakladki
@@ -191,11 +178,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Wzorzec_WPF_zasoby_XSLT_wzorce_szczegolowosci_i_szablony_importu_WPF_otwieraja_sie_z_drzewek()
 		{
-			Zaloguj(Licencja.TypJednostkiEnum.JST, "G", new JstFactory(), Widok("Model.UchwalyWPF.ListaSzablonowImportuZalacznikaWPF",
-				"Widok.UchwalyWPF.ListaSzablonowImportuZalacznikaWPFContent", "38BCBD89-56CC-5D1C-B74B-F46DF04ABF2F", "FEBBD9B3-218D-5398-B482-0B1D803B7C32", 60));
-			Sql(@"INSERT INTO uch_SzczegolowoscZalacznikowWzor (zw_ID, zw_UchwalyPelnaSzczegolowosc, zw_Nadkategoria_slo_ID, zw_Zalacznik_slo_ID, zw_DostepneKolumny, zw_DomyslneKolumny, zw_WymaganeKolumny, zw_DopuszczalneKolumny)
-				VALUES (NEWID(), 1, @n, @z, 7, 7, 7, 0)", "@n", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.nadkategorieDokumentuPlanistycznego, "uchwaly"),
-				"@z", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "Dochody"));
+			Zaloguj(Licencja.TypJednostkiEnum.JST, "G", new JstFactory());
 
 			Assert.IsType<global::Widok.Administracja.WzorzecWpfContent>(Otworz("Administracja", "WzorzecWpf"));
 			Assert.IsType<global::Widok.Administracja.ListaXsltContent>(Otworz("Administracja", "Zasoby Xslt"));
@@ -208,8 +191,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Import_jednostek_podleglych_z_REGON_z_okna_parametrow_na_ekranie_jednostek_REGON()
 		{
-			Zaloguj(Licencja.TypJednostkiEnum.RIO, "RDW", new RioFactory(), Widok("Model.Administracja.ListaJednostekRegon",
-				"Widok.Administracja.ListaJednostekRegonContent", "4FC382B0-D8E3-5109-B7AB-7BFF3172A247", "48F846C0-E540-5739-A3C7-C117E21A9F5B", 59));
+			Zaloguj(Licencja.TypJednostkiEnum.RIO, "RDW", new RioFactory());
 			TestUslugi.Ustaw();
 			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Regon, jst_JednostkaNadrzedna_jst_ID, jst_DataOd)
 				VALUES (NEWID(), NEWID(), N'Szkoła', N'990001010', @jst, '20000101')", "@jst", _jednostka);

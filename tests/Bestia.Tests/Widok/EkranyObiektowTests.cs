@@ -200,11 +200,9 @@ namespace Bestia.Tests.Widok
 		{
 			Zaloguj("bestia_ekran_rozdzial");
 			SqlCommand cmd = new SqlCommand(
-				"INSERT INTO ad_Slownik (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) " +
-				"SELECT @status, mslo_ID, N'Projekt', N'Projekt', 2, 2, 0, 0, '20000101' FROM ad_MetaSlownik WHERE mslo_Kod = N'statusyRozporzadzen'; " +
 				"INSERT INTO ad_Rozporzadzenie (rozp_ID, rozp_DziennikUstaw, rozp_DataWejscia, rozp_Status_slo_ID) VALUES (@rozp, N'Dz.U. 2024 poz. 1', '20240101', @status); " +
 				"INSERT INTO ad_Dzial (dz_ID, dz_ConstID, dz_Symbol, dz_Tekst, dz_Uwagi, dz_Wersja, dz_DataOd, dz_rozp_ID, dz_Atrybut, dz_WystepujeWTypieJednostki) VALUES (@dzial, @dzial, N'010', N'Rolnictwo i łowiectwo', N'', 1, '20000101', @rozp, 0, 1)", AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@status", Guid.NewGuid());
+			cmd.Parameters.AddWithValue("@status", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.statusyRozporzadzen, "Projekt"));
 			cmd.Parameters.AddWithValue("@rozp", Guid.NewGuid());
 			cmd.Parameters.AddWithValue("@dzial", Guid.NewGuid());
 			cmd.ExecuteNonQuery();
@@ -254,15 +252,7 @@ namespace Bestia.Tests.Widok
 		public void Raport_przypisany_na_ekranie_widoku_obiektu_drukuje_sie_z_ekranu_uchwaly()
 		{
 			Zaloguj("bestia_ekran_widok_obiektu");
-			// Test data: the object view's screen in ad_WidokObiektu (SEED_NEEDED.sql of issue 29), the report as the designer saves it.
-			new SqlCommand(@"IF NOT EXISTS (SELECT * FROM ad_WidokObiektu WHERE wo_NazwaKlasyWidoku = N'Widok.Administracja.WidokObiektuContent')
-				BEGIN
-					INSERT INTO ad_Slownik (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd)
-						VALUES ('B3E0C7A2-5D41-4F8E-9C2B-7A1D6E3F0B58', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Administracja.WidokObiektu', N'Model.Administracja.WidokObiektu', 63, 4611686018427387904, 0, 0, '20000101');
-					INSERT INTO ad_WidokObiektu (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo)
-						VALUES (NEWID(), 'B3E0C7A2-5D41-4F8E-9C2B-7A1D6E3F0B58', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Administracja.WidokObiektuContent', N'WidokObiektu', 0, '20000101', NULL);
-				END", AbstractMSSQLWrapper.Connection).ExecuteNonQuery();
-			SlownikHelper.Odswiez();
+			// Test data: the report as the designer saves it.
 			Guid grupa = Guid.NewGuid();
 			System.Data.DataTable grupy = WrapperFactory.Instance.GetWrapper("ReportGroupWrapper").GetEmptyTable();
 			grupy.Rows.Add(grupa, "Uchwały", DBNull.Value);

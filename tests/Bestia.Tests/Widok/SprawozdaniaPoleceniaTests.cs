@@ -72,14 +72,7 @@ namespace Bestia.Tests.Widok
 					SELECT @jst, @jst, N'Gmina testowa', typ.slo_ID, odb.slo_ID, '20000101', N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb
 					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow');
-				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0);
-				IF NOT EXISTS (SELECT * FROM ad_WidokObiektu WHERE wo_NazwaKlasyWidoku = N'Widok.Sprawozdania.ListaSprawozdanContent')
-				BEGIN
-					INSERT INTO ad_Slownik (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd)
-						VALUES ('CADBEAF9-A7E2-5CB7-84F2-1FA19E9C1A4C', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Sprawozdania.ListaSprawozdan', N'Model.Sprawozdania.ListaSprawozdan', 58, 144115188075855872, 0, 0, '20000101');
-					INSERT INTO ad_WidokObiektu (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo)
-						VALUES ('208F65FF-D2AA-57FC-8EF7-80824617D1EC', 'CADBEAF9-A7E2-5CB7-84F2-1FA19E9C1A4C', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Sprawozdania.ListaSprawozdanContent', N'ListaSprawozdan', 0, '20000101', NULL);
-				END", "@jst", _gmina);
+				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0)", "@jst", _gmina);
 			LicencjaTestowa.Ustaw(_gmina, Licencja.TypJednostkiEnum.JST);
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
 			Manager.Acl.LoggedUser.Role.SetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, AclPrivilege.Allow, _gmina);

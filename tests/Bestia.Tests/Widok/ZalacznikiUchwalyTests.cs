@@ -57,9 +57,9 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Nowa baza za krokiem licencji (gmina z kodem GUS, administrator, kanały powiadomień jak po LoginForm), wzorzec
-		/// szczegółowości załączników Dochody i Wydatki (dział, rozdział, paragraf, kwota; dane systemowe, których ziarno
-		/// bazy nie ma), układ gminy na 2026 r. i klasyfikacja zapisana przez model.
+		/// Nowa baza za krokiem licencji (gmina z kodem GUS, administrator, kanały powiadomień jak po LoginForm), układ
+		/// gminy na 2026 r. z załącznikami Dochody i Wydatki (dział, rozdział, paragraf, kwota, jak ich wzorzec z ziarna
+		/// bazy) i klasyfikacja zapisana przez model.
 		/// </summary>
 		private void Baza(string nazwa, Guid jst)
 		{
@@ -86,9 +86,7 @@ namespace Bestia.Tests.Widok
 			foreach (string zalacznik in new[] { "Dochody", "Wydatki" })
 			{
 				object[] p = { "@n", uchwaly, "@z", Pozycja(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, zalacznik), "@udp", _uklad };
-				Sql(@"INSERT INTO uch_SzczegolowoscZalacznikowWzor (zw_ID, zw_UchwalyPelnaSzczegolowosc, zw_Nadkategoria_slo_ID, zw_Zalacznik_slo_ID, zw_DostepneKolumny, zw_DomyslneKolumny, zw_WymaganeKolumny, zw_DopuszczalneKolumny)
-						VALUES (NEWID(), 1, @n, @z, 2055, 2055, 2055, 0);
-					INSERT INTO uch_SzczegolowoscZalacznikow (sz_ID, sz_Nadkategoria_slo_ID, sz_Zalacznik_slo_ID, sz_WypelnianeKolumny, sz_udp_ID) VALUES (NEWID(), @n, @z, 2055, @udp)", p);
+				Sql(@"INSERT INTO uch_SzczegolowoscZalacznikow (sz_ID, sz_Nadkategoria_slo_ID, sz_Zalacznik_slo_ID, sz_WypelnianeKolumny, sz_udp_ID) VALUES (NEWID(), @n, @z, 2055, @udp)", p);
 			}
 
 			// The classification the program seeds (801, 80101, 075, 421), and a second income paragraph under its regulation.
@@ -243,14 +241,9 @@ namespace Bestia.Tests.Widok
 		public void Czesc_regulacyjna_pokazuje_wybrane_upowaznienie_i_zapisuje_jego_wartosc()
 		{
 			Baza("bestia_zalaczniki_czesc_regulacyjna", Guid.NewGuid());
-			PozycjaSlownika liczba = new PozycjaSlownika(Guid.Empty);
-			liczba.MetaSlownik = SlownikHelper.GetInstance().PodajGiudDlaMetaslownika(SlownikHelper.Kod.typyDanychDoUpowaznien);
-			liczba.Kod = liczba.Nazwa = "Liczba";
-			liczba.WartoscBitowa = 2;
-			Zapisz(liczba);
 			Upowaznienie upowaznienie = new Upowaznienie(Guid.NewGuid());
 			upowaznienie.Nazwa = "Limit zobowiązań z tytułu kredytów i pożyczek";
-			upowaznienie.Typ = liczba.ID;
+			upowaznienie.Typ = Pozycja(SlownikHelper.Kod.typyDanychDoUpowaznien, "Liczba");
 			upowaznienie.DataOd = new DateTime(2020, 1, 1);
 			Zapisz(upowaznienie);
 			Dokument dokument = Uchwala("CzescRegulacyjna");

@@ -172,14 +172,9 @@ namespace Bestia.Tests.Model.Sprawozdania
 		public void A_control_rule_reports_the_report_that_breaks_it_and_passes_the_one_that_keeps_it()
 		{
 			Guid typ = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s");
-			// Test data: a rule category (the new database has none).
-			Guid kategoria = Guid.NewGuid();
-			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Slownik (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd)
-				SELECT @id, mslo_ID, N'Kwoty', N'Kwoty', 1, 1, 0, 0, '20000101' FROM ad_MetaSlownik WHERE mslo_Kod = 'kategorieRegulKontrolnych'", AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@id", kategoria);
-			cmd.ExecuteNonQuery();
-			SlownikHelper.Odswiez();
 			SlownikHelper sh = SlownikHelper.GetInstance();
+			Guid kategoria = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.kategorieRegulKontrolnych, "rachunkowa");
+			SqlCommand cmd;
 
 			RegulaKontrolna regula = new RegulaKontrolna(Guid.Empty);
 			regula.Nazwa = "DW nie większe niż PL";
@@ -215,7 +210,7 @@ namespace Bestia.Tests.Model.Sprawozdania
 					DataTable zapisane = new DataTable();
 					new SqlDataAdapter(cmd).Fill(zapisane);
 					Assert.Equal(wyniki, zapisane.Rows.Count);
-					Assert.Equal(wyniki, new Weryfikator(rb).TabelaBledow.Select("NazwaReguly = 'DW nie większe niż PL' AND Kategoria = 'Kwoty'").Length);
+					Assert.Equal(wyniki, new Weryfikator(rb).TabelaBledow.Select("NazwaReguly = 'DW nie większe niż PL' AND Kategoria = 'Reguły rachunkowe'").Length);
 				}
 			}
 			finally

@@ -26,7 +26,6 @@ namespace Model.Uchwaly
                 if (Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.RIO && !CzyPoziomRIO)
 					return true;
 
-				// ReadOnly is overridden to always return true, so this branch always yields true.
 				return (this.ReadOnly || (!this.RokZamknieciaEdytowalny));
 			}
 		}
@@ -833,7 +832,7 @@ namespace Model.Uchwaly
         {
             get
             {
-				return true;
+				return base.ReadOnly;
             }
         }
         

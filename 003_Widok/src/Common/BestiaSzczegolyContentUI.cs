@@ -1,0 +1,251 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Model.Administracja;
+using Model.Common;
+using PelveVia.Ui;
+
+namespace Widok.Common
+{
+	/// <summary>
+	/// Ekran szczegółów obiektu bez ekranu własnego: jego wartości w kontrolkach (wartość ze słownika
+	/// jako lista wyboru pozycji słownika), pod nimi tabela wierszy obiektu do edycji; zapis przez
+	/// ZapiszDane obiektu.
+	/// </summary>
+	public class BestiaSzczegolyContentUI : BestiaDetailedContentUI
+	{
+		/// <summary>
+		/// Pola ekranu klasy (także klas pochodnych): "[Etykieta=]Właściwość[:Słownik[:kolumna nazwy[:kolumna ID]]]",
+		/// gdzie słownik to właściwość obiektu (DataView, DataTable) albo "kod.[SlownikHelper.Kod]";
+		/// "#Właściwość" to tabela wierszy (DataTable, DataView, lista), "*Właściwość" to obiekt, którego
+		/// wszystkie właściwości są polami, "!Metoda" przygotowuje obiekt do pokazania.
+		/// </summary>
+		private static readonly Dictionary<string, string[]> _pola = new Dictionary<string, string[]>
+		{
+			{ "Model.Administracja.Prawa", new[] { "#AktualnePrawa" } },
+			{ "Model.Administracja.AbstractPrawa", new[] { "#Tabela" } },
+			{ "Model.Administracja.Opcje", new[] { "*Options" } },
+			{ "Model.Administracja.JednostkaOrganizacyjna", new[] { "Nazwa", "Nazwa skrócona=NazwaSkr", "Typ:SlownikTypy", "Typ odbiorcy=TypOdbiorcy:SlownikTypyOdbiorcow",
+				"Dział=Dzial:SlownikDzialy:dz_Symbol:dz_ID", "Rozdział=Rozdzial:SlownikRozdzialy:roz_Symbol:roz_ID",
+				"Kod GUS=KodGUS", "Kod województwa=KodWojewodztwa", "Kod powiatu=KodPowiatu", "Kod gminy=KodGminy", "Typ gminy=TypGminy", "Typ powiatu=TypPowiatu",
+				"REGON", "NIP", "Adresat=AdresNazwa", "Kod pocztowy=AdresKodPocztowy", "Miejscowość=AdresMiejscowosc", "Adres", "Telefon=AdresTelefon", "Data od=DataOd" } },
+			{ "Model.Administracja.Cecha", new[] { "Jednostka=JednostkaConstID:ZaznaczoneJST:jst_Nazwa:jst_ConstID", "Definicja=DefinicjaID:DostepneDefinicje:ced_Nazwa:ced_ID",
+				"Wartość=Wartosc", "Stan na=StanNa", "Data od=DataOd", "Data do=DataDo" } },
+			{ "Model.Administracja.Grupowanie", new[] { "Nazwa", "Typ:SlownikTypy" } },
+			{ "Model.Administracja.MetaSlownik", new[] { "Kod", "Nazwa", "Typ słownika=TypSlownikaID:kod.typySlownikow", "Dodawanie dozwolone=DodawanieDozwolone",
+				"Edycja dozwolona=EdycjaDozwolona", "Usuwanie dozwolone=UsuwanieDozwolone" } },
+			{ "Model.Administracja.PozycjaSlownika", new[] { "Kod", "Nazwa", "Liczba mnoga=LiczbaMnoga", "Kolejność=Kolejnosc", "Wartość bitowa=WartoscBitowa",
+				"Data od=DataOd", "Data do=DataDo", "Tag", "Opis" } },
+			{ "Model.Administracja.Rozporzadzenie", new[] { "Dziennik ustaw=DziennikUstaw", "W sprawie=WSprawie", "Organ podejmujący=OrganPodejmujacy",
+				"Data podjęcia=DataPodjecia", "Data wejścia=DataWejscia", "Status=StatusID:kod.statusyRozporzadzen" } },
+			{ "Model.Administracja.PozycjaUzupelnien", new[] { "Symbol", "Opis" } },
+			{ "Model.Administracja.Kategoria", new[] { "Symbol", "Nazwa", "Grupa", "Wyliczenie", "Data od=DataOd", "Data do=DataDo", "#Items" } },
+			{ "Model.Administracja.RegulaKontrolna", new[] { "Nazwa", "Kategoria:SloKategorie", "Status:SloStatusy", "Obiekt=TypObiektuID:SloObiekty",
+				"Typ wyniku=TypWyniku:SloTypyWynikow", "Data od=DataOd", "Data do=DataDo", "Podstawa prawna=PodstawaPrawna", "Algorytm" } },
+			{ "Model.Administracja.DanaKontrolna", new[] { "Typ:SlownikTyp", "Status:SlownikStatus", "Rok", "Kwartał=Kwartal", "Data", "Podstawa prawna=PodstawaPrawna", "#Pozycje" } },
+			{ "Model.Administracja.SzablonImportuDanychKontrolnych", new[] { "Nazwa=Name", "Połączenie=ConnectionString", "Zapytanie=Query", "#MapingsTable" } },
+			{ "Model.Uchwaly.ProgramInwestycyjny", new[] { "Nazwa", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID", "Cel", "Opis",
+				"Rok od=RokOd", "Rok do=RokDo", "Limit" } },
+			{ "Model.Uchwaly.Zadanie", new[] { "Symbol", "Nazwa", "Opis", "Osoba", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID",
+				"Program:SlownikProgramow:pro_Nazwa:pro_ID", "Wartość całkowita=WartoscCalkowita", "Rok od=RokOd", "Rok do=RokDo" } },
+			{ "Model.UchwalyWPF.AbstractWPF", new[] { "!InicjujDlaFormatki", "Opis", "#DetailDataTable" } },
+			{ "Model.UchwalyWPF.WPFPrzedsiewziecia", new[] { "!InicjujDlaFormatki", "Opis", "#DetailDataTable" } },
+			{ "Model.Analiza.Wskaznik", new[] { "Kod", "Nazwa", "Grupa:SlownikGrupa", "Grupowanie:SlownikGrupowanie:gjd_Nazwa:gjd_ID", "Rok od=RokOd", "Kwartał od=KwartalOd",
+				"Rok do=RokDo", "Kwartał do=KwartalDo", "Algorytm" } },
+			{ "Model.Analiza.Wariant", new[] { "Nazwa", "Typ:SlownikTyp", "Grupa:SlownikGrupa", "Symulacja", "Algorytm" } },
+			{ "Model.Analiza.Symulacja", new[] { "Nazwa", "Opis", "Data", "#Warianty" } },
+		};
+
+		private readonly Panel _uiPola = new Panel();
+		private DataGridView _uiTabela;
+
+		public BestiaSzczegolyContentUI(Element element, AbstractContent parent)
+			: base(element, parent)
+		{
+			PropertyInfo tytul = element.GetType().GetProperty("NazwaOnTab");
+			Caption = CaptionOnTab = tytul != null && tytul.GetValue(element, null) != null ? tytul.GetValue(element, null).ToString() : element.GetType().Name;
+			Size = new Size(760, 560);
+			_uiPola.SetBounds(0, 0, 760, 500);
+			_uiPola.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			_uiPola.AutoScroll = true;
+			Controls.Add(_uiPola);
+			int wiersz = 0;
+			foreach (string pole in PodajPola(element.GetType()))
+			{
+				if (pole.StartsWith("!"))
+					element.GetType().GetMethod(pole.Substring(1)).Invoke(element, new object[] { Type.Missing });
+				else if (pole.StartsWith("#"))
+					DodajTabele(element.GetType().GetProperty(pole.Substring(1)).GetValue(element, null), wiersz);
+				else if (pole.StartsWith("*"))
+				{
+					object obiekt = element.GetType().GetProperty(pole.Substring(1)).GetValue(element, null);
+					foreach (PropertyDescriptor wlasciwosc in TypeDescriptor.GetProperties(obiekt))
+						if (!wlasciwosc.IsReadOnly)
+							DodajPole(obiekt, wlasciwosc.DisplayName, wlasciwosc.Name, null, wiersz++);
+				}
+				else
+				{
+					string[] czesci = pole.Split('=');
+					string[] zrodlo = czesci[czesci.Length - 1].Split(':');
+					DodajPole(element, czesci[0].Split(':')[0], zrodlo[0], zrodlo, wiersz++);
+				}
+			}
+		}
+
+		private static string[] PodajPola(Type klasa)
+		{
+			for (Type typ = klasa; typ != null; typ = typ.BaseType)
+				if (_pola.ContainsKey(typ.FullName))
+					return _pola[typ.FullName];
+			return new string[0];
+		}
+
+		/// <summary>
+		/// Kontrolka wartości powiązana z właściwością obiektu: lista wyboru pozycji słownika,
+		/// wyliczenia, pole wyboru, data albo pole tekstowe (pusty tekst to brak wartości).
+		/// </summary>
+		private void DodajPole(object obiekt, string etykieta, string nazwa, string[] zrodlo, int wiersz)
+		{
+			PropertyDescriptor wlasciwosc = TypeDescriptor.GetProperties(obiekt).Find(nazwa, false);
+			Type typ = wlasciwosc.PropertyType;
+			Control kontrolka;
+			string wartosc;
+			if (zrodlo != null && zrodlo.Length > 1)
+			{
+				DataView slownik = Slownik(zrodlo[1]);
+				ComboBox combo = new ComboBox { BindingContext = new BindingContext(), DropDownStyle = ComboBoxStyle.DropDownList };
+				combo.DisplayMember = zrodlo.Length > 2 ? zrodlo[2] : NameFactory.ad_Slownik.Nazwa;
+				combo.ValueMember = zrodlo.Length > 3 ? zrodlo[3] : NameFactory.ad_Slownik.ID;
+				combo.DataSource = slownik;
+				kontrolka = combo;
+				wartosc = "SelectedValue";
+			}
+			else if (typ.IsEnum)
+			{
+				kontrolka = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = Wartosci(typ) };
+				wartosc = "SelectedItem";
+			}
+			else if (typ == typeof(bool))
+			{
+				kontrolka = new CheckBox();
+				wartosc = "Checked";
+			}
+			else if (typ == typeof(DateTime))
+			{
+				kontrolka = new DateTimePicker();
+				wartosc = "Value";
+			}
+			else
+			{
+				kontrolka = new TextBox();
+				wartosc = "Text";
+			}
+			kontrolka.SetBounds(200, 10 + 28 * wiersz, 520, 21);
+			kontrolka.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			_uiPola.Controls.Add(kontrolka);
+			_uiPola.Controls.Add(new Label { Text = etykieta, Left = 10, Top = 13 + 28 * wiersz, Width = 185 });
+			Binding powiazanie = new Binding(wartosc, obiekt, nazwa, true);
+			ComboBox lista = kontrolka as ComboBox;
+			if (lista != null)
+				powiazanie.Parse += delegate(object s, ConvertEventArgs e)
+				{
+					if (lista.SelectedIndex < 0)
+						e.Value = wlasciwosc.GetValue(obiekt);
+				};
+			else if (kontrolka is TextBox)
+			{
+				powiazanie.Format += delegate(object s, ConvertEventArgs e)
+				{
+					if (e.Value is DateTime)
+						e.Value = ((DateTime)e.Value).ToString("yyyy-MM-dd");
+					else if (e.Value == null || e.Value == DBNull.Value)
+						e.Value = "";
+				};
+				powiazanie.Parse += delegate(object s, ConvertEventArgs e)
+				{
+					if ("".Equals(e.Value) && typ != typeof(string))
+						e.Value = typ == typeof(object) ? (object)DBNull.Value : null;
+				};
+			}
+			kontrolka.DataBindings.Add(powiazanie);
+			if (obiekt is Element && ((Element)obiekt).ReadOnly)
+				kontrolka.Enabled = false;
+			else if (TypeDescriptor.GetProperties(obiekt).Find(nazwa + "Enabled", false) != null)
+				kontrolka.DataBindings.Add("Enabled", obiekt, nazwa + "Enabled");
+		}
+
+		/// <summary>
+		/// Pozycje słownika: właściwość obiektu albo słownik SlownikHelper o kodzie po "kod.".
+		/// </summary>
+		private DataView Slownik(string zrodlo)
+		{
+			if (zrodlo.StartsWith("kod."))
+				return SlownikHelper.GetInstance(_element.StanSlownikaNaDzien).PodajSlownik((SlownikHelper.Kod)Enum.Parse(typeof(SlownikHelper.Kod), zrodlo.Substring(4)));
+			object slownik = _element.GetType().GetProperty(zrodlo).GetValue(_element, null);
+			return slownik as DataView ?? ((DataTable)slownik).DefaultView;
+		}
+
+		/// <summary>
+		/// Tabela wierszy obiektu pod jego wartościami; kolumny wyliczeń to listy wyboru.
+		/// </summary>
+		private void DodajTabele(object wiersze, int wierszePol)
+		{
+			int gora = 10 + 28 * wierszePol;
+			_uiPola.Height = gora;
+			_uiPola.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			_uiTabela = new DataGridView { Name = "_uiTabela", AllowUserToAddRows = wiersze is DataTable || wiersze is DataView, ReadOnly = _element.ReadOnly };
+			_uiTabela.SetBounds(5, gora, 750, 495 - gora);
+			_uiTabela.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			_uiTabela.DataBindingComplete += delegate { ListyWyliczen(); };
+			_uiTabela.DataSource = wiersze;
+			Controls.Add(_uiTabela);
+		}
+
+		private void ListyWyliczen()
+		{
+			foreach (DataGridViewColumn kolumna in new ArrayList(_uiTabela.Columns))
+			{
+				if (kolumna is DataGridViewComboBoxColumn || kolumna.ValueType == null || !kolumna.ValueType.IsEnum)
+					continue;
+				DataGridViewComboBoxColumn lista = new DataGridViewComboBoxColumn
+				{
+					Name = kolumna.Name, HeaderText = kolumna.HeaderText, DataPropertyName = kolumna.DataPropertyName,
+					ValueType = kolumna.ValueType, DataSource = Wartosci(kolumna.ValueType), ReadOnly = kolumna.ReadOnly
+				};
+				int pozycja = kolumna.Index;
+				_uiTabela.Columns.Remove(kolumna);
+				_uiTabela.Columns.Insert(pozycja, lista);
+			}
+		}
+
+		/// <summary>
+		/// Wartości wyliczenia bez powtórzeń (nazwy tej samej wartości).
+		/// </summary>
+		private static ArrayList Wartosci(Type wyliczenie)
+		{
+			ArrayList wartosci = new ArrayList();
+			foreach (object wartosc in Enum.GetValues(wyliczenie))
+				if (!wartosci.Contains(wartosc))
+					wartosci.Add(wartosc);
+			return wartosci;
+		}
+
+		/// <summary>
+		/// Edycja komórki tabeli trafia do obiektu przed zapisem.
+		/// </summary>
+		public override bool ZapiszDane()
+		{
+			if (_uiTabela != null)
+			{
+				_uiTabela.EndEdit();
+				BindingContext[_uiTabela.DataSource].EndCurrentEdit();
+			}
+			return base.ZapiszDane();
+		}
+	}
+}

@@ -1,0 +1,132 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using Bestia.Tests.Model;
+using DBWrapper.ACL;
+using Model.Administracja;
+using Model.Common;
+using Velletec.Library.DbWrapper;
+using Velletec.Library.UserAccess;
+using Widok.Common;
+using Xunit;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Obiekty bez ekranu własnego otwarte z drzewka okna głównego, za krokiem licencji, w ogólnym ekranie
+	/// szczegółów: wartości (słownik jako lista wyboru) i tabela wierszy, zapis przez ZapiszDane obiektu.
+	/// </summary>
+	[Collection("Database")]
+	public class EkranSzczegolowTests : IDisposable
+	{
+		private SubSystemFactory _poprzedniaFabryka;
+		private global::Bestia.MainForm _okno;
+
+		public EkranSzczegolowTests()
+		{
+			TestServer.CreateProgramDatabase("bestia_szczegoly_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			SlownikHelper.Odswiez();
+			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
+			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(new JstFactory());
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			LicencjaTestowa.WybierzJednostkiSesji();
+			_okno = new global::Bestia.MainForm();
+			_okno.Show();
+		}
+
+		public void Dispose()
+		{
+			_okno.Dispose();
+			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
+			Licencja.Reset();
+		}
+
+		private Control Otworz(string pozycja, string polecenie)
+		{
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Administracja");
+			TreeNode wezel = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == pozycja);
+			nawigator.PodajMenu(nawigator.PodajPozycje(wezel)).Items.Cast<ToolStripItem>().Single(p => p.Text == polecenie).PerformClick();
+			Application.DoEvents();
+			return _okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
+		}
+
+		private static Control Pole(Control ekran, string etykieta)
+		{
+			Label l = Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
+			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> Potomne(Control c)
+		{
+			foreach (Control dziecko in c.Controls)
+			{
+				yield return dziecko;
+				foreach (Control wnuk in Potomne(dziecko))
+					yield return wnuk;
+			}
+		}
+
+		private static void Zapisz(Control ekran)
+		{
+			Potomne(ekran).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(p => p.Name == "_uiZapisz").PerformClick();
+			Application.DoEvents();
+		}
+
+		private static object Wartosc(string sql, Guid id)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", id);
+			return cmd.ExecuteScalar();
+		}
+
+		[Fact]
+		public void Grupowanie_bez_nazwy_nie_zapisuje_sie_a_z_nazwa_i_typem_ze_slownika_wraca_z_bazy()
+		{
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Otworz("Grupowania jednostek", "Dodaj grupowanie"));
+			Grupowanie grupowanie = Assert.IsType<Grupowanie>(ekran.Element);
+			ComboBox typ = (ComboBox)Pole(ekran, "Typ");
+			Assert.Equal("Statyczne", typ.Text);
+			Zapisz(ekran);
+			Assert.Contains(grupowanie.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Podaj nazwę grupowania");
+			Assert.Null(Wartosc("SELECT gjd_Nazwa FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
+
+			Pole(ekran, "Nazwa").Text = "Gminy wiejskie";
+			typ.SelectedIndex = typ.FindStringExact("Dynamiczne");
+			Zapisz(ekran);
+			Assert.Equal("Gminy wiejskie", Wartosc("SELECT gjd_Nazwa FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
+			Assert.Equal(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyGrupowan, "Dynamiczne"),
+				Wartosc("SELECT gjd_Typ_slo_ID FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
+		}
+
+		/// <summary>Prawo zaznaczone w tabeli praw nowej roli ("Prawa" ekranu roli) ma jej członek po zalogowaniu.</summary>
+		[Fact]
+		public void Prawo_zaznaczone_w_tabeli_praw_roli_ma_jej_uzytkownik_po_zalogowaniu()
+		{
+			Control rola = Otworz("Role", "Dodaj rolę");
+			Control nazwa = rola.Controls.Find("editBoxName", true)[0];
+			nazwa.Focus();
+			nazwa.Text = "Księgowi";
+			Button prawa = (Button)rola.Controls.Find("uiButtonPrawa", true)[0];
+			prawa.Focus();
+			Application.DoEvents();
+			prawa.PerformClick();
+			Application.DoEvents();
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(_okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0]);
+			DataGridView tabela = Potomne(ekran).OfType<DataGridView>().Single();
+			DataGridViewRow wiersz = tabela.Rows.Cast<DataGridViewRow>().Single(w => (string)w.Cells["Domain"].Value == "Subwencje" && (string)w.Cells["Verb"].Value == "Dostęp");
+			Assert.IsType<DataGridViewComboBoxCell>(wiersz.Cells["IsSet"]);
+			wiersz.Cells["IsSet"].Value = AclPrivilege.Allow;
+			Zapisz(ekran);
+
+			Uzytkownik uzytkownik = new Uzytkownik(Guid.Empty);
+			uzytkownik.Login = "ksiegowa";
+			uzytkownik.Password = uzytkownik.PasswordRepeat = "Ksiegowa#2026x";
+			uzytkownik.WymusZmianeHasla = false;
+			uzytkownik.Role.Single(r => r.Name == "Księgowi").IsSet = true;
+			Assert.True(uzytkownik.ZapiszDane(), string.Join("; ", uzytkownik.ErrorList.Cast<Error>().Select(b => b.ErrorMessage)));
+			Assert.True(Manager.LoginUser("ksiegowa", "Ksiegowa#2026x"));
+			Assert.True(Manager.UserHasAccess(Manager.Acl.Domains["Subwencje"].Verbs["Dostęp"]));
+		}
+	}
+}

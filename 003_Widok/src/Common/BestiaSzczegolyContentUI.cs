@@ -127,7 +127,7 @@ namespace Widok.Common
 			}
 			else if (typ.IsEnum)
 			{
-				kontrolka = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = Wartosci(typ) };
+				kontrolka = new ComboBox { BindingContext = new BindingContext(), DropDownStyle = ComboBoxStyle.DropDownList, DataSource = Wartosci(typ) };
 				wartosc = "SelectedItem";
 			}
 			else if (typ == typeof(bool))

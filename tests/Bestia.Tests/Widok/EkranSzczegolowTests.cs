@@ -42,9 +42,9 @@ namespace Bestia.Tests.Widok
 			Licencja.Reset();
 		}
 
-		private Control Otworz(string pozycja, string polecenie)
+		private Control Otworz(string pozycja, string polecenie, string modul = "Administracja")
 		{
-			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Administracja");
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
 			TreeNode wezel = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == pozycja);
 			nawigator.PodajMenu(nawigator.PodajPozycje(wezel)).Items.Cast<ToolStripItem>().Single(p => p.Text == polecenie).PerformClick();
 			Application.DoEvents();
@@ -97,6 +97,27 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Gminy wiejskie", Wartosc("SELECT gjd_Nazwa FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
 			Assert.Equal(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyGrupowan, "Dynamiczne"),
 				Wartosc("SELECT gjd_Typ_slo_ID FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
+		}
+
+		[Fact]
+		public void Wariant_bez_nazwy_nie_zapisuje_sie_a_z_typem_i_grupa_ze_slownika_wraca_z_bazy()
+		{
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Otworz("Warianty", "Dodaj wariant", "Analiza"));
+			global::Model.Analiza.Wariant wariant = Assert.IsType<global::Model.Analiza.Wariant>(ekran.Element);
+			ComboBox typ = (ComboBox)Pole(ekran, "Typ"), grupa = (ComboBox)Pole(ekran, "Grupa");
+			typ.SelectedIndex = typ.FindStringExact("Podstawowy");
+			grupa.SelectedIndex = grupa.FindStringExact("Ogólna");
+			Pole(ekran, "Symulacja").Text = "Prognoza";
+			Pole(ekran, "Algorytm").Text = "return 1;";
+			Zapisz(ekran);
+			Assert.Contains(wariant.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Podaj nazwę");
+			Assert.Null(Wartosc("SELECT war_Nazwa FROM ma_Wariant WHERE war_ID = @id", wariant.ID));
+
+			Pole(ekran, "Nazwa").Text = "Wariant podstawowy";
+			Zapisz(ekran);
+			Assert.Equal("Wariant podstawowy", Wartosc("SELECT war_Nazwa FROM ma_Wariant WHERE war_ID = @id", wariant.ID));
+			Assert.Equal(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.grupyWariantow, "Ogólna"),
+				Wartosc("SELECT war_Grupa_slo_ID FROM ma_Wariant WHERE war_ID = @id", wariant.ID));
 		}
 
 		/// <summary>Prawo zaznaczone w tabeli praw nowej roli ("Prawa" ekranu roli) ma jej członek po zalogowaniu.</summary>

@@ -6018,3 +6018,8 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[uch_SzczegolowoscZalacznikowWzor] (zw_ID, zw_UchwalyPelnaSzczegolowosc, zw_Nadkategoria_slo_ID, zw_Zalacznik_slo_ID, zw_DostepneKolumny, zw_DomyslneKolumny, zw_WymaganeKolumny, zw_DopuszczalneKolumny) VALUES ('5DD47982-560F-4006-A80F-2F073F04A837', 1, 'E43110E2-F42F-54DA-8DD3-2DE221DEB7FC', '89EA5D4C-829E-4488-9C32-136D20C53357', 2055, 2055, 2055, 0)
 INSERT INTO [dbo].[uch_SzczegolowoscZalacznikowWzor] (zw_ID, zw_UchwalyPelnaSzczegolowosc, zw_Nadkategoria_slo_ID, zw_Zalacznik_slo_ID, zw_DostepneKolumny, zw_DomyslneKolumny, zw_WymaganeKolumny, zw_DopuszczalneKolumny) VALUES ('9B1E5C3A-7D24-4F6B-A8E1-2C4D6F8A0B13', 1, 'E43110E2-F42F-54DA-8DD3-2DE221DEB7FC', '107023AC-0248-4577-95E7-5CC83F75278F', 2055, 2055, 2055, 0)
 GO
+
+-- Data of the Analiza variants and leftovers
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('1AD8562B-8E43-4551-A731-63AD9C075DBF', 'B6BAB2D0-74A5-5651-8AEB-2E28FF1A1FC1', N'Podstawowy', N'Podstawowy', 1, 1, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('EBF8E08D-DA96-47F7-BA39-EE92669C8BBC', 'ED88F904-395F-5368-9A00-9A5BC610A01C', N'Ogólna', N'Ogólna', 1, 1, 0, 0, '20000101')
+GO

@@ -45,7 +45,9 @@ namespace Bestia.Tests.Widok
 		private Control Otworz(string pozycja, string polecenie, string modul = "Administracja")
 		{
 			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
-			TreeNode wezel = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == pozycja);
+			TreeNode wezel = null;
+			foreach (string nazwa in pozycja.Split('/'))
+				wezel = (wezel == null ? nawigator.Controls.OfType<TreeView>().Single().Nodes : wezel.Nodes).Cast<TreeNode>().Single(w => w.Text == nazwa);
 			nawigator.PodajMenu(nawigator.PodajPozycje(wezel)).Items.Cast<ToolStripItem>().Single(p => p.Text == polecenie).PerformClick();
 			Application.DoEvents();
 			return _okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
@@ -118,6 +120,32 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Wariant podstawowy", Wartosc("SELECT war_Nazwa FROM ma_Wariant WHERE war_ID = @id", wariant.ID));
 			Assert.Equal(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.grupyWariantow, "Ogólna"),
 				Wartosc("SELECT war_Grupa_slo_ID FROM ma_Wariant WHERE war_ID = @id", wariant.ID));
+		}
+
+		[Fact]
+		public void Program_inwestycyjny_bez_nazwy_nie_zapisuje_sie_a_z_jednostka_z_listy_wraca_z_bazy()
+		{
+			// Jednostka licencji nie jest na liście wyboru jednostek (jstSelector); program dostaje jednostkę z zaznaczonych.
+			Guid gmina = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd)
+				SELECT @id, @id, N'Gmina sąsiednia', typ.slo_ID, odb.slo_ID, '20000101' FROM ad_Slownik typ, ad_Slownik odb
+				WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
+				AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow')", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", gmina);
+			cmd.ExecuteNonQuery();
+			jstSelector.GetInstance().OdswiezListe();
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Otworz("Słowniki/Programy inwestycyjne", "Dodaj program inwestycyjny", "Uchwały"));
+			global::Model.Uchwaly.ProgramInwestycyjny program = Assert.IsType<global::Model.Uchwaly.ProgramInwestycyjny>(ekran.Element);
+			ComboBox jednostka = (ComboBox)Pole(ekran, "Jednostka");
+			jednostka.SelectedIndex = jednostka.FindStringExact("Gmina sąsiednia");
+			Zapisz(ekran);
+			Assert.Contains(program.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Podaj nazwę");
+			Assert.Null(Wartosc("SELECT pro_Nazwa FROM uch_Program WHERE pro_ID = @id", program.ID));
+
+			Pole(ekran, "Nazwa").Text = "Drogi gminne";
+			Zapisz(ekran);
+			Assert.Equal("Drogi gminne", Wartosc("SELECT pro_Nazwa FROM uch_Program WHERE pro_ID = @id", program.ID));
+			Assert.Equal(gmina, Wartosc("SELECT pro_jst_ConstID FROM uch_Program WHERE pro_ID = @id", program.ID));
 		}
 
 		/// <summary>Prawo zaznaczone w tabeli praw nowej roli ("Prawa" ekranu roli) ma jej członek po zalogowaniu.</summary>

@@ -20,7 +20,8 @@ namespace Widok.Common
 	public class BestiaSzczegolyContentUI : BestiaDetailedContentUI
 	{
 		/// <summary>
-		/// Pola ekranu klasy (także klas pochodnych): "[Etykieta=]Właściwość[:Słownik[:kolumna nazwy[:kolumna ID]]]",
+		/// Pola ekranu klasy (także klas pochodnych): "[Etykieta=]Właściwość[:Słownik[:kolumna nazwy[:kolumna ID[:Właściwość/kolumna]]]]"
+		/// (ostatnia część: druga właściwość dostaje kolumnę wybranej pozycji),
 		/// gdzie słownik to właściwość obiektu (DataView, DataTable) albo "kod.[SlownikHelper.Kod]";
 		/// "#Właściwość" to tabela wierszy (DataTable, DataView, lista), "*Właściwość" to obiekt, którego
 		/// wszystkie właściwości są polami, "!Metoda" przygotowuje obiekt do pokazania.
@@ -34,7 +35,7 @@ namespace Widok.Common
 				"Dział=Dzial:SlownikDzialy:dz_Symbol:dz_ID", "Rozdział=Rozdzial:SlownikRozdzialy:roz_Symbol:roz_ID",
 				"Kod GUS=KodGUS", "Kod województwa=KodWojewodztwa", "Kod powiatu=KodPowiatu", "Kod gminy=KodGminy", "Typ gminy=TypGminy", "Typ powiatu=TypPowiatu",
 				"REGON", "NIP", "Adresat=AdresNazwa", "Kod pocztowy=AdresKodPocztowy", "Miejscowość=AdresMiejscowosc", "Adres", "Telefon=AdresTelefon", "Data od=DataOd" } },
-			{ "Model.Administracja.Cecha", new[] { "Jednostka=JednostkaConstID:ZaznaczoneJST:jst_Nazwa:jst_ConstID", "Definicja=DefinicjaID:DostepneDefinicje:ced_Nazwa:ced_ID",
+			{ "Model.Administracja.Cecha", new[] { "Jednostka=JednostkaConstID:ZaznaczoneJST:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID", "Definicja=DefinicjaID:DostepneDefinicje:ced_Nazwa:ced_ID",
 				"Wartość=Wartosc", "Stan na=StanNa", "Data od=DataOd", "Data do=DataDo" } },
 			{ "Model.Administracja.Grupowanie", new[] { "Nazwa", "Typ:SlownikTypy" } },
 			{ "Model.Administracja.MetaSlownik", new[] { "Kod", "Nazwa", "Typ słownika=TypSlownikaID:kod.typySlownikow", "Dodawanie dozwolone=DodawanieDozwolone",
@@ -49,9 +50,9 @@ namespace Widok.Common
 				"Typ wyniku=TypWyniku:SloTypyWynikow", "Data od=DataOd", "Data do=DataDo", "Podstawa prawna=PodstawaPrawna", "Algorytm" } },
 			{ "Model.Administracja.DanaKontrolna", new[] { "Typ:SlownikTyp", "Status:SlownikStatus", "Rok", "Kwartał=Kwartal", "Data", "Podstawa prawna=PodstawaPrawna", "#Pozycje" } },
 			{ "Model.Administracja.SzablonImportuDanychKontrolnych", new[] { "Nazwa=Name", "Połączenie=ConnectionString", "Zapytanie=Query", "#MapingsTable" } },
-			{ "Model.Uchwaly.ProgramInwestycyjny", new[] { "Nazwa", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID", "Cel", "Opis",
+			{ "Model.Uchwaly.ProgramInwestycyjny", new[] { "Nazwa", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID", "Cel", "Opis",
 				"Rok od=RokOd", "Rok do=RokDo", "Limit" } },
-			{ "Model.Uchwaly.Zadanie", new[] { "Symbol", "Nazwa", "Opis", "Osoba", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID",
+			{ "Model.Uchwaly.Zadanie", new[] { "Symbol", "Nazwa", "Opis", "Osoba", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID",
 				"Program:SlownikProgramow:pro_Nazwa:pro_ID", "Wartość całkowita=WartoscCalkowita", "Rok od=RokOd", "Rok do=RokDo" } },
 			{ "Model.UchwalyWPF.AbstractWPF", new[] { "!InicjujDlaFormatki", "Opis", "#DetailDataTable" } },
 			{ "Model.UchwalyWPF.WPFPrzedsiewziecia", new[] { "!InicjujDlaFormatki", "Opis", "#DetailDataTable" } },
@@ -156,6 +157,8 @@ namespace Widok.Common
 				{
 					if (lista.SelectedIndex < 0)
 						e.Value = wlasciwosc.GetValue(obiekt);
+					else if (zrodlo != null && zrodlo.Length > 4)
+						TypeDescriptor.GetProperties(obiekt).Find(zrodlo[4].Split('/')[0], false).SetValue(obiekt, ((DataRowView)lista.SelectedItem)[zrodlo[4].Split('/')[1]]);
 				};
 			else if (kontrolka is TextBox)
 			{

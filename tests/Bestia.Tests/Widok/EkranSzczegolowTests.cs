@@ -82,6 +82,22 @@ namespace Bestia.Tests.Widok
 			return cmd.ExecuteScalar();
 		}
 
+		/// <summary>Druga jednostka zaznaczona na liście wyboru jednostek (jednostki licencji na niej nie ma).</summary>
+		private static Guid Gmina(string nazwa)
+		{
+			Guid gmina = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd)
+				SELECT @id, @id, @nazwa, typ.slo_ID, odb.slo_ID, '20000101' FROM ad_Slownik typ, ad_Slownik odb
+				WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
+				AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow')", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", gmina);
+			cmd.Parameters.AddWithValue("@nazwa", nazwa);
+			cmd.ExecuteNonQuery();
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+			jstSelector.GetInstance().OdswiezListe();
+			return gmina;
+		}
+
 		[Fact]
 		public void Grupowanie_bez_nazwy_nie_zapisuje_sie_a_z_nazwa_i_typem_ze_slownika_wraca_z_bazy()
 		{
@@ -125,15 +141,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Program_inwestycyjny_bez_nazwy_nie_zapisuje_sie_a_z_jednostka_z_listy_wraca_z_bazy()
 		{
-			// Jednostka licencji nie jest na liście wyboru jednostek (jstSelector); program dostaje jednostkę z zaznaczonych.
-			Guid gmina = Guid.NewGuid();
-			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd)
-				SELECT @id, @id, N'Gmina sąsiednia', typ.slo_ID, odb.slo_ID, '20000101' FROM ad_Slownik typ, ad_Slownik odb
-				WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
-				AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow')", AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@id", gmina);
-			cmd.ExecuteNonQuery();
-			jstSelector.GetInstance().OdswiezListe();
+			Guid gmina = Gmina("Gmina sąsiednia");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Otworz("Słowniki/Programy inwestycyjne", "Dodaj program inwestycyjny", "Uchwały"));
 			global::Model.Uchwaly.ProgramInwestycyjny program = Assert.IsType<global::Model.Uchwaly.ProgramInwestycyjny>(ekran.Element);
 			ComboBox jednostka = (ComboBox)Pole(ekran, "Jednostka");
@@ -146,6 +154,35 @@ namespace Bestia.Tests.Widok
 			Zapisz(ekran);
 			Assert.Equal("Drogi gminne", Wartosc("SELECT pro_Nazwa FROM uch_Program WHERE pro_ID = @id", program.ID));
 			Assert.Equal(gmina, Wartosc("SELECT pro_jst_ConstID FROM uch_Program WHERE pro_ID = @id", program.ID));
+		}
+
+		[Fact]
+		public void Cecha_numeryczna_z_wartoscia_nie_liczbowa_nie_zapisuje_sie_a_z_liczbowa_wraca_z_bazy()
+		{
+			DefinicjaCechyJST definicja = new DefinicjaCechyJST(Guid.Empty);
+			definicja.Nazwa = "Liczba mieszkańców";
+			definicja.Kod = "LM";
+			definicja.SloTypId = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.SLOWNIK_TYP_CECHY, "numeryczna");
+			Assert.True(definicja.ZapiszDane());
+			Guid gmina = Gmina("Gmina sąsiednia");
+			BestiaListContentUI lista = Assert.IsType<BestiaListContentUI>(Otworz("Cechy Jednostek", "Lista cech jednostek"));
+			((Button)lista.Controls.Find("uiDodajButton", true)[0]).PerformClick();
+			Application.DoEvents();
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(_okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0]);
+			Cecha cecha = Assert.IsType<Cecha>(ekran.Element);
+			ComboBox jednostka = (ComboBox)Pole(ekran, "Jednostka"), rodzaj = (ComboBox)Pole(ekran, "Definicja");
+			jednostka.SelectedIndex = jednostka.FindStringExact("Gmina sąsiednia");
+			rodzaj.SelectedIndex = rodzaj.FindStringExact("Liczba mieszkańców");
+			Pole(ekran, "Stan na").Text = Pole(ekran, "Data od").Text = "2026-01-01";
+			Pole(ekran, "Wartość").Text = "dużo";
+			Zapisz(ekran);
+			Assert.Contains(cecha.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Format wartości nie jest zgodny z definicją");
+			Assert.Null(Wartosc("SELECT cjst_jst_ConstID FROM ad_CechaJst WHERE cjst_ID = @id", cecha.ID));
+
+			Pole(ekran, "Wartość").Text = "1200";
+			Zapisz(ekran);
+			Assert.Equal(gmina, Wartosc("SELECT cjst_jst_ConstID FROM ad_CechaJst WHERE cjst_ID = @id", cecha.ID));
+			Assert.Equal(1200m, Wartosc("SELECT cjst_WartoscNumeryczna FROM ad_CechaJst WHERE cjst_ID = @id", cecha.ID));
 		}
 
 		/// <summary>Prawo zaznaczone w tabeli praw nowej roli ("Prawa" ekranu roli) ma jej członek po zalogowaniu.</summary>

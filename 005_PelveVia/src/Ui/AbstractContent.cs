@@ -68,10 +68,11 @@ namespace PelveVia.Ui
             Control host = this.Parent is TabPage ? this.Parent : this;
             if (host.Parent != null)
             {
-                // Fokus przechodzi najpierw na rodzica (kontrolkę zakładek): zdjęcie zakładki z
-                // fokusem w środku przenosiłoby go przez zakładki jeszcze przed poprawieniem
-                // wybranej zakładki.
-                if (host.ContainsFocus)
+                // Fokus (i aktywna kontrolka okna, także gdy okno nie ma fokusu) przechodzi najpierw
+                // na rodzica (kontrolkę zakładek): zdjęcie zakładki z nimi w środku przenosiłoby je
+                // przez zakładki jeszcze przed poprawieniem wybranej zakładki.
+                Form okno = host.FindForm();
+                if (host.ContainsFocus || (okno != null && host.Contains(okno.ActiveControl)))
                     host.Parent.Focus();
                 host.Parent.Controls.Remove(host);
             }

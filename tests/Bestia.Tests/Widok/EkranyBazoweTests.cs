@@ -104,6 +104,29 @@ namespace Bestia.Tests.Widok
 		}
 
 		[Fact]
+		public void Zamkniecie_z_aktywnym_polem_w_zakladce_zostawia_zakladki_sprawne()
+		{
+			int zakladki = _zakladki.TabCount;
+			Control rola = Otworz(new Rola(Guid.Empty));
+			rola.Controls.Find("editBoxName", true)[0].Focus();
+			// Okno traci fokus (inne okno aktywne), jego aktywna kontrolka zostaje w zakładce.
+			using (Form inne = new Form())
+			{
+				inne.Show();
+				inne.Activate();
+				Application.DoEvents();
+				((IButtonControl)rola.Controls.Find("uiAnulujButton", true)[0]).PerformClick();
+			}
+			Application.DoEvents();
+			Control nastepny = Otworz(new Rola(Guid.Empty));
+			_okno.Refresh();
+
+			Assert.Equal(zakladki + 1, _zakladki.TabCount);
+			Assert.True(nastepny.Visible);
+			Assert.Null(_blad);
+		}
+
+		[Fact]
 		public void Odmowa_zapisu_pokazuje_bledy_obiektu_przy_ich_polach()
 		{
 			Control rozdzial = Otworz(new ListaRozdzialow().Dodaj());

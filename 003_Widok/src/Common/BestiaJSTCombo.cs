@@ -8,7 +8,8 @@ namespace Widok.Common
 	/// Wybór jednostki z listy jednostek (JSTDataView: wiersze z kolumnami [prefiks]_ID,
 	/// [prefiks]_ConstID i [prefiks]_Nazwa). JstID i JstConstID to identyfikatory wybranej jednostki
 	/// albo null. Jednostka ustawiona spoza listy (np. jednostka licencji, której lista zaznaczonych
-	/// jednostek nie zawiera) jest dokładana ze słownika jednostek, więc pole ją pokazuje i zachowuje.
+	/// jednostek nie zawiera) jest dokładana ze słownika jednostek, więc pole ją pokazuje i zachowuje;
+	/// jednostka spoza słownika zostaje wartością pola (niepokazaną), dopóki nie wybrano innej.
 	/// </summary>
 	public class BestiaJSTCombo : UserControl
 	{
@@ -16,6 +17,8 @@ namespace Widok.Common
 		private DataView _jstDataView;
 		private string _kolumnaID, _kolumnaConstID, _kolumnaNazwa;
 		private bool _extendedViewVisible, _readOnly, _ustawianie;
+		private string _kolumnaSpozaSlownika;
+		private object _wartoscSpozaSlownika;
 
 		/// <summary>
 		/// Po zmianie wybranej jednostki.
@@ -109,7 +112,7 @@ namespace Widok.Common
 		{
 			Pozycja pozycja = _uiCombo.SelectedItem as Pozycja;
 			if (pozycja == null || kolumna == null)
-				return null;
+				return kolumna != null && kolumna == _kolumnaSpozaSlownika ? _wartoscSpozaSlownika : null;
 			object wartosc = pozycja.Wiersz[kolumna];
 			return wartosc == DBNull.Value ? null : wartosc;
 		}
@@ -135,6 +138,8 @@ namespace Widok.Common
 							break;
 						}
 			}
+			_kolumnaSpozaSlownika = kolumna;
+			_wartoscSpozaSlownika = indeks < 0 && wartosc != DBNull.Value ? wartosc : null;
 			if (indeks != _uiCombo.SelectedIndex)
 				_uiCombo.SelectedIndex = indeks;
 		}

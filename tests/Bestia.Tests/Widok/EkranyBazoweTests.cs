@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,6 +7,8 @@ using Bestia.Tests.Model;
 using DBWrapper.ACL;
 using Model.Administracja;
 using Model.Common;
+using Model.Sprawozdania;
+using Velletec.Library.DbWrapper;
 using Widok.Administracja;
 using Widok.Common;
 using Xunit;
@@ -159,6 +162,30 @@ namespace Bestia.Tests.Widok
 			PolitykaHasel zapisana = new PolitykaHasel();
 			Assert.True(zapisana.Wymuszaj);
 			Assert.Equal(new[] { "Hasło musi mieć co najmniej 8 znaków", "Hasło musi zawierać cyfrę" }, Uzytkownik.SprawdzHaslo(zapisana, "jan", "abc", null));
+		}
+
+		/// <summary>Jednostka dodana po zbudowaniu słownika jednostek sesji: pole jednostki Rb-27S jej nie pokazuje, ale zachowuje.</summary>
+		[Fact]
+		public void Rb27s_jednostki_spoza_slownika_sesji_zapisuje_sie_z_jej_jednostka()
+		{
+			Guid jst = Guid.NewGuid(), okres = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd) VALUES (@jst, @jst, N'Szkoła nowa', @typ, @odbiorca, '20000101')
+				INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (@okres, 2024, @kwartal, @typOkresu)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@jst", jst);
+			cmd.Parameters.AddWithValue("@okres", okres);
+			cmd.Parameters.AddWithValue("@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyJst, "G"));
+			cmd.Parameters.AddWithValue("@odbiorca", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "JST"));
+			cmd.Parameters.AddWithValue("@kwartal", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"));
+			cmd.Parameters.AddWithValue("@typOkresu", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF"));
+			cmd.ExecuteNonQuery();
+			Sprawozdanie rb = Sprawozdanie.DzialajNaSprawozdaniu(new DateTime(2024, 12, 31), Guid.NewGuid(), new SprawozdanieParameters { Okres_ID = okres, Jst_ID = jst, CzySprawozdanieJednostkowe = true },
+				SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), Sprawozdanie.rodzajAkcji.Podaj);
+
+			Kliknij(Otworz(rb), "uiOKButton");
+
+			cmd = new SqlCommand("SELECT spr_jst_ConstID FROM sb_Sprawozdanie WHERE spr_ID = @id", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", rb.ID);
+			Assert.Equal(jst, cmd.ExecuteScalar());
 		}
 
 		[Fact]

@@ -188,6 +188,27 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(jst, cmd.ExecuteScalar());
 		}
 
+		/// <summary>„Konfiguruj układ dokumentów” typu dokumentu roku budżetowego z drzewka Uchwał otwiera układ jednostki licencji.</summary>
+		[Fact]
+		public void Konfiguracja_ukladu_planow_finansowych_z_drzewka_uchwal_otwiera_sie()
+		{
+			// Typy układów obejmują plany finansowe (SEED_NEEDED.sql zgłoszenia 21, do czasu wpisania do 0400.sql).
+			new SqlCommand(@"INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026)
+				UPDATE ad_Slownik SET slo_Atrybut = 6 WHERE slo_ID = '35A77993-6947-51EF-A635-F4A6A107678A'
+				UPDATE ad_Slownik SET slo_Atrybut = 49 WHERE slo_ID IN ('0F72845D-B304-538D-A353-294D0F80CC58', 'AA36AC3F-605A-5675-AEC1-C4607225DDAC')", AbstractMSSQLWrapper.Connection).ExecuteNonQuery();
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Uchwały");
+			nawigator.Drzewko.StworzDrzewko();
+			Application.DoEvents();
+			TreeNode rok = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().SelectMany(w => w.Nodes.Cast<TreeNode>().Prepend(w)).First(w => w.Text == "2026");
+			AbstractPozycjaDrzewka plany = nawigator.PodajPozycje(rok.Nodes.Cast<TreeNode>().Single(w => w.Text == "Plany finansowe"));
+
+			nawigator.PodajMenu(plany).Items.Cast<ToolStripItem>().Single(p => p.Text == "Konfiguruj układ dokumentów").PerformClick();
+			Application.DoEvents();
+
+			Assert.IsType<global::Widok.Uchwaly.UkladDokumentowPlanistycznychContent>(_zakladki.SelectedTab.Controls[0]);
+			Assert.Null(_blad);
+		}
+
 		[Fact]
 		public void Usun_w_liscie_usuwa_zaznaczone_wiersze_z_bazy()
 		{

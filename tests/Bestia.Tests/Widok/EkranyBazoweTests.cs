@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,6 +7,8 @@ using Bestia.Tests.Model;
 using DBWrapper.ACL;
 using Model.Administracja;
 using Model.Common;
+using Model.Sprawozdania;
+using Velletec.Library.DbWrapper;
 using Widok.Administracja;
 using Widok.Common;
 using Xunit;
@@ -104,6 +107,29 @@ namespace Bestia.Tests.Widok
 		}
 
 		[Fact]
+		public void Zamkniecie_z_aktywnym_polem_w_zakladce_zostawia_zakladki_sprawne()
+		{
+			int zakladki = _zakladki.TabCount;
+			Control rola = Otworz(new Rola(Guid.Empty));
+			rola.Controls.Find("editBoxName", true)[0].Focus();
+			// Okno traci fokus (inne okno aktywne), jego aktywna kontrolka zostaje w zakładce.
+			using (Form inne = new Form())
+			{
+				inne.Show();
+				inne.Activate();
+				Application.DoEvents();
+				((IButtonControl)rola.Controls.Find("uiAnulujButton", true)[0]).PerformClick();
+			}
+			Application.DoEvents();
+			Control nastepny = Otworz(new Rola(Guid.Empty));
+			_okno.Refresh();
+
+			Assert.Equal(zakladki + 1, _zakladki.TabCount);
+			Assert.True(nastepny.Visible);
+			Assert.Null(_blad);
+		}
+
+		[Fact]
 		public void Odmowa_zapisu_pokazuje_bledy_obiektu_przy_ich_polach()
 		{
 			Control rozdzial = Otworz(new ListaRozdzialow().Dodaj());
@@ -136,6 +162,51 @@ namespace Bestia.Tests.Widok
 			PolitykaHasel zapisana = new PolitykaHasel();
 			Assert.True(zapisana.Wymuszaj);
 			Assert.Equal(new[] { "Hasło musi mieć co najmniej 8 znaków", "Hasło musi zawierać cyfrę" }, Uzytkownik.SprawdzHaslo(zapisana, "jan", "abc", null));
+		}
+
+		/// <summary>Jednostka dodana po zbudowaniu słownika jednostek sesji: pole jednostki Rb-27S jej nie pokazuje, ale zachowuje.</summary>
+		[Fact]
+		public void Rb27s_jednostki_spoza_slownika_sesji_zapisuje_sie_z_jej_jednostka()
+		{
+			Guid jst = Guid.NewGuid(), okres = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd) VALUES (@jst, @jst, N'Szkoła nowa', @typ, @odbiorca, '20000101')
+				INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (@okres, 2024, @kwartal, @typOkresu)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@jst", jst);
+			cmd.Parameters.AddWithValue("@okres", okres);
+			cmd.Parameters.AddWithValue("@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyJst, "G"));
+			cmd.Parameters.AddWithValue("@odbiorca", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "JST"));
+			cmd.Parameters.AddWithValue("@kwartal", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"));
+			cmd.Parameters.AddWithValue("@typOkresu", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF"));
+			cmd.ExecuteNonQuery();
+			Sprawozdanie rb = Sprawozdanie.DzialajNaSprawozdaniu(new DateTime(2024, 12, 31), Guid.NewGuid(), new SprawozdanieParameters { Okres_ID = okres, Jst_ID = jst, CzySprawozdanieJednostkowe = true },
+				SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), Sprawozdanie.rodzajAkcji.Podaj);
+
+			Kliknij(Otworz(rb), "uiOKButton");
+
+			cmd = new SqlCommand("SELECT spr_jst_ConstID FROM sb_Sprawozdanie WHERE spr_ID = @id", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", rb.ID);
+			Assert.Equal(jst, cmd.ExecuteScalar());
+		}
+
+		/// <summary>„Konfiguruj układ dokumentów” typu dokumentu roku budżetowego z drzewka Uchwał otwiera układ jednostki licencji.</summary>
+		[Fact]
+		public void Konfiguracja_ukladu_planow_finansowych_z_drzewka_uchwal_otwiera_sie()
+		{
+			// Typy układów obejmują plany finansowe (SEED_NEEDED.sql zgłoszenia 21, do czasu wpisania do 0400.sql).
+			new SqlCommand(@"INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026)
+				UPDATE ad_Slownik SET slo_Atrybut = 6 WHERE slo_ID = '35A77993-6947-51EF-A635-F4A6A107678A'
+				UPDATE ad_Slownik SET slo_Atrybut = 49 WHERE slo_ID IN ('0F72845D-B304-538D-A353-294D0F80CC58', 'AA36AC3F-605A-5675-AEC1-C4607225DDAC')", AbstractMSSQLWrapper.Connection).ExecuteNonQuery();
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Uchwały");
+			nawigator.Drzewko.StworzDrzewko();
+			Application.DoEvents();
+			TreeNode rok = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().SelectMany(w => w.Nodes.Cast<TreeNode>().Prepend(w)).First(w => w.Text == "2026");
+			AbstractPozycjaDrzewka plany = nawigator.PodajPozycje(rok.Nodes.Cast<TreeNode>().Single(w => w.Text == "Plany finansowe"));
+
+			nawigator.PodajMenu(plany).Items.Cast<ToolStripItem>().Single(p => p.Text == "Konfiguruj układ dokumentów").PerformClick();
+			Application.DoEvents();
+
+			Assert.IsType<global::Widok.Uchwaly.UkladDokumentowPlanistycznychContent>(_zakladki.SelectedTab.Controls[0]);
+			Assert.Null(_blad);
 		}
 
 		[Fact]

@@ -192,10 +192,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Konfiguracja_ukladu_planow_finansowych_z_drzewka_uchwal_otwiera_sie()
 		{
-			// Typy układów obejmują plany finansowe (SEED_NEEDED.sql zgłoszenia 21, do czasu wpisania do 0400.sql).
-			new SqlCommand(@"INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026)
-				UPDATE ad_Slownik SET slo_Atrybut = 6 WHERE slo_ID = '35A77993-6947-51EF-A635-F4A6A107678A'
-				UPDATE ad_Slownik SET slo_Atrybut = 49 WHERE slo_ID IN ('0F72845D-B304-538D-A353-294D0F80CC58', 'AA36AC3F-605A-5675-AEC1-C4607225DDAC')", AbstractMSSQLWrapper.Connection).ExecuteNonQuery();
+			new SqlCommand("INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026)", AbstractMSSQLWrapper.Connection).ExecuteNonQuery();
 			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Uchwały");
 			nawigator.Drzewko.StworzDrzewko();
 			Application.DoEvents();

@@ -1049,10 +1049,20 @@ namespace Janus.Windows.GridEX
 
 		#endregion
 
-		/// <summary>Writes a pending edit of the current record to the data.</summary>
+		/// <summary>Writes a pending edit of the current record to the data and ends the record's edit there.</summary>
 		public bool UpdateData()
 		{
-			return CommitRecord();
+			if (!CommitRecord()) return false;
+			try
+			{
+				if (_currencyManager != null) _currencyManager.EndCurrentEdit();
+			}
+			catch (Exception ex)
+			{
+				OnError(new ErrorEventArgs(ex));
+				return false;
+			}
+			return true;
 		}
 
 		/// <summary>Reads the rows again from the data.</summary>

@@ -231,6 +231,8 @@ namespace Widok.Common
 		protected virtual void uiCommandManager_CommandClick(object sender, CommandEventArgs e)
 		{
 			string key = e.Command.Key;
+			if (key == "_uiZapisz" || key == "_uiZapisziZamknij")
+				ZakonczEdycjeSiatek(this);
 			switch (key)
 			{
 				case "_uiZapisz":
@@ -245,6 +247,17 @@ namespace Widok.Common
 			}
 			if (key.StartsWith("_uiDrukuj,"))
 				GenerujPodglad(new Guid(key.Substring("_uiDrukuj,".Length)));
+		}
+
+		/// <summary>
+		/// Polecenia paska nie biorą fokusu: komórki siatek w edycji zapisują się przed zapisem obiektu.
+		/// </summary>
+		private static void ZakonczEdycjeSiatek(Control control)
+		{
+			if (control is Janus.Windows.GridEX.GridEX)
+				((Janus.Windows.GridEX.GridEX)control).UpdateData();
+			foreach (Control c in control.Controls)
+				ZakonczEdycjeSiatek(c);
 		}
 
 		protected virtual void uiOKButton_Click(object sender, EventArgs e)

@@ -237,6 +237,24 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("801/80101/075=100.00 801/80101/083=1500.50", Pozycje(new Dokument(dokument.ID), "Dochody"));
 		}
 
+		/// <summary>Polecenie Zapisz paska nie bierze fokusu: kwota wpisywana jeszcze w komórce zapisuje się z dokumentem.</summary>
+		[Fact]
+		public void Zapisz_z_paska_zapisuje_komorke_w_edycji()
+		{
+			Baza("bestia_zalaczniki_edycja", Guid.NewGuid());
+			Dokument dokument = Uchwala("Dochody");
+			DodajPozycje((Pozycje)dokument.PodajZalacznik("Dochody"), _dzial, _rozdzial, _paragrafDochodowy, 100m);
+			Zapisz(dokument);
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				okno.Show();
+				Control ekran = Otworz(okno, new Dokument(dokument.ID), "Dochody");
+				Wpisz((GridEX)ekran.Controls.Find("uiPozycjeGrid", true)[0], NameFactory.uch_Pozycja.Wartosc, "250");
+				Polecenie(ekran, "_uiZapisz");
+			}
+			Assert.Equal("801/80101/075=250.00", Pozycje(new Dokument(dokument.ID), "Dochody"));
+		}
+
 		[Fact]
 		public void Czesc_regulacyjna_pokazuje_wybrane_upowaznienie_i_zapisuje_jego_wartosc()
 		{

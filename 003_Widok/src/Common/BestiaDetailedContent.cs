@@ -107,8 +107,7 @@ namespace Widok.Common
 			Cursor = Cursors.WaitCursor;
 			try
 			{
-				commitBinding(this);
-				return _element.ZapiszDane();
+				return commitBinding(this) && _element.ZapiszDane();
 			}
 			finally
 			{
@@ -145,14 +144,25 @@ namespace Widok.Common
 		/// Przepisuje do obiektu zmienione wartości powiązań kontrolki i jej kontrolek podrzędnych
 		/// (także te, które kontrolki przekazałyby dopiero po utracie fokusu); powiązania stanu
 		/// kontrolek (Enabled, ReadOnly, ...) tylko pokazują obiekt i nie są przepisywane.
+		/// Wartość, której nie da się zamienić na typ właściwości, dostaje ikonkę błędu; wtedy false.
 		/// </summary>
-		protected void commitBinding(Control control)
+		protected bool commitBinding(Control control)
 		{
+			bool poprawne = true;
 			foreach (Binding binding in control.DataBindings)
 				if (CzyPowiazanieWartosci(binding) && CzyZmieniona(binding))
-					binding.WriteValue();
+					try
+					{
+						binding.WriteValue();
+					}
+					catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException)
+					{
+						_uiErrorProvider.SetError(control, "Niepoprawna wartość");
+						poprawne = false;
+					}
 			foreach (Control c in control.Controls)
-				commitBinding(c);
+				poprawne &= commitBinding(c);
+			return poprawne;
 		}
 
 		private static bool CzyPowiazanieWartosci(Binding binding)

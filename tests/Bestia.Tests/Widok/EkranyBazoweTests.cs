@@ -143,6 +143,20 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("", IkonkaBledu(rozdzial, "uiTekstEditBox"));
 		}
 
+		/// <summary>Ustawienia komunikacji z tekstem w polu liczbowym: zapis odmawia z ikonką przy polu, ustawienia w bazie bez zmian.</summary>
+		[Fact]
+		public void Wartosc_niezgodna_z_typem_pola_odmawia_zapisu_z_ikonka_przy_polu()
+		{
+			Control ustawienia = Otworz(new global::Model.Komunikacja.KomSerwSettings());
+			ustawienia.Controls.Find("_uiChunkSize", true)[0].Text = "tysiąc";
+
+			Kliknij(ustawienia, "uiOKButton");
+
+			Assert.Same(ustawienia, _zakladki.SelectedTab.Controls[0]);
+			Assert.Equal("Niepoprawna wartość", IkonkaBledu(ustawienia, "_uiChunkSize"));
+			Assert.Equal("1000", new global::Model.Komunikacja.KomSerwSettings().ChunkSize);
+		}
+
 		[Fact]
 		public void Wymuszanie_polityki_hasel_odblokowuje_jej_grupy_zapisuje_sie_i_obowiazuje()
 		{

@@ -1,6 +1,8 @@
+using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.Threading;
 
 namespace Model.RegonService
 {
@@ -63,22 +65,40 @@ namespace Model.RegonService
 
         public string Zaloguj(string pKluczUzytkownika)
         {
-            return Channel.Zaloguj(pKluczUzytkownika);
+            return Wywolaj(() => Channel.Zaloguj(pKluczUzytkownika));
         }
 
         public bool Wyloguj(string pIdentyfikatorSesji)
         {
-            return Channel.Wyloguj(pIdentyfikatorSesji);
+            return Wywolaj(() => Channel.Wyloguj(pIdentyfikatorSesji));
         }
 
         public string DaneSzukajPodmioty(ParametryWyszukiwania pParametryWyszukiwania)
         {
-            return Channel.DaneSzukajPodmioty(pParametryWyszukiwania);
+            return Wywolaj(() => Channel.DaneSzukajPodmioty(pParametryWyszukiwania));
         }
 
         public string DanePobierzPelnyRaport(string pRegon, string pNazwaRaportu)
         {
-            return Channel.DanePobierzPelnyRaport(pRegon, pNazwaRaportu);
+            return Wywolaj(() => Channel.DanePobierzPelnyRaport(pRegon, pNazwaRaportu));
+        }
+
+        /// <summary>
+        /// Under Mono the HTTP channel finishes a call through the caller's SynchronizationContext, which a window
+        /// thread waiting for that call never runs (the call hangs until its timeout): the call runs without it.
+        /// </summary>
+        private static T Wywolaj<T>(Func<T> wywolanie)
+        {
+            SynchronizationContext kontekst = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return wywolanie();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(kontekst);
+            }
         }
     }
 }

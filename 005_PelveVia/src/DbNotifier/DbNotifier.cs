@@ -190,12 +190,9 @@ namespace PelveVia.DbNotifier
             {
                 Monitor.Exit(_sprawdzanie);
             }
-            if (zmienione.Count == 0)
-                return;
-            if (_kontekst != null)
+            // Bez kontekstu subskrybenta nie ma wątku, w którym można wywołać OnNotify (obsługi sięgają do wspólnego połączenia).
+            if (zmienione.Count > 0 && _kontekst != null)
                 _kontekst.Post(delegate { Powiadom(zmienione); }, null);
-            else
-                Powiadom(zmienione);
         }
 
         private static void Powiadom(ArrayList zmienione)

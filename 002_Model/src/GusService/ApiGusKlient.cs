@@ -72,7 +72,7 @@ namespace Model.Sprawozdania.ApiGus
             TransGusClient klient = Klient();
             try
             {
-                T wynik = operacja(klient);
+                T wynik = Model.RegonService.UslugaBIRzewnPublClient.Wywolaj(() => operacja(klient));
                 klient.Close();
                 return wynik;
             }

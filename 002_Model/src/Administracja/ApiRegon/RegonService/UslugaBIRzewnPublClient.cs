@@ -84,10 +84,10 @@ namespace Model.RegonService
         }
 
         /// <summary>
-        /// Under Mono the HTTP channel finishes a call through the caller's SynchronizationContext, which a window
+        /// Under Mono the HTTP channel (of this client and of TransGUS) finishes a call through the caller's SynchronizationContext, which a window
         /// thread waiting for that call never runs (the call hangs until its timeout): the call runs without it.
         /// </summary>
-        private static T Wywolaj<T>(Func<T> wywolanie)
+        internal static T Wywolaj<T>(Func<T> wywolanie)
         {
             SynchronizationContext kontekst = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(null);

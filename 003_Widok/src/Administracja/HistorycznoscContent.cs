@@ -26,12 +26,12 @@ namespace Widok.Administracja
 					historycznosc.Tabela = tabela;
 					break;
 				}
-			Lista("Tabela", new List<KeyValuePair<string, string>>(historycznosc.SlownikTabel), "Tabela", 0);
-			Lista("Operacja", new List<KeyValuePair<string, TypOperacji>> {
+			ListaWyboru("Tabela", new List<KeyValuePair<string, string>>(historycznosc.SlownikTabel), "Key", "Value", "Tabela", 0);
+			ListaWyboru("Operacja", new List<KeyValuePair<string, TypOperacji>> {
 				new KeyValuePair<string, TypOperacji>("Wszystkie", TypOperacji.all),
 				new KeyValuePair<string, TypOperacji>("Dodanie", TypOperacji.inserted),
 				new KeyValuePair<string, TypOperacji>("Zmiana", TypOperacji.updated),
-				new KeyValuePair<string, TypOperacji>("Usunięcie", TypOperacji.deleted) }, "TypOperacji", 1);
+				new KeyValuePair<string, TypOperacji>("Usunięcie", TypOperacji.deleted) }, "Key", "Value", "TypOperacji", 1);
 			Pole("Data od", new DateTimePicker(), "Value", "DateFrom", 2);
 			Pole("Data do", new DateTimePicker(), "Value", "DateTo", 3);
 
@@ -48,20 +48,6 @@ namespace Widok.Administracja
 			Controls.Add(_uiOdswiezButton);
 			Controls.Add(_uiHistoriaGrid);
 			Load += delegate { Odswiez(); };
-		}
-
-		private void Pole(string etykieta, Control kontrolka, string wlasciwoscKontrolki, string wlasciwosc, int wiersz)
-		{
-			kontrolka.DataBindings.Add(wlasciwoscKontrolki, _element, wlasciwosc, true);
-			kontrolka.SetBounds(130, 10 + 30 * wiersz, 360, 21);
-			kontrolka.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-			Controls.Add(kontrolka);
-			Controls.Add(new Label { Text = etykieta, Left = 10, Top = 13 + 30 * wiersz, AutoSize = true });
-		}
-
-		private void Lista<T>(string etykieta, List<KeyValuePair<string, T>> pozycje, string wlasciwosc, int wiersz)
-		{
-			Pole(etykieta, new ComboBox { BindingContext = new BindingContext(), DropDownStyle = ComboBoxStyle.DropDownList, DataSource = pozycje, DisplayMember = "Key", ValueMember = "Value" }, "SelectedValue", wlasciwosc, wiersz);
 		}
 
 		private void Odswiez()

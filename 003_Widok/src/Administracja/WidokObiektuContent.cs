@@ -28,23 +28,13 @@ namespace Widok.Administracja
 			Pole("Data od", new DateTimePicker(), "Value", "DataOd", 6);
 		}
 
-		private void Pole(string etykieta, Control kontrolka, string wlasciwoscKontrolki, string wlasciwosc, int wiersz)
-		{
-			kontrolka.DataBindings.Add(wlasciwoscKontrolki, _element, wlasciwosc, true);
-			kontrolka.SetBounds(130, 10 + 30 * wiersz, 360, 21);
-			Controls.Add(kontrolka);
-			Controls.Add(new Label { Text = etykieta, Left = 10, Top = 13 + 30 * wiersz, AutoSize = true });
-		}
-
 		/// <summary>
 		/// Lista wyboru słownika; wybór od razu trafia do obiektu, a nazwa i klasa widoku, które
 		/// obiekt z niego ustala, są pokazywane na nowo.
 		/// </summary>
 		private void Slownik(string etykieta, DataView slownik, string nazwa, string id, string wlasciwosc, int wiersz)
 		{
-			// Własny kontekst wiązania: słownik wspólny z innymi listami nie przesuwa ich wyboru.
-			ComboBox combo = new ComboBox { BindingContext = new BindingContext(), DropDownStyle = ComboBoxStyle.DropDownList, DataSource = slownik, DisplayMember = nazwa, ValueMember = id };
-			Pole(etykieta, combo, "SelectedValue", wlasciwosc, wiersz);
+			ComboBox combo = ListaWyboru(etykieta, slownik, nazwa, id, wlasciwosc, wiersz);
 			combo.SelectionChangeCommitted += delegate
 			{
 				combo.DataBindings[0].WriteValue();

@@ -23,8 +23,8 @@ namespace Widok.Analiza
         {
             Caption = CaptionOnTab = "Wyliczenie";
             Pole("Nazwa", new TextBox(), "Text", "Nazwa", 0);
-            Slownik("Wskaźnik", new DataView(wyliczenie.SlownikWskaznik), DBWrapper.NameFactory.ma_WskaznikDefinicja.Nazwa, DBWrapper.NameFactory.ma_WskaznikDefinicja.ID, "Wskaznik", 1);
-            Slownik("Status", wyliczenie.SlownikStatus, DBWrapper.NameFactory.ad_Slownik.Nazwa, DBWrapper.NameFactory.ad_Slownik.ID, "Status", 2);
+            ListaWyboru("Wskaźnik", new DataView(wyliczenie.SlownikWskaznik), DBWrapper.NameFactory.ma_WskaznikDefinicja.Nazwa, DBWrapper.NameFactory.ma_WskaznikDefinicja.ID, "Wskaznik", 1);
+            ListaWyboru("Status", wyliczenie.SlownikStatus, DBWrapper.NameFactory.ad_Slownik.Nazwa, DBWrapper.NameFactory.ad_Slownik.ID, "Status", 2);
             Pole("Rok", new NumericUpDown { Minimum = 2000, Maximum = 2100 }, "Value", "Rok", 3);
             Pole("Kwartał", new NumericUpDown { Minimum = 1, Maximum = 4 }, "Value", "Kwartal", 4);
             Pole("Wygenerował", new TextBox(), "Text", "Osoba", 5);
@@ -62,21 +62,6 @@ namespace Widok.Analiza
         private static DataGridViewColumn Kolumna(string pole, string naglowek, int szerokosc)
         {
             return new DataGridViewTextBoxColumn { DataPropertyName = pole, HeaderText = naglowek, Name = pole, Width = szerokosc };
-        }
-
-        private void Pole(string etykieta, Control kontrolka, string wlasciwoscKontrolki, string wlasciwosc, int wiersz)
-        {
-            kontrolka.DataBindings.Add(wlasciwoscKontrolki, _element, wlasciwosc, true);
-            kontrolka.SetBounds(130, 10 + 30 * wiersz, 360, 21);
-            kontrolka.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            Controls.Add(kontrolka);
-            Controls.Add(new Label { Text = etykieta, Left = 10, Top = 13 + 30 * wiersz, AutoSize = true });
-        }
-
-        private void Slownik(string etykieta, DataView slownik, string nazwa, string id, string wlasciwosc, int wiersz)
-        {
-            // Własny kontekst wiązania: słownik wspólny z innymi listami nie przesuwa ich wyboru.
-            Pole(etykieta, new ComboBox { BindingContext = new BindingContext(), DropDownStyle = ComboBoxStyle.DropDownList, DataSource = slownik, DisplayMember = nazwa, ValueMember = id }, "SelectedValue", wlasciwosc, wiersz);
         }
 
         /// <summary>

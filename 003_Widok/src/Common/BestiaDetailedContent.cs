@@ -165,6 +165,29 @@ namespace Widok.Common
 			return poprawne;
 		}
 
+		/// <summary>
+		/// Pole ekranu z etykietą w wierszu <paramref name="wiersz"/>, powiązane z właściwością obiektu.
+		/// </summary>
+		protected void Pole(string etykieta, Control kontrolka, string wlasciwoscKontrolki, string wlasciwosc, int wiersz)
+		{
+			kontrolka.DataBindings.Add(wlasciwoscKontrolki, _element, wlasciwosc, true);
+			kontrolka.SetBounds(130, 10 + 30 * wiersz, 360, 21);
+			kontrolka.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			Controls.Add(kontrolka);
+			Controls.Add(new Label { Text = etykieta, Left = 10, Top = 13 + 30 * wiersz, AutoSize = true });
+		}
+
+		/// <summary>
+		/// Lista wyboru pozycji źródła (nazwa pokazana, wartość przypisana właściwości obiektu) z własnym
+		/// kontekstem wiązania: źródło wspólne z innymi listami nie przesuwa ich wyboru.
+		/// </summary>
+		protected ComboBox ListaWyboru(string etykieta, object zrodlo, string nazwa, string wartosc, string wlasciwosc, int wiersz)
+		{
+			ComboBox combo = new ComboBox { BindingContext = new BindingContext(), DropDownStyle = ComboBoxStyle.DropDownList, DataSource = zrodlo, DisplayMember = nazwa, ValueMember = wartosc };
+			Pole(etykieta, combo, "SelectedValue", wlasciwosc, wiersz);
+			return combo;
+		}
+
 		private static bool CzyPowiazanieWartosci(Binding binding)
 		{
 			return !Array.Exists(_wlasciwosciStanu, w => string.Equals(w, binding.PropertyName, StringComparison.OrdinalIgnoreCase));

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Data.SqlClient;
 using Velletec.Library.DbWrapper;
 using Velletec.Utils.ReportTool.DbWrapper;
+using System.Windows.Forms;
 
 namespace Bestia.Tests
 {
@@ -47,6 +50,29 @@ namespace Bestia.Tests
 			global::Model.Administracja.SlownikHelper.Odswiez();
 			global::DBWrapper.ACL.Manager.Acl.Refresh();
 			return cs;
+		}
+
+		/// <summary>Kontrolki potomne kontrolki, każda przed swoimi potomnymi.</summary>
+		public static IEnumerable<Control> Potomne(Control c)
+		{
+			foreach (Control dziecko in c.Controls)
+			{
+				yield return dziecko;
+				foreach (Control wnuk in Potomne(dziecko))
+					yield return wnuk;
+			}
+		}
+
+		/// <summary>Pole ekranu (także z klasy bazowej) o podanej nazwie.</summary>
+		public static T Kontrolka<T>(Control ekran, string nazwa)
+		{
+			for (Type typ = ekran.GetType(); typ != null; typ = typ.BaseType)
+			{
+				FieldInfo pole = typ.GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (pole != null)
+					return (T)pole.GetValue(ekran);
+			}
+			throw new ArgumentException(nazwa);
 		}
 	}
 }

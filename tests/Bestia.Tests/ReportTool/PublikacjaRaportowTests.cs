@@ -26,16 +26,6 @@ namespace Bestia.Tests.ReportTool
 	[Collection("Database")]
 	public class PublikacjaRaportowTests
 	{
-		private static IEnumerable<Control> Wszystkie(Control c)
-		{
-			foreach (Control d in c.Controls)
-			{
-				yield return d;
-				foreach (Control e in Wszystkie(d))
-					yield return e;
-			}
-		}
-
 		/// <summary>The item of the menu that a right click on the node of the list opens.</summary>
 		private static void KliknijWMenu(UiReportList lista, TreeNode wezel, string menu, string polecenie)
 		{
@@ -84,14 +74,14 @@ namespace Bestia.Tests.ReportTool
 				TabControl zakladki = (TabControl)okno.Controls[0];
 				BestiaObjectViewer.DisplayObject(new ListaSzablonyRaporty());
 				Application.DoEvents();
-				UiReportList lista = Wszystkie(zakladki.SelectedTab).OfType<UiReportList>().Single();
-				TreeNode grupa = Wszystkie(lista).OfType<TreeView>().Single().Nodes[0];
+				UiReportList lista = TestServer.Potomne(zakladki.SelectedTab).OfType<UiReportList>().Single();
+				TreeNode grupa = TestServer.Potomne(lista).OfType<TreeView>().Single().Nodes[0];
 				KliknijWMenu(lista, grupa.Nodes[0], "ctReportMenu", "Publikuj");
 				Assert.Contains("Raport został opublikowany na zdalnym serwerze!", komunikaty);
 
 				KliknijWMenu(lista, grupa, "ctGroupMenu", "Subskrybuj");
 				Assert.Equal("Raporty opublikowane", zakladki.SelectedTab.Text);
-				DataGridView opublikowane = Wszystkie(zakladki.SelectedTab).OfType<DataGridView>().Single();
+				DataGridView opublikowane = TestServer.Potomne(zakladki.SelectedTab).OfType<DataGridView>().Single();
 				DataRow opublikowany = ((DataTable)opublikowane.DataSource).Rows.Cast<DataRow>().Single(r => (string)r["rs_name"] == report.ReportName);
 				Assert.Equal(report.ReportId.ToString(), opublikowany["rs_reportID"].ToString());
 				Assert.Equal("Gmina testowa", opublikowany["rs_application_instance"]);

@@ -150,17 +150,17 @@ namespace Bestia.Tests.ReportTool
 				AbstractContent zawartosc = (AbstractContent)zakladki.SelectedTab.Controls[0];
 				UiReportForm formatka = Assert.IsType<UiReportForm>(zawartosc.Controls[0]);
 				Assert.Equal("Kwoty wg roku", zakladki.SelectedTab.Text);
-				UiTextBoxControl rok = Wszystkie(formatka).OfType<UiTextBoxControl>().Single();
+				UiTextBoxControl rok = TestServer.Potomne(formatka).OfType<UiTextBoxControl>().Single();
 				Assert.True(rok.Visible && rok.Parent.ClientRectangle.Contains(rok.Bounds), rok.Bounds + " poza " + rok.Parent.ClientRectangle);
 				rok.Text = "2024";
 				zawartosc.ValidateChildren();
-				Wszystkie(formatka).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+				TestServer.Potomne(formatka).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
 				Application.DoEvents();
 
 				Assert.Equal(1, zakladki.TabCount);
 				UiAbstractReport raport = Assert.IsAssignableFrom<UiAbstractReport>(zakladki.SelectedTab.Controls[0].Controls[0]);
 				Assert.Equal("Kwoty wg roku", raport.ReportName);
-				DataGridView siatka = Wszystkie(raport).OfType<DataGridView>().First();
+				DataGridView siatka = TestServer.Potomne(raport).OfType<DataGridView>().First();
 				Assert.Equal(new[] { 4.75m, 20.25m }, ((DataTable)siatka.DataSource).Rows.Cast<DataRow>().Select(r => (decimal)r["kwota"]));
 
 				Guid nieznany = Guid.NewGuid();
@@ -170,20 +170,10 @@ namespace Bestia.Tests.ReportTool
 			}
 		}
 
-		private static IEnumerable<Control> Wszystkie(Control c)
-		{
-			foreach (Control d in c.Controls)
-			{
-				yield return d;
-				foreach (Control e in Wszystkie(d))
-					yield return e;
-			}
-		}
-
 		private static string[] ListaRaportow()
 		{
 			ListaSzablonyRaportyContent lista = new ListaSzablonyRaportyContent(new ListaSzablonyRaporty());
-			TreeView drzewo = Wszystkie(lista).OfType<TreeView>().Single();
+			TreeView drzewo = TestServer.Potomne(lista).OfType<TreeView>().Single();
 			return drzewo.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>().Select(r => g.Text + "/" + r.Text)).ToArray();
 		}
 

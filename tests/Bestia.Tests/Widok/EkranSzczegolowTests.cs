@@ -55,23 +55,13 @@ namespace Bestia.Tests.Widok
 
 		private static Control Pole(Control ekran, string etykieta)
 		{
-			Label l = Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
+			Label l = TestServer.Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
 			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
-		}
-
-		private static System.Collections.Generic.IEnumerable<Control> Potomne(Control c)
-		{
-			foreach (Control dziecko in c.Controls)
-			{
-				yield return dziecko;
-				foreach (Control wnuk in Potomne(dziecko))
-					yield return wnuk;
-			}
 		}
 
 		private static void Zapisz(Control ekran)
 		{
-			Potomne(ekran).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(p => p.Name == "_uiZapisz").PerformClick();
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(p => p.Name == "_uiZapisz").PerformClick();
 			Application.DoEvents();
 		}
 
@@ -214,7 +204,7 @@ namespace Bestia.Tests.Widok
 			prawa.PerformClick();
 			Application.DoEvents();
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(_okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0]);
-			DataGridView tabela = Potomne(ekran).OfType<DataGridView>().Single();
+			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
 			DataGridViewRow wiersz = tabela.Rows.Cast<DataGridViewRow>().Single(w => (string)w.Cells["Domain"].Value == "Subwencje" && (string)w.Cells["Verb"].Value == "Dostęp");
 			Assert.IsType<DataGridViewComboBoxCell>(wiersz.Cells["IsSet"]);
 			wiersz.Cells["IsSet"].Value = AclPrivilege.Allow;

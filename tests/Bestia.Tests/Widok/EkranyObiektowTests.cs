@@ -77,34 +77,13 @@ namespace Bestia.Tests.Widok
 			return ((TabControl)okno.Controls[0]).SelectedTab.Controls[0];
 		}
 
-		private static T Kontrolka<T>(Control ekran, string nazwa)
-		{
-			for (Type typ = ekran.GetType(); typ != null; typ = typ.BaseType)
-			{
-				FieldInfo pole = typ.GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (pole != null)
-					return (T)pole.GetValue(ekran);
-			}
-			throw new ArgumentException(nazwa);
-		}
-
 		/// <summary>Polecenie Zapisz z paska poleceń ekranu.</summary>
 		private static void Zapisz(Control ekran)
 		{
-			ToolStripItem zapisz = Potomne(ekran).OfType<ToolStrip>()
+			ToolStripItem zapisz = TestServer.Potomne(ekran).OfType<ToolStrip>()
 				.SelectMany(pasek => pasek.Items.Cast<ToolStripItem>()).First(p => p.Name == "_uiZapisz");
 			zapisz.PerformClick();
 			Application.DoEvents();
-		}
-
-		private static System.Collections.Generic.IEnumerable<Control> Potomne(Control c)
-		{
-			foreach (Control dziecko in c.Controls)
-			{
-				yield return dziecko;
-				foreach (Control wnuk in Potomne(dziecko))
-					yield return wnuk;
-			}
 		}
 
 		[Fact]
@@ -116,8 +95,8 @@ namespace Bestia.Tests.Widok
 			{
 				Control ekran = Otworz(okno, rok);
 				Assert.IsType<global::Widok.Administracja.SprawozdanieRokContent>(ekran);
-				Assert.Equal("", Kontrolka<Control>(ekran, "_uiRokDoIntegerUpDown").Text);
-				Kontrolka<CheckBox>(ekran, "uiCheckBoxWysylkaDoGUS").Checked = true;
+				Assert.Equal("", TestServer.Kontrolka<Control>(ekran, "_uiRokDoIntegerUpDown").Text);
+				TestServer.Kontrolka<CheckBox>(ekran, "uiCheckBoxWysylkaDoGUS").Checked = true;
 				Zapisz(ekran);
 			}
 			Assert.Equal(true, Wartosc("SELECT sr_WysylkaDoGus FROM ad_SprawozdanieRok WHERE sr_ID = @id", rok.ID));
@@ -141,7 +120,7 @@ namespace Bestia.Tests.Widok
 			{
 				Control ekran = Otworz(okno, rb);
 				Assert.IsType<global::Widok.Sprawozdania.Rb27sContent_7>(ekran);
-				CheckBox potwierdzone = Kontrolka<CheckBox>(ekran, "_uiPotwierdzoneCheckBox");
+				CheckBox potwierdzone = TestServer.Kontrolka<CheckBox>(ekran, "_uiPotwierdzoneCheckBox");
 				Assert.Equal(CheckState.Unchecked, potwierdzone.CheckState);
 				potwierdzone.Checked = true;
 				Zapisz(ekran);
@@ -183,13 +162,13 @@ namespace Bestia.Tests.Widok
 				rb27s = Wartosc(@"SELECT spr_ID FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_TypSprawozdania_slo_ID
 					WHERE slo_Kod = 'Rb-27s' AND spr_Jednostkowe = 1 AND spr_jst_ID = @id", _gmina);
 				Control lista = zakladki.SelectedTab.Controls[0];
-				Janus.Windows.GridEX.GridEX siatka = Potomne(lista).OfType<Janus.Windows.GridEX.GridEX>().Single();
+				Janus.Windows.GridEX.GridEX siatka = TestServer.Potomne(lista).OfType<Janus.Windows.GridEX.GridEX>().Single();
 				siatka.Row = Enumerable.Range(0, siatka.RowCount).Single(i => ((System.Data.DataRowView)siatka.GetRow(i).DataRow)["spr_ID"].Equals(rb27s));
-				Potomne(lista).OfType<Button>().Single(b => b.Name == "uiEdytujButton").PerformClick();
+				TestServer.Potomne(lista).OfType<Button>().Single(b => b.Name == "uiEdytujButton").PerformClick();
 				Application.DoEvents();
 				Control ekran = zakladki.SelectedTab.Controls[0];
 				Assert.IsType<global::Widok.Sprawozdania.Rb27sContent_7>(ekran);
-				Kontrolka<CheckBox>(ekran, "_uiPotwierdzoneCheckBox").Checked = true;
+				TestServer.Kontrolka<CheckBox>(ekran, "_uiPotwierdzoneCheckBox").Checked = true;
 				Zapisz(ekran);
 			}
 			Assert.Equal(true, Wartosc("SELECT spr_Potwierdzone FROM sb_Sprawozdanie WHERE spr_ID = @id", (Guid)rb27s));
@@ -210,11 +189,11 @@ namespace Bestia.Tests.Widok
 			using (AbstractMainForm okno = new AbstractMainForm())
 			{
 				Control ekran = Otworz(okno, rozdzial);
-				ComboBox dzial = Kontrolka<ComboBox>(ekran, "uiSymbolDzialuComboBox");
+				ComboBox dzial = TestServer.Kontrolka<ComboBox>(ekran, "uiSymbolDzialuComboBox");
 				Assert.Equal(-1, dzial.SelectedIndex);
-				Kontrolka<Control>(ekran, "uiSymbolEditBox").Text = "01001";
-				Kontrolka<Control>(ekran, "uiTekstEditBox").Text = "Melioracje wodne";
-				Kontrolka<ComboBox>(ekran, "uiRozporzadzenieComboBox").SelectedIndex = 0;
+				TestServer.Kontrolka<Control>(ekran, "uiSymbolEditBox").Text = "01001";
+				TestServer.Kontrolka<Control>(ekran, "uiTekstEditBox").Text = "Melioracje wodne";
+				TestServer.Kontrolka<ComboBox>(ekran, "uiRozporzadzenieComboBox").SelectedIndex = 0;
 				Zapisz(ekran);
 				Assert.Contains(rozdzial.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Nie wybrano działu");
 
@@ -237,8 +216,8 @@ namespace Bestia.Tests.Widok
 			{
 				Control ekran = Otworz(okno, dokument);
 				Assert.IsType<global::Widok.Uchwaly.DokumentContent>(ekran);
-				Assert.Equal("Gmina testowa", Kontrolka<Control>(ekran, "_uiJstCombo").Controls[0].Text);
-				Kontrolka<Control>(ekran, "uiNumerTxt").Text = "XII/12/2025";
+				Assert.Equal("Gmina testowa", TestServer.Kontrolka<Control>(ekran, "_uiJstCombo").Controls[0].Text);
+				TestServer.Kontrolka<Control>(ekran, "uiNumerTxt").Text = "XII/12/2025";
 				Zapisz(ekran);
 			}
 			Assert.Equal(_gmina, Wartosc("SELECT pl_jstConstID FROM uch_Plan WHERE pl_ID = @id", dokument.ID));
@@ -290,23 +269,23 @@ namespace Bestia.Tests.Widok
 				((IButtonControl)lista.Controls.Find("uiDodajButton", true)[0]).PerformClick();
 				Application.DoEvents();
 				Control ekran = Assert.IsType<global::Widok.Administracja.WidokObiektuContent>(zakladki.SelectedTab.Controls[0]);
-				ComboBox[] listy = Potomne(ekran).OfType<ComboBox>().ToArray();
+				ComboBox[] listy = TestServer.Potomne(ekran).OfType<ComboBox>().ToArray();
 				Assert.Equal("Model.Uchwaly.Dokument", listy[0].Text);
 				foreach (var wybor in new[] { Tuple.Create(listy[1], "Podgląd wydruku"), Tuple.Create(listy[2], "Numer uchwały") })
 				{
 					wybor.Item1.SelectedIndex = wybor.Item1.FindStringExact(wybor.Item2);
 					typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wybor.Item1, new object[] { EventArgs.Empty });
 				}
-				Assert.Equal(new[] { "Numer uchwały", "Velletec.ReportEngine:Numer uchwały" }, Potomne(ekran).OfType<TextBox>().Select(t => t.Text));
-				Potomne(ekran).OfType<DateTimePicker>().Single().Value = new DateTime(2020, 1, 1);
+				Assert.Equal(new[] { "Numer uchwały", "Velletec.ReportEngine:Numer uchwały" }, TestServer.Potomne(ekran).OfType<TextBox>().Select(t => t.Text));
+				TestServer.Potomne(ekran).OfType<DateTimePicker>().Single().Value = new DateTime(2020, 1, 1);
 				Zapisz(ekran);
 
 				ekran = Otworz(okno, new Dokument(dokument.ID));
-				Potomne(ekran).OfType<ToolStrip>().SelectMany(p => p.Items.Cast<ToolStripItem>()).OfType<ToolStripDropDownItem>()
+				TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(p => p.Items.Cast<ToolStripItem>()).OfType<ToolStripDropDownItem>()
 					.SelectMany(p => p.DropDownItems.Cast<ToolStripItem>()).First(p => p.Name == "_uiDrukuj," + raport.ReportId).PerformClick();
 				Application.DoEvents();
 				Assert.Equal("Numer uchwały", zakladki.SelectedTab.Text);
-				DataGridView dane = Potomne(zakladki.SelectedTab).OfType<DataGridView>().First();
+				DataGridView dane = TestServer.Potomne(zakladki.SelectedTab).OfType<DataGridView>().First();
 				Assert.Equal("III/7/2026", ((System.Data.DataTable)dane.DataSource).Rows[0]["pl_Numer"]);
 			}
 		}

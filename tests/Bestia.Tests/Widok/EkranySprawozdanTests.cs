@@ -66,31 +66,10 @@ namespace Bestia.Tests.Widok
 			return ((TabControl)okno.Controls[0]).SelectedTab.Controls[0];
 		}
 
-		private static T Kontrolka<T>(Control ekran, string nazwa)
-		{
-			for (Type typ = ekran.GetType(); typ != null; typ = typ.BaseType)
-			{
-				FieldInfo pole = typ.GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (pole != null)
-					return (T)pole.GetValue(ekran);
-			}
-			throw new ArgumentException(nazwa);
-		}
-
 		private static void Zapisz(Control ekran)
 		{
-			Potomne(ekran).OfType<ToolStrip>().SelectMany(pasek => pasek.Items.Cast<ToolStripItem>()).First(p => p.Name == "_uiZapisz").PerformClick();
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(pasek => pasek.Items.Cast<ToolStripItem>()).First(p => p.Name == "_uiZapisz").PerformClick();
 			Application.DoEvents();
-		}
-
-		private static System.Collections.Generic.IEnumerable<Control> Potomne(Control c)
-		{
-			foreach (Control dziecko in c.Controls)
-			{
-				yield return dziecko;
-				foreach (Control wnuk in Potomne(dziecko))
-					yield return wnuk;
-			}
 		}
 
 		private static string Tabela(Grid siatka)
@@ -124,10 +103,10 @@ namespace Bestia.Tests.Widok
 				okno.Show();
 				Control rbUZ = Otworz(okno, Wygenerowane(okres.ID, "Rb-UZ", gmina));
 				Assert.IsType<global::Widok.Sprawozdania.RbUZContent_3>(rbUZ);
-				Grid waluty = Kontrolka<Grid>(rbUZ, "_uiStrukturaWalutowaGrid");
+				Grid waluty = TestServer.Kontrolka<Grid>(rbUZ, "_uiStrukturaWalutowaGrid");
 				Assert.Equal("Rb-UZ_StrukturaWalutowa", Tabela(waluty));
 				Assert.Equal("PLN", waluty.RootTable.Columns[NameFactory.sb_RbUZsw.PLZ].Caption);
-				Assert.Equal("Rb-UZ_StrukturaTerminowaC4", Tabela(Kontrolka<Grid>(rbUZ, "_uiStrukturaTerminowaC4Grid")));
+				Assert.Equal("Rb-UZ_StrukturaTerminowaC4", Tabela(TestServer.Kontrolka<Grid>(rbUZ, "_uiStrukturaTerminowaC4Grid")));
 				DataView wiersze = (DataView)waluty.DataSource;
 				int pozycja = Enumerable.Range(0, wiersze.Count).Single(i => (string)wiersze[i][NameFactory.ad_SprawozdanieWiersz.Symbol] == "A1");
 				a1 = (Guid)wiersze[pozycja]["rbuzsw_ID"];
@@ -140,13 +119,13 @@ namespace Bestia.Tests.Widok
 
 				Control rb30s = Otworz(okno, Wygenerowane(okres.ID, "Rb-30s", zaklad));
 				Assert.IsType<global::Widok.Sprawozdania.Rb30sContent_2>(rb30s);
-				Assert.Equal("Rb-30s_KosztyPozycje", Tabela(Kontrolka<Grid>(rb30s, "_uiB1Grid")));
+				Assert.Equal("Rb-30s_KosztyPozycje", Tabela(TestServer.Kontrolka<Grid>(rb30s, "_uiB1Grid")));
 
 				// Rb-28S of a year with paragraph groups saves once its detail level is chosen.
 				Sprawozdanie rb28s = Wygenerowane(okres.ID, "Rb-28s", gmina);
 				Control ekranRb28s = Otworz(okno, rb28s);
 				Assert.IsType<global::Widok.Sprawozdania.Rb28sContent_6>(ekranRb28s);
-				Kontrolka<CheckBox>(ekranRb28s, "_uiGrupyParagrafowCheckBox").CheckState = CheckState.Checked;
+				TestServer.Kontrolka<CheckBox>(ekranRb28s, "_uiGrupyParagrafowCheckBox").CheckState = CheckState.Checked;
 				Zapisz(ekranRb28s);
 				Assert.Equal(true, Wartosc("SELECT spr_DostepneGrupyParagrafow FROM sb_Sprawozdanie WHERE spr_ID = @id", rb28s.ID));
 
@@ -154,7 +133,7 @@ namespace Bestia.Tests.Widok
 				Control rb34s = Otworz(okno, Sprawozdanie.DzialajNaSprawozdaniu(new DateTime(2024, 12, 31), Guid.NewGuid(), parametry,
 					SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-34s"), Sprawozdanie.rodzajAkcji.Podaj));
 				Assert.IsType<global::Widok.Sprawozdania.Rb34sContent_2>(rb34s);
-				Assert.Equal("Rb-34s_WydatkiPozycje", Tabela(Kontrolka<Grid>(rb34s, "_uiB1Grid")));
+				Assert.Equal("Rb-34s_WydatkiPozycje", Tabela(TestServer.Kontrolka<Grid>(rb34s, "_uiB1Grid")));
 			}
 			Assert.Equal(17m, Wartosc("SELECT rbuzsw_PLZ FROM sb_RbUZsw WHERE rbuzsw_ID = @id", a1));
 			Assert.Equal(17m, Wartosc("SELECT a.rbuzsw_O FROM sb_RbUZsw a INNER JOIN sb_RbUZsw a1 ON a1.rbuzsw_spr_ID = a.rbuzsw_spr_ID INNER JOIN ad_SprawozdanieWiersz ON sw_ID = a.rbuzsw_sw_ID WHERE a1.rbuzsw_ID = @id AND sw_Symbol = 'A'", a1));

@@ -168,15 +168,10 @@ namespace Bestia.Tests.Widok
 			}
 		}
 
-		private static IEnumerable<Control> Kontrolki(Control c)
-		{
-			return c.Controls.Cast<Control>().SelectMany(k => Kontrolki(k).Prepend(k));
-		}
-
 		/// <summary>Polecenie menu ekranu kliknięte jak myszą.</summary>
 		private static void Polecenie(Control ekran, string klucz)
 		{
-			Kontrolki(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
 			Application.DoEvents();
 		}
 
@@ -185,8 +180,8 @@ namespace Bestia.Tests.Widok
 		{
 			if (!f.GetType().FullName.Contains("DialogForm") || f.Text == "Browse For Folder")
 				return false;
-			Kontrolki(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sciezka;
-			Kontrolki(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+			TestServer.Potomne(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sciezka;
+			TestServer.Potomne(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
 			return true;
 		}
 
@@ -322,7 +317,7 @@ namespace Bestia.Tests.Widok
 				if (f.Text != "Browse For Folder")
 					return false;
 				f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(p => p.GetValue(f)).OfType<FolderBrowserDialog>().Single().SelectedPath = katalog;
-				Kontrolki(f).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+				TestServer.Potomne(f).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
 				return true;
 			};
 			try

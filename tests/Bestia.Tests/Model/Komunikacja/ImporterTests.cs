@@ -40,17 +40,7 @@ namespace Bestia.Tests.Model.Komunikacja
 			skrypt.Tekst = "UPDATE kom_Konfiguracja SET kon_OkresSynchronizacji = 15 WHERE kon_ID = '" + konfiguracja + "'\nGO";
 			paczka.DodajSkladnik(skrypt);
 
-			RekordWiad rekord = new RekordWiad();
-			rekord.DaneID = Guid.NewGuid();
-			rekord.Status = Skrzynka.StatusOdebrana;
-			rekord.Nazwa = paczka.Nazwa;
-			rekord.NazwaKlasy = paczka.NazwaKlasy;
-			rekord.DataPrzyjscia = DateTime.Now;
-			rekord.Dane = Skrzynka.ZapiszPaczke(paczka);
-			rekord.Od = Guid.NewGuid();
-			new DBKomKlient().ZapiszWiadomoscDoBazy(rekord);
-
-			new Importer().PrzetworzWiadomosci(new ArrayList { rekord.DaneID }, false, false, false);
+			RekordWiad rekord = OdbierzIPrzetworz(paczka);
 
 			Assert.Equal(15, Convert.ToInt32(Wartosc("SELECT kon_OkresSynchronizacji FROM kom_Konfiguracja WHERE kon_ID = @id", konfiguracja)));
 			Assert.Equal(Skrzynka.StatusPrzetworzona, Convert.ToInt32(Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", rekord.DaneID)));
@@ -82,6 +72,15 @@ namespace Bestia.Tests.Model.Komunikacja
 				LicencjaTestowa.UstawFabryke(poprzednia);
 			}
 
+			RekordWiad rekord = OdbierzIPrzetworz(paczka);
+
+			Assert.Equal("https://komunikacja.example/serwis", Wartosc("SELECT kon_UrlSerwera FROM kom_Konfiguracja WHERE @id IS NOT NULL", Guid.Empty));
+			Assert.Equal(Skrzynka.StatusPrzetworzona, Convert.ToInt32(Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", rekord.DaneID)));
+		}
+
+		/// <summary>Paczka odebrana w skrzynce odbiorczej i przetworzona przez importer.</summary>
+		private static RekordWiad OdbierzIPrzetworz(PaczkaKomunikacyjna paczka)
+		{
 			RekordWiad rekord = new RekordWiad();
 			rekord.DaneID = Guid.NewGuid();
 			rekord.Status = Skrzynka.StatusOdebrana;
@@ -93,9 +92,7 @@ namespace Bestia.Tests.Model.Komunikacja
 			new DBKomKlient().ZapiszWiadomoscDoBazy(rekord);
 
 			new Importer().PrzetworzWiadomosci(new ArrayList { rekord.DaneID }, false, false, false);
-
-			Assert.Equal("https://komunikacja.example/serwis", Wartosc("SELECT kon_UrlSerwera FROM kom_Konfiguracja WHERE @id IS NOT NULL", Guid.Empty));
-			Assert.Equal(Skrzynka.StatusPrzetworzona, Convert.ToInt32(Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", rekord.DaneID)));
+			return rekord;
 		}
 	}
 }

@@ -250,6 +250,7 @@ namespace Widok.Common
 					ustawPrawo(_lista.PrawoEdytowanie || _lista.PrawoCzytanie, uiEdytujButton, _uiOtworz);
 					ustawPrawo(_lista.PrawoUsuwanie && _lista.EnableDeleting, uiUsunButton, _uiUsun);
 					DodajKreatory();
+					DodajWysylanie();
 				}
 				_uiTopRebar.PerformLayout();
 				int wysokosc = _uiTopRebar.Height;
@@ -285,6 +286,22 @@ namespace Widok.Common
 			kreatory.Icon = Resources.IconManager.GetIcon("kreator.ico");
 			uiCommandManager.Commands.Add(kreatory);
 			_uiMenu.Commands.Add(new UICommand("_uiKreatory", "Kreatory"));
+		}
+
+		/// <summary>
+		/// Polecenie "Wyślij" listy, która wysyła zaznaczony wiersz paczką (jej Wyslij()), gdy na to
+		/// pozwala (jej CzyDostepnaWysylka...); paczkę otwiera BestiaObjectViewer.
+		/// </summary>
+		private void DodajWysylanie()
+		{
+			PropertyInfo dostepna = Array.Find(_lista.GetType().GetProperties(), p => p.Name.StartsWith("CzyDostepnaWysylka") && p.PropertyType == typeof(bool));
+			if (_lista.GetType().GetMethod("Wyslij", Type.EmptyTypes) == null || dostepna == null || !(bool)dostepna.GetValue(_lista, null))
+				return;
+			UICommand wyslij = new UICommand("_uiWyslijListe", "Wyślij");
+			wyslij.Icon = Resources.IconManager.GetIcon("przygotuj_do_wyslania.ico");
+			uiCommandManager.Commands.Add(wyslij);
+			_uiPlik.Commands.Add(new UICommand("_uiWyslijListe", "Wyślij"));
+			_uiToolBar.Commands.Add(new UICommand("_uiWyslijListe", "Wyślij"));
 		}
 
 		/// <summary>
@@ -444,6 +461,12 @@ namespace Widok.Common
 					break;
 				case "_uiZamknij":
 					Close();
+					break;
+				case "_uiWyslijListe":
+					if (_lista.SelectedRowGuid == null)
+						_lista.onDomainDialog("Nie zaznaczono żadnego wiersza.", DomainDialog.MessageType.information);
+					else
+						BestiaObjectViewer.DisplayObject(_lista.GetType().GetMethod("Wyslij", Type.EmptyTypes).Invoke(_lista, null), this);
 					break;
 			}
 		}

@@ -207,9 +207,9 @@ namespace Bestia.Tests.ReportTool
 			cmd.ExecuteNonQuery();
 			Manager.Acl.Refresh();
 
-			Assert.Equal(new[] { "Finanse/Jawny", "Finanse/Tajny" }, ListaRaportow());
+			Assert.Equal(new[] { "Sprawozdania/SP-1", "Finanse/Jawny", "Finanse/Tajny" }, ListaRaportow());
 			Assert.True(Manager.LoginUser("jan", "Czytelnik2026!"));
-			Assert.Equal(new[] { "Finanse/Jawny" }, ListaRaportow());
+			Assert.Equal(new[] { "Sprawozdania/SP-1", "Finanse/Jawny" }, ListaRaportow());
 			Assert.False(RightsManager.GlobalRights.CanAddReports);
 		}
 

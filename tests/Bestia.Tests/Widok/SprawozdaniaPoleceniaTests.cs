@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Bestia.Tests.Model;
 using DBWrapper.ACL;
@@ -22,12 +23,55 @@ namespace Bestia.Tests.Widok
 	/// <summary>
 	/// Polecenia listy sprawozdań i ekranu sprawozdania w oknie głównym, za krokiem licencji gminy: kreator listy
 	/// (agregacja) z jej ekranu, eksport sprawozdania do XML i import do drugiej bazy, korekta i kopia, eksport
-	/// podpisanych sprawozdań do PDF według wyboru w oknie WyborEksportuPDF.
+	/// podpisanych sprawozdań do PDF według wyboru w oknie WyborEksportuPDF, uzupełnienie okresu o sprawozdania
+	/// jednostek podległych dodanych na ekranie jednostek, podpisy dwóch podpisujących i podpisany PDF SP-1.
 	/// </summary>
 	[Collection("Database")]
 	public class SprawozdaniaPoleceniaTests : IDisposable
 	{
 		private static readonly DateTime KoniecRoku = new DateTime(2024, 12, 31);
+		/// <summary>Samopodpisany certyfikat podpisującego (CN=Jan Skarbnik, RSA 1024, hasło "test").</summary>
+		private const string PfxSkarbnika = "MIIGCQIBAzCCBc8GCSqGSIb3DQEHAaCCBcAEggW8MIIFuDCCArcGCSqGSIb3DQEHBqCCAqgwggKkAgEAMIICnQYJKoZIhvcNAQcBMBwGCiqGSI"
+			+ "b3DQEMAQMwDgQIqqh44g62px4CAggAgIICcBTuS+2ay5JxIJjDQBDwpYPVFC+g+d0MYJUgzLKyHyzsR4VZYzjwCnaW2KHLhZ1Jwh9s3k52DOJs"
+			+ "o3U7L61NWZSEStbTQwFSiLtr8WvCOfk/ftyWN5U0gCfRA/dZNM/6fUXa5xRq5vjErhQHdQsyeneqfrr6cdK09NjxiCpTDLv9/7JJr4HTvTb57L"
+			+ "AmU4SFlAtm5+8ceHA3fvHe+5UjYLhBWq5N9W0DBkkXwj85MUE9s2QTvDXvhcrUDub3OxLrv2itWM03e7CchyNpF4vP20eKr3YYJ/v0+T4yiDmC"
+			+ "ALTJVoiZVf0ZYFffADbSGzpUdhBtlVZ9l691gDr0q2CgWduvubn/hvU1JIAusKwlU22t51+SJKHQKWUbJMGxX5f399lbsAToq1PyTvk1+4nNUI"
+			+ "LxQcbyG1F0C+XtwRxApBjuPdHcqJKfS3SCsiG6mgu6HYJmMjWzJA5yGViMaDPhu4DBDtIEXgi9vGq7h2AMKdOmk3jPejwVDnnkd8gWguGnli38"
+			+ "wX0j770O0OVn5bvAYzZZHHF84gs60QsTdNb+BHp2Kb+b04ECdoJ5PklGOZXaQ8kaingybkqhbhzuTZSSsy/P8Zk0PnEoL2F4QBLZCrzoIrAPMh"
+			+ "WZ26V9fgROz8/rgqfRGCiVK6wlzXJmAVTsgjob5orh8NgK54Jx/qw0ULZJg1lIpR+0Syg183Xia7EQYzvBhTneHdKsLGBj1wpQZ5YNg9N21uVE"
+			+ "zzt/y0j6uQH2tNwrCIgn+7Q+RDIoSDhHZxktpqwanf2EVp0BZD9QW6mKrm98p0OvmtQaBPUnR3ptDIgg/PK7HYkaid5RbKCdNzCCAvkGCSqGSI"
+			+ "b3DQEHAaCCAuoEggLmMIIC4jCCAt4GCyqGSIb3DQEMCgECoIICpjCCAqIwHAYKKoZIhvcNAQwBAzAOBAi8EVAm8D4BUgICCAAEggKA12EepKd7"
+			+ "UmrIYJKV6eStDZCXHJfwSm1UDWGDytI52biKCrIhWgOcRIa0BhKz9ix5k+/jG+e+eKlLgUK5wsk7bLOJ3MmkT24E7ucCgvmEUr3w/zlGh/bsam"
+			+ "A6nBDRc5EGEELodWIuer8ptPd1yRBoUxFFD/TkYwz3dkhums6ozwk4bb+60SXTUvjiVMCNsVuOzPTyWZONZjM8t5x+Nhp2dntLoCjA4wBR0oW7"
+			+ "tBx9mRtJjscTbUNFreWhcW+BQWGQAtj8vGccGf6tRHHHNQVUMwEw34GGhcF9EnuGpgdfSdaTl4U5lJIrdwye7F3czv0jFyyA2WBmC5rJV0ZY3L"
+			+ "FXKJ63M/CJE1x7uRg0gk+4di5bo2EqSc6/ZORclqDDxb6qGgFkGgjTRMv8ZJYTlMsW3ZpX+iZCAjCJv5+6UhGs3ARh8Yy/5Lq6KD8aLnozA5ts"
+			+ "OsG2YMrgsZahW7eJbd88Sa4Z53fjkrMBNC6872A99Bp0Vqr6w8D+GElrZdguBc4b27IkAa5KXf+el2LeZ6s/iFlKk8/pAXpAWxfYcdZ9g45edq"
+			+ "3IRcV9NAaFJVZdWWY3dquYGQYq5IwnUta8nAunQs2/6ZlRLkWY6DVCjcnC1AM6jkEvsUXr4vcGltuFYqx8TER4ya8+/hmr2PDkSuR9clyGByvx"
+			+ "AP3cFuJP7ZKTApH4WbyqwB+MADL7JcEi8LINVavlqgvNaRo8hI27Ffwa6y1H0R4GKLWroVeXfACta44Gku9lF/TZW11qZqoUCn5R8neTTRpV/p"
+			+ "QZvnggy8jjLnS6e2JJ0EP1uRDvFuDs0peVjfNrbehS1MBqui+V6X5mOXbBnPdqTGgOZz5wtzNeljElMCMGCSqGSIb3DQEJFTEWBBQq95sw4m+W"
+			+ "+l2RktT1eV94j6UgeTAxMCEwCQYFKw4DAhoFAAQUJDTrdVNJYB68YF69vk5DfGYmyA4ECAy8dNoHutheAgIIAA==";
+
+		/// <summary>Samopodpisany certyfikat drugiego podpisującego (CN=Anna Wójt, RSA 1024, hasło "test").</summary>
+		private const string PfxWojta = "MIIGAQIBAzCCBccGCSqGSIb3DQEHAaCCBbgEggW0MIIFsDCCAq8GCSqGSIb3DQEHBqCCAqAwggKcAgEAMIIClQYJKoZIhvcNAQcBMBwGCiqGSI"
+			+ "b3DQEMAQMwDgQIY2JpcUsKDIYCAggAgIICaD0QxeyJdLLhGyARpKF7R1MRIu4sHd/9wo6tHEKQx7HH+0GsFTHQWYRNYG5HvSZQNQHBuTSsuqqk"
+			+ "FMJeXjgpNnVbeiprFGDu9Y5pXQaVdqMJw0Uz5oS3X0chRvDvhK1/hAxu+RgLTPyLhbDHnFomHLbvsSGLTacF5juNb7hUFh0FCq/XfDucL6hCJY"
+			+ "bYrxK8rT7EzbIQg6uXAsvTwvQevlJYVIyVvYbHOSKzJnpGlOb0VdFTuKO4ty5zzU8ZKs/Yv3tCsnQBzVrPx/V1nBEoN94OeKN/SuljH8hUAmg6"
+			+ "0gz1Kd3/DKNKlyv7ouNrmN1HVFB4ARQ4PyRx8N7VxhgryavjXEDj99Lm/lqTf70uvaLdP0yPLpVBBre6X6p/AliAWUjvwu3DP0ajf7YaeOfazJ"
+			+ "nblxPbIFrLJ/IrSPu2mKxEujIqVvpnbUn+iYENUeQsFXzIDJRWIAyPxKycPmKXfM2hWyV45UC2iECqEKVjh63hhpFYqamQ74dRrH1JokTj0YSt"
+			+ "EqXjwIt2iyzBDqhcCGgDFBdruPk+YZXSvJrNzde9htPqVlgC4ExKpeiC/pTy3LRUIltZfQDhPRMkC4XnMw/4cEGbH3+p5FGf9gayd2kHrZLhVx"
+			+ "XOr+RpOk6+4JLLYojqaNcGCvuAbpbB9Yy3NBG2KyAAHuvfwdIYw1lbZxemeGsaAz4n+MNj+H6Bz6jB4GhMNixoajvQuRsniEFn12OBFKKf11UM"
+			+ "aqZDjC0Mw5IUwtmzpY5XpRDyFSULp0lKqr7DS8STHZTPmtjc6Q/oQJUjudTTqL8D/Lz2WgnLcBq0hHmm9S5LiLIwggL5BgkqhkiG9w0BBwGggg"
+			+ "LqBIIC5jCCAuIwggLeBgsqhkiG9w0BDAoBAqCCAqYwggKiMBwGCiqGSIb3DQEMAQMwDgQIuCjDmpMOzJ4CAggABIICgE2riL03w7uxTmCJu3Re"
+			+ "UjBz1JqipUqZYIWiYxYbfyvF8s0jF7vIp67+6B50EeHgZNsu7ID1lBqDHfK3O4JJIxYrQgUGkTrYK/g3ISre4nC75FFyQit1nZMXTsz+kqpTE/"
+			+ "LZEtuXpSmnmAur24D1hsSef+dID+XvNydSFBRlQFI69Sny+CfUc6THE+X5hOHxY4iwOT/Izyw6lxlek2bYD9QorgQk6TyxtkFkprb3u6T4k/IC"
+			+ "uW822T6wKjVcWW7LfMbmiS0OFNjWwNdQP9+GEWENNeL/j4rv0EfTgWtbO4SDRHVA2CxGJCOQCjOrnhSxZnsYHqzo2syj7goM6VsqIlZ0FKmLUu"
+			+ "fjPWmo2vfrdeHZUV0DZZd6Tjxje3cmD5z/VPLIfph2R16D7i+EfVAS1QOXW38CEggrt4V3pNmhlTgIvzKh9tnb0NgxtptFULW6qnp2Lwg7Fkdl"
+			+ "NJEumHzLjksQ74s6HnHznVvAcBbN134yED5FJLU/5jUCzav5PiWCpjn+/pg15y9CL0/TwotQU67WtdtoMGCqHlITn0wM9+i4bHjI8zzw2Z/dI0"
+			+ "6/NPIW270SSuKxx86tR6ABYoAkmFtvYzmxp/Cxgf0SeTIAq6RZL4mcjNf+THxgxndwHFv/fay2rccJQnG6SA4BQiwLwf+7JZV2fan3PV+xy/k0"
+			+ "4kgpFnXZY7lZjEr8c55UNVH6cCeMIES/WiQjybm/wjNnsN54nLT45MltkbHxwUR+JxB7uR9ZkNSkmMpJ4jNDmA9VW4fXdek1K/z2YEpTy1WBl5"
+			+ "iL4jlVVp/JVWoIqZ+fr8ctc9fO5RHipauJ172j4A5XPHCFhqbdUIQTm6AuCNHKaDoxJTAjBgkqhkiG9w0BCRUxFgQUDUqoLV3yGpqcP7CbETyx"
+			+ "lJHvSegwMTAhMAkGBSsOAwIaBQAEFIEfeRPGJ9mxVVpCD6ILW1Fg3iRdBAiiqZAuGfkAJgICCAA=";
+
 		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
 		private readonly SubSystemFactory _poprzedniaFabryka;
 		private readonly List<string> _komunikaty = new List<string>();
@@ -35,6 +79,7 @@ namespace Bestia.Tests.Widok
 		private Guid _gmina = Guid.NewGuid(), _okres, _typ;
 		/// <summary>Odpowiedź na okno dialogowe programu (okno pliku, wyboru); null: okno dostaje "Tak".</summary>
 		private Func<Form, bool> _odpowiedz;
+		private readonly List<X509Certificate2> _certyfikaty = new List<X509Certificate2>();
 
 		public SprawozdaniaPoleceniaTests()
 		{
@@ -56,6 +101,11 @@ namespace Bestia.Tests.Widok
 
 		public void Dispose()
 		{
+			X509Store magazyn = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+			magazyn.Open(OpenFlags.ReadWrite);
+			foreach (X509Certificate2 certyfikat in _certyfikaty)
+				magazyn.Remove(certyfikat);
+			magazyn.Close();
 			_okno.Dispose();
 			_odpowiedzi.Dispose();
 			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
@@ -189,6 +239,217 @@ namespace Bestia.Tests.Widok
 		{
 			DataRow wiersz = Assert.Single(Sprawozdanie.PodajKonkretneSprawozdanie(KoniecRoku, id, typ).DetailDataSourceList[global::Model.Sprawozdania.Rb27s.DDSL_POZYCJE].DetailDataTable.Select());
 			return (decimal)wiersz[NameFactory.sb_Rb27s.DW];
+		}
+
+		/// <summary>Pole ekranu szczegółów o podanej etykiecie.</summary>
+		private static Control Pole(Control ekran, string etykieta)
+		{
+			Label l = TestServer.Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
+			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
+		}
+
+		/// <summary>Jednostka podległa gminy dodana na ekranie jednostek (Administracja / Jednostki / Lista jednostek / Dodaj), zapisana.</summary>
+		private global::Model.Administracja.JednostkaOrganizacyjna JednostkaZEkranu(string nazwa, string typ, string regon)
+		{
+			Control lista = Otworz("Administracja", "Jednostki");
+			Kliknij(lista, "Dodaj");
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
+			Pole(ekran, "Nazwa").Text = nazwa;
+			Pole(ekran, "Nazwa skrócona").Text = nazwa;
+			ComboBox rodzaj = (ComboBox)Pole(ekran, "Typ");
+			rodzaj.SelectedIndex = rodzaj.FindStringExact(typ);
+			foreach (string[] pole in new[] { new[] { "REGON", regon }, new[] { "Kod województwa", "02" }, new[] { "Kod powiatu", "01" }, new[] { "Kod gminy", "01" },
+				new[] { "Typ gminy", "1" }, new[] { "Typ powiatu", "0" }, new[] { "Adresat", nazwa }, new[] { "Kod pocztowy", "00-001" }, new[] { "Miejscowość", "Gmina" },
+				new[] { "Adres", "Szkolna 1" } })
+				Pole(ekran, pole[0]).Text = pole[1];
+			Polecenie(ekran, "_uiZapisz");
+			return (global::Model.Administracja.JednostkaOrganizacyjna)ekran.Element;
+		}
+
+		/// <summary>Kody typów sprawozdań jednostki w okresie, alfabetycznie.</summary>
+		private static string[] Sprawozdania(Guid okres, Guid jednostka)
+		{
+			DataTable sprawozdania = new DataTable();
+			SqlCommand cmd = new SqlCommand(@"SELECT t.slo_Kod FROM sb_Sprawozdanie INNER JOIN ad_Slownik t ON t.slo_ID = spr_TypSprawozdania_slo_ID
+				WHERE spr_oks_ID = @okres AND spr_jst_ConstID = @jst", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@okres", okres);
+			cmd.Parameters.AddWithValue("@jst", jednostka);
+			new SqlDataAdapter(cmd).Fill(sprawozdania);
+			return sprawozdania.Rows.Cast<DataRow>().Select(r => (string)r[0]).OrderBy(k => k, StringComparer.Ordinal).ToArray();
+		}
+
+		/// <summary>
+		/// Jednostki podległe gminy (JB i ZB) dodane na ekranie jednostek (z błędnym numerem REGON jednostka się nie zapisuje):
+		/// "Uzupełnij sprawozdania" z menu okresu tworzy sprawozdania gminy i obu jednostek i otwiera listę okresu.
+		/// </summary>
+		[Fact]
+		public void Uzupelnij_sprawozdania_z_menu_okresu_tworzy_sprawozdania_gminy_i_jednostek_dodanych_na_ekranie()
+		{
+			global::Model.Administracja.JednostkaOrganizacyjna szkola = JednostkaZEkranu("Szkoła Podstawowa", "JB", "123456789");
+			Assert.Contains(szkola.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Nieprawidłowy numer REGON");
+			Control ekran = Zakladki.SelectedTab.Controls[0];
+			Pole(ekran, "REGON").Text = "123456785";
+			Polecenie(ekran, "_uiZapisz");
+			Guid jb = szkola.ConstID, zb = JednostkaZEkranu("Zakład Gospodarki Komunalnej", "ZB", "000123458").ConstID;
+
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Sprawozdania");
+			TreeNode okres = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == "Wszystko").Nodes.Cast<TreeNode>().Single(w => w.Text == "2025").Nodes.Cast<TreeNode>().Single();
+			nawigator.PodajMenu(nawigator.PodajPozycje(okres)).Items.Cast<ToolStripItem>().Single(p => p.Text == "Uzupełnij sprawozdania").PerformClick();
+			Application.DoEvents();
+
+			ListaSprawozdan lista = (ListaSprawozdan)Assert.IsType<global::Widok.Sprawozdania.ListaSprawozdanContent>(Zakladki.SelectedTab.Controls[0]).Lista;
+			Guid kwartal = (Guid)lista.ParamOkresID;
+			Assert.Equal(new[] { "Rb-27s", "Rb-27s", "Rb-27zz", "Rb-27zz", "Rb-28s", "Rb-28s", "Rb-N", "Rb-N", "Rb-NDS", "Rb-NDS", "Rb-UZ", "Rb-UZ", "Rb-Z", "Rb-Z" }, Sprawozdania(kwartal, _gmina));
+			Assert.Equal(new[] { "Rb-27s", "Rb-28s", "Rb-N", "Rb-Z" }, Sprawozdania(kwartal, jb));
+			Assert.Equal(new[] { "Rb-30s" }, Sprawozdania(kwartal, zb));
+			Assert.Equal(19, lista.Tabela.Rows.Count);
+		}
+
+		/// <summary>Certyfikat z kluczem dodany do magazynu użytkownika tak, jak użytkownik Mono go importuje (certmgr).</summary>
+		private X509Certificate2 Podpisujacy(string pfx)
+		{
+			string plik = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pfx");
+			File.WriteAllBytes(plik, Convert.FromBase64String(pfx));
+			try
+			{
+				using (System.Diagnostics.Process certmgr = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("certmgr", "-add -c -p test My " + plik) { UseShellExecute = false, RedirectStandardOutput = true }))
+				{
+					certmgr.StandardOutput.ReadToEnd();
+					certmgr.WaitForExit();
+				}
+				X509Certificate2 certyfikat = new X509Certificate2(plik, "test");
+				_certyfikaty.Add(certyfikat);
+				return certyfikat;
+			}
+			finally
+			{
+				File.Delete(plik);
+			}
+		}
+
+		/// <summary>Sprawozdanie otwarte z listy okresu (jej zakładka wybrana) przyciskiem Edytuj na jego wierszu.</summary>
+		private Control OtworzZListy(Control lista, Guid id)
+		{
+			Zakladki.SelectedTab = (TabPage)lista.Parent;
+			Janus.Windows.GridEX.GridEX siatka = (Janus.Windows.GridEX.GridEX)lista.Controls.Find("uiGrid", true)[0];
+			siatka.CurrentRow = siatka.GetRows().Single(w => id.Equals(w.GetValue(NameFactory.sb_Sprawozdanie.ID)));
+			Kliknij(lista, "Edytuj");
+			return Zakladki.SelectedTab.Controls[0];
+		}
+
+		/// <summary>Status zaznaczony w siatce statusów ekranu sprawozdania, jak kliknięciem jego pola.</summary>
+		private static void Status(Control ekran, string nazwa)
+		{
+			Janus.Windows.GridEX.GridEX statusy = (Janus.Windows.GridEX.GridEX)ekran.Controls.Find("_uiCechyGrid", true)[0];
+			statusy.CurrentRow = statusy.GetRows().Single(w => nazwa.Equals(w.GetValue(NameFactory.ad_Slownik.Nazwa)));
+			statusy.CurrentColumn = statusy.RootTable.Columns["Zaznacz"];
+			Assert.True(statusy.BeginEdit());
+			Application.DoEvents();
+		}
+
+		private static void Kliknij(Control ekran, string tekst)
+		{
+			((IButtonControl)TestServer.Potomne(ekran).First(b => b is IButtonControl && b.Text == tekst)).PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>
+		/// SP-1 i Rb-27S gminy z uzupełnionego okresu, w statusie "Do podpisu", podpisuje na ekranie sprawozdania dwóch
+		/// podpisujących (certyfikaty z magazynu użytkownika, rola w SignerRolesForm); ten sam certyfikat drugi raz jest
+		/// odrzucony. Podpisany PDF SP-1 (raport narzędzia raportowego z wierszami sprawozdania) zapisuje "Eksport do PDF" listy.
+		/// </summary>
+		[Fact]
+		public void SP1_i_Rb27S_podpisuje_dwoch_podpisujacych_a_podpisany_PDF_SP1_zapisuje_sie_z_listy_okresu()
+		{
+			X509Certificate2 skarbnik = Podpisujacy(PfxSkarbnika), wojt = Podpisujacy(PfxWojta);
+			X509Certificate2 podpisujacy = null;
+			List<string> role = new List<string>();
+			string katalog = Path.Combine(Path.GetTempPath(), "pdf_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(katalog);
+			DataSet dane = null;
+			global::Velletec.Utils.ReportTool.Model.BeforeDataBindEventHandler raport = (o, a) => dane = a.Data;
+			global::Velletec.Utils.ReportTool.ReportEngine.BeforeDataBind += raport;
+			_odpowiedz = delegate(Form f)
+			{
+				if (f.Text == "Wybierz certyfikat")
+				{
+					ListBox certyfikaty = TestServer.Potomne(f).OfType<ListBox>().Single();
+					certyfikaty.SelectedIndex = certyfikaty.Items.Cast<string>().ToList().FindIndex(c => c.StartsWith(podpisujacy.Subject));
+					f.DialogResult = DialogResult.OK;
+					return true;
+				}
+				if (f is SignerRolesForm)
+				{
+					ListBox lista = TestServer.Potomne(f).OfType<ListBox>().Single();
+					role.Add(((global::Model.Administracja.PodpisXades.SignRole)lista.SelectedItem).Name);
+					TestServer.Potomne(f).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == "OK").PerformClick();
+					return true;
+				}
+				if (f is global::Widok.Sprawozdania.WyborEksportuPDF)
+				{
+					((RadioButton)f.Controls.Find("_uiRadioButtonWszystkie", true)[0]).Checked = true;
+					((Janus.Windows.EditControls.UIButton)f.Controls.Find("_uiOKButton", true)[0]).PerformClick();
+					return true;
+				}
+				if (f.Text != "Browse For Folder")
+					return false;
+				f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(p => p.GetValue(f)).OfType<FolderBrowserDialog>().Single().SelectedPath = katalog;
+				TestServer.Potomne(f).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+				return true;
+			};
+			try
+			{
+				DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Sprawozdania");
+				TreeNode kwartal = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == "Wszystko").Nodes.Cast<TreeNode>().Single(w => w.Text == "2024").Nodes.Cast<TreeNode>().Single();
+				nawigator.PodajMenu(nawigator.PodajPozycje(kwartal)).Items.Cast<ToolStripItem>().Single(p => p.Text == "Uzupełnij sprawozdania").PerformClick();
+				Application.DoEvents();
+				Control lista = Zakladki.SelectedTab.Controls[0];
+				SlownikHelper sh = SlownikHelper.GetInstance();
+				Guid sp1 = Guid.Empty;
+				foreach (string kod in new[] { "SP-1", "Rb-27s" })
+				{
+					SqlCommand cmd = new SqlCommand("SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_Jednostkowe = 1 AND spr_TypSprawozdania_slo_ID = @typ", AbstractMSSQLWrapper.Connection);
+					cmd.Parameters.AddWithValue("@okres", _okres);
+					cmd.Parameters.AddWithValue("@typ", sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, kod));
+					Guid id = (Guid)cmd.ExecuteScalar();
+					sp1 = sp1 == Guid.Empty ? id : sp1;
+					Control ekran = OtworzZListy(lista, id);
+					Status(ekran, "Do podpisu");
+					Polecenie(ekran, "_uiZapisz");
+					_komunikaty.Clear();
+					foreach (X509Certificate2 certyfikat in new[] { skarbnik, wojt, skarbnik })
+					{
+						podpisujacy = certyfikat;
+						Kliknij(ekran, "Podpisz");
+					}
+
+					Assert.Contains(_komunikaty, k => k.StartsWith("Sprawozdanie zostało już wcześniej podpisane przy użyciu tego certyfikatu !"));
+					Assert.DoesNotContain(_komunikaty, k => k == "Status sprawozdania nie pozwala na zarządzanie jego podpisami.");
+					cmd = new SqlCommand("SELECT COUNT(*) FROM ad_PodpisXades WHERE pxs_Sprawozdanie_spr_ID = @id", AbstractMSSQLWrapper.Connection);
+					cmd.Parameters.AddWithValue("@id", id);
+					Assert.Equal(2, Convert.ToInt32(cmd.ExecuteScalar()));
+				}
+				// Raport SP-1 podpisanego PDF: wiersze części sprawozdania.
+				SqlCommand wiersze = new SqlCommand(@"SELECT (SELECT COUNT(*) FROM sb_SP1na WHERE sp1na_spr_ID = @id) + (SELECT COUNT(*) FROM sb_SP1ra WHERE sp1ra_spr_ID = @id)
+					+ (SELECT COUNT(*) FROM sb_SP1la WHERE sp1la_spr_ID = @id)", AbstractMSSQLWrapper.Connection);
+				wiersze.Parameters.AddWithValue("@id", sp1);
+				Assert.Equal(Convert.ToInt32(wiersze.ExecuteScalar()), dane.Tables["Tabela"].Rows.Count);
+				Assert.NotEmpty(dane.Tables["Tabela"].Rows);
+				Assert.Equal(new[] { "Skarbnik", "Skarbnik", "Skarbnik", "Skarbnik", "Skarbnik", "Skarbnik" }, role);
+
+				Zakladki.SelectedTab = (TabPage)lista.Parent;
+				Polecenie(lista, "_uiEksportPDF");
+
+				Assert.Contains("Zapisano pliki PDF podpisanych sprawozdań: 1.", _komunikaty);
+				PDFSignDll.PDFSign pdf = new PDFSignDll.PDFSign(null);
+				pdf.LoadPDFDocument(Assert.Single(Directory.GetFiles(katalog)));
+				Assert.Equal(new[] { "CN=Jan Skarbnik", "CN=Anna Wójt" }, pdf.DocumentProperties.DigitalSignatures.Select(p => p.DigitalSignatureCertificate.Subject));
+			}
+			finally
+			{
+				global::Velletec.Utils.ReportTool.ReportEngine.BeforeDataBind -= raport;
+				Directory.Delete(katalog, true);
+			}
 		}
 
 		[Fact]

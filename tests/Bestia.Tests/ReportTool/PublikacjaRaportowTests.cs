@@ -75,7 +75,7 @@ namespace Bestia.Tests.ReportTool
 				BestiaObjectViewer.DisplayObject(new ListaSzablonyRaporty());
 				Application.DoEvents();
 				UiReportList lista = TestServer.Potomne(zakladki.SelectedTab).OfType<UiReportList>().Single();
-				TreeNode grupa = TestServer.Potomne(lista).OfType<TreeView>().Single().Nodes[0];
+				TreeNode grupa = TestServer.Potomne(lista).OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == "Finanse");
 				KliknijWMenu(lista, grupa.Nodes[0], "ctReportMenu", "Publikuj");
 				Assert.Contains("Raport został opublikowany na zdalnym serwerze!", komunikaty);
 

@@ -268,6 +268,18 @@ namespace Bestia
 		}
 
 		/// <summary>
+		/// Obiekt zawartości jest aktywny (IsActive), gdy jej zakładka jest wybrana: wtedy odświeża dane,
+		/// których odświeżenie odłożył, będąc w tle (RozpocznijOdswiezanieDanych).
+		/// </summary>
+		protected override void ZawartoscWidoczna(AbstractContent content, bool widoczna)
+		{
+			AbstractDomainClass obiekt = content is BestiaListContentUI ? ((BestiaListContentUI)content).Lista
+				: content is BestiaDetailedContent ? (AbstractDomainClass)((BestiaDetailedContent)content).Element : null;
+			if (obiekt != null && obiekt.IsActive != widoczna)
+				obiekt.IsActive = widoczna;
+		}
+
+		/// <summary>
 		/// Okna dialogowe obiektów dziedzinowych pokazywane na tle okna głównego.
 		/// </summary>
 		private void DomainDialogE(object sender, DomainDialogEventArgs e)

@@ -18,7 +18,26 @@ namespace PelveVia.Ui
             _uiZawartosci = new TabControl();
             _uiZawartosci.Dock = DockStyle.Fill;
             _uiZawartosci.ShowToolTips = true;
+            _uiZawartosci.SelectedIndexChanged += new EventHandler(_uiZawartosci_SelectedIndexChanged);
             this.Controls.Add(_uiZawartosci);
+        }
+
+        /// <summary>
+        /// Po zmianie wybranej zakładki każda zawartość dowiaduje się, czy jest teraz widoczna.
+        /// </summary>
+        private void _uiZawartosci_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            foreach (TabPage p in _uiZawartosci.TabPages)
+                foreach (Control c in p.Controls)
+                    if (c is AbstractContent)
+                        ZawartoscWidoczna((AbstractContent)c, p == _uiZawartosci.SelectedTab);
+        }
+
+        /// <summary>
+        /// Zawartość w wybranej zakładce (widoczna) albo nie (w innej zakładce, zamknięta).
+        /// </summary>
+        protected virtual void ZawartoscWidoczna(AbstractContent content, bool widoczna)
+        {
         }
 
         /// <summary>
@@ -49,6 +68,7 @@ namespace PelveVia.Ui
             page.Controls.Add(content);
             content.CaptionOnTabChanged += delegate { page.Text = content.CaptionOnTab; };
             content.CaptionChanged += delegate { page.ToolTipText = content.Caption; };
+            content.Disposed += delegate { ZawartoscWidoczna(content, false); };
             _uiZawartosci.TabPages.Add(page);
             _uiZawartosci.SelectedTab = page;
         }

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DBWrapper.ACL;
+using Janus.Windows.GridEX;
+using Model.Administracja;
+using Model.Common;
+using Velletec.Library.DbWrapper;
+using Velletec.Library.UserAccess;
+using Widok.Common;
+using Bestia.Tests.Model;
+using Xunit;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Listy w zakładkach okna głównego JST, za krokiem licencji: wybór jednostek sesji (jednostka licencji poza listą
+	/// panelu jednostek) i odświeżanie listy, której dane zmieniły się, gdy była pokazana albo w tle.
+	/// </summary>
+	[Collection("Database")]
+	public class OdswiezanieListTests : IDisposable
+	{
+		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
+		private SubSystemFactory _poprzedniaFabryka;
+		private global::Bestia.MainForm _okno;
+		private TabControl _zakladki;
+
+		public OdswiezanieListTests()
+		{
+			// Pytania (MessageBox okna głównego, np. o zapis przy zamykaniu ekranu) dostają odpowiedź "Tak".
+			_odpowiedzi.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					f.DialogResult = DialogResult.Yes;
+			};
+			_odpowiedzi.Start();
+			TestServer.CreateProgramDatabase("bestia_odswiezanie_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			// Jednostka licencji (gmina, odbiorca JST) z dostępem roli administratora, jak po kroku licencji; rok budżetowy od MF.
+			Guid gmina = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_KodGUS, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd)
+					VALUES (@jst, @jst, N'Gmina testowa', N'0201011', @typ, @odbiorca, '20000101');
+				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0);
+				INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@jst", gmina);
+			cmd.Parameters.AddWithValue("@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyJst, "G"));
+			cmd.Parameters.AddWithValue("@odbiorca", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "JST"));
+			cmd.ExecuteNonQuery();
+			LicencjaTestowa.Ustaw(gmina, Licencja.TypJednostkiEnum.JST);
+			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(new JstFactory());
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			Manager.Acl.LoggedUser.Role.SetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, AclPrivilege.Allow, gmina);
+			OknoGlowne();
+		}
+
+		public void Dispose()
+		{
+			_okno.Close();
+			_okno.Dispose();
+			_odpowiedzi.Dispose();
+			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
+			Licencja.Reset();
+		}
+
+		/// <summary>Jak po zalogowaniu: jednostki sesji wybrane od nowa, okno główne.</summary>
+		private void OknoGlowne()
+		{
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+			LicencjaTestowa.WybierzJednostkiSesji();
+			_okno = new global::Bestia.MainForm();
+			_okno.Show();
+			_zakladki = _okno.Controls.OfType<TabControl>().Single();
+		}
+
+		/// <summary>Pozycja menu węzła drzewka modułu, kliknięta; zwraca ekran wybranej zakładki.</summary>
+		private Control Kliknij(string modul, string wezel, string pozycjaMenu)
+		{
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
+			TreeNode wezelDrzewa = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>()
+				.SelectMany(w => w.Nodes.Cast<TreeNode>().Prepend(w)).First(w => w.Text == wezel);
+			nawigator.PodajMenu(nawigator.PodajPozycje(wezelDrzewa)).Items.Cast<ToolStripItem>().Single(i => i.Text == pozycjaMenu).PerformClick();
+			Application.DoEvents();
+			return _zakladki.SelectedTab.Controls[0];
+		}
+
+		private static string[] Wiersze(Control lista, string kolumna)
+		{
+			return ((GridEX)lista.Controls.Find("uiGrid", true)[0]).GetRows().Select(w => Convert.ToString(((DataRowView)w.DataRow)[kolumna])).ToArray();
+		}
+
+		private static void Zapisz(Control ekran)
+		{
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(p => p.Name == "_uiZapisz").PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>„Dodaj” listy dokumentów, „Uchwała budżetowa”: ekran nowej uchwały z numerem, zapisany i zamknięty.</summary>
+		private void NowaUchwala(Control lista, string numer)
+		{
+			Func<ToolStripItem, IEnumerable<ToolStripItem>> zPodmenu = null;
+			zPodmenu = p => new[] { p }.Concat(p is ToolStripDropDownItem ? ((ToolStripDropDownItem)p).DropDownItems.Cast<ToolStripItem>().SelectMany(zPodmenu) : new ToolStripItem[0]);
+			TestServer.Potomne(lista).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).SelectMany(zPodmenu)
+				.First(p => p.Name.StartsWith("_uiNowy,") && p.Text == "UchwalaBudzetowa").PerformClick();
+			Application.DoEvents();
+			Control ekran = Assert.IsType<global::Widok.Uchwaly.DokumentContent>(_zakladki.SelectedTab.Controls[0]);
+			TestServer.Kontrolka<Control>(ekran, "uiNumerTxt").Text = numer;
+			Zapisz(ekran);
+			((global::PelveVia.Ui.AbstractContent)ekran).Close();
+			Application.DoEvents();
+		}
+
+		private void KliknijLink(string nazwa)
+		{
+			LinkLabel link = TestServer.Kontrolka<LinkLabel>(TestServer.Potomne(_okno).OfType<global::Bestia.ContextNavigator>().Single(), nazwa);
+			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+			Application.DoEvents();
+		}
+
+		/// <summary>
+		/// Lista w wybranej zakładce odświeża się, gdy panel jednostek zmienia zaznaczenie (Uchwały); lista w tle, której
+		/// dane zmienił zapis w innej zakładce, odświeża się, gdy jej zakładka zostaje wybrana (Analiza).
+		/// </summary>
+		[Fact]
+		public void Lista_w_zakladce_odswieza_sie_po_zmianie_jednostek_i_po_zapisie_w_innej_zakladce()
+		{
+			Control dokumenty = Kliknij("Uchwały", "2026", "Lista dokumentów");
+			NowaUchwala(dokumenty, "I/1/2026");
+			KliknijLink("_uiUnSelectAll");
+			Assert.Empty(Wiersze(dokumenty, "pl_Numer"));
+			KliknijLink("_uiSelectAll");
+			Assert.Equal(new[] { "I/1/2026" }, Wiersze(dokumenty, "pl_Numer"));
+
+			Control kategorie = Kliknij("Analiza", "Kategorie", "Lista kategorii");
+			TabPage zakladkaKategorii = _zakladki.SelectedTab;
+			((IButtonControl)kategorie.Controls.Find("uiDodajButton", true)[0]).PerformClick();
+			Application.DoEvents();
+			BestiaSzczegolyContentUI kategoria = Assert.IsType<BestiaSzczegolyContentUI>(_zakladki.SelectedTab.Controls[0]);
+			foreach (Label etykieta in TestServer.Potomne(kategoria).OfType<Label>().Where(l => l.Text == "Symbol" || l.Text == "Nazwa"))
+				etykieta.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == etykieta.Top - 3).Text = "K1";
+			Zapisz(kategoria);
+			Assert.DoesNotContain("K1", Wiersze(kategorie, "kat_Symbol"));
+			_zakladki.SelectedTab = zakladkaKategorii;
+			Application.DoEvents();
+			Assert.Contains("K1", Wiersze(kategorie, "kat_Symbol"));
+		}
+	}
+}

@@ -976,10 +976,7 @@ namespace Model.Administracja
                 formatEnd = "yyyy-01-01";
             }
 
-            // The list never includes the main unit itself: rows whose ConstID equals the licence
-            // ConstID are filtered out here and are only reachable through PodajJednostkeGlowna.
             this._jstDV.RowFilter = DBWrapper.NameFactory.ad_Jednostka.DataOd + "<=#" + this._dataSlownika.ToString(formatStart) + "# AND (" + DBWrapper.NameFactory.ad_Jednostka.DataDo + ">=#" + this._dataSlownika.ToString(formatEnd) + "# OR " + DBWrapper.NameFactory.ad_Jednostka.DataDo + " IS NULL)";
-            this._jstDV.RowFilter += " and " + DBWrapper.NameFactory.ad_Jednostka.ConstID + " <> '" + Model.Common.Licencja.Instance.ConstID.ToString() + "'";
 
 
             DataView dvTemplate = new DataView(this._jst);
@@ -989,6 +986,9 @@ namespace Model.Administracja
             DataView dvTemplate2 = new DataView(this._jst);
             dvTemplate2.RowFilter = this._jstDV.RowFilter;
             dvTemplate2.Sort = DBWrapper.NameFactory.ad_Jednostka.ConstID;
+            // The list never includes the main unit itself: rows whose ConstID equals the licence
+            // ConstID are filtered out here and are only reachable through PodajJednostkeGlowna.
+            this._jstDV.RowFilter += " and " + DBWrapper.NameFactory.ad_Jednostka.ConstID + " <> '" + Model.Common.Licencja.Instance.ConstID.ToString() + "'";
 
             // Ticked rows that fall outside the new date window are unticked. The tick then moves
             // to the row in the window that shares the same ConstID, so the selection follows the
@@ -1016,7 +1016,11 @@ namespace Model.Administracja
         /// </summary>
         private void ustawJstTable()
         {
+            // Jednostka licencji, której nie ma na liście, jest zaznaczona w wersji z dnia słownika.
+            foreach (DataRowView drv in this.PodajJednostkeGlowna())
+                drv.Row["Zaznacz"] = true;
             this._uaktualnijRowFilter();
+            this._jstDB.UpdateRows(this._jst.Select("Zaznacz=true"));
 
             // ustaw readonly
             foreach (DataColumn col in this._jst.Columns)

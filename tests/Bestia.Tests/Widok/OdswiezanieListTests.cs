@@ -120,6 +120,21 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
+		/// W JST z samą jednostką licencji lista dokumentów roku pokazuje jej uchwałę od pierwszego otwarcia w nowej
+		/// sesji, bez zaznaczania jednostek w panelu.
+		/// </summary>
+		[Fact]
+		public void Lista_dokumentow_JST_pokazuje_od_razu_uchwale_jednostki_licencji()
+		{
+			NowaUchwala(Kliknij("Uchwały", "2026", "Lista dokumentów"), "I/1/2026");
+			_okno.Close();
+			_okno.Dispose();
+
+			OknoGlowne();
+			Assert.Equal(new[] { "I/1/2026" }, Wiersze(Kliknij("Uchwały", "2026", "Lista dokumentów"), "pl_Numer"));
+		}
+
+		/// <summary>
 		/// Lista w wybranej zakładce odświeża się, gdy panel jednostek zmienia zaznaczenie (Uchwały); lista w tle, której
 		/// dane zmienił zapis w innej zakładce, odświeża się, gdy jej zakładka zostaje wybrana (Analiza).
 		/// </summary>

@@ -53,11 +53,9 @@ namespace DBWrapper.Administracja
 
             // Pobranie wszystkich wzorców
             SqlCommand AdapterWzorzec =
-              new SqlCommand(@"SELECT wpfw_ID, wpfw_DlaTabeli, wpfw_RokOd, wpfw_RokDo
+              new SqlCommand(@"SELECT wpfw_ID, wpfw_DlaTabeli, wpfw_RokOd, wpfw_RokDo, wpfw_Kod, wpfw_DataOd, wpfw_DataDo, wpfw_rzp_ID
                 FROM uch_WPFWzorzec");
-            // Only four columns are read here, while the insert and update below also write
-            // wpfw_Kod, the two dates and wpfw_rzp_ID, so rows from GetWzorzec lack the columns
-            // those methods read by index.
+            // The columns in table order, which the insert and update below read by index.
             setExtendedSelectCommand("Wzorzec", AdapterWzorzec, "wpfw_ID");
 
             // Pobranie rozporz¹dzeñ
@@ -325,7 +323,7 @@ namespace DBWrapper.Administracja
 
         /// <summary>
         /// Writes every column of the row back by index, 0 ID to 7 rzp_ID; the row must have the
-        /// full table column order, which the "Wzorzec" select does not provide.
+        /// full table column order, as the "Wzorzec" select gives it.
         /// </summary>
         public void UpdateWzorzecRow(DataRow row)
         {

@@ -316,12 +316,12 @@ namespace Model.UchwalyWPF
 
         public bool TestConnection(Boolean showResult)
         {
-            OleDbConnection cn = new OleDbConnection(ConnectionString);
             try
             {
 
                 // Success means the connection opened. Any exception counts as failure, and its
                 // details are not shown.
+                OleDbConnection cn = new OleDbConnection(ConnectionString);
                 cn.Open();
                 if (cn.State == ConnectionState.Open)
                     cn.Close();
@@ -368,6 +368,10 @@ namespace Model.UchwalyWPF
             }
             catch (OleDbException)
             {
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no OleDb: no columns, as when the source can't be read.
             }
 
             // Returns null both when the query fails with an OleDbException and when it has no

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Windows.Forms;
+using Janus.Windows.UI.CommandBars;
 using Model.Administracja;
 using PelveVia.Ui;
 using Widok.Common;
@@ -7,13 +8,19 @@ using Widok.Common;
 namespace Widok.Administracja
 {
 	/// <summary>
-	/// Lista szablonów importu danych kontrolnych: "Dodaj" daje wybór wzorca, według którego powstaje nowy szablon.
+	/// Lista szablonów importu danych kontrolnych: "Dodaj" daje wybór wzorca, według którego powstaje nowy szablon;
+	/// "Importuj zaznaczonym szablonem" otwiera zaznaczony szablon do importu.
 	/// </summary>
 	public class ListaSzablonowImportuDanychKontrolnychContent : BestiaListContentUI
 	{
 		public ListaSzablonowImportuDanychKontrolnychContent(ListaSzablonowImportuDanychKontrolnych lista, AbstractContent parent)
 			: base(lista, parent)
 		{
+			UICommand importuj = new UICommand("_uiImportuj", "Importuj zaznaczonym szablonem");
+			importuj.Icon = Resources.IconManager.GetIcon("import.ico");
+			uiCommandManager.Commands.Add(importuj);
+			_uiPlik.Commands.Add(new UICommand("_uiImportuj", "Importuj zaznaczonym szablonem"));
+			_uiToolBar.Commands.Add(new UICommand("_uiImportuj", "Importuj zaznaczonym szablonem"));
 		}
 
 		protected override void Dodaj()
@@ -27,6 +34,13 @@ namespace Widok.Administracja
 			}
 			uiDodajButton.ContextMenuStrip = wzorce;
 			wzorce.Show(uiDodajButton, 0, uiDodajButton.Height);
+		}
+
+		protected override void uiCommandManager_CommandClick(object sender, CommandEventArgs e)
+		{
+			base.uiCommandManager_CommandClick(sender, e);
+			if (e.Command.Key == "_uiImportuj")
+				BestiaObjectViewer.DisplayObject(((ListaSzablonowImportuDanychKontrolnych)_lista).Importuj(), this);
 		}
 	}
 }

@@ -507,7 +507,7 @@ namespace Widok.Administracja
             Group4.Text = "Powiazania";
             Group1.Container = true;
             Group1.ContainerControl = this.explorerBarContainerControl1;
-            Group1.ContainerHeight = 54;
+            Group1.ContainerHeight = 150;
             Group1.Key = "Group1";
             Group1.Text = "Wzorce";
             Group5.Container = true;
@@ -519,7 +519,7 @@ namespace Widok.Administracja
             Group5.Text = "Przejścia wzorca";
             Group2.Container = true;
             Group2.ContainerControl = this.explorerBarContainerControl2;
-            Group2.ContainerHeight = 54;
+            Group2.ContainerHeight = 150;
             Group2.Key = "Group2";
             Group2.Text = "Pozycje Wzorca";
             this.bestiaExplorerBar1.Groups.AddRange(new Janus.Windows.ExplorerBar.ExplorerBarGroup[] {

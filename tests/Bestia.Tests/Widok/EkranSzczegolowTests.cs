@@ -183,7 +183,7 @@ namespace Bestia.Tests.Widok
 			dodaj.PerformClick();
 			dodaj.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(p => p.Text == "Arkusz Excel").PerformClick();
 			Application.DoEvents();
-			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(_okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0]);
+			BestiaSzczegolyContentUI ekran = Assert.IsType<global::Widok.Administracja.SzablonImportuDanychKontrolnychContent>(_okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0]);
 			SzablonImportuDanychKontrolnych szablon = Assert.IsType<SzablonImportuDanychKontrolnych>(ekran.Element);
 			Pole(ekran, "Nazwa").Text = "Dotacje z arkusza";
 			Zapisz(ekran);

@@ -73,7 +73,6 @@ namespace Widok.Common
 			_bindingManager = new BindingManager(_lista);
 			_bindingManager.Add(new JanusGridRowsPrimaryKeysBinder(uiGrid, _lista.BindowalneWlasciwosci_SelectedRowsGuid));
 			this.Closed += new CloseContentEventHandler(BestiaListContentUI_Closed);
-			this.VisibleChanged += new EventHandler(BestiaListContentUI_VisibleChanged);
 		}
 
 		/// <summary>
@@ -472,15 +471,6 @@ namespace Widok.Common
 			}
 		}
 
-		/// <summary>
-		/// Lista widoczna na ekranie jest aktywna: odświeżenie odłożone, gdy jej zakładka była ukryta
-		/// (RozpocznijOdswiezanieDanych), wykonuje się, gdy wraca na ekran; lista zamkniętego ekranu nie jest aktywna.
-		/// </summary>
-		private void BestiaListContentUI_VisibleChanged(object sender, EventArgs e)
-		{
-			_lista.IsActive = Visible;
-		}
-
 		private void BestiaListContentUI_Closed(object sender, CloseContentEventArgs e)
 		{
 			_lista.DomainDlg -= new DomainDialogEventHandler(DomainDialogE);
@@ -493,8 +483,6 @@ namespace Widok.Common
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && _lista != null)
-				_lista.IsActive = false;
 			if (disposing && components != null)
 				components.Dispose();
 			base.Dispose(disposing);

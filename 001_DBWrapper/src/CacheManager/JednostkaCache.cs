@@ -19,6 +19,12 @@ namespace DBWrapper.CacheManager
 		{
 		}
 
+		/// <summary>
+		/// Makes the wrapper that builds the session's tables: the installation's own
+		/// (SubSystemFactory.MakeDBJednostkaCache, set by the model), else DBJednostkaCache.
+		/// </summary>
+		public static Func<DBJednostkaCache> Wrapper = () => new DBJednostkaCache();
+
 		public static JednostkaCache Instance
 		{
 			get
@@ -44,7 +50,7 @@ namespace DBWrapper.CacheManager
 		/// </summary>
 		public void StworzListe()
 		{
-			DBJednostkaCache db = new DBJednostkaCache();
+			DBJednostkaCache db = Wrapper();
 			db.Stworz(Guid.Empty, Rola(), DBWrapper.ACL.JednostkaOrganizacyjna.Domain.Id, Maska());
 			_tabelaJednostek = db.getJednostki();
 		}
@@ -59,7 +65,7 @@ namespace DBWrapper.CacheManager
 				StworzListe();
 				return;
 			}
-			DBJednostkaCache db = new DBJednostkaCache();
+			DBJednostkaCache db = Wrapper();
 			db.Odswiez(Guid.Empty, Rola(), DBWrapper.ACL.JednostkaOrganizacyjna.Domain.Id, Maska());
 			_tabelaJednostek = db.getJednostki();
 		}

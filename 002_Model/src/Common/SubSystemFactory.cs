@@ -17,6 +17,12 @@ namespace Model.Common
     {
         // ABSTRACT FACTORY tylko raz na cały program
         private static SubSystemFactory _concretFactory;
+
+        static SubSystemFactory()
+        {
+            DBWrapper.CacheManager.JednostkaCache.Wrapper = () => _concretFactory != null ? _concretFactory.MakeDBJednostkaCache() : new DBJednostkaCache();
+        }
+
         /// <summary>
         /// Must be set once at startup before any read. Reading before it is set throws, and
         /// setting it a second time throws, so the first factory stays for the whole run.

@@ -52,8 +52,12 @@ namespace Model.Uchwaly
 			get
 			{
 			    // Lists only units whose type is one of the five dictionary types collected in the
-			    // constructor.
-			    return Administracja.jstSelector.GetInstance().PodajZaznaczone(typyJednostek);
+			    // constructor. jstSelector keeps the licensed unit off its list: a JST's own programme
+			    // gets it as Zadanie.SlownikJednostek does.
+			    DataView jednostki = Administracja.jstSelector.GetInstance().PodajZaznaczone(typyJednostek);
+			    if (Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JST)
+			        jednostki.RowFilter = "(" + jednostki.RowFilter + ") OR (" + Administracja.jstSelector.GetInstance().PodajJednostkeGlowna().RowFilter + ")";
+			    return jednostki;
 			}
 		}
 

@@ -6,6 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using Janus.Windows.UI.CommandBars;
 using Model.Administracja;
 using Model.Common;
 using PelveVia.Ui;
@@ -23,13 +24,17 @@ namespace Widok.Common
 		/// Pola ekranu klasy (także klas pochodnych): "[Etykieta=]Właściwość[:Słownik[:kolumna nazwy[:kolumna ID[:Właściwość/kolumna]]]]"
 		/// (ostatnia część: druga właściwość dostaje kolumnę wybranej pozycji),
 		/// gdzie słownik to właściwość obiektu (DataView, DataTable) albo "kod.[SlownikHelper.Kod]";
-		/// "#Właściwość" to tabela wierszy (DataTable, DataView, lista), "*Właściwość" to obiekt, którego
-		/// wszystkie właściwości są polami, "!Metoda" przygotowuje obiekt do pokazania.
+		/// "#Właściwość" to tabela wierszy (DataTable, DataView, lista; Lista: jej Tabela), "*Właściwość" to obiekt, którego
+		/// wszystkie właściwości są polami, "!Metoda" przygotowuje obiekt do pokazania, "+Polecenie=Metoda" to
+		/// polecenie menu Edycja otwierające obiekt, który metoda zwraca.
 		/// </summary>
 		private static readonly Dictionary<string, string[]> _pola = new Dictionary<string, string[]>
 		{
 			{ "Model.Administracja.Prawa", new[] { "#AktualnePrawa" } },
 			{ "Model.Administracja.AbstractPrawa", new[] { "#Tabela" } },
+			{ "Model.Administracja.PrawaJednostki", new[] { "#Jednostki" } },
+			{ "Model.Administracja.Paragraf", new[] { "Symbol", "Tekst", "Uwagi", "Rozporządzenie=RozporzadzenieID:DostepneRozporzadzenia:rozp_DziennikUstaw:rozp_ID",
+				"Data od=DataOd", "Data do=DataDo" } },
 			{ "Model.Administracja.Opcje", new[] { "*Options" } },
 			{ "Model.Administracja.JednostkaOrganizacyjna", new[] { "Nazwa", "Nazwa skrócona=NazwaSkr", "Typ:SlownikTypy", "Typ odbiorcy=TypOdbiorcy:SlownikTypyOdbiorcow",
 				"Dział=Dzial:SlownikDzialy:dz_Symbol:dz_ID", "Rozdział=Rozdzial:SlownikRozdzialy:roz_Symbol:roz_ID",
@@ -39,7 +44,7 @@ namespace Widok.Common
 				"Wartość=Wartosc", "Stan na=StanNa", "Data od=DataOd", "Data do=DataDo" } },
 			{ "Model.Administracja.Grupowanie", new[] { "Nazwa", "Typ:SlownikTypy" } },
 			{ "Model.Administracja.MetaSlownik", new[] { "Kod", "Nazwa", "Typ słownika=TypSlownikaID:kod.typySlownikow", "Dodawanie dozwolone=DodawanieDozwolone",
-				"Edycja dozwolona=EdycjaDozwolona", "Usuwanie dozwolone=UsuwanieDozwolone" } },
+				"Edycja dozwolona=EdycjaDozwolona", "Usuwanie dozwolone=UsuwanieDozwolone", "+Dodaj pozycję=DodajPozycje", "#Pozycje" } },
 			{ "Model.Administracja.PozycjaSlownika", new[] { "Kod", "Nazwa", "Liczba mnoga=LiczbaMnoga", "Kolejność=Kolejnosc", "Wartość bitowa=WartoscBitowa",
 				"Data od=DataOd", "Data do=DataDo", "Tag", "Opis" } },
 			{ "Model.Administracja.Rozporzadzenie", new[] { "Dziennik ustaw=DziennikUstaw", "W sprawie=WSprawie", "Organ podejmujący=OrganPodejmujacy",
@@ -64,6 +69,7 @@ namespace Widok.Common
 
 		private readonly Panel _uiPola = new Panel();
 		private DataGridView _uiTabela;
+		private string _tabela;
 
 		public BestiaSzczegolyContentUI(Element element, AbstractContent parent)
 			: base(element, parent)
@@ -80,8 +86,16 @@ namespace Widok.Common
 			{
 				if (pole.StartsWith("!"))
 					element.GetType().GetMethod(pole.Substring(1)).Invoke(element, new object[] { Type.Missing });
+				else if (pole.StartsWith("+"))
+				{
+					uiCommandManager.Commands.Add(new UICommand("_uiPolecenie," + pole.Split('=')[1], pole.Split('=')[0].Substring(1)));
+					_uiEdytuj.Commands.Add(new UICommand("_uiPolecenie," + pole.Split('=')[1], pole.Split('=')[0].Substring(1)));
+				}
 				else if (pole.StartsWith("#"))
-					DodajTabele(element.GetType().GetProperty(pole.Substring(1)).GetValue(element, null), wiersz);
+				{
+					_tabela = pole.Substring(1);
+					DodajTabele(Wiersze(), wiersz);
+				}
 				else if (pole.StartsWith("*"))
 				{
 					object obiekt = element.GetType().GetProperty(pole.Substring(1)).GetValue(element, null);
@@ -96,6 +110,62 @@ namespace Widok.Common
 					DodajPole(element, czesci[0].Split(':')[0], zrodlo[0], zrodlo, wiersz++);
 				}
 			}
+			DodajKreatory();
+		}
+
+		/// <summary>
+		/// Kreatory obiektu (jego właściwość Kreatory), do których użytkownik ma prawo, jako polecenia
+		/// "_uiKreator,[kreator]" menu Edycja > Kreatory.
+		/// </summary>
+		private void DodajKreatory()
+		{
+			UICommand kreatory = new UICommand("_uiKreatory", "Kreatory");
+			foreach (AbstractKreator kreator in Kreatory())
+				if (kreator.Uprawnienie == null || kreator.CzyUzytkownikPosiadaUprawnienie)
+					kreatory.Commands.Add(new UICommand("_uiKreator," + kreator, kreator.PodajNazwe()));
+			if (kreatory.Commands.Count == 0)
+				return;
+			uiCommandManager.Commands.Add(kreatory);
+			_uiEdytuj.Commands.Add(new UICommand("_uiKreatory", "Kreatory"));
+		}
+
+		private KoleckcjaKreatorow Kreatory()
+		{
+			PropertyInfo wlasciwosc = _element.GetType().GetProperty("Kreatory", typeof(KoleckcjaKreatorow));
+			return wlasciwosc == null ? new KoleckcjaKreatorow() : (KoleckcjaKreatorow)wlasciwosc.GetValue(_element, null);
+		}
+
+		/// <summary>
+		/// Polecenie "+" i kreator dostają wartości wpisane na ekranie, a obiekt, który zwrócą, otwiera
+		/// BestiaObjectViewer; pola pokazują potem to, co kreator w obiekcie zmienił.
+		/// </summary>
+		protected override void uiCommandManager_CommandClick(object sender, CommandEventArgs e)
+		{
+			base.uiCommandManager_CommandClick(sender, e);
+			if (e.Command.Key.StartsWith("_uiPolecenie,"))
+			{
+				commitBinding(this);
+				MethodInfo metoda = _element.GetType().GetMethod(e.Command.Key.Substring("_uiPolecenie,".Length), Type.EmptyTypes);
+				BestiaObjectViewer.DisplayObject(((Func<object>)Delegate.CreateDelegate(typeof(Func<object>), _element, metoda))(), this);
+			}
+			if (!e.Command.Key.StartsWith("_uiKreator,"))
+				return;
+			AbstractKreator kreator = Kreatory()[e.Command.Key.Substring("_uiKreator,".Length)];
+			commitBinding(this);
+			kreator.DomainDlg += new DomainDialogEventHandler(DomainDialogE);
+			Cursor = Cursors.WaitCursor;
+			try
+			{
+				BestiaObjectViewer.DisplayObject(kreator.Wykonaj(), this);
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+				kreator.DomainDlg -= new DomainDialogEventHandler(DomainDialogE);
+			}
+			foreach (Control kontrolka in _uiPola.Controls)
+				foreach (Binding powiazanie in kontrolka.DataBindings)
+					powiazanie.ReadValue();
 		}
 
 		private static string[] PodajPola(Type klasa)
@@ -202,11 +272,27 @@ namespace Widok.Common
 			_uiPola.Height = gora;
 			_uiPola.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			_uiTabela = new DataGridView { Name = "_uiTabela", AllowUserToAddRows = wiersze is DataTable || wiersze is DataView, ReadOnly = _element.ReadOnly };
+			if (wiersze is Lista)
+			{
+				_uiTabela.AllowUserToAddRows = false;
+				wiersze = ((Lista)wiersze).Tabela;
+				// Obiekt dodany poleceniem ekranu (np. pozycja słownika) obiekt odświeża nową listą: ekran pokazany znów ją bierze.
+				VisibleChanged += delegate
+				{
+					if (Visible && ((Lista)Wiersze()).Tabela != _uiTabela.DataSource)
+						_uiTabela.DataSource = ((Lista)Wiersze()).Tabela;
+				};
+			}
 			_uiTabela.SetBounds(5, gora, 750, 495 - gora);
 			_uiTabela.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			_uiTabela.DataBindingComplete += delegate { ListyWyliczen(); };
 			_uiTabela.DataSource = wiersze;
 			Controls.Add(_uiTabela);
+		}
+
+		private object Wiersze()
+		{
+			return _element.GetType().GetProperty(_tabela).GetValue(_element, null);
 		}
 
 		private void ListyWyliczen()

@@ -1,0 +1,299 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using Bestia.Tests.Model;
+using DBWrapper.ACL;
+using JednostkaOrganizacyjna = Model.Administracja.JednostkaOrganizacyjna;
+using Model.Administracja;
+using Model.Common;
+using Velletec.Library.DbWrapper;
+using Velletec.Library.UserAccess;
+using Widok.Common;
+using Xunit;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Administracja JST z okna głównego, za krokiem licencji: jednostka dodana z danymi z REGON (stand-in usług) na
+	/// liście jednostek panelu, prawa roli do jednostek, paragrafy rozporządzenia, pozycje słownika użytkownika,
+	/// jednostka programu inwestycyjnego.
+	/// </summary>
+	[Collection("Database")]
+	public class AdministracjaTests : IDisposable
+	{
+		private readonly SubSystemFactory _poprzedniaFabryka;
+		private readonly global::Bestia.MainForm _okno;
+		private readonly TabControl _zakladki;
+		private readonly Guid _jst;
+		private readonly DomainDialogEventHandler _odpowiedz;
+		private readonly Timer _okna = new Timer { Interval = 200 };
+		private string _komunikaty = "";
+
+		public AdministracjaTests()
+		{
+			TestServer.CreateProgramDatabase("bestia_administracja_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			SlownikHelper.Odswiez();
+			// Jednostka licencji z kodami terytorialnymi, REGON-ami i typem odbiorcy, jakie zostawia krok licencji.
+			_jst = LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
+			SqlCommand cmd = new SqlCommand(@"UPDATE ad_Jednostka SET jst_Regon = N'000123456', jst_RegonUrzedu = N'000123462', jst_KodGUS = N'1401011',
+					jst_WK = N'14', jst_PK = N'01', jst_GK = N'01', jst_GT = N'1', jst_PT = N'00', jst_TypOdbiorcy_slo_ID = @odbiorca WHERE jst_ConstID = @jst", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@odbiorca", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "JST"));
+			cmd.Parameters.AddWithValue("@jst", _jst);
+			cmd.ExecuteNonQuery();
+			LicencjaTestowa.Ustaw(_jst, Licencja.TypJednostkiEnum.JST);
+			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(new JstFactory());
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+			LicencjaTestowa.WybierzJednostkiSesji();
+			TestUslugi.Ustaw();
+			// Komunikaty i pytania obiektów zapisane; ich okna (MessageBox okna głównego) dostają odpowiedź "Tak".
+			_odpowiedz = (o, e) => _komunikaty += e.DomainDialog.Message + "\n";
+			AbstractDomainClass.DomainDialogE += _odpowiedz;
+			_okna.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					f.DialogResult = DialogResult.Yes;
+			};
+			_okna.Start();
+			_okno = new global::Bestia.MainForm();
+			_okno.Show();
+			_zakladki = _okno.Controls.OfType<TabControl>().Single();
+		}
+
+		public void Dispose()
+		{
+			AbstractDomainClass.DomainDialogE -= _odpowiedz;
+			_okna.Dispose();
+			_okno.Dispose();
+			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
+			Licencja.Reset();
+		}
+
+		private Control Ekran => _zakladki.SelectedTab.Controls[0];
+
+		private Control Otworz(string pozycja, string polecenie, string modul = "Administracja")
+		{
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
+			TreeNode wezel = null;
+			foreach (string nazwa in pozycja.Split('/'))
+				wezel = (wezel == null ? nawigator.Controls.OfType<TreeView>().Single().Nodes : wezel.Nodes).Cast<TreeNode>().Single(w => w.Text == nazwa);
+			nawigator.PodajMenu(nawigator.PodajPozycje(wezel)).Items.Cast<ToolStripItem>().Single(p => p.Text == polecenie).PerformClick();
+			Application.DoEvents();
+			return Ekran;
+		}
+
+		/// <summary>Dodaj na ekranie listy, w jej zakładce wybranej znów; zwraca ekran nowego obiektu.</summary>
+		private Control Dodaj(Control lista)
+		{
+			_zakladki.SelectedTab = (TabPage)lista.Parent;
+			Application.DoEvents();
+			((Button)lista.Controls.Find("uiDodajButton", true)[0]).PerformClick();
+			Application.DoEvents();
+			return Ekran;
+		}
+
+		private static Control Pole(Control ekran, string etykieta)
+		{
+			Label l = TestServer.Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
+			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
+		}
+
+		private static void Wybierz(Control ekran, string etykieta, string pozycja)
+		{
+			ComboBox lista = (ComboBox)Pole(ekran, etykieta);
+			lista.SelectedIndex = lista.FindStringExact(pozycja);
+		}
+
+		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
+		{
+			foreach (ToolStripItem pozycja in pozycje)
+			{
+				yield return pozycja;
+				if (pozycja is ToolStripDropDownItem menu)
+					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
+						yield return podrzedna;
+			}
+		}
+
+		/// <summary>Polecenie menu ekranu kliknięte jak myszą.</summary>
+		private static void Polecenie(Control ekran, string klucz)
+		{
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			Application.DoEvents();
+		}
+
+		private static object Wartosc(string sql, Guid id)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", id);
+			return cmd.ExecuteScalar();
+		}
+
+		private static string[] Bledy(Element element)
+		{
+			return element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage).ToArray();
+		}
+
+		/// <summary>
+		/// Jednostka dodana z listy jednostek: REGON spoza rejestru ma komunikat kreatora, a nazwa i adres z REGON
+		/// (Edycja > Kreatory) pozwalają ją zapisać; zapisana jest na liście jednostek panelu administratora i członka
+		/// roli "Wszystkie jednostki".
+		/// </summary>
+		[Fact]
+		public void Jednostka_z_danymi_z_REGON_zapisuje_sie_i_jest_na_liscie_jednostek_panelu()
+		{
+			Control ekran = Dodaj(Otworz("Jednostki", "Lista jednostek"));
+			JednostkaOrganizacyjna jednostka = Assert.IsType<JednostkaOrganizacyjna>(((BestiaSzczegolyContentUI)ekran).Element);
+			Assert.False(Pole(ekran, "Nazwa").Enabled);
+			Wybierz(ekran, "Typ", "JB");
+			Pole(ekran, "REGON").Text = "990009993";
+			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+			Assert.Equal("Brak REGON numer '990009993' w GUS\n", _komunikaty);
+			Assert.Equal("", Pole(ekran, "REGON").Text);
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Contains("Podaj nazwę", Bledy(jednostka));
+			Assert.Null(Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID));
+
+			Pole(ekran, "REGON").Text = "990001010";
+			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+			Assert.Equal("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", Pole(ekran, "Nazwa").Text);
+			Assert.Equal("05-900", Pole(ekran, "Kod pocztowy").Text);
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Empty(Bledy(jednostka));
+			Assert.Equal("9990001019", Wartosc("SELECT jst_NIP FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID));
+			Assert.Equal("ul. Szkolna 12", Wartosc("SELECT jst_AdrUlica FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID));
+
+			Control panel = TestServer.Potomne(_okno).Single(c => c is global::Bestia.ContextNavigator);
+			Assert.Contains("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", TestServer.Kontrolka<Velletec.Library.Grid.Grid>(panel, "_uiJstGrid").GetRows()
+				.Select(w => ((DataRowView)w.DataRow)["jst_Nazwa"]));
+
+			Uzytkownik uzytkownik = new Uzytkownik(Guid.Empty);
+			uzytkownik.Login = "oswiata";
+			uzytkownik.Password = uzytkownik.PasswordRepeat = "Oswiata#2026xy";
+			uzytkownik.WymusZmianeHasla = false;
+			uzytkownik.Role.Single(r => r.Name == "Wszystkie jednostki").IsSet = true;
+			Assert.True(uzytkownik.ZapiszDane(), string.Join("; ", Bledy(uzytkownik)));
+			Assert.True(Manager.LoginUser("oswiata", "Oswiata#2026xy"));
+			LicencjaTestowa.WybierzJednostkiSesji();
+			Assert.Equal(new object[] { "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ" }, jstSelector.GetInstance().PodajZaznaczone().Cast<DataRowView>().Select(w => w["jst_Nazwa"]));
+		}
+
+		/// <summary>Prawa roli do jednostek (ekran roli, Prawa > Jednostki): jednostka zaznaczona w tabeli należy do roli.</summary>
+		[Fact]
+		public void Jednostka_zaznaczona_w_prawach_roli_do_jednostek_nalezy_do_roli()
+		{
+			Control rola = Otworz("Role", "Dodaj rolę");
+			Control nazwa = rola.Controls.Find("editBoxName", true)[0];
+			nazwa.Focus();
+			nazwa.Text = "Skarbnicy";
+			rola.Controls.Find("uiButtonPrawa", true)[0].Focus();
+			Application.DoEvents();
+			Polecenie(rola, "_uiPrawaJednostki");
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Ekran);
+			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
+			DataGridViewRow wiersz = tabela.Rows.Cast<DataGridViewRow>().Single(w => (string)w.Cells["jst_Nazwa"].Value == "Gmina testowa");
+			wiersz.Cells["IsSet"].Value = AclPrivilege.Allow;
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(AclPrivilege.Allow, Manager.Acl.Roles["Skarbnicy"].GetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, _jst));
+		}
+
+		/// <summary>
+		/// Paragrafy wydatkowe dodane z listy (Klasyfikacja) pod rozporządzeniem w projekcie, dodanym z listy
+		/// rozporządzeń: symbol nie z trzech znaków nie zapisuje się.
+		/// </summary>
+		[Fact]
+		public void Paragrafy_wydatkowe_rozporzadzenia_w_projekcie_zapisuja_sie_a_symbol_nie_z_trzech_znakow_nie()
+		{
+			Control rozporzadzenie = Dodaj(Otworz("Klasyfikacja", "Rozporządzenia"));
+			Pole(rozporzadzenie, "Dziennik ustaw").Text = "Dz.U. 2026 poz. 10";
+			Pole(rozporzadzenie, "Data podjęcia").Text = "2026-01-15";
+			Pole(rozporzadzenie, "Data wejścia").Text = "2026-02-01";
+			Wybierz(rozporzadzenie, "Status", "Projekt");
+			Polecenie(rozporzadzenie, "_uiZapisziZamknij");
+
+			Control lista = Otworz("Klasyfikacja/Paragrafy wydatkowe", "Paragrafy wydatkowe");
+			Guid[] zapisane = new Guid[2];
+			string[][] paragrafy = { new[] { "40", "401", "Wynagrodzenia osobowe pracowników" }, new[] { "411", "411", "Składki na ubezpieczenia społeczne" } };
+			for (int i = 0; i < 2; i++)
+			{
+				Control ekran = Dodaj(lista);
+				Paragraf paragraf = Assert.IsType<Paragraf>(((BestiaSzczegolyContentUI)ekran).Element);
+				Wybierz(ekran, "Rozporządzenie", "Dz.U. 2026 poz. 10");
+				Pole(ekran, "Symbol").Text = paragrafy[i][0];
+				Pole(ekran, "Tekst").Text = paragrafy[i][2];
+				Polecenie(ekran, "_uiZapisz");
+				if (paragrafy[i][0] != paragrafy[i][1])
+				{
+					Assert.Equal(new[] { "Symbol powinien mieć 3 znaki" }, Bledy(paragraf));
+					Assert.Null(Wartosc("SELECT par_Symbol FROM ad_Paragraf WHERE par_ID = @id", paragraf.ID));
+					Pole(ekran, "Symbol").Text = paragrafy[i][1];
+					Polecenie(ekran, "_uiZapisz");
+				}
+				zapisane[i] = paragraf.ID;
+			}
+			foreach (int i in new[] { 0, 1 })
+			{
+				Assert.Equal(paragrafy[i][1], Wartosc("SELECT par_Symbol FROM ad_Paragraf WHERE par_ID = @id", zapisane[i]));
+				Assert.Equal("Dz.U. 2026 poz. 10", Wartosc("SELECT rozp_DziennikUstaw FROM ad_Paragraf INNER JOIN ad_Rozporzadzenie ON rozp_ID = par_rozp_ID WHERE par_ID = @id", zapisane[i]));
+				Assert.Equal(Paragraf.GuidTypuWydatkowego, Wartosc("SELECT par_Typ_slo_ID FROM ad_Paragraf WHERE par_ID = @id", zapisane[i]));
+			}
+		}
+
+		/// <summary>
+		/// Słownik użytkownika dodany z drzewka (Słowniki > Uzytkownika > Nowy), jego pozycje z jego ekranu (Edycja >
+		/// Dodaj pozycję): są w tabeli ekranu słownika i w słowniku, z którego listy wyboru biorą pozycje; słownik bez
+		/// dodawania pozycji odmawia swoim komunikatem.
+		/// </summary>
+		[Fact]
+		public void Pozycje_dodane_na_ekranie_slownika_uzytkownika_sa_w_jego_tabeli_i_w_slowniku_programu()
+		{
+			Control ekran = Otworz("Słowniki/Uzytkownika", "Nowy");
+			MetaSlownik slownik = Assert.IsType<MetaSlownik>(((BestiaSzczegolyContentUI)ekran).Element);
+			Pole(ekran, "Kod").Text = "rodzajeInwestycji";
+			Pole(ekran, "Nazwa").Text = "Rodzaje inwestycji";
+			Polecenie(ekran, "_uiZapisz");
+			TabPage zakladkaSlownika = _zakladki.SelectedTab;
+			foreach (string[] pozycja in new[] { new[] { "DR", "Drogi" }, new[] { "SZ", "Szkoły" } })
+			{
+				Polecenie(ekran, "_uiPolecenie,DodajPozycje");
+				Control ekranPozycji = Ekran;
+				Assert.IsType<PozycjaSlownika>(((BestiaSzczegolyContentUI)ekranPozycji).Element);
+				Pole(ekranPozycji, "Kod").Text = pozycja[0];
+				Pole(ekranPozycji, "Nazwa").Text = pozycja[1];
+				Polecenie(ekranPozycji, "_uiZapisziZamknij");
+				_zakladki.SelectedTab = zakladkaSlownika;
+				Application.DoEvents();
+			}
+			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
+			Assert.Equal(new[] { "Drogi", "Szkoły" }, tabela.Rows.Cast<DataGridViewRow>().Select(w => (string)w.Cells["slo_Nazwa"].Value).OrderBy(n => n));
+			Assert.Equal(new[] { "Drogi", "Szkoły" }, SlownikHelper.GetInstance(DateTime.Today).PodajSlownik(slownik.ID).Cast<DataRowView>().Select(w => (string)w["slo_Nazwa"]).OrderBy(n => n));
+			Assert.Equal(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typySlownikow, "Uzytkownika"),
+				Wartosc("SELECT mslo_TypSlownika_slo_ID FROM ad_MetaSlownik WHERE mslo_ID = @id", slownik.ID));
+
+			((CheckBox)Pole(ekran, "Dodawanie dozwolone")).Checked = false;
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal("Dodawanie zabronione", Assert.ThrowsAny<Exception>(() => Polecenie(ekran, "_uiPolecenie,DodajPozycje")).Message);
+		}
+
+		/// <summary>
+		/// Program inwestycyjny JST bez innych jednostek na liście wyboru: jego jednostką jest jednostka licencji;
+		/// bez nazwy program się nie zapisuje.
+		/// </summary>
+		[Fact]
+		public void Program_inwestycyjny_JST_zapisuje_sie_z_jednostka_licencji()
+		{
+			Control ekran = Otworz("Słowniki/Programy inwestycyjne", "Dodaj program inwestycyjny", "Uchwały");
+			global::Model.Uchwaly.ProgramInwestycyjny program = Assert.IsType<global::Model.Uchwaly.ProgramInwestycyjny>(((BestiaSzczegolyContentUI)ekran).Element);
+			Assert.Equal("Gmina testowa", Pole(ekran, "Jednostka").Text);
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(new[] { "Podaj nazwę" }, Bledy(program));
+
+			Pole(ekran, "Nazwa").Text = "Drogi gminne";
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(_jst, Wartosc("SELECT pro_jst_ConstID FROM uch_Program WHERE pro_ID = @id", program.ID));
+		}
+	}
+}

@@ -24,11 +24,14 @@ namespace DBWrapper.Uchwaly
 				cmd.Parameters.Add("@StanNaDzien", SqlDbType.DateTime);
 				this.setExtendedSelectCommand("KonfiguracjaUkladu", cmd, "sz_ID");
 
-				// From 2008 on only the attachments the template of the layout's detail level has.
-				cmd = new SqlCommand(@"SELECT sz.*, 0 AS [new], 0 AS [ignore] FROM uch_SzczegolowoscZalacznikow sz
-					WHERE sz.sz_udp_ID = @IdUkladu AND EXISTS (SELECT * FROM uch_SzczegolowoscZalacznikowWzor zw
-						WHERE zw.zw_Nadkategoria_slo_ID = sz.sz_Nadkategoria_slo_ID AND zw.zw_Zalacznik_slo_ID = sz.sz_Zalacznik_slo_ID
-							AND zw.zw_UchwalyPelnaSzczegolowosc = @pelnaSzczegolowosc)");
+				// From 2008 on a row for each attachment of the template of the layout's detail level: the stored row, or
+				// a new one (new = 1) with the template's default columns.
+				cmd = new SqlCommand(@"SELECT ISNULL(sz.sz_ID, NEWID()) AS sz_ID, zw.zw_Nadkategoria_slo_ID AS sz_Nadkategoria_slo_ID,
+						zw.zw_Zalacznik_slo_ID AS sz_Zalacznik_slo_ID, ISNULL(sz.sz_WypelnianeKolumny, zw.zw_DomyslneKolumny) AS sz_WypelnianeKolumny,
+						@IdUkladu AS sz_udp_ID, CASE WHEN sz.sz_ID IS NULL THEN 1 ELSE 0 END AS [new], 0 AS [ignore]
+					FROM uch_SzczegolowoscZalacznikowWzor zw LEFT OUTER JOIN uch_SzczegolowoscZalacznikow sz ON sz.sz_udp_ID = @IdUkladu
+						AND sz.sz_Nadkategoria_slo_ID = zw.zw_Nadkategoria_slo_ID AND sz.sz_Zalacznik_slo_ID = zw.zw_Zalacznik_slo_ID
+					WHERE zw.zw_UchwalyPelnaSzczegolowosc = @pelnaSzczegolowosc");
 				cmd.Parameters.Add("@IdUkladu", SqlDbType.UniqueIdentifier);
 				cmd.Parameters.Add("@StanNaDzien", SqlDbType.DateTime);
 				cmd.Parameters.Add("@pelnaSzczegolowosc", SqlDbType.Bit);
@@ -60,7 +63,12 @@ namespace DBWrapper.Uchwaly
 				pc.Add(p.Name, p.Value);
 			pc.Add("pelnaSzczegolowosc", pelnaSzczegolowosc);
 			pc.Add("rok", rok);
-			return this.GetExtendedTable(pc, "KonfiguracjaUkladuWgSzczegolowosci");
+			DataTable tabela = this.GetExtendedTable(pc, "KonfiguracjaUkladuWgSzczegolowosci");
+			// A row not stored yet is inserted by the next save.
+			foreach (DataRow wiersz in tabela.Rows)
+				if ((int)wiersz["new"] == 1)
+					wiersz.SetAdded();
+			return tabela;
 		}
 
 		public void UsunKonfSzczegUkladu(Guid ukladID)

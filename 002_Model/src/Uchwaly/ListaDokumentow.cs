@@ -439,8 +439,22 @@ namespace Model.Uchwaly
                 return;
             }
             Dokument dokument = UtworzObiektDokumentu(typ, Rok.Value, kategoria.ID);
-            if (dokument.ImportXML(sciezka, null, tylkoInnaPlanistyczna))
+            Logger logger = new Logger();
+            OnObiektWystrzelony(logger);
+            bool zaimportowano = dokument.ImportXML(sciezka, logger, tylkoInnaPlanistyczna);
+            logger.FinishLogging();
+            // The import's verdict, and with a refusal the errors of its log (the reason).
+            List<string> bledy = new List<string>();
+            foreach (LogEvent zdarzenie in logger.LogEventCollection)
+                if (zdarzenie.Typ == LogEventType.criticalError || zdarzenie.Typ == LogEventType.error)
+                    bledy.Add(zdarzenie.Komunikat);
+            if (zaimportowano)
+            {
+                onDomainDialog("Operacja zakończyła się prawidłowo.", DomainDialog.MessageType.information);
                 OdswiezDane();
+            }
+            else if (bledy.Count > 0)
+                onDomainDialog(string.Join(Environment.NewLine, bledy.ToArray()), DomainDialog.MessageType.error);
         }
 
         #endregion

@@ -2474,11 +2474,6 @@ namespace Model.Uchwaly
 
                 DataView rozX = new DataView(_szczegolowoscZalacznikowDataTable);
                 rozX.RowFilter = "ignore = 0";
-                // rozY is the same DataView object as rozX, not a copy. The category condition
-                // appended here changes the view that is returned: it shows only rows with ignore
-                // = 0 in the financial plans overcategory.
-                DataView rozY = rozX;
-                rozY.RowFilter = rozY.RowFilter + " and "+ NameFactory.uch_SzczegolowoscZalacznikow.Nadkategoria_slo_ID + "='"+ SlownikHelper.GetInstance().PodajPozycjeSlownika(SlownikHelper.Kod.nadkategorieDokumentuPlanistycznego, "planyFinansowe").ID.ToString() + "' ";
                 return rozX;
 
             }
@@ -2546,8 +2541,7 @@ namespace Model.Uchwaly
         {
             get
             {
-                // This object always reports itself as read only to the base class.
-                return true;
+                return base.ReadOnly;
             }
         }
 

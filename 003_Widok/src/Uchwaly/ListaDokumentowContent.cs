@@ -223,7 +223,7 @@ namespace Widok.Uchwaly
 				// A single CommandClick handler serves every command in the manager. It dispatches
 				// on the key text before the first comma.
 				uiCommandManager.CommandClick += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.CommandClick);
-				if (uiCommandManager.Commands["_uiOtworz"].Commands.Contains("_uiOtworz1"))
+				if (!uiCommandManager.Commands["_uiOtworz"].Commands.Contains("_uiOtworz1"))
 				{
 					uiCommandManager.Commands["_uiOtworz"].Commands.Add(new Janus.Windows.UI.CommandBars.UICommand("_uiOtworz1", "Właściwości dokumentu"));
 				}

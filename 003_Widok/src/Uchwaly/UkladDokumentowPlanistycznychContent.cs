@@ -703,6 +703,7 @@ namespace Widok.Uchwaly
 		void udp_PropertyChanged(object sender, EventArgs e)
 		{
 			_uiExplorerBar.Groups["Kolumny"].Text = ((UkladDokumentowPlanistycznych)sender).NazwaSekcjiKolumnDlaZaznaczonegoZalacznika;
+			_uiKolumnyAtrybutViewer.DataBindings["Value"].ReadValue();
 		}
 
 		private void _uiUchwalyPelnaSzczegolowoscCheckBox_CheckedChanged(object sender, EventArgs e)

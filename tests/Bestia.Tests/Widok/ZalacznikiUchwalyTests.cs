@@ -27,7 +27,6 @@ namespace Bestia.Tests.Widok
 	[Collection("Database")]
 	public class ZalacznikiUchwalyTests : IDisposable
 	{
-		private static readonly Guid Poziom = new Guid("5D07DE69-A056-403D-A32C-AE08B2343A44");
 		private SubSystemFactory _poprzedniaFabryka;
 		private bool _fabrykaUstawiona;
 		private Guid _uklad, _dzial, _rozdzial, _paragrafDochodowy, _paragrafWydatkowy;
@@ -58,8 +57,8 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Nowa baza za krokiem licencji (gmina z kodem GUS, administrator, kanały powiadomień jak po LoginForm), układ
-		/// gminy na 2026 r. z załącznikami Dochody i Wydatki (dział, rozdział, paragraf, kwota, jak ich wzorzec z ziarna
-		/// bazy) i klasyfikacja zapisana przez model.
+		/// gminy na 2026 r. zapisany przez model jak z ekranu układu (załączniki Dochody i Wydatki wzorca pełnej
+		/// szczegółowości: dział, rozdział, paragraf, kwota) i klasyfikacja zapisana przez model.
 		/// </summary>
 		private void Baza(string nazwa, Guid jst)
 		{
@@ -78,16 +77,9 @@ namespace Bestia.Tests.Widok
 			LicencjaTestowa.WybierzJednostkiSesji();
 			Notifier.Instance.SubscribeToAllChannels();
 
-			Guid uchwaly = Pozycja(SlownikHelper.Kod.nadkategorieDokumentuPlanistycznego, "uchwaly");
-			_uklad = Guid.NewGuid();
-			Sql(@"INSERT INTO uch_UkladDokumentowPlanistycznych (udp_ID, udp_UchwalyPelnaSzczegolowosc, udp_jst_ID, udp_jst_ConstID, udp_DataOd, udp_PoziomSystemu_slo_ID, udp_TypUkladuDokPlanistycznych_slo_ID, udp_GrupyWPlanachFinansowych)
-				VALUES (@udp, 1, @jst, @jst, '20260101', @poziom, @typ, 0)", "@udp", _uklad, "@jst", jst, "@poziom", Poziom,
-				"@typ", Pozycja(SlownikHelper.Kod.typyUkladowDokumentowPlanistycznych, "Uchwaly"));
-			foreach (string zalacznik in new[] { "Dochody", "Wydatki" })
-			{
-				object[] p = { "@n", uchwaly, "@z", Pozycja(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, zalacznik), "@udp", _uklad };
-				Sql(@"INSERT INTO uch_SzczegolowoscZalacznikow (sz_ID, sz_Nadkategoria_slo_ID, sz_Zalacznik_slo_ID, sz_WypelnianeKolumny, sz_udp_ID) VALUES (NEWID(), @n, @z, 2055, @udp)", p);
-			}
+			UkladDokumentowPlanistycznych uklad = SubSystemFactory.Concrete.MakeUkladDokumentowPlanistycznych(jst, 2026, Pozycja(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala"), false);
+			Zapisz(uklad);
+			_uklad = uklad.ID;
 
 			// The classification the program seeds (801, 80101, 075, 421), and a second income paragraph under its regulation.
 			DataRow dzial = new ListaDzialow().Tabela.Select(NameFactory.ad_Dzial.Symbol + " = '801'").Single();

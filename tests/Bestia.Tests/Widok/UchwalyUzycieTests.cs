@@ -1,0 +1,341 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Bestia.Tests.Model;
+using DBWrapper.ACL;
+using Janus.Windows.GridEX;
+using Model.Administracja;
+using Model.Common;
+using Model.Uchwaly;
+using Velletec.Library.DbWrapper;
+using Widok.Common;
+using Widok.Uchwaly;
+using Xunit;
+using NameFactory = DBWrapper.NameFactory;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Uchwały w oknie głównym gminy, za krokiem licencji: układ dokumentów roku budżetowego skonfigurowany z drzewka,
+	/// uchwała z pozycjami załączników wpisanymi na ekranach, eksport dokumentu z listy i jego import z listy innej bazy.
+	/// Rok budżetowy 2026 jest daną testu (żaden ekran JST go nie tworzy).
+	/// </summary>
+	[Collection("Database")]
+	public class UchwalyUzycieTests : IDisposable
+	{
+		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
+		private readonly SubSystemFactory _poprzedniaFabryka;
+		private readonly List<string> _komunikaty = new List<string>();
+		private global::Bestia.MainForm _okno;
+		private Exception _blad;
+		/// <summary>Odpowiedź na okno dialogowe programu (okno pliku); null albo false: okno dostaje "Tak".</summary>
+		private Func<Form, bool> _odpowiedz;
+
+		public UchwalyUzycieTests()
+		{
+			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(new JstFactory());
+			Application.ThreadException += ZapiszBlad;
+			_odpowiedzi.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+				{
+					if (_odpowiedz != null && _odpowiedz(f))
+						continue;
+					FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+					_komunikaty.Add(tekst == null ? f.Text : (string)tekst.GetValue(f));
+					f.DialogResult = DialogResult.Yes;
+				}
+			};
+			_odpowiedzi.Start();
+		}
+
+		public void Dispose()
+		{
+			_okno?.Dispose();
+			_odpowiedzi.Dispose();
+			Application.ThreadException -= ZapiszBlad;
+			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
+			Licencja.Reset();
+		}
+
+		private void ZapiszBlad(object sender, System.Threading.ThreadExceptionEventArgs e)
+		{
+			_blad = e.Exception;
+		}
+
+		/// <summary>
+		/// Nowa baza z gminą licencji (kod GUS 0201011; jej identyfikator daje licencja) i rokiem budżetowym 2026; okno
+		/// główne na niej.
+		/// </summary>
+		private void Baza(string nazwa, Guid gmina)
+		{
+			_okno?.Dispose();
+			TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			SlownikHelper.Odswiez();
+			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
+					SELECT @jst, @jst, N'Gmina testowa', typ.slo_ID, odb.slo_ID, '20000101', N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb
+					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
+					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow');
+				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0);
+				INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026)", "@jst", gmina);
+			LicencjaTestowa.Ustaw(gmina, Licencja.TypJednostkiEnum.JST);
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			Manager.Acl.LoggedUser.Role.SetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, Velletec.Library.UserAccess.AclPrivilege.Allow, gmina);
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+			LicencjaTestowa.WybierzJednostkiSesji();
+			Notifier.Instance.SubscribeToAllChannels();
+			_okno = new global::Bestia.MainForm();
+			_okno.Show();
+			// „Zaznacz wszystkie” panelu jednostek okna: listy dokumentów pokazują dokumenty zaznaczonych jednostek.
+			LinkLabel wszystkie = TestServer.Kontrolka<LinkLabel>(TestServer.Potomne(_okno).OfType<global::Bestia.ContextNavigator>().Single(), "_uiSelectAll");
+			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wszystkie, new object[] { new LinkLabelLinkClickedEventArgs(wszystkie.Links[0]) });
+		}
+
+		private static void Sql(string sql, params object[] parametry)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			for (int i = 0; i < parametry.Length; i += 2)
+				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
+			cmd.ExecuteNonQuery();
+		}
+
+		private static DataTable Wiersze(string sql, params object[] parametry)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			for (int i = 0; i < parametry.Length; i += 2)
+				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
+			DataTable dt = new DataTable();
+			new SqlDataAdapter(cmd).Fill(dt);
+			return dt;
+		}
+
+		private TabControl Zakladki
+		{
+			get { return _okno.Controls.OfType<TabControl>().Single(); }
+		}
+
+		/// <summary>Ekran otwarty pozycją menu pozycji drzewka Uchwał o podanej ścieżce.</summary>
+		private Control Otworz(string polecenie, params string[] sciezka)
+		{
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Uchwały");
+			TreeNodeCollection wezly = nawigator.Controls.OfType<TreeView>().Single().Nodes;
+			TreeNode wezel = null;
+			foreach (string nazwa in sciezka)
+			{
+				wezel = wezly.Cast<TreeNode>().SelectMany(w => w.Nodes.Cast<TreeNode>().Prepend(w)).First(w => w.Text == nazwa);
+				wezly = wezel.Nodes;
+			}
+			nawigator.PodajMenu(nawigator.PodajPozycje(wezel)).Items.Cast<ToolStripItem>().Single(p => p.Text == polecenie).PerformClick();
+			Application.DoEvents();
+			return Zakladki.SelectedTab.Controls[0];
+		}
+
+		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
+		{
+			foreach (ToolStripItem pozycja in pozycje)
+			{
+				yield return pozycja;
+				if (pozycja is ToolStripDropDownItem menu)
+					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
+						yield return podrzedna;
+			}
+		}
+
+		/// <summary>Polecenie menu ekranu (klucz albo tekst) kliknięte jak myszą.</summary>
+		private static void Polecenie(Control ekran, string klucz)
+		{
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz || p.Text == klucz).PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>
+		/// Wartość komórki bieżącego wiersza wybrana albo wpisana w jej edytorze, jak użytkownik; komórka zapisuje się, gdy
+		/// użytkownik przejdzie do innej albo opuści wiersz.
+		/// </summary>
+		private static void Wpisz(GridEX siatka, string kolumna, string tekst)
+		{
+			siatka.CurrentColumn = siatka.RootTable.Columns[kolumna];
+			Assert.True(siatka.BeginEdit(), kolumna);
+			ComboBox lista = siatka.EditControl as ComboBox;
+			if (lista != null)
+				lista.SelectedIndex = lista.FindStringExact(tekst);
+			else
+				siatka.EditControl.Text = tekst;
+		}
+
+		/// <summary>Pozycja wpisana w nowym wierszu („Dodaj rekord” menu siatki) załącznika otwartego z ekranu dokumentu.</summary>
+		private void WpiszPozycje(Control dokument, string zalacznik, string paragraf, string kwota)
+		{
+			Polecenie(dokument, zalacznik);
+			Control ekran = Assert.IsType<PozycjePlaskieContent>(Zakladki.SelectedTab.Controls[0]);
+			GridEX siatka = TestServer.Kontrolka<GridEX>(ekran, "uiPozycjeGrid");
+			typeof(GridEX).GetMethod("AddNewRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, null);
+			Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
+			Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
+			Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, paragraf);
+			Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, kwota);
+			Polecenie(ekran, "_uiZapisz");
+			Polecenie(ekran, "_uiZamknij");
+		}
+
+		/// <summary>Pozycje załącznika dokumentu zapisane w bazie: dział/rozdział/paragraf=kwota.</summary>
+		private static string Pozycje(Guid dokument, string zalacznik)
+		{
+			return string.Join(" ", ((Pozycje)new Dokument(dokument).PodajZalacznik(zalacznik)).TabelaPozycji.Rows.Cast<DataRow>()
+				.Select(w => w[NameFactory.uch_Pozycja.Dzial] + "/" + w[NameFactory.uch_Pozycja.Rozdzial] + "/" + w[NameFactory.uch_Pozycja.Paragraf] + "=" + ((decimal)w[NameFactory.uch_Pozycja.Wartosc]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture))
+				.OrderBy(t => t));
+		}
+
+		/// <summary>Okno pliku (Mono) wypełnione podaną ścieżką i zatwierdzone.</summary>
+		private static bool OknoPliku(Form f, string sciezka)
+		{
+			if (!f.GetType().FullName.Contains("DialogForm") || f.Text == "Browse For Folder")
+				return false;
+			TestServer.Potomne(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sciezka;
+			TestServer.Potomne(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+			return true;
+		}
+
+		/// <summary>Układ dokumentów roku w pełnej szczegółowości, jak go zostawia ekran otwarty z drzewka i zamknięty z zapisem.</summary>
+		private void SkonfigurujUklad()
+		{
+			Polecenie(Otworz("Konfiguruj układ dokumentów", "2026", "Uchwały i zarządzenia"), "_uiZamknij");
+		}
+
+		/// <summary>Nowa uchwała danej kategorii z listy dokumentów roku, z załącznikami Dochody i Wydatki i ich pozycjami wpisanymi na ekranach.</summary>
+		private Guid NowaUchwala(string numer, string kategoria, int kolejnosc, string paragrafDochodu, string dochod, string paragrafWydatku, string wydatek)
+		{
+			Control lista = Otworz("Lista dokumentów", "2026", "Uchwały i zarządzenia");
+			Polecenie(lista, kategoria);
+			DokumentContent dokument = Assert.IsType<DokumentContent>(Zakladki.SelectedTab.Controls[0]);
+			TestServer.Kontrolka<Control>(dokument, "uiNumerTxt").Text = numer;
+			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(dokument, "uiKolejnosc").Value = kolejnosc;
+			CheckedListBox zalaczniki = TestServer.Potomne(TestServer.Kontrolka<Control>(dokument, "uiZalacznikiAtr")).OfType<CheckedListBox>().Single();
+			foreach (string zalacznik in new[] { "Dochody", "Wydatki" })
+				zalaczniki.SetItemChecked(zalaczniki.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(zalacznik), true);
+			Polecenie(dokument, "_uiZapisz");
+			WpiszPozycje(dokument, "Dochody", paragrafDochodu, dochod);
+			WpiszPozycje(dokument, "Wydatki", paragrafWydatku, wydatek);
+			Guid id = ((Dokument)dokument.Element).ID;
+			Polecenie(dokument, "_uiZamknij");
+			return id;
+		}
+
+		[Fact]
+		public void Uklad_dokumentow_roku_skonfigurowany_z_drzewka_sluzy_uchwale_z_pozycjami_wpisanymi_na_ekranach()
+		{
+			Baza("bestia_uchwaly_uklad", Guid.NewGuid());
+			Control ekran = Otworz("Konfiguruj układ dokumentów", "2026", "Uchwały i zarządzenia");
+			Assert.IsType<UkladDokumentowPlanistycznychContent>(ekran);
+			GridEX siatka = TestServer.Kontrolka<GridEX>(ekran, "_uiZalacznikiGrid");
+			Assert.Equal(new[] { "Dochody", "Wydatki" }, siatka.GetRows().Select(w => w.Cells[NameFactory.uch_SzczegolowoscZalacznikow.Zalacznik_slo_ID].Text).OrderBy(t => t).ToArray());
+			CheckBox pelna = TestServer.Kontrolka<CheckBox>(ekran, "_uiUchwalyPelnaSzczegolowoscCheckBox");
+			Assert.True(pelna.Checked);
+			// Niepełna szczegółowość od 2019 r. wymaga wyboru szczegółowości planów finansowych: zamknięcie z zapisem odmawia.
+			pelna.Checked = false;
+			Polecenie(ekran, "_uiZamknij");
+			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?", "Zdefiniuj szczegółowość planów finansowych:\n" }, _komunikaty.ToArray());
+			Assert.Same(ekran, Zakladki.SelectedTab.Controls[0]);
+			Assert.Equal(0, Wiersze("SELECT * FROM uch_UkladDokumentowPlanistycznych").Rows.Count);
+
+			_komunikaty.Clear();
+			pelna.Checked = true;
+			Assert.Equal(new[] { "Dochody", "Wydatki" }, siatka.GetRows().Select(w => w.Cells[NameFactory.uch_SzczegolowoscZalacznikow.Zalacznik_slo_ID].Text).OrderBy(t => t).ToArray());
+			// Załącznik wybrany w siatce: jego kolumny (wzorca pełnej szczegółowości: dział, rozdział, paragraf, kwota) pod nią.
+			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => w.Cells[NameFactory.uch_SzczegolowoscZalacznikow.Zalacznik_slo_ID].Text == "Wydatki"));
+			Application.DoEvents();
+			Assert.Equal("Kolumny dla załącznika: Wydatki w dokumencie: uchwaly", TestServer.Kontrolka<BestiaExplorerBar>(ekran, "_uiExplorerBar").Groups["Kolumny"].Text);
+			Assert.Equal(2055L, TestServer.Kontrolka<AttributeViewer.AttributeViewerControl>(ekran, "_uiKolumnyAtrybutViewer").Value);
+			Polecenie(ekran, "_uiZamknij");
+			Assert.Null(_blad);
+			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?" }, _komunikaty.ToArray());
+			Assert.Equal(1, Zakladki.TabCount);
+			DataTable uklad = Wiersze(@"SELECT udp_UchwalyPelnaSzczegolowosc, YEAR(udp_DataOd) AS rok, slo_Kod, sz_WypelnianeKolumny FROM uch_UkladDokumentowPlanistycznych
+				INNER JOIN uch_SzczegolowoscZalacznikow ON sz_udp_ID = udp_ID INNER JOIN ad_Slownik ON slo_ID = sz_Zalacznik_slo_ID ORDER BY slo_Kod");
+			Assert.Equal(new[] { "True 2026 Dochody 2055", "True 2026 Wydatki 2055" }, uklad.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray)).ToArray());
+
+			Guid uchwala = NowaUchwala("I/1/2026", "Uchwała budżetowa", 1, "075", "1500.50", "421", "700");
+			Assert.Null(_blad);
+			Assert.Equal("801/80101/075=1500.50", Pozycje(uchwala, "Dochody"));
+			Assert.Equal("801/80101/421=700.00", Pozycje(uchwala, "Wydatki"));
+			Assert.Equal(new string[0], _komunikaty.Skip(1).ToArray());
+			Assert.Equal(Wiersze("SELECT udp_ID FROM uch_UkladDokumentowPlanistycznych").Rows[0][0], Wiersze("SELECT pl_udp_ID FROM uch_Plan").Rows[0][0]);
+		}
+
+		[Fact]
+		public void Dokumenty_wyeksportowane_z_listy_jednej_bazy_wracaja_z_pozycjami_z_listy_drugiej()
+		{
+			Guid gmina = Guid.NewGuid();
+			Baza("bestia_uchwaly_eksport", gmina);
+			SkonfigurujUklad();
+			NowaUchwala("I/1/2026", "Uchwała budżetowa", 1, "075", "1500.50", "421", "700");
+			Guid zmieniajaca = NowaUchwala("II/5/2026", "Uchwała zmieniająca", 2, "002", "200", "430", "300.25");
+			// Uchwała zmieniająca niesie pozycje budżetu (zmiana 0) obok wpisanej.
+			Assert.Equal("801/80101/002=200.00 801/80101/075=0.00", Pozycje(zmieniajaca, "Dochody"));
+			Assert.Equal("801/80101/421=0.00 801/80101/430=300.25", Pozycje(zmieniajaca, "Wydatki"));
+			string katalog = Path.Combine(Path.GetTempPath(), "uchwaly_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(katalog);
+			try
+			{
+				Control lista = Otworz("Lista dokumentów", "2026", "Uchwały i zarządzenia");
+				GridEX siatka = TestServer.Kontrolka<GridEX>(lista, "uiGrid");
+				for (int i = 0; i < 2; i++)
+				{
+					siatka.MoveTo(i);
+					_odpowiedz = f => OknoPliku(f, Path.Combine(katalog, i + ".xml"));
+					Polecenie(lista, "_uiEksport");
+				}
+				Assert.Equal(2, Directory.GetFiles(katalog).Length);
+
+				string[] pliki = Directory.GetFiles(katalog).OrderBy(p => p).ToArray();
+
+				// Baza innej gminy o tym samym kodzie GUS: plik wskazuje jednostkę, której tu nie ma; import odmawia z powodem.
+				Baza("bestia_uchwaly_import_inna", Guid.NewGuid());
+				SkonfigurujUklad();
+				_komunikaty.Clear();
+				lista = Otworz("Lista dokumentów", "2026", "Uchwały i zarządzenia");
+				_odpowiedz = f => OknoPliku(f, pliki[0]);
+				Polecenie(lista, "_uiImport");
+				Assert.Equal(new[] { "Niejednoznaczna identyfikacja jednostki w oknie kontekstowym lub brak jednostki, dla której można wczytać wybrany dokument."
+					+ Environment.NewLine + "Operacja zakończyła się nieprawidłowo." }, _komunikaty.ToArray());
+				Assert.Equal(0, Wiersze("SELECT * FROM uch_Plan").Rows.Count);
+
+				// Nowa baza tej samej gminy (ten sam identyfikator z licencji).
+				Baza("bestia_uchwaly_import", gmina);
+				SkonfigurujUklad();
+				_komunikaty.Clear();
+				lista = Otworz("Lista dokumentów", "2026", "Uchwały i zarządzenia");
+				foreach (string plik in pliki)
+				{
+					_odpowiedz = f => OknoPliku(f, plik);
+					Polecenie(lista, "_uiImport");
+				}
+				Assert.Null(_blad);
+				string pytanie = "Plik został wygenerowany dla jednostki: Gmina testowa, kod: 020101" + Environment.NewLine + "Czy chcesz dokonać importu tego dokumentu ?";
+				Assert.Equal(new[] { pytanie, "Operacja zakończyła się prawidłowo.", pytanie, "Operacja zakończyła się prawidłowo." }, _komunikaty.ToArray());
+				siatka = TestServer.Kontrolka<GridEX>(lista, "uiGrid");
+				Assert.Equal(2, siatka.GetRows().Length);
+				DataTable zaimportowane = Wiersze("SELECT pl_ID, pl_Numer FROM uch_Plan ORDER BY pl_Numer");
+				Assert.Equal(new object[] { "I/1/2026", "II/5/2026" }, zaimportowane.Rows.Cast<DataRow>().Select(w => w[1]).ToArray());
+				Assert.Equal("801/80101/075=1500.50", Pozycje((Guid)zaimportowane.Rows[0][0], "Dochody"));
+				Assert.Equal("801/80101/421=700.00", Pozycje((Guid)zaimportowane.Rows[0][0], "Wydatki"));
+				Assert.Equal("801/80101/002=200.00 801/80101/075=0.00", Pozycje((Guid)zaimportowane.Rows[1][0], "Dochody"));
+				Assert.Equal("801/80101/421=0.00 801/80101/430=300.25", Pozycje((Guid)zaimportowane.Rows[1][0], "Wydatki"));
+
+				// Otwórz / „Właściwości dokumentu” listy otwiera dokument zaznaczonego wiersza.
+				siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == "II/5/2026"));
+				Polecenie(lista, "Właściwości dokumentu");
+				Assert.Equal("II/5/2026", ((Dokument)Assert.IsType<DokumentContent>(Zakladki.SelectedTab.Controls[0]).Element).Numer);
+			}
+			finally
+			{
+				Directory.Delete(katalog, true);
+			}
+		}
+	}
+}

@@ -175,6 +175,12 @@ namespace Janus.Windows.GridEX
 				AssignProperties(_rootTable, _currencyManager == null ? null : _currencyManager.GetItemProperties());
 			}
 			OnRowsChanged();
+			if (e.ListChangedType == ListChangedType.Reset) OnBoundListReset();
+		}
+
+		/// <summary>The bound list was reset (its rows replaced, cleared or accepted).</summary>
+		protected virtual void OnBoundListReset()
+		{
 		}
 
 		void CurrencyManager_PositionChanged(object sender, EventArgs e)

@@ -123,7 +123,12 @@ namespace Velletec.Library.Grid
 			string key = KeyColumnOf(row.Table);
 			if (string.IsNullOrEmpty(key)) return null;
 			var drv = row.DataRow as DataRowView;
-			if (drv != null) return drv.Row.Table.Columns.Contains(key) ? drv.Row[key] : null;
+			if (drv != null)
+			{
+				// A row deleted or detached (removed from its table) has no key.
+				if (drv.Row.RowState == DataRowState.Deleted || drv.Row.RowState == DataRowState.Detached) return null;
+				return drv.Row.Table.Columns.Contains(key) ? drv.Row[key] : null;
+			}
 			var column = row.Table.Columns[key];
 			return column == null ? null : row.GetValue(column);
 		}
@@ -145,6 +150,13 @@ namespace Velletec.Library.Grid
 		{
 			if (SelectedDataRowChanged != null) SelectedDataRowChanged(this, EventArgs.Empty);
 			if (SelectedDataRowsChanged != null) SelectedDataRowsChanged(this, EventArgs.Empty);
+			if (SelectedRowsPrimaryKeysChanged != null) SelectedRowsPrimaryKeysChanged(this, EventArgs.Empty);
+		}
+
+		/// <summary>The selected rows of data reset are those the grid keeps (by position when its rows are gone).</summary>
+		protected override void OnBoundListReset()
+		{
+			base.OnBoundListReset();
 			if (SelectedRowsPrimaryKeysChanged != null) SelectedRowsPrimaryKeysChanged(this, EventArgs.Empty);
 		}
 

@@ -1,0 +1,289 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Bestia.Tests.Model;
+using global::Model.Common;
+using global::Model.Komunikacja;
+using Janus.Windows.GridEX;
+using Velletec.Library.DbWrapper;
+using Widok.Common;
+using Xunit;
+using KomunikacjaModelu = global::Model.Komunikacja.Komunikacja;
+using Manager = DBWrapper.ACL.Manager;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Komunikacja z okna głównego, każda jednostka na swojej bazie za krokiem licencji, przez serwer komunikacyjny
+	/// stand-inu: nowa wiadomość z plików do zaznaczonych odbiorców, przetwarzanie wiadomości w otwartej skrzynce.
+	/// </summary>
+	[Collection("Database")]
+	public class KomunikacjaTests : IDisposable
+	{
+		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
+		private readonly SubSystemFactory _poprzedniaFabryka = LicencjaTestowa.UstawFabryke(new JstFactory());
+		private readonly List<string> _komunikaty = new List<string>();
+		private readonly List<string> _pliki = new List<string>();
+		/// <summary>Odpowiedź na okno dialogowe programu; null albo false: okno dostaje "Tak".</summary>
+		private Func<Form, bool> _odpowiedz;
+		private global::Bestia.MainForm _okno;
+
+		public KomunikacjaTests()
+		{
+			_odpowiedzi.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+				{
+					if (_odpowiedz != null && _odpowiedz(f))
+						continue;
+					FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+					_komunikaty.Add(tekst == null ? f.Text : (string)tekst.GetValue(f));
+					f.DialogResult = DialogResult.Yes;
+				}
+			};
+			_odpowiedzi.Start();
+		}
+
+		public void Dispose()
+		{
+			_okno?.Dispose();
+			_odpowiedzi.Dispose();
+			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
+			Licencja.Reset();
+			BazaModelu.Ustaw();
+			foreach (string plik in _pliki)
+				File.Delete(plik);
+			string odebrane = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Odebrane pliki");
+			foreach (string plik in _pliki)
+				foreach (string zapisany in Directory.Exists(odebrane) ? Directory.GetFiles(odebrane, Path.GetFileName(plik), SearchOption.AllDirectories) : new string[0])
+					Directory.Delete(Path.GetDirectoryName(zapisany), true);
+		}
+
+		/// <summary>Jednostka na nowej bazie: baza, jednostka licencji, administrator, ustawienia komunikacji na stand-in.</summary>
+		private static KeyValuePair<string, Guid> Jednostka()
+		{
+			string baza = TestServer.CreateProgramDatabase("kom_" + Guid.NewGuid().ToString("N"));
+			Guid jst = LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
+			Przelacz(new KeyValuePair<string, Guid>(baza, jst));
+			TestUslugi.Ustaw();
+			return new KeyValuePair<string, Guid>(baza, jst);
+		}
+
+		/// <summary>Program na bazie jednostki: zalogowany administrator, jej licencja i jednostki sesji.</summary>
+		private static void Przelacz(KeyValuePair<string, Guid> jednostka)
+		{
+			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = jednostka.Key;
+			Manager.Acl.Refresh();
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			LicencjaTestowa.Ustaw(jednostka.Value, Licencja.TypJednostkiEnum.JST);
+			LicencjaTestowa.WybierzJednostkiSesji();
+			KomunikacjaModelu.Instance.AdresUrlChanged = true;
+		}
+
+		/// <summary>Test data: another unit known to the database in use (as the units' dictionary brings it).</summary>
+		private static void ZnanaJednostka(Guid jst, string nazwa)
+		{
+			SqlCommand cmd = new SqlCommand("INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Wersja, jst_DataOd) VALUES (@id, @id, @nazwa, 1, '20000101')", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", jst);
+			cmd.Parameters.AddWithValue("@nazwa", nazwa);
+			cmd.ExecuteNonQuery();
+		}
+
+		private void OknoGlowne()
+		{
+			_okno?.Dispose();
+			_okno = new global::Bestia.MainForm();
+			_okno.Show();
+			Application.DoEvents();
+		}
+
+		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
+		{
+			foreach (ToolStripItem pozycja in pozycje)
+			{
+				yield return pozycja;
+				if (pozycja is ToolStripDropDownItem menu)
+					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
+						yield return podrzedna;
+			}
+		}
+
+		/// <summary>Polecenie menu okna albo ekranu kliknięte jak myszą.</summary>
+		private static void Polecenie(Control okno, string klucz)
+		{
+			TestServer.Potomne(okno).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			Application.DoEvents();
+		}
+
+		private Control Otworz(string modul, string pozycja)
+		{
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
+			TreeNode wezel = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>()
+				.SelectMany(w => w.Nodes.Cast<TreeNode>().Prepend(w)).First(w => w.Text == pozycja);
+			nawigator.PodajMenu(nawigator.PodajPozycje(wezel)).Items[0].PerformClick();
+			Application.DoEvents();
+			return _okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
+		}
+
+		private static Rectangle Komorka(GridEX siatka, GridEXRow wiersz, GridEXColumn kolumna)
+		{
+			return (Rectangle)typeof(GridEX).GetMethod("CellBounds", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, new object[] { wiersz, kolumna });
+		}
+
+		/// <summary>Kliknięcie myszą w wiersz siatki, w jego pierwszą widoczną komórkę tekstu.</summary>
+		private static void Kliknij(GridEX siatka, GridEXRow wiersz)
+		{
+			Kliknij(siatka, wiersz, siatka.RootTable.Columns.Cast<GridEXColumn>().First(c => c.ColumnType == ColumnType.Text && c.EditType != EditType.CheckBox
+				&& !Komorka(siatka, wiersz, c).IsEmpty && Komorka(siatka, wiersz, c).Right < siatka.ClientSize.Width));
+		}
+
+		/// <summary>Kliknięcie myszą w komórkę wiersza siatki.</summary>
+		private static void Kliknij(GridEX siatka, GridEXRow wiersz, GridEXColumn kolumna)
+		{
+			Rectangle komorka = Komorka(siatka, wiersz, kolumna);
+			MouseEventArgs mysz = new MouseEventArgs(MouseButtons.Left, 1, komorka.X + komorka.Width / 2, komorka.Y + komorka.Height / 2, 0);
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, new object[] { mysz });
+			typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, new object[] { mysz });
+			Application.DoEvents();
+		}
+
+		/// <summary>Okno pliku (Mono) wypełnione podaną ścieżką i zatwierdzone.</summary>
+		private static bool OknoPliku(Form f, string sciezka)
+		{
+			if (!f.GetType().FullName.Contains("DialogForm"))
+				return false;
+			TestServer.Potomne(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sciezka;
+			TestServer.Potomne(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+			return true;
+		}
+
+		private string Plik(string tresc)
+		{
+			string plik = Path.Combine(Path.GetTempPath(), "Zestawienie " + Guid.NewGuid().ToString("N") + ".txt");
+			File.WriteAllText(plik, tresc);
+			_pliki.Add(plik);
+			return plik;
+		}
+
+		private static string Nazwy(SkrzynkaLista skrzynka)
+		{
+			return string.Join(",", skrzynka.Widok.Cast<DataRowView>().Select(r => (string)r["dn_Nazwa"]).OrderBy(n => n));
+		}
+
+		/// <summary>
+		/// Komunikacja > Nowa wiadomość z plików: plik z okna pliku, dwaj odbiorcy zaznaczeni myszą w kolumnie wyboru
+		/// (wiersz trzeciej jednostki nie), Zapisz otwiera wiadomość, Do nadawczej i Wyślij; każdy z dwóch odbiera ją
+		/// swoim Odbierz. Bez zaznaczonego odbiorcy okno odmawia swoim komunikatem.
+		/// </summary>
+		[Fact]
+		public void Wiadomosc_z_plikow_do_dwoch_odbiorcow_zaznaczonych_mysza_dochodzi_do_obu()
+		{
+			KeyValuePair<string, Guid>[] odbiorcy = { Jednostka(), Jednostka() };
+			KeyValuePair<string, Guid> nadawca = Jednostka();
+			ZnanaJednostka(odbiorcy[0].Value, "Gmina Pierwsza");
+			ZnanaJednostka(odbiorcy[1].Value, "Gmina Druga");
+			ZnanaJednostka(Guid.NewGuid(), "Gmina Trzecia");
+			string plik = Plik("Zestawienie dla gmin");
+			string nazwa = "Pliki " + Guid.NewGuid().ToString("N");
+			bool wOknie = false;
+			string[] zaznaczane = null;
+			// Kroki w oknie wiadomości idą poza zegarem (okna, które otwierają, mają swoją pętlę).
+			_odpowiedz = delegate(Form f)
+			{
+				if (OknoPliku(f, plik))
+					return true;
+				if (!(f is global::Widok.Komunikacja.ImportFilePackageForm))
+					return false;
+				if (wOknie)
+					return true;
+				wOknie = true;
+				f.BeginInvoke((Action)delegate
+				{
+					GridEX siatka = (GridEX)f.Controls.Find("uiGridOdbiorcy", true)[0];
+					GridEXColumn wybor = siatka.RootTable.Columns.Cast<GridEXColumn>().SingleOrDefault(c => c.ActAsSelector);
+					if (wybor == null)
+					{
+						_komunikaty.Add("Siatka odbiorców bez kolumny wyboru");
+						f.DialogResult = DialogResult.Cancel;
+						return;
+					}
+					if (((ListBox)f.Controls.Find("_uiFilesListbox", true)[0]).Items.Count == 0)
+						((IButtonControl)f.Controls.Find("uiAddFileButton", true)[0]).PerformClick();
+					f.Controls.Find("uiPackageNameTextBox", true)[0].Text = nazwa;
+					foreach (GridEXRow wiersz in siatka.GetRows().Where(w => zaznaczane.Contains((string)w.GetValue("jst_Nazwa"))))
+						Kliknij(siatka, wiersz, wybor);
+					((IButtonControl)f.Controls.Find("uiCreateButton", true)[0]).PerformClick();
+					if (zaznaczane.Length == 0)
+						((IButtonControl)f.Controls.Find("uiCancelButton", true)[0]).PerformClick();
+					wOknie = false;
+				});
+				return true;
+			};
+			OknoGlowne();
+
+			zaznaczane = new string[0];
+			Polecenie(_okno, "_uiNowaWiadomosc");
+			Assert.Equal("Zaznacz przynajmniej jednego odbiorcę wiadomości.", _komunikaty.Last());
+
+			zaznaczane = new[] { "Gmina Pierwsza", "Gmina Druga" };
+			Polecenie(_okno, "_uiNowaWiadomosc");
+			Control wiadomosc = _okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
+			Assert.IsType<global::Widok.Komunikacja.PaczkaKomunikacyjnaContent>(wiadomosc);
+			((IButtonControl)wiadomosc.Controls.Find("_uiDoNadawczejButton", true)[0]).PerformClick();
+			Application.DoEvents();
+			Polecenie(_okno, "_uiWyslij");
+			Assert.Contains("Wysłano wiadomości: 1.", _komunikaty);
+
+			foreach (KeyValuePair<string, Guid> odbiorca in odbiorcy)
+			{
+				Przelacz(odbiorca);
+				ZnanaJednostka(nadawca.Value, "Gmina nadawcy");
+				OknoGlowne();
+				Polecenie(_okno, "_uiOdbierz");
+				Assert.Equal(nazwa, Nazwy(KomunikacjaModelu.Instance.OdbiorczaMng));
+			}
+		}
+
+		/// <summary>
+		/// Dwie wiadomości odebrane z okna głównego, przetworzone po kolei w tej samej otwartej skrzynce odbiorczej:
+		/// wiersz kliknięty myszą, Przetwórz, drugi wiersz, Przetwórz; obie trafiają do przetworzonych.
+		/// </summary>
+		[Fact]
+		public void Dwie_wiadomosci_przetworzone_po_kolei_z_otwartej_skrzynki_odbiorczej()
+		{
+			KeyValuePair<string, Guid> odbiorca = Jednostka();
+			KeyValuePair<string, Guid> nadawca = Jednostka();
+			string[] nazwy = { "Pliki 1 " + Guid.NewGuid().ToString("N"), "Pliki 2 " + Guid.NewGuid().ToString("N") };
+			foreach (string nazwa in nazwy)
+			{
+				PaczkaKomunikacyjna paczka = new PaczkaKomunikacyjna(nazwa, true, true, true);
+				paczka.DodajSkladnik(new PlikSkladnik(Plik(nazwa)));
+				paczka.DodajOdbiorce(odbiorca.Value);
+				KomunikacjaModelu.Instance.Skrzynka.DodajWiadomoscDoNadawczej(paczka);
+			}
+			Assert.True(KomunikacjaModelu.Instance.KomunikacjaMng.Wyslij());
+			Przelacz(odbiorca);
+			ZnanaJednostka(nadawca.Value, "Gmina nadawcy");
+			OknoGlowne();
+			Polecenie(_okno, "_uiOdbierz");
+
+			Control skrzynka = Otworz("Komunikacja", "Skrzynka odbiorcza");
+			GridEX siatka = (GridEX)skrzynka.Controls.Find("uiGrid", true)[0];
+			foreach (string nazwa in nazwy)
+			{
+				GridEXRow wiersz = siatka.GetRows().Single(w => (string)w.GetValue("dn_Nazwa") == nazwa);
+				Kliknij(siatka, wiersz);
+				Polecenie(skrzynka, "_uiPrzetworz");
+			}
+
+			Assert.Equal("", Nazwy(KomunikacjaModelu.Instance.OdbiorczaMng));
+			Assert.Equal(string.Join(",", nazwy.OrderBy(n => n)), Nazwy(KomunikacjaModelu.Instance.Zaimportowane));
+		}
+	}
+}

@@ -598,24 +598,15 @@ namespace Velletec.Utils.ReportTool
 			{
 				if(node == null)
 				{
-					if (uiList.Nodes.Count == 0)
+					//jeżeli nie ma żadnych węzłów albo kliknięto w puste miejsce, dodaj grupę główną i przejdź do edycji
+					Group g = _reportList.AddGroup(Guid.Empty);
+					if(g != null)
 					{
-						//jeżeli nie ma żadnych węzłów dodaj go i przejdź do edycji
-						Group g = _reportList.AddGroup(Guid.Empty);
-						if(g != null)
-						{
-							onGroupNameChangeRequest(g);
-							//przedstawienie go w drzewie
-							AbstractTreeElement newElement = new AbstractTreeElement(g.Id, ReportList.ElementType.Group);
-							setGroupRights(g, ElementStatuses.New);
-						}
+						onGroupNameChangeRequest(g);
+						//przedstawienie go w drzewie
+						AbstractTreeElement newElement = new AbstractTreeElement(g.Id, ReportList.ElementType.Group);
+						setGroupRights(g, ElementStatuses.New);
 					}
-					else
-					{
-						//jeżeli kliknięto w puste miejsce
-						node = new ReportListNode(null);
-					}
-
 				}
 				else
 					//jeżeli został wybrany węzeł, nie będacy raportem, dodaj nowy

@@ -48,7 +48,16 @@ namespace Bestia
 					return;
 				kopia.BackupFileName = okno.FileName;
 			}
-			DataTable kopie = kopia.PobierzInformacjeOKopiach(kopia.BackupFileName);
+			DataTable kopie;
+			try
+			{
+				kopie = kopia.PobierzInformacjeOKopiach(kopia.BackupFileName);
+			}
+			catch (System.Data.SqlClient.SqlException)
+			{
+				// RESTORE HEADERONLY nie otwiera pliku, który nie jest kopią bazy.
+				kopie = null;
+			}
 			if (kopie == null || kopie.Rows.Count == 0)
 			{
 				MessageBox.Show(this, "Plik nie zawiera kopii bazy danych.", "Przywracanie bazy danych", MessageBoxButtons.OK, MessageBoxIcon.Error);

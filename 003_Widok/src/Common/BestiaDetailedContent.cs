@@ -155,7 +155,7 @@ namespace Widok.Common
 					{
 						binding.WriteValue();
 					}
-					catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException)
+					catch (Exception ex) when (NiepoprawnaWartosc(ex) || ex is ArgumentException && NiepoprawnaWartosc(ex.InnerException))
 					{
 						_uiErrorProvider.SetError(control, "Niepoprawna wartość");
 						poprawne = false;
@@ -186,6 +186,14 @@ namespace Widok.Common
 			ComboBox combo = new ComboBox { BindingContext = new BindingContext(), DropDownStyle = ComboBoxStyle.DropDownList, DataSource = zrodlo, DisplayMember = nazwa, ValueMember = wartosc };
 			Pole(etykieta, combo, "SelectedValue", wlasciwosc, wiersz);
 			return combo;
+		}
+
+		/// <summary>
+		/// Wartość, której nie da się zamienić na typ właściwości (DataColumn podaje ten błąd wewnątrz ArgumentException).
+		/// </summary>
+		private static bool NiepoprawnaWartosc(Exception ex)
+		{
+			return ex is FormatException || ex is InvalidCastException || ex is OverflowException;
 		}
 
 		private static bool CzyPowiazanieWartosci(Binding binding)
@@ -314,7 +322,11 @@ namespace Widok.Common
 		{
 			if (_zamykanieBezPytania || !_czyPytacOZapisanieDanych || _element == null || _element.ReadOnly)
 				return;
-			commitBinding(this);
+			if (!commitBinding(this))
+			{
+				e.Cancel = true;
+				return;
+			}
 			if (!_element.IsDirty)
 				return;
 			switch (MessageBox.Show(this, "Czy zapisać wprowadzone zmiany?", Caption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))

@@ -31,6 +31,12 @@ namespace Model.Administracja
             // Widok may still be null here when the load failed.
             if (this.Widok != null)
                 this.Widok.AllowEdit = true;
+            PaczkaWykonawcySD.DomianObjectChanged += PaczkaWykonawcySD_DomianObjectChanged;
+        }
+
+        private void PaczkaWykonawcySD_DomianObjectChanged(object sender, DomainObjectChangedEventArgs e)
+        {
+            this.OdswiezDane();
         }
 
         private bool _pokazPaczkiSlownikowe;
@@ -179,6 +185,7 @@ namespace Model.Administracja
 
         public override void Close()
         {
+            PaczkaWykonawcySD.DomianObjectChanged -= PaczkaWykonawcySD_DomianObjectChanged;
             base.Close();
         }
     }

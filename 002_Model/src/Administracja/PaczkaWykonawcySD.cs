@@ -71,6 +71,14 @@ namespace Model.Administracja
         }
 
         /// <summary>
+        /// Zapis paczki z ekranu to jej wysłanie na serwis dystrybucyjny.
+        /// </summary>
+        public override bool ZapiszDane()
+        {
+            return EksportujPaczkeNaSD();
+        }
+
+        /// <summary>
         /// Uploads the package; on success it raises the change event, tells the user the package
         /// starts disabled, and logs the upload. Returns false and shows the communication error
         /// otherwise.

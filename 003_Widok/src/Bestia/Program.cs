@@ -45,7 +45,20 @@ namespace Bestia
 				if (loginForm.ShowDialog() != DialogResult.OK)
 					return;
 			}
-			Application.Run(new MainForm());
+			MainForm oknoGlowne = new MainForm();
+			oknoGlowne.Shown += delegate { OdbierzZSerwisuDystrybucyjnego(); };
+			Application.Run(oknoGlowne);
+		}
+
+		/// <summary>
+		/// Przy uruchomieniu programu, gdy okno główne się pokaże, w edycji z odbiorem z serwisu dystrybucyjnego: jego
+		/// słowniki i paczki wykonawcy (KomunikacjaSD.Odbierz przetwarza je od razu, błąd zapisuje w dzienniku zdarzeń).
+		/// </summary>
+		public static void OdbierzZSerwisuDystrybucyjnego()
+		{
+			string komunikat;
+			if (Model.Common.Licencja.Instance.IntegracjaZSerweremDystrubucyjnymOdbior)
+				Model.Komunikacja.KomunikacjaSD.Instance.Odbierz(out komunikat);
 		}
 
 		/// <summary>

@@ -50,6 +50,7 @@ namespace Widok.Common
 				"Typ wyniku=TypWyniku:SloTypyWynikow", "Data od=DataOd", "Data do=DataDo", "Podstawa prawna=PodstawaPrawna", "Algorytm" } },
 			{ "Model.Administracja.DanaKontrolna", new[] { "Typ:SlownikTyp", "Status:SlownikStatus", "Rok", "Kwartał=Kwartal", "Data", "Podstawa prawna=PodstawaPrawna", "#Pozycje" } },
 			{ "Model.Administracja.SzablonImportuDanychKontrolnych", new[] { "Nazwa=Name", "Połączenie=ConnectionString", "Zapytanie=Query", "#MapingsTable" } },
+			{ "Model.Administracja.PaczkaWykonawcySD", new[] { "Opis", "Skrypt SQL=TekstSql" } },
 			{ "Model.Uchwaly.ProgramInwestycyjny", new[] { "Nazwa", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID", "Cel", "Opis",
 				"Rok od=RokOd", "Rok do=RokDo", "Limit" } },
 			{ "Model.Uchwaly.Zadanie", new[] { "Symbol", "Nazwa", "Opis", "Osoba", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID",

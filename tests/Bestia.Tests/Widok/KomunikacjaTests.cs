@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -66,22 +68,22 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Jednostka na nowej bazie: baza, jednostka licencji, administrator, ustawienia komunikacji na stand-in.</summary>
-		private static KeyValuePair<string, Guid> Jednostka()
+		private static KeyValuePair<string, Guid> Jednostka(Licencja.TypJednostkiEnum edycja = Licencja.TypJednostkiEnum.JST)
 		{
 			string baza = TestServer.CreateProgramDatabase("kom_" + Guid.NewGuid().ToString("N"));
-			Guid jst = LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
-			Przelacz(new KeyValuePair<string, Guid>(baza, jst));
+			Guid jst = LicencjaTestowa.UstawJednostke(edycja, "G");
+			Przelacz(new KeyValuePair<string, Guid>(baza, jst), edycja);
 			TestUslugi.Ustaw();
 			return new KeyValuePair<string, Guid>(baza, jst);
 		}
 
-		/// <summary>Program na bazie jednostki: zalogowany administrator, jej licencja i jednostki sesji.</summary>
-		private static void Przelacz(KeyValuePair<string, Guid> jednostka)
+		/// <summary>Program na bazie jednostki: zalogowany administrator, jej licencja (edycja) i jednostki sesji.</summary>
+		private static void Przelacz(KeyValuePair<string, Guid> jednostka, Licencja.TypJednostkiEnum edycja = Licencja.TypJednostkiEnum.JST)
 		{
 			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = jednostka.Key;
 			Manager.Acl.Refresh();
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
-			LicencjaTestowa.Ustaw(jednostka.Value, Licencja.TypJednostkiEnum.JST);
+			LicencjaTestowa.Ustaw(jednostka.Value, edycja);
 			LicencjaTestowa.WybierzJednostkiSesji();
 			KomunikacjaModelu.Instance.AdresUrlChanged = true;
 		}
@@ -284,6 +286,72 @@ namespace Bestia.Tests.Widok
 
 			Assert.Equal("", Nazwy(KomunikacjaModelu.Instance.OdbiorczaMng));
 			Assert.Equal(string.Join(",", nazwy.OrderBy(n => n)), Nazwy(KomunikacjaModelu.Instance.Zaimportowane));
+		}
+
+		/// <summary>
+		/// Ustawienie programu z jego Bestia.exe.config (App.config), którego konfiguracja procesu testów nie ma, dopisane do
+		/// ustawień aplikacji, skąd program je czyta.
+		/// </summary>
+		private static void UstawienieProgramu(string klucz)
+		{
+			string wartosc = ConfigurationManager.OpenExeConfiguration(typeof(global::Bestia.Program).Assembly.Location).AppSettings.Settings[klucz].Value;
+			NameValueCollection ustawienia = ConfigurationManager.AppSettings;
+			typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ustawienia, false);
+			ustawienia[klucz] = wartosc;
+		}
+
+		private static Control Pole(Control ekran, string etykieta)
+		{
+			Label l = TestServer.Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
+			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
+		}
+
+		/// <summary>
+		/// MF: Administracja > Paczki wykonawcy, Dodaj dwa razy: opis i skrypt SQL na ekranie paczki, Zapisz wysyła ją na
+		/// serwis dystrybucyjny (wyłączoną); obie na liście, każda zaznaczona myszą i włączona. Jednostka edycji z odbiorem
+		/// z serwisu (JO) przy starcie programu odbiera je i przetwarza: skrypty wykonane na jej bazie, paczki w jej rejestrze.
+		/// </summary>
+		[Fact]
+		public void Paczki_wykonawcy_dodane_i_wlaczone_przez_MF_odbiera_jednostka_przy_starcie()
+		{
+			LicencjaTestowa.UstawFabryke(new JoFactory());
+			KeyValuePair<string, Guid> jednostka = Jednostka(Licencja.TypJednostkiEnum.JO);
+			LicencjaTestowa.UstawFabryke(new MfFactory());
+			Jednostka(Licencja.TypJednostkiEnum.MF);
+			OknoGlowne();
+			string[] opisy = { "Paczka 1 " + Guid.NewGuid().ToString("N"), "Paczka 2 " + Guid.NewGuid().ToString("N") };
+			Control lista = Otworz("Administracja", "Paczki wykonawcy");
+			Assert.IsType<global::Widok.Administracja.ListaPaczekWykonawcySDContent>(lista);
+			foreach (string opis in opisy)
+			{
+				((IButtonControl)lista.Controls.Find("uiDodajButton", true)[0]).PerformClick();
+				Application.DoEvents();
+				Control paczka = _okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
+				Pole(paczka, "Opis").Text = opis;
+				Pole(paczka, "Skrypt SQL").Text = "INSERT INTO ad_RejestrPism (rej_ID, rej_DataOtrzymania, rej_NazwaPaczki) VALUES (NEWID(), GETDATE(), N'" + opis + "')";
+				Polecenie(paczka, "_uiZapisz");
+			}
+			Assert.Equal(2, _komunikaty.Count(k => k == "Paczka została wysłana na serwer dystrybucyjny. Domyślnie jest wyłączona z dystrybucji."));
+			GridEX siatka = (GridEX)lista.Controls.Find("uiGrid", true)[0];
+			foreach (string opis in opisy)
+			{
+				Kliknij(siatka, siatka.GetRows().Single(w => (string)w.GetValue("dan_Opis") == opis));
+				Polecenie(lista, "_uiWlacz");
+			}
+			Assert.All(opisy, opis => Assert.Equal(1, siatka.GetRows().Single(w => (string)w.GetValue("dan_Opis") == opis).GetValue("dan_Status")));
+
+			// Krok startu programu JO bez jego okna głównego: drzewko Administracji JO, raz utworzone, zostaje zapisane na
+			// zdarzenia statyczne i psuje zapis cech i słowników w następnych testach tego procesu.
+			_okno.Dispose();
+			_okno = null;
+			LicencjaTestowa.UstawFabryke(new JoFactory());
+			Przelacz(jednostka, Licencja.TypJednostkiEnum.JO);
+			UstawienieProgramu("AktywnaKomunikacjaSD");
+			global::Bestia.Program.OdbierzZSerwisuDystrybucyjnego();
+
+			foreach (string opis in opisy)
+				Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM ad_RejestrPism WHERE rej_NazwaPaczki = N'" + opis + "'", AbstractMSSQLWrapper.Connection).ExecuteScalar()));
+			Assert.Equal(opisy, new global::Model.Administracja.RejestrPaczekWykonawcySD().Tabela.Rows.Cast<DataRow>().Select(w => (string)w["paw_Opis"]).Where(opisy.Contains).OrderBy(o => o));
 		}
 	}
 }

@@ -76,12 +76,12 @@ namespace Model.Komunikacja
         }
 
         /// <summary>
-        /// Wynik weryfikacji podpisu paczki zapamiętany przy wiadomości; null dla paczki bez podpisu.
+        /// Wynik weryfikacji podpisu paczki zapamiętany przy wiadomości; dla paczki bez podpisu bez podpisów (Ilosc 0).
         /// </summary>
         private static PodpisInfo SprawdzPodpis(Guid guid, PaczkaKomunikacyjna paczka)
         {
             if (!paczka.Podpisana)
-                return null;
+                return new PodpisInfo(guid);
             bool poprawny;
             X509Certificate2 certyfikat = paczka.SprawdzPodpis(out poprawny);
 

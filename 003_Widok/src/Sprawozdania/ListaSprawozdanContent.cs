@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using Janus.Windows.UI.CommandBars;
 using Model.Common;
+using Model.Komunikacja;
 using Model.Sprawozdania;
 using PelveVia.Ui;
 using Widok.Common;
@@ -12,8 +13,9 @@ using Widok.Common;
 namespace Widok.Sprawozdania
 {
 	/// <summary>
-	/// Lista sprawozdań okresu: ekran listy z jej kreatorami i eksportem podpisanych sprawozdań do
-	/// plików PDF (wybór w oknie WyborEksportuPDF: wg daty wpływu, wszystkie albo zaznaczone).
+	/// Lista sprawozdań okresu: ekran listy z jej kreatorami, eksportem podpisanych sprawozdań do
+	/// plików PDF (wybór w oknie WyborEksportuPDF: wg daty wpływu, wszystkie albo zaznaczone) i, gdy
+	/// urząd je przygotowuje, przygotowaniem sprawozdań paczki do wysłania.
 	/// </summary>
 	public class ListaSprawozdanContent : BestiaListContentUI
 	{
@@ -24,6 +26,14 @@ namespace Widok.Sprawozdania
 			eksport.IsEnabled = lista.ParamOkresID is Guid;
 			uiCommandManager.Commands.Add(eksport);
 			_uiPlik.Commands.Add(new UICommand("_uiEksportPDF", "Eksport do PDF"));
+			if (SubSystemFactory.Concrete.MakeWysylkaHelper().DostepnePrzygotowanieDoWyslaniaSprawozdan && lista.ParamPaczkaID is Guid)
+			{
+				UICommand wysylka = new UICommand("_uiPrzygotujDoWyslania", "Przygotuj do wysłania");
+				wysylka.Icon = Resources.IconManager.GetIcon("przygotuj_do_wyslania.ico");
+				uiCommandManager.Commands.Add(wysylka);
+				_uiPlik.Commands.Add(new UICommand("_uiPrzygotujDoWyslania", "Przygotuj do wysłania"));
+				_uiToolBar.Commands.Add(new UICommand("_uiPrzygotujDoWyslania", "Przygotuj do wysłania"));
+			}
 		}
 
 		protected override void uiCommandManager_CommandClick(object sender, CommandEventArgs e)
@@ -31,6 +41,28 @@ namespace Widok.Sprawozdania
 			base.uiCommandManager_CommandClick(sender, e);
 			if (e.Command.Key == "_uiEksportPDF")
 				EksportujPDF();
+			if (e.Command.Key == "_uiPrzygotujDoWyslania")
+				PrzygotujDoWyslania();
+		}
+
+		/// <summary>
+		/// Paczka sprawozdań okresu wszystkich jednostek (ListaSprawozdan.Wyslij); jedna paczka otwiera
+		/// się na swoim ekranie, skąd trafia do skrzynki.
+		/// </summary>
+		private void PrzygotujDoWyslania()
+		{
+			Cursor = Cursors.WaitCursor;
+			PaczkaKomunikacyjna[] paczki;
+			try
+			{
+				paczki = ((ListaSprawozdan)_lista).Wyslij(true);
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+			}
+			if (paczki != null && paczki.Length == 1)
+				BestiaObjectViewer.DisplayObject(paczki[0], this);
 		}
 
 		/// <summary>

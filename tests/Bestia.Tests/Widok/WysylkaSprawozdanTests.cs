@@ -1,0 +1,297 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Bestia.Tests.Model;
+using DBWrapper.ACL;
+using Janus.Windows.GridEX;
+using Janus.Windows.GridEX.EditControls;
+using Model.Administracja;
+using Model.Common;
+using Model.GusService;
+using Model.Komunikacja;
+using Velletec.Library.DbWrapper;
+using Widok.Common;
+using Xunit;
+using KomunikacjaModelu = global::Model.Komunikacja.Komunikacja;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Sprawozdania okresu gminy wysłane z programu: MF wysyła IV kwartał gminie i RIO, gmina z paczką sprawozdań do RIO
+	/// (Konfiguracja sprawozdań) i wysyłką Rb-27S do GUS w roku (Sprawozdanie-Rok) przygotowuje paczkę z listy sprawozdań
+	/// paczki, wysyła ją przez serwer komunikacyjny, a kopię do GUS przez TransGUS; RIO ją odbiera.
+	/// </summary>
+	[Collection("Database")]
+	public class WysylkaSprawozdanTests : IDisposable
+	{
+		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
+		private readonly List<string> _komunikaty = new List<string>();
+		private SubSystemFactory _poprzedniaFabryka;
+		private global::Bestia.MainForm _okno;
+
+		public WysylkaSprawozdanTests()
+		{
+			// Pytania programu (MessageBox) dostają odpowiedź "Tak", pytanie o przerwanie wysyłki do GUS "Nie"; ich treść zostaje.
+			_odpowiedzi.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+				{
+					FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+					string komunikat = tekst == null ? f.Text : (string)tekst.GetValue(f);
+					_komunikaty.Add(komunikat);
+					f.DialogResult = komunikat.Contains("czy chcesz przerwać wysyłkę") ? DialogResult.No : DialogResult.Yes;
+				}
+			};
+			_odpowiedzi.Start();
+			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(null);
+		}
+
+		public void Dispose()
+		{
+			_okno?.Dispose();
+			_odpowiedzi.Dispose();
+			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
+			Licencja.Reset();
+		}
+
+		private static void Sql(string sql, params object[] parametry)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			for (int i = 0; i < parametry.Length; i += 2)
+				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
+			cmd.ExecuteNonQuery();
+		}
+
+		private static object Wartosc(string sql, Guid id)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", id);
+			return cmd.ExecuteScalar();
+		}
+
+		/// <summary>Test data: a unit of the register (typyJst G) with its recipient type.</summary>
+		private static void Jednostka(Guid jst, string nazwa, string typOdbiorcy)
+		{
+			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_Wersja, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
+					SELECT @jst, @jst, @nazwa, typ.slo_ID, odb.slo_ID, '20000101', 0, N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb
+					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
+					AND odb.slo_Kod = @odbiorca AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow')",
+				"@jst", jst, "@nazwa", nazwa, "@odbiorca", typOdbiorcy);
+		}
+
+		/// <summary>Jak LoginForm po kroku licencji jednostki w danej edycji, z ustawieniami usług na stand-in; potem okno główne.</summary>
+		private KomSerwSettings Otworz(Guid jednostka, Licencja.TypJednostkiEnum edycja, SubSystemFactory fabryka)
+		{
+			_okno?.Dispose();
+			Sql("INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Jednostka', 0)", "@jst", jednostka);
+			LicencjaTestowa.Ustaw(jednostka, edycja);
+			LicencjaTestowa.UstawFabryke(fabryka);
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+			LicencjaTestowa.WybierzJednostkiSesji();
+			// Nadawca książki adresowej zostaje na cały proces programu; w teście jednostka licencji zmienia się.
+			typeof(KsiazkaAdresowaHelper).GetField("_jednostkaNadawca", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			Notifier.Instance.SubscribeToAllChannels();
+			KomSerwSettings ustawienia = TestUslugi.Ustaw();
+			KomunikacjaModelu.Instance.AdresUrlChanged = true;
+			_okno = new global::Bestia.MainForm();
+			_okno.Show();
+			Application.DoEvents();
+			return ustawienia;
+		}
+
+		private TabControl Zakladki
+		{
+			get { return _okno.Controls.OfType<TabControl>().Single(); }
+		}
+
+		private Control Ekran
+		{
+			get { return Zakladki.SelectedTab.Controls[0]; }
+		}
+
+		private TreeNode Wezel(string modul, params string[] sciezka)
+		{
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
+			TreeNodeCollection wezly = nawigator.Controls.OfType<TreeView>().Single().Nodes;
+			TreeNode wezel = null;
+			foreach (string nazwa in sciezka)
+			{
+				wezel = wezly.Cast<TreeNode>().SingleOrDefault(w => w.Text == nazwa);
+				Assert.True(wezel != null, modul + ": " + string.Join(" / ", sciezka) + " (są: " + string.Join(", ", wezly.Cast<TreeNode>().Select(w => w.Text)) + ")");
+				wezly = wezel.Nodes;
+			}
+			return wezel;
+		}
+
+		/// <summary>Pozycja menu węzła drzewka modułu, kliknięta; zwraca ekran wybranej zakładki.</summary>
+		private Control Kliknij(string modul, string pozycjaMenu, params string[] sciezka)
+		{
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
+			nawigator.PodajMenu(nawigator.PodajPozycje(Wezel(modul, sciezka))).Items.Cast<ToolStripItem>().Single(i => i.Text == pozycjaMenu).PerformClick();
+			Application.DoEvents();
+			return Ekran;
+		}
+
+		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
+		{
+			foreach (ToolStripItem pozycja in pozycje)
+			{
+				yield return pozycja;
+				if (pozycja is ToolStripDropDownItem menu)
+					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
+						yield return podrzedna;
+			}
+		}
+
+		/// <summary>Polecenie menu (ekranu albo okna głównego) kliknięte jak myszą.</summary>
+		private static void Polecenie(Control ekran, string klucz)
+		{
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			Application.DoEvents();
+		}
+
+		private static void Przycisk(Control ekran, string nazwa)
+		{
+			((IButtonControl)ekran.Controls.Find(nazwa, true)[0]).PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>Pozycja listy pól wyboru (AttributeViewer) ekranu zaznaczona jak myszą.</summary>
+		private static void Zaznacz(Control ekran, string nazwa, string pozycja)
+		{
+			CheckedListBox lista = TestServer.Potomne(ekran.Controls.Find(nazwa, true)[0]).OfType<CheckedListBox>().Single();
+			lista.SetItemChecked(lista.Items.Cast<object>().Select(p => p.ToString()).ToList().IndexOf(pozycja), true);
+		}
+
+		private static GridEX Siatka(Control ekran, string nazwa = "uiGrid")
+		{
+			return (GridEX)ekran.Controls.Find(nazwa, true)[0];
+		}
+
+		/// <summary>Wiersz siatki spełniający warunek zaznaczony jak myszą.</summary>
+		private static void Wybierz(GridEX siatka, Func<DataRow, bool> wiersz)
+		{
+			int pozycja = Array.FindIndex(siatka.GetRows(), w => wiersz(((DataRowView)w.DataRow).Row));
+			Assert.True(pozycja >= 0);
+			siatka.MoveTo(pozycja);
+			Application.DoEvents();
+		}
+
+		/// <summary>
+		/// Konfiguracja sprawozdań jednostki: paczka sprawozdań IV kwartału do RIO ("Paczki sprawozdań" > "Dodaj") i
+		/// Rb-27S IV kwartału w niej ("Sprawozdanie-Okres" > "Edytuj").
+		/// </summary>
+		private void PaczkaDoRIO(Guid rb27s, Guid kwartal)
+		{
+			SlownikHelper slowniki = SlownikHelper.GetInstance();
+			Przycisk(Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Paczki sprawozdań"), "uiDodajButton");
+			Control paczka = Ekran;
+			TestServer.Kontrolka<MultiColumnCombo>(paczka, "_uiTypOkresuMultiColumnCombo").Value = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF");
+			paczka.Controls.Find("_uiNazwaEditBox", true)[0].Text = "Sprawozdania budżetowe";
+			TestServer.Kontrolka<NumericEditBox>(paczka, "_uiWartoscBitowaNumericEditBox").Value = 1L;
+			Zaznacz(paczka, "_uiTypOdbiorcyAttributeViewerControl", "RIO");
+			Przycisk(paczka, "uiOKButton");
+			Control definicje = Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Sprawozdanie-Okres");
+			Wybierz(Siatka(definicje), w => rb27s.Equals(w["so_TypSprawozdania_slo_ID"]) && kwartal.Equals(w["so_Okres_slo_ID"]));
+			Przycisk(definicje, "uiEdytujButton");
+			Zaznacz(Ekran, "_uiPaczkiAttributeViewerControl", "Sprawozdania budżetowe JST");
+			Przycisk(Ekran, "uiOKButton");
+		}
+
+		/// <summary>
+		/// MF wysyła IV kwartał 2025 gminie i RIO; gmina (RIO jej odbiorcą w rejestrze jednostek) odbiera go, a jej Rb-27S
+		/// z listy sprawozdań paczki, w statusie "Do wysłania" ustawionym na jego ekranie, idzie "Przygotuj do wysłania" na
+		/// ekran paczki, do skrzynki nadawczej i przez Komunikacja > "Wyślij" do RIO, kopia do GUS na listę TransGUS;
+		/// niepodpisane sprawozdanie program wysyła po pytaniu. RIO odbiera sprawozdanie gminy.
+		/// </summary>
+		[Fact]
+		public void Gmina_wysyla_sprawozdania_okresu_do_RIO_a_kopie_do_GUS()
+		{
+			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid(), ministerstwo = Guid.NewGuid();
+			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
+			Jednostka(gmina, "Gmina testowa", "JST");
+			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina, rio });
+			SlownikHelper slowniki = SlownikHelper.GetInstance();
+			Guid rb27s = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
+			Control okresy = Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+			Przycisk(okresy, "uiDodajButton");
+			TestServer.Kontrolka<IntegerUpDown>(Ekran, "_uiRokIntegerUpDown").Value = 2025;
+			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
+			Przycisk(Ekran, "uiOKButton");
+			Wybierz(Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
+			Polecenie(okresy, "_uiWyslijListe");
+			Przycisk(Ekran, "_uiDoNadawczejButton");
+			Polecenie(_okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
+
+			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Jednostka(gmina, "Gmina testowa", "JST");
+			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			Sql("INSERT INTO ad_JednostkaOdbiorca (jo_ID, jo_Jednostka_jst_ConstID, jo_Odbiorca_jst_ConstID) VALUES (NEWID(), @gmina, @rio)", "@gmina", gmina, "@rio", rio);
+			KomSerwSettings ustawienia = Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			PaczkaDoRIO(rb27s, kwartal);
+			Control lata = Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Sprawozdanie-Rok");
+			Wybierz(Siatka(lata), w => rb27s.Equals(w["sr_TypSprawozdania_slo_ID"]));
+			Przycisk(lata, "uiEdytujButton");
+			TestServer.Kontrolka<Janus.Windows.EditControls.UICheckBox>(Ekran, "uiCheckBoxWysylkaDoGUS").Checked = true;
+			Przycisk(Ekran, "uiOKButton");
+			Polecenie(_okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 1.", _komunikaty.Last());
+
+			Control lista = Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe");
+			Wybierz(Siatka(lista), w => gmina.Equals(w["spr_jst_ConstID"]) && rb27s.Equals(w["spr_TypSprawozdania_slo_ID"]) && (bool)w["spr_Jednostkowe"]);
+			Guid sprawozdanie = (Guid)((DataRowView)Siatka(lista).GetRow().DataRow)["spr_ID"];
+			Przycisk(lista, "uiEdytujButton");
+			Control ekran = Ekran;
+			GridEX statusy = Siatka(ekran, "_uiCechyGrid");
+			Wybierz(statusy, w => (string)w["slo_Kod"] == "DoWyslania");
+			statusy.SetValue("Zaznacz", true);
+			Assert.True(statusy.UpdateData());
+			Application.DoEvents();
+			Assert.Contains("Ustawienie tego status wymaga zapisania sprawozdania. Czy chcesz zapisać sprawozdanie teraz?", _komunikaty);
+			Zakladki.SelectedTab = Zakladki.TabPages.Cast<TabPage>().Single(t => t.Controls[0] == lista);
+			Polecenie(lista, "_uiPrzygotujDoWyslania");
+			Assert.Contains(_komunikaty, k => k.Contains("nie jest podpisane elektronicznie."));
+			Control paczka = Ekran;
+			Assert.Equal("PaczkaKomunikacyjnaContent", paczka.GetType().Name);
+			Przycisk(paczka, "_uiDoNadawczejButton");
+			Polecenie(_okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
+
+			Assert.Contains("Dane sprawozdawcze dla GUS zostały wysłane", _komunikaty);
+			Assert.Equal("Wyslane", Wartosc("SELECT slo_Kod FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID WHERE spr_ID = @id", sprawozdanie));
+			Assert.IsType<DateTime>(Wartosc("SELECT spr_DataWyslaniaGus FROM sb_Sprawozdanie WHERE spr_ID = @id", sprawozdanie));
+			string plikGus = global::Model.Sprawozdania.Sprawozdanie.PodajKonkretneSprawozdanie(new DateTime(2025, 12, 31), sprawozdanie, rb27s).GetXMLFileName() + ".zip";
+			var binding = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.TransportCredentialOnly);
+			binding.Security.Transport.ClientCredentialType = System.ServiceModel.HttpClientCredentialType.Basic;
+			TransGusClient klient = new TransGusClient(binding, new System.ServiceModel.EndpointAddress(ustawienia.GusUrl));
+			klient.ClientCredentials.UserName.UserName = ustawienia.GusLogin;
+			klient.ClientCredentials.UserName.Password = ustawienia.GusHaslo;
+			// Poza kontekstem synchronizacji okna (kanał HTTP Mono kończyłby wywołanie przez wątek okna, który na nie czeka).
+			fileInfo plik = Assert.Single(Task.Run(() => klient.getFileInfos(new getFileInfos { type = gusEditionType.UPLOAD }).@return).Result);
+			Assert.Equal(plikGus, plik.fileName);
+			Assert.Equal("PRZYJETY", plik.status);
+
+			TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			Jednostka(gmina, "Gmina testowa", "JST");
+			Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			PaczkaDoRIO(rb27s, kwartal);
+			Polecenie(_okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 2.", _komunikaty.Last());
+			Control odebrane = Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			Wybierz(Siatka(odebrane), w => ((string)w["dn_Opis"]).Contains("Gmina testowa"));
+			Polecenie(odebrane, "_uiPrzetworz");
+			Assert.Equal(gmina, Wartosc("SELECT spr_jst_ConstID FROM sb_Sprawozdanie WHERE spr_ID = @id", sprawozdanie));
+		}
+	}
+}

@@ -23,8 +23,10 @@ namespace Widok.Common
 		/// <summary>
 		/// Pola ekranu klasy (także klas pochodnych): "[Etykieta=]Właściwość[:Słownik[:kolumna nazwy[:kolumna ID[:Właściwość/kolumna]]]]"
 		/// (ostatnia część: druga właściwość dostaje kolumnę wybranej pozycji),
-		/// gdzie słownik to właściwość obiektu (DataView, DataTable) albo "kod.[SlownikHelper.Kod]";
-		/// "#Właściwość" to tabela wierszy (DataTable, DataView, lista; Lista: jej Tabela), "*Właściwość" to obiekt, którego
+		/// gdzie słownik to właściwość obiektu (DataView, DataTable) albo "kod.[SlownikHelper.Kod]"; właściwość liczbowa (long)
+		/// ze słownikiem to pole bitowe: pozycje słownika do zaznaczenia, których wartości bitowe składają się na wartość;
+		/// "#Właściwość" to tabela wierszy (DataTable, DataView, lista; Lista: jej Tabela), po "|" jej kolumny ze słownikiem
+		/// "[Nagłówek=]kolumna:Słownik:kolumna nazwy:kolumna ID" (lista wyboru), "*Właściwość" to obiekt, którego
 		/// wszystkie właściwości są polami, "!Metoda" przygotowuje obiekt do pokazania, "+Polecenie=Metoda" to
 		/// polecenie menu Edycja otwierające obiekt, który metoda zwraca.
 		/// </summary>
@@ -52,8 +54,10 @@ namespace Widok.Common
 			{ "Model.Administracja.PozycjaUzupelnien", new[] { "Symbol", "Opis" } },
 			{ "Model.Administracja.Kategoria", new[] { "Symbol", "Nazwa", "Grupa", "Wyliczenie", "Data od=DataOd", "Data do=DataDo", "#Items" } },
 			{ "Model.Administracja.RegulaKontrolna", new[] { "Nazwa", "Kategoria:SloKategorie", "Status:SloStatusy", "Obiekt=TypObiektuID:SloObiekty",
+				"Typy jednostek=AtrybutWykonujDlaTypowJednostek:SloTypyJednostek",
 				"Typ wyniku=TypWyniku:SloTypyWynikow", "Data od=DataOd", "Data do=DataDo", "Podstawa prawna=PodstawaPrawna", "Algorytm" } },
-			{ "Model.Administracja.DanaKontrolna", new[] { "Typ:SlownikTyp", "Status:SlownikStatus", "Rok", "Kwartał=Kwartal", "Data", "Podstawa prawna=PodstawaPrawna", "#Pozycje" } },
+			{ "Model.Administracja.DanaKontrolna", new[] { "Typ:SlownikTyp", "Status:SlownikStatus", "Data", "Rok", "Kwartał=Kwartal", "Podstawa prawna=PodstawaPrawna",
+				"#Pozycje|Jednostka=dkp_jst_ID:SlownikJednostka:jst_Nazwa:jst_ID" } },
 			{ "Model.Administracja.SzablonImportuDanychKontrolnych", new[] { "Nazwa=Name", "Połączenie=ConnectionString", "Zapytanie=Query", "#MapingsTable" } },
 			{ "Model.Uchwaly.ProgramInwestycyjny", new[] { "Nazwa", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID", "Cel", "Opis",
 				"Rok od=RokOd", "Rok do=RokDo", "Limit" } },
@@ -68,8 +72,9 @@ namespace Widok.Common
 		};
 
 		private readonly Panel _uiPola = new Panel();
-		private DataGridView _uiTabela;
+		private Tabela _uiTabela;
 		private string _tabela;
+		private readonly List<string[]> _kolumnyZeSlownikiem = new List<string[]>();
 
 		public BestiaSzczegolyContentUI(Element element, AbstractContent parent)
 			: base(element, parent)
@@ -93,7 +98,10 @@ namespace Widok.Common
 				}
 				else if (pole.StartsWith("#"))
 				{
-					_tabela = pole.Substring(1);
+					string[] kolumny = pole.Substring(1).Split('|');
+					_tabela = kolumny[0];
+					for (int i = 1; i < kolumny.Length; i++)
+						_kolumnyZeSlownikiem.Add(kolumny[i].Split('='));
 					DodajTabele(Wiersze(), wiersz);
 				}
 				else if (pole.StartsWith("*"))
@@ -101,13 +109,13 @@ namespace Widok.Common
 					object obiekt = element.GetType().GetProperty(pole.Substring(1)).GetValue(element, null);
 					foreach (PropertyDescriptor wlasciwosc in TypeDescriptor.GetProperties(obiekt))
 						if (!wlasciwosc.IsReadOnly)
-							DodajPole(obiekt, wlasciwosc.DisplayName, wlasciwosc.Name, null, wiersz++);
+							wiersz += DodajPole(obiekt, wlasciwosc.DisplayName, wlasciwosc.Name, null, wiersz);
 				}
 				else
 				{
 					string[] czesci = pole.Split('=');
 					string[] zrodlo = czesci[czesci.Length - 1].Split(':');
-					DodajPole(element, czesci[0].Split(':')[0], zrodlo[0], zrodlo, wiersz++);
+					wiersz += DodajPole(element, czesci[0].Split(':')[0], zrodlo[0], zrodlo, wiersz);
 				}
 			}
 			DodajKreatory();
@@ -142,6 +150,8 @@ namespace Widok.Common
 		protected override void uiCommandManager_CommandClick(object sender, CommandEventArgs e)
 		{
 			base.uiCommandManager_CommandClick(sender, e);
+			if (e.Command.Key == "_uiDodajWiersz")
+				_uiTabela.DodajWiersz();
 			if (e.Command.Key.StartsWith("_uiPolecenie,"))
 			{
 				commitBinding(this);
@@ -177,16 +187,24 @@ namespace Widok.Common
 		}
 
 		/// <summary>
-		/// Kontrolka wartości powiązana z właściwością obiektu: lista wyboru pozycji słownika,
-		/// wyliczenia, pole wyboru, data albo pole tekstowe (pusty tekst to brak wartości).
+		/// Kontrolka wartości powiązana z właściwością obiektu: pozycje słownika do zaznaczenia (pole bitowe), lista
+		/// wyboru pozycji słownika, wyliczenia, pole wyboru, data albo pole tekstowe (pusty tekst to brak wartości).
+		/// Zwraca liczbę wierszy ekranu, które zajęła.
 		/// </summary>
-		private void DodajPole(object obiekt, string etykieta, string nazwa, string[] zrodlo, int wiersz)
+		private int DodajPole(object obiekt, string etykieta, string nazwa, string[] zrodlo, int wiersz)
 		{
 			PropertyDescriptor wlasciwosc = TypeDescriptor.GetProperties(obiekt).Find(nazwa, false);
 			Type typ = wlasciwosc.PropertyType;
 			Control kontrolka;
 			string wartosc;
-			if (zrodlo != null && zrodlo.Length > 1)
+			int wiersze = 1;
+			if (zrodlo != null && zrodlo.Length > 1 && typ == typeof(long))
+			{
+				kontrolka = new AttributeViewer.AttributeViewerControl { Dictionary = Slownik(zrodlo[1]) };
+				wartosc = "Value";
+				wiersze = 4;
+			}
+			else if (zrodlo != null && zrodlo.Length > 1)
 			{
 				DataView slownik = Slownik(zrodlo[1]);
 				ComboBox combo = new ComboBox { BindingContext = new BindingContext(), DropDownStyle = ComboBoxStyle.DropDownList };
@@ -216,7 +234,7 @@ namespace Widok.Common
 				kontrolka = new TextBox();
 				wartosc = "Text";
 			}
-			kontrolka.SetBounds(200, 10 + 28 * wiersz, 520, 21);
+			kontrolka.SetBounds(200, 10 + 28 * wiersz, 520, 28 * wiersze - 7);
 			kontrolka.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			_uiPola.Controls.Add(kontrolka);
 			_uiPola.Controls.Add(new Label { Text = etykieta, Left = 10, Top = 13 + 28 * wiersz, Width = 185 });
@@ -250,6 +268,7 @@ namespace Widok.Common
 				kontrolka.Enabled = false;
 			else if (TypeDescriptor.GetProperties(obiekt).Find(nazwa + "Enabled", false) != null)
 				kontrolka.DataBindings.Add("Enabled", obiekt, nazwa + "Enabled");
+			return wiersze;
 		}
 
 		/// <summary>
@@ -264,17 +283,23 @@ namespace Widok.Common
 		}
 
 		/// <summary>
-		/// Tabela wierszy obiektu pod jego wartościami; kolumny wyliczeń to listy wyboru.
+		/// Tabela wierszy obiektu pod jego wartościami; kolumny wyliczeń to listy wyboru. Wiersze tabeli (DataTable,
+		/// DataView) dodaje polecenie "Dodaj wiersz" menu Edycja.
 		/// </summary>
 		private void DodajTabele(object wiersze, int wierszePol)
 		{
 			int gora = 10 + 28 * wierszePol;
 			_uiPola.Height = gora;
 			_uiPola.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-			_uiTabela = new DataGridView { Name = "_uiTabela", AllowUserToAddRows = wiersze is DataTable || wiersze is DataView, ReadOnly = _element.ReadOnly };
+			_uiTabela = new Tabela { Name = "_uiTabela", AllowUserToAddRows = false, ReadOnly = _element.ReadOnly };
+			IBindingList lista = wiersze as DataView ?? (wiersze is DataTable ? ((DataTable)wiersze).DefaultView : null);
+			if (lista != null && lista.AllowNew && !_element.ReadOnly)
+			{
+				uiCommandManager.Commands.Add(new UICommand("_uiDodajWiersz", "Dodaj wiersz"));
+				_uiEdytuj.Commands.Add(new UICommand("_uiDodajWiersz", "Dodaj wiersz"));
+			}
 			if (wiersze is Lista)
 			{
-				_uiTabela.AllowUserToAddRows = false;
 				wiersze = ((Lista)wiersze).Tabela;
 				// Obiekt dodany poleceniem ekranu (np. pozycja słownika) obiekt odświeża nową listą: ekran pokazany znów ją bierze.
 				VisibleChanged += delegate
@@ -295,17 +320,32 @@ namespace Widok.Common
 			return _element.GetType().GetProperty(_tabela).GetValue(_element, null);
 		}
 
+		/// <summary>
+		/// Kolumny wyliczeń i kolumny ze słownikiem (po "|" tabeli) jako listy wyboru.
+		/// </summary>
 		private void ListyWyliczen()
 		{
 			foreach (DataGridViewColumn kolumna in new ArrayList(_uiTabela.Columns))
 			{
-				if (kolumna is DataGridViewComboBoxColumn || kolumna.ValueType == null || !kolumna.ValueType.IsEnum)
+				string[] slownik = _kolumnyZeSlownikiem.Find(k => k[k.Length - 1].Split(':')[0] == kolumna.DataPropertyName);
+				if (kolumna is DataGridViewComboBoxColumn || slownik == null && (kolumna.ValueType == null || !kolumna.ValueType.IsEnum))
 					continue;
 				DataGridViewComboBoxColumn lista = new DataGridViewComboBoxColumn
 				{
 					Name = kolumna.Name, HeaderText = kolumna.HeaderText, DataPropertyName = kolumna.DataPropertyName,
-					ValueType = kolumna.ValueType, DataSource = Wartosci(kolumna.ValueType), ReadOnly = kolumna.ReadOnly
+					ValueType = kolumna.ValueType, ReadOnly = kolumna.ReadOnly
 				};
+				if (slownik == null)
+					lista.DataSource = Wartosci(kolumna.ValueType);
+				else
+				{
+					string[] zrodlo = slownik[slownik.Length - 1].Split(':');
+					lista.CellTemplate = new KomorkaSlownika();
+					lista.HeaderText = slownik[0].Split(':')[0];
+					lista.DataSource = Slownik(zrodlo[1]);
+					lista.DisplayMember = zrodlo[2];
+					lista.ValueMember = zrodlo[3];
+				}
 				int pozycja = kolumna.Index;
 				_uiTabela.Columns.Remove(kolumna);
 				_uiTabela.Columns.Insert(pozycja, lista);
@@ -325,16 +365,109 @@ namespace Widok.Common
 		}
 
 		/// <summary>
-		/// Edycja komórki tabeli trafia do obiektu przed zapisem.
+		/// Edycja komórki tabeli i nowy wiersz trafiają do obiektu przed zapisem (nowy wiersz nietknięty nie).
 		/// </summary>
 		public override bool ZapiszDane()
 		{
-			if (_uiTabela != null)
-			{
-				_uiTabela.EndEdit();
-				BindingContext[_uiTabela.DataSource].EndCurrentEdit();
-			}
+			if (_uiTabela != null && !_uiTabela.Zatwierdz(true))
+				return false;
 			return base.ZapiszDane();
+		}
+
+		/// <summary>
+		/// Komórka listy wyboru pozycji słownika: pokazuje nazwę pozycji, a zapisuje jej ID (DataGridViewComboBoxCell Mono
+		/// pokazuje i odczytuje samą wartość komórki).
+		/// </summary>
+		private class KomorkaSlownika : DataGridViewComboBoxCell
+		{
+			public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+			{
+				foreach (DataRowView pozycja in (DataView)DataSource)
+					if (Equals(Convert.ToString(pozycja[DisplayMember]), formattedValue))
+						return pozycja[ValueMember];
+				return DBNull.Value;
+			}
+
+			protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter,
+				TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+			{
+				foreach (DataRowView pozycja in (DataView)DataSource)
+					if (Equals(pozycja[ValueMember], value))
+						return Convert.ToString(pozycja[DisplayMember]);
+				return "";
+			}
+		}
+
+		/// <summary>
+		/// Tabela wierszy obiektu. Nowy wiersz dopisuje DodajWiersz (AddNew listy); do tabeli obiektu trafia, gdy użytkownik
+		/// przejdzie do innego wiersza, doda następny albo zapisze, a wiersz, którego obiekt nie przyjmie, zostaje z komunikatem
+		/// obiektu. Wiersza dodawania DataGridView tabela nie ma: w Mono zatwierdza on nowy wiersz już po pierwszej komórce.
+		/// </summary>
+		private class Tabela : DataGridView
+		{
+			private DataRowView _nowy;
+
+			public void DodajWiersz()
+			{
+				if (!Zatwierdz(false))
+					return;
+				IBindingList lista = (IBindingList)((CurrencyManager)BindingContext[DataSource]).List;
+				DataRowView nowy = (DataRowView)lista.AddNew();
+				CurrentCell = Rows[lista.Count - 1].Cells[CurrentCell == null ? 0 : CurrentCell.ColumnIndex];
+				_nowy = nowy;
+			}
+
+			/// <summary>
+			/// Edycja komórki i nowy wiersz zatwierdzone w tabeli obiektu (nowy nietknięty odrzucony, gdy odrzucPusty);
+			/// false, gdy obiekt wiersza nie przyjmie: jego komunikat, wiersz zostaje.
+			/// </summary>
+			public bool Zatwierdz(bool odrzucPusty)
+			{
+				DataRowView nowy = _nowy;
+				_nowy = null;
+				try
+				{
+					EndEdit();
+					if (nowy != null)
+					{
+						if (odrzucPusty && Nietkniety(nowy.Row))
+							nowy.CancelEdit();
+						else
+							nowy.EndEdit();
+						// DataGridView Mono ma potem wiersz za dużo albo za mało: wiersze od nowa z listy.
+						((CurrencyManager)BindingContext[DataSource]).Refresh();
+					}
+					BindingContext[DataSource].EndCurrentEdit();
+					return true;
+				}
+				catch (Exception ex)
+				{
+					_nowy = nowy;
+					// Błędy kolumn wiersza w komunikacie: DataGridView Mono ich nie pokazuje.
+					string komunikat = ex.Message;
+					DataRowView wiersz = nowy ?? BindingContext[DataSource].Current as DataRowView;
+					if (wiersz != null)
+						foreach (DataColumn kolumna in wiersz.Row.GetColumnsInError())
+							komunikat += "\n" + wiersz.Row.GetColumnError(kolumna);
+					MessageBox.Show(this, komunikat);
+					return false;
+				}
+			}
+
+			private static bool Nietkniety(DataRow wiersz)
+			{
+				foreach (DataColumn kolumna in wiersz.Table.Columns)
+					if (!Equals(wiersz[kolumna], kolumna.DefaultValue))
+						return false;
+				return true;
+			}
+
+			protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+			{
+				if (_nowy != null && CurrentCell != null && rowIndex != CurrentCell.RowIndex && !Zatwierdz(false))
+					return false;
+				return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+			}
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -12,10 +13,13 @@ using Janus.Windows.GridEX;
 using Model.Administracja;
 using Model.Common;
 using Model.Komunikacja;
+using Model.Sprawozdania;
 using Model.Uchwaly;
 using Velletec.Library.DbWrapper;
+using Velletec.Library.UserAccess;
 using Widok.Common;
 using Xunit;
+using NameFactory = DBWrapper.NameFactory;
 
 namespace Bestia.Tests.Widok
 {
@@ -60,8 +64,8 @@ namespace Bestia.Tests.Widok
 			Licencja.Reset();
 		}
 
-		/// <summary>Administrator zalogowany na nowej bazie za krokiem licencji w podanej edycji; okno główne.</summary>
-		private void Zaloguj(Licencja.TypJednostkiEnum edycja, SubSystemFactory fabryka)
+		/// <summary>Administrator zalogowany na nowej bazie za krokiem licencji w podanej edycji; dane testowe przed oknem głównym; okno główne.</summary>
+		private void Zaloguj(Licencja.TypJednostkiEnum edycja, SubSystemFactory fabryka, Action daneTestowe = null)
 		{
 			_okno?.Dispose();
 			TestServer.CreateProgramDatabase("bestia_kontrole_" + Guid.NewGuid().ToString("N").Substring(0, 8));
@@ -72,6 +76,7 @@ namespace Bestia.Tests.Widok
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
 			LicencjaTestowa.WybierzJednostkiSesji();
 			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+			daneTestowe?.Invoke();
 			_okno = new global::Bestia.MainForm();
 			_okno.Show();
 		}
@@ -187,6 +192,54 @@ namespace Bestia.Tests.Widok
 			return SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(slownik, kod);
 		}
 
+		/// <summary>Test data: the quarter's reporting period (the MF's period screen makes it, with reports for its units); its oks_ID.</summary>
+		private static Guid Kwartal(int rok, string kwartal)
+		{
+			Guid okres = Guid.NewGuid();
+			new SqlCommand("INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (@id, @rok, @okres, @typ)", AbstractMSSQLWrapper.Connection)
+			{
+				Parameters = { new SqlParameter("@id", okres), new SqlParameter("@rok", rok), new SqlParameter("@okres", Pozycja(SlownikHelper.Kod.okresyMF, kwartal)),
+					new SqlParameter("@typ", Pozycja(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF")) }
+			}.ExecuteNonQuery();
+			return okres;
+		}
+
+		/// <summary>Test data: a unit of the register of the given typyJst and recipient type, in the session's unit selection.</summary>
+		private static Guid Jednostka(string nazwa, string typ, string odbiorca)
+		{
+			Guid jednostka = Guid.NewGuid();
+			new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd)
+				VALUES (@id, @id, @nazwa, @typ, @odbiorca, '20000101')", AbstractMSSQLWrapper.Connection)
+			{
+				Parameters = { new SqlParameter("@id", jednostka), new SqlParameter("@nazwa", nazwa), new SqlParameter("@typ", Pozycja(SlownikHelper.Kod.typyJst, typ)),
+					new SqlParameter("@odbiorca", Pozycja(SlownikHelper.Kod.typyOdbiorcow, odbiorca)) }
+			}.ExecuteNonQuery();
+			Manager.Acl.LoggedUser.Role.SetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, AclPrivilege.Allow, jednostka);
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+			LicencjaTestowa.WybierzJednostkiSesji();
+			jstSelector.GetInstance().ZaznaczWszystkie();
+			return jednostka;
+		}
+
+		/// <summary>Wiersz dodany poleceniem "Dodaj wiersz" ekranu i wpisany w jego tabeli (kolumna, wartość; lista wyboru: pozycja), jak użytkownik.</summary>
+		private void Wiersz(Control ekran, params string[] wartosci)
+		{
+			Polecenie(ekran, "_uiDodajWiersz");
+			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
+			for (int i = 0; i < wartosci.Length; i += 2)
+				Wpisz(tabela, tabela.CurrentCell.RowIndex, wartosci[i], wartosci[i + 1]);
+		}
+
+		private static void Wpisz(DataGridView tabela, int wiersz, string kolumna, string wartosc)
+		{
+			tabela.CurrentCell = tabela.Rows[wiersz].Cells[kolumna];
+			Assert.True(tabela.BeginEdit(true));
+			if (tabela.EditingControl is ComboBox lista)
+				lista.SelectedIndex = lista.FindStringExact(wartosc);
+			else
+				tabela.EditingControl.Text = wartosc;
+		}
+
 		/// <summary>Reguła kontrolna dodana z listy reguł i zapisana z jej ekranu.</summary>
 		private void DodajRegule(Control lista, string nazwa)
 		{
@@ -262,16 +315,14 @@ namespace Bestia.Tests.Widok
 			Polecenie(ekran, "_uiImportuj");
 			Assert.Contains("Nie wybrano grupy danych kontrolnych.\n Import zostanie przerwany.", _komunikaty);
 
-			// Test data: the quarter's period and its subsidy control data of the ministry (their screen can't save them yet).
-			new SqlCommand(@"INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (NEWID(), 2024, @okres, @typ)", AbstractMSSQLWrapper.Connection)
-			{
-				Parameters = { new SqlParameter("@okres", Pozycja(SlownikHelper.Kod.okresyMF, "4")), new SqlParameter("@typ", Pozycja(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF")) }
-			}.ExecuteNonQuery();
-			DanaKontrolna dane = new DanaKontrolna(Guid.Empty);
-			dane.Typ = Pozycja(SlownikHelper.Kod.typyDanychKontrolnych, "dotacja");
-			dane.Rok = 2024;
-			dane.Kwartal = 4;
-			Assert.True(dane.ZapiszDane(), string.Join("; ", dane.ErrorList.Cast<Error>().Select(b => b.ErrorMessage)));
+			// Test data: the quarter's period; the ministry's subsidy control data of the quarter saved from their screen.
+			Kwartal(2024, "4");
+			ekran = Otworz("Administracja", "Dane kontrolne/dotacja", "Dodaj dane kontrolne");
+			Pole(ekran, "Rok").Text = "2024";
+			Pole(ekran, "Kwartał").Text = "4";
+			Polecenie(ekran, "_uiZapisz");
+			Guid dane = ((BestiaDetailedContent)ekran).Element.ID;
+			Assert.NotNull(Wartosc("SELECT dk_ID FROM ad_DanaKontrolna WHERE dk_ID = @id", "@id", dane));
 
 			string katalog = Path.Combine(Path.GetTempPath(), "dotacje_" + Guid.NewGuid().ToString("N")), arkusz = Path.Combine(katalog, "dotacje.xlsx");
 			Directory.CreateDirectory(katalog);
@@ -288,7 +339,7 @@ namespace Bestia.Tests.Widok
 				_odpowiedz = szablon.Value;
 				Polecenie(ekran, "_uiParametr,0");
 				Assert.Contains("Data Source=" + (szablon.Key.EndsWith("Excel") ? arkusz : katalog) + ";", Pole(ekran, "Połączenie").Text);
-				NotImplementedException oleDb = Assert.Throws<NotImplementedException>(() => Polecenie(ekran, "_uiImportujDo," + dane.ID));
+				NotImplementedException oleDb = Assert.Throws<NotImplementedException>(() => Polecenie(ekran, "_uiImportujDo," + dane));
 				Assert.Equal("OleDb is not implemented.", oleDb.Message);
 			}
 			Directory.Delete(katalog, true);
@@ -351,6 +402,103 @@ namespace Bestia.Tests.Widok
 			NotImplementedException oleDb = Assert.Throws<NotImplementedException>(() => Polecenie(Ekran, "_uiImportExcel"));
 			Assert.Equal("OleDb is not implemented.", oleDb.Message);
 			File.Delete(arkusz);
+		}
+
+		/// <summary>
+		/// Reguła zapisana z ekranu z zaznaczonym typem jednostek G (gminy) sprawdza Rb-27S gminy, w którym DW 1500 przekracza
+		/// PL 1000: "Do podpisu" ustawiany na ekranie sprawozdania weryfikuje je, błąd reguły jest w wynikach weryfikacji;
+		/// Rb-27S jednostki budżetowej (JB) z tymi samymi kwotami reguła pomija.
+		/// </summary>
+		[Fact]
+		public void Regula_z_ekranu_dla_gmin_sprawdza_Rb27S_gminy_a_Rb27S_jednostki_budzetowej_pomija()
+		{
+			// Test data: the quarter and a budget unit of the commune.
+			Guid okres = Guid.Empty, szkola = Guid.Empty;
+			Zaloguj(Licencja.TypJednostkiEnum.JST, new JstFactory(), () =>
+			{
+				okres = Kwartal(2024, "4");
+				szkola = Jednostka("Szkoła Podstawowa", "JB", "JO");
+			});
+			Control ekran = Kliknij(Otworz("Administracja", "Reguły kontrolne/rb27s", "Lista reguł kontrolnych"), "uiDodajButton");
+			Pole(ekran, "Nazwa").Text = "DW nie większe niż PL";
+			Wybierz(ekran, "Kategoria", "Reguły rachunkowe");
+			Wybierz(ekran, "Status", "Aktywna");
+			Wybierz(ekran, "Typ wyniku", "Blad");
+			((DateTimePicker)Pole(ekran, "Data od")).Value = new DateTime(2000, 1, 1);
+			CheckedListBox typy = TestServer.Potomne(Pole(ekran, "Typy jednostek")).OfType<CheckedListBox>().Single();
+			typy.SetItemChecked(typy.FindStringExact("G"), true);
+			Pole(ekran, "Algorytm").Text = @"foreach (DataRow w in ((Sprawozdanie)Obiekt).DetailDataSourceList[Rb27s.DDSL_POZYCJE].DetailDataTable.Rows)
+				if ((decimal)w[sb_Rb27s.DW] > (decimal)w[sb_Rb27s.PL]) DodajBlad(""DW większe niż PL"");";
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(2L, Wartosc("SELECT rk_AtrybutWykonujDlaTypowJednostek FROM ad_RegulaKontrolna WHERE rk_ID = @id", "@id", ((BestiaDetailedContent)ekran).Element.ID));
+
+			// Test data: the reports with their row (their screens' rows are another job).
+			Guid typ = Pozycja(SlownikHelper.Kod.sprawozdania, "Rb-27s");
+			Klasyfikacja k = Klasyfikacja.GetInstance(new DateTime(2024, 12, 31));
+			foreach (var (jednostka, bledy) in new[] { (_jednostka, new[] { "DW większe niż PL" }), (szkola, new string[0]) })
+			{
+				Sprawozdanie rb = Sprawozdanie.DzialajNaSprawozdaniu(new DateTime(2024, 12, 31), Guid.NewGuid(),
+					new SprawozdanieParameters { Okres_ID = okres, Jst_ID = jednostka, CzySprawozdanieJednostkowe = jednostka == szkola }, typ, Sprawozdanie.rodzajAkcji.Podaj);
+				DataTable pozycje = rb.DetailDataSourceList[Rb27s.DDSL_POZYCJE].DetailDataTable;
+				DataRow wiersz = pozycje.NewRow();
+				wiersz[NameFactory.sb_Rb27s.dz_ID] = k.PodajGuidDzialu("756");
+				wiersz[NameFactory.sb_Rb27s.roz_ID] = k.PodajGuidRozdzialu("75621");
+				wiersz[NameFactory.sb_Rb27s.par_ID] = k.PodajGuidParagrafu("001", Klasyfikacja.TypParagrafu.dochodowy);
+				wiersz[NameFactory.sb_Rb27s.fp_ID] = k.PodajGuidFinansowania("0", Klasyfikacja.Finansowanie.dochodow);
+				wiersz[NameFactory.sb_Rb27s.PL] = 1000m;
+				wiersz[NameFactory.sb_Rb27s.DW] = 1500m;
+				pozycje.Rows.Add(wiersz);
+				Assert.True(rb.ZapiszDane());
+
+				Control lista = Otworz("Sprawozdania", "Wszystko/2024/IV Kwartał");
+				Przejdz(lista);
+				GridEX siatka = (GridEX)lista.Controls.Find("uiGrid", true)[0];
+				siatka.CurrentRow = siatka.GetRows().Single(w => rb.ID.Equals(w.GetValue(NameFactory.sb_Sprawozdanie.ID)));
+				((IButtonControl)TestServer.Potomne(lista).First(b => b is IButtonControl && b.Text == "Edytuj")).PerformClick();
+				Application.DoEvents();
+				ekran = Ekran;
+				GridEX statusy = (GridEX)ekran.Controls.Find("_uiCechyGrid", true)[0];
+				statusy.CurrentRow = statusy.GetRows().Single(w => "Do podpisu".Equals(w.GetValue(NameFactory.ad_Slownik.Nazwa)));
+				statusy.CurrentColumn = statusy.RootTable.Columns["Zaznacz"];
+				_komunikaty.Clear();
+				Assert.True(statusy.BeginEdit());
+				Application.DoEvents();
+				Assert.Contains("Ustawienie tego statusu wymaga przeprowadzenia weryfikacji. Czy chcesz zweryfikować sprawozdanie teraz?", _komunikaty);
+				Assert.Equal(bledy, TestServer.Potomne(ekran).OfType<BestiaBledyGrid>().Single().GridControl.GetRows()
+					.Select(w => (string)((DataRowView)w.DataRow)[NameFactory.ad_WynikWeryfikacji.Komunikat]));
+			}
+		}
+
+		/// <summary>
+		/// Dane kontrolne dotacji dodane z pozycji drzewka (typ z pozycji) z dwoma wierszami wpisanymi w tabeli ekranu (jednostka z listy
+		/// wyboru) wracają z bazy; wiersz z rozdziałem spoza działu obiekt odrzuca swoim komunikatem, a poprawiony przyjmuje.
+		/// </summary>
+		[Fact]
+		public void Dane_kontrolne_dotacji_z_dwoma_wierszami_wpisanymi_na_ekranie_wracaja_z_bazy()
+		{
+			Zaloguj(Licencja.TypJednostkiEnum.MF, new MfFactory(), () =>
+			{
+				Kwartal(2024, "4");
+				Jednostka("Gmina Dotowana", "G", "JST");
+			});
+			Control ekran = Otworz("Administracja", "Dane kontrolne/dotacja", "Dodaj dane kontrolne");
+			Assert.Equal("dotacja", Pole(ekran, "Typ").Text);
+			Pole(ekran, "Rok").Text = "2024";
+			Pole(ekran, "Kwartał").Text = "4";
+			Wiersz(ekran, "dkp_jst_ID", "Gmina Dotowana", "dkp_Dzial", "756", "dkp_Rozdzial", "75801", "dkp_Paragraf", "001", "dkp_FinPar", "0", "dkp_Plan", "100");
+			Polecenie(ekran, "_uiDodajWiersz");
+			Assert.Equal(new[] { "Popraw błędy.\nRozdział nie odpowiada działowi" }, _komunikaty);
+			Wpisz(TestServer.Potomne(ekran).OfType<DataGridView>().Single(), 0, "dkp_Rozdzial", "75621");
+			Wiersz(ekran, "dkp_jst_ID", "Gmina Dotowana", "dkp_Dzial", "756", "dkp_Rozdzial", "75621", "dkp_Paragraf", "002", "dkp_FinPar", "0", "dkp_Plan", "200");
+			Polecenie(ekran, "_uiDodajWiersz");
+			Polecenie(ekran, "_uiZapisz");
+
+			DataTable wiersze = new DataTable();
+			new SqlDataAdapter(new SqlCommand(@"SELECT t.slo_Kod, d.dk_Rok, d.dk_Kwartal, d.dk_Data, j.jst_Nazwa, p.dkp_Dzial, p.dkp_Rozdzial, p.dkp_Paragraf, p.dkp_Plan FROM ad_DanaKontrolna d
+				INNER JOIN ad_Slownik t ON t.slo_ID = d.dk_Typ_slo_ID INNER JOIN ad_DanaKontrolnaPozycja p ON p.dkp_dk_ID = d.dk_ID INNER JOIN ad_Jednostka j ON j.jst_ID = p.dkp_jst_ID
+				WHERE d.dk_ID = @id ORDER BY p.dkp_Paragraf", AbstractMSSQLWrapper.Connection) { Parameters = { new SqlParameter("@id", ((BestiaDetailedContent)ekran).Element.ID) } }).Fill(wiersze);
+			Assert.Equal(new[] { "dotacja 2024 4 2024-12-31 Gmina Dotowana 756 75621 001 100", "dotacja 2024 4 2024-12-31 Gmina Dotowana 756 75621 002 200" },
+				wiersze.Rows.Cast<DataRow>().Select(w => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1} {2} {3:yyyy-MM-dd} {4} {5} {6} {7} {8:0}", w.ItemArray)));
 		}
 	}
 }

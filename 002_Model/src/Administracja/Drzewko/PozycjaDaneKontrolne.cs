@@ -49,7 +49,10 @@ namespace Model.Administracja.Drzewko
                     case "lista":
                         return (Key.ToString() == Guid.Empty.ToString()) ? new ListaDanychKontrolnych() : new ListaDanychKontrolnych(Key);
                     case "nowy":
-                        return new DanaKontrolna(Guid.Empty);
+                        DanaKontrolna nowa = new DanaKontrolna(Guid.Empty);
+                        if (Key.ToString() != Guid.Empty.ToString())
+                            nowa.Typ = new Guid(Key.ToString());
+                        return nowa;
                     case "importExcel":
                         // The node's own Key is Guid.Empty, so import returns null here unless Key
                         // was set to a dictionary item ID.

@@ -178,7 +178,7 @@ namespace Bestia.Tests.Widok
 			Assert.True(uzytkownik.ZapiszDane(), string.Join("; ", Bledy(uzytkownik)));
 			Assert.True(Manager.LoginUser("oswiata", "Oswiata#2026xy"));
 			LicencjaTestowa.WybierzJednostkiSesji();
-			Assert.Equal(new object[] { "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ" }, jstSelector.GetInstance().PodajZaznaczone().Cast<DataRowView>().Select(w => w["jst_Nazwa"]));
+			Assert.Equal(new object[] { "Gmina testowa", "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ" }, jstSelector.GetInstance().PodajZaznaczone().Cast<DataRowView>().Select(w => w["jst_Nazwa"]));
 		}
 
 		/// <summary>Prawa roli do jednostek (ekran roli, Prawa > Jednostki): jednostka zaznaczona w tabeli należy do roli.</summary>

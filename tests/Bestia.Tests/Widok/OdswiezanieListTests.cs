@@ -103,7 +103,7 @@ namespace Bestia.Tests.Widok
 			Func<ToolStripItem, IEnumerable<ToolStripItem>> zPodmenu = null;
 			zPodmenu = p => new[] { p }.Concat(p is ToolStripDropDownItem ? ((ToolStripDropDownItem)p).DropDownItems.Cast<ToolStripItem>().SelectMany(zPodmenu) : new ToolStripItem[0]);
 			TestServer.Potomne(lista).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).SelectMany(zPodmenu)
-				.First(p => p.Name.StartsWith("_uiNowy,") && p.Text == "UchwalaBudzetowa").PerformClick();
+				.First(p => p.Name.StartsWith("_uiNowy,") && p.Text == "Uchwała budżetowa").PerformClick();
 			Application.DoEvents();
 			Control ekran = Assert.IsType<global::Widok.Uchwaly.DokumentContent>(_zakladki.SelectedTab.Controls[0]);
 			TestServer.Kontrolka<Control>(ekran, "uiNumerTxt").Text = numer;

@@ -47,6 +47,7 @@ namespace Bestia
 			InitializeComponent();
 			AbstractDomainClass.DomainDialogE += new DomainDialogEventHandler(DomainDialogE);
 			AbstractDomainClass.WaitingStart += new WaitingStartEventHandler(AbstractDomainClass_WaitingStart);
+			AbstractDomainClass.ObiektWystrzelony += new ObiektWystrzelonyEventHandler(AbstractDomainClass_ObiektWystrzelony);
 			DodajNawigatory();
 			DodajPanelKontekstu();
 			PokazStroneDomowa();
@@ -298,6 +299,19 @@ namespace Bestia
 		}
 
 		/// <summary>
+		/// Obiekt, który podaje dalej obiekt dziedzinowy (lista wyboru kreatora i dokument, który z niej
+		/// powstał, dziennik operacji, układ do zdefiniowania), otwiera się w zakładce jak każdy obiekt;
+		/// z ID raportu jako podgląd wydruku obiektu tym raportem.
+		/// </summary>
+		private void AbstractDomainClass_ObiektWystrzelony(object sender, ObiektWystrzelonyEventArgs args)
+		{
+			if (args.RaportID.HasValue)
+				BestiaObjectViewer.DisplayObject(args.Obiekt, null, args.RaportID.Value);
+			else
+				BestiaObjectViewer.DisplayObject(args.Obiekt);
+		}
+
+		/// <summary>
 		/// Koniec pracy: blokady zalogowanego użytkownika (logowania, sprawozdań) przestają obowiązywać,
 		/// program znika z listy zalogowanych.
 		/// </summary>
@@ -315,6 +329,7 @@ namespace Bestia
 			{
 				AbstractDomainClass.DomainDialogE -= new DomainDialogEventHandler(DomainDialogE);
 				AbstractDomainClass.WaitingStart -= new WaitingStartEventHandler(AbstractDomainClass_WaitingStart);
+				AbstractDomainClass.ObiektWystrzelony -= new ObiektWystrzelonyEventHandler(AbstractDomainClass_ObiektWystrzelony);
 			}
 			if (disposing && components != null)
 				components.Dispose();

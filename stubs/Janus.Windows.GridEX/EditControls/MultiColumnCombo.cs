@@ -71,6 +71,20 @@ namespace Janus.Windows.GridEX.EditControls
 			}
 		}
 
+		bool _readOnly;
+
+		/// <summary>A read-only combo keeps its selection: the user can't open or change it.</summary>
+		[DefaultValue(false)]
+		public bool ReadOnly
+		{
+			get { return _readOnly; }
+			set
+			{
+				_readOnly = value;
+				Enabled = !value;
+			}
+		}
+
 		[DefaultValue(TextAlignment.Near)]
 		public TextAlignment TextAlignment { get; set; } = TextAlignment.Near;
 

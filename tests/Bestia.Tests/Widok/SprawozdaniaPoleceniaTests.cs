@@ -118,8 +118,8 @@ namespace Bestia.Tests.Widok
 			_okno?.Dispose();
 			TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			SlownikHelper.Odswiez();
-			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
-					SELECT @jst, @jst, N'Gmina testowa', typ.slo_ID, odb.slo_ID, '20000101', N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb
+			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon, jst_Atrybut)
+					SELECT @jst, @jst, N'Gmina testowa', typ.slo_ID, odb.slo_ID, '20000101', N'0201011', N'02', N'01', N'01', N'1', N'000123457', 28 FROM ad_Slownik typ, ad_Slownik odb
 					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow');
 				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0)", "@jst", _gmina);
@@ -477,6 +477,48 @@ namespace Bestia.Tests.Widok
 			Polecenie(lista, "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
 
 			Assert.Equal(350m, Dochody(zbiorcze.ID, _typ));
+		}
+
+		/// <summary>
+		/// Rb-ZN gminy w paczce okresu "Sprawozdania Rb-50 i Rb-ZN": dodane z menu paczki bez dysponenta nie zapisuje się
+		/// (komunikat przy polu dysponenta); z kreatora "Rb-ZN" listy paczki, z gminą i jej dysponentem dotacji wybranymi na
+		/// ekranie, zapisuje się w okresie.
+		/// </summary>
+		[Fact]
+		public void Rb_ZN_z_paczki_okresu_zapisuje_sie_z_dysponentem_wybranym_na_ekranie()
+		{
+			// Test data: the gmina's grant dispenser (a unit with a budget part among its recipients), which no screen makes.
+			Guid dysponent = Guid.NewGuid();
+			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_CzescBudzetowa, jst_DataOd) VALUES (@jst, @jst, N'Wojewoda', N'85/14', '20000101');
+				INSERT INTO ad_JednostkaOdbiorca (jo_ID, jo_Jednostka_jst_ConstID, jo_Odbiorca_jst_ConstID) VALUES (NEWID(), @gmina, @jst)", "@jst", dysponent, "@gmina", _gmina);
+			string[] paczka = { "Wszystko", "2024", "IV Kwartał", "Sprawozdania Rb-50 i Rb-ZN" };
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Sprawozdania");
+			TreeNode wezel = null;
+			foreach (string nazwa in paczka)
+				wezel = (wezel == null ? nawigator.Controls.OfType<TreeView>().Single().Nodes : wezel.Nodes).Cast<TreeNode>().Single(w => w.Text == nazwa);
+			nawigator.PodajMenu(nawigator.PodajPozycje(wezel)).Items.Cast<ToolStripItem>().Single(p => p.Text == "Dodaj sprawozdanie Rb-ZN").PerformClick();
+			Application.DoEvents();
+			Control ekran = Assert.IsType<global::Widok.Sprawozdania.AbstractContents.AbstractSprawozdanieDysponentContent>(Zakladki.SelectedTab.Controls[0]);
+			Polecenie(ekran, "_uiZapisz");
+			ErrorProvider ikonki = TestServer.Kontrolka<ErrorProvider>(ekran, "_uiErrorProvider");
+			Assert.Equal("Dysponent musi być określony !", ikonki.GetError(TestServer.Kontrolka<Control>(ekran, "_uiDysponentMultiColumnCombo")));
+
+			Control lista = Otworz("Sprawozdania", paczka);
+			Polecenie(lista, "_uiKreator,Model.Sprawozdania.Kreatory.DodajRbZN");
+			ekran = Zakladki.SelectedTab.Controls[0];
+			ComboBox jednostka = TestServer.Potomne(TestServer.Kontrolka<Control>(ekran, "_uiJednostkaBestiaJSTCombo")).OfType<ComboBox>().Single();
+			jednostka.SelectedIndex = jednostka.FindStringExact("Gmina testowa");
+			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(ekran, "_uiDysponentMultiColumnCombo").Value = dysponent;
+			Polecenie(ekran, "_uiZapisz");
+
+			DataTable zapisane = new DataTable();
+			SqlCommand cmd = new SqlCommand("SELECT spr_jst_ConstID, spr_DysponentDotacji_jst_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_TypSprawozdania_slo_ID = @typ",
+				AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@okres", _okres);
+			cmd.Parameters.AddWithValue("@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-ZN"));
+			new SqlDataAdapter(cmd).Fill(zapisane);
+			DataRow rbzn = Assert.Single(zapisane.Rows.Cast<DataRow>());
+			Assert.Equal(new object[] { _gmina, dysponent }, rbzn.ItemArray);
 		}
 
 		[Fact]

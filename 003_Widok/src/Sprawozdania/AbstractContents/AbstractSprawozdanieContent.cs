@@ -77,8 +77,9 @@ namespace Widok.Sprawozdania.AbstractContents
 		{
 			InitializeComponent();
 			Sprawozdanie sprawozdanie = (Sprawozdanie)elem;
-			Caption = sprawozdanie.NazwaDlaUzytkownika;
-			CaptionOnTab = sprawozdanie.NazwaDlaUzytkownikaBezOkresu;
+			// Sprawozdanie dodane kreatorem nie ma jeszcze jednostki: użytkownik wybiera ją na ekranie.
+			Caption = sprawozdanie.Jednostka == null ? sprawozdanie.TypSprKod + ", " + sprawozdanie.NazwaDlaUzytkownikaTylkoOkres : sprawozdanie.NazwaDlaUzytkownika;
+			CaptionOnTab = sprawozdanie.Jednostka == null ? sprawozdanie.TypSprKod : sprawozdanie.NazwaDlaUzytkownikaBezOkresu;
 
 			_uiJednostkaBestiaJSTCombo.JSTDataView = sprawozdanie.SloZaznaczoneJednostki;
 			_uiJednostkaBestiaJSTCombo.DataBindings.Add("JstConstID", sprawozdanie, "JstConstId");
@@ -225,6 +226,29 @@ namespace Widok.Sprawozdania.AbstractContents
 		protected Sprawozdanie Sprawozdanie
 		{
 			get { return (Sprawozdanie)_element; }
+		}
+
+		protected override Control.ControlCollection CreateControlsInstance()
+		{
+			return new KontrolkiEkranu(this);
+		}
+
+		/// <summary>
+		/// Kontrolki ekranu: kolejność kontrolki, którą ekran trzyma w grupie panelu (ekrany pochodne ustawiają
+		/// ją jak kontrolce ekranu), nie zmienia się.
+		/// </summary>
+		private class KontrolkiEkranu : Control.ControlCollection
+		{
+			public KontrolkiEkranu(Control wlasciciel)
+				: base(wlasciciel)
+			{
+			}
+
+			public override void SetChildIndex(Control child, int newIndex)
+			{
+				if (Contains(child))
+					base.SetChildIndex(child, newIndex);
+			}
 		}
 
 		private void InitializeComponent()

@@ -133,6 +133,12 @@ namespace Widok.Sprawozdania.AbstractContents
 			// Obsuga wymaganego przez projektanta formularzy systemu Windows
 			//
 			InitializeComponent();
+			// Pola dysponenta i Trezoru pod polami nagłówka, w jego grupie panelu.
+			foreach (Control kontrolka in new Control[] { _uiDysponentLabel, _uiDysponentMultiColumnCombo, _uiStatusDokumentuTrezorLabel, _uiDataWyslaniaTrezorCalendar,
+				_uiDataOstatniegoWyslaniaTrezorCalendar, _uiDataWyslaniaTrezorLabel, _uiStatusDokumentuTrezorEditBox, _uiNrRefTrezorLabel,
+				_uiNrRefTrezorEditBox, _uiBtnCheckTrezorState, _uiBtnSendAgainTrezor, _uiBtnGetUPOTrezor })
+				_uiNaglowekExplorerBarContainerControl.Controls.Add(kontrolka);
+			_uiExplorerBar.Groups["Naglowek"].ContainerHeight = 360;
 
 			// The list of units is set before the Value binding so the bound DysponentDotacjiID
 			// can be matched against the jst_ID column chosen as ValueMember.

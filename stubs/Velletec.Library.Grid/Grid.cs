@@ -17,6 +17,7 @@ namespace Velletec.Library.Grid
 		string _visibleColumnsSet = "";
 		string _invisibleColumnsSet = "";
 		string _loadedLayout;
+		Guid[] _keysLastSelected = new Guid[0];
 
 		public Grid()
 		{
@@ -148,15 +149,23 @@ namespace Velletec.Library.Grid
 
 		void OnSelectedRowsChanged()
 		{
+			if (RowCount > 0) _keysLastSelected = SelectedRowsPrimaryKeys;
 			if (SelectedDataRowChanged != null) SelectedDataRowChanged(this, EventArgs.Empty);
 			if (SelectedDataRowsChanged != null) SelectedDataRowsChanged(this, EventArgs.Empty);
 			if (SelectedRowsPrimaryKeysChanged != null) SelectedRowsPrimaryKeysChanged(this, EventArgs.Empty);
 		}
 
-		/// <summary>The selected rows of data reset are those the grid keeps (by position when its rows are gone).</summary>
+		/// <summary>Data reset (a table cleared and filled again) keeps the rows last selected by their keys; when none is back, the selected rows are those the grid keeps.</summary>
 		protected override void OnBoundListReset()
 		{
 			base.OnBoundListReset();
+			var kept = new HashSet<Guid>(_keysLastSelected);
+			for (int i = 0; i < RowCount; i++)
+				if (GetRow(i).RowType == RowType.Record && KeyValue(GetRow(i)) is Guid && kept.Contains((Guid)KeyValue(GetRow(i))))
+				{
+					SelectedRowsPrimaryKeys = _keysLastSelected;
+					return;
+				}
 			if (SelectedRowsPrimaryKeysChanged != null) SelectedRowsPrimaryKeysChanged(this, EventArgs.Empty);
 		}
 

@@ -158,20 +158,24 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Szablony raportów: „Dodaj grupę” bez zaznaczonego węzła dodaje grupę główną, także gdy drzewo ma już grupę;
-		/// nazwa w zakładce grupy, Zapisz.
+		/// Szablony raportów: „Dodaj grupę” bez zaznaczonego węzła (drzewo puste po usunięciu grupy dostarczonej z programem)
+		/// dodaje grupę główną, także gdy drzewo ma już grupę; nazwa w zakładce grupy, Zapisz.
 		/// </summary>
 		[Fact]
 		public void Dwie_grupy_glowne_dodane_na_liscie_szablonow_raportow()
 		{
 			Control szablony = Otworz("Administracja", "Szablony Raportów");
 			UiReportList lista = TestServer.Potomne(szablony).OfType<UiReportList>().Single();
+			TreeView drzewo = TestServer.Potomne(lista).OfType<TreeView>().Single();
+			// Drzewo nowej bazy ma grupę dostarczoną z programem; usunięta z linku zaznaczonej grupy zostawia drzewo puste.
+			drzewo.SelectedNode = drzewo.Nodes.Cast<TreeNode>().Single(w => w.Text == "Sprawozdania");
+			KliknijLink(lista, "Usuń grupę");
+			Assert.Equal(new[] { "Czy na pewno chesz usunąć grupę z całą zawartością?" }, _komunikaty.ToArray());
+			Assert.Empty(drzewo.Nodes);
+			_komunikaty.Clear();
 			foreach (string nazwa in new[] { "Finanse", "Oświata" })
 			{
-				LinkLabel dodaj = TestServer.Potomne(lista).OfType<LinkLabel>().Single(l => l.Text == "Dodaj grupę");
-				typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-					.Invoke(dodaj, new object[] { new LinkLabelLinkClickedEventArgs(dodaj.Links[0]) });
-				Application.DoEvents();
+				KliknijLink(lista, "Dodaj grupę");
 				Control grupa = _zakladki.SelectedTab.Controls[0];
 				grupa.Controls.Find("nazwa", true)[0].Text = nazwa;
 				((Button)grupa.Controls.Find("zapisz", true)[0]).PerformClick();
@@ -180,7 +184,15 @@ namespace Bestia.Tests.Widok
 
 			Assert.Empty(_komunikaty);
 			Assert.Equal(2, Wartosc("SELECT COUNT(*) FROM rt_report_group WHERE rg_parent_rg_ID IS NULL AND rg_Name IN (N'Finanse', N'Oświata')"));
-			Assert.Equal(new[] { "Finanse", "Oświata" }, TestServer.Potomne(lista).OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Select(w => w.Text).OrderBy(t => t));
+			Assert.Equal(new[] { "Finanse", "Oświata" }, drzewo.Nodes.Cast<TreeNode>().Select(w => w.Text).OrderBy(t => t));
+		}
+
+		private static void KliknijLink(UiReportList lista, string tekst)
+		{
+			LinkLabel link = TestServer.Potomne(lista).OfType<LinkLabel>().Single(l => l.Text == tekst);
+			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+			Application.DoEvents();
 		}
 	}
 }

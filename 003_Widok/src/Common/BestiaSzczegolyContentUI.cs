@@ -60,6 +60,8 @@ namespace Widok.Common
 				"#Pozycje|Jednostka=dkp_jst_ID:SlownikJednostka:jst_Nazwa:jst_ID" } },
 			{ "Model.Administracja.SzablonImportuDanychKontrolnych", new[] { "Nazwa=Name", "Połączenie=ConnectionString", "Zapytanie=Query", "#MapingsTable" } },
 			{ "Model.Administracja.PaczkaWykonawcySD", new[] { "Opis", "Skrypt SQL=TekstSql" } },
+			{ "Model.Administracja.PropozycjaZmianySlownika", new[] { "Słownik=Slownik:SloSlowniki", "Czynność=Czynnosc:SloCzynnosc", "Symbol", "Wartość bieżąca=WartoscBiezaca",
+				"Wartość poprawiona=WartoscPoprawiona", "Uwagi", "+Przygotuj do wysłania=PrzygotujDoWyslania" } },
 			{ "Model.Uchwaly.ProgramInwestycyjny", new[] { "Nazwa", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID", "Cel", "Opis",
 				"Rok od=RokOd", "Rok do=RokDo", "Limit" } },
 			{ "Model.Uchwaly.Zadanie", new[] { "Symbol", "Nazwa", "Opis", "Osoba", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID",

@@ -1267,10 +1267,10 @@ namespace Widok.Komunikacja
         private void _uiPokazSkladnik_Click( object sender, EventArgs e )
         {
             Cursor = Cursors.WaitCursor;
-            // Assumes a row is selected and that its primary key column holds an int.
+            // Assumes a row is selected; its primary key column holds the index (text of the flat content list).
             // PrimaryKeyColumn is set to "Index" in the constructor. With no selection, the cast
             // fails.
-            var skladnik = _paczka.PobierzSkladnikPaczki( (int)((DataRow)_uiPodgladGrid.SelectedDataRow)[_uiPodgladGrid.PrimaryKeyColumn] );
+            var skladnik = _paczka.PobierzSkladnikPaczki( Convert.ToInt32(((DataRow)_uiPodgladGrid.SelectedDataRow)[_uiPodgladGrid.PrimaryKeyColumn]) );
             Cursor = Cursors.Default;
             // File parts always open in an external preview process, whatever the value of
             // DostepnyPodglad.

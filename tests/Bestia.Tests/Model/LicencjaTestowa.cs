@@ -15,9 +15,9 @@ namespace Bestia.Tests.Model
 	internal static class LicencjaTestowa
 	{
 		/// <summary>Adds a unit of the given typyJst code and makes it the licensed unit; returns its jst_ID (= ConstID).</summary>
-		public static Guid UstawJednostke(Licencja.TypJednostkiEnum typJednostki, string kodTypuJst)
+		public static Guid UstawJednostke(Licencja.TypJednostkiEnum typJednostki, string kodTypuJst, Guid? id = null)
 		{
-			Guid jst = Guid.NewGuid();
+			Guid jst = id ?? Guid.NewGuid();
 			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_DataOd)
 					SELECT @jst, @jst, N'Gmina testowa', slo_ID, '20000101' FROM ad_Slownik INNER JOIN ad_MetaSlownik ON mslo_ID = slo_mslo_ID
 					WHERE mslo_Kod = 'typyJst' AND slo_Kod = @kod;

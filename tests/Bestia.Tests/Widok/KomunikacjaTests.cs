@@ -68,10 +68,10 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Jednostka na nowej bazie: baza, jednostka licencji, administrator, ustawienia komunikacji na stand-in.</summary>
-		private static KeyValuePair<string, Guid> Jednostka(Licencja.TypJednostkiEnum edycja = Licencja.TypJednostkiEnum.JST)
+		private static KeyValuePair<string, Guid> Jednostka(Licencja.TypJednostkiEnum edycja = Licencja.TypJednostkiEnum.JST, Guid? id = null)
 		{
 			string baza = TestServer.CreateProgramDatabase("kom_" + Guid.NewGuid().ToString("N"));
-			Guid jst = LicencjaTestowa.UstawJednostke(edycja, "G");
+			Guid jst = LicencjaTestowa.UstawJednostke(edycja, "G", id);
 			Przelacz(new KeyValuePair<string, Guid>(baza, jst), edycja);
 			TestUslugi.Ustaw();
 			return new KeyValuePair<string, Guid>(baza, jst);
@@ -286,6 +286,79 @@ namespace Bestia.Tests.Widok
 
 			Assert.Equal("", Nazwy(KomunikacjaModelu.Instance.OdbiorczaMng));
 			Assert.Equal(string.Join(",", nazwy.OrderBy(n => n)), Nazwy(KomunikacjaModelu.Instance.Zaimportowane));
+		}
+
+		/// <summary>
+		/// Propozycja zmiany działu z jego ekranu (Administracja > Klasyfikacja > Działy, Edytuj; polecenie "Proponuj zmiany"
+		/// pierwszy commit ukrywa, test wywołuje jego obsługę na ekranie): propozycja w zakładce z symbolem i tekstem działu;
+		/// bez symbolu Edycja > "Przygotuj do wysłania" odmawia komunikatem propozycji przy polu, z symbolem otwiera paczkę do
+		/// DFST MF: Do nadawczej, Wyślij. MF (jednostka DFST MF) ją odbiera: składnik paczki pokazuje propozycję z wpisanymi
+		/// wartościami, Przetwórz przenosi wiadomość do przetworzonych. Adres DFST MF jest w programie stały, a stand-in
+		/// komunikacji bazy z innym biletem tej jednostki nie wpuszcza: test raz na uruchomienie stand-inu.
+		/// </summary>
+		[Fact]
+		public void Propozycja_zmiany_dzialu_z_jego_ekranu_odbiera_i_przetwarza_MF()
+		{
+			LicencjaTestowa.UstawFabryke(new MfFactory());
+			KeyValuePair<string, Guid> mf = Jednostka(Licencja.TypJednostkiEnum.MF, new Guid("D88ED523-6D0C-4684-87FF-BCEB14AA8EA7"));
+			LicencjaTestowa.UstawFabryke(new JstFactory());
+			KeyValuePair<string, Guid> jst = Jednostka();
+			OknoGlowne();
+			TabControl zakladki = _okno.Controls.OfType<TabControl>().Single();
+			Control lista = Otworz("Administracja", "Działy");
+			GridEX dzialy = (GridEX)lista.Controls.Find("uiGrid", true)[0];
+			Kliknij(dzialy, dzialy.GetRows().Single(w => (string)w.GetValue("dz_Symbol") == "010"));
+			((IButtonControl)lista.Controls.Find("uiEdytujButton", true)[0]).PerformClick();
+			Application.DoEvents();
+			Control dzial = zakladki.SelectedTab.Controls[0];
+			typeof(global::Widok.Administracja.DzialContent).GetMethod("uiCommandManager_CommandClick", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(dzial, new object[] { null, new Janus.Windows.UI.CommandBars.CommandEventArgs(new Janus.Windows.UI.CommandBars.UICommand("_uiProponujZmiany")) });
+			Application.DoEvents();
+			Control propozycja = zakladki.SelectedTab.Controls[0];
+			Assert.IsType<global::Model.Administracja.PropozycjaZmianySlownika>(((BestiaSzczegolyContentUI)propozycja).Element);
+			Assert.Equal("Działy", Pole(propozycja, "Słownik").Text);
+			Assert.Equal("010", Pole(propozycja, "Symbol").Text);
+			Assert.Equal("Rolnictwo i łowiectwo", Pole(propozycja, "Wartość bieżąca").Text);
+			Pole(propozycja, "Wartość poprawiona").Text = "Rolnictwo, łowiectwo i rybactwo";
+			Pole(propozycja, "Uwagi").Text = "Nazwa jak w rozporządzeniu";
+			Pole(propozycja, "Symbol").Text = "";
+			Polecenie(propozycja, "_uiPolecenie,PrzygotujDoWyslania");
+			Assert.Same(propozycja, zakladki.SelectedTab.Controls[0]);
+			Assert.Equal("Wprowadź symbol pozycji", TestServer.Kontrolka<ErrorProvider>(propozycja, "_uiErrorProvider").GetError(Pole(propozycja, "Symbol")));
+
+			Pole(propozycja, "Symbol").Text = "010";
+			Polecenie(propozycja, "_uiPolecenie,PrzygotujDoWyslania");
+			Control wiadomosc = zakladki.SelectedTab.Controls[0];
+			Assert.IsType<global::Widok.Komunikacja.PaczkaKomunikacyjnaContent>(wiadomosc);
+			((IButtonControl)wiadomosc.Controls.Find("_uiDoNadawczejButton", true)[0]).PerformClick();
+			Application.DoEvents();
+			Polecenie(_okno, "_uiWyslij");
+			Assert.Contains("Wysłano wiadomości: 1.", _komunikaty);
+
+			LicencjaTestowa.UstawFabryke(new MfFactory());
+			Przelacz(mf, Licencja.TypJednostkiEnum.MF);
+			ZnanaJednostka(jst.Value, "Gmina nadawcy");
+			OknoGlowne();
+			zakladki = _okno.Controls.OfType<TabControl>().Single();
+			Polecenie(_okno, "_uiOdbierz");
+			Control skrzynka = Otworz("Komunikacja", "Skrzynka odbiorcza");
+			GridEX siatka = (GridEX)skrzynka.Controls.Find("uiGrid", true)[0];
+			Kliknij(siatka, siatka.GetRows().Single(w => (string)w.GetValue("dn_Nazwa") == "Paczka systemowa"));
+			((IButtonControl)skrzynka.Controls.Find("uiEdytujButton", true)[0]).PerformClick();
+			Application.DoEvents();
+			Control odebrana = zakladki.SelectedTab.Controls[0];
+			GridEX skladniki = (GridEX)odebrana.Controls.Find("_uiPodgladGrid", true)[0];
+			Kliknij(skladniki, skladniki.GetRows().Single());
+			((IButtonControl)odebrana.Controls.Find("_uiPokazSkladnik", true)[0]).PerformClick();
+			Application.DoEvents();
+			Control odebranaPropozycja = zakladki.SelectedTab.Controls[0];
+			Assert.Equal(new[] { "Działy", "ModyfikacjaWartosci", "010", "Rolnictwo i łowiectwo", "Rolnictwo, łowiectwo i rybactwo", "Nazwa jak w rozporządzeniu" },
+				new[] { "Słownik", "Czynność", "Symbol", "Wartość bieżąca", "Wartość poprawiona", "Uwagi" }.Select(p => Pole(odebranaPropozycja, p).Text));
+
+			zakladki.SelectedTab = (TabPage)skrzynka.Parent;
+			Application.DoEvents();
+			Polecenie(skrzynka, "_uiPrzetworz");
+			Assert.Contains("Paczka systemowa", Nazwy(KomunikacjaModelu.Instance.Zaimportowane).Split(','));
 		}
 
 		/// <summary>

@@ -289,19 +289,27 @@ namespace Widok.Common
 		}
 
 		/// <summary>
-		/// Polecenie "Wyślij" listy, która wysyła zaznaczony wiersz paczką (jej Wyslij()), gdy na to
-		/// pozwala (jej CzyDostepnaWysylka...); paczkę otwiera BestiaObjectViewer.
+		/// Polecenia listy, która wysyła paczką zaznaczony wiersz (jej Wyslij(), gdy pozwala na to jej
+		/// CzyDostepnaWysylka...) albo dystrybuuje swoje dane (PrzygotujDoWyslania...(), gdy pozwala na to
+		/// jej MoznaDystrybuowac...); paczkę otwiera BestiaObjectViewer.
 		/// </summary>
 		private void DodajWysylanie()
 		{
-			PropertyInfo dostepna = Array.Find(_lista.GetType().GetProperties(), p => p.Name.StartsWith("CzyDostepnaWysylka") && p.PropertyType == typeof(bool));
-			if (_lista.GetType().GetMethod("Wyslij", Type.EmptyTypes) == null || dostepna == null || !(bool)dostepna.GetValue(_lista, null))
+			DodajWysylanie("Wyslij", Array.Find(_lista.GetType().GetProperties(), p => p.Name.StartsWith("CzyDostepnaWysylka")), "Wyślij");
+			DodajWysylanie("PrzygotujDoWyslania", _lista.GetType().GetProperty("MoznaDystrybuowac"), "Przygotuj do dystrybucji");
+			DodajWysylanie("PrzygotujDoWyslaniaDoZwiazkow", _lista.GetType().GetProperty("MoznaDystrybuowacListeJednostekDoZwiazkow"), "Przygotuj do dystrybucji do związków");
+		}
+
+		private void DodajWysylanie(string metoda, PropertyInfo dostepna, string tekst)
+		{
+			MethodInfo wysylka = _lista.GetType().GetMethod(metoda, Type.EmptyTypes);
+			if (wysylka == null || wysylka.ReturnType != typeof(Model.Komunikacja.PaczkaKomunikacyjna) || dostepna == null || dostepna.PropertyType != typeof(bool) || !(bool)dostepna.GetValue(_lista, null))
 				return;
-			UICommand wyslij = new UICommand("_uiWyslijListe", "Wyślij");
+			UICommand wyslij = new UICommand("_uiWyslijListe," + metoda, tekst);
 			wyslij.Icon = Resources.IconManager.GetIcon("przygotuj_do_wyslania.ico");
 			uiCommandManager.Commands.Add(wyslij);
-			_uiPlik.Commands.Add(new UICommand("_uiWyslijListe", "Wyślij"));
-			_uiToolBar.Commands.Add(new UICommand("_uiWyslijListe", "Wyślij"));
+			_uiPlik.Commands.Add(new UICommand(wyslij.Key, tekst));
+			_uiToolBar.Commands.Add(new UICommand(wyslij.Key, tekst));
 		}
 
 		/// <summary>
@@ -448,6 +456,10 @@ namespace Widok.Common
 		{
 			if (e.Command.Key.StartsWith("_uiKreator,"))
 				WykonajKreator(e.Command.Key.Substring("_uiKreator,".Length));
+			else if (e.Command.Key.StartsWith("_uiWyslijListe,") && _lista.SelectedRowGuid == null)
+				_lista.onDomainDialog("Nie zaznaczono żadnego wiersza.", DomainDialog.MessageType.information);
+			else if (e.Command.Key.StartsWith("_uiWyslijListe,"))
+				BestiaObjectViewer.DisplayObject(_lista.GetType().GetMethod(e.Command.Key.Substring("_uiWyslijListe,".Length), Type.EmptyTypes).Invoke(_lista, null), this);
 			switch (e.Command.Key)
 			{
 				case "_uiNowy":
@@ -461,12 +473,6 @@ namespace Widok.Common
 					break;
 				case "_uiZamknij":
 					Close();
-					break;
-				case "_uiWyslijListe":
-					if (_lista.SelectedRowGuid == null)
-						_lista.onDomainDialog("Nie zaznaczono żadnego wiersza.", DomainDialog.MessageType.information);
-					else
-						BestiaObjectViewer.DisplayObject(_lista.GetType().GetMethod("Wyslij", Type.EmptyTypes).Invoke(_lista, null), this);
 					break;
 			}
 		}

@@ -159,7 +159,7 @@ namespace Bestia.Tests.Widok
 			GridEX siatka = Siatka(lista);
 			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => wiersz(((DataRowView)w.DataRow).Row)));
 			Application.DoEvents();
-			Polecenie(lista, "_uiWyslijListe");
+			Polecenie(lista, "_uiWyslijListe,Wyslij");
 			Control paczka = Zakladki.SelectedTab.Controls[0];
 			Assert.Equal("PaczkaKomunikacyjnaContent", paczka.GetType().Name);
 			Przycisk(paczka, "_uiDoNadawczejButton");
@@ -240,7 +240,7 @@ namespace Bestia.Tests.Widok
 				.Select(w => (string)slowniki.PodajPozycjeSlownika((Guid)((DataRowView)w.DataRow)["spr_TypSprawozdania_slo_ID"]).Kod).OrderBy(k => k, StringComparer.Ordinal));
 
 			okresy = Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
-			Assert.DoesNotContain(TestServer.Potomne(okresy).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)), p => p.Name == "_uiWyslijListe");
+			Assert.DoesNotContain(TestServer.Potomne(okresy).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)), p => p.Name == "_uiWyslijListe,Wyslij");
 			Siatka(okresy).MoveFirst();
 			Przycisk(okresy, "uiUsunButton");
 			Assert.Contains("Nie można usunąć okresu sprawozdawczego MF!", _komunikaty);

@@ -17,6 +17,7 @@ using Model.Komunikacja;
 using Velletec.Library.DbWrapper;
 using Widok.Common;
 using Xunit;
+using JednostkaOrganizacyjna = Model.Administracja.JednostkaOrganizacyjna;
 using KomunikacjaModelu = global::Model.Komunikacja.Komunikacja;
 
 namespace Bestia.Tests.Widok
@@ -24,7 +25,8 @@ namespace Bestia.Tests.Widok
 	/// <summary>
 	/// Sprawozdania okresu gminy wysłane z programu: MF wysyła IV kwartał gminie i RIO, gmina z paczką sprawozdań do RIO
 	/// (Konfiguracja sprawozdań) i wysyłką Rb-27S do GUS w roku (Sprawozdanie-Rok) przygotowuje paczkę z listy sprawozdań
-	/// paczki, wysyła ją przez serwer komunikacyjny, a kopię do GUS przez TransGUS; RIO ją odbiera.
+	/// paczki, wysyła ją przez serwer komunikacyjny, a kopię do GUS przez TransGUS; RIO ją odbiera. Jednostki, które bazy
+	/// znają nawzajem, dystrybuuje MF z listy jednostek (rejestr gminy, jednostki dla związków), reguły z listy reguł.
 	/// </summary>
 	[Collection("Database")]
 	public class WysylkaSprawozdanTests : IDisposable
@@ -74,14 +76,14 @@ namespace Bestia.Tests.Widok
 			return cmd.ExecuteScalar();
 		}
 
-		/// <summary>Test data: a unit of the register (typyJst G) with its recipient type.</summary>
-		private static void Jednostka(Guid jst, string nazwa, string typOdbiorcy)
+		/// <summary>Test data: a unit of the register (typyJst G) with its recipient type; its version jst (ConstID: constID or jst).</summary>
+		private static void Jednostka(Guid jst, string nazwa, string typOdbiorcy, Guid? constID = null)
 		{
 			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_Wersja, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
-					SELECT @jst, @jst, @nazwa, typ.slo_ID, odb.slo_ID, '20000101', 0, N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb
+					SELECT @jst, @const, @nazwa, typ.slo_ID, odb.slo_ID, '20000101', 0, N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb
 					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 					AND odb.slo_Kod = @odbiorca AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow')",
-				"@jst", jst, "@nazwa", nazwa, "@odbiorca", typOdbiorcy);
+				"@jst", jst, "@const", constID ?? jst, "@nazwa", nazwa, "@odbiorca", typOdbiorcy);
 		}
 
 		/// <summary>Jak LoginForm po kroku licencji jednostki w danej edycji, z ustawieniami usług na stand-in; potem okno główne.</summary>
@@ -183,6 +185,40 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 		}
 
+		/// <summary>Pole ekranu szczegółów o podanej etykiecie.</summary>
+		private static Control Pole(Control ekran, string etykieta)
+		{
+			Label l = TestServer.Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
+			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
+		}
+
+		/// <summary>
+		/// Jednostka dodana na ekranie jednostek MF (Administracja / Jednostki / Lista jednostek, "Dodaj"): nazwa, typ
+		/// odbiorcy, typ, kody terytorialne i REGON wpisane, zapisana.
+		/// </summary>
+		private JednostkaOrganizacyjna JednostkaZEkranu(Control lista, string nazwa, string typOdbiorcy, string typ, string regon)
+		{
+			Zakladki.SelectedTab = (TabPage)lista.Parent;
+			Przycisk(lista, "uiDodajButton");
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Ekran);
+			foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", typOdbiorcy }, new[] { "Typ", typ } })
+			{
+				ComboBox pole = (ComboBox)Pole(ekran, wybor[0]);
+				if (wybor[1] != null)
+					pole.SelectedIndex = pole.FindStringExact(wybor[1]);
+			}
+			foreach (string[] pole in new[] { new[] { "Nazwa", nazwa }, new[] { "REGON", regon }, new[] { "Kod województwa", "02" }, new[] { "Kod powiatu", "01" },
+				new[] { "Kod gminy", "01" }, new[] { "Typ gminy", "1" }, new[] { "Typ powiatu", "0" }, new[] { "Kod GUS", "0201011" }, new[] { "Adresat", nazwa },
+				new[] { "Kod pocztowy", "50-001" }, new[] { "Miejscowość", "Wrocław" }, new[] { "Adres", "Rynek 1" } })
+				if (Pole(ekran, pole[0]).Enabled)
+					Pole(ekran, pole[0]).Text = pole[1];
+			((DateTimePicker)Pole(ekran, "Data od")).Value = new DateTime(2020, 1, 1);
+			Polecenie(ekran, "_uiZapisz");
+			JednostkaOrganizacyjna jednostka = (JednostkaOrganizacyjna)ekran.Element;
+			Assert.True(jednostka.ErrorList.Count == 0, string.Join("; ", jednostka.ErrorList.Cast<Error>().Select(b => b.ErrorMessage)));
+			return jednostka;
+		}
+
 		/// <summary>
 		/// Konfiguracja sprawozdań jednostki: paczka sprawozdań IV kwartału do RIO ("Paczki sprawozdań" > "Dodaj") i
 		/// Rb-27S IV kwartału w niej ("Sprawozdanie-Okres" > "Edytuj").
@@ -205,7 +241,33 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// MF wysyła IV kwartał 2025 gminie i RIO; gmina (RIO jej odbiorcą w rejestrze jednostek) odbiera go, a jej Rb-27S
+		/// MF dodaje gminę na ekranie jednostek (RIO i odbiorca gminy to dane testowe: ekran jednostki nie ma pola kodu
+		/// MSWiA, którego RIO wymaga, ani odbiorców) i z listy jednostek bez zaznaczonej jednostki dostaje komunikat
+		/// ekranu, a z zaznaczoną gminą "Przygotuj do dystrybucji" daje paczkę jej rejestru; Komunikacja > "Wyślij".
+		/// </summary>
+		private JednostkaOrganizacyjna RejestrGminyZMF(Guid ministerstwo, Guid rio)
+		{
+			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
+			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			Control lista = Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
+			Assert.Equal("Nie zaznaczono żadnego wiersza.", _komunikaty.Last());
+			Assert.Same(lista, Ekran);
+			JednostkaOrganizacyjna gmina = JednostkaZEkranu(lista, "Gmina testowa", "JST", "G", "000123470");
+			Sql("INSERT INTO ad_JednostkaOdbiorca (jo_ID, jo_Jednostka_jst_ConstID, jo_Odbiorca_jst_ConstID) VALUES (NEWID(), @gmina, @rio)", "@gmina", gmina.ConstID, "@rio", rio);
+			Zakladki.SelectedTab = (TabPage)lista.Parent;
+			Wybierz(Siatka(lista), w => gmina.ConstID.Equals(w["jst_ConstID"]));
+			Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
+			Przycisk(Ekran, "_uiDoNadawczejButton");
+			Polecenie(_okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
+			return gmina;
+		}
+
+		/// <summary>
+		/// MF wysyła rejestr gminy i IV kwartał 2025 gminie i RIO; gmina (RIO jej odbiorcą w rejestrze) odbiera je, a jej Rb-27S
 		/// z listy sprawozdań paczki, w statusie "Do wysłania" ustawionym na jego ekranie, idzie "Przygotuj do wysłania" na
 		/// ekran paczki, do skrzynki nadawczej i przez Komunikacja > "Wyślij" do RIO, kopia do GUS na listę TransGUS;
 		/// niepodpisane sprawozdanie program wysyła po pytaniu. RIO odbiera sprawozdanie gminy.
@@ -213,13 +275,10 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Gmina_wysyla_sprawozdania_okresu_do_RIO_a_kopie_do_GUS()
 		{
-			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid(), ministerstwo = Guid.NewGuid();
-			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
-			Jednostka(gmina, "Gmina testowa", "JST");
-			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
-			Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
-			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina, rio });
+			Guid rio = Guid.NewGuid();
+			JednostkaOrganizacyjna jednostka = RejestrGminyZMF(Guid.NewGuid(), rio);
+			Guid gmina = jednostka.ConstID, wersja = jednostka.ID;
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { wersja, rio });
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
 			Guid rb27s = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
 			Control okresy = Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
@@ -228,15 +287,14 @@ namespace Bestia.Tests.Widok
 			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
 			Przycisk(Ekran, "uiOKButton");
 			Wybierz(Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
-			Polecenie(okresy, "_uiWyslijListe");
+			Polecenie(okresy, "_uiWyslijListe,Wyslij");
 			Przycisk(Ekran, "_uiDoNadawczejButton");
 			Polecenie(_okno, "_uiWyslij");
 			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
 
 			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Jednostka(gmina, "Gmina testowa", "JST");
+			Jednostka(wersja, "Gmina testowa", "JST", gmina);
 			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
-			Sql("INSERT INTO ad_JednostkaOdbiorca (jo_ID, jo_Jednostka_jst_ConstID, jo_Odbiorca_jst_ConstID) VALUES (NEWID(), @gmina, @rio)", "@gmina", gmina, "@rio", rio);
 			KomSerwSettings ustawienia = Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			PaczkaDoRIO(rb27s, kwartal);
 			Control lata = Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Sprawozdanie-Rok");
@@ -245,7 +303,7 @@ namespace Bestia.Tests.Widok
 			TestServer.Kontrolka<Janus.Windows.EditControls.UICheckBox>(Ekran, "uiCheckBoxWysylkaDoGUS").Checked = true;
 			Przycisk(Ekran, "uiOKButton");
 			Polecenie(_okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 1.", _komunikaty.Last());
+			Assert.Equal("Odebrano wiadomości: 2.", _komunikaty.Last());
 
 			Control lista = Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe");
 			Wybierz(Siatka(lista), w => gmina.Equals(w["spr_jst_ConstID"]) && rb27s.Equals(w["spr_TypSprawozdania_slo_ID"]) && (bool)w["spr_Jednostkowe"]);
@@ -283,15 +341,116 @@ namespace Bestia.Tests.Widok
 
 			TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
-			Jednostka(gmina, "Gmina testowa", "JST");
 			Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
 			PaczkaDoRIO(rb27s, kwartal);
 			Polecenie(_okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 2.", _komunikaty.Last());
+			Assert.Equal("Odebrano wiadomości: 3.", _komunikaty.Last());
 			Control odebrane = Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
 			Wybierz(Siatka(odebrane), w => ((string)w["dn_Opis"]).Contains("Gmina testowa"));
 			Polecenie(odebrane, "_uiPrzetworz");
 			Assert.Equal(gmina, Wartosc("SELECT spr_jst_ConstID FROM sb_Sprawozdanie WHERE spr_ID = @id", sprawozdanie));
+		}
+
+		/// <summary>
+		/// Rejestr gminy z MF: gmina (jej wiersz z kroku licencji, o identyfikatorach MF, a RIO z jej słownika jednostek)
+		/// po Komunikacja > "Odbierz" ma swoją jednostkę z danymi MF i RIO za odbiorcę; dodaje szkołę z danymi z REGON
+		/// (Edycja > Kreatory) i wysyła z listy jednostek ("Przygotuj do dystrybucji") swoje jednostki do RIO. RIO po
+		/// "Odbierz" ma jednostkę gminy z jej odbiorcą, a po "Przetwórz" paczki gminy w skrzynce odbiorczej jej szkołę.
+		/// </summary>
+		[Fact]
+		public void MF_wysyla_rejestr_gminy_gminie_i_RIO_a_gmina_swoje_jednostki_do_RIO()
+		{
+			Guid ministerstwo = Guid.NewGuid(), rio = Guid.NewGuid();
+			JednostkaOrganizacyjna gmina = RejestrGminyZMF(ministerstwo, rio);
+
+			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
+			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Polecenie(_okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 1.", _komunikaty.Last());
+			Assert.Equal("000123470", Wartosc("SELECT jst_Regon FROM ad_Jednostka WHERE jst_ConstID = @id", gmina.ConstID));
+			Assert.Equal(1, Wartosc("SELECT COUNT(*) FROM ad_Jednostka WHERE jst_ConstID = @id", gmina.ConstID));
+			Assert.Equal(rio, Wartosc("SELECT jo_Odbiorca_jst_ConstID FROM ad_JednostkaOdbiorca WHERE jo_Jednostka_jst_ConstID = @id", gmina.ConstID));
+			Control lista = Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			Przycisk(lista, "uiDodajButton");
+			BestiaSzczegolyContentUI szkola = Assert.IsType<BestiaSzczegolyContentUI>(Ekran);
+			ComboBox typ = (ComboBox)Pole(szkola, "Typ");
+			typ.SelectedIndex = typ.FindStringExact("JB");
+			Pole(szkola, "REGON").Text = "990001010";
+			Polecenie(szkola, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+			Polecenie(szkola, "_uiZapisz");
+			Zakladki.SelectedTab = (TabPage)lista.Parent;
+			Wybierz(Siatka(lista), w => gmina.ConstID.Equals(w["jst_ConstID"]));
+			Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
+			Przycisk(Ekran, "_uiDoNadawczejButton");
+			Polecenie(_okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
+
+			TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			Polecenie(_okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 2.", _komunikaty.Last());
+			Control odebrane = Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			Wybierz(Siatka(odebrane), w => (string)w["dn_Opis"] == "Aktualizacja słownika jednostek podległych JST");
+			Polecenie(odebrane, "_uiPrzetworz");
+			Assert.Equal("Gmina testowa", Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ID = @id", gmina.ID));
+			Assert.Equal(gmina.ConstID, Wartosc("SELECT jst_ConstID FROM ad_Jednostka WHERE jst_ID = @id", gmina.ID));
+			Assert.Equal(rio, Wartosc("SELECT jo_Odbiorca_jst_ConstID FROM ad_JednostkaOdbiorca WHERE jo_Jednostka_jst_ConstID = @id", gmina.ConstID));
+			Assert.Equal("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ID = @id", szkola.Element.ID));
+			Assert.Equal(gmina.ConstID, Wartosc("SELECT jst_JednostkaNadrzedna_jst_ID FROM ad_Jednostka WHERE jst_ID = @id", szkola.Element.ID));
+		}
+
+		/// <summary>
+		/// MF dystrybuuje z listy jednostek jednostki JST związkom ("Przygotuj do dystrybucji do związków"; związek gmin
+		/// dodany na ekranie jednostek), a z listy reguł kontrolnych swoje reguły jednostkom zaznaczonym w panelu
+		/// ("Przygotuj do dystrybucji"): po Komunikacja > "Odbierz" związek ma jednostkę gminy, a gmina regułę MF.
+		/// </summary>
+		[Fact]
+		public void MF_dystrybuuje_jednostki_zwiazkom_a_reguly_kontrolne_zaznaczonym_jednostkom()
+		{
+			Guid ministerstwo = Guid.NewGuid();
+			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
+			Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			Control lista = Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			JednostkaOrganizacyjna gmina = JednostkaZEkranu(lista, "Gmina testowa", "JST", "G", "000123470");
+			JednostkaOrganizacyjna zwiazek = JednostkaZEkranu(lista, "Związek gmin", "JST", "Z", "000123487");
+			Zakladki.SelectedTab = (TabPage)lista.Parent;
+			Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslaniaDoZwiazkow");
+			Przycisk(Ekran, "_uiDoNadawczejButton");
+
+			Control reguly = Kliknij("Administracja", "Lista reguł kontrolnych", "Reguły kontrolne", "rb27s");
+			Przycisk(reguly, "uiDodajButton");
+			Control regula = Ekran;
+			Pole(regula, "Nazwa").Text = "Dochody nieujemne";
+			foreach (string[] wybor in new[] { new[] { "Kategoria", "Reguły rachunkowe" }, new[] { "Status", "Aktywna" }, new[] { "Typ wyniku", "Blad" } })
+			{
+				ComboBox pole = (ComboBox)Pole(regula, wybor[0]);
+				pole.SelectedIndex = pole.FindStringExact(wybor[1]);
+			}
+			Pole(regula, "Algorytm").Text = "return;";
+			Polecenie(regula, "_uiZapisz");
+			Zakladki.SelectedTab = (TabPage)reguly.Parent;
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID });
+			Polecenie(reguly, "_uiWyslijListe,PrzygotujDoWyslania");
+			Przycisk(Ekran, "_uiDoNadawczejButton");
+			Polecenie(_okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 2.", _komunikaty.Last());
+
+			TestServer.CreateProgramDatabase("z_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Jednostka(zwiazek.ID, "Związek gmin", "JST", zwiazek.ConstID);
+			Otworz(zwiazek.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Polecenie(_okno, "_uiOdbierz");
+			Assert.Equal("Gmina testowa", Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ConstID = @id", gmina.ConstID));
+
+			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
+			Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Polecenie(_okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 1.", _komunikaty.Last());
+			Assert.Equal("return;", Wartosc("SELECT rk_Algorytm FROM ad_RegulaKontrolna WHERE rk_ID = @id", ((BestiaDetailedContent)regula).Element.ID));
 		}
 	}
 }

@@ -441,6 +441,18 @@ namespace Model.Administracja
             }
         }
 
+        public string CzescBudzetowa
+        {
+            get { return Row[NameFactory.ad_Jednostka.CzescBudzetowa].ToString(); }
+            set
+            {
+                if (value == String.Empty)
+                    Row[NameFactory.ad_Jednostka.CzescBudzetowa] = DBNull.Value;
+                else
+                    Row[NameFactory.ad_Jednostka.CzescBudzetowa] = value;
+            }
+        }
+
 		public bool NrRachJSTReadOnly { get { return ReadOnly; } }
         public string NrRachJST
         {

@@ -24,7 +24,8 @@ namespace Bestia.Tests.Widok
 	/// Polecenia listy sprawozdań i ekranu sprawozdania w oknie głównym, za krokiem licencji gminy: kreator listy
 	/// (agregacja) z jej ekranu, eksport sprawozdania do XML i import do drugiej bazy, korekta i kopia, eksport
 	/// podpisanych sprawozdań do PDF według wyboru w oknie WyborEksportuPDF, uzupełnienie okresu o sprawozdania
-	/// jednostek podległych dodanych na ekranie jednostek, podpisy dwóch podpisujących i podpisany PDF SP-1.
+	/// jednostek podległych dodanych na ekranie jednostek, podpisy dwóch podpisujących i podpisany PDF SP-1, Rb-ZN z dysponentem
+	/// dotacji dodanym jako odbiorca gminy na ekranie jednostek MF.
 	/// </summary>
 	[Collection("Database")]
 	public class SprawozdaniaPoleceniaTests : IDisposable
@@ -123,16 +124,24 @@ namespace Bestia.Tests.Widok
 					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow');
 				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0)", "@jst", _gmina);
-			LicencjaTestowa.Ustaw(_gmina, Licencja.TypJednostkiEnum.JST);
+			SlownikHelper sh = SlownikHelper.GetInstance();
+			_okres = Okres(2024, "4");
+			Okres(2025, "1");
+			_typ = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s");
+			Okno(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+		}
+
+		/// <summary>Jak po kroku licencji jednostki w danej edycji: administrator zalogowany, okno główne.</summary>
+		private void Okno(Guid jednostka, Licencja.TypJednostkiEnum edycja, SubSystemFactory fabryka)
+		{
+			_okno?.Dispose();
+			LicencjaTestowa.Ustaw(jednostka, edycja);
+			LicencjaTestowa.UstawFabryke(fabryka);
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
 			Manager.Acl.LoggedUser.Role.SetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, AclPrivilege.Allow, _gmina);
 			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
 			LicencjaTestowa.WybierzJednostkiSesji();
 			Notifier.Instance.SubscribeToAllChannels();
-			SlownikHelper sh = SlownikHelper.GetInstance();
-			_okres = Okres(2024, "4");
-			Okres(2025, "1");
-			_typ = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s");
 			_okno = new global::Bestia.MainForm();
 			_okno.Show();
 		}
@@ -480,17 +489,83 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
+		/// Odbiorcy gminy w rejestrze jednostek MF (ta baza w edycji MF, jednostką licencji ministerstwo): wojewoda z częścią
+		/// budżetową dodany na ekranie jednostek (z błędnym numerem REGON się nie zapisuje), RIO (test data: z rejestru) i wojewoda
+		/// wybrani w tabeli odbiorców na ekranie gminy, zapisani w ad_JednostkaOdbiorca; potem znów edycja JST gminy. Zwraca
+		/// jst_ID wojewody.
+		/// </summary>
+		private Guid DysponentIRioGminyZEkranuJednostekMF()
+		{
+			Guid ministerstwo = Guid.NewGuid(), rio = Guid.NewGuid();
+			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_TypOdbiorcy_slo_ID, jst_DataOd)
+					SELECT @mf, @mf, N'Ministerstwo Finansów', slo_ID, '20000101' FROM ad_Slownik WHERE slo_ID = @dfst;
+				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @mf, N'Ministerstwo Finansów', 0);
+				INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_TypOdbiorcy_slo_ID, jst_DataOd) VALUES (@rio, @rio, N'RIO we Wrocławiu', @typRio, '20000101');
+				UPDATE ad_Jednostka SET jst_Regon = N'000123470', jst_PT = N'0', jst_AdrNazwa = N'Urząd Gminy', jst_AdrKodPocztowy = N'00-001', jst_AdrMiejscowosc = N'Testowo',
+					jst_AdrUlica = N'Rynek 1' WHERE jst_ConstID = @gmina", "@gmina", _gmina, "@mf", ministerstwo, "@dfst", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "DFST MF"), "@rio", rio,
+				"@typRio", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "RIO"));
+			Okno(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			Control lista = Otworz("Administracja", "Jednostki");
+			Kliknij(lista, "Dodaj");
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
+			Pole(ekran, "Nazwa").Text = "Wojewoda Dolnośląski";
+			foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", "JO" }, new[] { "Typ", "JB" } })
+			{
+				ComboBox pole = (ComboBox)Pole(ekran, wybor[0]);
+				pole.Focus();
+				pole.SelectedIndex = pole.FindStringExact(wybor[1]);
+				Pole(ekran, "REGON").Focus();
+				Application.DoEvents();
+			}
+			foreach (string[] pole in new[] { new[] { "Część budżetowa", "85/02" }, new[] { "REGON", "000123465" }, new[] { "Kod województwa", "02" },
+				new[] { "Kod powiatu", "00" }, new[] { "Kod gminy", "00" }, new[] { "Typ gminy", "0" }, new[] { "Typ powiatu", "0" }, new[] { "Adresat", "Wojewoda Dolnośląski" },
+				new[] { "Kod pocztowy", "50-951" }, new[] { "Miejscowość", "Wrocław" }, new[] { "Adres", "pl. Powstańców Warszawy 1" } })
+				Pole(ekran, pole[0]).Text = pole[1];
+			((DateTimePicker)Pole(ekran, "Data od")).Value = new DateTime(2024, 1, 1);
+			Polecenie(ekran, "_uiZapisz");
+			global::Model.Administracja.JednostkaOrganizacyjna wojewoda = (global::Model.Administracja.JednostkaOrganizacyjna)ekran.Element;
+			Assert.Contains(wojewoda.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Nieprawidłowy numer REGON");
+			Pole(ekran, "REGON").Text = "000123464";
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Empty(wojewoda.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
+
+			Zakladki.SelectedTab = (TabPage)lista.Parent;
+			Application.DoEvents();
+			Janus.Windows.GridEX.GridEX siatka = (Janus.Windows.GridEX.GridEX)lista.Controls.Find("uiGrid", true)[0];
+			siatka.CurrentRow = siatka.GetRows().Single(w => "Gmina testowa".Equals(w.GetValue(NameFactory.ad_Jednostka.Nazwa)));
+			Kliknij(lista, "Edytuj");
+			ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
+			DataGridView odbiorcy = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
+			foreach (string odbiorca in new[] { "RIO we Wrocławiu", "Wojewoda Dolnośląski" })
+			{
+				Polecenie(ekran, "_uiDodajWiersz");
+				odbiorcy.CurrentCell = odbiorcy.Rows[odbiorcy.CurrentCell.RowIndex].Cells[NameFactory.ad_Jednostka.ConstID];
+				Assert.True(odbiorcy.BeginEdit(true));
+				ComboBox wybor = (ComboBox)odbiorcy.EditingControl;
+				wybor.SelectedIndex = wybor.FindStringExact(odbiorca);
+			}
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Empty(((global::Model.Administracja.JednostkaOrganizacyjna)ekran.Element).ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
+
+			DataTable zapisani = new DataTable();
+			SqlCommand cmd = new SqlCommand(@"SELECT o.jst_Nazwa, o.jst_CzescBudzetowa FROM ad_JednostkaOdbiorca INNER JOIN ad_Jednostka o ON o.jst_ConstID = jo_Odbiorca_jst_ConstID
+				WHERE jo_Jednostka_jst_ConstID = @gmina ORDER BY o.jst_Nazwa", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@gmina", _gmina);
+			new SqlDataAdapter(cmd).Fill(zapisani);
+			Assert.Equal(new[] { "RIO we Wrocławiu ", "Wojewoda Dolnośląski 85/02" }, zapisani.Rows.Cast<DataRow>().Select(w => w[0] + " " + w[1]));
+			Okno(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			return wojewoda.ID;
+		}
+
+		/// <summary>
 		/// Rb-ZN gminy w paczce okresu "Sprawozdania Rb-50 i Rb-ZN": dodane z menu paczki bez dysponenta nie zapisuje się
-		/// (komunikat przy polu dysponenta); z kreatora "Rb-ZN" listy paczki, z gminą i jej dysponentem dotacji wybranymi na
-		/// ekranie, zapisuje się w okresie.
+		/// (komunikat przy polu dysponenta); z kreatora "Rb-ZN" listy paczki, z gminą i jej dysponentem dotacji (wojewodą, odbiorcą
+		/// gminy z rejestru jednostek MF) wybranymi na ekranie, zapisuje się w okresie.
 		/// </summary>
 		[Fact]
 		public void Rb_ZN_z_paczki_okresu_zapisuje_sie_z_dysponentem_wybranym_na_ekranie()
 		{
-			// Test data: the gmina's grant dispenser (a unit with a budget part among its recipients), which no screen makes.
-			Guid dysponent = Guid.NewGuid();
-			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_CzescBudzetowa, jst_DataOd) VALUES (@jst, @jst, N'Wojewoda', N'85/14', '20000101');
-				INSERT INTO ad_JednostkaOdbiorca (jo_ID, jo_Jednostka_jst_ConstID, jo_Odbiorca_jst_ConstID) VALUES (NEWID(), @gmina, @jst)", "@jst", dysponent, "@gmina", _gmina);
+			Guid dysponent = DysponentIRioGminyZEkranuJednostekMF();
 			string[] paczka = { "Wszystko", "2024", "IV Kwartał", "Sprawozdania Rb-50 i Rb-ZN" };
 			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Sprawozdania");
 			TreeNode wezel = null;
@@ -508,7 +583,8 @@ namespace Bestia.Tests.Widok
 			ekran = Zakladki.SelectedTab.Controls[0];
 			ComboBox jednostka = TestServer.Potomne(TestServer.Kontrolka<Control>(ekran, "_uiJednostkaBestiaJSTCombo")).OfType<ComboBox>().Single();
 			jednostka.SelectedIndex = jednostka.FindStringExact("Gmina testowa");
-			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(ekran, "_uiDysponentMultiColumnCombo").Value = dysponent;
+			Janus.Windows.GridEX.EditControls.MultiColumnCombo dysponenci = TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(ekran, "_uiDysponentMultiColumnCombo");
+			dysponenci.SelectedIndex = dysponenci.Items.Cast<DataRowView>().ToList().FindIndex(w => "Wojewoda Dolnośląski".Equals(w[NameFactory.ad_Jednostka.Nazwa]));
 			Polecenie(ekran, "_uiZapisz");
 
 			DataTable zapisane = new DataTable();

@@ -29,6 +29,12 @@ namespace Janus.Windows.EditControls
 			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 		}
 
+		/// <summary>The type's full name, which the code that reads custom cell editors back goes by.</summary>
+		public override string ToString()
+		{
+			return GetType().FullName;
+		}
+
 		public new UIComboBoxItemCollection Items { get { return _items; } }
 
 		internal ObjectCollection BaseItems { get { return base.Items; } }

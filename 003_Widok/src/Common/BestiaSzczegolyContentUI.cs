@@ -65,6 +65,8 @@ namespace Widok.Common
 				"Wartość poprawiona=WartoscPoprawiona", "Uwagi", "+Przygotuj do wysłania=PrzygotujDoWyslania" } },
 			{ "Model.Uchwaly.ProgramInwestycyjny", new[] { "Nazwa", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID", "Cel", "Opis",
 				"Rok od=RokOd", "Rok do=RokDo", "Limit" } },
+			{ "Model.Uchwaly.Upowaznienie", new[] { "Nazwa", "Typ danych=Typ:SlownikTypow", "Słownik=MetaSlownik:SlownikMetaSlownikow:mslo_Nazwa:mslo_ID",
+				"Data od=DataOd", "Data do=DataDo" } },
 			{ "Model.Uchwaly.Zadanie", new[] { "Symbol", "Nazwa", "Opis", "Osoba", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID",
 				"Program:SlownikProgramow:pro_Nazwa:pro_ID", "Wartość całkowita=WartoscCalkowita", "Rok od=RokOd", "Rok do=RokDo" } },
 			{ "Model.UchwalyWPF.AbstractWPF", new[] { "!InicjujDlaFormatki", "Opis", "#DetailDataTable" } },

@@ -245,10 +245,11 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// Słownik użytkownika dodany z drzewka (Słowniki > Uzytkownika > Nowy), jego pozycje z jego ekranu (Edycja >
 		/// Dodaj pozycję): są w tabeli ekranu słownika i w słowniku, z którego listy wyboru biorą pozycje; słownik bez
-		/// dodawania pozycji odmawia swoim komunikatem.
+		/// dodawania pozycji odmawia swoim komunikatem. Upoważnienie ze słownika użytkownika (Uchwały > Słowniki > Słownik
+		/// upoważnień; bez słownika odmawia) daje w części regulacyjnej uchwały listę wyboru jego pozycji.
 		/// </summary>
 		[Fact]
-		public void Pozycje_dodane_na_ekranie_slownika_uzytkownika_sa_w_jego_tabeli_i_w_slowniku_programu()
+		public void Pozycje_dodane_na_ekranie_slownika_uzytkownika_sa_w_jego_tabeli_i_do_wyboru_w_czesci_regulacyjnej_uchwaly()
 		{
 			Control ekran = Otworz("Słowniki/Uzytkownika", "Nowy");
 			MetaSlownik slownik = Assert.IsType<MetaSlownik>(((BestiaSzczegolyContentUI)ekran).Element);
@@ -263,6 +264,7 @@ namespace Bestia.Tests.Widok
 				Assert.IsType<PozycjaSlownika>(((BestiaSzczegolyContentUI)ekranPozycji).Element);
 				Pole(ekranPozycji, "Kod").Text = pozycja[0];
 				Pole(ekranPozycji, "Nazwa").Text = pozycja[1];
+				((DateTimePicker)Pole(ekranPozycji, "Data od")).Value = new DateTime(2026, 1, 1);
 				Polecenie(ekranPozycji, "_uiZapisziZamknij");
 				_zakladki.SelectedTab = zakladkaSlownika;
 				Application.DoEvents();
@@ -276,6 +278,53 @@ namespace Bestia.Tests.Widok
 			((CheckBox)Pole(ekran, "Dodawanie dozwolone")).Checked = false;
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Equal("Dodawanie zabronione", Assert.ThrowsAny<Exception>(() => Polecenie(ekran, "_uiPolecenie,DodajPozycje")).Message);
+
+			Control ekranUpowaznienia = Dodaj(Otworz("Słowniki/Słownik upoważnień", "Lista pozycji ", "Uchwały"));
+			global::Model.Uchwaly.Upowaznienie upowaznienie = Assert.IsType<global::Model.Uchwaly.Upowaznienie>(((BestiaSzczegolyContentUI)ekranUpowaznienia).Element);
+			Pole(ekranUpowaznienia, "Nazwa").Text = "Rodzaj inwestycji objętej limitem";
+			Wybierz(ekranUpowaznienia, "Typ danych", "SlownikPozycji");
+			Polecenie(ekranUpowaznienia, "_uiZapisz");
+			Assert.Equal(new[] { "Dla tego typu danych należy wybrać słownik" }, Bledy(upowaznienie));
+			Wybierz(ekranUpowaznienia, "Słownik", "Rodzaje inwestycji");
+			Polecenie(ekranUpowaznienia, "_uiZapisz");
+			Assert.Equal(slownik.ID, Wartosc("SELECT crs_mslo_ID FROM uch_czRegulacyjnaSlownik WHERE crs_ID = @id", upowaznienie.ID));
+
+			// Część regulacyjna uchwały (układ i dokument zapisane przez model jak w ZalacznikiUchwalyTests): wartość upoważnienia
+			// wybiera się z pozycji słownika.
+			SlownikHelper sh = SlownikHelper.GetInstance();
+			Guid uchwala = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala");
+			Guid czescRegulacyjna = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "CzescRegulacyjna");
+			global::Model.Uchwaly.UkladDokumentowPlanistycznych uklad = SubSystemFactory.Concrete.MakeUkladDokumentowPlanistycznych(_jst, 2026, uchwala, false);
+			Assert.True(uklad.ZapiszDane());
+			global::Model.Uchwaly.Dokument dokument = new global::Model.Uchwaly.Dokument(Guid.Empty)
+			{
+				UkladDokumentu = SubSystemFactory.Concrete.MakeUkladDokumentowPlanistycznych(uklad.ID), RokBudzetowy = 2026, Typ = uchwala, JstID = _jst,
+				Kategoria = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaBudzetowa")
+			};
+			dokument.UstawDomyslneWartosciDlaNowego();
+			dokument.Numer = "I/1/2026";
+			dokument.Zalaczniki |= sh.PodajWartoscBitowaPozycjiSlownika(czescRegulacyjna);
+			Assert.True(dokument.ZapiszDane(), string.Join("; ", Bledy(dokument)));
+			BestiaObjectViewer.DisplayObject(new global::Model.Uchwaly.Dokument(dokument.ID));
+			Application.DoEvents();
+			Polecenie(Ekran, "_uiPrzejdzDoZalacznika," + czescRegulacyjna);
+			Control ekranCzesci = Ekran;
+			((Button)ekranCzesci.Controls.Find("_uiWybierzButton", true)[0]).PerformClick();
+			Application.DoEvents();
+			Janus.Windows.GridEX.GridEX upowaznienia = (Janus.Windows.GridEX.GridEX)Ekran.Controls.Find("uiGrid", true)[0];
+			((DataRowView)Assert.Single(upowaznienia.GetRows()).DataRow).Row["WybierzWiersz"] = true;
+			((Button)Ekran.Controls.Find("_uiWybierzBtn", true)[0]).PerformClick();
+			Application.DoEvents();
+			Janus.Windows.GridEX.GridEX siatka = (Janus.Windows.GridEX.GridEX)ekranCzesci.Controls.Find("_uiPozycjeGrid", true)[0];
+			siatka.MoveFirst();
+			siatka.CurrentColumn = siatka.RootTable.Columns["czr_Wartosc"];
+			Assert.True(siatka.BeginEdit());
+			ComboBox wartosci = (ComboBox)siatka.EditControl;
+			Assert.Equal(new[] { "Drogi", "Szkoły" }, wartosci.Items.Cast<object>().Select(o => o.ToString()).OrderBy(n => n));
+			wartosci.SelectedIndex = wartosci.FindStringExact("Szkoły");
+			siatka.UpdateData();
+			Polecenie(ekranCzesci, "_uiZapisz");
+			Assert.Equal("Szkoły", Wartosc("SELECT czr_Wartosc FROM uch_czRegulacyjna WHERE czr_pl_ID = @id", dokument.ID));
 		}
 
 		/// <summary>

@@ -66,6 +66,7 @@ namespace Model.Uchwaly.Drzewko
             pts.DodajDziecko(new PozycjaZadaniaWydatkowe());
             pts.DodajDziecko(new PozycjaZadaniaDochodowe());
             pts.DodajDziecko(new PozycjaZrodlaPrzychodowRozchodow());
+            pts.DodajDziecko(new PozycjaSlownikUpowaznien());
 
             #region sprawdzenie czy dodać
             // The branch is added on the first readable child and the loop returns; with no

@@ -489,40 +489,44 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Odbiorcy gminy w rejestrze jednostek MF (ta baza w edycji MF, jednostką licencji ministerstwo): wojewoda z częścią
-		/// budżetową dodany na ekranie jednostek (z błędnym numerem REGON się nie zapisuje), RIO (test data: z rejestru) i wojewoda
-		/// wybrani w tabeli odbiorców na ekranie gminy, zapisani w ad_JednostkaOdbiorca; potem znów edycja JST gminy. Zwraca
+		/// Odbiorcy gminy w rejestrze jednostek MF (ta baza w edycji MF, jednostką licencji ministerstwo): RIO z kodem MSWiA i
+		/// wojewoda z częścią budżetową dodani na ekranie jednostek (wojewoda z błędnym numerem REGON się nie zapisuje), wybrani
+		/// w tabeli odbiorców na ekranie gminy, zapisani w ad_JednostkaOdbiorca; potem znów edycja JST gminy. Zwraca
 		/// jst_ID wojewody.
 		/// </summary>
 		private Guid DysponentIRioGminyZEkranuJednostekMF()
 		{
-			Guid ministerstwo = Guid.NewGuid(), rio = Guid.NewGuid();
+			Guid ministerstwo = Guid.NewGuid();
 			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_TypOdbiorcy_slo_ID, jst_DataOd)
 					SELECT @mf, @mf, N'Ministerstwo Finansów', slo_ID, '20000101' FROM ad_Slownik WHERE slo_ID = @dfst;
 				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @mf, N'Ministerstwo Finansów', 0);
-				INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_TypOdbiorcy_slo_ID, jst_DataOd) VALUES (@rio, @rio, N'RIO we Wrocławiu', @typRio, '20000101');
 				UPDATE ad_Jednostka SET jst_Regon = N'000123470', jst_PT = N'0', jst_AdrNazwa = N'Urząd Gminy', jst_AdrKodPocztowy = N'00-001', jst_AdrMiejscowosc = N'Testowo',
-					jst_AdrUlica = N'Rynek 1' WHERE jst_ConstID = @gmina", "@gmina", _gmina, "@mf", ministerstwo, "@dfst", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "DFST MF"), "@rio", rio,
-				"@typRio", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "RIO"));
+					jst_AdrUlica = N'Rynek 1' WHERE jst_ConstID = @gmina", "@gmina", _gmina, "@mf", ministerstwo, "@dfst", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "DFST MF"));
 			Okno(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
 			Control lista = Otworz("Administracja", "Jednostki");
-			Kliknij(lista, "Dodaj");
-			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
-			Pole(ekran, "Nazwa").Text = "Wojewoda Dolnośląski";
-			foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", "JO" }, new[] { "Typ", "JB" } })
+			BestiaSzczegolyContentUI ekran = null;
+			foreach (string[] jednostka in new[] { new[] { "Regionalna Izba Obrachunkowa we Wrocławiu", "RIO", "RIO", "Kod MSWiA", "0264", "000123493" },
+				new[] { "Wojewoda Dolnośląski", "JO", "JB", "Część budżetowa", "85/02", "000123465" } })
 			{
-				ComboBox pole = (ComboBox)Pole(ekran, wybor[0]);
-				pole.Focus();
-				pole.SelectedIndex = pole.FindStringExact(wybor[1]);
-				Pole(ekran, "REGON").Focus();
-				Application.DoEvents();
+				Zakladki.SelectedTab = (TabPage)lista.Parent;
+				Kliknij(lista, "Dodaj");
+				ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
+				Pole(ekran, "Nazwa").Text = jednostka[0];
+				foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", jednostka[1] }, new[] { "Typ", jednostka[2] } })
+				{
+					ComboBox pole = (ComboBox)Pole(ekran, wybor[0]);
+					pole.Focus();
+					pole.SelectedIndex = pole.FindStringExact(wybor[1]);
+					Pole(ekran, "REGON").Focus();
+					Application.DoEvents();
+				}
+				foreach (string[] pole in new[] { new[] { jednostka[3], jednostka[4] }, new[] { "REGON", jednostka[5] }, new[] { "Kod województwa", "02" },
+					new[] { "Kod powiatu", "00" }, new[] { "Kod gminy", "00" }, new[] { "Typ gminy", "0" }, new[] { "Typ powiatu", "0" }, new[] { "Adresat", jednostka[0] },
+					new[] { "Kod pocztowy", "50-951" }, new[] { "Miejscowość", "Wrocław" }, new[] { "Adres", "pl. Powstańców Warszawy 1" } })
+					Pole(ekran, pole[0]).Text = pole[1];
+				((DateTimePicker)Pole(ekran, "Data od")).Value = new DateTime(2024, 1, 1);
+				Polecenie(ekran, "_uiZapisz");
 			}
-			foreach (string[] pole in new[] { new[] { "Część budżetowa", "85/02" }, new[] { "REGON", "000123465" }, new[] { "Kod województwa", "02" },
-				new[] { "Kod powiatu", "00" }, new[] { "Kod gminy", "00" }, new[] { "Typ gminy", "0" }, new[] { "Typ powiatu", "0" }, new[] { "Adresat", "Wojewoda Dolnośląski" },
-				new[] { "Kod pocztowy", "50-951" }, new[] { "Miejscowość", "Wrocław" }, new[] { "Adres", "pl. Powstańców Warszawy 1" } })
-				Pole(ekran, pole[0]).Text = pole[1];
-			((DateTimePicker)Pole(ekran, "Data od")).Value = new DateTime(2024, 1, 1);
-			Polecenie(ekran, "_uiZapisz");
 			global::Model.Administracja.JednostkaOrganizacyjna wojewoda = (global::Model.Administracja.JednostkaOrganizacyjna)ekran.Element;
 			Assert.Contains(wojewoda.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Nieprawidłowy numer REGON");
 			Pole(ekran, "REGON").Text = "000123464";
@@ -536,7 +540,7 @@ namespace Bestia.Tests.Widok
 			Kliknij(lista, "Edytuj");
 			ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
 			DataGridView odbiorcy = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
-			foreach (string odbiorca in new[] { "RIO we Wrocławiu", "Wojewoda Dolnośląski" })
+			foreach (string odbiorca in new[] { "Regionalna Izba Obrachunkowa we Wrocławiu", "Wojewoda Dolnośląski" })
 			{
 				Polecenie(ekran, "_uiDodajWiersz");
 				odbiorcy.CurrentCell = odbiorcy.Rows[odbiorcy.CurrentCell.RowIndex].Cells[NameFactory.ad_Jednostka.ConstID];
@@ -548,11 +552,11 @@ namespace Bestia.Tests.Widok
 			Assert.Empty(((global::Model.Administracja.JednostkaOrganizacyjna)ekran.Element).ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
 
 			DataTable zapisani = new DataTable();
-			SqlCommand cmd = new SqlCommand(@"SELECT o.jst_Nazwa, o.jst_CzescBudzetowa FROM ad_JednostkaOdbiorca INNER JOIN ad_Jednostka o ON o.jst_ConstID = jo_Odbiorca_jst_ConstID
+			SqlCommand cmd = new SqlCommand(@"SELECT o.jst_Nazwa, o.jst_CzescBudzetowa, o.jst_KodMSWiA FROM ad_JednostkaOdbiorca INNER JOIN ad_Jednostka o ON o.jst_ConstID = jo_Odbiorca_jst_ConstID
 				WHERE jo_Jednostka_jst_ConstID = @gmina ORDER BY o.jst_Nazwa", AbstractMSSQLWrapper.Connection);
 			cmd.Parameters.AddWithValue("@gmina", _gmina);
 			new SqlDataAdapter(cmd).Fill(zapisani);
-			Assert.Equal(new[] { "RIO we Wrocławiu ", "Wojewoda Dolnośląski 85/02" }, zapisani.Rows.Cast<DataRow>().Select(w => w[0] + " " + w[1]));
+			Assert.Equal(new[] { "Regionalna Izba Obrachunkowa we Wrocławiu  0264", "Wojewoda Dolnośląski 85/02 " }, zapisani.Rows.Cast<DataRow>().Select(w => w[0] + " " + w[1] + " " + w[2]));
 			Okno(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			return wojewoda.ID;
 		}

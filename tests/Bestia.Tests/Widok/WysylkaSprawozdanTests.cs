@@ -194,9 +194,10 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Jednostka dodana na ekranie jednostek MF (Administracja / Jednostki / Lista jednostek, "Dodaj"): nazwa, typ
-		/// odbiorcy, typ, kody terytorialne i REGON wpisane, zapisana.
+		/// odbiorcy, typ, kody terytorialne i REGON wpisane, odbiorca wybrany w tabeli odbiorców, zapisana; z kodem MSWiA
+		/// najpierw bez niego (komunikat modelu), potem z nim.
 		/// </summary>
-		private JednostkaOrganizacyjna JednostkaZEkranu(Control lista, string nazwa, string typOdbiorcy, string typ, string regon)
+		private JednostkaOrganizacyjna JednostkaZEkranu(Control lista, string nazwa, string typOdbiorcy, string typ, string regon, string kodMSWiA = null, string odbiorca = null)
 		{
 			Zakladki.SelectedTab = (TabPage)lista.Parent;
 			Przycisk(lista, "uiDodajButton");
@@ -204,8 +205,10 @@ namespace Bestia.Tests.Widok
 			foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", typOdbiorcy }, new[] { "Typ", typ } })
 			{
 				ComboBox pole = (ComboBox)Pole(ekran, wybor[0]);
-				if (wybor[1] != null)
-					pole.SelectedIndex = pole.FindStringExact(wybor[1]);
+				pole.Focus();
+				pole.SelectedIndex = pole.FindStringExact(wybor[1]);
+				Pole(ekran, "REGON").Focus();
+				Application.DoEvents();
 			}
 			foreach (string[] pole in new[] { new[] { "Nazwa", nazwa }, new[] { "REGON", regon }, new[] { "Kod województwa", "02" }, new[] { "Kod powiatu", "01" },
 				new[] { "Kod gminy", "01" }, new[] { "Typ gminy", "1" }, new[] { "Typ powiatu", "0" }, new[] { "Kod GUS", "0201011" }, new[] { "Adresat", nazwa },
@@ -213,8 +216,23 @@ namespace Bestia.Tests.Widok
 				if (Pole(ekran, pole[0]).Enabled)
 					Pole(ekran, pole[0]).Text = pole[1];
 			((DateTimePicker)Pole(ekran, "Data od")).Value = new DateTime(2020, 1, 1);
+			if (odbiorca != null)
+			{
+				DataGridView odbiorcy = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
+				Polecenie(ekran, "_uiDodajWiersz");
+				odbiorcy.CurrentCell = odbiorcy.Rows[odbiorcy.CurrentCell.RowIndex].Cells["jst_ConstID"];
+				Assert.True(odbiorcy.BeginEdit(true));
+				ComboBox wybor = (ComboBox)odbiorcy.EditingControl;
+				wybor.SelectedIndex = wybor.FindStringExact(odbiorca);
+			}
 			Polecenie(ekran, "_uiZapisz");
 			JednostkaOrganizacyjna jednostka = (JednostkaOrganizacyjna)ekran.Element;
+			if (kodMSWiA != null)
+			{
+				Assert.Equal(new[] { "Podaj kod MSWiA" }, jednostka.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
+				Pole(ekran, "Kod MSWiA").Text = kodMSWiA;
+				Polecenie(ekran, "_uiZapisz");
+			}
 			Assert.True(jednostka.ErrorList.Count == 0, string.Join("; ", jednostka.ErrorList.Cast<Error>().Select(b => b.ErrorMessage)));
 			return jednostka;
 		}
@@ -241,22 +259,23 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// MF dodaje gminę na ekranie jednostek (RIO i odbiorca gminy to dane testowe: ekran jednostki nie ma pola kodu
-		/// MSWiA, którego RIO wymaga, ani odbiorców) i z listy jednostek bez zaznaczonej jednostki dostaje komunikat
-		/// ekranu, a z zaznaczoną gminą "Przygotuj do dystrybucji" daje paczkę jej rejestru; Komunikacja > "Wyślij".
+		/// MF dodaje na ekranie jednostek RIO (bez kodu MSWiA się nie zapisuje) i gminę z RIO w tabeli odbiorców, z listy
+		/// jednostek bez zaznaczonej jednostki dostaje komunikat ekranu, a z zaznaczoną gminą "Przygotuj do dystrybucji"
+		/// daje paczkę jej rejestru; Komunikacja > "Wyślij".
 		/// </summary>
-		private JednostkaOrganizacyjna RejestrGminyZMF(Guid ministerstwo, Guid rio)
+		private JednostkaOrganizacyjna RejestrGminyZMF(Guid ministerstwo, out JednostkaOrganizacyjna rio)
 		{
 			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
-			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
 			Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
 			Control lista = Kliknij("Administracja", "Lista jednostek", "Jednostki");
 			Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
 			Assert.Equal("Nie zaznaczono żadnego wiersza.", _komunikaty.Last());
 			Assert.Same(lista, Ekran);
-			JednostkaOrganizacyjna gmina = JednostkaZEkranu(lista, "Gmina testowa", "JST", "G", "000123470");
-			Sql("INSERT INTO ad_JednostkaOdbiorca (jo_ID, jo_Jednostka_jst_ConstID, jo_Odbiorca_jst_ConstID) VALUES (NEWID(), @gmina, @rio)", "@gmina", gmina.ConstID, "@rio", rio);
+			rio = JednostkaZEkranu(lista, "Regionalna Izba Obrachunkowa we Wrocławiu", "RIO", "RIO", "000123493", "0264");
+			Assert.Equal("0264", Wartosc("SELECT jst_KodMSWiA FROM ad_Jednostka WHERE jst_ID = @id", rio.ID));
+			JednostkaOrganizacyjna gmina = JednostkaZEkranu(lista, "Gmina testowa", "JST", "G", "000123470", odbiorca: "Regionalna Izba Obrachunkowa we Wrocławiu");
+			Assert.Equal(rio.ConstID, Wartosc("SELECT jo_Odbiorca_jst_ConstID FROM ad_JednostkaOdbiorca WHERE jo_Jednostka_jst_ConstID = @id", gmina.ConstID));
 			Zakladki.SelectedTab = (TabPage)lista.Parent;
 			Wybierz(Siatka(lista), w => gmina.ConstID.Equals(w["jst_ConstID"]));
 			Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
@@ -275,10 +294,9 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Gmina_wysyla_sprawozdania_okresu_do_RIO_a_kopie_do_GUS()
 		{
-			Guid rio = Guid.NewGuid();
-			JednostkaOrganizacyjna jednostka = RejestrGminyZMF(Guid.NewGuid(), rio);
-			Guid gmina = jednostka.ConstID, wersja = jednostka.ID;
-			jstSelector.GetInstance().ZaznaczJednostki(new[] { wersja, rio });
+			JednostkaOrganizacyjna jednostka = RejestrGminyZMF(Guid.NewGuid(), out JednostkaOrganizacyjna rioMF);
+			Guid gmina = jednostka.ConstID, wersja = jednostka.ID, rio = rioMF.ConstID;
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { wersja, rioMF.ID });
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
 			Guid rb27s = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
 			Control okresy = Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
@@ -360,8 +378,8 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void MF_wysyla_rejestr_gminy_gminie_i_RIO_a_gmina_swoje_jednostki_do_RIO()
 		{
-			Guid ministerstwo = Guid.NewGuid(), rio = Guid.NewGuid();
-			JednostkaOrganizacyjna gmina = RejestrGminyZMF(ministerstwo, rio);
+			JednostkaOrganizacyjna gmina = RejestrGminyZMF(Guid.NewGuid(), out JednostkaOrganizacyjna rioMF);
+			Guid rio = rioMF.ConstID;
 
 			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);

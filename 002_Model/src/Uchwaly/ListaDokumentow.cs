@@ -34,6 +34,7 @@ namespace Model.Uchwaly
         private readonly string _filtr;
         private Dokument _wybrany;
         private KoleckcjaKreatorow _kreatoryPrzygotujDoWyslania;
+        private KoleckcjaKreatorow _kreatory;
 
         public event WyborRoliEventHandler WyborRoli;
         public event SprawdzenieDokumentowDoPodpisaniaEventHandler SprawdzenieDokumentowDoPodpisania;
@@ -455,6 +456,58 @@ namespace Model.Uchwaly
             }
             else if (bledy.Count > 0)
                 onDomainDialog(string.Join(Environment.NewLine, bledy.ToArray()), DomainDialog.MessageType.error);
+        }
+
+        #endregion
+
+        #region Kreatory tworzące dokumenty
+
+        /// <summary>
+        /// Kreatory tworzące nowy dokument kategorii, którą lista roku pozwala dodać (menu Kreatory).
+        /// </summary>
+        public KoleckcjaKreatorow Kreatory
+        {
+            get
+            {
+                if (_kreatory == null)
+                {
+                    _kreatory = new KoleckcjaKreatorow();
+                    List<Guid> kategorie = new List<Guid>();
+                    if (SloTypyNowychDokumentow != null)
+                        foreach (DataRowView drv in SloTypyNowychDokumentow)
+                            kategorie.Add((Guid)drv[NameFactory.ad_Slownik.ID]);
+                    foreach (KreatorTworzacyDokumentPlanistyczny kreator in PodajKreatoryTworzaceDokumenty())
+                        if (kategorie.Contains(kreator.PodajKategorieTworzonegoDokumentu()))
+                        {
+                            kreator.Uprawnienie = DodawanieVerb;
+                            _kreatory.Add(kreator);
+                        }
+                }
+                return _kreatory;
+            }
+        }
+
+        protected virtual KreatorTworzacyDokumentPlanistyczny[] PodajKreatoryTworzaceDokumenty()
+        {
+            return new KreatorTworzacyDokumentPlanistyczny[] {
+                new ProjektNaPodstawieZeszlorocznego(this), new ProjektNaPodstawieUchwalZeszlorocznych(this),
+                new ProjektNaPodstawiePlanowFinansowychJednostek(this), new UchwalaBudzetowaNaPodstawieProjektu(this),
+                new UchwalaBudzetowaNaPodstawiePlanowFinansowych(this), new UchwalaZmieniajacaNaPodstawiePlanowFinansowychJednostek(this),
+                new UchwalaZmieniajacaNaPodstawieUkladu(this), new UkladWykonawczyNaPodstawiePlanowFinansowychJenostek(this),
+                new PlanyFinansoweNaPodstawiePlanowFinansowychDoProjektu(this) };
+        }
+
+        /// <summary>
+        /// Wykonuje kreator na nowym dokumencie kategorii, którą kreator tworzy, w roku listy.
+        /// </summary>
+        public AbstractDomainClass WykonajKreator(string key)
+        {
+            KreatorTworzacyDokumentPlanistyczny kreator = Kreatory[key] as KreatorTworzacyDokumentPlanistyczny;
+            if (kreator == null)
+                return null;
+            Guid kategoria = kreator.PodajKategorieTworzonegoDokumentu();
+            kreator.Element = UtworzObiektDokumentu(TypKategorii(kategoria), Rok.Value, kategoria);
+            return kreator.Wykonaj();
         }
 
         #endregion

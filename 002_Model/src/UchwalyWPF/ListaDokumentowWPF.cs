@@ -48,6 +48,17 @@ namespace Model.UchwalyWPF
             return SubSystemFactory.Concrete.PodajKreatoryDlaPrzygotowaniaWysylkiDokumentow(this);
         }
 
+        protected override Model.Uchwaly.Kreatory.KreatorTworzacyDokumentPlanistyczny[] PodajKreatoryTworzaceDokumenty()
+        {
+            return new Model.Uchwaly.Kreatory.KreatorTworzacyDokumentPlanistyczny[] {
+                new Kreatory.WPFNaPodstawieWybranegoWPF(this), new Kreatory.WPFNaPodstawieProjektu(this),
+                new Kreatory.WPFNaPodstawieSymulacjiWPF(this), new Kreatory.ProjektWPFNaPodstawieZeszlorocznegoProjektuWPF(this),
+                new Kreatory.ProjektWPFNaPodstawieZeszlorocznegoWPF(this), new Kreatory.ProjektWPFNaPodstawieSymulacjiWPF(this),
+                new Kreatory.ProjektZmianyWPFNaPodstawieZeszlorocznegoWPF(this), new Kreatory.ZmianaWPFNaPodstawieSymulacjiWPF(this),
+                new Kreatory.AutopoprawkaWPFNaPodstawieSymulacjiWPF(this), new Kreatory.SymulacjaWPFNaPodstawieWPF(this),
+                new Kreatory.SymulacjaWPFNaPodstawieProjektuWPF(this) };
+        }
+
         public bool SortOrderAscending
         {
             get { return _sortOrderAscending; }

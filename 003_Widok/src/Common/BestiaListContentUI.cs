@@ -305,18 +305,20 @@ namespace Widok.Common
 		}
 
 		/// <summary>
-		/// Wykonuje kreator listy; jego pytania i komunikaty pokazuje ekran, a obiekt, który zwróci,
-		/// otwiera BestiaObjectViewer.
+		/// Wykonuje kreator listy (jej WykonajKreator(klucz), gdy go ma); jego pytania i komunikaty
+		/// pokazuje ekran, a obiekt, który zwróci, otwiera BestiaObjectViewer.
 		/// </summary>
 		protected void WykonajKreator(string klucz)
 		{
 			PropertyInfo wlasciwosc = _lista.GetType().GetProperty("Kreatory", typeof(KoleckcjaKreatorow));
 			AbstractKreator kreator = ((KoleckcjaKreatorow)wlasciwosc.GetValue(_lista, null))[klucz];
+			MethodInfo wykonaj = _lista.GetType().GetMethod("WykonajKreator", new Type[] { typeof(string) });
 			kreator.DomainDlg += new DomainDialogEventHandler(DomainDialogE);
 			Cursor = Cursors.WaitCursor;
 			try
 			{
-				BestiaObjectViewer.DisplayObject(kreator.Wykonaj(), this);
+				BestiaObjectViewer.DisplayObject(wykonaj == null ? kreator.Wykonaj()
+					: ((Func<string, AbstractDomainClass>)Delegate.CreateDelegate(typeof(Func<string, AbstractDomainClass>), _lista, wykonaj))(klucz), this);
 			}
 			finally
 			{

@@ -1,0 +1,255 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Bestia.Tests.Model;
+using DBWrapper.ACL;
+using Janus.Windows.GridEX;
+using Janus.Windows.GridEX.EditControls;
+using Model.Administracja;
+using Model.Common;
+using Velletec.Library.DbWrapper;
+using Widok.Common;
+using Widok.Uchwaly;
+using Xunit;
+using NameFactory = DBWrapper.NameFactory;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Kreatory tworzące dokumenty planistyczne z menu Kreatory listy dokumentów w oknie głównym gminy, za krokiem licencji:
+	/// kreator dostaje nowy dokument kategorii, którą tworzy; jego lista wyboru i nowy dokument otwierają się w zakładkach.
+	/// Rok budżetowy 2026 i rok bazowy WPF 2020 są danymi testu (żaden ekran JST ich nie tworzy).
+	/// </summary>
+	[Collection("Database")]
+	public class KreatoryDokumentowTests : IDisposable
+	{
+		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
+		private readonly SubSystemFactory _poprzedniaFabryka;
+		private readonly List<string> _komunikaty = new List<string>();
+		private global::Bestia.MainForm _okno;
+		private Exception _blad;
+
+		public KreatoryDokumentowTests()
+		{
+			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(new JstFactory());
+			Application.ThreadException += ZapiszBlad;
+			_odpowiedzi.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+				{
+					FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+					_komunikaty.Add(tekst == null ? f.Text : (string)tekst.GetValue(f));
+					f.DialogResult = DialogResult.Yes;
+				}
+			};
+			_odpowiedzi.Start();
+		}
+
+		public void Dispose()
+		{
+			_okno?.Dispose();
+			_odpowiedzi.Dispose();
+			Application.ThreadException -= ZapiszBlad;
+			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
+			Licencja.Reset();
+		}
+
+		private void ZapiszBlad(object sender, System.Threading.ThreadExceptionEventArgs e)
+		{
+			_blad = e.Exception;
+		}
+
+		/// <summary>Nowa baza z gminą licencji, rokiem budżetowym 2026 i rokiem bazowym WPF 2020; okno główne na niej.</summary>
+		private void Baza(string nazwa)
+		{
+			Guid gmina = Guid.NewGuid();
+			TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			SlownikHelper.Odswiez();
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
+					SELECT @jst, @jst, N'Gmina testowa', typ.slo_ID, odb.slo_ID, '20000101', N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb
+					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
+					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow');
+				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0);
+				INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026);
+				INSERT INTO uch_RokBazowyWPF (rbwpf_ID, rbwpf_Rok) VALUES (NEWID(), 2020)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@jst", gmina);
+			cmd.ExecuteNonQuery();
+			LicencjaTestowa.Ustaw(gmina, Licencja.TypJednostkiEnum.JST);
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			Manager.Acl.LoggedUser.Role.SetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, Velletec.Library.UserAccess.AclPrivilege.Allow, gmina);
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+			LicencjaTestowa.WybierzJednostkiSesji();
+			Notifier.Instance.SubscribeToAllChannels();
+			_okno = new global::Bestia.MainForm();
+			_okno.Show();
+			// „Zaznacz wszystkie” panelu jednostek okna: listy dokumentów pokazują dokumenty zaznaczonych jednostek.
+			LinkLabel wszystkie = TestServer.Kontrolka<LinkLabel>(TestServer.Potomne(_okno).OfType<global::Bestia.ContextNavigator>().Single(), "_uiSelectAll");
+			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wszystkie, new object[] { new LinkLabelLinkClickedEventArgs(wszystkie.Links[0]) });
+		}
+
+		/// <summary>Wiersze zapytania jako tekst: kolumny spacjami, wiersze " | ".</summary>
+		private static string Wiersze(string sql)
+		{
+			DataTable dt = new DataTable();
+			new SqlDataAdapter(new SqlCommand(sql, AbstractMSSQLWrapper.Connection)).Fill(dt);
+			return string.Join(" | ", dt.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray)));
+		}
+
+		private TabControl Zakladki
+		{
+			get { return _okno.Controls.OfType<TabControl>().Single(); }
+		}
+
+		/// <summary>Ekran otwarty pozycją menu pozycji drzewka modułu o podanej ścieżce.</summary>
+		private Control Otworz(string modul, string polecenie, params string[] sciezka)
+		{
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
+			TreeNodeCollection wezly = nawigator.Controls.OfType<TreeView>().Single().Nodes;
+			TreeNode wezel = null;
+			foreach (string nazwa in sciezka)
+			{
+				wezel = wezly.Cast<TreeNode>().SelectMany(w => w.Nodes.Cast<TreeNode>().Prepend(w)).First(w => w.Text == nazwa);
+				wezly = wezel.Nodes;
+			}
+			nawigator.PodajMenu(nawigator.PodajPozycje(wezel)).Items.Cast<ToolStripItem>().Single(p => p.Text == polecenie).PerformClick();
+			Application.DoEvents();
+			return Zakladki.SelectedTab.Controls[0];
+		}
+
+		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
+		{
+			foreach (ToolStripItem pozycja in pozycje)
+			{
+				yield return pozycja;
+				if (pozycja is ToolStripDropDownItem menu)
+					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
+						yield return podrzedna;
+			}
+		}
+
+		/// <summary>Polecenie menu ekranu (klucz albo tekst) w jego zakładce kliknięte jak myszą; zwraca ekran wybranej potem zakładki.</summary>
+		private Control Polecenie(Control ekran, string klucz)
+		{
+			Zakladki.SelectedTab = (TabPage)ekran.Parent;
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz || p.Text == klucz).PerformClick();
+			Application.DoEvents();
+			return Zakladki.SelectedTab.Controls[0];
+		}
+
+		private static void Wybierz(Control ekran, string pole, string tekst)
+		{
+			ComboBox lista = TestServer.Kontrolka<ComboBox>(ekran, pole);
+			lista.SelectedIndex = lista.FindStringExact(tekst);
+		}
+
+		private static void Wpisz(GridEX siatka, string kolumna, string tekst)
+		{
+			siatka.CurrentColumn = siatka.RootTable.Columns[kolumna];
+			Assert.True(siatka.BeginEdit(), kolumna);
+			ComboBox lista = siatka.EditControl as ComboBox;
+			if (lista != null)
+				lista.SelectedIndex = lista.FindStringExact(tekst);
+			else
+				siatka.EditControl.Text = tekst;
+		}
+
+		/// <summary>Pozycja wpisana w nowym wierszu załącznika otwartego z ekranu dokumentu.</summary>
+		private void WpiszPozycje(Control dokument, string zalacznik, string paragraf, string kwota)
+		{
+			Control ekran = Polecenie(dokument, zalacznik);
+			GridEX siatka = TestServer.Kontrolka<GridEX>(ekran, "uiPozycjeGrid");
+			typeof(GridEX).GetMethod("AddNewRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, null);
+			Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
+			Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
+			Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, paragraf);
+			Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, kwota);
+			Polecenie(ekran, "_uiZapisz");
+			Polecenie(ekran, "_uiZamknij");
+		}
+
+		/// <summary>
+		/// „Uchwała budżetowa na podstawie projektu” z listy uchwał: bez projektu roku odmawia swoim komunikatem; z projektem
+		/// budżetu zapisanym z listy projektów otwiera nową uchwałę budżetową z jego pozycjami, którą zapisuje ekran.
+		/// </summary>
+		[Fact]
+		public void Uchwala_budzetowa_z_kreatora_listy_niesie_pozycje_projektu_a_bez_projektu_kreator_odmawia()
+		{
+			Baza("bestia_kreator_uchwaly");
+			foreach (string typ in new[] { "Uchwały i zarządzenia", "Projekty budżetu" })
+				Polecenie(Otworz("Uchwały", "Konfiguruj układ dokumentów", "2026", typ), "_uiZamknij");
+			Control uchwaly = Otworz("Uchwały", "Lista dokumentów", "2026", "Uchwały i zarządzenia");
+			Exception odmowa = Assert.Throws<Exception>(() => Polecenie(uchwaly, "Uchwała budżetowa na podstawie projektu"));
+			Assert.Equal("Brak projektów na rok: 2026 w systemie", odmowa.Message);
+			Assert.Same(uchwaly, Zakladki.SelectedTab.Controls[0]);
+
+			Control projekty = Otworz("Uchwały", "Lista dokumentów", "2026", "Projekty budżetu");
+			Control projekt = Polecenie(projekty, "Projekt budżetu");
+			TestServer.Kontrolka<Control>(projekt, "uiNumerTxt").Text = "P/1/2026";
+			CheckedListBox zalaczniki = TestServer.Potomne(TestServer.Kontrolka<Control>(projekt, "uiZalacznikiAtr")).OfType<CheckedListBox>().Single();
+			foreach (string zalacznik in new[] { "Dochody", "Wydatki" })
+				zalaczniki.SetItemChecked(zalaczniki.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(zalacznik), true);
+			Polecenie(projekt, "_uiZapisz");
+			WpiszPozycje(projekt, "Dochody", "075", "1500.50");
+			WpiszPozycje(projekt, "Wydatki", "421", "700");
+			Polecenie(projekt, "_uiZamknij");
+
+			_komunikaty.Clear();
+			DokumentContent uchwala = Assert.IsType<DokumentContent>(Polecenie(uchwaly, "Uchwała budżetowa na podstawie projektu"));
+			Assert.StartsWith("Uchwała budżetowa nr:", Zakladki.SelectedTab.Text);
+			TestServer.Kontrolka<Control>(uchwala, "uiNumerTxt").Text = "I/1/2026";
+			Polecenie(uchwala, "_uiZapisz");
+			Assert.Null(_blad);
+			Assert.Empty(_komunikaty);
+			Assert.Equal("P/1/2026 ProjektBudzetu | I/1/2026 UchwalaBudzetowa",
+				Wiersze("SELECT pl_Numer, slo_Kod FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Kategoria_slo_ID ORDER BY pl_Numer DESC"));
+			Assert.Equal("801 80101 075 1500.5000 | 801 80101 421 700.0000", Wiersze(@"SELECT poz_Dzial, poz_Rozdzial, poz_Paragraf, poz_Wartosc FROM uch_Pozycja
+				INNER JOIN uch_Plan ON pl_ID = poz_pl_ID WHERE pl_Numer = N'I/1/2026' ORDER BY poz_Paragraf"));
+		}
+
+		/// <summary>
+		/// „WPF na podstawie wybranego WPF” z listy WPF roku bazowego: lista wyboru WPF roku w zakładce, WPF zaznaczony
+		/// i wybrany daje nowy WPF z jego latami prognozy i limitu wydatków; uzupełniony na ekranie zapisuje się.
+		/// </summary>
+		[Fact]
+		public void WPF_z_kreatora_listy_na_podstawie_wybranego_WPF_niesie_jego_lata_i_zapisuje_sie()
+		{
+			Baza("bestia_kreator_wpf");
+			Control lista = Otworz("WPF", "Lista dokumentów", "2020", "Wieloletnie prognozy finansowe");
+			Assert.Equal(new[] { "WPF na podstawie wybranego WPF", "WPF na podstawie projektu WPF", "WPF na podstawie symulacji WPF", "Zmiana WPF na podstawie symulacji WPF" },
+				TestServer.Potomne(lista).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).Where(p => p.Name.StartsWith("_uiKreator,")).Select(p => p.Text));
+			Control wpf = Polecenie(lista, "WPF");
+			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = "XII/1/2019";
+			Wybierz(wpf, "uiOrganCombo", "Rada");
+			Wybierz(wpf, "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0");
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2026;
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2030;
+			Polecenie(wpf, "_uiZapisz");
+			Polecenie(wpf, "_uiZamknij");
+
+			Control wybor = Polecenie(lista, "WPF na podstawie wybranego WPF");
+			Assert.NotSame(lista, wybor);
+			GridEXRow zrodlo = Assert.Single(TestServer.Kontrolka<GridEX>(wybor, "uiGrid").GetRows());
+			((DataRowView)zrodlo.DataRow).Row["WybierzWiersz"] = true;
+			TestServer.Kontrolka<Button>(wybor, "_uiWybierzBtn").PerformClick();
+			Application.DoEvents();
+			Assert.Equal(3, Zakladki.TabCount);
+			DokumentContent nowy = Assert.IsType<DokumentContent>(Zakladki.SelectedTab.Controls[0]);
+			Assert.StartsWith("WPF nr:", Zakladki.SelectedTab.Text);
+			Assert.Equal("2030", TestServer.Kontrolka<Control>(nowy, "uiOstRokPrognozyDlugu").Text);
+			TestServer.Kontrolka<Control>(nowy, "uiNumerTxt").Text = "XII/2/2019";
+			TestServer.Kontrolka<Calendar>(nowy, "uiDataWejsciaCal").Value = new DateTime(2020, 1, 1);
+			Wybierz(nowy, "uiOrganCombo", "Rada");
+			Wybierz(nowy, "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0");
+			_komunikaty.Clear();
+			Polecenie(nowy, "_uiZapisz");
+			Assert.Null(_blad);
+			Assert.Empty(_komunikaty);
+			Assert.Equal("XII/1/2019 WPF 2026 2030 1 | XII/2/2019 WPF 2026 2030 1", Wiersze(@"SELECT pl_Numer, slo_Kod, pl_OstRokLimituWydatkowWPF, pl_OstRokPrognozyDluguWPF,
+				(SELECT COUNT(*) FROM uch_WPF WHERE wpf_plan_ID = pl_ID) FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Kategoria_slo_ID ORDER BY pl_Numer"));
+		}
+	}
+}

@@ -33,6 +33,7 @@ namespace Model.Uchwaly
 
         private readonly string _filtr;
         private Dokument _wybrany;
+        private bool _wczytywanieWybranego;
         private KoleckcjaKreatorow _kreatoryPrzygotujDoWyslania;
         private KoleckcjaKreatorow _kreatory;
 
@@ -84,7 +85,8 @@ namespace Model.Uchwaly
 
         private void jstSelector_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            OdswiezDane();
+            if (!_wczytywanieWybranego)
+                OdswiezDane();
         }
 
         public override void Close()
@@ -205,7 +207,18 @@ namespace Model.Uchwaly
                 if (id == null)
                     return null;
                 if (_wybrany == null || _wybrany.ID != id.Value)
-                    _wybrany = new Dokument(id.Value);
+                {
+                    // The document read moves the context's dictionary date to its own; the list keeps its rows and selection.
+                    _wczytywanieWybranego = true;
+                    try
+                    {
+                        _wybrany = new Dokument(id.Value);
+                    }
+                    finally
+                    {
+                        _wczytywanieWybranego = false;
+                    }
+                }
                 return _wybrany;
             }
         }

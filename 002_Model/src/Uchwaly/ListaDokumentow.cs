@@ -33,7 +33,6 @@ namespace Model.Uchwaly
 
         private readonly string _filtr;
         private Dokument _wybrany;
-        private bool _wczytywanieWybranego;
         private KoleckcjaKreatorow _kreatoryPrzygotujDoWyslania;
         private KoleckcjaKreatorow _kreatory;
 
@@ -85,8 +84,7 @@ namespace Model.Uchwaly
 
         private void jstSelector_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (!_wczytywanieWybranego)
-                OdswiezDane();
+            OdswiezDane();
         }
 
         public override void Close()
@@ -207,18 +205,7 @@ namespace Model.Uchwaly
                 if (id == null)
                     return null;
                 if (_wybrany == null || _wybrany.ID != id.Value)
-                {
-                    // The document read moves the context's dictionary date to its own; the list keeps its rows and selection.
-                    _wczytywanieWybranego = true;
-                    try
-                    {
-                        _wybrany = new Dokument(id.Value);
-                    }
-                    finally
-                    {
-                        _wczytywanieWybranego = false;
-                    }
-                }
+                    _wybrany = new Dokument(id.Value);
                 return _wybrany;
             }
         }

@@ -1268,8 +1268,8 @@ namespace Widok.Komunikacja
         {
             Cursor = Cursors.WaitCursor;
             // Assumes a row is selected; its primary key column holds the index (text of the flat content list).
-            // PrimaryKeyColumn is set to "Index" in the constructor. With no selection, the cast
-            // fails.
+            // PrimaryKeyColumn is set to "Index" in the constructor. With no selection, the row
+            // is null and its indexer fails.
             var skladnik = _paczka.PobierzSkladnikPaczki( Convert.ToInt32(((DataRow)_uiPodgladGrid.SelectedDataRow)[_uiPodgladGrid.PrimaryKeyColumn]) );
             Cursor = Cursors.Default;
             // File parts always open in an external preview process, whatever the value of

@@ -232,7 +232,8 @@ namespace Widok.Sprawozdania.AbstractContents
 
 		/// <summary>
 		/// Several Trezor controls share positions, and each SetChildIndex call to 0 moves a
-		/// control to the front, so the last call in the list ends on top.
+		/// control to the front, so the last call in the list ends on top; the constructor then moves them
+		/// into the header group, where the order of its list decides instead (the first in front).
 		/// </summary>
 		private void InitializeComponent()
 		{

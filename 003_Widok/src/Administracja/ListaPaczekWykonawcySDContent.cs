@@ -1,7 +1,6 @@
 using System;
 using Janus.Windows.UI.CommandBars;
 using Model.Administracja;
-using Model.Common;
 using PelveVia.Ui;
 using Widok.Common;
 
@@ -22,17 +21,9 @@ namespace Widok.Administracja
 			_paczki = paczki;
 			Caption = CaptionOnTab = paczki.NazwaListy;
 			bool prawo = DBWrapper.ACL.Manager.UserHasAccess(DBWrapper.ACL.Administracja_SerwisDystrybucyjny.WysylaniePaczekWykonawcy);
-			DodajPolecenie("_uiWlacz", "Włącz do dystrybucji", prawo);
-			DodajPolecenie("_uiWylacz", "Wyłącz z dystrybucji", prawo);
+			DodajPolecenie("_uiWlacz", "Włącz do dystrybucji", null, _uiToolBar.Commands).IsEnabled = prawo;
+			DodajPolecenie("_uiWylacz", "Wyłącz z dystrybucji", null, _uiToolBar.Commands).IsEnabled = prawo;
 			Closed += delegate { _paczki.Close(); };
-		}
-
-		private void DodajPolecenie(string klucz, string tekst, bool prawo)
-		{
-			UICommand polecenie = new UICommand(klucz, tekst);
-			uiCommandManager.Commands.Add(polecenie);
-			_uiToolBar.Commands.Add(new UICommand(klucz, tekst));
-			polecenie.IsEnabled = prawo;
 		}
 
 		protected override void uiCommandManager_CommandClick(object sender, CommandEventArgs e)
@@ -41,9 +32,7 @@ namespace Widok.Administracja
 			{
 				case "_uiWlacz":
 				case "_uiWylacz":
-					if (_paczki.SelectedRowGuid == null)
-						_paczki.onDomainDialog("Nie zaznaczono żadnego wiersza.", DomainDialog.MessageType.information);
-					else
+					if (JestZaznaczonyWiersz())
 						_paczki.ZmienStatusPaczki(e.Command.Key == "_uiWlacz" ? 1 : 0);
 					break;
 				default:

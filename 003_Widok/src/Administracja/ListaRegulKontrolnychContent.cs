@@ -18,17 +18,9 @@ namespace Widok.Administracja
 			uiCommandManager.Commands["_uiExport"].Visible = Janus.Windows.UI.InheritableBoolean.True;
 			uiCommandManager.Commands["_uiExport"].Icon = Resources.IconManager.GetIcon("export.ico");
 			_uiPlik.Commands.Add(new UICommand("_uiExport", "Eksport do pliku XML"));
-			DodajPolecenie("_uiImportXML", "Import z pliku XML", "import.ico");
+			DodajPolecenie("_uiImportXML", "Import z pliku XML", "import.ico", _uiPlik.Commands);
 			if (lista.MoznaDystrybuowac)
-				DodajPolecenie("_uiEksportNaSD", "Eksport na serwer dystrybucyjny", "export.ico");
-		}
-
-		private void DodajPolecenie(string klucz, string tekst, string ikona)
-		{
-			UICommand polecenie = new UICommand(klucz, tekst);
-			polecenie.Icon = Resources.IconManager.GetIcon(ikona);
-			uiCommandManager.Commands.Add(polecenie);
-			_uiPlik.Commands.Add(new UICommand(klucz, tekst));
+				DodajPolecenie("_uiEksportNaSD", "Eksport na serwer dystrybucyjny", "export.ico", _uiPlik.Commands);
 		}
 
 		protected override void uiCommandManager_CommandClick(object sender, CommandEventArgs e)

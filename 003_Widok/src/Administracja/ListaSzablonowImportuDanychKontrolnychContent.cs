@@ -16,11 +16,7 @@ namespace Widok.Administracja
 		public ListaSzablonowImportuDanychKontrolnychContent(ListaSzablonowImportuDanychKontrolnych lista, AbstractContent parent)
 			: base(lista, parent)
 		{
-			UICommand importuj = new UICommand("_uiImportuj", "Importuj zaznaczonym szablonem");
-			importuj.Icon = Resources.IconManager.GetIcon("import.ico");
-			uiCommandManager.Commands.Add(importuj);
-			_uiPlik.Commands.Add(new UICommand("_uiImportuj", "Importuj zaznaczonym szablonem"));
-			_uiToolBar.Commands.Add(new UICommand("_uiImportuj", "Importuj zaznaczonym szablonem"));
+			DodajPolecenie("_uiImportuj", "Importuj zaznaczonym szablonem", "import.ico", _uiPlik.Commands, _uiToolBar.Commands);
 		}
 
 		protected override void Dodaj()

@@ -24,21 +24,15 @@ namespace Widok.Administracja
 			_szablon = (SzablonImportuDanychKontrolnych)element;
 			if (_szablon.CzySaParametry)
 				for (int i = 0; i < _szablon.ListaNazwParametrow.Length; i++)
-					DodajPolecenie(new UICommand("_uiParametr," + i, "Parametr " + _szablon.ListaNazwParametrow[i] + "..."));
-			DodajPolecenie(new UICommand("_uiTestPolaczenia", "Testuj połączenie"));
+					DodajPolecenie(new UICommand("_uiParametr," + i, "Parametr " + _szablon.ListaNazwParametrow[i] + "..."), _uiPlik.Commands);
+			DodajPolecenie(new UICommand("_uiTestPolaczenia", "Testuj połączenie"), _uiPlik.Commands);
 			if (_szablon.Definiowanie)
 				return;
 			UICommand importuj = new UICommand("_uiImportuj", "Importuj");
 			foreach (DataRowView dane in _szablon.RokKwartal)
 				importuj.Commands.Add(new UICommand("_uiImportujDo," + dane[DBWrapper.NameFactory.ad_DanaKontrolna.ID],
 					"Rok " + dane[DBWrapper.NameFactory.ad_DanaKontrolna.Rok] + ", kwartał " + dane[DBWrapper.NameFactory.ad_DanaKontrolna.Kwartal]));
-			DodajPolecenie(importuj);
-		}
-
-		private void DodajPolecenie(UICommand polecenie)
-		{
-			uiCommandManager.Commands.Add(polecenie);
-			_uiPlik.Commands.Add(new UICommand(polecenie.Key, polecenie.Text));
+			DodajPolecenie(importuj, _uiPlik.Commands);
 		}
 
 		protected override void uiCommandManager_CommandClick(object sender, CommandEventArgs e)

@@ -274,18 +274,7 @@ namespace Widok.Common
 		/// </summary>
 		private void DodajKreatory()
 		{
-			PropertyInfo wlasciwosc = _lista.GetType().GetProperty("Kreatory", typeof(KoleckcjaKreatorow));
-			if (wlasciwosc == null)
-				return;
-			UICommand kreatory = new UICommand("_uiKreatory", "Kreatory");
-			foreach (AbstractKreator kreator in (KoleckcjaKreatorow)wlasciwosc.GetValue(_lista, null))
-				if (kreator.Uprawnienie == null || kreator.CzyUzytkownikPosiadaUprawnienie)
-					kreatory.Commands.Add(new UICommand("_uiKreator," + kreator, kreator.PodajNazwe()));
-			if (kreatory.Commands.Count == 0)
-				return;
-			kreatory.Icon = Resources.IconManager.GetIcon("kreator.ico");
-			uiCommandManager.Commands.Add(kreatory);
-			_uiMenu.Commands.Add(new UICommand("_uiKreatory", "Kreatory"));
+			PoleceniaEkranu.DodajKreatory(_lista, uiCommandManager, "kreator.ico", _uiMenu.Commands);
 		}
 
 		/// <summary>
@@ -305,11 +294,15 @@ namespace Widok.Common
 			MethodInfo wysylka = _lista.GetType().GetMethod(metoda, Type.EmptyTypes);
 			if (wysylka == null || wysylka.ReturnType != typeof(Model.Komunikacja.PaczkaKomunikacyjna) || dostepna == null || dostepna.PropertyType != typeof(bool) || !(bool)dostepna.GetValue(_lista, null))
 				return;
-			UICommand wyslij = new UICommand("_uiWyslijListe," + metoda, tekst);
-			wyslij.Icon = Resources.IconManager.GetIcon("przygotuj_do_wyslania.ico");
-			uiCommandManager.Commands.Add(wyslij);
-			_uiPlik.Commands.Add(new UICommand(wyslij.Key, tekst));
-			_uiToolBar.Commands.Add(new UICommand(wyslij.Key, tekst));
+			DodajPolecenie("_uiWyslijListe," + metoda, tekst, "przygotuj_do_wyslania.ico", _uiPlik.Commands, _uiToolBar.Commands);
+		}
+
+		/// <summary>
+		/// Polecenie ekranu (z ikoną, gdy podana) w podanych menu i paskach.
+		/// </summary>
+		protected UICommand DodajPolecenie(string klucz, string tekst, string ikona, params UICommandCollection[] miejsca)
+		{
+			return PoleceniaEkranu.Dodaj(uiCommandManager, new UICommand(klucz, tekst), ikona, miejsca);
 		}
 
 		/// <summary>
@@ -318,21 +311,10 @@ namespace Widok.Common
 		/// </summary>
 		protected void WykonajKreator(string klucz)
 		{
-			PropertyInfo wlasciwosc = _lista.GetType().GetProperty("Kreatory", typeof(KoleckcjaKreatorow));
-			AbstractKreator kreator = ((KoleckcjaKreatorow)wlasciwosc.GetValue(_lista, null))[klucz];
+			AbstractKreator kreator = PoleceniaEkranu.Kreatory(_lista)[klucz];
 			MethodInfo wykonaj = _lista.GetType().GetMethod("WykonajKreator", new Type[] { typeof(string) });
-			kreator.DomainDlg += new DomainDialogEventHandler(DomainDialogE);
-			Cursor = Cursors.WaitCursor;
-			try
-			{
-				BestiaObjectViewer.DisplayObject(wykonaj == null ? kreator.Wykonaj()
-					: ((Func<string, AbstractDomainClass>)Delegate.CreateDelegate(typeof(Func<string, AbstractDomainClass>), _lista, wykonaj))(klucz), this);
-			}
-			finally
-			{
-				Cursor = Cursors.Default;
-				kreator.DomainDlg -= new DomainDialogEventHandler(DomainDialogE);
-			}
+			PoleceniaEkranu.Wykonaj(kreator, () => wykonaj == null ? kreator.Wykonaj()
+				: ((Func<string, AbstractDomainClass>)Delegate.CreateDelegate(typeof(Func<string, AbstractDomainClass>), _lista, wykonaj))(klucz), this, DomainDialogE);
 		}
 
 		/// <summary>
@@ -388,12 +370,20 @@ namespace Widok.Common
 		/// </summary>
 		public virtual void Edytuj()
 		{
-			if (_lista.SelectedRowGuid == null)
-			{
-				_lista.onDomainDialog("Nie zaznaczono żadnego wiersza.", DomainDialog.MessageType.information);
+			if (!JestZaznaczonyWiersz())
 				return;
-			}
 			BestiaObjectViewer.DisplayObject(_lista.Edytuj(_lista.SelectedRowGuid.Value), this);
+		}
+
+		/// <summary>
+		/// Czy lista ma zaznaczony wiersz; bez niego komunikat listy "Nie zaznaczono żadnego wiersza.".
+		/// </summary>
+		protected bool JestZaznaczonyWiersz()
+		{
+			if (_lista.SelectedRowGuid != null)
+				return true;
+			_lista.onDomainDialog("Nie zaznaczono żadnego wiersza.", DomainDialog.MessageType.information);
+			return false;
 		}
 
 		public virtual void DodajButton_Click(object sender, EventArgs e)
@@ -458,9 +448,7 @@ namespace Widok.Common
 		{
 			if (e.Command.Key.StartsWith("_uiKreator,"))
 				WykonajKreator(e.Command.Key.Substring("_uiKreator,".Length));
-			else if (e.Command.Key.StartsWith("_uiWyslijListe,") && _lista.SelectedRowGuid == null)
-				_lista.onDomainDialog("Nie zaznaczono żadnego wiersza.", DomainDialog.MessageType.information);
-			else if (e.Command.Key.StartsWith("_uiWyslijListe,"))
+			else if (e.Command.Key.StartsWith("_uiWyslijListe,") && JestZaznaczonyWiersz())
 				BestiaObjectViewer.DisplayObject(_lista.GetType().GetMethod(e.Command.Key.Substring("_uiWyslijListe,".Length), Type.EmptyTypes).Invoke(_lista, null), this);
 			switch (e.Command.Key)
 			{

@@ -98,10 +98,7 @@ namespace Widok.Common
 				if (pole.StartsWith("!"))
 					element.GetType().GetMethod(pole.Substring(1)).Invoke(element, new object[] { Type.Missing });
 				else if (pole.StartsWith("+"))
-				{
-					uiCommandManager.Commands.Add(new UICommand("_uiPolecenie," + pole.Split('=')[1], pole.Split('=')[0].Substring(1)));
-					_uiEdytuj.Commands.Add(new UICommand("_uiPolecenie," + pole.Split('=')[1], pole.Split('=')[0].Substring(1)));
-				}
+					DodajPolecenie(new UICommand("_uiPolecenie," + pole.Split('=')[1], pole.Split('=')[0].Substring(1)), _uiEdytuj.Commands);
 				else if (pole.StartsWith("#"))
 				{
 					string[] kolumny = pole.Substring(1).Split('|');
@@ -124,29 +121,15 @@ namespace Widok.Common
 					wiersz += DodajPole(element, czesci[0].Split(':')[0], zrodlo[0], zrodlo, wiersz);
 				}
 			}
-			DodajKreatory();
+			PoleceniaEkranu.DodajKreatory(_element, uiCommandManager, null, _uiEdytuj.Commands);
 		}
 
 		/// <summary>
-		/// Kreatory obiektu (jego właściwość Kreatory), do których użytkownik ma prawo, jako polecenia
-		/// "_uiKreator,[kreator]" menu Edycja > Kreatory.
+		/// Polecenie ekranu w podanych menu.
 		/// </summary>
-		private void DodajKreatory()
+		protected UICommand DodajPolecenie(UICommand polecenie, params UICommandCollection[] miejsca)
 		{
-			UICommand kreatory = new UICommand("_uiKreatory", "Kreatory");
-			foreach (AbstractKreator kreator in Kreatory())
-				if (kreator.Uprawnienie == null || kreator.CzyUzytkownikPosiadaUprawnienie)
-					kreatory.Commands.Add(new UICommand("_uiKreator," + kreator, kreator.PodajNazwe()));
-			if (kreatory.Commands.Count == 0)
-				return;
-			uiCommandManager.Commands.Add(kreatory);
-			_uiEdytuj.Commands.Add(new UICommand("_uiKreatory", "Kreatory"));
-		}
-
-		private KoleckcjaKreatorow Kreatory()
-		{
-			PropertyInfo wlasciwosc = _element.GetType().GetProperty("Kreatory", typeof(KoleckcjaKreatorow));
-			return wlasciwosc == null ? new KoleckcjaKreatorow() : (KoleckcjaKreatorow)wlasciwosc.GetValue(_element, null);
+			return PoleceniaEkranu.Dodaj(uiCommandManager, polecenie, null, miejsca);
 		}
 
 		/// <summary>
@@ -166,19 +149,9 @@ namespace Widok.Common
 			}
 			if (!e.Command.Key.StartsWith("_uiKreator,"))
 				return;
-			AbstractKreator kreator = Kreatory()[e.Command.Key.Substring("_uiKreator,".Length)];
+			AbstractKreator kreator = PoleceniaEkranu.Kreatory(_element)[e.Command.Key.Substring("_uiKreator,".Length)];
 			commitBinding(this);
-			kreator.DomainDlg += new DomainDialogEventHandler(DomainDialogE);
-			Cursor = Cursors.WaitCursor;
-			try
-			{
-				BestiaObjectViewer.DisplayObject(kreator.Wykonaj(), this);
-			}
-			finally
-			{
-				Cursor = Cursors.Default;
-				kreator.DomainDlg -= new DomainDialogEventHandler(DomainDialogE);
-			}
+			PoleceniaEkranu.Wykonaj(kreator, kreator.Wykonaj, this, DomainDialogE);
 			foreach (Control kontrolka in _uiPola.Controls)
 				foreach (Binding powiazanie in kontrolka.DataBindings)
 					powiazanie.ReadValue();
@@ -300,10 +273,7 @@ namespace Widok.Common
 			_uiTabela = new Tabela { Name = "_uiTabela", AllowUserToAddRows = false, ReadOnly = _element.ReadOnly };
 			IBindingList lista = wiersze as DataView ?? (wiersze is DataTable ? ((DataTable)wiersze).DefaultView : null);
 			if (lista != null && lista.AllowNew && !_element.ReadOnly)
-			{
-				uiCommandManager.Commands.Add(new UICommand("_uiDodajWiersz", "Dodaj wiersz"));
-				_uiEdytuj.Commands.Add(new UICommand("_uiDodajWiersz", "Dodaj wiersz"));
-			}
+				DodajPolecenie(new UICommand("_uiDodajWiersz", "Dodaj wiersz"), _uiEdytuj.Commands);
 			if (wiersze is Lista)
 			{
 				wiersze = ((Lista)wiersze).Tabela;

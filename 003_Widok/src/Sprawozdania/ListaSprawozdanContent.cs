@@ -27,13 +27,7 @@ namespace Widok.Sprawozdania
 			uiCommandManager.Commands.Add(eksport);
 			_uiPlik.Commands.Add(new UICommand("_uiEksportPDF", "Eksport do PDF"));
 			if (SubSystemFactory.Concrete.MakeWysylkaHelper().DostepnePrzygotowanieDoWyslaniaSprawozdan && lista.ParamPaczkaID is Guid)
-			{
-				UICommand wysylka = new UICommand("_uiPrzygotujDoWyslania", "Przygotuj do wysłania");
-				wysylka.Icon = Resources.IconManager.GetIcon("przygotuj_do_wyslania.ico");
-				uiCommandManager.Commands.Add(wysylka);
-				_uiPlik.Commands.Add(new UICommand("_uiPrzygotujDoWyslania", "Przygotuj do wysłania"));
-				_uiToolBar.Commands.Add(new UICommand("_uiPrzygotujDoWyslania", "Przygotuj do wysłania"));
-			}
+				DodajPolecenie("_uiPrzygotujDoWyslania", "Przygotuj do wysłania", "przygotuj_do_wyslania.ico", _uiPlik.Commands, _uiToolBar.Commands);
 		}
 
 		protected override void uiCommandManager_CommandClick(object sender, CommandEventArgs e)

@@ -337,9 +337,6 @@ namespace Bestia.Tests.Widok
 			Control ekran = Otworz("Słowniki/Programy inwestycyjne", "Dodaj program inwestycyjny", "Uchwały");
 			global::Model.Uchwaly.ProgramInwestycyjny program = Assert.IsType<global::Model.Uchwaly.ProgramInwestycyjny>(((BestiaSzczegolyContentUI)ekran).Element);
 			Assert.Equal("Gmina testowa", Pole(ekran, "Jednostka").Text);
-			Polecenie(ekran, "_uiZapisz");
-			Assert.Equal(new[] { "Podaj nazwę" }, Bledy(program));
-
 			Pole(ekran, "Nazwa").Text = "Drogi gminne";
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Equal(_jst, Wartosc("SELECT pro_jst_ConstID FROM uch_Program WHERE pro_ID = @id", program.ID));

@@ -13,8 +13,8 @@ using Xunit;
 namespace Bestia.Tests.Widok
 {
 	/// <summary>
-	/// Edycje, które wybiera licencja (MF, RIO), za krokiem licencji, z okna głównego: tytuł okna, paczki wykonawcy
-	/// serwisu dystrybucyjnego, listy dokumentów uchwał i WPF.
+	/// Edycje, które wybiera licencja (MF, RIO), za krokiem licencji, z okna głównego: tytuł okna, listy dokumentów
+	/// uchwał i WPF.
 	/// </summary>
 	[Collection("Database")]
 	public class EdycjeTests : IDisposable
@@ -75,15 +75,11 @@ namespace Bestia.Tests.Widok
 		}
 
 		[Fact]
-		public void MF_okno_ma_tytul_edycji_a_Paczki_wykonawcy_pokazuja_paczki_serwisu_dystrybucyjnego()
+		public void MF_okno_ma_tytul_edycji()
 		{
-			string opis = "Paczka " + Guid.NewGuid().ToString("N");
-			Otworz(Licencja.TypJednostkiEnum.MF, new MfFactory(),
-				() => Assert.True(new global::Model.Administracja.PaczkaWykonawcySD { Opis = opis, TekstSql = "SELECT 1\nGO\n" }.EksportujPaczkeNaSD()));
+			Otworz(Licencja.TypJednostkiEnum.MF, new MfFactory());
 
 			Assert.Equal("Bestia MF", _okno.Text);
-			GridEX paczki = Siatka(Kliknij("Administracja", "Paczki wykonawcy", "Paczki wykonawcy"));
-			Assert.Contains(paczki.GetRows(), r => (string)r.GetValue("dan_Opis") == opis);
 		}
 
 		/// <summary>

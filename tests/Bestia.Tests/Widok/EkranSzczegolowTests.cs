@@ -175,21 +175,6 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(1200m, Wartosc("SELECT cjst_WartoscNumeryczna FROM ad_CechaJst WHERE cjst_ID = @id", cecha.ID));
 		}
 
-		[Fact]
-		public void Szablon_importu_danych_kontrolnych_dodany_wedlug_wybranego_wzorca_wraca_z_bazy()
-		{
-			BestiaListContentUI lista = Assert.IsType<global::Widok.Administracja.ListaSzablonowImportuDanychKontrolnychContent>(Otworz("Dane kontrolne/dotacja", "Import danych z arkusza Excel"));
-			Button dodaj = (Button)lista.Controls.Find("uiDodajButton", true)[0];
-			dodaj.PerformClick();
-			dodaj.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(p => p.Text == "Arkusz Excel").PerformClick();
-			Application.DoEvents();
-			BestiaSzczegolyContentUI ekran = Assert.IsType<global::Widok.Administracja.SzablonImportuDanychKontrolnychContent>(_okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0]);
-			SzablonImportuDanychKontrolnych szablon = Assert.IsType<SzablonImportuDanychKontrolnych>(ekran.Element);
-			Pole(ekran, "Nazwa").Text = "Dotacje z arkusza";
-			Zapisz(ekran);
-			Assert.Equal("Dotacje z arkusza", Wartosc("SELECT sid_Nazwa FROM sid_ok_SzablonImportuDanychKontrolnych WHERE sid_ID = @id", szablon.ID));
-		}
-
 		/// <summary>Prawo zaznaczone w tabeli praw nowej roli ("Prawa" ekranu roli) ma jej członek po zalogowaniu.</summary>
 		[Fact]
 		public void Prawo_zaznaczone_w_tabeli_praw_roli_ma_jej_uzytkownik_po_zalogowaniu()

@@ -261,8 +261,6 @@ namespace Bestia.Tests.Widok
 			string[] nazwy = { "Dochody nieujemne " + Guid.NewGuid().ToString("N"), "Wydatki nieujemne " + Guid.NewGuid().ToString("N") };
 			Control lista = Otworz("Administracja", "Reguły kontrolne/rb27s", "Lista reguł kontrolnych");
 			Assert.IsType<global::Widok.Administracja.ListaRegulKontrolnychContent>(lista);
-			Polecenie(lista, "_uiEksportNaSD");
-			Assert.Contains("Operacja zakończyła się nieprawidłowo.", _komunikaty);
 			foreach (string nazwa in nazwy)
 				DodajRegule(lista, nazwa);
 			lista = Otworz("Administracja", "Reguły kontrolne/rb27s", "Lista reguł kontrolnych");

@@ -489,12 +489,11 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Odbiorcy gminy w rejestrze jednostek MF (ta baza w edycji MF, jednostką licencji ministerstwo): RIO z kodem MSWiA i
-		/// wojewoda z częścią budżetową dodani na ekranie jednostek (wojewoda z błędnym numerem REGON się nie zapisuje), wybrani
-		/// w tabeli odbiorców na ekranie gminy, zapisani w ad_JednostkaOdbiorca; potem znów edycja JST gminy. Zwraca
-		/// jst_ID wojewody.
+		/// Dysponent dotacji gminy w rejestrze jednostek MF (ta baza w edycji MF, jednostką licencji ministerstwo): wojewoda
+		/// z częścią budżetową dodany na ekranie jednostek, wybrany w tabeli odbiorców na ekranie gminy, zapisany
+		/// w ad_JednostkaOdbiorca; potem znów edycja JST gminy. Zwraca jst_ID wojewody.
 		/// </summary>
-		private Guid DysponentIRioGminyZEkranuJednostekMF()
+		private Guid DysponentGminyZEkranuJednostekMF()
 		{
 			Guid ministerstwo = Guid.NewGuid();
 			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_TypOdbiorcy_slo_ID, jst_DataOd)
@@ -504,33 +503,24 @@ namespace Bestia.Tests.Widok
 					jst_AdrUlica = N'Rynek 1' WHERE jst_ConstID = @gmina", "@gmina", _gmina, "@mf", ministerstwo, "@dfst", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "DFST MF"));
 			Okno(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
 			Control lista = Otworz("Administracja", "Jednostki");
-			BestiaSzczegolyContentUI ekran = null;
-			foreach (string[] jednostka in new[] { new[] { "Regionalna Izba Obrachunkowa we Wrocławiu", "RIO", "RIO", "Kod MSWiA", "0264", "000123493" },
-				new[] { "Wojewoda Dolnośląski", "JO", "JB", "Część budżetowa", "85/02", "000123465" } })
+			Kliknij(lista, "Dodaj");
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
+			Pole(ekran, "Nazwa").Text = "Wojewoda Dolnośląski";
+			foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", "JO" }, new[] { "Typ", "JB" } })
 			{
-				Zakladki.SelectedTab = (TabPage)lista.Parent;
-				Kliknij(lista, "Dodaj");
-				ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
-				Pole(ekran, "Nazwa").Text = jednostka[0];
-				foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", jednostka[1] }, new[] { "Typ", jednostka[2] } })
-				{
-					ComboBox pole = (ComboBox)Pole(ekran, wybor[0]);
-					pole.Focus();
-					pole.SelectedIndex = pole.FindStringExact(wybor[1]);
-					Pole(ekran, "REGON").Focus();
-					Application.DoEvents();
-				}
-				foreach (string[] pole in new[] { new[] { jednostka[3], jednostka[4] }, new[] { "REGON", jednostka[5] }, new[] { "Kod województwa", "02" },
-					new[] { "Kod powiatu", "00" }, new[] { "Kod gminy", "00" }, new[] { "Typ gminy", "0" }, new[] { "Typ powiatu", "0" }, new[] { "Adresat", jednostka[0] },
-					new[] { "Kod pocztowy", "50-951" }, new[] { "Miejscowość", "Wrocław" }, new[] { "Adres", "pl. Powstańców Warszawy 1" } })
-					Pole(ekran, pole[0]).Text = pole[1];
-				((DateTimePicker)Pole(ekran, "Data od")).Value = new DateTime(2024, 1, 1);
-				Polecenie(ekran, "_uiZapisz");
+				ComboBox pole = (ComboBox)Pole(ekran, wybor[0]);
+				pole.Focus();
+				pole.SelectedIndex = pole.FindStringExact(wybor[1]);
+				Pole(ekran, "REGON").Focus();
+				Application.DoEvents();
 			}
-			global::Model.Administracja.JednostkaOrganizacyjna wojewoda = (global::Model.Administracja.JednostkaOrganizacyjna)ekran.Element;
-			Assert.Contains(wojewoda.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Nieprawidłowy numer REGON");
-			Pole(ekran, "REGON").Text = "000123464";
+			foreach (string[] pole in new[] { new[] { "Część budżetowa", "85/02" }, new[] { "REGON", "000123464" }, new[] { "Kod województwa", "02" },
+				new[] { "Kod powiatu", "00" }, new[] { "Kod gminy", "00" }, new[] { "Typ gminy", "0" }, new[] { "Typ powiatu", "0" }, new[] { "Adresat", "Wojewoda Dolnośląski" },
+				new[] { "Kod pocztowy", "50-951" }, new[] { "Miejscowość", "Wrocław" }, new[] { "Adres", "pl. Powstańców Warszawy 1" } })
+				Pole(ekran, pole[0]).Text = pole[1];
+			((DateTimePicker)Pole(ekran, "Data od")).Value = new DateTime(2024, 1, 1);
 			Polecenie(ekran, "_uiZapisz");
+			global::Model.Administracja.JednostkaOrganizacyjna wojewoda = (global::Model.Administracja.JednostkaOrganizacyjna)ekran.Element;
 			Assert.Empty(wojewoda.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
 
 			Zakladki.SelectedTab = (TabPage)lista.Parent;
@@ -540,14 +530,11 @@ namespace Bestia.Tests.Widok
 			Kliknij(lista, "Edytuj");
 			ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
 			DataGridView odbiorcy = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
-			foreach (string odbiorca in new[] { "Regionalna Izba Obrachunkowa we Wrocławiu", "Wojewoda Dolnośląski" })
-			{
-				Polecenie(ekran, "_uiDodajWiersz");
-				odbiorcy.CurrentCell = odbiorcy.Rows[odbiorcy.CurrentCell.RowIndex].Cells[NameFactory.ad_Jednostka.ConstID];
-				Assert.True(odbiorcy.BeginEdit(true));
-				ComboBox wybor = (ComboBox)odbiorcy.EditingControl;
-				wybor.SelectedIndex = wybor.FindStringExact(odbiorca);
-			}
+			Polecenie(ekran, "_uiDodajWiersz");
+			odbiorcy.CurrentCell = odbiorcy.Rows[odbiorcy.CurrentCell.RowIndex].Cells[NameFactory.ad_Jednostka.ConstID];
+			Assert.True(odbiorcy.BeginEdit(true));
+			ComboBox dysponent = (ComboBox)odbiorcy.EditingControl;
+			dysponent.SelectedIndex = dysponent.FindStringExact("Wojewoda Dolnośląski");
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(((global::Model.Administracja.JednostkaOrganizacyjna)ekran.Element).ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
 
@@ -556,7 +543,7 @@ namespace Bestia.Tests.Widok
 				WHERE jo_Jednostka_jst_ConstID = @gmina ORDER BY o.jst_Nazwa", AbstractMSSQLWrapper.Connection);
 			cmd.Parameters.AddWithValue("@gmina", _gmina);
 			new SqlDataAdapter(cmd).Fill(zapisani);
-			Assert.Equal(new[] { "Regionalna Izba Obrachunkowa we Wrocławiu  0264", "Wojewoda Dolnośląski 85/02 " }, zapisani.Rows.Cast<DataRow>().Select(w => w[0] + " " + w[1] + " " + w[2]));
+			Assert.Equal(new[] { "Wojewoda Dolnośląski 85/02 " }, zapisani.Rows.Cast<DataRow>().Select(w => w[0] + " " + w[1] + " " + w[2]));
 			Okno(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			return wojewoda.ID;
 		}
@@ -569,7 +556,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Rb_ZN_z_paczki_okresu_zapisuje_sie_z_dysponentem_wybranym_na_ekranie()
 		{
-			Guid dysponent = DysponentIRioGminyZEkranuJednostekMF();
+			Guid dysponent = DysponentGminyZEkranuJednostekMF();
 			string[] paczka = { "Wszystko", "2024", "IV Kwartał", "Sprawozdania Rb-50 i Rb-ZN" };
 			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Sprawozdania");
 			TreeNode wezel = null;

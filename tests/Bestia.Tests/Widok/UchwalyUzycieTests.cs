@@ -91,9 +91,6 @@ namespace Bestia.Tests.Widok
 			Notifier.Instance.SubscribeToAllChannels();
 			_okno = new global::Bestia.MainForm();
 			_okno.Show();
-			// „Zaznacz wszystkie” panelu jednostek okna: listy dokumentów pokazują dokumenty zaznaczonych jednostek.
-			LinkLabel wszystkie = TestServer.Kontrolka<LinkLabel>(TestServer.Potomne(_okno).OfType<global::Bestia.ContextNavigator>().Single(), "_uiSelectAll");
-			typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wszystkie, new object[] { new LinkLabelLinkClickedEventArgs(wszystkie.Links[0]) });
 		}
 
 		private static void Sql(string sql, params object[] parametry)

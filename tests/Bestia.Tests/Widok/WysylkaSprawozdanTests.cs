@@ -195,9 +195,9 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// Jednostka dodana na ekranie jednostek MF (Administracja / Jednostki / Lista jednostek, "Dodaj"): nazwa, typ
 		/// odbiorcy, typ, kody terytorialne i REGON wpisane, odbiorca wybrany w tabeli odbiorców, zapisana; z kodem MSWiA
-		/// najpierw bez niego (komunikat modelu), potem z nim.
+		/// (z odmową: najpierw bez niego, komunikat modelu, potem z nim).
 		/// </summary>
-		private JednostkaOrganizacyjna JednostkaZEkranu(Control lista, string nazwa, string typOdbiorcy, string typ, string regon, string kodMSWiA = null, string odbiorca = null)
+		private JednostkaOrganizacyjna JednostkaZEkranu(Control lista, string nazwa, string typOdbiorcy, string typ, string regon, string kodMSWiA = null, string odbiorca = null, bool zOdmowa = false)
 		{
 			Zakladki.SelectedTab = (TabPage)lista.Parent;
 			Przycisk(lista, "uiDodajButton");
@@ -225,9 +225,11 @@ namespace Bestia.Tests.Widok
 				ComboBox wybor = (ComboBox)odbiorcy.EditingControl;
 				wybor.SelectedIndex = wybor.FindStringExact(odbiorca);
 			}
+			if (kodMSWiA != null && !zOdmowa)
+				Pole(ekran, "Kod MSWiA").Text = kodMSWiA;
 			Polecenie(ekran, "_uiZapisz");
 			JednostkaOrganizacyjna jednostka = (JednostkaOrganizacyjna)ekran.Element;
-			if (kodMSWiA != null)
+			if (kodMSWiA != null && zOdmowa)
 			{
 				Assert.Equal(new[] { "Podaj kod MSWiA" }, jednostka.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
 				Pole(ekran, "Kod MSWiA").Text = kodMSWiA;
@@ -259,20 +261,23 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// MF dodaje na ekranie jednostek RIO (bez kodu MSWiA się nie zapisuje) i gminę z RIO w tabeli odbiorców, z listy
-		/// jednostek bez zaznaczonej jednostki dostaje komunikat ekranu, a z zaznaczoną gminą "Przygotuj do dystrybucji"
-		/// daje paczkę jej rejestru; Komunikacja > "Wyślij".
+		/// MF dodaje na ekranie jednostek RIO i gminę z RIO w tabeli odbiorców, a z zaznaczoną gminą "Przygotuj do
+		/// dystrybucji" daje paczkę jej rejestru; Komunikacja > "Wyślij". Z odmowami: z listy jednostek bez zaznaczonej
+		/// jednostki MF dostaje komunikat ekranu, a RIO bez kodu MSWiA się nie zapisuje.
 		/// </summary>
-		private JednostkaOrganizacyjna RejestrGminyZMF(Guid ministerstwo, out JednostkaOrganizacyjna rio)
+		private JednostkaOrganizacyjna RejestrGminyZMF(Guid ministerstwo, bool zOdmowami, out JednostkaOrganizacyjna rio)
 		{
 			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
 			Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
 			Control lista = Kliknij("Administracja", "Lista jednostek", "Jednostki");
-			Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
-			Assert.Equal("Nie zaznaczono żadnego wiersza.", _komunikaty.Last());
-			Assert.Same(lista, Ekran);
-			rio = JednostkaZEkranu(lista, "Regionalna Izba Obrachunkowa we Wrocławiu", "RIO", "RIO", "000123493", "0264");
+			if (zOdmowami)
+			{
+				Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
+				Assert.Equal("Nie zaznaczono żadnego wiersza.", _komunikaty.Last());
+				Assert.Same(lista, Ekran);
+			}
+			rio = JednostkaZEkranu(lista, "Regionalna Izba Obrachunkowa we Wrocławiu", "RIO", "RIO", "000123493", "0264", zOdmowa: zOdmowami);
 			Assert.Equal("0264", Wartosc("SELECT jst_KodMSWiA FROM ad_Jednostka WHERE jst_ID = @id", rio.ID));
 			JednostkaOrganizacyjna gmina = JednostkaZEkranu(lista, "Gmina testowa", "JST", "G", "000123470", odbiorca: "Regionalna Izba Obrachunkowa we Wrocławiu");
 			Assert.Equal(rio.ConstID, Wartosc("SELECT jo_Odbiorca_jst_ConstID FROM ad_JednostkaOdbiorca WHERE jo_Jednostka_jst_ConstID = @id", gmina.ConstID));
@@ -294,7 +299,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Gmina_wysyla_sprawozdania_okresu_do_RIO_a_kopie_do_GUS()
 		{
-			JednostkaOrganizacyjna jednostka = RejestrGminyZMF(Guid.NewGuid(), out JednostkaOrganizacyjna rioMF);
+			JednostkaOrganizacyjna jednostka = RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
 			Guid gmina = jednostka.ConstID, wersja = jednostka.ID, rio = rioMF.ConstID;
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { wersja, rioMF.ID });
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
@@ -378,7 +383,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void MF_wysyla_rejestr_gminy_gminie_i_RIO_a_gmina_swoje_jednostki_do_RIO()
 		{
-			JednostkaOrganizacyjna gmina = RejestrGminyZMF(Guid.NewGuid(), out JednostkaOrganizacyjna rioMF);
+			JednostkaOrganizacyjna gmina = RejestrGminyZMF(Guid.NewGuid(), true, out JednostkaOrganizacyjna rioMF);
 			Guid rio = rioMF.ConstID;
 
 			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));

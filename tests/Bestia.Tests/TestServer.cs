@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Data.SqlClient;
+using Janus.Windows.GridEX;
 using Velletec.Library.DbWrapper;
 using Velletec.Utils.ReportTool.DbWrapper;
 using System.Windows.Forms;
+using Xunit;
 
 namespace Bestia.Tests
 {
@@ -73,6 +76,97 @@ namespace Bestia.Tests
 					return (T)pole.GetValue(ekran);
 			}
 			throw new ArgumentException(nazwa);
+		}
+
+		/// <summary>Pozycje paska albo menu, każda przed swoimi podrzędnymi.</summary>
+		public static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
+		{
+			foreach (ToolStripItem pozycja in pozycje)
+			{
+				yield return pozycja;
+				if (pozycja is ToolStripDropDownItem menu)
+					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
+						yield return podrzedna;
+			}
+		}
+
+		/// <summary>Pole ogólnego ekranu szczegółów o podanej etykiecie.</summary>
+		public static Control Pole(Control ekran, string etykieta)
+		{
+			Label l = Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
+			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
+		}
+
+		/// <summary>Pozycja listy wyboru ogólnego ekranu szczegółów o podanej etykiecie, wybrana.</summary>
+		public static void Wybierz(Control ekran, string etykieta, string pozycja)
+		{
+			ComboBox lista = (ComboBox)Pole(ekran, etykieta);
+			lista.SelectedIndex = lista.FindStringExact(pozycja);
+		}
+
+		/// <summary>Przycisk ekranu o podanej nazwie kliknięty.</summary>
+		public static void Przycisk(Control ekran, string nazwa)
+		{
+			((IButtonControl)ekran.Controls.Find(nazwa, true)[0]).PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>Pozycja listy pól wyboru (AttributeViewer) ekranu zaznaczona jak myszą.</summary>
+		public static void Zaznacz(Control ekran, string nazwa, string pozycja)
+		{
+			CheckedListBox lista = Potomne(ekran.Controls.Find(nazwa, true)[0]).OfType<CheckedListBox>().Single();
+			lista.SetItemChecked(lista.Items.Cast<object>().Select(p => p.ToString()).ToList().IndexOf(pozycja), true);
+		}
+
+		public static GridEX Siatka(Control ekran, string nazwa = "uiGrid")
+		{
+			return (GridEX)ekran.Controls.Find(nazwa, true)[0];
+		}
+
+		/// <summary>Komórka kolumny bieżącego wiersza siatki wpisana (lista wyboru: pozycja o tym tekście).</summary>
+		public static void Wpisz(GridEX siatka, string kolumna, string tekst)
+		{
+			siatka.CurrentColumn = siatka.RootTable.Columns[kolumna];
+			Assert.True(siatka.BeginEdit(), kolumna);
+			ComboBox lista = siatka.EditControl as ComboBox;
+			if (lista != null)
+				lista.SelectedIndex = lista.FindStringExact(tekst);
+			else
+				siatka.EditControl.Text = tekst;
+		}
+
+		/// <summary>Okno pliku (Mono) wypełnione podaną ścieżką i zatwierdzone; inne okna (także wyboru katalogu): false.</summary>
+		public static bool OknoPliku(Form f, string sciezka)
+		{
+			if (!f.GetType().FullName.Contains("DialogForm") || f.Text == "Browse For Folder")
+				return false;
+			Potomne(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sciezka;
+			Potomne(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+			return true;
+		}
+
+		/// <summary>SQL na połączeniu programu, z parametrami (nazwa, wartość, ...).</summary>
+		public static void Sql(string sql, params object[] parametry)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			for (int i = 0; i < parametry.Length; i += 2)
+				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
+			cmd.ExecuteNonQuery();
+		}
+
+		public static object Wartosc(string sql, Guid id)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", id);
+			return cmd.ExecuteScalar();
+		}
+
+		public static object Wartosc(string sql, params object[] parametry)
+		{
+			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
+			for (int i = 0; i < parametry.Length; i += 2)
+				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
+			return cmd.ExecuteScalar();
 		}
 	}
 }

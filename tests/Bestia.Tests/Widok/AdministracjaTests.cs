@@ -95,41 +95,11 @@ namespace Bestia.Tests.Widok
 			return Ekran;
 		}
 
-		private static Control Pole(Control ekran, string etykieta)
-		{
-			Label l = TestServer.Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
-			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
-		}
-
-		private static void Wybierz(Control ekran, string etykieta, string pozycja)
-		{
-			ComboBox lista = (ComboBox)Pole(ekran, etykieta);
-			lista.SelectedIndex = lista.FindStringExact(pozycja);
-		}
-
-		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
-		{
-			foreach (ToolStripItem pozycja in pozycje)
-			{
-				yield return pozycja;
-				if (pozycja is ToolStripDropDownItem menu)
-					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
-						yield return podrzedna;
-			}
-		}
-
 		/// <summary>Polecenie menu ekranu kliknięte jak myszą.</summary>
 		private static void Polecenie(Control ekran, string klucz)
 		{
-			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
 			Application.DoEvents();
-		}
-
-		private static object Wartosc(string sql, Guid id)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@id", id);
-			return cmd.ExecuteScalar();
 		}
 
 		private static string[] Bledy(Element element)
@@ -147,24 +117,24 @@ namespace Bestia.Tests.Widok
 		{
 			Control ekran = Dodaj(Otworz("Jednostki", "Lista jednostek"));
 			JednostkaOrganizacyjna jednostka = Assert.IsType<JednostkaOrganizacyjna>(((BestiaSzczegolyContentUI)ekran).Element);
-			Assert.False(Pole(ekran, "Nazwa").Enabled);
-			Wybierz(ekran, "Typ", "JB");
-			Pole(ekran, "REGON").Text = "990009993";
+			Assert.False(TestServer.Pole(ekran, "Nazwa").Enabled);
+			TestServer.Wybierz(ekran, "Typ", "JB");
+			TestServer.Pole(ekran, "REGON").Text = "990009993";
 			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
 			Assert.Equal("Brak REGON numer '990009993' w GUS\n", _komunikaty);
-			Assert.Equal("", Pole(ekran, "REGON").Text);
+			Assert.Equal("", TestServer.Pole(ekran, "REGON").Text);
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Contains("Podaj nazwę", Bledy(jednostka));
-			Assert.Null(Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID));
+			Assert.Null(TestServer.Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID));
 
-			Pole(ekran, "REGON").Text = "990001010";
+			TestServer.Pole(ekran, "REGON").Text = "990001010";
 			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
-			Assert.Equal("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", Pole(ekran, "Nazwa").Text);
-			Assert.Equal("05-900", Pole(ekran, "Kod pocztowy").Text);
+			Assert.Equal("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", TestServer.Pole(ekran, "Nazwa").Text);
+			Assert.Equal("05-900", TestServer.Pole(ekran, "Kod pocztowy").Text);
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(Bledy(jednostka));
-			Assert.Equal("9990001019", Wartosc("SELECT jst_NIP FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID));
-			Assert.Equal("ul. Szkolna 12", Wartosc("SELECT jst_AdrUlica FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID));
+			Assert.Equal("9990001019", TestServer.Wartosc("SELECT jst_NIP FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID));
+			Assert.Equal("ul. Szkolna 12", TestServer.Wartosc("SELECT jst_AdrUlica FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID));
 
 			Control panel = TestServer.Potomne(_okno).Single(c => c is global::Bestia.ContextNavigator);
 			Assert.Contains("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", TestServer.Kontrolka<Velletec.Library.Grid.Grid>(panel, "_uiJstGrid").GetRows()
@@ -208,10 +178,10 @@ namespace Bestia.Tests.Widok
 		public void Paragrafy_wydatkowe_rozporzadzenia_w_projekcie_zapisuja_sie_a_symbol_nie_z_trzech_znakow_nie()
 		{
 			Control rozporzadzenie = Dodaj(Otworz("Klasyfikacja", "Rozporządzenia"));
-			Pole(rozporzadzenie, "Dziennik ustaw").Text = "Dz.U. 2026 poz. 10";
-			Pole(rozporzadzenie, "Data podjęcia").Text = "2026-01-15";
-			Pole(rozporzadzenie, "Data wejścia").Text = "2026-02-01";
-			Wybierz(rozporzadzenie, "Status", "Projekt");
+			TestServer.Pole(rozporzadzenie, "Dziennik ustaw").Text = "Dz.U. 2026 poz. 10";
+			TestServer.Pole(rozporzadzenie, "Data podjęcia").Text = "2026-01-15";
+			TestServer.Pole(rozporzadzenie, "Data wejścia").Text = "2026-02-01";
+			TestServer.Wybierz(rozporzadzenie, "Status", "Projekt");
 			Polecenie(rozporzadzenie, "_uiZapisziZamknij");
 
 			Control lista = Otworz("Klasyfikacja/Paragrafy wydatkowe", "Paragrafy wydatkowe");
@@ -221,24 +191,24 @@ namespace Bestia.Tests.Widok
 			{
 				Control ekran = Dodaj(lista);
 				Paragraf paragraf = Assert.IsType<Paragraf>(((BestiaSzczegolyContentUI)ekran).Element);
-				Wybierz(ekran, "Rozporządzenie", "Dz.U. 2026 poz. 10");
-				Pole(ekran, "Symbol").Text = paragrafy[i][0];
-				Pole(ekran, "Tekst").Text = paragrafy[i][2];
+				TestServer.Wybierz(ekran, "Rozporządzenie", "Dz.U. 2026 poz. 10");
+				TestServer.Pole(ekran, "Symbol").Text = paragrafy[i][0];
+				TestServer.Pole(ekran, "Tekst").Text = paragrafy[i][2];
 				Polecenie(ekran, "_uiZapisz");
 				if (paragrafy[i][0] != paragrafy[i][1])
 				{
 					Assert.Equal(new[] { "Symbol powinien mieć 3 znaki" }, Bledy(paragraf));
-					Assert.Null(Wartosc("SELECT par_Symbol FROM ad_Paragraf WHERE par_ID = @id", paragraf.ID));
-					Pole(ekran, "Symbol").Text = paragrafy[i][1];
+					Assert.Null(TestServer.Wartosc("SELECT par_Symbol FROM ad_Paragraf WHERE par_ID = @id", paragraf.ID));
+					TestServer.Pole(ekran, "Symbol").Text = paragrafy[i][1];
 					Polecenie(ekran, "_uiZapisz");
 				}
 				zapisane[i] = paragraf.ID;
 			}
 			foreach (int i in new[] { 0, 1 })
 			{
-				Assert.Equal(paragrafy[i][1], Wartosc("SELECT par_Symbol FROM ad_Paragraf WHERE par_ID = @id", zapisane[i]));
-				Assert.Equal("Dz.U. 2026 poz. 10", Wartosc("SELECT rozp_DziennikUstaw FROM ad_Paragraf INNER JOIN ad_Rozporzadzenie ON rozp_ID = par_rozp_ID WHERE par_ID = @id", zapisane[i]));
-				Assert.Equal(Paragraf.GuidTypuWydatkowego, Wartosc("SELECT par_Typ_slo_ID FROM ad_Paragraf WHERE par_ID = @id", zapisane[i]));
+				Assert.Equal(paragrafy[i][1], TestServer.Wartosc("SELECT par_Symbol FROM ad_Paragraf WHERE par_ID = @id", zapisane[i]));
+				Assert.Equal("Dz.U. 2026 poz. 10", TestServer.Wartosc("SELECT rozp_DziennikUstaw FROM ad_Paragraf INNER JOIN ad_Rozporzadzenie ON rozp_ID = par_rozp_ID WHERE par_ID = @id", zapisane[i]));
+				Assert.Equal(Paragraf.GuidTypuWydatkowego, TestServer.Wartosc("SELECT par_Typ_slo_ID FROM ad_Paragraf WHERE par_ID = @id", zapisane[i]));
 			}
 		}
 
@@ -253,8 +223,8 @@ namespace Bestia.Tests.Widok
 		{
 			Control ekran = Otworz("Słowniki/Uzytkownika", "Nowy");
 			MetaSlownik slownik = Assert.IsType<MetaSlownik>(((BestiaSzczegolyContentUI)ekran).Element);
-			Pole(ekran, "Kod").Text = "rodzajeInwestycji";
-			Pole(ekran, "Nazwa").Text = "Rodzaje inwestycji";
+			TestServer.Pole(ekran, "Kod").Text = "rodzajeInwestycji";
+			TestServer.Pole(ekran, "Nazwa").Text = "Rodzaje inwestycji";
 			Polecenie(ekran, "_uiZapisz");
 			TabPage zakladkaSlownika = _zakladki.SelectedTab;
 			foreach (string[] pozycja in new[] { new[] { "DR", "Drogi" }, new[] { "SZ", "Szkoły" } })
@@ -262,9 +232,9 @@ namespace Bestia.Tests.Widok
 				Polecenie(ekran, "_uiPolecenie,DodajPozycje");
 				Control ekranPozycji = Ekran;
 				Assert.IsType<PozycjaSlownika>(((BestiaSzczegolyContentUI)ekranPozycji).Element);
-				Pole(ekranPozycji, "Kod").Text = pozycja[0];
-				Pole(ekranPozycji, "Nazwa").Text = pozycja[1];
-				((DateTimePicker)Pole(ekranPozycji, "Data od")).Value = new DateTime(2026, 1, 1);
+				TestServer.Pole(ekranPozycji, "Kod").Text = pozycja[0];
+				TestServer.Pole(ekranPozycji, "Nazwa").Text = pozycja[1];
+				((DateTimePicker)TestServer.Pole(ekranPozycji, "Data od")).Value = new DateTime(2026, 1, 1);
 				Polecenie(ekranPozycji, "_uiZapisziZamknij");
 				_zakladki.SelectedTab = zakladkaSlownika;
 				Application.DoEvents();
@@ -273,21 +243,21 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(new[] { "Drogi", "Szkoły" }, tabela.Rows.Cast<DataGridViewRow>().Select(w => (string)w.Cells["slo_Nazwa"].Value).OrderBy(n => n));
 			Assert.Equal(new[] { "Drogi", "Szkoły" }, SlownikHelper.GetInstance(DateTime.Today).PodajSlownik(slownik.ID).Cast<DataRowView>().Select(w => (string)w["slo_Nazwa"]).OrderBy(n => n));
 			Assert.Equal(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typySlownikow, "Uzytkownika"),
-				Wartosc("SELECT mslo_TypSlownika_slo_ID FROM ad_MetaSlownik WHERE mslo_ID = @id", slownik.ID));
+				TestServer.Wartosc("SELECT mslo_TypSlownika_slo_ID FROM ad_MetaSlownik WHERE mslo_ID = @id", slownik.ID));
 
-			((CheckBox)Pole(ekran, "Dodawanie dozwolone")).Checked = false;
+			((CheckBox)TestServer.Pole(ekran, "Dodawanie dozwolone")).Checked = false;
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Equal("Dodawanie zabronione", Assert.ThrowsAny<Exception>(() => Polecenie(ekran, "_uiPolecenie,DodajPozycje")).Message);
 
 			Control ekranUpowaznienia = Dodaj(Otworz("Słowniki/Słownik upoważnień", "Lista pozycji ", "Uchwały"));
 			global::Model.Uchwaly.Upowaznienie upowaznienie = Assert.IsType<global::Model.Uchwaly.Upowaznienie>(((BestiaSzczegolyContentUI)ekranUpowaznienia).Element);
-			Pole(ekranUpowaznienia, "Nazwa").Text = "Rodzaj inwestycji objętej limitem";
-			Wybierz(ekranUpowaznienia, "Typ danych", "SlownikPozycji");
+			TestServer.Pole(ekranUpowaznienia, "Nazwa").Text = "Rodzaj inwestycji objętej limitem";
+			TestServer.Wybierz(ekranUpowaznienia, "Typ danych", "SlownikPozycji");
 			Polecenie(ekranUpowaznienia, "_uiZapisz");
 			Assert.Equal(new[] { "Dla tego typu danych należy wybrać słownik" }, Bledy(upowaznienie));
-			Wybierz(ekranUpowaznienia, "Słownik", "Rodzaje inwestycji");
+			TestServer.Wybierz(ekranUpowaznienia, "Słownik", "Rodzaje inwestycji");
 			Polecenie(ekranUpowaznienia, "_uiZapisz");
-			Assert.Equal(slownik.ID, Wartosc("SELECT crs_mslo_ID FROM uch_czRegulacyjnaSlownik WHERE crs_ID = @id", upowaznienie.ID));
+			Assert.Equal(slownik.ID, TestServer.Wartosc("SELECT crs_mslo_ID FROM uch_czRegulacyjnaSlownik WHERE crs_ID = @id", upowaznienie.ID));
 
 			// Część regulacyjna uchwały (układ i dokument zapisane przez model jak w ZalacznikiUchwalyTests): wartość upoważnienia
 			// wybiera się z pozycji słownika.
@@ -324,7 +294,7 @@ namespace Bestia.Tests.Widok
 			wartosci.SelectedIndex = wartosci.FindStringExact("Szkoły");
 			siatka.UpdateData();
 			Polecenie(ekranCzesci, "_uiZapisz");
-			Assert.Equal("Szkoły", Wartosc("SELECT czr_Wartosc FROM uch_czRegulacyjna WHERE czr_pl_ID = @id", dokument.ID));
+			Assert.Equal("Szkoły", TestServer.Wartosc("SELECT czr_Wartosc FROM uch_czRegulacyjna WHERE czr_pl_ID = @id", dokument.ID));
 		}
 
 		/// <summary>
@@ -336,10 +306,10 @@ namespace Bestia.Tests.Widok
 		{
 			Control ekran = Otworz("Słowniki/Programy inwestycyjne", "Dodaj program inwestycyjny", "Uchwały");
 			global::Model.Uchwaly.ProgramInwestycyjny program = Assert.IsType<global::Model.Uchwaly.ProgramInwestycyjny>(((BestiaSzczegolyContentUI)ekran).Element);
-			Assert.Equal("Gmina testowa", Pole(ekran, "Jednostka").Text);
-			Pole(ekran, "Nazwa").Text = "Drogi gminne";
+			Assert.Equal("Gmina testowa", TestServer.Pole(ekran, "Jednostka").Text);
+			TestServer.Pole(ekran, "Nazwa").Text = "Drogi gminne";
 			Polecenie(ekran, "_uiZapisz");
-			Assert.Equal(_jst, Wartosc("SELECT pro_jst_ConstID FROM uch_Program WHERE pro_ID = @id", program.ID));
+			Assert.Equal(_jst, TestServer.Wartosc("SELECT pro_jst_ConstID FROM uch_Program WHERE pro_ID = @id", program.ID));
 		}
 	}
 }

@@ -64,14 +64,6 @@ namespace Bestia.Tests.Widok
 			_okno.Show();
 		}
 
-		private static void Sql(string sql, params object[] parametry)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			for (int i = 0; i < parametry.Length; i += 2)
-				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
-			cmd.ExecuteNonQuery();
-		}
-
 		private TabControl Zakladki
 		{
 			get { return _okno.Controls.OfType<TabControl>().Single(); }
@@ -120,21 +112,10 @@ namespace Bestia.Tests.Widok
 			return Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM " + tabela, AbstractMSSQLWrapper.Connection).ExecuteScalar());
 		}
 
-		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
-		{
-			foreach (ToolStripItem pozycja in pozycje)
-			{
-				yield return pozycja;
-				if (pozycja is ToolStripDropDownItem menu)
-					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
-						yield return podrzedna;
-			}
-		}
-
 		private static void Polecenie(Control ekran, string klucz)
 		{
 			ekran.Controls.Cast<Control>().SelectMany(c => c is ToolStrip ? new[] { c } : c.Controls.OfType<ToolStrip>().Cast<Control>())
-				.Cast<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+				.Cast<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
 			Application.DoEvents();
 		}
 
@@ -193,7 +174,7 @@ namespace Bestia.Tests.Widok
 		{
 			Zaloguj(Licencja.TypJednostkiEnum.RIO, "RDW", new RioFactory());
 			TestUslugi.Ustaw();
-			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Regon, jst_JednostkaNadrzedna_jst_ID, jst_DataOd)
+			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Regon, jst_JednostkaNadrzedna_jst_ID, jst_DataOd)
 				VALUES (NEWID(), NEWID(), N'Szkoła', N'990001010', @jst, '20000101')", "@jst", _jednostka);
 			List<string> okna = new List<string>();
 			_odpowiedz = delegate(Form f)
@@ -219,14 +200,14 @@ namespace Bestia.Tests.Widok
 		public void Rejestr_pism_i_jednostki_podlegle_otwieraja_sie_z_drzewka_w_ekranie_listy()
 		{
 			Zaloguj(Licencja.TypJednostkiEnum.JST, "G", new JstFactory());
-			Sql(@"INSERT INTO ad_RejestrPism (rej_ID, rej_DataOtrzymania, rej_NazwaPaczki) VALUES (@rej, '20260105', N'Paczka RIO')
+			TestServer.Sql(@"INSERT INTO ad_RejestrPism (rej_ID, rej_DataOtrzymania, rej_NazwaPaczki) VALUES (@rej, '20260105', N'Paczka RIO')
 				INSERT INTO ad_Pisma (pis_ID, pis_rej_ID, pis_Nazwa) VALUES (NEWID(), @rej, N'Pismo.pdf')", "@rej", Guid.NewGuid());
 			BestiaListContentUI pisma = (BestiaListContentUI)Otworz("Administracja", "Rejestr Pism");
 			Assert.Equal("Pismo.pdf", Assert.Single(pisma.Lista.Tabela.Rows.Cast<DataRow>())["pis_Nazwa"]);
 
 			Zaloguj(Licencja.TypJednostkiEnum.RIO, "RDW", new RioFactory());
 			Guid gmina = Guid.NewGuid();
-			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_Aktywna, jst_DataOd)
+			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_Aktywna, jst_DataOd)
 					SELECT @gmina, @gmina, N'Gmina nadzorowana', typ.slo_ID, odb.slo_ID, 1, '20000101' FROM ad_Slownik typ, ad_Slownik odb
 					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow')
@@ -244,7 +225,7 @@ namespace Bestia.Tests.Widok
 		{
 			Zaloguj(Licencja.TypJednostkiEnum.JST, "G", new JstFactory());
 			Guid czs = Guid.NewGuid(), cre = Guid.NewGuid(), sur = Guid.NewGuid(), rez = Guid.NewGuid();
-			Sql(@"UPDATE ad_Jednostka SET jst_KodGUS = '0201011' WHERE jst_ID = @jst
+			TestServer.Sql(@"UPDATE ad_Jednostka SET jst_KodGUS = '0201011' WHERE jst_ID = @jst
 				INSERT INTO sub_RezerwaDefinicja (rez_ID, rez_NazwaRezerwy) VALUES (@rez, N'Część oświatowa')
 				INSERT INTO sub_CzescSubwencjiDefinicja (czs_ID) VALUES (@czs)
 				INSERT INTO sub_SubwencjaRezerwa (sre_ID, sre_rez_ID, sre_czs_ID) VALUES (NEWID(), @rez, @czs)

@@ -69,11 +69,6 @@ namespace Bestia.Tests.Widok
 			return _zakladki.SelectedTab.Controls[0];
 		}
 
-		private static GridEX Siatka(Control ekran)
-		{
-			return (GridEX)ekran.Controls.Find("uiGrid", true)[0];
-		}
-
 		[Fact]
 		public void MF_okno_ma_tytul_edycji()
 		{
@@ -129,7 +124,7 @@ namespace Bestia.Tests.Widok
 						((IButtonControl)ekran.Controls.Find("uiDodajButton", true)[0]).PerformClick();
 						Application.DoEvents();
 					}
-					Assert.Equal(new[] { rok + 1, rok }, Siatka(ekran).GetRows().Select(r => Convert.ToInt32(((System.Data.DataRowView)r.DataRow).Row[1])));
+					Assert.Equal(new[] { rok + 1, rok }, TestServer.Siatka(ekran).GetRows().Select(r => Convert.ToInt32(((System.Data.DataRowView)r.DataRow).Row[1])));
 				}
 			}
 			finally

@@ -53,23 +53,10 @@ namespace Bestia.Tests.Widok
 			return _okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
 		}
 
-		private static Control Pole(Control ekran, string etykieta)
-		{
-			Label l = TestServer.Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
-			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
-		}
-
 		private static void Zapisz(Control ekran)
 		{
 			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(p => p.Name == "_uiZapisz").PerformClick();
 			Application.DoEvents();
-		}
-
-		private static object Wartosc(string sql, Guid id)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@id", id);
-			return cmd.ExecuteScalar();
 		}
 
 		/// <summary>Druga jednostka zaznaczona na liście wyboru jednostek (jednostki licencji na niej nie ma).</summary>
@@ -93,18 +80,18 @@ namespace Bestia.Tests.Widok
 		{
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Otworz("Grupowania jednostek", "Dodaj grupowanie"));
 			Grupowanie grupowanie = Assert.IsType<Grupowanie>(ekran.Element);
-			ComboBox typ = (ComboBox)Pole(ekran, "Typ");
+			ComboBox typ = (ComboBox)TestServer.Pole(ekran, "Typ");
 			Assert.Equal("Statyczne", typ.Text);
 			Zapisz(ekran);
 			Assert.Contains(grupowanie.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Podaj nazwę grupowania");
-			Assert.Null(Wartosc("SELECT gjd_Nazwa FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
+			Assert.Null(TestServer.Wartosc("SELECT gjd_Nazwa FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
 
-			Pole(ekran, "Nazwa").Text = "Gminy wiejskie";
+			TestServer.Pole(ekran, "Nazwa").Text = "Gminy wiejskie";
 			typ.SelectedIndex = typ.FindStringExact("Dynamiczne");
 			Zapisz(ekran);
-			Assert.Equal("Gminy wiejskie", Wartosc("SELECT gjd_Nazwa FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
+			Assert.Equal("Gminy wiejskie", TestServer.Wartosc("SELECT gjd_Nazwa FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
 			Assert.Equal(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyGrupowan, "Dynamiczne"),
-				Wartosc("SELECT gjd_Typ_slo_ID FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
+				TestServer.Wartosc("SELECT gjd_Typ_slo_ID FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
 		}
 
 		[Fact]
@@ -112,20 +99,20 @@ namespace Bestia.Tests.Widok
 		{
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Otworz("Warianty", "Dodaj wariant", "Analiza"));
 			global::Model.Analiza.Wariant wariant = Assert.IsType<global::Model.Analiza.Wariant>(ekran.Element);
-			ComboBox typ = (ComboBox)Pole(ekran, "Typ"), grupa = (ComboBox)Pole(ekran, "Grupa");
+			ComboBox typ = (ComboBox)TestServer.Pole(ekran, "Typ"), grupa = (ComboBox)TestServer.Pole(ekran, "Grupa");
 			typ.SelectedIndex = typ.FindStringExact("Podstawowy");
 			grupa.SelectedIndex = grupa.FindStringExact("Ogólna");
-			Pole(ekran, "Symulacja").Text = "Prognoza";
-			Pole(ekran, "Algorytm").Text = "return 1;";
+			TestServer.Pole(ekran, "Symulacja").Text = "Prognoza";
+			TestServer.Pole(ekran, "Algorytm").Text = "return 1;";
 			Zapisz(ekran);
 			Assert.Contains(wariant.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Podaj nazwę");
-			Assert.Null(Wartosc("SELECT war_Nazwa FROM ma_Wariant WHERE war_ID = @id", wariant.ID));
+			Assert.Null(TestServer.Wartosc("SELECT war_Nazwa FROM ma_Wariant WHERE war_ID = @id", wariant.ID));
 
-			Pole(ekran, "Nazwa").Text = "Wariant podstawowy";
+			TestServer.Pole(ekran, "Nazwa").Text = "Wariant podstawowy";
 			Zapisz(ekran);
-			Assert.Equal("Wariant podstawowy", Wartosc("SELECT war_Nazwa FROM ma_Wariant WHERE war_ID = @id", wariant.ID));
+			Assert.Equal("Wariant podstawowy", TestServer.Wartosc("SELECT war_Nazwa FROM ma_Wariant WHERE war_ID = @id", wariant.ID));
 			Assert.Equal(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.grupyWariantow, "Ogólna"),
-				Wartosc("SELECT war_Grupa_slo_ID FROM ma_Wariant WHERE war_ID = @id", wariant.ID));
+				TestServer.Wartosc("SELECT war_Grupa_slo_ID FROM ma_Wariant WHERE war_ID = @id", wariant.ID));
 		}
 
 		[Fact]
@@ -134,16 +121,16 @@ namespace Bestia.Tests.Widok
 			Guid gmina = Gmina("Gmina sąsiednia");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Otworz("Słowniki/Programy inwestycyjne", "Dodaj program inwestycyjny", "Uchwały"));
 			global::Model.Uchwaly.ProgramInwestycyjny program = Assert.IsType<global::Model.Uchwaly.ProgramInwestycyjny>(ekran.Element);
-			ComboBox jednostka = (ComboBox)Pole(ekran, "Jednostka");
+			ComboBox jednostka = (ComboBox)TestServer.Pole(ekran, "Jednostka");
 			jednostka.SelectedIndex = jednostka.FindStringExact("Gmina sąsiednia");
 			Zapisz(ekran);
 			Assert.Contains(program.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Podaj nazwę");
-			Assert.Null(Wartosc("SELECT pro_Nazwa FROM uch_Program WHERE pro_ID = @id", program.ID));
+			Assert.Null(TestServer.Wartosc("SELECT pro_Nazwa FROM uch_Program WHERE pro_ID = @id", program.ID));
 
-			Pole(ekran, "Nazwa").Text = "Drogi gminne";
+			TestServer.Pole(ekran, "Nazwa").Text = "Drogi gminne";
 			Zapisz(ekran);
-			Assert.Equal("Drogi gminne", Wartosc("SELECT pro_Nazwa FROM uch_Program WHERE pro_ID = @id", program.ID));
-			Assert.Equal(gmina, Wartosc("SELECT pro_jst_ConstID FROM uch_Program WHERE pro_ID = @id", program.ID));
+			Assert.Equal("Drogi gminne", TestServer.Wartosc("SELECT pro_Nazwa FROM uch_Program WHERE pro_ID = @id", program.ID));
+			Assert.Equal(gmina, TestServer.Wartosc("SELECT pro_jst_ConstID FROM uch_Program WHERE pro_ID = @id", program.ID));
 		}
 
 		[Fact]
@@ -160,19 +147,19 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(_okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0]);
 			Cecha cecha = Assert.IsType<Cecha>(ekran.Element);
-			ComboBox jednostka = (ComboBox)Pole(ekran, "Jednostka"), rodzaj = (ComboBox)Pole(ekran, "Definicja");
+			ComboBox jednostka = (ComboBox)TestServer.Pole(ekran, "Jednostka"), rodzaj = (ComboBox)TestServer.Pole(ekran, "Definicja");
 			jednostka.SelectedIndex = jednostka.FindStringExact("Gmina sąsiednia");
 			rodzaj.SelectedIndex = rodzaj.FindStringExact("Liczba mieszkańców");
-			Pole(ekran, "Stan na").Text = Pole(ekran, "Data od").Text = "2026-01-01";
-			Pole(ekran, "Wartość").Text = "dużo";
+			TestServer.Pole(ekran, "Stan na").Text = TestServer.Pole(ekran, "Data od").Text = "2026-01-01";
+			TestServer.Pole(ekran, "Wartość").Text = "dużo";
 			Zapisz(ekran);
 			Assert.Contains(cecha.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Format wartości nie jest zgodny z definicją");
-			Assert.Null(Wartosc("SELECT cjst_jst_ConstID FROM ad_CechaJst WHERE cjst_ID = @id", cecha.ID));
+			Assert.Null(TestServer.Wartosc("SELECT cjst_jst_ConstID FROM ad_CechaJst WHERE cjst_ID = @id", cecha.ID));
 
-			Pole(ekran, "Wartość").Text = "1200";
+			TestServer.Pole(ekran, "Wartość").Text = "1200";
 			Zapisz(ekran);
-			Assert.Equal(gmina, Wartosc("SELECT cjst_jst_ConstID FROM ad_CechaJst WHERE cjst_ID = @id", cecha.ID));
-			Assert.Equal(1200m, Wartosc("SELECT cjst_WartoscNumeryczna FROM ad_CechaJst WHERE cjst_ID = @id", cecha.ID));
+			Assert.Equal(gmina, TestServer.Wartosc("SELECT cjst_jst_ConstID FROM ad_CechaJst WHERE cjst_ID = @id", cecha.ID));
+			Assert.Equal(1200m, TestServer.Wartosc("SELECT cjst_WartoscNumeryczna FROM ad_CechaJst WHERE cjst_ID = @id", cecha.ID));
 		}
 
 		/// <summary>Prawo zaznaczone w tabeli praw nowej roli ("Prawa" ekranu roli) ma jej członek po zalogowaniu.</summary>

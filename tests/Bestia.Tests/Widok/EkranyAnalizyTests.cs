@@ -52,28 +52,13 @@ namespace Bestia.Tests.Widok
 		private static Guid Jednostka(string nazwa, long atrybut)
 		{
 			Guid jst = Guid.NewGuid();
-			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_Atrybut, jst_DataOd)
+			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_Atrybut, jst_DataOd)
 					VALUES (@jst, @jst, @nazwa, @typ, @odbiorca, @atrybut, '20000101')
 				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, @nazwa, 0)",
 				"@jst", jst, "@nazwa", nazwa, "@atrybut", atrybut,
 				"@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyJst, "G"),
 				"@odbiorca", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "JST"));
 			return jst;
-		}
-
-		private static void Sql(string sql, params object[] parametry)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			for (int i = 0; i < parametry.Length; i += 2)
-				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
-			cmd.ExecuteNonQuery();
-		}
-
-		private static object Wartosc(string sql, Guid id)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@id", id);
-			return cmd.ExecuteScalar();
 		}
 
 		/// <summary>Ekran otwarty pozycją menu pozycji drzewka modułu.</summary>
@@ -113,7 +98,7 @@ namespace Bestia.Tests.Widok
 		{
 			Zaloguj("bestia_ekran_wyliczenie");
 			Guid wsd = Guid.NewGuid(), grupa = Guid.NewGuid(), niski = Guid.NewGuid(), wysoki = Guid.NewGuid();
-			Sql(@"INSERT INTO ma_WskaznikDefinicja (wsd_ID, wsd_ConstID, wsd_Kod, wsd_Nazwa, wsd_Algorytm, wsd_Grupa_slo_ID, wsd_RokOd, wsd_KwartalOd, wsd_Wersja)
+			TestServer.Sql(@"INSERT INTO ma_WskaznikDefinicja (wsd_ID, wsd_ConstID, wsd_Kod, wsd_Nazwa, wsd_Algorytm, wsd_Grupa_slo_ID, wsd_RokOd, wsd_KwartalOd, wsd_Wersja)
 					VALUES (@wsd, @wsd, N'KW10', N'Kwartał razy dziesięć', N'return Kwartal * 10m;', @grupaWsk, 2020, 1, 0)
 				INSERT INTO ma_PrzedzialDefinicja (pwd_ID, pwd_wsd_ID, pwd_Nazwa, pwd_Kolor, pwd_Kolejnosc) VALUES (@niski, @wsd, N'Niski', -65536, 1)
 				INSERT INTO ma_PrzedzialDefinicja (pwd_ID, pwd_wsd_ID, pwd_Nazwa, pwd_Kolor, pwd_Kolejnosc) VALUES (@wysoki, @wsd, N'Wysoki', -16744448, 2)
@@ -136,7 +121,7 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(new[] { "Podaj nazwę", "Wylicz wartości wskaźnika" }, wyliczenie.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
 			ErrorProvider bledy = (ErrorProvider)typeof(BestiaDetailedContent).GetField("_uiErrorProvider", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(ekran);
 			Assert.Equal("Podaj nazwę", bledy.GetError(Kontrolki<TextBox>(ekran)[0]));
-			Assert.Null(Wartosc("SELECT wsw_Nazwa FROM ma_WskaznikWyliczenie WHERE wsw_ID = @id", wyliczenie.ID));
+			Assert.Null(TestServer.Wartosc("SELECT wsw_Nazwa FROM ma_WskaznikWyliczenie WHERE wsw_ID = @id", wyliczenie.ID));
 
 			Polecenie(ekran, "_uiWylicz");
 			DataGridView wyniki = Kontrolki<DataGridView>(ekran).Single();
@@ -161,7 +146,7 @@ namespace Bestia.Tests.Widok
 		public void Historycznosc_z_drzewka_pokazuje_zmiany_uzytkownikow_i_praw()
 		{
 			Zaloguj("bestia_ekran_historycznosc");
-			Sql("UPDATE AppUser SET usr_Description = N'Opis po zmianie' WHERE usr_Login = N'sysadmin'");
+			TestServer.Sql("UPDATE AppUser SET usr_Description = N'Opis po zmianie' WHERE usr_Login = N'sysadmin'");
 
 			Control ekran = Assert.IsType<global::Widok.Administracja.HistorycznoscContent>(Otworz("Administracja", "Historyczność", "Historyczność"));
 			ComboBox[] listy = Kontrolki<ComboBox>(ekran);

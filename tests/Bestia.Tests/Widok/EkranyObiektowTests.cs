@@ -61,13 +61,6 @@ namespace Bestia.Tests.Widok
 			return jst;
 		}
 
-		private static object Wartosc(string sql, Guid id)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@id", id);
-			return cmd.ExecuteScalar();
-		}
-
 		/// <summary>Ekran obiektu otwarty przeglądarką programu w zakładce okna.</summary>
 		private static Control Otworz(AbstractMainForm okno, object obiekt)
 		{
@@ -99,8 +92,8 @@ namespace Bestia.Tests.Widok
 				TestServer.Kontrolka<CheckBox>(ekran, "uiCheckBoxWysylkaDoGUS").Checked = true;
 				Zapisz(ekran);
 			}
-			Assert.Equal(true, Wartosc("SELECT sr_WysylkaDoGus FROM ad_SprawozdanieRok WHERE sr_ID = @id", rok.ID));
-			Assert.Equal(DBNull.Value, Wartosc("SELECT sr_RokDo FROM ad_SprawozdanieRok WHERE sr_ID = @id", rok.ID));
+			Assert.Equal(true, TestServer.Wartosc("SELECT sr_WysylkaDoGus FROM ad_SprawozdanieRok WHERE sr_ID = @id", rok.ID));
+			Assert.Equal(DBNull.Value, TestServer.Wartosc("SELECT sr_RokDo FROM ad_SprawozdanieRok WHERE sr_ID = @id", rok.ID));
 		}
 
 		[Fact]
@@ -125,7 +118,7 @@ namespace Bestia.Tests.Widok
 				potwierdzone.Checked = true;
 				Zapisz(ekran);
 			}
-			Assert.Equal(true, Wartosc("SELECT spr_Potwierdzone FROM sb_Sprawozdanie WHERE spr_ID = @id", rb.ID));
+			Assert.Equal(true, TestServer.Wartosc("SELECT spr_Potwierdzone FROM sb_Sprawozdanie WHERE spr_ID = @id", rb.ID));
 		}
 
 		/// <summary>
@@ -159,7 +152,7 @@ namespace Bestia.Tests.Widok
 				nawigator.PodajMenu(nawigator.PodajPozycje(kwartal)).Items.Cast<ToolStripItem>().Single(p => p.Text == "Uzupełnij sprawozdania").PerformClick();
 				Application.DoEvents();
 
-				rb27s = Wartosc(@"SELECT spr_ID FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_TypSprawozdania_slo_ID
+				rb27s = TestServer.Wartosc(@"SELECT spr_ID FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_TypSprawozdania_slo_ID
 					WHERE slo_Kod = 'Rb-27s' AND spr_Jednostkowe = 1 AND spr_jst_ID = @id", _gmina);
 				Control lista = zakladki.SelectedTab.Controls[0];
 				Janus.Windows.GridEX.GridEX siatka = TestServer.Potomne(lista).OfType<Janus.Windows.GridEX.GridEX>().Single();
@@ -171,7 +164,7 @@ namespace Bestia.Tests.Widok
 				TestServer.Kontrolka<CheckBox>(ekran, "_uiPotwierdzoneCheckBox").Checked = true;
 				Zapisz(ekran);
 			}
-			Assert.Equal(true, Wartosc("SELECT spr_Potwierdzone FROM sb_Sprawozdanie WHERE spr_ID = @id", (Guid)rb27s));
+			Assert.Equal(true, TestServer.Wartosc("SELECT spr_Potwierdzone FROM sb_Sprawozdanie WHERE spr_ID = @id", (Guid)rb27s));
 		}
 
 		[Fact]
@@ -200,7 +193,7 @@ namespace Bestia.Tests.Widok
 				dzial.SelectedIndex = 0;
 				Zapisz(ekran);
 			}
-			Assert.Equal("010", Wartosc("SELECT roz_SymbolDzialu FROM ad_Rozdzial WHERE roz_ID = @id", rozdzial.ID));
+			Assert.Equal("010", TestServer.Wartosc("SELECT roz_SymbolDzialu FROM ad_Rozdzial WHERE roz_ID = @id", rozdzial.ID));
 		}
 
 		[Fact]
@@ -220,8 +213,8 @@ namespace Bestia.Tests.Widok
 				TestServer.Kontrolka<Control>(ekran, "uiNumerTxt").Text = "XII/12/2025";
 				Zapisz(ekran);
 			}
-			Assert.Equal(_gmina, Wartosc("SELECT pl_jstConstID FROM uch_Plan WHERE pl_ID = @id", dokument.ID));
-			Assert.Equal("XII/12/2025", Wartosc("SELECT pl_Numer FROM uch_Plan WHERE pl_ID = @id", dokument.ID));
+			Assert.Equal(_gmina, TestServer.Wartosc("SELECT pl_jstConstID FROM uch_Plan WHERE pl_ID = @id", dokument.ID));
+			Assert.Equal("XII/12/2025", TestServer.Wartosc("SELECT pl_Numer FROM uch_Plan WHERE pl_ID = @id", dokument.ID));
 		}
 		/// <summary>
 		/// Raport narzędzia raportowego przypisany na ekranie widoku obiektu (Administracja / Widoki obiektów / Uchwaly /

@@ -41,13 +41,6 @@ namespace Bestia.Tests.Widok
 			return jst;
 		}
 
-		private static object Wartosc(string sql, Guid id)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@id", id);
-			return cmd.ExecuteScalar();
-		}
-
 		/// <summary>Sprawozdanie typu wygenerowane dla jednostki w okresie.</summary>
 		private static Sprawozdanie Wygenerowane(Guid okres, string typ, Guid jst)
 		{
@@ -127,7 +120,7 @@ namespace Bestia.Tests.Widok
 				Assert.IsType<global::Widok.Sprawozdania.Rb28sContent_6>(ekranRb28s);
 				TestServer.Kontrolka<CheckBox>(ekranRb28s, "_uiGrupyParagrafowCheckBox").CheckState = CheckState.Checked;
 				Zapisz(ekranRb28s);
-				Assert.Equal(true, Wartosc("SELECT spr_DostepneGrupyParagrafow FROM sb_Sprawozdanie WHERE spr_ID = @id", rb28s.ID));
+				Assert.Equal(true, TestServer.Wartosc("SELECT spr_DostepneGrupyParagrafow FROM sb_Sprawozdanie WHERE spr_ID = @id", rb28s.ID));
 
 				SprawozdanieParameters parametry = new SprawozdanieParameters { Okres_ID = okres.ID, Jst_ID = gmina, CzySprawozdanieJednostkowe = true };
 				Control rb34s = Otworz(okno, Sprawozdanie.DzialajNaSprawozdaniu(new DateTime(2024, 12, 31), Guid.NewGuid(), parametry,
@@ -135,8 +128,8 @@ namespace Bestia.Tests.Widok
 				Assert.IsType<global::Widok.Sprawozdania.Rb34sContent_2>(rb34s);
 				Assert.Equal("Rb-34s_WydatkiPozycje", Tabela(TestServer.Kontrolka<Grid>(rb34s, "_uiB1Grid")));
 			}
-			Assert.Equal(17m, Wartosc("SELECT rbuzsw_PLZ FROM sb_RbUZsw WHERE rbuzsw_ID = @id", a1));
-			Assert.Equal(17m, Wartosc("SELECT a.rbuzsw_O FROM sb_RbUZsw a INNER JOIN sb_RbUZsw a1 ON a1.rbuzsw_spr_ID = a.rbuzsw_spr_ID INNER JOIN ad_SprawozdanieWiersz ON sw_ID = a.rbuzsw_sw_ID WHERE a1.rbuzsw_ID = @id AND sw_Symbol = 'A'", a1));
+			Assert.Equal(17m, TestServer.Wartosc("SELECT rbuzsw_PLZ FROM sb_RbUZsw WHERE rbuzsw_ID = @id", a1));
+			Assert.Equal(17m, TestServer.Wartosc("SELECT a.rbuzsw_O FROM sb_RbUZsw a INNER JOIN sb_RbUZsw a1 ON a1.rbuzsw_spr_ID = a.rbuzsw_spr_ID INNER JOIN ad_SprawozdanieWiersz ON sw_ID = a.rbuzsw_sw_ID WHERE a1.rbuzsw_ID = @id AND sw_Symbol = 'A'", a1));
 		}
 	}
 }

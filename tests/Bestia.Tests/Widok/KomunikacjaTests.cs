@@ -105,21 +105,10 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 		}
 
-		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
-		{
-			foreach (ToolStripItem pozycja in pozycje)
-			{
-				yield return pozycja;
-				if (pozycja is ToolStripDropDownItem menu)
-					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
-						yield return podrzedna;
-			}
-		}
-
 		/// <summary>Polecenie menu okna albo ekranu kliknięte jak myszą.</summary>
 		private static void Polecenie(Control okno, string klucz)
 		{
-			TestServer.Potomne(okno).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			TestServer.Potomne(okno).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
 			Application.DoEvents();
 		}
 
@@ -155,16 +144,6 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 		}
 
-		/// <summary>Okno pliku (Mono) wypełnione podaną ścieżką i zatwierdzone.</summary>
-		private static bool OknoPliku(Form f, string sciezka)
-		{
-			if (!f.GetType().FullName.Contains("DialogForm"))
-				return false;
-			TestServer.Potomne(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sciezka;
-			TestServer.Potomne(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-			return true;
-		}
-
 		private string Plik(string tresc)
 		{
 			string plik = Path.Combine(Path.GetTempPath(), "Zestawienie " + Guid.NewGuid().ToString("N") + ".txt");
@@ -198,7 +177,7 @@ namespace Bestia.Tests.Widok
 			// Kroki w oknie wiadomości idą poza zegarem (okna, które otwierają, mają swoją pętlę).
 			_odpowiedz = delegate(Form f)
 			{
-				if (OknoPliku(f, plik))
+				if (TestServer.OknoPliku(f, plik))
 					return true;
 				if (!(f is global::Widok.Komunikacja.ImportFilePackageForm))
 					return false;
@@ -316,17 +295,17 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 			Control propozycja = zakladki.SelectedTab.Controls[0];
 			Assert.IsType<global::Model.Administracja.PropozycjaZmianySlownika>(((BestiaSzczegolyContentUI)propozycja).Element);
-			Assert.Equal("Działy", Pole(propozycja, "Słownik").Text);
-			Assert.Equal("010", Pole(propozycja, "Symbol").Text);
-			Assert.Equal("Rolnictwo i łowiectwo", Pole(propozycja, "Wartość bieżąca").Text);
-			Pole(propozycja, "Wartość poprawiona").Text = "Rolnictwo, łowiectwo i rybactwo";
-			Pole(propozycja, "Uwagi").Text = "Nazwa jak w rozporządzeniu";
-			Pole(propozycja, "Symbol").Text = "";
+			Assert.Equal("Działy", TestServer.Pole(propozycja, "Słownik").Text);
+			Assert.Equal("010", TestServer.Pole(propozycja, "Symbol").Text);
+			Assert.Equal("Rolnictwo i łowiectwo", TestServer.Pole(propozycja, "Wartość bieżąca").Text);
+			TestServer.Pole(propozycja, "Wartość poprawiona").Text = "Rolnictwo, łowiectwo i rybactwo";
+			TestServer.Pole(propozycja, "Uwagi").Text = "Nazwa jak w rozporządzeniu";
+			TestServer.Pole(propozycja, "Symbol").Text = "";
 			Polecenie(propozycja, "_uiPolecenie,PrzygotujDoWyslania");
 			Assert.Same(propozycja, zakladki.SelectedTab.Controls[0]);
-			Assert.Equal("Wprowadź symbol pozycji", TestServer.Kontrolka<ErrorProvider>(propozycja, "_uiErrorProvider").GetError(Pole(propozycja, "Symbol")));
+			Assert.Equal("Wprowadź symbol pozycji", TestServer.Kontrolka<ErrorProvider>(propozycja, "_uiErrorProvider").GetError(TestServer.Pole(propozycja, "Symbol")));
 
-			Pole(propozycja, "Symbol").Text = "010";
+			TestServer.Pole(propozycja, "Symbol").Text = "010";
 			Polecenie(propozycja, "_uiPolecenie,PrzygotujDoWyslania");
 			Control wiadomosc = zakladki.SelectedTab.Controls[0];
 			Assert.IsType<global::Widok.Komunikacja.PaczkaKomunikacyjnaContent>(wiadomosc);
@@ -353,7 +332,7 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 			Control odebranaPropozycja = zakladki.SelectedTab.Controls[0];
 			Assert.Equal(new[] { "Działy", "ModyfikacjaWartosci", "010", "Rolnictwo i łowiectwo", "Rolnictwo, łowiectwo i rybactwo", "Nazwa jak w rozporządzeniu" },
-				new[] { "Słownik", "Czynność", "Symbol", "Wartość bieżąca", "Wartość poprawiona", "Uwagi" }.Select(p => Pole(odebranaPropozycja, p).Text));
+				new[] { "Słownik", "Czynność", "Symbol", "Wartość bieżąca", "Wartość poprawiona", "Uwagi" }.Select(p => TestServer.Pole(odebranaPropozycja, p).Text));
 
 			zakladki.SelectedTab = (TabPage)skrzynka.Parent;
 			Application.DoEvents();
@@ -371,12 +350,6 @@ namespace Bestia.Tests.Widok
 			NameValueCollection ustawienia = ConfigurationManager.AppSettings;
 			typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ustawienia, false);
 			ustawienia[klucz] = wartosc;
-		}
-
-		private static Control Pole(Control ekran, string etykieta)
-		{
-			Label l = TestServer.Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
-			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
 		}
 
 		/// <summary>
@@ -400,8 +373,8 @@ namespace Bestia.Tests.Widok
 				((IButtonControl)lista.Controls.Find("uiDodajButton", true)[0]).PerformClick();
 				Application.DoEvents();
 				Control paczka = _okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
-				Pole(paczka, "Opis").Text = opis;
-				Pole(paczka, "Skrypt SQL").Text = "INSERT INTO ad_RejestrPism (rej_ID, rej_DataOtrzymania, rej_NazwaPaczki) VALUES (NEWID(), GETDATE(), N'" + opis + "')";
+				TestServer.Pole(paczka, "Opis").Text = opis;
+				TestServer.Pole(paczka, "Skrypt SQL").Text = "INSERT INTO ad_RejestrPism (rej_ID, rej_DataOtrzymania, rej_NazwaPaczki) VALUES (NEWID(), GETDATE(), N'" + opis + "')";
 				Polecenie(paczka, "_uiZapisz");
 			}
 			Assert.Equal(2, _komunikaty.Count(k => k == "Paczka została wysłana na serwer dystrybucyjny. Domyślnie jest wyłączona z dystrybucji."));

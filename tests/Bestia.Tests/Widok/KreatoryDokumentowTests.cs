@@ -117,22 +117,11 @@ namespace Bestia.Tests.Widok
 			return Zakladki.SelectedTab.Controls[0];
 		}
 
-		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
-		{
-			foreach (ToolStripItem pozycja in pozycje)
-			{
-				yield return pozycja;
-				if (pozycja is ToolStripDropDownItem menu)
-					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
-						yield return podrzedna;
-			}
-		}
-
 		/// <summary>Polecenie menu ekranu (klucz albo tekst) w jego zakładce kliknięte jak myszą; zwraca ekran wybranej potem zakładki.</summary>
 		private Control Polecenie(Control ekran, string klucz)
 		{
 			Zakladki.SelectedTab = (TabPage)ekran.Parent;
-			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz || p.Text == klucz).PerformClick();
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz || p.Text == klucz).PerformClick();
 			Application.DoEvents();
 			return Zakladki.SelectedTab.Controls[0];
 		}
@@ -143,27 +132,16 @@ namespace Bestia.Tests.Widok
 			lista.SelectedIndex = lista.FindStringExact(tekst);
 		}
 
-		private static void Wpisz(GridEX siatka, string kolumna, string tekst)
-		{
-			siatka.CurrentColumn = siatka.RootTable.Columns[kolumna];
-			Assert.True(siatka.BeginEdit(), kolumna);
-			ComboBox lista = siatka.EditControl as ComboBox;
-			if (lista != null)
-				lista.SelectedIndex = lista.FindStringExact(tekst);
-			else
-				siatka.EditControl.Text = tekst;
-		}
-
 		/// <summary>Pozycja wpisana w nowym wierszu załącznika otwartego z ekranu dokumentu.</summary>
 		private void WpiszPozycje(Control dokument, string zalacznik, string paragraf, string kwota)
 		{
 			Control ekran = Polecenie(dokument, zalacznik);
 			GridEX siatka = TestServer.Kontrolka<GridEX>(ekran, "uiPozycjeGrid");
 			typeof(GridEX).GetMethod("AddNewRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, null);
-			Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
-			Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
-			Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, paragraf);
-			Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, kwota);
+			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
+			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
+			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, paragraf);
+			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, kwota);
 			Polecenie(ekran, "_uiZapisz");
 			Polecenie(ekran, "_uiZamknij");
 		}
@@ -217,7 +195,7 @@ namespace Bestia.Tests.Widok
 			Baza("bestia_kreator_wpf");
 			Control lista = Otworz("WPF", "Lista dokumentów", "2020", "Wieloletnie prognozy finansowe");
 			Assert.Equal(new[] { "WPF na podstawie wybranego WPF", "WPF na podstawie projektu WPF", "WPF na podstawie symulacji WPF", "Zmiana WPF na podstawie symulacji WPF" },
-				TestServer.Potomne(lista).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).Where(p => p.Name.StartsWith("_uiKreator,")).Select(p => p.Text));
+				TestServer.Potomne(lista).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).Where(p => p.Name.StartsWith("_uiKreator,")).Select(p => p.Text));
 			Control wpf = Polecenie(lista, "WPF");
 			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = "XII/1/2019";
 			Wybierz(wpf, "uiOrganCombo", "Rada");

@@ -55,18 +55,10 @@ namespace Bestia.Tests.Widok
 			Licencja.Reset();
 		}
 
-		private static void Sql(string sql, params object[] parametry)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			for (int i = 0; i < parametry.Length; i += 2)
-				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
-			cmd.ExecuteNonQuery();
-		}
-
 		/// <summary>Test data: a unit of the register (typyJst G, recipient type JST).</summary>
 		private static void Jednostka(Guid jst, string nazwa)
 		{
-			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
+			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
 					SELECT @jst, @jst, @nazwa, typ.slo_ID, odb.slo_ID, '20000101', N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb
 					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow')", "@jst", jst, "@nazwa", nazwa);
@@ -75,7 +67,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>Jak LoginForm po kroku licencji jednostki w danej edycji, z ustawieniami usług na stand-in; potem okno główne.</summary>
 		private void Otworz(Guid jednostka, Licencja.TypJednostkiEnum edycja, SubSystemFactory fabryka)
 		{
-			Sql("INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Jednostka', 0)", "@jst", jednostka);
+			TestServer.Sql("INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Jednostka', 0)", "@jst", jednostka);
 			LicencjaTestowa.Ustaw(jednostka, edycja);
 			LicencjaTestowa.UstawFabryke(fabryka);
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
@@ -117,59 +109,30 @@ namespace Bestia.Tests.Widok
 			return Zakladki.SelectedTab.Controls[0];
 		}
 
-		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
-		{
-			foreach (ToolStripItem pozycja in pozycje)
-			{
-				yield return pozycja;
-				if (pozycja is ToolStripDropDownItem menu)
-					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
-						yield return podrzedna;
-			}
-		}
-
 		/// <summary>Polecenie menu (ekranu albo okna głównego) kliknięte jak myszą.</summary>
 		private static void Polecenie(Control ekran, string klucz)
 		{
-			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
 			Application.DoEvents();
-		}
-
-		private static void Przycisk(Control ekran, string nazwa)
-		{
-			((IButtonControl)ekran.Controls.Find(nazwa, true)[0]).PerformClick();
-			Application.DoEvents();
-		}
-
-		/// <summary>Pozycja listy pól wyboru (AttributeViewer) ekranu zaznaczona jak myszą.</summary>
-		private static void Zaznacz(Control ekran, string nazwa, string pozycja)
-		{
-			CheckedListBox lista = TestServer.Potomne(ekran.Controls.Find(nazwa, true)[0]).OfType<CheckedListBox>().Single();
-			lista.SetItemChecked(lista.Items.Cast<object>().Select(p => p.ToString()).ToList().IndexOf(pozycja), true);
-		}
-
-		private static GridEX Siatka(Control ekran)
-		{
-			return (GridEX)ekran.Controls.Find("uiGrid", true)[0];
 		}
 
 		/// <summary>Na liście MF: wiersz z podaną wartością zaznaczony, "Wyślij", a paczka z ekranu wiadomości do skrzynki nadawczej.</summary>
 		private void Wyslij(Control lista, Func<DataRow, bool> wiersz)
 		{
-			GridEX siatka = Siatka(lista);
+			GridEX siatka = TestServer.Siatka(lista);
 			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => wiersz(((DataRowView)w.DataRow).Row)));
 			Application.DoEvents();
 			Polecenie(lista, "_uiWyslijListe,Wyslij");
 			Control paczka = Zakladki.SelectedTab.Controls[0];
 			Assert.Equal("PaczkaKomunikacyjnaContent", paczka.GetType().Name);
-			Przycisk(paczka, "_uiDoNadawczejButton");
+			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
 		}
 
 		/// <summary>Na liście lat MF: "Dodaj" (z odpowiedzią "Tak"), aż drzewko modułu ma podany rok pod węzłem.</summary>
 		private void DodajDoRoku(Control lista, string modul, string wezel, string rok)
 		{
 			for (int i = 0; i < 30 && !Wezel(modul, wezel).Nodes.Cast<TreeNode>().Any(w => w.Text == rok); i++)
-				Przycisk(lista, "uiDodajButton");
+				TestServer.Przycisk(lista, "uiDodajButton");
 			Wezel(modul, wezel, rok);
 		}
 
@@ -196,11 +159,11 @@ namespace Bestia.Tests.Widok
 			DodajDoRoku(bazowe, "WPF", "WPF", "2026");
 			Wyslij(bazowe, w => Convert.ToInt32(w["rbwpf_Rok"]) == 2026);
 			Control okresy = Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
-			Przycisk(okresy, "uiDodajButton");
+			TestServer.Przycisk(okresy, "uiDodajButton");
 			Control okres = Zakladki.SelectedTab.Controls[0];
 			TestServer.Kontrolka<IntegerUpDown>(okres, "_uiRokIntegerUpDown").Value = 2026;
 			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(okres, "_uiOkresComboBox").SelectedValue = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "3");
-			Przycisk(okres, "uiOKButton");
+			TestServer.Przycisk(okres, "uiOKButton");
 			Wyslij(okresy, w => Convert.ToInt32(w["oks_Rok"]) == 2026);
 			Polecenie(_okno, "_uiWyslij");
 			Assert.Equal(3, _komunikaty.Count(k => k == "Wiadomość została umieszczona w skrzynce nadawczej."));
@@ -213,20 +176,20 @@ namespace Bestia.Tests.Widok
 			Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
 			Guid rb27s = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "3");
-			Przycisk(Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Paczki sprawozdań"), "uiDodajButton");
+			TestServer.Przycisk(Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Paczki sprawozdań"), "uiDodajButton");
 			Control paczka = Zakladki.SelectedTab.Controls[0];
 			TestServer.Kontrolka<MultiColumnCombo>(paczka, "_uiTypOkresuMultiColumnCombo").Value = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF");
 			paczka.Controls.Find("_uiNazwaEditBox", true)[0].Text = "Sprawozdania budżetowe";
 			TestServer.Kontrolka<NumericEditBox>(paczka, "_uiWartoscBitowaNumericEditBox").Value = 1L;
-			Zaznacz(paczka, "_uiTypOdbiorcyAttributeViewerControl", "RIO");
-			Przycisk(paczka, "uiOKButton");
+			TestServer.Zaznacz(paczka, "_uiTypOdbiorcyAttributeViewerControl", "RIO");
+			TestServer.Przycisk(paczka, "uiOKButton");
 			Control definicje = Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Sprawozdanie-Okres");
-			GridEX siatka = Siatka(definicje);
+			GridEX siatka = TestServer.Siatka(definicje);
 			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => rb27s.Equals(((DataRowView)w.DataRow)["so_TypSprawozdania_slo_ID"]) && kwartal.Equals(((DataRowView)w.DataRow)["so_Okres_slo_ID"])));
-			Przycisk(definicje, "uiEdytujButton");
+			TestServer.Przycisk(definicje, "uiEdytujButton");
 			Control definicja = Zakladki.SelectedTab.Controls[0];
-			Zaznacz(definicja, "_uiPaczkiAttributeViewerControl", "Sprawozdania budżetowe JST");
-			Przycisk(definicja, "uiOKButton");
+			TestServer.Zaznacz(definicja, "_uiPaczkiAttributeViewerControl", "Sprawozdania budżetowe JST");
+			TestServer.Przycisk(definicja, "uiOKButton");
 
 			Polecenie(_okno, "_uiOdbierz");
 
@@ -235,14 +198,14 @@ namespace Bestia.Tests.Widok
 			Assert.IsType<global::Widok.UchwalyWPF.ListaDokumentowContent>(Kliknij("WPF", "Lista dokumentów", "WPF", "2026"));
 			Wezel("Sprawozdania", "Wszystko", "2026", "III Kwartał", "Sprawozdania budżetowe");
 			Control lista = Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2026", "III Kwartał");
-			Assert.Equal(new[] { "Rb-27s", "Rb-27zz", "Rb-28s", "Rb-N", "Rb-NDS", "Rb-UZ", "Rb-Z" }, Siatka(lista).GetRows()
+			Assert.Equal(new[] { "Rb-27s", "Rb-27zz", "Rb-28s", "Rb-N", "Rb-NDS", "Rb-UZ", "Rb-Z" }, TestServer.Siatka(lista).GetRows()
 				.Where(w => gmina.Equals(((DataRowView)w.DataRow)["spr_jst_ConstID"]) && (bool)((DataRowView)w.DataRow)["spr_Jednostkowe"])
 				.Select(w => (string)slowniki.PodajPozycjeSlownika((Guid)((DataRowView)w.DataRow)["spr_TypSprawozdania_slo_ID"]).Kod).OrderBy(k => k, StringComparer.Ordinal));
 
 			okresy = Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
-			Assert.DoesNotContain(TestServer.Potomne(okresy).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)), p => p.Name == "_uiWyslijListe,Wyslij");
-			Siatka(okresy).MoveFirst();
-			Przycisk(okresy, "uiUsunButton");
+			Assert.DoesNotContain(TestServer.Potomne(okresy).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)), p => p.Name == "_uiWyslijListe,Wyslij");
+			TestServer.Siatka(okresy).MoveFirst();
+			TestServer.Przycisk(okresy, "uiUsunButton");
 			Assert.Contains("Nie można usunąć okresu sprawozdawczego MF!", _komunikaty);
 			Wezel("Sprawozdania", "Wszystko", "2026", "III Kwartał");
 		}

@@ -74,14 +74,6 @@ namespace Bestia.Tests.Widok
 			_okno.Show();
 		}
 
-		private static void Sql(string sql, params object[] parametry)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			for (int i = 0; i < parametry.Length; i += 2)
-				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
-			cmd.ExecuteNonQuery();
-		}
-
 		private static object Wartosc(string sql)
 		{
 			return new SqlCommand(sql, AbstractMSSQLWrapper.Connection).ExecuteScalar();
@@ -108,22 +100,11 @@ namespace Bestia.Tests.Widok
 			return Zakladki.SelectedTab.Controls[0];
 		}
 
-		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
-		{
-			foreach (ToolStripItem pozycja in pozycje)
-			{
-				yield return pozycja;
-				if (pozycja is ToolStripDropDownItem menu)
-					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
-						yield return podrzedna;
-			}
-		}
-
 		/// <summary>Polecenie menu ekranu (klucz albo tekst) w jego zakładce kliknięte jak myszą; zwraca ekran wybranej potem zakładki.</summary>
 		private Control Polecenie(Control ekran, string klucz)
 		{
 			Zakladki.SelectedTab = (TabPage)ekran.Parent;
-			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz || p.Text == klucz).PerformClick();
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz || p.Text == klucz).PerformClick();
 			Application.DoEvents();
 			return Zakladki.SelectedTab.Controls[0];
 		}
@@ -133,19 +114,6 @@ namespace Bestia.Tests.Widok
 		{
 			DataGridView wpisy = TestServer.Kontrolka<DataGridView>(Assert.IsType<LoggerContent>(ekran), "_uiWpisy");
 			return wpisy.Rows.Cast<DataGridViewRow>().Select(w => w.Cells["Typ"].Value + ": " + w.Cells["Komunikat"].Value).ToArray();
-		}
-
-		/// <summary>Pole ogólnego ekranu szczegółów o podanej etykiecie.</summary>
-		private static Control Pole(Control ekran, string etykieta)
-		{
-			Label l = TestServer.Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
-			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
-		}
-
-		private static void Wybierz(Control ekran, string etykieta, string pozycja)
-		{
-			ComboBox lista = (ComboBox)Pole(ekran, etykieta);
-			lista.SelectedIndex = lista.FindStringExact(pozycja);
 		}
 
 		[Fact]
@@ -170,11 +138,11 @@ namespace Bestia.Tests.Widok
 			// Z ustawieniami i regułą dodaną z ekranu: dziennik kończy się powodzeniem.
 			TestUslugi.Ustaw();
 			Control regula = Polecenie(lista, "_uiNowy");
-			Pole(regula, "Nazwa").Text = "Dochody nieujemne";
-			Wybierz(regula, "Kategoria", "Reguły rachunkowe");
-			Wybierz(regula, "Status", "Aktywna");
-			Wybierz(regula, "Typ wyniku", "Blad");
-			Pole(regula, "Algorytm").Text = "return;";
+			TestServer.Pole(regula, "Nazwa").Text = "Dochody nieujemne";
+			TestServer.Wybierz(regula, "Kategoria", "Reguły rachunkowe");
+			TestServer.Wybierz(regula, "Status", "Aktywna");
+			TestServer.Wybierz(regula, "Typ wyniku", "Blad");
+			TestServer.Pole(regula, "Algorytm").Text = "return;";
 			Polecenie(regula, "_uiZapisz");
 			Polecenie(regula, "_uiZamknij");
 			_komunikaty.Clear();
@@ -201,7 +169,7 @@ namespace Bestia.Tests.Widok
 					_okno?.Dispose();
 					TestServer.CreateProgramDatabase("bestia_uklad_importu_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 					SlownikHelper.Odswiez();
-					Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
+					TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
 							SELECT @jst, @jst, N'Gmina testowa', typ.slo_ID, odb.slo_ID, '20000101', N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb
 							WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 							AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow');
@@ -224,7 +192,7 @@ namespace Bestia.Tests.Widok
 					Polecenie(dokument, "_uiZapisz");
 					Polecenie(dokument, "_uiZamknij");
 					TestServer.Kontrolka<GridEX>(lista, "uiGrid").MoveTo(0);
-					_odpowiedz = f => OknoPliku(f, plik);
+					_odpowiedz = f => TestServer.OknoPliku(f, plik);
 					Polecenie(lista, "_uiEksport");
 					Assert.True(File.Exists(plik));
 				}
@@ -251,14 +219,5 @@ namespace Bestia.Tests.Widok
 			}
 		}
 
-		/// <summary>Okno pliku (Mono) wypełnione podaną ścieżką i zatwierdzone.</summary>
-		private static bool OknoPliku(Form f, string sciezka)
-		{
-			if (!f.GetType().FullName.Contains("DialogForm"))
-				return false;
-			TestServer.Potomne(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sciezka;
-			TestServer.Potomne(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-			return true;
-		}
 	}
 }

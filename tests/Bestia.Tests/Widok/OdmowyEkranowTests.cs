@@ -70,14 +70,6 @@ namespace Bestia.Tests.Widok
 			_blad = e.Exception;
 		}
 
-		private static object Wartosc(string sql, params object[] parametry)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			for (int i = 0; i < parametry.Length; i += 2)
-				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
-			return cmd.ExecuteScalar();
-		}
-
 		private Control Otworz(string modul, string pozycja)
 		{
 			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
@@ -99,14 +91,7 @@ namespace Bestia.Tests.Widok
 		{
 			string plik = Path.Combine(Path.GetTempPath(), "notatka_" + Guid.NewGuid().ToString("N") + ".bak");
 			File.WriteAllText(plik, "To nie jest kopia bazy danych.");
-			_odpowiedz = delegate(Form f)
-			{
-				if (!f.GetType().FullName.Contains("DialogForm"))
-					return false;
-				TestServer.Potomne(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
-				TestServer.Potomne(f).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-				return true;
-			};
+			_odpowiedz = f => TestServer.OknoPliku(f, plik);
 			try
 			{
 				TestServer.Potomne(_okno).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripMenuItem>()).SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
@@ -131,7 +116,7 @@ namespace Bestia.Tests.Widok
 		public void Tekst_w_polu_kwoty_czesci_subwencji_odrzucony_przy_polu_a_kwota_zapisana()
 		{
 			Guid czs = Guid.NewGuid(), cre = Guid.NewGuid(), sur = Guid.NewGuid(), rez = Guid.NewGuid();
-			Wartosc(@"UPDATE ad_Jednostka SET jst_KodGUS = '0201011' WHERE jst_ID = @jst
+			TestServer.Wartosc(@"UPDATE ad_Jednostka SET jst_KodGUS = '0201011' WHERE jst_ID = @jst
 				INSERT INTO sub_RezerwaDefinicja (rez_ID, rez_NazwaRezerwy) VALUES (@rez, N'Część oświatowa')
 				INSERT INTO sub_CzescSubwencjiDefinicja (czs_ID) VALUES (@czs)
 				INSERT INTO sub_SubwencjaRezerwa (sre_ID, sre_rez_ID, sre_czs_ID) VALUES (NEWID(), @rez, @czs)
@@ -154,7 +139,7 @@ namespace Bestia.Tests.Widok
 			kwota.Text = "125";
 			Kliknij(ekran, "_uiZapiszBtn");
 			Assert.Null(_blad);
-			Assert.Equal(125m, Wartosc("SELECT cre_KwotaDobrowolnegoZwrotu FROM sub_CzescSubwencjiRealizacja WHERE cre_ID = @cre", "@cre", cre));
+			Assert.Equal(125m, TestServer.Wartosc("SELECT cre_KwotaDobrowolnegoZwrotu FROM sub_CzescSubwencjiRealizacja WHERE cre_ID = @cre", "@cre", cre));
 		}
 
 		/// <summary>
@@ -183,7 +168,7 @@ namespace Bestia.Tests.Widok
 			}
 
 			Assert.Empty(_komunikaty);
-			Assert.Equal(2, Wartosc("SELECT COUNT(*) FROM rt_report_group WHERE rg_parent_rg_ID IS NULL AND rg_Name IN (N'Finanse', N'Oświata')"));
+			Assert.Equal(2, TestServer.Wartosc("SELECT COUNT(*) FROM rt_report_group WHERE rg_parent_rg_ID IS NULL AND rg_Name IN (N'Finanse', N'Oświata')"));
 			Assert.Equal(new[] { "Finanse", "Oświata" }, drzewo.Nodes.Cast<TreeNode>().Select(w => w.Text).OrderBy(t => t));
 		}
 

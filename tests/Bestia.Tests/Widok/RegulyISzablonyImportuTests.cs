@@ -117,47 +117,13 @@ namespace Bestia.Tests.Widok
 			return Ekran;
 		}
 
-		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
-		{
-			foreach (ToolStripItem pozycja in pozycje)
-			{
-				yield return pozycja;
-				if (pozycja is ToolStripDropDownItem menu)
-					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
-						yield return podrzedna;
-			}
-		}
-
 		/// <summary>Polecenie menu ekranu kliknięte jak myszą; zwraca ekran wybranej potem zakładki.</summary>
 		private Control Polecenie(Control ekran, string klucz)
 		{
 			Przejdz(ekran);
-			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
 			Application.DoEvents();
 			return Ekran;
-		}
-
-		/// <summary>Pole ogólnego ekranu szczegółów o podanej etykiecie.</summary>
-		private static Control Pole(Control ekran, string etykieta)
-		{
-			Label l = TestServer.Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
-			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
-		}
-
-		private static void Wybierz(Control ekran, string etykieta, string pozycja)
-		{
-			ComboBox lista = (ComboBox)Pole(ekran, etykieta);
-			lista.SelectedIndex = lista.FindStringExact(pozycja);
-		}
-
-		/// <summary>Okno pliku (Mono) wypełnione podaną ścieżką i zatwierdzone.</summary>
-		private static bool OknoPliku(Form f, string sciezka)
-		{
-			if (!f.GetType().FullName.Contains("DialogForm") || f.Text == "Browse For Folder")
-				return false;
-			TestServer.Potomne(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sciezka;
-			TestServer.Potomne(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-			return true;
 		}
 
 		/// <summary>Okno wyboru katalogu (Mono) z podanym katalogiem, zatwierdzone.</summary>
@@ -177,14 +143,6 @@ namespace Bestia.Tests.Widok
 			GridEX siatka = (GridEX)lista.Controls.Find("uiGrid", true)[0];
 			siatka.MoveTo(Enumerable.Range(0, siatka.RowCount).Single(i => (string)siatka.GetRow(i).GetValue(kolumna) == wartosc));
 			Application.DoEvents();
-		}
-
-		private static object Wartosc(string sql, params object[] parametry)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			for (int i = 0; i < parametry.Length; i += 2)
-				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
-			return cmd.ExecuteScalar();
 		}
 
 		private static Guid Pozycja(SlownikHelper.Kod slownik, string kod)
@@ -244,13 +202,13 @@ namespace Bestia.Tests.Widok
 		private void DodajRegule(Control lista, string nazwa)
 		{
 			Control ekran = Kliknij(lista, "uiDodajButton");
-			Pole(ekran, "Nazwa").Text = nazwa;
-			Wybierz(ekran, "Kategoria", "Reguły rachunkowe");
-			Wybierz(ekran, "Status", "Aktywna");
-			Wybierz(ekran, "Typ wyniku", "Blad");
-			Pole(ekran, "Algorytm").Text = "return;";
+			TestServer.Pole(ekran, "Nazwa").Text = nazwa;
+			TestServer.Wybierz(ekran, "Kategoria", "Reguły rachunkowe");
+			TestServer.Wybierz(ekran, "Status", "Aktywna");
+			TestServer.Wybierz(ekran, "Typ wyniku", "Blad");
+			TestServer.Pole(ekran, "Algorytm").Text = "return;";
 			Polecenie(ekran, "_uiZapisz");
-			Assert.Equal(nazwa, Wartosc("SELECT rk_Nazwa FROM ad_RegulaKontrolna WHERE rk_ID = @id", "@id", ((BestiaDetailedContent)ekran).Element.ID));
+			Assert.Equal(nazwa, TestServer.Wartosc("SELECT rk_Nazwa FROM ad_RegulaKontrolna WHERE rk_ID = @id", "@id", ((BestiaDetailedContent)ekran).Element.ID));
 		}
 
 		[Fact]
@@ -267,7 +225,7 @@ namespace Bestia.Tests.Widok
 			string plik = Path.Combine(Path.GetTempPath(), "reguly_" + Guid.NewGuid().ToString("N") + ".xml");
 			try
 			{
-				_odpowiedz = f => OknoPliku(f, plik);
+				_odpowiedz = f => TestServer.OknoPliku(f, plik);
 				Polecenie(lista, "_uiExport");
 				Assert.All(nazwy, n => Assert.Contains("<Nazwa>" + n + "</Nazwa>", File.ReadAllText(plik)));
 
@@ -282,11 +240,11 @@ namespace Bestia.Tests.Widok
 
 				Zaloguj(Licencja.TypJednostkiEnum.JST, new JstFactory());
 				lista = Otworz("Administracja", "Reguły kontrolne/rb27s", "Lista reguł kontrolnych");
-				Assert.False(TestServer.Potomne(lista).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).Any(p => p.Name == "_uiEksportNaSD"));
+				Assert.False(TestServer.Potomne(lista).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).Any(p => p.Name == "_uiEksportNaSD"));
 				_komunikaty.Clear();
 				Polecenie(lista, "_uiImportXML");
 				Assert.Equal(new[] { "Operacja zakończyła się prawidłowo." }, _komunikaty);
-				Assert.All(nazwy, n => Assert.Equal(1, Convert.ToInt32(Wartosc("SELECT COUNT(*) FROM ad_RegulaKontrolna WHERE rk_Nazwa = @n", "@n", n))));
+				Assert.All(nazwy, n => Assert.Equal(1, Convert.ToInt32(TestServer.Wartosc("SELECT COUNT(*) FROM ad_RegulaKontrolna WHERE rk_Nazwa = @n", "@n", n))));
 			}
 			finally
 			{
@@ -305,7 +263,7 @@ namespace Bestia.Tests.Widok
 				dodaj.PerformClick();
 				dodaj.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(p => p.Text == wzorzec).PerformClick();
 				Application.DoEvents();
-				Pole(Ekran, "Nazwa").Text = "Dotacje: " + wzorzec;
+				TestServer.Pole(Ekran, "Nazwa").Text = "Dotacje: " + wzorzec;
 				Polecenie(Ekran, "_uiZapisz");
 			}
 			Zaznacz(lista, "sid_Nazwa", "Dotacje: Arkusz Excel");
@@ -316,18 +274,18 @@ namespace Bestia.Tests.Widok
 			// Test data: the quarter's period; the ministry's subsidy control data of the quarter saved from their screen.
 			Kwartal(2024, "4");
 			ekran = Otworz("Administracja", "Dane kontrolne/dotacja", "Dodaj dane kontrolne");
-			Pole(ekran, "Rok").Text = "2024";
-			Pole(ekran, "Kwartał").Text = "4";
+			TestServer.Pole(ekran, "Rok").Text = "2024";
+			TestServer.Pole(ekran, "Kwartał").Text = "4";
 			Polecenie(ekran, "_uiZapisz");
 			Guid dane = ((BestiaDetailedContent)ekran).Element.ID;
-			Assert.NotNull(Wartosc("SELECT dk_ID FROM ad_DanaKontrolna WHERE dk_ID = @id", "@id", dane));
+			Assert.NotNull(TestServer.Wartosc("SELECT dk_ID FROM ad_DanaKontrolna WHERE dk_ID = @id", "@id", dane));
 
 			string katalog = Path.Combine(Path.GetTempPath(), "dotacje_" + Guid.NewGuid().ToString("N")), arkusz = Path.Combine(katalog, "dotacje.xlsx");
 			Directory.CreateDirectory(katalog);
 			File.WriteAllText(arkusz, "");
 			foreach (KeyValuePair<string, Func<Form, bool>> szablon in new Dictionary<string, Func<Form, bool>>
 			{
-				{ "Dotacje: Arkusz Excel", f => OknoPliku(f, arkusz) },
+				{ "Dotacje: Arkusz Excel", f => TestServer.OknoPliku(f, arkusz) },
 				{ "Dotacje: Pliki DBF", f => OknoKatalogu(f, katalog) }
 			})
 			{
@@ -336,7 +294,7 @@ namespace Bestia.Tests.Widok
 				Assert.IsType<global::Widok.Administracja.SzablonImportuDanychKontrolnychContent>(ekran);
 				_odpowiedz = szablon.Value;
 				Polecenie(ekran, "_uiParametr,0");
-				Assert.Contains("Data Source=" + (szablon.Key.EndsWith("Excel") ? arkusz : katalog) + ";", Pole(ekran, "Połączenie").Text);
+				Assert.Contains("Data Source=" + (szablon.Key.EndsWith("Excel") ? arkusz : katalog) + ";", TestServer.Pole(ekran, "Połączenie").Text);
 				NotImplementedException oleDb = Assert.Throws<NotImplementedException>(() => Polecenie(ekran, "_uiImportujDo," + dane));
 				Assert.Equal("OleDb is not implemented.", oleDb.Message);
 			}
@@ -359,8 +317,8 @@ namespace Bestia.Tests.Widok
 			wzorce.SetValue("wpfw_RokDo", 2030);
 			Kliknij(ekran, "uiZapiszBtn");
 
-			Assert.Equal(2030, Wartosc("SELECT wpfw_RokDo FROM uch_WPFWzorzec WHERE wpfw_Kod = N'*WPF'"));
-			Assert.Equal(Wartosc("SELECT wpfw_rzp_ID FROM uch_WPFWzorzec WHERE wpfw_Kod = N'WPF'"), Wartosc("SELECT wpfw_rzp_ID FROM uch_WPFWzorzec WHERE wpfw_Kod = N'*WPF'"));
+			Assert.Equal(2030, TestServer.Wartosc("SELECT wpfw_RokDo FROM uch_WPFWzorzec WHERE wpfw_Kod = N'*WPF'"));
+			Assert.Equal(TestServer.Wartosc("SELECT wpfw_rzp_ID FROM uch_WPFWzorzec WHERE wpfw_Kod = N'WPF'"), TestServer.Wartosc("SELECT wpfw_rzp_ID FROM uch_WPFWzorzec WHERE wpfw_Kod = N'*WPF'"));
 		}
 
 		[Fact]
@@ -374,8 +332,8 @@ namespace Bestia.Tests.Widok
 			((CheckBox)ekran.Controls.Find("domyslnySzablonBox", true)[0]).Checked = true;
 			Polecenie(ekran, "_uiZapisz");
 			Guid szablon = ((BestiaDetailedContent)ekran).Element.ID;
-			Assert.Equal(true, Wartosc("SELECT siz_CzyDomyslny FROM uch_WPFSzablonyImportowZalacznika WHERE siz_ID = @id", "@id", szablon));
-			Assert.Equal("Arkusz Excel", Wartosc(@"SELECT w.siz_Nazwa FROM uch_WPFSzablonyImportowZalacznika s
+			Assert.Equal(true, TestServer.Wartosc("SELECT siz_CzyDomyslny FROM uch_WPFSzablonyImportowZalacznika WHERE siz_ID = @id", "@id", szablon));
+			Assert.Equal("Arkusz Excel", TestServer.Wartosc(@"SELECT w.siz_Nazwa FROM uch_WPFSzablonyImportowZalacznika s
 				INNER JOIN uch_WPFSzablonyImportowZalacznika w ON w.siz_ID = s.siz_Wzorzec_siz_ID WHERE s.siz_ID = @id", "@id", szablon));
 			Zaznacz(lista, "siz_Nazwa", "Prognoza z arkusza");
 
@@ -396,7 +354,7 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 			string arkusz = Path.Combine(Path.GetTempPath(), "wpf_" + Guid.NewGuid().ToString("N") + ".xlsx");
 			File.WriteAllText(arkusz, "");
-			_odpowiedz = f => OknoPliku(f, arkusz);
+			_odpowiedz = f => TestServer.OknoPliku(f, arkusz);
 			NotImplementedException oleDb = Assert.Throws<NotImplementedException>(() => Polecenie(Ekran, "_uiImportExcel"));
 			Assert.Equal("OleDb is not implemented.", oleDb.Message);
 			File.Delete(arkusz);
@@ -418,17 +376,17 @@ namespace Bestia.Tests.Widok
 				szkola = Jednostka("Szkoła Podstawowa", "JB", "JO");
 			});
 			Control ekran = Kliknij(Otworz("Administracja", "Reguły kontrolne/rb27s", "Lista reguł kontrolnych"), "uiDodajButton");
-			Pole(ekran, "Nazwa").Text = "DW nie większe niż PL";
-			Wybierz(ekran, "Kategoria", "Reguły rachunkowe");
-			Wybierz(ekran, "Status", "Aktywna");
-			Wybierz(ekran, "Typ wyniku", "Blad");
-			((DateTimePicker)Pole(ekran, "Data od")).Value = new DateTime(2000, 1, 1);
-			CheckedListBox typy = TestServer.Potomne(Pole(ekran, "Typy jednostek")).OfType<CheckedListBox>().Single();
+			TestServer.Pole(ekran, "Nazwa").Text = "DW nie większe niż PL";
+			TestServer.Wybierz(ekran, "Kategoria", "Reguły rachunkowe");
+			TestServer.Wybierz(ekran, "Status", "Aktywna");
+			TestServer.Wybierz(ekran, "Typ wyniku", "Blad");
+			((DateTimePicker)TestServer.Pole(ekran, "Data od")).Value = new DateTime(2000, 1, 1);
+			CheckedListBox typy = TestServer.Potomne(TestServer.Pole(ekran, "Typy jednostek")).OfType<CheckedListBox>().Single();
 			typy.SetItemChecked(typy.FindStringExact("G"), true);
-			Pole(ekran, "Algorytm").Text = @"foreach (DataRow w in ((Sprawozdanie)Obiekt).DetailDataSourceList[Rb27s.DDSL_POZYCJE].DetailDataTable.Rows)
+			TestServer.Pole(ekran, "Algorytm").Text = @"foreach (DataRow w in ((Sprawozdanie)Obiekt).DetailDataSourceList[Rb27s.DDSL_POZYCJE].DetailDataTable.Rows)
 				if ((decimal)w[sb_Rb27s.DW] > (decimal)w[sb_Rb27s.PL]) DodajBlad(""DW większe niż PL"");";
 			Polecenie(ekran, "_uiZapisz");
-			Assert.Equal(2L, Wartosc("SELECT rk_AtrybutWykonujDlaTypowJednostek FROM ad_RegulaKontrolna WHERE rk_ID = @id", "@id", ((BestiaDetailedContent)ekran).Element.ID));
+			Assert.Equal(2L, TestServer.Wartosc("SELECT rk_AtrybutWykonujDlaTypowJednostek FROM ad_RegulaKontrolna WHERE rk_ID = @id", "@id", ((BestiaDetailedContent)ekran).Element.ID));
 
 			// Test data: the reports with their row (their screens' rows are another job).
 			Guid typ = Pozycja(SlownikHelper.Kod.sprawozdania, "Rb-27s");
@@ -480,9 +438,9 @@ namespace Bestia.Tests.Widok
 				Jednostka("Gmina Dotowana", "G", "JST");
 			});
 			Control ekran = Otworz("Administracja", "Dane kontrolne/dotacja", "Dodaj dane kontrolne");
-			Assert.Equal("dotacja", Pole(ekran, "Typ").Text);
-			Pole(ekran, "Rok").Text = "2024";
-			Pole(ekran, "Kwartał").Text = "4";
+			Assert.Equal("dotacja", TestServer.Pole(ekran, "Typ").Text);
+			TestServer.Pole(ekran, "Rok").Text = "2024";
+			TestServer.Pole(ekran, "Kwartał").Text = "4";
 			Wiersz(ekran, "dkp_jst_ID", "Gmina Dotowana", "dkp_Dzial", "756", "dkp_Rozdzial", "75801", "dkp_Paragraf", "001", "dkp_FinPar", "0", "dkp_Plan", "100");
 			Polecenie(ekran, "_uiDodajWiersz");
 			Assert.Equal(new[] { "Popraw błędy.\nRozdział nie odpowiada działowi" }, _komunikaty);

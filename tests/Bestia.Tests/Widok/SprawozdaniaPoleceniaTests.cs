@@ -119,7 +119,7 @@ namespace Bestia.Tests.Widok
 			_okno?.Dispose();
 			TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			SlownikHelper.Odswiez();
-			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon, jst_Atrybut)
+			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon, jst_Atrybut)
 					SELECT @jst, @jst, N'Gmina testowa', typ.slo_ID, odb.slo_ID, '20000101', N'0201011', N'02', N'01', N'01', N'1', N'000123457', 28 FROM ad_Slownik typ, ad_Slownik odb
 					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow');
@@ -150,18 +150,10 @@ namespace Bestia.Tests.Widok
 		private static Guid Okres(int rok, string kod)
 		{
 			Guid okres = Guid.NewGuid();
-			Sql("INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (@id, @rok, @okres, @typ)", "@id", okres, "@rok", rok,
+			TestServer.Sql("INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (@id, @rok, @okres, @typ)", "@id", okres, "@rok", rok,
 				"@okres", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, kod),
 				"@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF"));
 			return okres;
-		}
-
-		private static void Sql(string sql, params object[] parametry)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			for (int i = 0; i < parametry.Length; i += 2)
-				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
-			cmd.ExecuteNonQuery();
 		}
 
 		/// <summary>Rb-27S jednostki w IV kwartale z wierszem 756/75621/001/0 o dochodach wykonanych dw, zapisane w podanym statusie.</summary>
@@ -216,32 +208,11 @@ namespace Bestia.Tests.Widok
 			return Zakladki.SelectedTab.Controls[0];
 		}
 
-		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
-		{
-			foreach (ToolStripItem pozycja in pozycje)
-			{
-				yield return pozycja;
-				if (pozycja is ToolStripDropDownItem menu)
-					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
-						yield return podrzedna;
-			}
-		}
-
 		/// <summary>Polecenie menu ekranu kliknięte jak myszą.</summary>
 		private static void Polecenie(Control ekran, string klucz)
 		{
-			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
 			Application.DoEvents();
-		}
-
-		/// <summary>Okno pliku (Mono) wypełnione podaną ścieżką i zatwierdzone.</summary>
-		private static bool OknoPliku(Form f, string sciezka)
-		{
-			if (!f.GetType().FullName.Contains("DialogForm") || f.Text == "Browse For Folder")
-				return false;
-			TestServer.Potomne(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sciezka;
-			TestServer.Potomne(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-			return true;
 		}
 
 		private static decimal Dochody(Guid id, Guid typ)
@@ -250,27 +221,20 @@ namespace Bestia.Tests.Widok
 			return (decimal)wiersz[NameFactory.sb_Rb27s.DW];
 		}
 
-		/// <summary>Pole ekranu szczegółów o podanej etykiecie.</summary>
-		private static Control Pole(Control ekran, string etykieta)
-		{
-			Label l = TestServer.Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
-			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
-		}
-
 		/// <summary>Jednostka podległa gminy dodana na ekranie jednostek (Administracja / Jednostki / Lista jednostek / Dodaj), zapisana.</summary>
 		private global::Model.Administracja.JednostkaOrganizacyjna JednostkaZEkranu(string nazwa, string typ, string regon)
 		{
 			Control lista = Otworz("Administracja", "Jednostki");
 			Kliknij(lista, "Dodaj");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
-			Pole(ekran, "Nazwa").Text = nazwa;
-			Pole(ekran, "Nazwa skrócona").Text = nazwa;
-			ComboBox rodzaj = (ComboBox)Pole(ekran, "Typ");
+			TestServer.Pole(ekran, "Nazwa").Text = nazwa;
+			TestServer.Pole(ekran, "Nazwa skrócona").Text = nazwa;
+			ComboBox rodzaj = (ComboBox)TestServer.Pole(ekran, "Typ");
 			rodzaj.SelectedIndex = rodzaj.FindStringExact(typ);
 			foreach (string[] pole in new[] { new[] { "REGON", regon }, new[] { "Kod województwa", "02" }, new[] { "Kod powiatu", "01" }, new[] { "Kod gminy", "01" },
 				new[] { "Typ gminy", "1" }, new[] { "Typ powiatu", "0" }, new[] { "Adresat", nazwa }, new[] { "Kod pocztowy", "00-001" }, new[] { "Miejscowość", "Gmina" },
 				new[] { "Adres", "Szkolna 1" } })
-				Pole(ekran, pole[0]).Text = pole[1];
+				TestServer.Pole(ekran, pole[0]).Text = pole[1];
 			Polecenie(ekran, "_uiZapisz");
 			return (global::Model.Administracja.JednostkaOrganizacyjna)ekran.Element;
 		}
@@ -297,7 +261,7 @@ namespace Bestia.Tests.Widok
 			global::Model.Administracja.JednostkaOrganizacyjna szkola = JednostkaZEkranu("Szkoła Podstawowa", "JB", "123456789");
 			Assert.Contains(szkola.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Nieprawidłowy numer REGON");
 			Control ekran = Zakladki.SelectedTab.Controls[0];
-			Pole(ekran, "REGON").Text = "123456785";
+			TestServer.Pole(ekran, "REGON").Text = "123456785";
 			Polecenie(ekran, "_uiZapisz");
 			Guid jb = szkola.ConstID, zb = JednostkaZEkranu("Zakład Gospodarki Komunalnej", "ZB", "000123458").ConstID;
 
@@ -468,7 +432,7 @@ namespace Bestia.Tests.Widok
 			for (int i = 0; i < 2; i++)
 			{
 				Guid jednostka = Guid.NewGuid();
-				Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Regon, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd)
+				TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Regon, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd)
 					SELECT @jst, @jst, N'Szkoła', N'000123457', typ.slo_ID, odb.slo_ID, '20000101' FROM ad_Slownik typ, ad_Slownik odb
 					WHERE typ.slo_ID = @typ AND odb.slo_ID = @odbiorca", "@jst", jednostka,
 					"@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyJst, "JB"),
@@ -496,7 +460,7 @@ namespace Bestia.Tests.Widok
 		private Guid DysponentGminyZEkranuJednostekMF()
 		{
 			Guid ministerstwo = Guid.NewGuid();
-			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_TypOdbiorcy_slo_ID, jst_DataOd)
+			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_TypOdbiorcy_slo_ID, jst_DataOd)
 					SELECT @mf, @mf, N'Ministerstwo Finansów', slo_ID, '20000101' FROM ad_Slownik WHERE slo_ID = @dfst;
 				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @mf, N'Ministerstwo Finansów', 0);
 				UPDATE ad_Jednostka SET jst_Regon = N'000123470', jst_PT = N'0', jst_AdrNazwa = N'Urząd Gminy', jst_AdrKodPocztowy = N'00-001', jst_AdrMiejscowosc = N'Testowo',
@@ -505,20 +469,20 @@ namespace Bestia.Tests.Widok
 			Control lista = Otworz("Administracja", "Jednostki");
 			Kliknij(lista, "Dodaj");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
-			Pole(ekran, "Nazwa").Text = "Wojewoda Dolnośląski";
+			TestServer.Pole(ekran, "Nazwa").Text = "Wojewoda Dolnośląski";
 			foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", "JO" }, new[] { "Typ", "JB" } })
 			{
-				ComboBox pole = (ComboBox)Pole(ekran, wybor[0]);
+				ComboBox pole = (ComboBox)TestServer.Pole(ekran, wybor[0]);
 				pole.Focus();
 				pole.SelectedIndex = pole.FindStringExact(wybor[1]);
-				Pole(ekran, "REGON").Focus();
+				TestServer.Pole(ekran, "REGON").Focus();
 				Application.DoEvents();
 			}
 			foreach (string[] pole in new[] { new[] { "Część budżetowa", "85/02" }, new[] { "REGON", "000123464" }, new[] { "Kod województwa", "02" },
 				new[] { "Kod powiatu", "00" }, new[] { "Kod gminy", "00" }, new[] { "Typ gminy", "0" }, new[] { "Typ powiatu", "0" }, new[] { "Adresat", "Wojewoda Dolnośląski" },
 				new[] { "Kod pocztowy", "50-951" }, new[] { "Miejscowość", "Wrocław" }, new[] { "Adres", "pl. Powstańców Warszawy 1" } })
-				Pole(ekran, pole[0]).Text = pole[1];
-			((DateTimePicker)Pole(ekran, "Data od")).Value = new DateTime(2024, 1, 1);
+				TestServer.Pole(ekran, pole[0]).Text = pole[1];
+			((DateTimePicker)TestServer.Pole(ekran, "Data od")).Value = new DateTime(2024, 1, 1);
 			Polecenie(ekran, "_uiZapisz");
 			global::Model.Administracja.JednostkaOrganizacyjna wojewoda = (global::Model.Administracja.JednostkaOrganizacyjna)ekran.Element;
 			Assert.Empty(wojewoda.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
@@ -593,7 +557,7 @@ namespace Bestia.Tests.Widok
 		{
 			Control ekran = Otworz(Rb27s(_gmina, false, 123m, "DoPodpisu"));
 			string plik = Path.Combine(Path.GetTempPath(), "sprawozdanie_" + Guid.NewGuid().ToString("N") + ".xml");
-			_odpowiedz = f => OknoPliku(f, plik);
+			_odpowiedz = f => TestServer.OknoPliku(f, plik);
 			try
 			{
 				Polecenie(ekran, "_uiEksportXML");
@@ -668,7 +632,7 @@ namespace Bestia.Tests.Widok
 				Assert.True(sprawozdanie.ZapiszDane());
 				sprawozdania[i] = sprawozdanie.ID;
 				// Test data: the report signed and received on a day of its own (the third on the second's, without a stored PDF).
-				Sql(@"INSERT INTO ad_PodpisXades (pxs_ID, pxs_Sprawozdanie_spr_ID, pxs_Rejection) VALUES (NEWID(), @spr, 0);
+				TestServer.Sql(@"INSERT INTO ad_PodpisXades (pxs_ID, pxs_Sprawozdanie_spr_ID, pxs_Rejection) VALUES (NEWID(), @spr, 0);
 					IF @i < 2 INSERT INTO sb_SprawozdaniePdf (spdf_spr_ID, spdf_Dane) VALUES (@spr, @pdf);
 					UPDATE sb_Sprawozdanie SET spr_DataWyslaniaJST = @wplyw WHERE spr_ID = @spr", "@spr", sprawozdanie.ID, "@i", i,
 					"@pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 " + i), "@wplyw", new DateTime(2025, 1, 10 + Math.Min(i, 1)));

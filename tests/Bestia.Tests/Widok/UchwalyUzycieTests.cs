@@ -77,7 +77,7 @@ namespace Bestia.Tests.Widok
 			_okno?.Dispose();
 			TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			SlownikHelper.Odswiez();
-			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
+			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
 					SELECT @jst, @jst, N'Gmina testowa', typ.slo_ID, odb.slo_ID, '20000101', N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb
 					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow');
@@ -91,14 +91,6 @@ namespace Bestia.Tests.Widok
 			Notifier.Instance.SubscribeToAllChannels();
 			_okno = new global::Bestia.MainForm();
 			_okno.Show();
-		}
-
-		private static void Sql(string sql, params object[] parametry)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			for (int i = 0; i < parametry.Length; i += 2)
-				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
-			cmd.ExecuteNonQuery();
 		}
 
 		private static DataTable Wiersze(string sql, params object[] parametry)
@@ -150,21 +142,6 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 		}
 
-		/// <summary>
-		/// Wartość komórki bieżącego wiersza wybrana albo wpisana w jej edytorze, jak użytkownik; komórka zapisuje się, gdy
-		/// użytkownik przejdzie do innej albo opuści wiersz.
-		/// </summary>
-		private static void Wpisz(GridEX siatka, string kolumna, string tekst)
-		{
-			siatka.CurrentColumn = siatka.RootTable.Columns[kolumna];
-			Assert.True(siatka.BeginEdit(), kolumna);
-			ComboBox lista = siatka.EditControl as ComboBox;
-			if (lista != null)
-				lista.SelectedIndex = lista.FindStringExact(tekst);
-			else
-				siatka.EditControl.Text = tekst;
-		}
-
 		/// <summary>Pozycja wpisana w nowym wierszu („Dodaj rekord” menu siatki) załącznika otwartego z ekranu dokumentu.</summary>
 		private void WpiszPozycje(Control dokument, string zalacznik, string paragraf, string kwota)
 		{
@@ -172,10 +149,10 @@ namespace Bestia.Tests.Widok
 			Control ekran = Assert.IsType<PozycjePlaskieContent>(Zakladki.SelectedTab.Controls[0]);
 			GridEX siatka = TestServer.Kontrolka<GridEX>(ekran, "uiPozycjeGrid");
 			typeof(GridEX).GetMethod("AddNewRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, null);
-			Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
-			Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
-			Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, paragraf);
-			Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, kwota);
+			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
+			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
+			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, paragraf);
+			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, kwota);
 			Polecenie(ekran, "_uiZapisz");
 			Polecenie(ekran, "_uiZamknij");
 		}
@@ -186,16 +163,6 @@ namespace Bestia.Tests.Widok
 			return string.Join(" ", ((Pozycje)new Dokument(dokument).PodajZalacznik(zalacznik)).TabelaPozycji.Rows.Cast<DataRow>()
 				.Select(w => w[NameFactory.uch_Pozycja.Dzial] + "/" + w[NameFactory.uch_Pozycja.Rozdzial] + "/" + w[NameFactory.uch_Pozycja.Paragraf] + "=" + ((decimal)w[NameFactory.uch_Pozycja.Wartosc]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture))
 				.OrderBy(t => t));
-		}
-
-		/// <summary>Okno pliku (Mono) wypełnione podaną ścieżką i zatwierdzone.</summary>
-		private static bool OknoPliku(Form f, string sciezka)
-		{
-			if (!f.GetType().FullName.Contains("DialogForm") || f.Text == "Browse For Folder")
-				return false;
-			TestServer.Potomne(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sciezka;
-			TestServer.Potomne(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-			return true;
 		}
 
 		/// <summary>Układ dokumentów roku w pełnej szczegółowości, jak go zostawia ekran otwarty z drzewka i zamknięty z zapisem.</summary>
@@ -284,7 +251,7 @@ namespace Bestia.Tests.Widok
 				for (int i = 0; i < 2; i++)
 				{
 					siatka.MoveTo(i);
-					_odpowiedz = f => OknoPliku(f, Path.Combine(katalog, i + ".xml"));
+					_odpowiedz = f => TestServer.OknoPliku(f, Path.Combine(katalog, i + ".xml"));
 					Polecenie(lista, "_uiEksport");
 				}
 				Assert.Equal(2, Directory.GetFiles(katalog).Length);
@@ -296,7 +263,7 @@ namespace Bestia.Tests.Widok
 				SkonfigurujUklad();
 				_komunikaty.Clear();
 				lista = Otworz("Lista dokumentów", "2026", "Uchwały i zarządzenia");
-				_odpowiedz = f => OknoPliku(f, pliki[0]);
+				_odpowiedz = f => TestServer.OknoPliku(f, pliki[0]);
 				Polecenie(lista, "_uiImport");
 				Assert.Equal(new[] { "Niejednoznaczna identyfikacja jednostki w oknie kontekstowym lub brak jednostki, dla której można wczytać wybrany dokument."
 					+ Environment.NewLine + "Operacja zakończyła się nieprawidłowo." }, _komunikaty.ToArray());
@@ -309,7 +276,7 @@ namespace Bestia.Tests.Widok
 				lista = Otworz("Lista dokumentów", "2026", "Uchwały i zarządzenia");
 				foreach (string plik in pliki)
 				{
-					_odpowiedz = f => OknoPliku(f, plik);
+					_odpowiedz = f => TestServer.OknoPliku(f, plik);
 					Polecenie(lista, "_uiImport");
 				}
 				Assert.Null(_blad);

@@ -61,25 +61,10 @@ namespace Bestia.Tests.Widok
 			Licencja.Reset();
 		}
 
-		private static void Sql(string sql, params object[] parametry)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			for (int i = 0; i < parametry.Length; i += 2)
-				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
-			cmd.ExecuteNonQuery();
-		}
-
-		private static object Wartosc(string sql, Guid id)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@id", id);
-			return cmd.ExecuteScalar();
-		}
-
 		/// <summary>Test data: a unit of the register (typyJst G) with its recipient type; its version jst (ConstID: constID or jst).</summary>
 		private static void Jednostka(Guid jst, string nazwa, string typOdbiorcy, Guid? constID = null)
 		{
-			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_Wersja, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
+			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_Wersja, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
 					SELECT @jst, @const, @nazwa, typ.slo_ID, odb.slo_ID, '20000101', 0, N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb
 					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 					AND odb.slo_Kod = @odbiorca AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow')",
@@ -90,7 +75,7 @@ namespace Bestia.Tests.Widok
 		private KomSerwSettings Otworz(Guid jednostka, Licencja.TypJednostkiEnum edycja, SubSystemFactory fabryka)
 		{
 			_okno?.Dispose();
-			Sql("INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Jednostka', 0)", "@jst", jednostka);
+			TestServer.Sql("INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Jednostka', 0)", "@jst", jednostka);
 			LicencjaTestowa.Ustaw(jednostka, edycja);
 			LicencjaTestowa.UstawFabryke(fabryka);
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
@@ -140,40 +125,11 @@ namespace Bestia.Tests.Widok
 			return Ekran;
 		}
 
-		private static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection pozycje)
-		{
-			foreach (ToolStripItem pozycja in pozycje)
-			{
-				yield return pozycja;
-				if (pozycja is ToolStripDropDownItem menu)
-					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
-						yield return podrzedna;
-			}
-		}
-
 		/// <summary>Polecenie menu (ekranu albo okna głównego) kliknięte jak myszą.</summary>
 		private static void Polecenie(Control ekran, string klucz)
 		{
-			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
 			Application.DoEvents();
-		}
-
-		private static void Przycisk(Control ekran, string nazwa)
-		{
-			((IButtonControl)ekran.Controls.Find(nazwa, true)[0]).PerformClick();
-			Application.DoEvents();
-		}
-
-		/// <summary>Pozycja listy pól wyboru (AttributeViewer) ekranu zaznaczona jak myszą.</summary>
-		private static void Zaznacz(Control ekran, string nazwa, string pozycja)
-		{
-			CheckedListBox lista = TestServer.Potomne(ekran.Controls.Find(nazwa, true)[0]).OfType<CheckedListBox>().Single();
-			lista.SetItemChecked(lista.Items.Cast<object>().Select(p => p.ToString()).ToList().IndexOf(pozycja), true);
-		}
-
-		private static GridEX Siatka(Control ekran, string nazwa = "uiGrid")
-		{
-			return (GridEX)ekran.Controls.Find(nazwa, true)[0];
 		}
 
 		/// <summary>Wiersz siatki spełniający warunek zaznaczony jak myszą.</summary>
@@ -185,13 +141,6 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 		}
 
-		/// <summary>Pole ekranu szczegółów o podanej etykiecie.</summary>
-		private static Control Pole(Control ekran, string etykieta)
-		{
-			Label l = TestServer.Potomne(ekran).OfType<Label>().Single(x => x.Text == etykieta);
-			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
-		}
-
 		/// <summary>
 		/// Jednostka dodana na ekranie jednostek MF (Administracja / Jednostki / Lista jednostek, "Dodaj"): nazwa, typ
 		/// odbiorcy, typ, kody terytorialne i REGON wpisane, odbiorca wybrany w tabeli odbiorców, zapisana; z kodem MSWiA
@@ -200,22 +149,22 @@ namespace Bestia.Tests.Widok
 		private JednostkaOrganizacyjna JednostkaZEkranu(Control lista, string nazwa, string typOdbiorcy, string typ, string regon, string kodMSWiA = null, string odbiorca = null, bool zOdmowa = false)
 		{
 			Zakladki.SelectedTab = (TabPage)lista.Parent;
-			Przycisk(lista, "uiDodajButton");
+			TestServer.Przycisk(lista, "uiDodajButton");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Ekran);
 			foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", typOdbiorcy }, new[] { "Typ", typ } })
 			{
-				ComboBox pole = (ComboBox)Pole(ekran, wybor[0]);
+				ComboBox pole = (ComboBox)TestServer.Pole(ekran, wybor[0]);
 				pole.Focus();
 				pole.SelectedIndex = pole.FindStringExact(wybor[1]);
-				Pole(ekran, "REGON").Focus();
+				TestServer.Pole(ekran, "REGON").Focus();
 				Application.DoEvents();
 			}
 			foreach (string[] pole in new[] { new[] { "Nazwa", nazwa }, new[] { "REGON", regon }, new[] { "Kod województwa", "02" }, new[] { "Kod powiatu", "01" },
 				new[] { "Kod gminy", "01" }, new[] { "Typ gminy", "1" }, new[] { "Typ powiatu", "0" }, new[] { "Kod GUS", "0201011" }, new[] { "Adresat", nazwa },
 				new[] { "Kod pocztowy", "50-001" }, new[] { "Miejscowość", "Wrocław" }, new[] { "Adres", "Rynek 1" } })
-				if (Pole(ekran, pole[0]).Enabled)
-					Pole(ekran, pole[0]).Text = pole[1];
-			((DateTimePicker)Pole(ekran, "Data od")).Value = new DateTime(2020, 1, 1);
+				if (TestServer.Pole(ekran, pole[0]).Enabled)
+					TestServer.Pole(ekran, pole[0]).Text = pole[1];
+			((DateTimePicker)TestServer.Pole(ekran, "Data od")).Value = new DateTime(2020, 1, 1);
 			if (odbiorca != null)
 			{
 				DataGridView odbiorcy = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
@@ -226,13 +175,13 @@ namespace Bestia.Tests.Widok
 				wybor.SelectedIndex = wybor.FindStringExact(odbiorca);
 			}
 			if (kodMSWiA != null && !zOdmowa)
-				Pole(ekran, "Kod MSWiA").Text = kodMSWiA;
+				TestServer.Pole(ekran, "Kod MSWiA").Text = kodMSWiA;
 			Polecenie(ekran, "_uiZapisz");
 			JednostkaOrganizacyjna jednostka = (JednostkaOrganizacyjna)ekran.Element;
 			if (kodMSWiA != null && zOdmowa)
 			{
 				Assert.Equal(new[] { "Podaj kod MSWiA" }, jednostka.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
-				Pole(ekran, "Kod MSWiA").Text = kodMSWiA;
+				TestServer.Pole(ekran, "Kod MSWiA").Text = kodMSWiA;
 				Polecenie(ekran, "_uiZapisz");
 			}
 			Assert.True(jednostka.ErrorList.Count == 0, string.Join("; ", jednostka.ErrorList.Cast<Error>().Select(b => b.ErrorMessage)));
@@ -246,18 +195,18 @@ namespace Bestia.Tests.Widok
 		private void PaczkaDoRIO(Guid rb27s, Guid kwartal)
 		{
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
-			Przycisk(Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Paczki sprawozdań"), "uiDodajButton");
+			TestServer.Przycisk(Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Paczki sprawozdań"), "uiDodajButton");
 			Control paczka = Ekran;
 			TestServer.Kontrolka<MultiColumnCombo>(paczka, "_uiTypOkresuMultiColumnCombo").Value = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF");
 			paczka.Controls.Find("_uiNazwaEditBox", true)[0].Text = "Sprawozdania budżetowe";
 			TestServer.Kontrolka<NumericEditBox>(paczka, "_uiWartoscBitowaNumericEditBox").Value = 1L;
-			Zaznacz(paczka, "_uiTypOdbiorcyAttributeViewerControl", "RIO");
-			Przycisk(paczka, "uiOKButton");
+			TestServer.Zaznacz(paczka, "_uiTypOdbiorcyAttributeViewerControl", "RIO");
+			TestServer.Przycisk(paczka, "uiOKButton");
 			Control definicje = Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Sprawozdanie-Okres");
-			Wybierz(Siatka(definicje), w => rb27s.Equals(w["so_TypSprawozdania_slo_ID"]) && kwartal.Equals(w["so_Okres_slo_ID"]));
-			Przycisk(definicje, "uiEdytujButton");
-			Zaznacz(Ekran, "_uiPaczkiAttributeViewerControl", "Sprawozdania budżetowe JST");
-			Przycisk(Ekran, "uiOKButton");
+			Wybierz(TestServer.Siatka(definicje), w => rb27s.Equals(w["so_TypSprawozdania_slo_ID"]) && kwartal.Equals(w["so_Okres_slo_ID"]));
+			TestServer.Przycisk(definicje, "uiEdytujButton");
+			TestServer.Zaznacz(Ekran, "_uiPaczkiAttributeViewerControl", "Sprawozdania budżetowe JST");
+			TestServer.Przycisk(Ekran, "uiOKButton");
 		}
 
 		/// <summary>
@@ -278,13 +227,13 @@ namespace Bestia.Tests.Widok
 				Assert.Same(lista, Ekran);
 			}
 			rio = JednostkaZEkranu(lista, "Regionalna Izba Obrachunkowa we Wrocławiu", "RIO", "RIO", "000123493", "0264", zOdmowa: zOdmowami);
-			Assert.Equal("0264", Wartosc("SELECT jst_KodMSWiA FROM ad_Jednostka WHERE jst_ID = @id", rio.ID));
+			Assert.Equal("0264", TestServer.Wartosc("SELECT jst_KodMSWiA FROM ad_Jednostka WHERE jst_ID = @id", rio.ID));
 			JednostkaOrganizacyjna gmina = JednostkaZEkranu(lista, "Gmina testowa", "JST", "G", "000123470", odbiorca: "Regionalna Izba Obrachunkowa we Wrocławiu");
-			Assert.Equal(rio.ConstID, Wartosc("SELECT jo_Odbiorca_jst_ConstID FROM ad_JednostkaOdbiorca WHERE jo_Jednostka_jst_ConstID = @id", gmina.ConstID));
+			Assert.Equal(rio.ConstID, TestServer.Wartosc("SELECT jo_Odbiorca_jst_ConstID FROM ad_JednostkaOdbiorca WHERE jo_Jednostka_jst_ConstID = @id", gmina.ConstID));
 			Zakladki.SelectedTab = (TabPage)lista.Parent;
-			Wybierz(Siatka(lista), w => gmina.ConstID.Equals(w["jst_ConstID"]));
+			Wybierz(TestServer.Siatka(lista), w => gmina.ConstID.Equals(w["jst_ConstID"]));
 			Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
-			Przycisk(Ekran, "_uiDoNadawczejButton");
+			TestServer.Przycisk(Ekran, "_uiDoNadawczejButton");
 			Polecenie(_okno, "_uiWyslij");
 			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
 			return gmina;
@@ -305,13 +254,13 @@ namespace Bestia.Tests.Widok
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
 			Guid rb27s = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
 			Control okresy = Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
-			Przycisk(okresy, "uiDodajButton");
+			TestServer.Przycisk(okresy, "uiDodajButton");
 			TestServer.Kontrolka<IntegerUpDown>(Ekran, "_uiRokIntegerUpDown").Value = 2025;
 			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
-			Przycisk(Ekran, "uiOKButton");
-			Wybierz(Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
+			TestServer.Przycisk(Ekran, "uiOKButton");
+			Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
 			Polecenie(okresy, "_uiWyslijListe,Wyslij");
-			Przycisk(Ekran, "_uiDoNadawczejButton");
+			TestServer.Przycisk(Ekran, "_uiDoNadawczejButton");
 			Polecenie(_okno, "_uiWyslij");
 			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
 
@@ -321,19 +270,19 @@ namespace Bestia.Tests.Widok
 			KomSerwSettings ustawienia = Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			PaczkaDoRIO(rb27s, kwartal);
 			Control lata = Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Sprawozdanie-Rok");
-			Wybierz(Siatka(lata), w => rb27s.Equals(w["sr_TypSprawozdania_slo_ID"]));
-			Przycisk(lata, "uiEdytujButton");
+			Wybierz(TestServer.Siatka(lata), w => rb27s.Equals(w["sr_TypSprawozdania_slo_ID"]));
+			TestServer.Przycisk(lata, "uiEdytujButton");
 			TestServer.Kontrolka<Janus.Windows.EditControls.UICheckBox>(Ekran, "uiCheckBoxWysylkaDoGUS").Checked = true;
-			Przycisk(Ekran, "uiOKButton");
+			TestServer.Przycisk(Ekran, "uiOKButton");
 			Polecenie(_okno, "_uiOdbierz");
 			Assert.Equal("Odebrano wiadomości: 2.", _komunikaty.Last());
 
 			Control lista = Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe");
-			Wybierz(Siatka(lista), w => gmina.Equals(w["spr_jst_ConstID"]) && rb27s.Equals(w["spr_TypSprawozdania_slo_ID"]) && (bool)w["spr_Jednostkowe"]);
-			Guid sprawozdanie = (Guid)((DataRowView)Siatka(lista).GetRow().DataRow)["spr_ID"];
-			Przycisk(lista, "uiEdytujButton");
+			Wybierz(TestServer.Siatka(lista), w => gmina.Equals(w["spr_jst_ConstID"]) && rb27s.Equals(w["spr_TypSprawozdania_slo_ID"]) && (bool)w["spr_Jednostkowe"]);
+			Guid sprawozdanie = (Guid)((DataRowView)TestServer.Siatka(lista).GetRow().DataRow)["spr_ID"];
+			TestServer.Przycisk(lista, "uiEdytujButton");
 			Control ekran = Ekran;
-			GridEX statusy = Siatka(ekran, "_uiCechyGrid");
+			GridEX statusy = TestServer.Siatka(ekran, "_uiCechyGrid");
 			Wybierz(statusy, w => (string)w["slo_Kod"] == "DoWyslania");
 			statusy.SetValue("Zaznacz", true);
 			Assert.True(statusy.UpdateData());
@@ -344,13 +293,13 @@ namespace Bestia.Tests.Widok
 			Assert.Contains(_komunikaty, k => k.Contains("nie jest podpisane elektronicznie."));
 			Control paczka = Ekran;
 			Assert.Equal("PaczkaKomunikacyjnaContent", paczka.GetType().Name);
-			Przycisk(paczka, "_uiDoNadawczejButton");
+			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
 			Polecenie(_okno, "_uiWyslij");
 			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
 
 			Assert.Contains("Dane sprawozdawcze dla GUS zostały wysłane", _komunikaty);
-			Assert.Equal("Wyslane", Wartosc("SELECT slo_Kod FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID WHERE spr_ID = @id", sprawozdanie));
-			Assert.IsType<DateTime>(Wartosc("SELECT spr_DataWyslaniaGus FROM sb_Sprawozdanie WHERE spr_ID = @id", sprawozdanie));
+			Assert.Equal("Wyslane", TestServer.Wartosc("SELECT slo_Kod FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID WHERE spr_ID = @id", sprawozdanie));
+			Assert.IsType<DateTime>(TestServer.Wartosc("SELECT spr_DataWyslaniaGus FROM sb_Sprawozdanie WHERE spr_ID = @id", sprawozdanie));
 			string plikGus = global::Model.Sprawozdania.Sprawozdanie.PodajKonkretneSprawozdanie(new DateTime(2025, 12, 31), sprawozdanie, rb27s).GetXMLFileName() + ".zip";
 			var binding = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.TransportCredentialOnly);
 			binding.Security.Transport.ClientCredentialType = System.ServiceModel.HttpClientCredentialType.Basic;
@@ -369,9 +318,9 @@ namespace Bestia.Tests.Widok
 			Polecenie(_okno, "_uiOdbierz");
 			Assert.Equal("Odebrano wiadomości: 3.", _komunikaty.Last());
 			Control odebrane = Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
-			Wybierz(Siatka(odebrane), w => ((string)w["dn_Opis"]).Contains("Gmina testowa"));
+			Wybierz(TestServer.Siatka(odebrane), w => ((string)w["dn_Opis"]).Contains("Gmina testowa"));
 			Polecenie(odebrane, "_uiPrzetworz");
-			Assert.Equal(gmina, Wartosc("SELECT spr_jst_ConstID FROM sb_Sprawozdanie WHERE spr_ID = @id", sprawozdanie));
+			Assert.Equal(gmina, TestServer.Wartosc("SELECT spr_jst_ConstID FROM sb_Sprawozdanie WHERE spr_ID = @id", sprawozdanie));
 		}
 
 		/// <summary>
@@ -392,21 +341,21 @@ namespace Bestia.Tests.Widok
 			Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			Polecenie(_okno, "_uiOdbierz");
 			Assert.Equal("Odebrano wiadomości: 1.", _komunikaty.Last());
-			Assert.Equal("000123470", Wartosc("SELECT jst_Regon FROM ad_Jednostka WHERE jst_ConstID = @id", gmina.ConstID));
-			Assert.Equal(1, Wartosc("SELECT COUNT(*) FROM ad_Jednostka WHERE jst_ConstID = @id", gmina.ConstID));
-			Assert.Equal(rio, Wartosc("SELECT jo_Odbiorca_jst_ConstID FROM ad_JednostkaOdbiorca WHERE jo_Jednostka_jst_ConstID = @id", gmina.ConstID));
+			Assert.Equal("000123470", TestServer.Wartosc("SELECT jst_Regon FROM ad_Jednostka WHERE jst_ConstID = @id", gmina.ConstID));
+			Assert.Equal(1, TestServer.Wartosc("SELECT COUNT(*) FROM ad_Jednostka WHERE jst_ConstID = @id", gmina.ConstID));
+			Assert.Equal(rio, TestServer.Wartosc("SELECT jo_Odbiorca_jst_ConstID FROM ad_JednostkaOdbiorca WHERE jo_Jednostka_jst_ConstID = @id", gmina.ConstID));
 			Control lista = Kliknij("Administracja", "Lista jednostek", "Jednostki");
-			Przycisk(lista, "uiDodajButton");
+			TestServer.Przycisk(lista, "uiDodajButton");
 			BestiaSzczegolyContentUI szkola = Assert.IsType<BestiaSzczegolyContentUI>(Ekran);
-			ComboBox typ = (ComboBox)Pole(szkola, "Typ");
+			ComboBox typ = (ComboBox)TestServer.Pole(szkola, "Typ");
 			typ.SelectedIndex = typ.FindStringExact("JB");
-			Pole(szkola, "REGON").Text = "990001010";
+			TestServer.Pole(szkola, "REGON").Text = "990001010";
 			Polecenie(szkola, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
 			Polecenie(szkola, "_uiZapisz");
 			Zakladki.SelectedTab = (TabPage)lista.Parent;
-			Wybierz(Siatka(lista), w => gmina.ConstID.Equals(w["jst_ConstID"]));
+			Wybierz(TestServer.Siatka(lista), w => gmina.ConstID.Equals(w["jst_ConstID"]));
 			Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
-			Przycisk(Ekran, "_uiDoNadawczejButton");
+			TestServer.Przycisk(Ekran, "_uiDoNadawczejButton");
 			Polecenie(_okno, "_uiWyslij");
 			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
 
@@ -416,13 +365,13 @@ namespace Bestia.Tests.Widok
 			Polecenie(_okno, "_uiOdbierz");
 			Assert.Equal("Odebrano wiadomości: 2.", _komunikaty.Last());
 			Control odebrane = Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
-			Wybierz(Siatka(odebrane), w => (string)w["dn_Opis"] == "Aktualizacja słownika jednostek podległych JST");
+			Wybierz(TestServer.Siatka(odebrane), w => (string)w["dn_Opis"] == "Aktualizacja słownika jednostek podległych JST");
 			Polecenie(odebrane, "_uiPrzetworz");
-			Assert.Equal("Gmina testowa", Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ID = @id", gmina.ID));
-			Assert.Equal(gmina.ConstID, Wartosc("SELECT jst_ConstID FROM ad_Jednostka WHERE jst_ID = @id", gmina.ID));
-			Assert.Equal(rio, Wartosc("SELECT jo_Odbiorca_jst_ConstID FROM ad_JednostkaOdbiorca WHERE jo_Jednostka_jst_ConstID = @id", gmina.ConstID));
-			Assert.Equal("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ID = @id", szkola.Element.ID));
-			Assert.Equal(gmina.ConstID, Wartosc("SELECT jst_JednostkaNadrzedna_jst_ID FROM ad_Jednostka WHERE jst_ID = @id", szkola.Element.ID));
+			Assert.Equal("Gmina testowa", TestServer.Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ID = @id", gmina.ID));
+			Assert.Equal(gmina.ConstID, TestServer.Wartosc("SELECT jst_ConstID FROM ad_Jednostka WHERE jst_ID = @id", gmina.ID));
+			Assert.Equal(rio, TestServer.Wartosc("SELECT jo_Odbiorca_jst_ConstID FROM ad_JednostkaOdbiorca WHERE jo_Jednostka_jst_ConstID = @id", gmina.ConstID));
+			Assert.Equal("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", TestServer.Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ID = @id", szkola.Element.ID));
+			Assert.Equal(gmina.ConstID, TestServer.Wartosc("SELECT jst_JednostkaNadrzedna_jst_ID FROM ad_Jednostka WHERE jst_ID = @id", szkola.Element.ID));
 		}
 
 		/// <summary>
@@ -442,23 +391,23 @@ namespace Bestia.Tests.Widok
 			JednostkaOrganizacyjna zwiazek = JednostkaZEkranu(lista, "Związek gmin", "JST", "Z", "000123487");
 			Zakladki.SelectedTab = (TabPage)lista.Parent;
 			Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslaniaDoZwiazkow");
-			Przycisk(Ekran, "_uiDoNadawczejButton");
+			TestServer.Przycisk(Ekran, "_uiDoNadawczejButton");
 
 			Control reguly = Kliknij("Administracja", "Lista reguł kontrolnych", "Reguły kontrolne", "rb27s");
-			Przycisk(reguly, "uiDodajButton");
+			TestServer.Przycisk(reguly, "uiDodajButton");
 			Control regula = Ekran;
-			Pole(regula, "Nazwa").Text = "Dochody nieujemne";
+			TestServer.Pole(regula, "Nazwa").Text = "Dochody nieujemne";
 			foreach (string[] wybor in new[] { new[] { "Kategoria", "Reguły rachunkowe" }, new[] { "Status", "Aktywna" }, new[] { "Typ wyniku", "Blad" } })
 			{
-				ComboBox pole = (ComboBox)Pole(regula, wybor[0]);
+				ComboBox pole = (ComboBox)TestServer.Pole(regula, wybor[0]);
 				pole.SelectedIndex = pole.FindStringExact(wybor[1]);
 			}
-			Pole(regula, "Algorytm").Text = "return;";
+			TestServer.Pole(regula, "Algorytm").Text = "return;";
 			Polecenie(regula, "_uiZapisz");
 			Zakladki.SelectedTab = (TabPage)reguly.Parent;
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID });
 			Polecenie(reguly, "_uiWyslijListe,PrzygotujDoWyslania");
-			Przycisk(Ekran, "_uiDoNadawczejButton");
+			TestServer.Przycisk(Ekran, "_uiDoNadawczejButton");
 			Polecenie(_okno, "_uiWyslij");
 			Assert.Equal("Wysłano wiadomości: 2.", _komunikaty.Last());
 
@@ -466,14 +415,14 @@ namespace Bestia.Tests.Widok
 			Jednostka(zwiazek.ID, "Związek gmin", "JST", zwiazek.ConstID);
 			Otworz(zwiazek.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			Polecenie(_okno, "_uiOdbierz");
-			Assert.Equal("Gmina testowa", Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ConstID = @id", gmina.ConstID));
+			Assert.Equal("Gmina testowa", TestServer.Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ConstID = @id", gmina.ConstID));
 
 			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
 			Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			Polecenie(_okno, "_uiOdbierz");
 			Assert.Equal("Odebrano wiadomości: 1.", _komunikaty.Last());
-			Assert.Equal("return;", Wartosc("SELECT rk_Algorytm FROM ad_RegulaKontrolna WHERE rk_ID = @id", ((BestiaDetailedContent)regula).Element.ID));
+			Assert.Equal("return;", TestServer.Wartosc("SELECT rk_Algorytm FROM ad_RegulaKontrolna WHERE rk_ID = @id", ((BestiaDetailedContent)regula).Element.ID));
 		}
 	}
 }

@@ -47,14 +47,6 @@ namespace Bestia.Tests.Widok
 			Assert.True(element.ZapiszDane(), string.Join("; ", element.ErrorList.Cast<Error>().Select(e => e.ErrorMessage)));
 		}
 
-		private static void Sql(string sql, params object[] parametry)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			for (int i = 0; i < parametry.Length; i += 2)
-				cmd.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
-			cmd.ExecuteNonQuery();
-		}
-
 		/// <summary>
 		/// Nowa baza za krokiem licencji (gmina z kodem GUS, administrator, kanały powiadomień jak po LoginForm), układ
 		/// gminy na 2026 r. zapisany przez model jak z ekranu układu (załączniki Dochody i Wydatki wzorca pełnej
@@ -63,7 +55,7 @@ namespace Bestia.Tests.Widok
 		private void Baza(string nazwa, Guid jst)
 		{
 			TestServer.CreateProgramDatabase(nazwa);
-			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
+			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
 					SELECT @jst, @jst, N'Gmina testowa', slo_ID, '20000101', N'0201011', N'02', N'01', N'01', N'1', N'123456789' FROM ad_Slownik
 					INNER JOIN ad_MetaSlownik ON mslo_ID = slo_mslo_ID WHERE mslo_Kod = 'typyJst' AND slo_Kod = 'G';
 				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0)", "@jst", jst);

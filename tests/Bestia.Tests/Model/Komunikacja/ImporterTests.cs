@@ -22,18 +22,11 @@ namespace Bestia.Tests.Model.Komunikacja
 			BazaModelu.Ustaw();
 		}
 
-		private static object Wartosc(string sql, Guid id)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@id", id);
-			return cmd.ExecuteScalar();
-		}
-
 		[Fact]
 		public void Odebrana_paczka_ze_skryptem_zmienia_baze_i_trafia_do_zaimportowanych()
 		{
 			Guid konfiguracja = Guid.NewGuid();
-			Wartosc("INSERT INTO kom_Konfiguracja (kon_ID, kon_OkresSynchronizacji) VALUES (@id, 5)", konfiguracja);
+			TestServer.Wartosc("INSERT INTO kom_Konfiguracja (kon_ID, kon_OkresSynchronizacji) VALUES (@id, 5)", konfiguracja);
 			PaczkaKomunikacyjna paczka = new PaczkaKomunikacyjna("Skrypt sql", true, true, true);
 			paczka.WymagajPrzetworzenia = true;
 			SkryptSkladnik skrypt = new SkryptSkladnik();
@@ -42,9 +35,9 @@ namespace Bestia.Tests.Model.Komunikacja
 
 			RekordWiad rekord = OdbierzIPrzetworz(paczka);
 
-			Assert.Equal(15, Convert.ToInt32(Wartosc("SELECT kon_OkresSynchronizacji FROM kom_Konfiguracja WHERE kon_ID = @id", konfiguracja)));
-			Assert.Equal(Skrzynka.StatusPrzetworzona, Convert.ToInt32(Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", rekord.DaneID)));
-			Wartosc("DELETE FROM kom_Konfiguracja WHERE kon_ID = @id", konfiguracja);
+			Assert.Equal(15, Convert.ToInt32(TestServer.Wartosc("SELECT kon_OkresSynchronizacji FROM kom_Konfiguracja WHERE kon_ID = @id", konfiguracja)));
+			Assert.Equal(Skrzynka.StatusPrzetworzona, Convert.ToInt32(TestServer.Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", rekord.DaneID)));
+			TestServer.Wartosc("DELETE FROM kom_Konfiguracja WHERE kon_ID = @id", konfiguracja);
 		}
 
 		/// <summary>
@@ -54,7 +47,7 @@ namespace Bestia.Tests.Model.Komunikacja
 		[Fact]
 		public void Odebrana_paczka_ustawien_komunikacji_zapisuje_je_u_odbiorcy()
 		{
-			Wartosc("DELETE FROM kom_Konfiguracja WHERE @id IS NOT NULL", Guid.Empty);
+			TestServer.Wartosc("DELETE FROM kom_Konfiguracja WHERE @id IS NOT NULL", Guid.Empty);
 			// The sender, behind the licence step, sends to the units ticked in its unit panel.
 			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
 			SubSystemFactory poprzednia = LicencjaTestowa.UstawFabryke(new JstFactory());
@@ -74,8 +67,8 @@ namespace Bestia.Tests.Model.Komunikacja
 
 			RekordWiad rekord = OdbierzIPrzetworz(paczka);
 
-			Assert.Equal("https://komunikacja.example/serwis", Wartosc("SELECT kon_UrlSerwera FROM kom_Konfiguracja WHERE @id IS NOT NULL", Guid.Empty));
-			Assert.Equal(Skrzynka.StatusPrzetworzona, Convert.ToInt32(Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", rekord.DaneID)));
+			Assert.Equal("https://komunikacja.example/serwis", TestServer.Wartosc("SELECT kon_UrlSerwera FROM kom_Konfiguracja WHERE @id IS NOT NULL", Guid.Empty));
+			Assert.Equal(Skrzynka.StatusPrzetworzona, Convert.ToInt32(TestServer.Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", rekord.DaneID)));
 		}
 
 		/// <summary>Paczka odebrana w skrzynce odbiorczej i przetworzona przez importer.</summary>

@@ -28,13 +28,6 @@ namespace Bestia.Tests.Model.Komunikacja
 			BazaModelu.Ustaw();
 		}
 
-		private static object Wartosc(string sql, Guid id)
-		{
-			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@id", id);
-			return cmd.ExecuteScalar();
-		}
-
 		/// <summary>The unit of the database in use logged in behind the licence step, its settings pointed at the stand-in.</summary>
 		private static Guid Jednostka(Guid? constID)
 		{
@@ -62,12 +55,12 @@ namespace Bestia.Tests.Model.Komunikacja
 			Guid wyslana = KomunikacjaModelu.Instance.Skrzynka.DodajWiadomoscDoNadawczej(paczka);
 
 			Assert.True(KomunikacjaModelu.Instance.KomunikacjaMng.Wyslij());
-			Assert.Equal(Skrzynka.StatusWyslana, Convert.ToInt32(Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", wyslana)));
+			Assert.Equal(Skrzynka.StatusWyslana, Convert.ToInt32(TestServer.Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", wyslana)));
 
 			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = bazaOdbiorcy;
 			Manager.Acl.Refresh();
 			Jednostka(odbiorca);
-			Wartosc("INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Wersja, jst_DataOd) VALUES (@id, @id, N'Gmina nadawcy', 1, '20000101')", nadawca);
+			TestServer.Wartosc("INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Wersja, jst_DataOd) VALUES (@id, @id, N'Gmina nadawcy', 1, '20000101')", nadawca);
 			Assert.True(KomunikacjaModelu.Instance.Odbierz());
 			SkrzynkaLista odbiorcza = KomunikacjaModelu.Instance.OdbiorczaMng;
 			DataRowView odebrana = Assert.Single(odbiorcza.Widok.Cast<DataRowView>(), r => (string)r["dn_Nazwa"] == paczka.Nazwa);
@@ -98,10 +91,10 @@ namespace Bestia.Tests.Model.Komunikacja
 			Jednostka(null);
 			IKomunikacjaMng komunikacja = KomunikacjaModelu.Instance.KomunikacjaMng;
 			Assert.True(komunikacja.Wyslij());
-			Wartosc("UPDATE kom_Konfiguracja SET kon_Bilet = @id", Guid.NewGuid());
+			TestServer.Wartosc("UPDATE kom_Konfiguracja SET kon_Bilet = @id", Guid.NewGuid());
 
 			Assert.False(komunikacja.Wyslij());
-			Assert.Equal(KomunikacjaModelu.Instance.ZablokowanyBilet.ToString(), Wartosc("SELECT kon_Bilet FROM kom_Konfiguracja WHERE @id IS NOT NULL", Guid.Empty).ToString(), true);
+			Assert.Equal(KomunikacjaModelu.Instance.ZablokowanyBilet.ToString(), TestServer.Wartosc("SELECT kon_Bilet FROM kom_Konfiguracja WHERE @id IS NOT NULL", Guid.Empty).ToString(), true);
 			Assert.True(komunikacja.OdzyskajWiadomosci());
 			Assert.True(komunikacja.SprawdzBilet());
 		}
@@ -112,7 +105,7 @@ namespace Bestia.Tests.Model.Komunikacja
 		{
 			BazaModelu.Ustaw();
 			Guid nadawca = Jednostka(null);
-			Wartosc("UPDATE ad_Jednostka SET jst_Wersja = 1 WHERE jst_ConstID = @id", nadawca);
+			TestServer.Wartosc("UPDATE ad_Jednostka SET jst_Wersja = 1 WHERE jst_ConstID = @id", nadawca);
 			Guid id = Guid.NewGuid();
 			SqlCommand cmd = new SqlCommand(@"INSERT INTO kom_Dane (dn_ID, dn_Dane, dn_Status, dn_Data, dn_Nazwa, dn_NazwaKlasy, dn_Od) VALUES (@id, 0x00112233, 4, GETDATE(), N'Uszkodzona', N'PaczkaKomunikacyjna', @od);
 				INSERT INTO kom_DaneInfo (di_ID, di_dn_ID, di_Do, di_DataOdbioru) VALUES (NEWID(), @id, @od, GETDATE())", AbstractMSSQLWrapper.Connection);
@@ -122,7 +115,7 @@ namespace Bestia.Tests.Model.Komunikacja
 
 			KomunikacjaModelu.Instance.OdbiorczaMng.Przetworz(new[] { id });
 
-			Assert.Equal(Skrzynka.StatusZlePrzetworzona, Convert.ToInt32(Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", id)));
+			Assert.Equal(Skrzynka.StatusZlePrzetworzona, Convert.ToInt32(TestServer.Wartosc("SELECT dn_Status FROM kom_Dane WHERE dn_ID = @id", id)));
 			Assert.NotNull(KomunikacjaModelu.Instance.ZleZaimportowane.Tabela.Rows.Find(id));
 		}
 	}

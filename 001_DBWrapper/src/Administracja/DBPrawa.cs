@@ -22,14 +22,13 @@ namespace DBWrapper.Administracja
 		}
 
 		/// <summary>
-		/// The JSTs (current versions, organisational units aside) with the role's access to each.
+		/// The units (current versions) with the role's access to each.
 		/// </summary>
 		public DataTable GetJednostki(Guid rola)
 		{
 			return Prawo(rola, DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, "Dostęp", @"SELECT j.jst_ConstID AS _ID, j.jst_ID, j.jst_ConstID, j.jst_Nazwa, j.jst_KodGUS, j.jst_Regon
-				FROM ad_Jednostka j LEFT OUTER JOIN ad_Slownik TypOdbiorcy ON j.jst_TypOdbiorcy_slo_ID = TypOdbiorcy.slo_ID
-				WHERE ISNULL(TypOdbiorcy.slo_Kod, '') <> 'JO'
-					AND NOT EXISTS (SELECT * FROM ad_Jednostka n WHERE n.jst_ConstID = j.jst_ConstID AND n.jst_DataOd > j.jst_DataOd)", "jst_Nazwa");
+				FROM ad_Jednostka j
+				WHERE NOT EXISTS (SELECT * FROM ad_Jednostka n WHERE n.jst_ConstID = j.jst_ConstID AND n.jst_DataOd > j.jst_DataOd)", "jst_Nazwa");
 		}
 
 		/// <summary>

@@ -151,10 +151,24 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(new object[] { "Gmina testowa", "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ" }, jstSelector.GetInstance().PodajZaznaczone().Cast<DataRowView>().Select(w => w["jst_Nazwa"]).OrderBy(n => n));
 		}
 
-		/// <summary>Prawa roli do jednostek (ekran roli, Prawa > Jednostki): jednostka zaznaczona w tabeli należy do roli.</summary>
+		/// <summary>
+		/// Prawa roli do jednostek (ekran roli, Prawa > Jednostki): jednostki dodane na ekranie jednostek (JB i ZB, dane z
+		/// REGON) zaznaczone w tabeli należą do roli; użytkownik roli ma w panelu jednostek te dwie, bez gminy.
+		/// </summary>
 		[Fact]
 		public void Jednostka_zaznaczona_w_prawach_roli_do_jednostek_nalezy_do_roli()
 		{
+			foreach (string[] jednostka in new[] { new[] { "JB", "990001010" }, new[] { "ZB", "990001027" } })
+			{
+				Control ekranJednostki = Dodaj(Otworz("Jednostki", "Lista jednostek"));
+				TestServer.Wybierz(ekranJednostki, "Typ", jednostka[0]);
+				TestServer.Pole(ekranJednostki, "REGON").Text = jednostka[1];
+				Polecenie(ekranJednostki, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+				Polecenie(ekranJednostki, "_uiZapisz");
+				Assert.Empty(Bledy(((BestiaSzczegolyContentUI)ekranJednostki).Element));
+			}
+			string[] nazwy = { "ZAKŁAD GOSPODARKI KOMUNALNEJ W TESTOWIE", "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ" };
+
 			Control rola = Otworz("Role", "Dodaj rolę");
 			Control nazwa = rola.Controls.Find("editBoxName", true)[0];
 			nazwa.Focus();
@@ -164,10 +178,29 @@ namespace Bestia.Tests.Widok
 			Polecenie(rola, "_uiPrawaJednostki");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Ekran);
 			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
-			DataGridViewRow wiersz = tabela.Rows.Cast<DataGridViewRow>().Single(w => (string)w.Cells["jst_Nazwa"].Value == "Gmina testowa");
-			wiersz.Cells["IsSet"].Value = AclPrivilege.Allow;
+			Assert.Equal(new[] { "Gmina testowa" }.Concat(nazwy), tabela.Rows.Cast<DataGridViewRow>().Select(w => (string)w.Cells["jst_Nazwa"].Value).OrderBy(n => n));
+			foreach (DataGridViewRow wiersz in tabela.Rows.Cast<DataGridViewRow>().Where(w => nazwy.Contains((string)w.Cells["jst_Nazwa"].Value)))
+				wiersz.Cells["IsSet"].Value = AclPrivilege.Allow;
 			Polecenie(ekran, "_uiZapisz");
-			Assert.Equal(AclPrivilege.Allow, Manager.Acl.Roles["Skarbnicy"].GetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, _jst));
+			Assert.Equal(AclPrivilege.Allow, Manager.Acl.Roles["Skarbnicy"].GetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep,
+				(Guid)TestServer.Wartosc("SELECT jst_ConstID FROM ad_Jednostka WHERE jst_Regon = @regon", "@regon", "990001010")));
+
+			Uzytkownik uzytkownik = new Uzytkownik(Guid.Empty);
+			uzytkownik.Login = "skarbnik";
+			uzytkownik.Password = uzytkownik.PasswordRepeat = "Skarbnik#2026xy";
+			uzytkownik.WymusZmianeHasla = false;
+			uzytkownik.Role.Single(r => r.Name == "Skarbnicy").IsSet = true;
+			Assert.True(uzytkownik.ZapiszDane(), string.Join("; ", Bledy(uzytkownik)));
+			Assert.True(Manager.LoginUser("skarbnik", "Skarbnik#2026xy"));
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+			LicencjaTestowa.WybierzJednostkiSesji();
+			using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
+			{
+				okno.Show();
+				Control panel = TestServer.Potomne(okno).Single(c => c is global::Bestia.ContextNavigator);
+				Assert.Equal(nazwy, TestServer.Kontrolka<Velletec.Library.Grid.Grid>(panel, "_uiJstGrid").GetRows()
+					.Select(w => (string)((DataRowView)w.DataRow)["jst_Nazwa"]).OrderBy(n => n));
+			}
 		}
 
 		/// <summary>

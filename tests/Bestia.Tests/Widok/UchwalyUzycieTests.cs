@@ -274,13 +274,20 @@ namespace Bestia.Tests.Widok
 				SkonfigurujUklad();
 				_komunikaty.Clear();
 				lista = Otworz("Lista dokumentów", "2026", "Uchwały i zarządzenia");
+				string pytanie = "Plik został wygenerowany dla jednostki: Gmina testowa, kod: 020101" + Environment.NewLine + "Czy chcesz dokonać importu tego dokumentu ?";
+				// Uchwała zmieniająca przed budżetową: jej zapis odmawia, import kończy się nieprawidłowo.
+				_odpowiedz = f => TestServer.OknoPliku(f, pliki[1]);
+				Polecenie(lista, "_uiImport");
+				Assert.Equal(new[] { pytanie, "Zapisanie dokumentu nie powiodło się:" + Environment.NewLine
+					+ "Nie można zapisać tego dokumentu. Uchwała budżetowa musi być pierwszym dokumentem w roku.", "Operacja zakończyła się nieprawidłowo." }, _komunikaty.ToArray());
+				Assert.Equal(0, Wiersze("SELECT * FROM uch_Plan").Rows.Count);
+				_komunikaty.Clear();
 				foreach (string plik in pliki)
 				{
 					_odpowiedz = f => TestServer.OknoPliku(f, plik);
 					Polecenie(lista, "_uiImport");
 				}
 				Assert.Null(_blad);
-				string pytanie = "Plik został wygenerowany dla jednostki: Gmina testowa, kod: 020101" + Environment.NewLine + "Czy chcesz dokonać importu tego dokumentu ?";
 				Assert.Equal(new[] { pytanie, "Operacja zakończyła się prawidłowo.", pytanie, "Operacja zakończyła się prawidłowo." }, _komunikaty.ToArray());
 				siatka = TestServer.Kontrolka<GridEX>(lista, "uiGrid");
 				Assert.Equal(2, siatka.GetRows().Length);

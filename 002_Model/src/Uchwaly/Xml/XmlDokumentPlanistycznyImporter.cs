@@ -25,8 +25,8 @@ namespace Model.Uchwaly.Xml
         }
 
         /// <summary>
-        /// Returns false when any check fails, the user cancels, or the attachment layout has to be
-        /// defined first; the document is saved only when true is returned.
+        /// Returns false when any check fails, the user cancels, the attachment layout has to be
+        /// defined first, or the document's save is refused; true only once it is saved.
         /// </summary>
         public bool Importuj(string nazwaPliku)
         {
@@ -54,12 +54,6 @@ namespace Model.Uchwaly.Xml
 
             // Only checks that throw XmlDokumentPlanistycznyException are caught above; any other
             // exception leaves this method without logging a result or saving.
-            Logger.LogEvent(LogEventType.success, "Operacja zakończyła się prawidłowo.");
-
-            if (!OuterLogger)
-            {
-                Logger.FinishLogging();
-            }
 
             //obsługa rekordu Wersja
             if (Dokument.Wersja.ToString() == string.Empty)
@@ -77,9 +71,17 @@ namespace Model.Uchwaly.Xml
                 Dokument.ConstID = Dokument.ID;
             }
 
-            // Saving happens only after every check and every user confirmation has passed.
-            Dokument.ZapiszDane();
-            return true;
+            // Saving happens only after every check and every user confirmation has passed; its
+            // result is the import's.
+            bool zapisano = Dokument.ZapiszDane();
+            Logger.LogEvent(zapisano ? LogEventType.success : LogEventType.criticalError,
+                zapisano ? "Operacja zakończyła się prawidłowo." : "Operacja zakończyła się nieprawidłowo.");
+
+            if (!OuterLogger)
+            {
+                Logger.FinishLogging();
+            }
+            return zapisano;
         }
 
         public bool SprawdzUklad(bool cicho)

@@ -39,7 +39,11 @@ namespace AttributeViewer
 			get { return _dictionary; }
 			set
 			{
+				if (_dictionary != null)
+					_dictionary.ListChanged -= OnDictionaryChanged;
 				_dictionary = value;
+				if (_dictionary != null)
+					_dictionary.ListChanged += OnDictionaryChanged;
 				Fill();
 			}
 		}
@@ -89,6 +93,11 @@ namespace AttributeViewer
 				_filling = false;
 			}
 			ShowValue();
+		}
+
+		void OnDictionaryChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+		{
+			Fill();
 		}
 
 		void ShowValue()

@@ -210,11 +210,22 @@ namespace Bestia.Tests.Widok
 			_komunikaty.Clear();
 			pelna.Checked = true;
 			Assert.Equal(new[] { "Dochody", "Wydatki" }, siatka.GetRows().Select(w => w.Cells[NameFactory.uch_SzczegolowoscZalacznikow.Zalacznik_slo_ID].Text).OrderBy(t => t).ToArray());
-			// Załącznik wybrany w siatce: jego kolumny (wzorca pełnej szczegółowości: dział, rozdział, paragraf, kwota) pod nią.
+			// Załącznik wybrany w siatce: jego kolumny (wzorca pełnej szczegółowości: dział, rozdział, paragraf, kwota) pod nią, zaznaczone.
 			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => w.Cells[NameFactory.uch_SzczegolowoscZalacznikow.Zalacznik_slo_ID].Text == "Wydatki"));
 			Application.DoEvents();
 			Assert.Equal("Kolumny dla załącznika: Wydatki w dokumencie: uchwaly", TestServer.Kontrolka<BestiaExplorerBar>(ekran, "_uiExplorerBar").Groups["Kolumny"].Text);
-			Assert.Equal(2055L, TestServer.Kontrolka<AttributeViewer.AttributeViewerControl>(ekran, "_uiKolumnyAtrybutViewer").Value);
+			AttributeViewer.AttributeViewerControl kolumny = TestServer.Kontrolka<AttributeViewer.AttributeViewerControl>(ekran, "_uiKolumnyAtrybutViewer");
+			Assert.Equal(2055L, kolumny.Value);
+			CheckedListBox pola = kolumny.Controls.OfType<CheckedListBox>().Single();
+			Assert.Equal(new[] { "poz_dz_ID", "poz_roz_ID", "poz_par_ID", "poz_Wartosc" }, pola.CheckedItems.Cast<object>().Select(o => o.ToString()).ToArray());
+			// Paragraf odznaczony: pełna szczegółowość go wymaga, zamknięcie z zapisem odmawia; zaznaczony znów zapisuje się.
+			Action<bool> paragraf = zaznaczony => { pola.Focus(); pola.SetItemChecked(2, zaznaczony); siatka.Focus(); Application.DoEvents(); };
+			paragraf(false);
+			Polecenie(ekran, "_uiZamknij");
+			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?", "Wystąpiły następujące błędy:\nKolumna 'poz_par_ID' w załączniku: 'uchwaly/Wydatki' musi być zaznaczona.\n" }, _komunikaty.ToArray());
+			Assert.Equal(0, Wiersze("SELECT * FROM uch_UkladDokumentowPlanistycznych").Rows.Count);
+			_komunikaty.Clear();
+			paragraf(true);
 			Polecenie(ekran, "_uiZamknij");
 			Assert.Null(_blad);
 			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?" }, _komunikaty.ToArray());

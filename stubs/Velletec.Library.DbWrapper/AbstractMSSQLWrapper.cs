@@ -485,8 +485,7 @@ namespace Velletec.Library.DbWrapper
 
 		public DataTable GetItem(object id)
 		{
-			SetValue(selectCommand, IdentifierName, id);
-			return Fill(selectCommand, new DataTable(), KeyColumn, true);
+			return FillItem(selectCommand, id, KeyColumn);
 		}
 
 		public DataTable GetItem(Guid id)
@@ -587,8 +586,7 @@ namespace Velletec.Library.DbWrapper
 		public DataTable GetExtendedItem(string name, object id)
 		{
 			NamedCommand named = ExtendedOrDefault(name);
-			SetValue(named.Command, IdentifierName, id);
-			return Fill(named.Command, new DataTable(), named.KeyColumn, true);
+			return FillItem(named.Command, id, named.KeyColumn);
 		}
 
 		public void FillExtendedTable(DataTable table)
@@ -651,8 +649,7 @@ namespace Velletec.Library.DbWrapper
 
 		private void RefreshItem(NamedCommand named, object id, DataTable table)
 		{
-			SetValue(named.Command, IdentifierName, id);
-			DataTable fresh = Fill(named.Command, new DataTable(), named.KeyColumn, true);
+			DataTable fresh = FillItem(named.Command, id, named.KeyColumn);
 			string key = named.KeyColumn ?? (table.PrimaryKey.Length > 0 ? table.PrimaryKey[0].ColumnName : null);
 			if (key == null || !table.Columns.Contains(key))
 			{
@@ -873,6 +870,17 @@ namespace Velletec.Library.DbWrapper
 				if (p.Value == null && (p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput))
 					p.Value = DBNull.Value;
 			return cmd;
+		}
+
+		/// <summary>
+		/// The rows of one identifier; the identifier goes back to NULL, so that a later fill of a table by the same
+		/// command gets every row.
+		/// </summary>
+		private DataTable FillItem(SqlCommand cmd, object id, string keyColumn)
+		{
+			SetValue(cmd, IdentifierName, id);
+			try { return Fill(cmd, new DataTable(), keyColumn, true); }
+			finally { SetValue(cmd, IdentifierName, DBNull.Value); }
 		}
 
 		private static DataTable Fill(SqlCommand cmd, DataTable table, string keyColumn, bool acceptChanges)

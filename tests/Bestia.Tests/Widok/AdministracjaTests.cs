@@ -311,5 +311,32 @@ namespace Bestia.Tests.Widok
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Equal(_jst, TestServer.Wartosc("SELECT pro_jst_ConstID FROM uch_Program WHERE pro_ID = @id", program.ID));
 		}
+
+		/// <summary>
+		/// Lista programów inwestycyjnych z dwoma programami zapisanymi na ich ekranie: "Odznacz wszystkie" panelu jednostek
+		/// ją opróżnia, "Zaznacz wszystkie" przywraca oba (nie tylko ostatnio zapisany).
+		/// </summary>
+		[Fact]
+		public void Lista_programow_inwestycyjnych_po_linkach_panelu_jednostek_ma_oba_programy()
+		{
+			Control lista = Otworz("Słowniki/Programy inwestycyjne", "Lista programów inwestycyjnych", "Uchwały");
+			foreach (string nazwa in new[] { "Drogi gminne", "Szkoły" })
+			{
+				Control ekran = Dodaj(lista);
+				TestServer.Pole(ekran, "Nazwa").Text = nazwa;
+				Polecenie(ekran, "_uiZapisz");
+				Polecenie(ekran, "_uiZamknij");
+			}
+			Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
+			Assert.Equal(2, siatka.RowCount);
+			Control panel = TestServer.Potomne(_okno).Single(c => c is global::Bestia.ContextNavigator);
+			foreach (var link in new[] { Tuple.Create("_uiUnSelectAll", 0), Tuple.Create("_uiSelectAll", 2) })
+			{
+				LinkLabel etykieta = TestServer.Kontrolka<LinkLabel>(panel, link.Item1);
+				typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+					.Invoke(etykieta, new object[] { new LinkLabelLinkClickedEventArgs(etykieta.Links[0]) });
+				Assert.Equal(link.Item2, siatka.RowCount);
+			}
+		}
 	}
 }

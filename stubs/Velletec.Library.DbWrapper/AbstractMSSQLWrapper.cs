@@ -883,13 +883,17 @@ namespace Velletec.Library.DbWrapper
 			finally { SetValue(cmd, IdentifierName, DBNull.Value); }
 		}
 
+		/// <summary>
+		/// The rows are read whole and the reader closed before they go into the table: the table's listeners (a
+		/// bound grid at the end of the load) may run commands on the session's connection, which has one reader.
+		/// </summary>
 		private static DataTable Fill(SqlCommand cmd, DataTable table, string keyColumn, bool acceptChanges)
 		{
+			DataTable read = new DataTable();
 			using (SqlDataAdapter adapter = new SqlDataAdapter(Prepare(cmd)))
-			{
-				adapter.AcceptChangesDuringFill = acceptChanges;
-				adapter.Fill(table);
-			}
+				adapter.Fill(read);
+			using (DataTableReader reader = read.CreateDataReader())
+				new ReadRowsAdapter { AcceptChangesDuringFill = acceptChanges }.Fill(table, reader);
 			if (keyColumn != null && table.PrimaryKey.Length == 0 && table.Columns.Contains(keyColumn))
 			{
 				try { table.PrimaryKey = new DataColumn[] { table.Columns[keyColumn] }; }
@@ -910,6 +914,14 @@ namespace Velletec.Library.DbWrapper
 					p.Value = DBNull.Value;
 			foreach (SimpleParameter s in parameters)
 				SetValue(cmd, s.Name, s.Value);
+		}
+
+		private sealed class ReadRowsAdapter : System.Data.Common.DataAdapter
+		{
+			public void Fill(DataTable table, IDataReader reader)
+			{
+				Fill(new DataTable[] { table }, reader, 0, 0);
+			}
 		}
 
 		private static SqlParameter FindParameter(SqlCommand cmd, string name)

@@ -231,6 +231,51 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(Wiersze("SELECT udp_ID FROM uch_UkladDokumentowPlanistycznych").Rows[0][0], Wiersze("SELECT pl_udp_ID FROM uch_Plan").Rows[0][0]);
 		}
 
+		/// <summary>
+		/// Wiersz listy dokumentów wybrany: dokument wczytany (i data słownika panelu jednostek ustawiona na jego, co odświeża
+		/// listę) bez błędu, który ekran tylko wypisuje na konsolę; "Edytuj" pokazuje załączniki wybranego dokumentu.
+		/// </summary>
+		[Fact]
+		public void Lista_dokumentow_pokazuje_zalaczniki_wybranego_dokumentu()
+		{
+			Baza("bestia_uchwaly_zalaczniki", Guid.NewGuid());
+			SkonfigurujUklad();
+			Control lista = Otworz("Lista dokumentów", "2026", "Uchwały i zarządzenia");
+			string[][] dokumenty = { new[] { "I/1/2026", "Uchwała budżetowa", "Dochody Wydatki" }, new[] { "II/2/2026", "Uchwała zmieniająca", "Wydatki" } };
+			for (int i = 0; i < dokumenty.Length; i++)
+			{
+				Polecenie(lista, dokumenty[i][1]);
+				DokumentContent dokument = Assert.IsType<DokumentContent>(Zakladki.SelectedTab.Controls[0]);
+				TestServer.Kontrolka<Control>(dokument, "uiNumerTxt").Text = dokumenty[i][0];
+				TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(dokument, "uiKolejnosc").Value = i + 1;
+				foreach (string zalacznik in dokumenty[i][2].Split(' '))
+					TestServer.Zaznacz(dokument, "uiZalacznikiAtr", zalacznik);
+				Polecenie(dokument, "_uiZapisz");
+				Polecenie(dokument, "_uiZamknij");
+			}
+			GridEX siatka = TestServer.Kontrolka<GridEX>(lista, "uiGrid");
+			Janus.Windows.UI.CommandBars.UIContextMenu edytuj = TestServer.Kontrolka<Janus.Windows.UI.CommandBars.UIContextMenu>(lista, "_uiZalacznikiMenu");
+			TextWriter konsola = Console.Out;
+			StringWriter wypisane = new StringWriter();
+			Console.SetOut(wypisane);
+			try
+			{
+				foreach (string[] wybrany in new[] { dokumenty[1], dokumenty[0], dokumenty[1] })
+				{
+					siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == wybrany[0]));
+					Application.DoEvents();
+					Assert.Equal(wybrany[2], string.Join(" ", edytuj.Commands.Cast<Janus.Windows.UI.CommandBars.UICommand>()
+						.Where(p => p.Visible == Janus.Windows.UI.InheritableBoolean.True).Select(p => p.Text).OrderBy(t => t)));
+				}
+			}
+			finally
+			{
+				Console.SetOut(konsola);
+			}
+			Assert.Equal("", wypisane.ToString());
+			Assert.Null(_blad);
+		}
+
 		[Fact]
 		public void Dokumenty_wyeksportowane_z_listy_jednej_bazy_wracaja_z_pozycjami_z_listy_drugiej()
 		{

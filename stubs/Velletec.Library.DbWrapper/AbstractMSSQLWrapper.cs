@@ -485,8 +485,7 @@ namespace Velletec.Library.DbWrapper
 
 		public DataTable GetItem(object id)
 		{
-			SetValue(selectCommand, IdentifierName, id);
-			return Fill(selectCommand, new DataTable(), KeyColumn, true);
+			return FillItem(selectCommand, id, KeyColumn);
 		}
 
 		public DataTable GetItem(Guid id)
@@ -587,8 +586,7 @@ namespace Velletec.Library.DbWrapper
 		public DataTable GetExtendedItem(string name, object id)
 		{
 			NamedCommand named = ExtendedOrDefault(name);
-			SetValue(named.Command, IdentifierName, id);
-			return Fill(named.Command, new DataTable(), named.KeyColumn, true);
+			return FillItem(named.Command, id, named.KeyColumn);
 		}
 
 		public void FillExtendedTable(DataTable table)
@@ -651,8 +649,7 @@ namespace Velletec.Library.DbWrapper
 
 		private void RefreshItem(NamedCommand named, object id, DataTable table)
 		{
-			SetValue(named.Command, IdentifierName, id);
-			DataTable fresh = Fill(named.Command, new DataTable(), named.KeyColumn, true);
+			DataTable fresh = FillItem(named.Command, id, named.KeyColumn);
 			string key = named.KeyColumn ?? (table.PrimaryKey.Length > 0 ? table.PrimaryKey[0].ColumnName : null);
 			if (key == null || !table.Columns.Contains(key))
 			{
@@ -875,13 +872,28 @@ namespace Velletec.Library.DbWrapper
 			return cmd;
 		}
 
+		/// <summary>
+		/// The rows of one identifier; the identifier goes back to NULL, so that a later fill of a table by the same
+		/// command gets every row.
+		/// </summary>
+		private DataTable FillItem(SqlCommand cmd, object id, string keyColumn)
+		{
+			SetValue(cmd, IdentifierName, id);
+			try { return Fill(cmd, new DataTable(), keyColumn, true); }
+			finally { SetValue(cmd, IdentifierName, DBNull.Value); }
+		}
+
+		/// <summary>
+		/// The rows are read whole and the reader closed before they go into the table: the table's listeners (a
+		/// bound grid at the end of the load) may run commands on the session's connection, which has one reader.
+		/// </summary>
 		private static DataTable Fill(SqlCommand cmd, DataTable table, string keyColumn, bool acceptChanges)
 		{
+			DataTable read = new DataTable();
 			using (SqlDataAdapter adapter = new SqlDataAdapter(Prepare(cmd)))
-			{
-				adapter.AcceptChangesDuringFill = acceptChanges;
-				adapter.Fill(table);
-			}
+				adapter.Fill(read);
+			using (DataTableReader reader = read.CreateDataReader())
+				new ReadRowsAdapter { AcceptChangesDuringFill = acceptChanges }.Fill(table, reader);
 			if (keyColumn != null && table.PrimaryKey.Length == 0 && table.Columns.Contains(keyColumn))
 			{
 				try { table.PrimaryKey = new DataColumn[] { table.Columns[keyColumn] }; }
@@ -902,6 +914,14 @@ namespace Velletec.Library.DbWrapper
 					p.Value = DBNull.Value;
 			foreach (SimpleParameter s in parameters)
 				SetValue(cmd, s.Name, s.Value);
+		}
+
+		private sealed class ReadRowsAdapter : System.Data.Common.DataAdapter
+		{
+			public void Fill(DataTable table, IDataReader reader)
+			{
+				Fill(new DataTable[] { table }, reader, 0, 0);
+			}
 		}
 
 		private static SqlParameter FindParameter(SqlCommand cmd, string name)

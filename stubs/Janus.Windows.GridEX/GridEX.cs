@@ -1084,6 +1084,12 @@ namespace Janus.Windows.GridEX
 			base.Refresh();
 		}
 
+		/// <summary>With AllowAddNew, a new record (of the columns' default values) added to the root list, current and in edit.</summary>
+		public void MoveToNewRecord()
+		{
+			if (AllowAddNew == InheritableBoolean.True) AddNewRecord();
+		}
+
 		/// <summary>Adds a record to the root list and starts editing it.</summary>
 		protected internal bool AddNewRecord()
 		{

@@ -265,17 +265,62 @@ namespace Bestia.Tests.Widok
 			Polecenie(ekran, "_uiZapisz");
 			Guid jb = szkola.ConstID, zb = JednostkaZEkranu("Zakład Gospodarki Komunalnej", "ZB", "000123458").ConstID;
 
-			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Sprawozdania");
-			TreeNode okres = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == "Wszystko").Nodes.Cast<TreeNode>().Single(w => w.Text == "2025").Nodes.Cast<TreeNode>().Single();
-			nawigator.PodajMenu(nawigator.PodajPozycje(okres)).Items.Cast<ToolStripItem>().Single(p => p.Text == "Uzupełnij sprawozdania").PerformClick();
-			Application.DoEvents();
-
-			ListaSprawozdan lista = (ListaSprawozdan)Assert.IsType<global::Widok.Sprawozdania.ListaSprawozdanContent>(Zakladki.SelectedTab.Controls[0]).Lista;
+			ListaSprawozdan lista = (ListaSprawozdan)Assert.IsType<global::Widok.Sprawozdania.ListaSprawozdanContent>(Uzupelnij("2025")).Lista;
 			Guid kwartal = (Guid)lista.ParamOkresID;
 			Assert.Equal(new[] { "Rb-27s", "Rb-27s", "Rb-27zz", "Rb-27zz", "Rb-28s", "Rb-28s", "Rb-N", "Rb-N", "Rb-NDS", "Rb-NDS", "Rb-UZ", "Rb-UZ", "Rb-Z", "Rb-Z" }, Sprawozdania(kwartal, _gmina));
 			Assert.Equal(new[] { "Rb-27s", "Rb-28s", "Rb-N", "Rb-Z" }, Sprawozdania(kwartal, jb));
 			Assert.Equal(new[] { "Rb-30s" }, Sprawozdania(kwartal, zb));
 			Assert.Equal(19, lista.Tabela.Rows.Count);
+		}
+
+		/// <summary>"Uzupełnij sprawozdania" z menu kwartału roku (Sprawozdania / Wszystko / rok): lista okresu otwarta w zakładce.</summary>
+		private Control Uzupelnij(string rok)
+		{
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Sprawozdania");
+			TreeNode kwartal = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == "Wszystko").Nodes.Cast<TreeNode>().Single(w => w.Text == rok).Nodes.Cast<TreeNode>().Single();
+			nawigator.PodajMenu(nawigator.PodajPozycje(kwartal)).Items.Cast<ToolStripItem>().Single(p => p.Text == "Uzupełnij sprawozdania").PerformClick();
+			Application.DoEvents();
+			return Zakladki.SelectedTab.Controls[0];
+		}
+
+		/// <summary>
+		/// Rb-27S i Rb-28S gminy z uzupełnionego okresu, otwarte z listy okresu: po dwie pozycje dodane poleceniem "Dodaj wiersz"
+		/// menu Edycja, dział, rozdział, paragraf i czwarta cyfra wybrane z list klasyfikacji po symbolu, kwoty wpisane, zapisują
+		/// się z identyfikatorami i symbolami klasyfikacji; menu Kreatory ekranów ma "Pobierz plan z uchwały".
+		/// </summary>
+		[Fact]
+		public void Pozycje_Rb27S_i_Rb28S_dodane_na_ekranie_z_list_klasyfikacji_zapisuja_sie()
+		{
+			Control lista = Uzupelnij("2024");
+			foreach (string[] sprawozdanie in new[] { new[] { "Rb-27s", "rb27s", "DW", "PobierzPlanDoRb27SzUchwaly", "756 75621 001 0 1000 900", "756 75615 031 0 500 450" },
+				new[] { "Rb-28s", "rb28s", "WW", "PobierzPlanDoRb28SzUchwaly", "750 75023 401 0 2000 1800", "801 80101 421 0 300 250" } })
+			{
+				Guid id = (Guid)TestServer.Wartosc("SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_Jednostkowe = 1 AND spr_TypSprawozdania_slo_ID = @typ",
+					"@okres", _okres, "@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, sprawozdanie[0]));
+				Control ekran = OtworzZListy(lista, id);
+				Assert.Contains(TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)), k => k.Name == "_uiKreator,Model.Sprawozdania.Kreatory." + sprawozdanie[3] && k.Text == "Pobierz plan z uchwały");
+				Janus.Windows.GridEX.GridEX pozycje = TestServer.Kontrolka<Janus.Windows.GridEX.GridEX>(ekran, "_uiPozycjeGrid");
+				string p = sprawozdanie[1] + "_";
+				foreach (string pozycja in sprawozdanie.Skip(4))
+				{
+					Polecenie(ekran, "_uiDodajWiersz");
+					string[] wartosci = pozycja.Split(' ');
+					foreach (string[] komorka in new[] { new[] { "dz_ID", wartosci[0] }, new[] { "roz_ID", wartosci[1] }, new[] { "par_ID", wartosci[2] }, new[] { "fp_ID", wartosci[3] },
+						new[] { "PL", wartosci[4] }, new[] { sprawozdanie[2], wartosci[5] } })
+						TestServer.Wpisz(pozycje, p + komorka[0], komorka[1]);
+				}
+				if (sprawozdanie[0] == "Rb-28s")
+					TestServer.Kontrolka<CheckBox>(ekran, "_uiGrupyParagrafowCheckBox").CheckState = CheckState.Checked;
+				Polecenie(ekran, "_uiZapisz");
+
+				DataTable zapisane = new DataTable();
+				SqlCommand cmd = new SqlCommand(string.Format(@"SELECT {0}Dzial, {0}Rozdzial, {0}Paragraf, {0}FinPar, {0}PL, {0}{1} FROM sb_{2} INNER JOIN ad_Dzial ON dz_ID = {0}dz_ID
+					INNER JOIN ad_Rozdzial ON roz_ID = {0}roz_ID AND roz_Symbol = {0}Rozdzial INNER JOIN ad_Paragraf ON par_ID = {0}par_ID AND par_Symbol = {0}Paragraf
+					WHERE {0}spr_ID = @id AND dz_Symbol = {0}Dzial ORDER BY {0}Rozdzial", p, sprawozdanie[2], sprawozdanie[0].Replace("-", "")), AbstractMSSQLWrapper.Connection);
+				cmd.Parameters.AddWithValue("@id", id);
+				new SqlDataAdapter(cmd).Fill(zapisane);
+				Assert.Equal(sprawozdanie.Skip(4).OrderBy(w => w.Split(' ')[1]), zapisane.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))));
+			}
 		}
 
 		/// <summary>Certyfikat z kluczem dodany do magazynu użytkownika tak, jak użytkownik Mono go importuje (certmgr).</summary>
@@ -372,11 +417,7 @@ namespace Bestia.Tests.Widok
 			};
 			try
 			{
-				DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Sprawozdania");
-				TreeNode kwartal = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == "Wszystko").Nodes.Cast<TreeNode>().Single(w => w.Text == "2024").Nodes.Cast<TreeNode>().Single();
-				nawigator.PodajMenu(nawigator.PodajPozycje(kwartal)).Items.Cast<ToolStripItem>().Single(p => p.Text == "Uzupełnij sprawozdania").PerformClick();
-				Application.DoEvents();
-				Control lista = Zakladki.SelectedTab.Controls[0];
+				Control lista = Uzupelnij("2024");
 				SlownikHelper sh = SlownikHelper.GetInstance();
 				Guid sp1 = Guid.Empty;
 				foreach (string kod in new[] { "SP-1", "Rb-27s" })

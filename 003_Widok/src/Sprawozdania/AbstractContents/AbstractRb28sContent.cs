@@ -29,7 +29,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			: base(elem, parentContent)
 		{
 			InitializeComponent();
-			PowiazSiatke(_uiPozycjeGrid, 0);
+			PowiazSiatke(_uiPozycjeGrid, 0, true);
 			PowiazSiatke(_uiDotacjeGrid, 1);
 			_uiGrupyParagrafowCheckBox.Visible = ((Rb28s)elem).CzyObslugaGrup;
 			_uiGrupyParagrafowCheckBox.DataBindings.Add("BindableValue", elem, "DostepneGrupyParagrafow");

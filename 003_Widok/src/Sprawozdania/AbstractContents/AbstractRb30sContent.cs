@@ -32,7 +32,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			: base(elem, parentContent)
 		{
 			InitializeComponent();
-			PowiazSiatke(_uiB1Grid, Rb30s.DDSL_KOSZTY_POZYCJE);
+			PowiazSiatke(_uiB1Grid, Rb30s.DDSL_KOSZTY_POZYCJE, true);
 			DodajPozostaleTabele(_uiTab, 0);
 		}
 

@@ -26,7 +26,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			: base(elem, parentContent)
 		{
 			InitializeComponent();
-			PowiazSiatke(_uiB1Grid, Rb34s.DDSL_WYDATKI_POZYCJE);
+			PowiazSiatke(_uiB1Grid, Rb34s.DDSL_WYDATKI_POZYCJE, true);
 			DodajPozostaleTabele(_uiTab, 0);
 		}
 

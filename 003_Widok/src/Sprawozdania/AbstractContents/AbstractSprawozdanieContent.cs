@@ -172,6 +172,8 @@ namespace Widok.Sprawozdania.AbstractContents
 						}
 						break;
 				}
+				if (e.Command.Key == "_uiDodajWiersz")
+					_siatkaNowychWierszy.MoveToNewRecord();
 				if (e.Command.Key.StartsWith("_uiKreator,"))
 					BestiaObjectViewer.DisplayObject(Sprawozdanie.WykonajKreator(e.Command.Key.Substring("_uiKreator,".Length)), ParentContent);
 			}
@@ -475,20 +477,68 @@ namespace Widok.Sprawozdania.AbstractContents
 		}
 
 		/// <summary>
-		/// Wiąże siatkę z tabelą pozycji sprawozdania o podanym numerze (gdy sprawozdanie ją ma).
+		/// Wiąże siatkę z tabelą pozycji sprawozdania o podanym numerze (gdy sprawozdanie ją ma). Kolumny ID klasyfikacji
+		/// budżetowej to listy wyboru (ListaKlasyfikacji); wiersze tabeli o działach, rozdziałach i paragrafach dodaje polecenie
+		/// "Dodaj wiersz" menu Edycja w siatce, w której użytkownik był ostatnio.
 		/// </summary>
-		protected void PowiazSiatke(Grid siatka, int numerTabeli)
+		protected void PowiazSiatke(Grid siatka, int numerTabeli, bool wydatki = false)
 		{
 			if (_element == null || numerTabeli >= Sprawozdanie.DetailDataSourceList.Count)
 				return;
 			siatka.SetDataSource(siatka.Name, Sprawozdanie.DetailDataSourceList[numerTabeli].DetailDataView, true);
 			_powiazaneTabele.Add(numerTabeli);
-			// Klucze, znacznik nowego wiersza i opis komórek definicji wiersza nie są kolumnami formularza.
+			List<string> klasyfikacja = new List<string>();
+			// Klucze (poza pokazanymi ID klasyfikacji; grupę paragrafów pokazują ekrany formularzy), znacznik nowego wiersza
+			// i opis komórek definicji wiersza nie są kolumnami formularza.
 			foreach (Janus.Windows.GridEX.GridEXColumn kolumna in siatka.RootTable.Columns)
-				if (kolumna.Key.EndsWith("ID") || kolumna.Key == "Nowy" || kolumna.Key.StartsWith("sw_") && kolumna.Key != NameFactory.ad_SprawozdanieWiersz.Symbol && kolumna.Key != NameFactory.ad_SprawozdanieWiersz.Opis)
+			{
+				string lista = ListaKlasyfikacji(siatka, kolumna, wydatki);
+				if (lista != null)
+					klasyfikacja.Add(lista);
+				if (kolumna.Key.EndsWith("ID") && (lista == null || lista == "gp_ID") || kolumna.Key == "Nowy" || kolumna.Key.StartsWith("sw_") && kolumna.Key != NameFactory.ad_SprawozdanieWiersz.Symbol && kolumna.Key != NameFactory.ad_SprawozdanieWiersz.Opis)
 					siatka.InvisibleColumns.Add(kolumna);
+			}
 			siatka.DataBindings.Add("AllowEditBoolean", Sprawozdanie, "ItemsAllowEdit");
+			if (!klasyfikacja.Contains("dz_ID") || !klasyfikacja.Contains("roz_ID") || !klasyfikacja.Contains("par_ID"))
+				return;
+			siatka.DataBindings.Add("AllowAddNewBoolean", Sprawozdanie, "ItemsAllowEdit");
+			siatka.Enter += delegate { _siatkaNowychWierszy = siatka; };
+			if (_siatkaNowychWierszy == null && !_element.ReadOnly)
+				PoleceniaEkranu.Dodaj(uiCommandManager, new UICommand("_uiDodajWiersz", "Dodaj wiersz"), null, _uiEdytuj.Commands);
+			_siatkaNowychWierszy = _siatkaNowychWierszy ?? siatka;
 		}
+
+		private Grid _siatkaNowychWierszy;
+
+		/// <summary>
+		/// Kolumna ID działu, rozdziału, paragrafu, źródła finansowania albo grupy paragrafów dostaje listę wyboru pozycji
+		/// klasyfikacji obowiązującej w dniu sprawozdania (symbol pokazany, ID zapisane; paragrafy i źródła dochodów albo
+		/// wydatków), które podaje sprawozdanie; zwraca kolumnę pozycji ("dz_ID", ...), a dla innej kolumny null.
+		/// </summary>
+		private string ListaKlasyfikacji(Grid siatka, Janus.Windows.GridEX.GridEXColumn kolumna, bool wydatki)
+		{
+			string klucz = kolumna.Key.Substring(kolumna.Key.IndexOf('_') + 1);
+			string[] listy;
+			System.Reflection.PropertyInfo pozycje = _listyKlasyfikacji.TryGetValue(klucz, out listy) ? _element.GetType().GetProperty(listy[wydatki ? 1 : 0]) : null;
+			if (pozycje == null)
+				return null;
+			Janus.Windows.GridEX.GridEXDropDown lista = new Janus.Windows.GridEX.GridEXDropDown(siatka.Name + "." + kolumna.Key);
+			lista.DataSource = pozycje.GetValue(_element, null);
+			lista.ValueMember = klucz;
+			lista.DisplayMember = klucz.Replace("ID", "Symbol");
+			siatka.DropDowns.Add(lista);
+			kolumna.DropDown = lista;
+			return klucz;
+		}
+
+		private static readonly Dictionary<string, string[]> _listyKlasyfikacji = new Dictionary<string, string[]>
+		{
+			{ "dz_ID", new[] { "Dzialy", "Dzialy" } },
+			{ "roz_ID", new[] { "Rozdzialy", "Rozdzialy" } },
+			{ "par_ID", new[] { "ParagrafyDochodowe", "ParagrafyWydatkowe" } },
+			{ "fp_ID", new[] { "FinansowanieDochodowe", "FinansowanieWydatkowe" } },
+			{ "gp_ID", new[] { "GrupyWydatkowe", "GrupyWydatkowe" } },
+		};
 
 		private readonly HashSet<int> _powiazaneTabele = new HashSet<int>();
 

@@ -357,6 +357,13 @@ namespace Velletec.Library.Grid
 
 		#endregion
 
+		/// <summary>A value the cell refuses (text in an amount) is told once, and the cell gets back the value it had.</summary>
+		protected override void OnError(ErrorEventArgs e)
+		{
+			base.OnError(e);
+			CancelEdit();
+		}
+
 		#region Layout kept by the provider
 
 		string LayoutName()

@@ -578,6 +578,30 @@ namespace Bestia.Tests.Widok
 			}
 		}
 
+		/// <summary>
+		/// Tekst wpisany w kwotę pozycji Rb-27S ("dwa tysiące" jako PL) siatka odrzuca raz i oddaje komórce dawną wartość: ani
+		/// zapis, ani zmiana zakładki nie pokazują błędu znowu, sprawozdanie zapisuje się z dawną kwotą, a potem z wpisaną liczbą.
+		/// </summary>
+		[Fact]
+		public void Tekst_w_kwocie_pozycji_Rb27S_odrzucony_raz_a_sprawozdanie_zapisuje_sie_z_dawna_kwota_i_potem_z_liczba()
+		{
+			Sprawozdanie sprawozdanie = Rb27s(_gmina, false, 123m, "WTrakcieSporzadzania");
+			Control ekran = Otworz(sprawozdanie);
+			Janus.Windows.GridEX.GridEX pozycje = TestServer.Siatka(ekran, "_uiPozycjeGrid");
+			string plan = "SELECT rb27s_PL FROM sb_Rb27s WHERE rb27s_spr_ID = @id";
+			TestServer.Wpisz(pozycje, NameFactory.sb_Rb27s.PL, "dwa tysiące");
+			Polecenie(ekran, "_uiZapisz");
+			Zakladki.SelectedIndex = 0;
+			Zakladki.SelectedTab = (TabPage)ekran.Parent;
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(new[] { "Input string was not in a correct format." }, _komunikaty);
+			Assert.Equal(1000m, TestServer.Wartosc(plan, sprawozdanie.ID));
+
+			TestServer.Wpisz(pozycje, NameFactory.sb_Rb27s.PL, "2000");
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(2000m, TestServer.Wartosc(plan, sprawozdanie.ID));
+		}
+
 		[Fact]
 		public void Korekta_i_kopia_w_innym_okresie_z_ekranu_sprawozdania_powstaja_w_bazie()
 		{

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,6 +10,7 @@ using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI;
 using Janus.Windows.UI.CommandBars;
+using Model.Administracja;
 using Model.Common;
 using PelveVia.Ui;
 using Velletec.Library.Grid;
@@ -48,6 +51,7 @@ namespace Widok.Common
 		private BindingManager _bindingManager;
 		private string _detailFormClassName = "";
 		private bool _ulozono;
+		private readonly List<GridEXColumn> _kolumnyNazw = new List<GridEXColumn>();
 
 		public BestiaListContentUI()
 		{
@@ -70,9 +74,59 @@ namespace Widok.Common
 			if (_lista.Tabela != null && _lista.Tabela.PrimaryKey.Length == 1)
 				uiGrid.PrimaryKeyColumn = _lista.Tabela.PrimaryKey[0].ColumnName;
 			uiGrid.SetDataSource(_lista.GetType().FullName, _lista.Widok);
+			PokazNazwyZamiastKluczy();
 			_bindingManager = new BindingManager(_lista);
 			_bindingManager.Add(new JanusGridRowsPrimaryKeysBinder(uiGrid, _lista.BindowalneWlasciwosci_SelectedRowsGuid));
 			this.Closed += new CloseContentEventHandler(BestiaListContentUI_Closed);
+		}
+
+		/// <summary>
+		/// Kolumna pozycji słownika (klucz kończy się na "slo_ID") albo jednostki ("jst_ConstID") pokazuje ich nazwy i stoi
+		/// na początku, najpierw te z wartością w wierszach; inne kolumny kluczy siatka ukrywa: wiersz nazywa to, co widać.
+		/// </summary>
+		private void PokazNazwyZamiastKluczy()
+		{
+			if (uiGrid.RootTable == null || _lista.Widok == null)
+				return;
+			GridEXColumnCollection kolumny = uiGrid.RootTable.Columns;
+			_kolumnyNazw.AddRange(kolumny.Where(k => k.Key.EndsWith("slo_ID") || k.Key.EndsWith("jst_ConstID"))
+				.OrderBy(k => _lista.Tabela.Select().All(w => w[k.Key] == DBNull.Value)).ToList());
+			for (int i = 0; i < _kolumnyNazw.Count; i++)
+			{
+				_kolumnyNazw[i].HasValueList = true;
+				kolumny.Remove(_kolumnyNazw[i]);
+				kolumny.Insert(i, _kolumnyNazw[i]);
+			}
+			UzupelnijNazwy(null, null);
+			_lista.Widok.ListChanged += UzupelnijNazwy;
+			UkryjKlucze(uiGrid);
+		}
+
+		/// <summary>
+		/// Nazwy pozycji słownika i jednostek, które kolumny nazw mają w wierszach listy.
+		/// </summary>
+		private void UzupelnijNazwy(object sender, ListChangedEventArgs e)
+		{
+			foreach (GridEXColumn kolumna in _kolumnyNazw)
+				foreach (DataRow wiersz in _lista.Tabela.Select())
+				{
+					object id = wiersz[kolumna.Key];
+					if (!(id is Guid) || kolumna.ValueList.Any(p => id.Equals(p.Value)))
+						continue;
+					Jednostka jednostka = kolumna.Key.EndsWith("slo_ID") ? null : new Jednostka((Guid)id, _lista.StanSlownikaNaDzien);
+					kolumna.ValueList.Add(id, jednostka == null ? SlownikHelper.GetInstance().PodajNazwePozycjiSlownika((Guid)id) : jednostka.CzyIstnieje ? jednostka.Nazwa : "");
+				}
+		}
+
+		/// <summary>
+		/// Kolumny kluczy (klucz kończy się na "ID") ukryte, jak w siatkach sprawozdań, poza kolumnami list wartości.
+		/// </summary>
+		public static void UkryjKlucze(Grid siatka)
+		{
+			foreach (GridEXTable tabela in siatka.Tables)
+				foreach (GridEXColumn kolumna in tabela.Columns)
+					if (kolumna.Key.EndsWith("ID") && !kolumna.HasValueList)
+						kolumna.Visible = false;
 		}
 
 		/// <summary>
@@ -470,6 +524,8 @@ namespace Widok.Common
 		private void BestiaListContentUI_Closed(object sender, CloseContentEventArgs e)
 		{
 			_lista.DomainDlg -= new DomainDialogEventHandler(DomainDialogE);
+			if (_lista.Widok != null)
+				_lista.Widok.ListChanged -= UzupelnijNazwy;
 			if (_bindingManager != null)
 			{
 				_bindingManager.Dispose();

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.UI.CommandBars;
@@ -297,13 +298,16 @@ namespace Widok.Common
 		}
 
 		/// <summary>
-		/// Kolumny wyliczeń i kolumny ze słownikiem (po "|" tabeli) jako listy wyboru.
+		/// Kolumny wyliczeń i kolumny ze słownikiem (po "|" tabeli) jako listy wyboru; inne kolumny kluczy (nazwa kończy się
+		/// na "ID") ukryte, jak w siatkach sprawozdań.
 		/// </summary>
 		private void ListyWyliczen()
 		{
 			foreach (DataGridViewColumn kolumna in new ArrayList(_uiTabela.Columns))
 			{
 				string[] slownik = _kolumnyZeSlownikiem.Find(k => k[k.Length - 1].Split(':')[0] == kolumna.DataPropertyName);
+				if (slownik == null && !(kolumna is DataGridViewComboBoxColumn) && kolumna.DataPropertyName.EndsWith("ID"))
+					kolumna.Visible = false;
 				if (kolumna is DataGridViewComboBoxColumn || slownik == null && (kolumna.ValueType == null || !kolumna.ValueType.IsEnum))
 					continue;
 				DataGridViewComboBoxColumn lista = new DataGridViewComboBoxColumn
@@ -389,7 +393,7 @@ namespace Widok.Common
 					return;
 				IBindingList lista = (IBindingList)((CurrencyManager)BindingContext[DataSource]).List;
 				DataRowView nowy = (DataRowView)lista.AddNew();
-				CurrentCell = Rows[lista.Count - 1].Cells[CurrentCell == null ? 0 : CurrentCell.ColumnIndex];
+				CurrentCell = Rows[lista.Count - 1].Cells[CurrentCell == null ? Columns.Cast<DataGridViewColumn>().First(k => k.Visible).Index : CurrentCell.ColumnIndex];
 				_nowy = nowy;
 			}
 

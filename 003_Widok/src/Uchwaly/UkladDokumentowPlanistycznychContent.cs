@@ -94,6 +94,7 @@ namespace Widok.Uchwaly
 			_uiZalacznikiGrid.RootTable.Columns[NameFactory.uch_SzczegolowoscZalacznikow.Nadkategoria_slo_ID].ValueList.PopulateValueList(udp.SloNadkategorie, NameFactory.ad_Slownik.ID, NameFactory.ad_Slownik.Nazwa);
 			_uiZalacznikiGrid.RootTable.Columns[NameFactory.uch_SzczegolowoscZalacznikow.Zalacznik_slo_ID].HasValueList = true;
 			_uiZalacznikiGrid.RootTable.Columns[NameFactory.uch_SzczegolowoscZalacznikow.Zalacznik_slo_ID].ValueList.PopulateValueList(udp.SloZalaczniki, NameFactory.ad_Slownik.ID, NameFactory.ad_Slownik.Nazwa);
+			BestiaListContentUI.UkryjKlucze(_uiZalacznikiGrid);
 
 			// This keeps the grid's selected row in sync with the model's selected attachment. The
 			// column viewer below shows that attachment's columns.

@@ -253,7 +253,8 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Jednostki podległe gminy (JB i ZB) dodane na ekranie jednostek (z błędnym numerem REGON jednostka się nie zapisuje):
-		/// "Uzupełnij sprawozdania" z menu okresu tworzy sprawozdania gminy i obu jednostek i otwiera listę okresu.
+		/// "Uzupełnij sprawozdania" z menu okresu tworzy sprawozdania gminy i obu jednostek i otwiera listę okresu, której wiersze
+		/// nazywają na początku typ i jednostka, a nie klucze.
 		/// </summary>
 		[Fact]
 		public void Uzupelnij_sprawozdania_z_menu_okresu_tworzy_sprawozdania_gminy_i_jednostek_dodanych_na_ekranie()
@@ -276,6 +277,16 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(new[] { "Rb-27s", "Rb-28s", "Rb-N", "Rb-Z" }, Sprawozdania(kwartal, jb));
 			Assert.Equal(new[] { "Rb-30s" }, Sprawozdania(kwartal, zb));
 			Assert.Equal(19, lista.Tabela.Rows.Count);
+
+			// Wiersze listy czyta się bez przewijania: pierwsze kolumny, mieszczące się w siatce, nazywają status, typ i jednostkę,
+			// a żadna widoczna kolumna nie pokazuje klucza.
+			Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(Zakladki.SelectedTab.Controls[0]);
+			Janus.Windows.GridEX.GridEXColumn[] widoczne = siatka.RootTable.Columns.Cast<Janus.Windows.GridEX.GridEXColumn>().Where(k => k.Visible).ToArray();
+			Assert.True(widoczne.Take(3).Sum(k => k.Width) <= siatka.Width);
+			string[] wiersze = siatka.GetRows().Select(w => string.Join(" | ", widoczne.Take(3).Select(k => w.Cells[k.Key].Text))).ToArray();
+			Assert.Contains("W trakcie sporządzania | Rb-28s | Szkoła Podstawowa", wiersze);
+			Assert.Contains("W trakcie sporządzania | Rb-30s | Zakład Gospodarki Komunalnej", wiersze);
+			Assert.DoesNotContain(widoczne, k => siatka.GetRows().Any(w => Guid.TryParse(w.Cells[k.Key].Text, out _)));
 		}
 
 		/// <summary>Certyfikat z kluczem dodany do magazynu użytkownika tak, jak użytkownik Mono go importuje (certmgr).</summary>

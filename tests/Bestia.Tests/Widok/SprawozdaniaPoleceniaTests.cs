@@ -253,7 +253,8 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Jednostki podległe gminy (JB i ZB) dodane na ekranie jednostek (z błędnym numerem REGON jednostka się nie zapisuje):
-		/// "Uzupełnij sprawozdania" z menu okresu tworzy sprawozdania gminy i obu jednostek i otwiera listę okresu.
+		/// "Uzupełnij sprawozdania" z menu okresu tworzy sprawozdania gminy i obu jednostek i otwiera listę okresu, której wiersze
+		/// nazywają na początku typ i jednostka, a nie klucze.
 		/// </summary>
 		[Fact]
 		public void Uzupelnij_sprawozdania_z_menu_okresu_tworzy_sprawozdania_gminy_i_jednostek_dodanych_na_ekranie()
@@ -271,6 +272,16 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(new[] { "Rb-27s", "Rb-28s", "Rb-N", "Rb-Z" }, Sprawozdania(kwartal, jb));
 			Assert.Equal(new[] { "Rb-30s" }, Sprawozdania(kwartal, zb));
 			Assert.Equal(19, lista.Tabela.Rows.Count);
+
+			// Wiersze listy czyta się bez przewijania: pierwsze kolumny, mieszczące się w siatce, nazywają status, typ i jednostkę,
+			// a żadna widoczna kolumna nie pokazuje klucza.
+			Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(Zakladki.SelectedTab.Controls[0]);
+			Janus.Windows.GridEX.GridEXColumn[] widoczne = siatka.RootTable.Columns.Cast<Janus.Windows.GridEX.GridEXColumn>().Where(k => k.Visible).ToArray();
+			Assert.True(widoczne.Take(3).Sum(k => k.Width) <= siatka.Width);
+			string[] wiersze = siatka.GetRows().Select(w => string.Join(" | ", widoczne.Take(3).Select(k => w.Cells[k.Key].Text))).ToArray();
+			Assert.Contains("W trakcie sporządzania | Rb-28s | Szkoła Podstawowa", wiersze);
+			Assert.Contains("W trakcie sporządzania | Rb-30s | Zakład Gospodarki Komunalnej", wiersze);
+			Assert.DoesNotContain(widoczne, k => siatka.GetRows().Any(w => Guid.TryParse(w.Cells[k.Key].Text, out _)));
 		}
 
 		/// <summary>"Uzupełnij sprawozdania" z menu kwartału roku (Sprawozdania / Wszystko / rok): lista okresu otwarta w zakładce.</summary>
@@ -617,6 +628,30 @@ namespace Bestia.Tests.Widok
 			{
 				File.Delete(plik);
 			}
+		}
+
+		/// <summary>
+		/// Tekst wpisany w kwotę pozycji Rb-27S ("dwa tysiące" jako PL) siatka odrzuca raz i oddaje komórce dawną wartość: ani
+		/// zapis, ani zmiana zakładki nie pokazują błędu znowu, sprawozdanie zapisuje się z dawną kwotą, a potem z wpisaną liczbą.
+		/// </summary>
+		[Fact]
+		public void Tekst_w_kwocie_pozycji_Rb27S_odrzucony_raz_a_sprawozdanie_zapisuje_sie_z_dawna_kwota_i_potem_z_liczba()
+		{
+			Sprawozdanie sprawozdanie = Rb27s(_gmina, false, 123m, "WTrakcieSporzadzania");
+			Control ekran = Otworz(sprawozdanie);
+			Janus.Windows.GridEX.GridEX pozycje = TestServer.Siatka(ekran, "_uiPozycjeGrid");
+			string plan = "SELECT rb27s_PL FROM sb_Rb27s WHERE rb27s_spr_ID = @id";
+			TestServer.Wpisz(pozycje, NameFactory.sb_Rb27s.PL, "dwa tysiące");
+			Polecenie(ekran, "_uiZapisz");
+			Zakladki.SelectedIndex = 0;
+			Zakladki.SelectedTab = (TabPage)ekran.Parent;
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(new[] { "Input string was not in a correct format." }, _komunikaty);
+			Assert.Equal(1000m, TestServer.Wartosc(plan, sprawozdanie.ID));
+
+			TestServer.Wpisz(pozycje, NameFactory.sb_Rb27s.PL, "2000");
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(2000m, TestServer.Wartosc(plan, sprawozdanie.ID));
 		}
 
 		[Fact]

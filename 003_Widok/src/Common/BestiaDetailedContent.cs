@@ -35,6 +35,7 @@ namespace Widok.Common
 			uiCommandManager.ContainerControl = this;
 			_uiErrorProvider = new ErrorProvider(components);
 			_uiErrorProvider.BlinkStyle = ErrorBlinkStyle.NeverBlink;
+			this.Load += delegate { PrzenosZmienionePrzyWalidacji(this); };
 			this.Closing += new CancelEventHandler(BestiaDetailedContent_Closing);
 			this.Closed += new CloseContentEventHandler(BestiaDetailedContent_Closed);
 		}
@@ -163,6 +164,25 @@ namespace Widok.Common
 			foreach (Control c in control.Controls)
 				poprawne &= commitBinding(c);
 			return poprawne;
+		}
+
+		/// <summary>
+		/// Powiązania wartości przenoszą wartość do obiektu przy walidacji kontrolki tylko, gdy kontrolka ją zmieniła (jak w
+		/// .NET; Mono przenosi ją przy każdej walidacji, a ta sama wartość wpisana ponownie zmienia wiersz obiektu albo
+		/// przestawia pola od niej zależne); powiązania stanu kontrolek nie przenoszą niczego.
+		/// </summary>
+		private static void PrzenosZmienionePrzyWalidacji(Control control)
+		{
+			foreach (Binding binding in control.DataBindings)
+				if (binding.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation)
+				{
+					Binding b = binding;
+					b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+					if (CzyPowiazanieWartosci(b))
+						control.Leave += delegate { b.DataSourceUpdateMode = CzyZmieniona(b) ? DataSourceUpdateMode.OnValidation : DataSourceUpdateMode.Never; };
+				}
+			foreach (Control c in control.Controls)
+				PrzenosZmienionePrzyWalidacji(c);
 		}
 
 		/// <summary>

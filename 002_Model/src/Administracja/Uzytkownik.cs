@@ -44,6 +44,7 @@ namespace Model.Administracja
         private int _liczbaBlednychProbLogowaniaBlokady;
         private DataRow _wiersz;
         private ExtendedAclRolesCollection _role;
+        private string _stanWczytany;
 
         public static event EventHandler DomainObjectAdded;
         public static event EventHandler DomainObjectChanged;
@@ -56,7 +57,6 @@ namespace Model.Administracja
         {
             _guid = guid;
             PrawaDomain = Administracja_Uzytkownik.Domain;
-            WymusZapytanieOZapis = true;
             if (guid == Guid.Empty)
             {
                 _login = string.Empty;
@@ -83,6 +83,26 @@ namespace Model.Administracja
                 }
             }
             _role = ExtendedAclRolesCollection.getExtendedRoles(AktualnyUzytkownik == null ? null : AktualnyUzytkownik.Role);
+            _stanWczytany = Stan();
+        }
+
+        /// <summary>
+        /// Wartości, które ekran zmienia, z zaznaczeniem ról; różne od wczytanych (zapisanych) to zmiana użytkownika.
+        /// </summary>
+        private string Stan()
+        {
+            System.Text.StringBuilder stan = new System.Text.StringBuilder();
+            foreach (object wartosc in new object[] { _login, _opis, _przynaleznosc, _zablokowany, _wymusZmianeHasla, _password, _passwordRepeat,
+                _obiegDokLogin, _obiegDokHaslo, _obiegDokHasloPowtorzone, _liczbaBlednychProbLogowaniaBlokady })
+                stan.Append(wartosc).Append('\0');
+            foreach (ExtendedAclRole rola in _role)
+                stan.Append(rola.IsSet ? '1' : '0');
+            return stan.ToString();
+        }
+
+        public override bool IsDirty
+        {
+            get { return IsNew || Stan() != _stanWczytany; }
         }
 
         #region Właściwości
@@ -351,6 +371,7 @@ namespace Model.Administracja
             _wiersz = WierszUzytkownika("usr_ID", _guid);
             _verifyThePassword = false;
             _password = _passwordRepeat = string.Empty;
+            _stanWczytany = Stan();
 
             EventLog.Instance.LogEvent((nowy ? "Dodano użytkownika '" : "Zmieniono użytkownika '") + _login + "'", EventDomain.Administracja, EventType.Normal);
             EventHandler zdarzenie = nowy ? DomainObjectAdded : DomainObjectChanged;

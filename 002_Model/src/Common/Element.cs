@@ -141,7 +141,22 @@ namespace Model.Common
 
         public virtual bool IsDirty
         {
-            get { return _wymusZapytanieOZapis || (_row != null && _row.RowState != DataRowState.Unchanged); }
+            get { return _wymusZapytanieOZapis || (_row != null && CzyZmieniony(_row)); }
+        }
+
+        /// <summary>
+        /// Wiersz nowy, usunięty albo z wartością inną niż wczytana (także w edycji rozpoczętej BeginEdit); ta sama
+        /// wartość wpisana ponownie, np. przez powiązanie kontrolki, nie jest zmianą.
+        /// </summary>
+        private static bool CzyZmieniony(DataRow wiersz)
+        {
+            if (wiersz.RowState != DataRowState.Unchanged && wiersz.RowState != DataRowState.Modified)
+                return true;
+            DataRowVersion wersja = wiersz.HasVersion(DataRowVersion.Proposed) ? DataRowVersion.Proposed : DataRowVersion.Current;
+            foreach (DataColumn kolumna in wiersz.Table.Columns)
+                if (!Equals(wiersz[kolumna, DataRowVersion.Original], wiersz[kolumna, wersja]))
+                    return true;
+            return false;
         }
 
         #endregion

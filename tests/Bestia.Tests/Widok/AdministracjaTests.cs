@@ -31,6 +31,7 @@ namespace Bestia.Tests.Widok
 		private readonly DomainDialogEventHandler _odpowiedz;
 		private readonly Timer _okna = new Timer { Interval = 200 };
 		private string _komunikaty = "";
+		private readonly List<string> _okienka = new List<string>();
 
 		public AdministracjaTests()
 		{
@@ -55,7 +56,10 @@ namespace Bestia.Tests.Widok
 			_okna.Tick += delegate
 			{
 				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+				{
+					_okienka.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f) ?? f.Text);
 					f.DialogResult = DialogResult.Yes;
+				}
 			};
 			_okna.Start();
 			_okno = new global::Bestia.MainForm();
@@ -95,10 +99,10 @@ namespace Bestia.Tests.Widok
 			return Ekran;
 		}
 
-		/// <summary>Polecenie menu ekranu kliknięte jak myszą.</summary>
+		/// <summary>Polecenie menu ekranu (klucz albo tekst) kliknięte jak myszą.</summary>
 		private static void Polecenie(Control ekran, string klucz)
 		{
-			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz || p.Text == klucz).PerformClick();
 			Application.DoEvents();
 		}
 
@@ -295,6 +299,76 @@ namespace Bestia.Tests.Widok
 			siatka.UpdateData();
 			Polecenie(ekranCzesci, "_uiZapisz");
 			Assert.Equal("Szkoły", TestServer.Wartosc("SELECT czr_Wartosc FROM uch_czRegulacyjna WHERE czr_pl_ID = @id", dokument.ID));
+		}
+
+		/// <summary>Fokus przechodzi przez pola ekranu, jak przy ich przeglądaniu (każde opuszczone pole przechodzi walidację).</summary>
+		private static void PrzejdzPrzezPola(Control ekran)
+		{
+			foreach (Control pole in TestServer.Potomne(ekran).Where(k => k.DataBindings.Count > 0 && k.CanFocus).ToArray())
+			{
+				pole.Focus();
+				Application.DoEvents();
+			}
+		}
+
+		/// <summary>
+		/// Ekrany otwarte z okna głównego, przejrzane pole po polu i zamknięte bez zmian nie pytają o zapis: użytkownik
+		/// sysadmin, polityka haseł, słownik, część subwencji (dane testowe, jak je przysyła MF; OK), uchwała z listy
+		/// dokumentów („Właściwości dokumentu”; rok budżetowy 2026 jest daną testu).
+		/// </summary>
+		[Fact]
+		public void Ekrany_zamkniete_bez_zmian_nie_pytaja_o_zapis()
+		{
+			TestServer.Sql(@"INSERT INTO sub_RezerwaDefinicja (rez_ID, rez_NazwaRezerwy) VALUES (@rez, N'Część oświatowa')
+				INSERT INTO sub_CzescSubwencjiDefinicja (czs_ID) VALUES (@czs)
+				INSERT INTO sub_SubwencjaRezerwa (sre_ID, sre_rez_ID, sre_czs_ID) VALUES (NEWID(), @rez, @czs)
+				INSERT INTO sub_SubwencjaRealizacja (sur_ID, sur_jst_ID) VALUES (@sur, @jst)
+				INSERT INTO sub_CzescSubwencjiRealizacja (cre_ID, cre_sur_ID, cre_czs_ID, cre_Kwota) VALUES (NEWID(), @sur, @czs, 1500)",
+				"@jst", _jst, "@czs", Guid.NewGuid(), "@sur", Guid.NewGuid(), "@rez", Guid.NewGuid());
+			Assert.True(new global::Model.Uchwaly.RokBudzetowy(Guid.Empty) { Rok = 2026 }.ZapiszDane());
+			// Układ dokumentów roku (zamknięcie pyta o zapis, "Tak") i uchwała z listy dokumentów, jak je robi gmina.
+			Polecenie(Otworz("Budżet/2026/Uchwały i zarządzenia", "Konfiguruj układ dokumentów", "Uchwały"), "_uiZamknij");
+			Polecenie(Otworz("Budżet/2026/Uchwały i zarządzenia", "Lista dokumentów", "Uchwały"), "Uchwała budżetowa");
+			TestServer.Kontrolka<Control>(Ekran, "uiNumerTxt").Text = "I/1/2026";
+			Polecenie(Ekran, "_uiZapisz");
+			Polecenie(Ekran, "_uiZamknij");
+			_okienka.Clear();
+
+			foreach (Func<Control> otworz in new Func<Control>[] {
+				() => Otworz("Użytkownicy/sysadmin", "Edytuj użytkownika"),
+				() => Otworz("Polityka haseł", "Polityka haseł"),
+				() => Otworz("Słowniki/Systemowe/czesciBudzetu", "Szczegóły"),
+				() => { Control lista = Otworz("Części subwencji", "Lista części subwencji", "Subwencje"); TestServer.Siatka(lista).MoveFirst(); TestServer.Przycisk(lista, "uiEdytujButton"); return Ekran; },
+				() => { Control lista = Otworz("Budżet/2026/Uchwały i zarządzenia", "Lista dokumentów", "Uchwały"); TestServer.Siatka(lista).MoveFirst(); Polecenie(lista, "_uiOtworz1"); return Ekran; } })
+			{
+				Control ekran = otworz();
+				PrzejdzPrzezPola(ekran);
+				if (ekran is global::Widok.Subwencje.CzesciSzczegolyContent)
+					TestServer.Przycisk(ekran, "_uiZapiszBtn");
+				else
+					Polecenie(ekran, "_uiZamknij");
+				Assert.Empty(_okienka);
+				Assert.DoesNotContain(ekran, _zakladki.TabPages.Cast<TabPage>().SelectMany(z => z.Controls.Cast<Control>()));
+			}
+			Assert.Equal(1500m, TestServer.Wartosc("SELECT cre_Kwota FROM sub_CzescSubwencjiRealizacja"));
+		}
+
+		/// <summary>Zmieniony ekran pyta o zapis przy zamknięciu, a „Tak” zapisuje zmianę: słownik (wiersz obiektu) i użytkownik.</summary>
+		[Fact]
+		public void Zmieniony_ekran_pyta_o_zapis_i_zapisuje_zmiane()
+		{
+			Control slownik = Otworz("Słowniki/Systemowe/czesciBudzetu", "Szczegóły");
+			TestServer.Pole(slownik, "Nazwa").Focus();
+			TestServer.Pole(slownik, "Nazwa").Text = "Części budżetu państwa";
+			PrzejdzPrzezPola(slownik);
+			Polecenie(slownik, "_uiZamknij");
+			Control uzytkownik = Otworz("Użytkownicy/sysadmin", "Edytuj użytkownika");
+			TestServer.Kontrolka<Control>(uzytkownik, "editBoxFirstDescription").Text = "Administrator gminy";
+			Polecenie(uzytkownik, "_uiZamknij");
+
+			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?", "Czy zapisać wprowadzone zmiany?" }, _okienka);
+			Assert.Equal("Części budżetu państwa", TestServer.Wartosc("SELECT mslo_Nazwa FROM ad_MetaSlownik WHERE mslo_Kod = 'czesciBudzetu'"));
+			Assert.Equal("Administrator gminy", TestServer.Wartosc("SELECT usr_Description FROM AppUser WHERE usr_Login = 'sysadmin'"));
 		}
 
 		/// <summary>

@@ -334,6 +334,46 @@ namespace Bestia.Tests.Widok
 			}
 		}
 
+		/// <summary>
+		/// Rb-34S szkoły (jednostki budżetowej dodanej na ekranie jednostek) z uzupełnionego okresu, otwarte z listy okresu: zapisane
+		/// bez szczegółowości pokazuje komunikat modelu przy jej polu; ze szczegółowością zaznaczoną i dwiema pozycjami dodanymi
+		/// poleceniem "Dodaj wiersz" zapisuje się z nimi.
+		/// </summary>
+		[Fact]
+		public void Rb34S_zapisuje_sie_ze_szczegolowoscia_zaznaczona_na_ekranie_i_pozycjami_dodanymi_na_nim()
+		{
+			Guid szkola = JednostkaZEkranu("Szkoła Podstawowa", "JB", "123456785").ConstID;
+			// Test data: the school's income account period (art. 223), which only a licence file brings (no screen shows it).
+			TestServer.Sql("INSERT INTO ad_OkresyRachunku (or_jst_ConstID, or_RokOd, or_OkresOd_slo_ID) VALUES (@jst, 2024, @od)", "@jst", szkola,
+				"@od", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1"));
+			Control lista = Uzupelnij("2024");
+			Guid id = (Guid)TestServer.Wartosc("SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_jst_ConstID = @jst AND spr_TypSprawozdania_slo_ID = @typ",
+				"@okres", _okres, "@jst", szkola, "@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-34s"));
+			Control ekran = OtworzZListy(lista, id);
+			CheckBox szczegolowosc = TestServer.Kontrolka<CheckBox>(ekran, "_uiGrupyParagrafowCheckBox");
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal("Należy wybrać szczegółowość!", TestServer.Kontrolka<ErrorProvider>(ekran, "_uiErrorProvider").GetError(szczegolowosc));
+
+			szczegolowosc.CheckState = CheckState.Checked;
+			Janus.Windows.GridEX.GridEX pozycje = TestServer.Kontrolka<Janus.Windows.GridEX.GridEX>(ekran, "_uiB1Grid");
+			string[] wiersze = { "750 75023 401 0 2000 1800", "801 80101 421 0 300 250" };
+			foreach (string[] wartosci in wiersze.Select(w => w.Split(' ')))
+			{
+				Polecenie(ekran, "_uiDodajWiersz");
+				string[] kolumny = { "dz_ID", "roz_ID", "par_ID", "fp_ID", "P", "W" };
+				for (int i = 0; i < kolumny.Length; i++)
+					TestServer.Wpisz(pozycje, "rb34sb1_" + kolumny[i], wartosci[i]);
+			}
+			Polecenie(ekran, "_uiZapisz");
+
+			DataTable zapisane = new DataTable();
+			SqlCommand cmd = new SqlCommand(@"SELECT rb34sb1_Dzial, rb34sb1_Rozdzial, rb34sb1_Paragraf, rb34sb1_FinPar, rb34sb1_P, rb34sb1_W FROM sb_Rb34sb1
+				INNER JOIN sb_Sprawozdanie ON spr_ID = rb34sb1_spr_ID AND spr_DostepneGrupyParagrafow = 1 WHERE spr_ID = @id ORDER BY rb34sb1_Rozdzial", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", id);
+			new SqlDataAdapter(cmd).Fill(zapisane);
+			Assert.Equal(wiersze, zapisane.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))));
+		}
+
 		/// <summary>Certyfikat z kluczem dodany do magazynu użytkownika tak, jak użytkownik Mono go importuje (certmgr).</summary>
 		private X509Certificate2 Podpisujacy(string pfx)
 		{

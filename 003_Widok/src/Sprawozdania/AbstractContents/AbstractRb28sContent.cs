@@ -18,7 +18,6 @@ namespace Widok.Sprawozdania.AbstractContents
 		protected Grid _uiPozycjeGrid;
 		protected Grid _uiDotacjeGrid;
 		protected UITabPage _uiDotacjeTabPage;
-		protected Janus.Windows.EditControls.UICheckBox _uiGrupyParagrafowCheckBox;
 
 		public AbstractRb28sContent()
 		{
@@ -31,20 +30,11 @@ namespace Widok.Sprawozdania.AbstractContents
 			InitializeComponent();
 			PowiazSiatke(_uiPozycjeGrid, 0, true);
 			PowiazSiatke(_uiDotacjeGrid, 1);
-			_uiGrupyParagrafowCheckBox.Visible = ((Rb28s)elem).CzyObslugaGrup;
-			_uiGrupyParagrafowCheckBox.DataBindings.Add("BindableValue", elem, "DostepneGrupyParagrafow");
-			_uiGrupyParagrafowCheckBox.DataBindings.Add("Enabled", elem, "DostepneGrupyParagrafowEnabled");
 		}
 
 		private void InitializeComponent()
 		{
-			_uiGrupyParagrafowCheckBox = new Janus.Windows.EditControls.UICheckBox();
-			_uiGrupyParagrafowCheckBox.Name = "_uiGrupyParagrafowCheckBox";
-			_uiGrupyParagrafowCheckBox.Text = "Szczegółowość: grupy paragrafów";
-			_uiGrupyParagrafowCheckBox.ThreeState = true;
-			_uiGrupyParagrafowCheckBox.Location = new System.Drawing.Point(600, 8);
-			_uiGrupyParagrafowCheckBox.Size = new System.Drawing.Size(220, 20);
-			_uiNaglowekExplorerBarContainerControl.Controls.Add(_uiGrupyParagrafowCheckBox);
+			DodajSzczegolowosc();
 			_uiTab = new BestiaTab();
 			_uiPozycjeGrid = UtworzSiatke("_uiPozycjeGrid");
 			_uiDotacjeGrid = UtworzSiatke("_uiDotacjeGrid");

@@ -32,6 +32,7 @@ namespace Widok.Sprawozdania.AbstractContents
 
 		private void InitializeComponent()
 		{
+			DodajSzczegolowosc();
 			_uiTab = new BestiaTab();
 			_uiB1Grid = UtworzSiatke("_uiB1Grid");
 			DodajZakladke(_uiTab, "B1", "B1", _uiB1Grid);

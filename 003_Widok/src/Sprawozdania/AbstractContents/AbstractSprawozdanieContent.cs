@@ -40,6 +40,7 @@ namespace Widok.Sprawozdania.AbstractContents
 		protected EditBox _uiZnacznikEditBox;
 		protected UICheckBox _uiJedostkoweCheckBox;
 		protected UICheckBox _uiPotwierdzoneCheckBox;
+		protected UICheckBox _uiGrupyParagrafowCheckBox;
 		protected Label _uiUmiejscowieniePodpisowLabel;
 		protected UIComboBox _uiUmiejscowieniePodpisowCombo;
 		protected Label _uiUmiejscowieniePodpisowKtoKiedyLabel;
@@ -414,6 +415,23 @@ namespace Widok.Sprawozdania.AbstractContents
 			pole.Text = tekst;
 			Umiesc(pole, x, y, 120);
 			return pole;
+		}
+
+		/// <summary>
+		/// Pole szczegółowości (grupy paragrafów) w nagłówku sprawozdania z grupami paragrafów: widoczne, gdy sprawozdanie je obsługuje.
+		/// </summary>
+		protected void DodajSzczegolowosc()
+		{
+			_uiGrupyParagrafowCheckBox = PoleWyboru("Szczegółowość: grupy paragrafów", 600, 8);
+			_uiGrupyParagrafowCheckBox.Name = "_uiGrupyParagrafowCheckBox";
+			_uiGrupyParagrafowCheckBox.ThreeState = true;
+			_uiGrupyParagrafowCheckBox.Width = 220;
+			SprawozdanieGrupyParagrafow sprawozdanie = _element as SprawozdanieGrupyParagrafow;
+			if (sprawozdanie == null)
+				return;
+			_uiGrupyParagrafowCheckBox.Visible = sprawozdanie.CzyObslugaGrup;
+			_uiGrupyParagrafowCheckBox.DataBindings.Add("BindableValue", sprawozdanie, "DostepneGrupyParagrafow");
+			_uiGrupyParagrafowCheckBox.DataBindings.Add("Enabled", sprawozdanie, "DostepneGrupyParagrafowEnabled");
 		}
 
 		private static BestiaUIButton Przycisk(string tekst, int x, int y, EventHandler obsluga)

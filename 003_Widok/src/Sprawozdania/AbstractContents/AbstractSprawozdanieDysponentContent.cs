@@ -139,6 +139,7 @@ namespace Widok.Sprawozdania.AbstractContents
 				_uiNrRefTrezorEditBox, _uiBtnCheckTrezorState, _uiBtnSendAgainTrezor, _uiBtnGetUPOTrezor })
 				_uiNaglowekExplorerBarContainerControl.Controls.Add(kontrolka);
 			_uiExplorerBar.Groups["Naglowek"].ContainerHeight = 360;
+			DodajSzczegolowosc();
 
 			// The list of units is set before the Value binding so the bound DysponentDotacjiID
 			// can be matched against the jst_ID column chosen as ValueMember.

@@ -1901,7 +1901,7 @@ namespace Model.Uchwaly
             }
             //wartosc
             if (wlasciciel.Wartosc_CzyIstnieje())
-                dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc] = wlasciciel.Wartosc.Value;
+                dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc] = XmlConvert.ToDecimal(wlasciciel.Wartosc.Value);
 
             try
             {

@@ -108,9 +108,10 @@ namespace Model.Sprawozdania
             erEng4 = Model.Common.Utils.EraseInvalidFileNameChars(erEng4);
 
             byte[] tempBytes;
-            // Encoding to ISO-8859-8 and decoding those bytes as UTF-8 replaces characters that
-            // the code page cannot represent, so the name keeps only the characters that survive
-            // this round trip.
+            // Encoding to ISO-8859-8 and decoding those bytes as UTF-8 keeps only the characters that
+            // survive this round trip; .NET's code page gives a letter with a diacritic as its base letter
+            // (best fit: "Kwartał" -> "Kwartal"), Mono's has no best fit and gives "?", so the letters go first.
+            erEng4 = System.Text.RegularExpressions.Regex.Replace(erEng4.Normalize(NormalizationForm.FormD), @"\p{Mn}", "").Replace('ł', 'l').Replace('Ł', 'L');
             tempBytes = Encoding.GetEncoding("ISO-8859-8").GetBytes(erEng4);
             string odp = System.Text.Encoding.UTF8.GetString(tempBytes);
 

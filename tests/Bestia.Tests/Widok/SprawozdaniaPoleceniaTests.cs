@@ -663,7 +663,7 @@ namespace Bestia.Tests.Widok
 				Assert.Contains("Zapisano pliki PDF podpisanych sprawozdań: 1.", _komunikaty);
 				string pdf = Assert.Single(Directory.GetFiles(katalog));
 				Assert.Equal("%PDF-1.4 1", File.ReadAllText(pdf));
-				Assert.Contains("[Rb-28s]", pdf);
+				Assert.Contains("[IVKwartal][Rb-28s]", pdf);
 			}
 			finally
 			{

@@ -61,7 +61,7 @@ namespace Bestia.Tests.DBWrapper
 			Assert.Single(historia.Rows);
 			Assert.Equal(new DateTime(2023, 12, 31), historia.Rows[0]["cjst_DataDo"]);
 			Assert.True(db.CzyMaHistorie((Guid)obowiazujace.Rows[0]["cjst_ID"]));
-			Assert.Equal("1300", Convert.ToDecimal(db.CzyJestJuzWpis(jst, definicja)[1]).ToString("0"));
+			Assert.Equal("1300", Convert.ToDecimal(db.CzyJestJuzWpis(jst, definicja)[1], System.Globalization.CultureInfo.InvariantCulture).ToString("0"));
 		}
 	}
 }

@@ -110,10 +110,11 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Część subwencji gminy (dane testowe, jak je przysyła MF) z listy drzewka Subwencje: tekst w polu kwoty dobrowolnego
-		/// zwrotu (kolumna decimal wiersza) Zapisz odrzuca ikonką przy polu i ekran zostaje; kwota poprawiona zapisuje się.
+		/// zwrotu (kolumna decimal wiersza) Zapisz odrzuca ikonką przy polu i ekran zostaje; kwota poprawiona, z przecinkiem
+		/// dziesiętnym jak ją wpisuje użytkownik (program w polskiej kulturze), zapisuje się.
 		/// </summary>
 		[Fact]
-		public void Tekst_w_polu_kwoty_czesci_subwencji_odrzucony_przy_polu_a_kwota_zapisana()
+		public void Tekst_w_polu_kwoty_czesci_subwencji_odrzucony_przy_polu_a_kwota_z_przecinkiem_zapisana()
 		{
 			Guid czs = Guid.NewGuid(), cre = Guid.NewGuid(), sur = Guid.NewGuid(), rez = Guid.NewGuid();
 			TestServer.Wartosc(@"UPDATE ad_Jednostka SET jst_KodGUS = '0201011' WHERE jst_ID = @jst
@@ -136,10 +137,10 @@ namespace Bestia.Tests.Widok
 			Assert.Same(ekran, _zakladki.SelectedTab.Controls[0]);
 			Assert.Equal("Niepoprawna wartość", ikonki.GetError(kwota));
 
-			kwota.Text = "125";
+			kwota.Text = "480,75";
 			Kliknij(ekran, "_uiZapiszBtn");
 			Assert.Null(_blad);
-			Assert.Equal(125m, TestServer.Wartosc("SELECT cre_KwotaDobrowolnegoZwrotu FROM sub_CzescSubwencjiRealizacja WHERE cre_ID = @cre", "@cre", cre));
+			Assert.Equal(480.75m, TestServer.Wartosc("SELECT cre_KwotaDobrowolnegoZwrotu FROM sub_CzescSubwencjiRealizacja WHERE cre_ID = @cre", "@cre", cre));
 		}
 
 		/// <summary>

@@ -93,7 +93,7 @@ namespace Bestia.Tests.Widok
 		{
 			DataTable dt = new DataTable();
 			new SqlDataAdapter(new SqlCommand(sql, AbstractMSSQLWrapper.Connection)).Fill(dt);
-			return string.Join(" | ", dt.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray)));
+			return string.Join(" | ", dt.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
 		}
 
 		private TabControl Zakladki

@@ -1,4 +1,5 @@
-// Replaces PDFSignDll: reading the digital signatures of a PDF and signing it (CMS/PKCS#7 detached, SHA-256) through PDFsharp.
+// Replaces PDFSignDll: reading the digital signatures of a PDF and signing it (CMS/PKCS#7 detached, SHA-256, appended as an
+// incremental update, so earlier signatures stay valid) through iTextSharp.LGPLv2.Core.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -6,12 +7,9 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
-using System.Threading.Tasks;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.Advanced;
-using PdfSharp.Pdf.IO;
-using PdfSharp.Pdf.Signatures;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using iTextSharp.text.pdf.security;
 
 namespace PDFSignDll
 {
@@ -73,30 +71,21 @@ namespace PDFSignDll
         public void LoadPDFDocument(byte[] document)
         {
             PDFDocumentProperties properties = new PDFDocumentProperties();
-            using (PdfDocument pdf = PdfReader.Open(new MemoryStream(document), PdfDocumentOpenMode.Import))
-            {
-                PdfDictionary acroForm = pdf.Internals.Catalog.Elements.GetDictionary("/AcroForm");
-                PdfArray fields = acroForm == null ? null : acroForm.Elements.GetArray("/Fields");
-                if (fields != null)
-                    foreach (PdfItem item in fields.Elements)
-                    {
-                        PdfDictionary field = item is PdfReference ? ((PdfReference)item).Value as PdfDictionary : item as PdfDictionary;
-                        if (field == null || field.Elements.GetName("/FT") != "/Sig")
-                            continue;
-                        PdfDictionary value = field.Elements.GetDictionary("/V");
-                        PdfString contents = value == null ? null : value.Elements["/Contents"] as PdfString;
-                        if (contents != null)
-                            properties.DigitalSignatures.Add(Information(contents, value.Elements.GetString("/M")));
-                    }
-            }
+            using (PdfReader pdf = new PdfReader(document))
+                foreach (string name in pdf.AcroFields.GetSignatureNames())
+                {
+                    PdfDictionary value = pdf.AcroFields.GetSignatureDictionary(name);
+                    PdfString date = value.GetAsString(PdfName.M);
+                    properties.DigitalSignatures.Add(Information(value.GetAsString(PdfName.Contents).GetOriginalBytes(), date == null ? null : date.ToString()));
+                }
             _document = document;
             DocumentProperties = properties;
         }
 
-        private static PDFSignatureInformation Information(PdfString contents, string pdfDate)
+        private static PDFSignatureInformation Information(byte[] contents, string pdfDate)
         {
             SignedCms cms = new SignedCms();
-            cms.Decode(Der(contents.Value));
+            cms.Decode(Der(contents));
             SignerInfo signer = cms.SignerInfos[0];
             DateTime date = PdfDate(pdfDate);
             foreach (CryptographicAttributeObject attribute in signer.SignedAttributes)
@@ -109,11 +98,8 @@ namespace PDFSignDll
         /// <summary>
         /// The CMS structure without the zero padding of the /Contents placeholder.
         /// </summary>
-        private static byte[] Der(string raw)
+        private static byte[] Der(byte[] bytes)
         {
-            byte[] bytes = new byte[raw.Length];
-            for (int i = 0; i < raw.Length; i++)
-                bytes[i] = (byte)raw[i];
             int length = bytes[1] & 0x7F;
             if ((bytes[1] & 0x80) != 0)
             {
@@ -162,8 +148,7 @@ namespace PDFSignDll
         }
 
         /// <summary>
-        /// The loaded document with a new signature of DigitalSignatureCertificate (the document is
-        /// written anew, so signatures made before are kept as fields but no longer cover it).
+        /// The loaded document with a new signature of DigitalSignatureCertificate appended as a new revision.
         /// </summary>
         public byte[] ApplyDigitalSignature()
         {
@@ -172,26 +157,26 @@ namespace PDFSignDll
             if (DigitalSignatureCertificate == null || !DigitalSignatureCertificate.HasPrivateKey)
                 throw new CryptographicException("Certyfikat nie ma klucza prywatnego.");
 
-            using (PdfDocument pdf = PdfReader.Open(new MemoryStream(_document), PdfDocumentOpenMode.Modify))
+            using (MemoryStream signed = new MemoryStream())
             {
-                DigitalSignatureOptions options = new DigitalSignatureOptions
+                using (PdfReader pdf = new PdfReader(_document))
                 {
-                    AppName = "Bestia",
-                    Rectangle = VisibleSignature ? new XRect(40, 40, 200, 50) : new XRect(0, 0, 0, 0)
-                };
-                DigitalSignatureHandler.ForDocument(pdf, new CmsSigner256(DigitalSignatureCertificate), options);
-                using (MemoryStream signed = new MemoryStream())
-                {
-                    pdf.Save(signed);
-                    return signed.ToArray();
+                    PdfSignatureAppearance appearance = PdfStamper.CreateSignature(pdf, signed, '\0', null, true).SignatureAppearance;
+                    if (VisibleSignature)
+                    {
+                        appearance.Layer2Text = DigitalSignatureCertificate.GetNameInfo(X509NameType.SimpleName, false);
+                        appearance.SetVisibleSignature(new Rectangle(40, 40, 240, 90), 1, null);
+                    }
+                    MakeSignature.SignExternalContainer(appearance, new CmsSigner256(DigitalSignatureCertificate), 8192 + 2 * DigitalSignatureCertificate.RawData.Length);
                 }
+                return signed.ToArray();
             }
         }
 
         /// <summary>
-        /// Detached CMS signature over the byte ranges PDFsharp hands in.
+        /// Detached CMS signature over the byte ranges the appearance hands in.
         /// </summary>
-        private class CmsSigner256 : IDigitalSigner
+        private class CmsSigner256 : IExternalSignatureContainer
         {
             private readonly X509Certificate2 _certificate;
 
@@ -200,34 +185,26 @@ namespace PDFSignDll
                 _certificate = certificate;
             }
 
-            public string CertificateName
+            public void ModifySigningDictionary(PdfDictionary signDic)
             {
-                get { return _certificate.GetNameInfo(X509NameType.SimpleName, false); }
+                signDic.Put(PdfName.Filter, PdfName.AdobePpklite);
+                signDic.Put(PdfName.Subfilter, PdfName.AdbePkcs7Detached);
             }
 
-            public Task<int> GetSignatureSizeAsync()
+            public byte[] Sign(Stream data)
             {
-                return Task.FromResult(8192 + 2 * _certificate.RawData.Length);
-            }
-
-            public Task<byte[]> GetSignatureAsync(Stream stream)
-            {
-                // The stream of the signed ranges reads in one call of its whole length (it does not seek).
-                byte[] content = new byte[stream.Length];
-                int read = 0;
-                while (read < content.Length)
-                {
-                    int n = stream.Read(content, read, content.Length - read);
-                    if (n <= 0)
-                        break;
-                    read += n;
-                }
-                SignedCms cms = new SignedCms(new ContentInfo(content), true);
+                // The stream of the signed ranges ends its reads with -1, which Stream.CopyTo refuses.
+                MemoryStream content = new MemoryStream();
+                byte[] buffer = new byte[8192];
+                int n;
+                while ((n = data.Read(buffer, 0, buffer.Length)) > 0)
+                    content.Write(buffer, 0, n);
+                SignedCms cms = new SignedCms(new ContentInfo(content.ToArray()), true);
                 CmsSigner signer = new CmsSigner(_certificate);
                 signer.DigestAlgorithm = new Oid("2.16.840.1.101.3.4.2.1");
                 signer.SignedAttributes.Add(new Pkcs9SigningTime(DateTime.Now));
                 cms.ComputeSignature(signer);
-                return Task.FromResult(cms.Encode());
+                return cms.Encode();
             }
         }
     }

@@ -5,7 +5,10 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Bestia.Tests.Model;
 using DBWrapper.ACL;
@@ -425,7 +428,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// SP-1 i Rb-27S gminy z uzupełnionego okresu, w statusie "Do podpisu", podpisuje na ekranie sprawozdania dwóch
 		/// podpisujących (certyfikaty z magazynu użytkownika, rola w SignerRolesForm); ten sam certyfikat drugi raz jest
-		/// odrzucony. Podpisany PDF SP-1 (raport narzędzia raportowego z wierszami sprawozdania) zapisuje "Eksport do PDF" listy.
+		/// odrzucony. Podpisany PDF SP-1 (raport narzędzia raportowego z wierszami sprawozdania, oba podpisy ważne) zapisuje "Eksport do PDF" listy.
 		/// </summary>
 		[Fact]
 		public void SP1_i_Rb27S_podpisuje_dwoch_podpisujacych_a_podpisany_PDF_SP1_zapisuje_sie_z_listy_okresu()
@@ -509,6 +512,19 @@ namespace Bestia.Tests.Widok
 				PDFSignDll.PDFSign pdf = new PDFSignDll.PDFSign(null);
 				pdf.LoadPDFDocument(Assert.Single(Directory.GetFiles(katalog)));
 				Assert.Equal(new[] { "CN=Jan Skarbnik", "CN=Anna Wójt" }, pdf.DocumentProperties.DigitalSignatures.Select(p => p.DigitalSignatureCertificate.Subject));
+				// Oba podpisy ważne: CMS każdego sprawdzony na bajtach jego /ByteRange.
+				byte[] plik = File.ReadAllBytes(Directory.GetFiles(katalog)[0]);
+				string tekst = Encoding.GetEncoding(28591).GetString(plik);
+				MatchCollection zakresy = Regex.Matches(tekst, @"/ByteRange\s*\[\s*(\d+)\s+(\d+)\s+(\d+)\s+(\d+)\s*\]");
+				Assert.Equal(2, zakresy.Count);
+				foreach (Match z in zakresy)
+				{
+					int[] r = Enumerable.Range(1, 4).Select(i => int.Parse(z.Groups[i].Value)).ToArray();
+					string hex = tekst.Substring(r[1] + 1, r[2] - r[1] - 2);
+					SignedCms cms = new SignedCms(new ContentInfo(plik.Skip(r[0]).Take(r[1]).Concat(plik.Skip(r[2]).Take(r[3])).ToArray()), true);
+					cms.Decode(Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(2 * i, 2), 16)).ToArray());
+					cms.CheckSignature(true);
+				}
 			}
 			finally
 			{

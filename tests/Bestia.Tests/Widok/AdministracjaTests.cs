@@ -144,15 +144,21 @@ namespace Bestia.Tests.Widok
 			Assert.Contains("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", TestServer.Kontrolka<Velletec.Library.Grid.Grid>(panel, "_uiJstGrid").GetRows()
 				.Select(w => ((DataRowView)w.DataRow)["jst_Nazwa"]));
 
-			Uzytkownik uzytkownik = new Uzytkownik(Guid.Empty);
-			uzytkownik.Login = "oswiata";
-			uzytkownik.Password = uzytkownik.PasswordRepeat = "Oswiata#2026xy";
-			uzytkownik.WymusZmianeHasla = false;
-			uzytkownik.Role.Single(r => r.Name == "Wszystkie jednostki").IsSet = true;
-			Assert.True(uzytkownik.ZapiszDane(), string.Join("; ", Bledy(uzytkownik)));
-			Assert.True(Manager.LoginUser("oswiata", "Oswiata#2026xy"));
+			ZalogujUzytkownikaRoli("oswiata", "Wszystkie jednostki");
 			LicencjaTestowa.WybierzJednostkiSesji();
 			Assert.Equal(new object[] { "Gmina testowa", "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ" }, jstSelector.GetInstance().PodajZaznaczone().Cast<DataRowView>().Select(w => w["jst_Nazwa"]).OrderBy(n => n));
+		}
+
+		/// <summary>Nowy użytkownik roli zapisany i zalogowany.</summary>
+		private static void ZalogujUzytkownikaRoli(string login, string rola)
+		{
+			Uzytkownik uzytkownik = new Uzytkownik(Guid.Empty);
+			uzytkownik.Login = login;
+			uzytkownik.Password = uzytkownik.PasswordRepeat = login + "#2026Xy";
+			uzytkownik.WymusZmianeHasla = false;
+			uzytkownik.Role.Single(r => r.Name == rola).IsSet = true;
+			Assert.True(uzytkownik.ZapiszDane(), string.Join("; ", Bledy(uzytkownik)));
+			Assert.True(Manager.LoginUser(login, login + "#2026Xy"));
 		}
 
 		/// <summary>
@@ -189,13 +195,7 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(AclPrivilege.Allow, Manager.Acl.Roles["Skarbnicy"].GetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep,
 				(Guid)TestServer.Wartosc("SELECT jst_ConstID FROM ad_Jednostka WHERE jst_Regon = @regon", "@regon", "990001010")));
 
-			Uzytkownik uzytkownik = new Uzytkownik(Guid.Empty);
-			uzytkownik.Login = "skarbnik";
-			uzytkownik.Password = uzytkownik.PasswordRepeat = "Skarbnik#2026xy";
-			uzytkownik.WymusZmianeHasla = false;
-			uzytkownik.Role.Single(r => r.Name == "Skarbnicy").IsSet = true;
-			Assert.True(uzytkownik.ZapiszDane(), string.Join("; ", Bledy(uzytkownik)));
-			Assert.True(Manager.LoginUser("skarbnik", "Skarbnik#2026xy"));
+			ZalogujUzytkownikaRoli("skarbnik", "Skarbnicy");
 			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
 			LicencjaTestowa.WybierzJednostkiSesji();
 			using (global::Bestia.MainForm okno = new global::Bestia.MainForm())

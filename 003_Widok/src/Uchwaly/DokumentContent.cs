@@ -155,6 +155,7 @@ namespace Widok.Uchwaly
 		private Janus.Windows.UI.CommandBars.UICommand _uiPrzejdzDoZalacznika2;
 		private Janus.Windows.UI.CommandBars.UICommand _uiSprostuj;
 		private Janus.Windows.UI.CommandBars.UICommand _uiSprostuj1;
+		private bool _wypelnianieParametrowWydruku;
 
 		public DokumentContent(Dokument dokument, AbstractContent parent)
 			: base(dokument, parent)
@@ -204,6 +205,7 @@ namespace Widok.Uchwaly
 			uiWyborSredniejDataCalendar.DataBindings.Add("ReadOnly", dokument, "WyborSredniejReadOnly");
 			uiWyborSredniejDokumentTxt.DataBindings.Add("ReadOnly", dokument, "WyborSredniejReadOnly");
 
+			_wypelnianieParametrowWydruku = true;
 			uiPrzedsPierwszyRok.Text = dokument.UstawieniaWydruku.PrzedsPierwszyRok.ToString();
 			uiPrzedsOstatniRok.Value = dokument.UstawieniaWydruku.PrzedsOstatniRok;
 			uiPrzedsTylkoZmiany.Checked = dokument.UstawieniaWydruku.PrzedsTylkoZmiany;
@@ -213,6 +215,7 @@ namespace Widok.Uchwaly
 			uiWPFPokazPrzewidywaneWykonanie.Checked = dokument.UstawieniaWydruku.WPFPokazPrzewidywaneWykonanie;
 			uiWPFPokazPoprzednieWykonanie.Checked = dokument.UstawieniaWydruku.WPFPokazPoprzednieWykonanie;
 			uiWPFPokazZmiane.Checked = dokument.UstawieniaWydruku.WPFPokazZmiane;
+			_wypelnianieParametrowWydruku = false;
 
 			uiZalacznikiAtr.Dictionary = dokument.SloZalaczniki;
 			uiZalacznikiAtr.DataBindings.Add("Value", dokument, "Zalaczniki");
@@ -436,10 +439,12 @@ namespace Widok.Uchwaly
 		}
 
 		/// <summary>
-		/// Parametry wydruku dokumentu elektronicznego przechodzą do dokumentu przy każdej zmianie.
+		/// Parametry wydruku dokumentu elektronicznego przechodzą do dokumentu (i jego wiersza) przy każdej zmianie, nie przy wypełnianiu kontrolek.
 		/// </summary>
 		private void ParametryWydruku_Changed(object sender, EventArgs e)
 		{
+			if (_wypelnianieParametrowWydruku)
+				return;
 			Dokument.UstawieniaWydruku.PrzedsOstatniRok = uiPrzedsOstatniRok.Value;
 			Dokument.UstawieniaWydruku.PrzedsTylkoZmiany = uiPrzedsTylkoZmiany.Checked;
 			Dokument.UstawieniaWydruku.PrzedsUkryjRezygnacje = uiPrzedsUkryjRezygnacje.Checked;
@@ -448,6 +453,7 @@ namespace Widok.Uchwaly
 			Dokument.UstawieniaWydruku.WPFPokazPrzewidywaneWykonanie = uiWPFPokazPrzewidywaneWykonanie.Checked;
 			Dokument.UstawieniaWydruku.WPFPokazPoprzednieWykonanie = uiWPFPokazPoprzednieWykonanie.Checked;
 			Dokument.UstawieniaWydruku.WPFPokazZmiane = uiWPFPokazZmiane.Checked;
+			Dokument.ZapiszUstawieniaWydruku();
 		}
 
 		private void _uiJstCombo_JstIDChanged(object sender, EventArgs e)

@@ -386,6 +386,29 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(1500m, TestServer.Wartosc("SELECT cre_Kwota FROM sub_CzescSubwencjiRealizacja"));
 		}
 
+		/// <summary>Parametr wydruku zmieniony na ekranie uchwały zapisuje się z nią i wraca zaznaczony po jej ponownym otwarciu.</summary>
+		[Fact]
+		public void Parametr_wydruku_uchwaly_zmieniony_na_ekranie_zapisuje_sie()
+		{
+			Assert.True(new global::Model.Uchwaly.RokBudzetowy(Guid.Empty) { Rok = 2026 }.ZapiszDane());
+			Polecenie(Otworz("Budżet/2026/Uchwały i zarządzenia", "Konfiguruj układ dokumentów", "Uchwały"), "_uiZamknij");
+			Polecenie(Otworz("Budżet/2026/Uchwały i zarządzenia", "Lista dokumentów", "Uchwały"), "Uchwała budżetowa");
+			TestServer.Kontrolka<Control>(Ekran, "uiNumerTxt").Text = "I/1/2026";
+			Polecenie(Ekran, "_uiZapisz");
+			Guid id = ((BestiaDetailedContent)Ekran).Element.ID;
+			TestServer.Kontrolka<Janus.Windows.EditControls.UICheckBox>(Ekran, "uiPrzedsTylkoZmiany").Checked = true;
+			Polecenie(Ekran, "_uiZapisz");
+			Polecenie(Ekran, "_uiZamknij");
+			Assert.Contains("<PrzedsTylkoZmiany>true</PrzedsTylkoZmiany>", (string)TestServer.Wartosc("SELECT pl_ParametryWydruku FROM uch_Plan WHERE pl_ID = @id", id));
+			_okienka.Clear();
+			Control lista = Otworz("Budżet/2026/Uchwały i zarządzenia", "Lista dokumentów", "Uchwały");
+			TestServer.Siatka(lista).MoveFirst();
+			Polecenie(lista, "_uiOtworz1");
+			Assert.True(TestServer.Kontrolka<Janus.Windows.EditControls.UICheckBox>(Ekran, "uiPrzedsTylkoZmiany").Checked);
+			Polecenie(Ekran, "_uiZamknij");
+			Assert.Empty(_okienka);
+		}
+
 		/// <summary>Zmieniony ekran pyta o zapis przy zamknięciu, a „Tak” zapisuje zmianę: słownik (wiersz obiektu) i użytkownik.</summary>
 		[Fact]
 		public void Zmieniony_ekran_pyta_o_zapis_i_zapisuje_zmiane()

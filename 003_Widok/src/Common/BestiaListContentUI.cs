@@ -103,12 +103,16 @@ namespace Widok.Common
 		}
 
 		/// <summary>
-		/// Nazwy pozycji słownika i jednostek, które kolumny nazw mają w wierszach listy.
+		/// Nazwy pozycji słownika i jednostek, które kolumny nazw mają w wierszach listy (po dodaniu lub zmianie wiersza:
+		/// w tym wierszu).
 		/// </summary>
 		private void UzupelnijNazwy(object sender, ListChangedEventArgs e)
 		{
+			bool jedenWiersz = e != null && (e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemChanged)
+				&& e.NewIndex >= 0 && e.NewIndex < _lista.Widok.Count;
+			DataRow[] wiersze = jedenWiersz ? new[] { _lista.Widok[e.NewIndex].Row } : _lista.Tabela.Select();
 			foreach (GridEXColumn kolumna in _kolumnyNazw)
-				foreach (DataRow wiersz in _lista.Tabela.Select())
+				foreach (DataRow wiersz in wiersze)
 				{
 					object id = wiersz[kolumna.Key];
 					if (!(id is Guid) || kolumna.ValueList.Any(p => id.Equals(p.Value)))

@@ -565,10 +565,10 @@ namespace Model.Administracja
                 // The code columns (Dzial, Rozdzial, Paragraf, FinPar) are the ones the user
                 // edits; their GUID columns are derived here and are what WeryfikujDane later
                 // checks for DBNull.
-                e.Row[NameFactory.ad_DanaKontrolnaPozycja.dz_ID] =Klasyfikacja.GetInstance().PodajGuidDzialu(e.Row[NameFactory.ad_DanaKontrolnaPozycja.Dzial].ToString());
-                e.Row[NameFactory.ad_DanaKontrolnaPozycja.roz_ID] = Klasyfikacja.GetInstance().PodajGuidRozdzialu(e.Row[NameFactory.ad_DanaKontrolnaPozycja.Rozdzial].ToString());
-                e.Row[NameFactory.ad_DanaKontrolnaPozycja.par_ID] = Klasyfikacja.GetInstance().PodajGuidParagrafu(e.Row[NameFactory.ad_DanaKontrolnaPozycja.Paragraf].ToString(), Klasyfikacja.TypParagrafu.dochodowy);
-                e.Row[NameFactory.ad_DanaKontrolnaPozycja.fp_ID] = Klasyfikacja.GetInstance().PodajGuidFinansowania(e.Row[NameFactory.ad_DanaKontrolnaPozycja.FinPar].ToString(),Klasyfikacja.Finansowanie.dochodow);
+                e.Row[NameFactory.ad_DanaKontrolnaPozycja.dz_ID] =Klasyfikacja.GetInstance().PodajGuidDzialu(e.Row[NameFactory.ad_DanaKontrolnaPozycja.Dzial].ToString()) ?? DBNull.Value;
+                e.Row[NameFactory.ad_DanaKontrolnaPozycja.roz_ID] = Klasyfikacja.GetInstance().PodajGuidRozdzialu(e.Row[NameFactory.ad_DanaKontrolnaPozycja.Rozdzial].ToString()) ?? DBNull.Value;
+                e.Row[NameFactory.ad_DanaKontrolnaPozycja.par_ID] = Klasyfikacja.GetInstance().PodajGuidParagrafu(e.Row[NameFactory.ad_DanaKontrolnaPozycja.Paragraf].ToString(), Klasyfikacja.TypParagrafu.dochodowy) ?? DBNull.Value;
+                e.Row[NameFactory.ad_DanaKontrolnaPozycja.fp_ID] = Klasyfikacja.GetInstance().PodajGuidFinansowania(e.Row[NameFactory.ad_DanaKontrolnaPozycja.FinPar].ToString(),Klasyfikacja.Finansowanie.dochodow) ?? DBNull.Value;
                 
             }
             catch (Exception ex)

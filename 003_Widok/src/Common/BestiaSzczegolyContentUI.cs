@@ -345,13 +345,28 @@ namespace Widok.Common
 		}
 
 		/// <summary>
-		/// Edycja komórki tabeli i nowy wiersz trafiają do obiektu przed zapisem (nowy wiersz nietknięty nie).
+		/// Edycja komórki tabeli i nowy wiersz trafiają do obiektu przed zapisem (nowy wiersz nietknięty nie); błędy wierszy,
+		/// które obiekt ustawi przy zapisie, stają przy ich komórkach.
 		/// </summary>
 		public override bool ZapiszDane()
 		{
 			if (_uiTabela != null && !_uiTabela.Zatwierdz(true))
 				return false;
-			return base.ZapiszDane();
+			bool zapisane = base.ZapiszDane();
+			if (_uiTabela != null)
+				_uiTabela.PokazBledy();
+			return zapisane;
+		}
+
+		/// <summary>
+		/// Komórka kwoty: kwotę z odstępami tysięcy ("45 000", "12 300,50") przyjmuje jak siatki sprawozdań.
+		/// </summary>
+		private class KomorkaKwoty : DataGridViewTextBoxCell
+		{
+			public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+			{
+				return base.ParseFormattedValue(((string)formattedValue).Replace(" ", "").Replace("\u00a0", ""), cellStyle, formattedValueTypeConverter, valueTypeConverter);
+			}
 		}
 
 		/// <summary>
@@ -407,7 +422,9 @@ namespace Widok.Common
 				_nowy = null;
 				try
 				{
-					EndEdit();
+					// Wartości, której nie da się zamienić na typ kolumny, DataGridView nie zatwierdza: komórka zostaje w edycji.
+					if (!EndEdit())
+						throw new FormatException("Niepoprawna wartość: " + CurrentCell.EditedFormattedValue);
 					if (nowy != null)
 					{
 						if (odrzucPusty && Nietkniety(nowy.Row))
@@ -432,6 +449,28 @@ namespace Widok.Common
 					MessageBox.Show(this, komunikat);
 					return false;
 				}
+			}
+
+			/// <summary>
+			/// Błędy wierszy, które obiekt zapisał w wierszach tabeli (np. przy weryfikacji), przy ich komórkach: DataGridView Mono
+			/// sam ich nie pokazuje.
+			/// </summary>
+			public void PokazBledy()
+			{
+				foreach (DataGridViewRow wiersz in Rows)
+				{
+					DataRowView dane = wiersz.DataBoundItem as DataRowView;
+					wiersz.ErrorText = dane == null ? "" : dane.Row.RowError;
+					foreach (DataGridViewCell komorka in wiersz.Cells)
+						komorka.ErrorText = dane == null ? "" : dane.Row.GetColumnError(komorka.OwningColumn.DataPropertyName);
+				}
+			}
+
+			protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+			{
+				if (e.Column.ValueType == typeof(decimal) && e.Column is DataGridViewTextBoxColumn)
+					e.Column.CellTemplate = new KomorkaKwoty();
+				base.OnColumnAdded(e);
 			}
 
 			private static bool Nietkniety(DataRow wiersz)

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Bestia.Tests.Model;
 using DBWrapper.ACL;
@@ -190,6 +192,80 @@ namespace Bestia.Tests.Widok
 			Assert.True(uzytkownik.ZapiszDane(), string.Join("; ", uzytkownik.ErrorList.Cast<Error>().Select(b => b.ErrorMessage)));
 			Assert.True(Manager.LoginUser("ksiegowa", "Ksiegowa#2026x"));
 			Assert.True(Manager.UserHasAccess(Manager.Acl.Domains["Subwencje"].Verbs["Dostęp"]));
+		}
+
+		/// <summary>
+		/// Dane kontrolne dotacji z tabelą wierszy wpisaną na ekranie (Sprawozdania / Dane kontrolne): kwoty z odstępami tysięcy
+		/// jak w siatkach sprawozdań; kwota, której nie da się odczytać, zostaje w komórce z komunikatem; symbol spoza klasyfikacji
+		/// nie zapisuje danych, a błąd obiektu stoi przy komórce wiersza; poprawione wiersze wracają z bazy.
+		/// </summary>
+		[Fact]
+		public void Dane_kontrolne_z_kwotami_z_odstepami_a_wiersz_z_bledem_przy_komorce_po_poprawie_wracaja_z_bazy()
+		{
+			List<string> komunikaty = new List<string>();
+			using (Timer odpowiedzi = new Timer { Interval = 200 })
+			{
+				odpowiedzi.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					{
+						komunikaty.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+						f.DialogResult = DialogResult.OK;
+					}
+				};
+				odpowiedzi.Start();
+				// Test data: the quarter's reporting period (the MF's period screen makes it).
+				TestServer.Sql("INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (NEWID(), 2024, @okres, @typ)",
+					"@okres", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"),
+					"@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF"));
+				Gmina("Gmina Dotowana");
+				BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Otworz("Dane kontrolne/dotacja", "Dodaj dane kontrolne", "Sprawozdania"));
+				TestServer.Pole(ekran, "Rok").Text = "2024";
+				TestServer.Pole(ekran, "Kwartał").Text = "4";
+				DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
+				Wiersz(ekran, "dkp_jst_ID", "Gmina Dotowana", "dkp_Dzial", "756", "dkp_Rozdzial", "75621", "dkp_Paragraf", "001", "dkp_FinPar", "0", "dkp_Plan", "45 00o");
+				Polecenie(ekran, "_uiDodajWiersz");
+				Assert.Equal(new[] { "Niepoprawna wartość: 45 00o" }, komunikaty);
+				tabela.EditingControl.Text = "45 000";
+				Wiersz(ekran, "dkp_jst_ID", "Gmina Dotowana", "dkp_Dzial", "756", "dkp_Rozdzial", "75621", "dkp_Paragraf", "201", "dkp_FinPar", "0", "dkp_Plan", "12 300,50");
+				Zapisz(ekran);
+				Assert.Equal(0, Convert.ToInt32(TestServer.Wartosc("SELECT COUNT(*) FROM ad_DanaKontrolnaPozycja WHERE dkp_dk_ID = @id", ekran.Element.ID)));
+				Assert.Equal(new[] { "", "dkp_Paragraf: wartość nie może być pusta" }, tabela.Rows.Cast<DataGridViewRow>()
+					.Select(w => string.Join("", w.Cells.Cast<DataGridViewCell>().Where(k => k.ErrorText != "").Select(k => k.OwningColumn.DataPropertyName + ": " + k.ErrorText))));
+
+				Wpisz(tabela, 1, "dkp_Paragraf", "002");
+				Zapisz(ekran);
+				Assert.Single(komunikaty);
+				System.Data.DataTable wiersze = new System.Data.DataTable();
+				new SqlDataAdapter(new SqlCommand("SELECT dkp_Paragraf, dkp_Plan FROM ad_DanaKontrolnaPozycja WHERE dkp_dk_ID = @id AND dkp_par_ID IS NOT NULL AND dkp_fp_ID IS NOT NULL ORDER BY dkp_Paragraf",
+					AbstractMSSQLWrapper.Connection) { Parameters = { new SqlParameter("@id", ekran.Element.ID) } }).Fill(wiersze);
+				Assert.Equal(new[] { "001 45000", "002 12300.5" }, wiersze.Rows.Cast<System.Data.DataRow>().Select(w => w[0] + " " + ((decimal)w[1]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)));
+			}
+		}
+
+		/// <summary>Wiersz dodany poleceniem "Dodaj wiersz" ekranu i wpisany w jego tabeli (kolumna, wartość; lista wyboru: pozycja).</summary>
+		private static void Wiersz(Control ekran, params string[] wartosci)
+		{
+			Polecenie(ekran, "_uiDodajWiersz");
+			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
+			for (int i = 0; i < wartosci.Length; i += 2)
+				Wpisz(tabela, tabela.CurrentCell.RowIndex, wartosci[i], wartosci[i + 1]);
+		}
+
+		private static void Wpisz(DataGridView tabela, int wiersz, string kolumna, string wartosc)
+		{
+			tabela.CurrentCell = tabela.Rows[wiersz].Cells[kolumna];
+			Assert.True(tabela.BeginEdit(true));
+			if (tabela.EditingControl is ComboBox lista)
+				lista.SelectedIndex = lista.FindStringExact(wartosc);
+			else
+				tabela.EditingControl.Text = wartosc;
+		}
+
+		private static void Polecenie(Control ekran, string klucz)
+		{
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			Application.DoEvents();
 		}
 	}
 }

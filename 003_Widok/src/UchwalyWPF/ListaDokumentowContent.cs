@@ -262,7 +262,7 @@ namespace Widok.UchwalyWPF
             try
             {
                 uiCommandManager.CommandClick += new CommandEventHandler(CommandClick);
-                if (this.uiCommandManager.Commands["_uiOtworz"].Commands.Contains("_uiOtworz1")) this.uiCommandManager.Commands["_uiOtworz"].Commands.Add(new UICommand("_uiOtworz1", "Właściwości dokumentu"));
+                if (!this.uiCommandManager.Commands["_uiOtworz"].Commands.Contains("_uiOtworz1")) this.uiCommandManager.Commands["_uiOtworz"].Commands.Add(new UICommand("_uiOtworz1", "Właściwości dokumentu"));
 
                 UICommand uiCommandPodgladStanBudzetu;
                 // Attachment edit commands start hidden and are shown per selected document by the

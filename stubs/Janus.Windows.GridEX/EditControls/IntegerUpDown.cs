@@ -12,7 +12,7 @@ namespace Janus.Windows.GridEX.EditControls
 		int _value;
 		bool _empty;
 		int _minimum;
-		int _maximum = 100;
+		int _maximum = int.MaxValue;
 		TextAlignment _textAlignment = TextAlignment.Near;
 
 		public IntegerUpDown()
@@ -55,7 +55,7 @@ namespace Janus.Windows.GridEX.EditControls
 			set { _minimum = value; if (_maximum < value) _maximum = value; if (_value < value) Value = value; }
 		}
 
-		[DefaultValue(100)]
+		[DefaultValue(int.MaxValue)]
 		public int Maximum
 		{
 			get { return _maximum; }

@@ -226,5 +226,32 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("XII/1/2019 WPF 2026 2030 1 | XII/2/2019 WPF 2026 2030 1", Wiersze(@"SELECT pl_Numer, slo_Kod, pl_OstRokLimituWydatkowWPF, pl_OstRokPrognozyDluguWPF,
 				(SELECT COUNT(*) FROM uch_WPF WHERE wpf_plan_ID = pl_ID) FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Kategoria_slo_ID ORDER BY pl_Numer"));
 		}
+
+		/// <summary>
+		/// Ostatni rok przedsięwzięć w parametrach wydruku WPF (2031) wpisany na ekranie zapisuje się w pl_ParametryWydruku;
+		/// WPF otwarty z listy przez Edytuj > „Właściwości dokumentu” pokazuje go.
+		/// </summary>
+		[Fact]
+		public void Rok_wydruku_WPF_zapisany_na_ekranie_wraca_we_wlasciwosciach_dokumentu_z_listy()
+		{
+			Baza("bestia_wpf_wydruk");
+			Control lista = Otworz("WPF", "Lista dokumentów", "2020", "Wieloletnie prognozy finansowe");
+			Control wpf = Polecenie(lista, "WPF");
+			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = "XII/1/2019";
+			Wybierz(wpf, "uiOrganCombo", "Rada");
+			Wybierz(wpf, "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0");
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2032;
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2035;
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiPrzedsOstatniRok").Value = 2031;
+			Polecenie(wpf, "_uiZapisz");
+			Polecenie(wpf, "_uiZamknij");
+			Assert.Null(_blad);
+			Assert.Contains("<PrzedsOstatniRok>2031</PrzedsOstatniRok>", Wiersze("SELECT pl_ParametryWydruku FROM uch_Plan"));
+
+			TestServer.Kontrolka<GridEX>(lista, "uiGrid").MoveTo(0);
+			DokumentContent otwarty = Assert.IsType<DokumentContent>(Polecenie(lista, "Właściwości dokumentu"));
+			Assert.Equal("XII/1/2019", TestServer.Kontrolka<Control>(otwarty, "uiNumerTxt").Text);
+			Assert.Equal("2031", TestServer.Kontrolka<Control>(otwarty, "uiPrzedsOstatniRok").Text);
+		}
 	}
 }

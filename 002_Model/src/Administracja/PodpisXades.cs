@@ -243,8 +243,9 @@ namespace Model.Administracja
         }
 
         /// <summary>
-        /// Role podpisujących: pozycje słownika organów, które mają w slo_Atrybut bit atrybutu
-        /// (a dla sprawozdań w slo_Atrybut2 bit typu sprawozdania, jeśli go ustawiono), oraz organ podejmujący dokument.
+        /// Role podpisujących: pozycje słownika organów skarbnika i kierownika jednostki (osób jst_Skarbnik
+        /// i jst_Kierownik; kody "Skarbnik" i "Kierownik Jednostki") oraz organ podejmujący dokument.
+        /// slo_Atrybut organów to kategorie dokumentów, które organ podejmuje, nie rodzaj podpisu.
         /// </summary>
         public static List<SignRole> GetSignersRoles(DateTime stanNa, long atrybut, object skarbnik, object kierownik, object organ, long? typSprawozdania)
         {
@@ -252,10 +253,8 @@ namespace Model.Administracja
             foreach (DataRow dr in SlownikHelper.GetInstance(stanNa).PodajKopieSlownika(SlownikHelper.Kod.organy).Rows)
             {
                 Guid id = (Guid)dr[ad_Slownik.ID];
-                long atr = dr[ad_Slownik.Atrybut] == DBNull.Value ? 0L : Convert.ToInt64(dr[ad_Slownik.Atrybut]);
-                long atr2 = dr[ad_Slownik.Atrybut2] == DBNull.Value ? 0L : Convert.ToInt64(dr[ad_Slownik.Atrybut2]);
-                bool organPodejmujacy = organ is Guid && (Guid)organ == id;
-                if (organPodejmujacy || ((atr & atrybut) != 0 && (typSprawozdania == null || atr2 == 0 || (atr2 & typSprawozdania.Value) != 0)))
+                string kod = dr[ad_Slownik.Kod].ToString();
+                if ((organ is Guid && (Guid)organ == id) || kod == "Skarbnik" || kod == "Kierownik Jednostki")
                     role.Add(new SignRole { Id = id, Name = dr[ad_Slownik.Nazwa].ToString() });
             }
             return role;

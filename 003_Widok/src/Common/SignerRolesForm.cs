@@ -31,7 +31,7 @@ namespace Widok.Common
 
 			Panel przyciski = new Panel();
 			przyciski.Dock = DockStyle.Bottom;
-			przyciski.Height = 36;
+			przyciski.Size = new Size(380, 36);
 			BestiaUIButton ok = new BestiaUIButton();
 			ok.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			ok.Location = new Point(214, 6);

@@ -436,6 +436,8 @@ namespace Bestia.Tests.Widok
 			X509Certificate2 skarbnik = Podpisujacy(PfxSkarbnika), wojt = Podpisujacy(PfxWojta);
 			X509Certificate2 podpisujacy = null;
 			List<string> role = new List<string>();
+			string[] wybor = null;
+			bool widoczne = true;
 			string katalog = Path.Combine(Path.GetTempPath(), "pdf_" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(katalog);
 			DataSet dane = null;
@@ -453,8 +455,12 @@ namespace Bestia.Tests.Widok
 				if (f is SignerRolesForm)
 				{
 					ListBox lista = TestServer.Potomne(f).OfType<ListBox>().Single();
-					role.Add(((global::Model.Administracja.PodpisXades.SignRole)lista.SelectedItem).Name);
-					TestServer.Potomne(f).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == "OK").PerformClick();
+					List<PodpisXades.SignRole> dostepne = lista.Items.Cast<PodpisXades.SignRole>().ToList();
+					role.Add(string.Join("|", dostepne.Select(r => r.Name)));
+					lista.SelectedItem = dostepne.Find(r => r.Name == wybor[0]);
+					List<Janus.Windows.EditControls.UIButton> przyciski = TestServer.Potomne(f).OfType<Janus.Windows.EditControls.UIButton>().ToList();
+					widoczne &= przyciski.Count == 2 && przyciski.All(b => b.Right <= f.ClientSize.Width);
+					przyciski.Single(b => b.Text == (lista.SelectedItem == null ? "Anuluj" : wybor[1])).PerformClick();
 					return true;
 				}
 				if (f is global::Widok.Sprawozdania.WyborEksportuPDF)
@@ -485,17 +491,23 @@ namespace Bestia.Tests.Widok
 					Status(ekran, "Do podpisu");
 					Polecenie(ekran, "_uiZapisz");
 					_komunikaty.Clear();
-					foreach (X509Certificate2 certyfikat in new[] { skarbnik, wojt, skarbnik })
+					// Wójt najpierw zamyka okno roli przyciskiem Anuluj: sprawozdanie nie zostaje przez niego podpisane.
+					foreach (Tuple<X509Certificate2, string, string> krok in new[] { Tuple.Create(skarbnik, "Skarbnik", "OK"),
+						Tuple.Create(wojt, "Skarbnik", "Anuluj"), Tuple.Create(wojt, "Kierownik Jednostki", "OK"), Tuple.Create(skarbnik, "Skarbnik", "OK") })
 					{
-						podpisujacy = certyfikat;
+						podpisujacy = krok.Item1;
+						wybor = new[] { krok.Item2, krok.Item3 };
 						Kliknij(ekran, "Podpisz");
 					}
 
-					Assert.Contains(_komunikaty, k => k.StartsWith("Sprawozdanie zostało już wcześniej podpisane przy użyciu tego certyfikatu !"));
+					Assert.Single(_komunikaty, k => k.StartsWith("Sprawozdanie zostało już wcześniej podpisane przy użyciu tego certyfikatu !"));
 					Assert.DoesNotContain(_komunikaty, k => k == "Status sprawozdania nie pozwala na zarządzanie jego podpisami.");
-					cmd = new SqlCommand("SELECT COUNT(*) FROM ad_PodpisXades WHERE pxs_Sprawozdanie_spr_ID = @id", AbstractMSSQLWrapper.Connection);
+					cmd = new SqlCommand(@"SELECT pxs_SubjectShort, slo_Nazwa FROM ad_PodpisXades JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID
+						WHERE pxs_Sprawozdanie_spr_ID = @id ORDER BY pxs_SubjectShort", AbstractMSSQLWrapper.Connection);
 					cmd.Parameters.AddWithValue("@id", id);
-					Assert.Equal(2, Convert.ToInt32(cmd.ExecuteScalar()));
+					DataTable podpisy = new DataTable();
+					new SqlDataAdapter(cmd).Fill(podpisy);
+					Assert.Equal(new[] { "Anna Wójt: Kierownik Jednostki", "Jan Skarbnik: Skarbnik" }, podpisy.Rows.Cast<DataRow>().Select(r => r[0] + ": " + r[1]));
 				}
 				// Raport SP-1 podpisanego PDF: wiersze części sprawozdania.
 				SqlCommand wiersze = new SqlCommand(@"SELECT (SELECT COUNT(*) FROM sb_SP1na WHERE sp1na_spr_ID = @id) + (SELECT COUNT(*) FROM sb_SP1ra WHERE sp1ra_spr_ID = @id)
@@ -503,7 +515,8 @@ namespace Bestia.Tests.Widok
 				wiersze.Parameters.AddWithValue("@id", sp1);
 				Assert.Equal(Convert.ToInt32(wiersze.ExecuteScalar()), dane.Tables["Tabela"].Rows.Count);
 				Assert.NotEmpty(dane.Tables["Tabela"].Rows);
-				Assert.Equal(new[] { "Skarbnik", "Skarbnik", "Skarbnik", "Skarbnik", "Skarbnik", "Skarbnik" }, role);
+				Assert.Equal(Enumerable.Repeat("Kierownik Jednostki|Skarbnik", 8), role);
+				Assert.True(widoczne);
 
 				Zakladki.SelectedTab = (TabPage)lista.Parent;
 				Polecenie(lista, "_uiEksportPDF");

@@ -226,5 +226,65 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("XII/1/2019 WPF 2026 2030 1 | XII/2/2019 WPF 2026 2030 1", Wiersze(@"SELECT pl_Numer, slo_Kod, pl_OstRokLimituWydatkowWPF, pl_OstRokPrognozyDluguWPF,
 				(SELECT COUNT(*) FROM uch_WPF WHERE wpf_plan_ID = pl_ID) FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Kategoria_slo_ID ORDER BY pl_Numer"));
 		}
+
+		/// <summary>
+		/// Objaśnienia i Tekst dwóch WPF otwarte z Edytuj listy WPF: tekst wpisany na ekranie załącznika zapisuje się i wraca
+		/// przy ponownym otwarciu; Objaśnienia zmiany WPF proponują treść poprzedniego WPF, a „Tak” ją bierze.
+		/// </summary>
+		[Fact]
+		public void Objasnienia_i_tekst_dwoch_WPF_wpisane_na_ekranie_zapisuja_sie_a_zmiana_WPF_bierze_objasnienia_poprzedniego()
+		{
+			Baza("bestia_tekst_wpf");
+			Control lista = Otworz("WPF", "Lista dokumentów", "2020", "Wieloletnie prognozy finansowe");
+			NowyWPF(lista, "WPF", "XII/1/2019");
+			Assert.Equal("", TekstZalacznika(lista, "XII/1/2019", "Objasnienia", "Objaśnienia WPF: zażółć gęślą jaźń"));
+			Assert.Equal("", TekstZalacznika(lista, "XII/1/2019", "Tekst", "Uchwała w sprawie WPF"));
+			Assert.Equal("Objaśnienia WPF: zażółć gęślą jaźń\n", TekstZalacznika(lista, "XII/1/2019", "Objasnienia", null));
+			NowyWPF(lista, "Zmiana WPF", "XII/2/2019");
+			_komunikaty.Clear();
+			Assert.Equal("Objaśnienia WPF: zażółć gęślą jaźń\n", TekstZalacznika(lista, "XII/2/2019", "Objasnienia", null));
+			Assert.Equal(new[] { "Zainicjować załącznik treścią z poprzedniego dokumentu ?", "Czy zapisać wprowadzone zmiany?" }, _komunikaty);
+			Assert.Equal("", TekstZalacznika(lista, "XII/2/2019", "Tekst", "Zmiana WPF"));
+			Assert.Equal("Zmiana WPF\n", TekstZalacznika(lista, "XII/2/2019", "Tekst", null));
+			Assert.Null(_blad);
+			Assert.Equal("XII/1/2019 Objaśnienia WPF: zażółć gęślą jaźń | XII/2/2019 Objaśnienia WPF: zażółć gęślą jaźń\n",
+				Wiersze("SELECT pl_Numer, obj_CzystaZawartosc FROM uch_Objasnienie INNER JOIN uch_Plan ON pl_ID = obj_pl_ID ORDER BY pl_Numer"));
+			Assert.Contains(@"Obja\u347?nienia WPF: za\u380?\'F3\u322?\u263? g\u281?\u347?l\u261? ja\u378?\u324?",
+				Wiersze("SELECT obj_Zawartosc FROM uch_Objasnienie INNER JOIN uch_Plan ON pl_ID = obj_pl_ID WHERE pl_Numer = N'XII/2/2019'"));
+		}
+
+		/// <summary>Nowy dokument kategorii z Dodaj listy WPF: numer, organ, podstawa prawna i lata wpisane, zapisany i zamknięty.</summary>
+		private void NowyWPF(Control lista, string kategoria, string numer)
+		{
+			Control wpf = Polecenie(lista, kategoria);
+			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = numer;
+			Wybierz(wpf, "uiOrganCombo", "Rada");
+			Wybierz(wpf, "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0");
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2026;
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2030;
+			Polecenie(wpf, "_uiZapisz");
+			Polecenie(wpf, "_uiZamknij");
+		}
+
+		/// <summary>
+		/// Załącznik tekstowy dokumentu o numerze otwarty z Edytuj listy: tekst wpisany i zapisany (null: nic nie wpisano),
+		/// ekran zamknięty; zwraca tekst pokazany po otwarciu.
+		/// </summary>
+		private string TekstZalacznika(Control lista, string numer, string zalacznik, string tekst)
+		{
+			GridEX siatka = TestServer.Kontrolka<GridEX>(lista, "uiGrid");
+			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == numer));
+			Application.DoEvents();
+			Control ekran = Polecenie(lista, zalacznik);
+			RichTextBox pole = TestServer.Kontrolka<RichTextBox>(ekran, "_uiTekst");
+			string pokazany = pole.Text;
+			if (tekst != null)
+			{
+				pole.Text = tekst;
+				Polecenie(ekran, "_uiZapisz");
+			}
+			Polecenie(ekran, "_uiZamknij");
+			return pokazany;
+		}
 	}
 }

@@ -3316,8 +3316,8 @@ CREATE TABLE [dbo].[uch_WPFPrzedsiewzieciaPozycja] (
 	[wppp_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[wppp_wpp_ID] uniqueidentifier NULL,
 	[wppp_wpfpw_ID] uniqueidentifier NULL,
-	[wppp_Naklady] nvarchar(255) NULL,
-	[wppp_Limit] nvarchar(255) NULL,
+	[wppp_Naklady] money NULL,
+	[wppp_Limit] money NULL,
 	[wppp_PoprzNaklady] money NULL,
 	[wppp_PoprzLimit] money NULL
 )
@@ -3405,8 +3405,8 @@ CREATE TABLE [dbo].[uch_WPFZadanie] (
 	[wppz_RokDo] int NULL,
 	[wppz_roz_ID] uniqueidentifier NULL,
 	[wppz_Rozdzial] nvarchar(255) NULL,
-	[wppz_Naklady] nvarchar(255) NULL,
-	[wppz_LimitZobowiazan] nvarchar(255) NULL,
+	[wppz_Naklady] money NULL,
+	[wppz_LimitZobowiazan] money NULL,
 	[wppz_JestPoprzWersja] bit NULL DEFAULT 0,
 	[wppz_PoprzNaklady] money NULL,
 	[wppz_PoprzLimitZobowiazan] money NULL,
@@ -5112,6 +5112,10 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('D6704936-BB13-4C5C-B087-8078FE94EF30', '66C60057-6DD6-465B-8B8D-98B6CAD14D09', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Common.BestiaSzczegolyContentUI', N'PropozycjaZmianySlownika', 0, '20000101', NULL)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('3B0E8C52-7A41-4F6E-9C2D-5E1F0A7B6C93', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Uchwaly.Upowaznienie', N'Model.Uchwaly.Upowaznienie', 104, 0, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('8E4F2A61-0C3D-4B7A-A5E9-2D6C1F3B8A74', '3B0E8C52-7A41-4F6E-9C2D-5E1F0A7B6C93', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Common.BestiaSzczegolyContentUI', N'Upowaznienie', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('7FDBE17F-24F0-46E2-9E88-8050832FD3AD', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Uchwaly.Objasnienia', N'Model.Uchwaly.Objasnienia', 105, 0, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('2695D657-F1C0-430D-BDD2-3B5CA263A1A3', '7FDBE17F-24F0-46E2-9E88-8050832FD3AD', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Uchwaly.TekstContent', N'Objasnienia', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('91D23041-8768-4AC0-8A9B-EF7612CE0E94', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Uchwaly.Tekst', N'Model.Uchwaly.Tekst', 106, 0, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('33EB5DA0-4884-4719-AC64-3B4D2AF88578', '91D23041-8768-4AC0-8A9B-EF7612CE0E94', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Uchwaly.TekstContent', N'Tekst', 0, '20000101', NULL)
 GO
 
 -- The role every unit is granted to (a new unit: ListaJednostekOrganizacyjnych, JednostkaOrganizacyjna; a unit from a licence file: Licencja)

@@ -883,8 +883,8 @@ namespace Model.Uchwaly
 
         public bool SignaturesReadOnly
         {
-            // Signatures are read-only for JST and RIO licences regardless of document status.
-            get { return Model.Common.Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JST || Model.Common.Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.RIO; }
+            // Signatures are read-only for MF and RIO licences (they receive the documents), whatever the status.
+            get { return Model.Common.Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.MF || Model.Common.Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.RIO; }
         }
 
         public CechaManager StatusManager

@@ -62,6 +62,19 @@ namespace Widok.Common
 		/// </summary>
 		public PodpisXades.SignRole SelectedRole { get; private set; }
 
+		/// <summary>
+		/// Obsługa WyborRoli dokumentu: rola wybrana w oknie; zamknięcie okna bez wyboru zostawia dokument
+		/// niepodpisany.
+		/// </summary>
+		public static void WybierzRole(object sender, Model.Uchwaly.WyborRoliEventArgs e)
+		{
+			using (SignerRolesForm okno = new SignerRolesForm(e.Roles, e.CertSubject))
+			{
+				okno.ShowDialog();
+				e.SelectedRole = okno.SelectedRole;
+			}
+		}
+
 		private void ok_Click(object sender, EventArgs e)
 		{
 			SelectedRole = _uiRoleListBox.SelectedItem as PodpisXades.SignRole;

@@ -381,7 +381,9 @@ namespace Widok.Uchwaly
 		private void uiDodajPodpisButton_Click(object sender, EventArgs e)
 		{
 			commitBinding(this);
+			Dokument.WyborRoli += SignerRolesForm.WybierzRole;
 			Dokument.AddSignature(new List<Dokument> { Dokument });
+			Dokument.WyborRoli -= SignerRolesForm.WybierzRole;
 			PokazPodpisy();
 		}
 

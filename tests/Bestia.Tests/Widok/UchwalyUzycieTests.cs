@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Bestia.Tests.Model;
 using DBWrapper.ACL;
@@ -22,8 +23,8 @@ namespace Bestia.Tests.Widok
 {
 	/// <summary>
 	/// Uchwały w oknie głównym gminy, za krokiem licencji: układ dokumentów roku budżetowego skonfigurowany z drzewka,
-	/// uchwała z pozycjami załączników wpisanymi na ekranach, eksport dokumentu z listy i jego import z listy innej bazy.
-	/// Rok budżetowy 2026 jest daną testu (żaden ekran JST go nie tworzy).
+	/// uchwała z pozycjami załączników wpisanymi na ekranach, eksport dokumentu z listy i jego import z listy innej bazy,
+	/// WPF podpisany na swoim ekranie. Rok budżetowy 2026 i rok bazowy WPF 2020 są danymi testu (żaden ekran JST ich nie tworzy).
 	/// </summary>
 	[Collection("Database")]
 	public class UchwalyUzycieTests : IDisposable
@@ -33,6 +34,7 @@ namespace Bestia.Tests.Widok
 		private readonly List<string> _komunikaty = new List<string>();
 		private global::Bestia.MainForm _okno;
 		private Exception _blad;
+		private X509Certificate2 _certyfikat;
 		/// <summary>Odpowiedź na okno dialogowe programu (okno pliku); null albo false: okno dostaje "Tak".</summary>
 		private Func<Form, bool> _odpowiedz;
 
@@ -56,6 +58,13 @@ namespace Bestia.Tests.Widok
 
 		public void Dispose()
 		{
+			if (_certyfikat != null)
+			{
+				X509Store magazyn = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+				magazyn.Open(OpenFlags.ReadWrite);
+				magazyn.Remove(_certyfikat);
+				magazyn.Close();
+			}
 			_okno?.Dispose();
 			_odpowiedzi.Dispose();
 			Application.ThreadException -= ZapiszBlad;
@@ -69,8 +78,8 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Nowa baza z gminą licencji (kod GUS 0201011; jej identyfikator daje licencja) i rokiem budżetowym 2026; okno
-		/// główne na niej.
+		/// Nowa baza z gminą licencji (kod GUS 0201011; jej identyfikator daje licencja), rokiem budżetowym 2026 i rokiem
+		/// bazowym WPF 2020; okno główne na niej.
 		/// </summary>
 		private void Baza(string nazwa, Guid gmina)
 		{
@@ -82,7 +91,8 @@ namespace Bestia.Tests.Widok
 					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow');
 				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0);
-				INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026)", "@jst", gmina);
+				INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026);
+				INSERT INTO uch_RokBazowyWPF (rbwpf_ID, rbwpf_Rok) VALUES (NEWID(), 2020)", "@jst", gmina);
 			LicencjaTestowa.Ustaw(gmina, Licencja.TypJednostkiEnum.JST);
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
 			Manager.Acl.LoggedUser.Role.SetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, Velletec.Library.UserAccess.AclPrivilege.Allow, gmina);
@@ -108,10 +118,10 @@ namespace Bestia.Tests.Widok
 			get { return _okno.Controls.OfType<TabControl>().Single(); }
 		}
 
-		/// <summary>Ekran otwarty pozycją menu pozycji drzewka Uchwał o podanej ścieżce.</summary>
+		/// <summary>Ekran otwarty pozycją menu pozycji drzewka o podanej ścieżce (drzewka modułu jej pierwszej pozycji, inaczej Uchwał).</summary>
 		private Control Otworz(string polecenie, params string[] sciezka)
 		{
-			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Uchwały");
+			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.SingleOrDefault(n => n.Caption == sciezka[0]) ?? _okno.Nawigatory.Single(n => n.Caption == "Uchwały");
 			TreeNodeCollection wezly = nawigator.Controls.OfType<TreeView>().Single().Nodes;
 			TreeNode wezel = null;
 			foreach (string nazwa in sciezka)
@@ -363,6 +373,67 @@ namespace Bestia.Tests.Widok
 			{
 				Directory.Delete(katalog, true);
 			}
+		}
+
+		/// <summary>
+		/// WPF gminy w statusie „Uchwalony” podpisany przyciskiem „Podpisz” swojego ekranu certyfikatem z magazynu użytkownika:
+		/// rola wybrana w oknie SignerRolesForm; Anuluj zostawia go niepodpisanym, OK podpisuje w wybranej roli, a podpis staje
+		/// na liście podpisów ekranu.
+		/// </summary>
+		[Fact]
+		public void WPF_podpisany_na_swoim_ekranie_w_roli_wybranej_w_oknie()
+		{
+			Baza("bestia_uchwaly_podpis", Guid.NewGuid());
+			string pfx = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pfx");
+			File.WriteAllBytes(pfx, Convert.FromBase64String((string)typeof(SprawozdaniaPoleceniaTests).GetField("PfxSkarbnika", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)));
+			using (System.Diagnostics.Process certmgr = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("certmgr", "-add -c -p test My " + pfx) { UseShellExecute = false, RedirectStandardOutput = true }))
+			{
+				certmgr.StandardOutput.ReadToEnd();
+				certmgr.WaitForExit();
+			}
+			_certyfikat = new X509Certificate2(pfx, "test");
+			File.Delete(pfx);
+			string przycisk = null;
+			List<string> role = new List<string>();
+			_odpowiedz = delegate(Form f)
+			{
+				ListBox lista = TestServer.Potomne(f).OfType<ListBox>().SingleOrDefault();
+				if (f is SignerRolesForm)
+				{
+					role.Add(string.Join("|", lista.Items.Cast<PodpisXades.SignRole>().Select(r => r.Name)));
+					lista.SelectedItem = lista.Items.Cast<PodpisXades.SignRole>().Single(r => r.Name == "Skarbnik");
+					TestServer.Potomne(f).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == przycisk).PerformClick();
+				}
+				else if (f.Text == "Wybierz certyfikat")
+				{
+					lista.SelectedIndex = lista.FindString(_certyfikat.Subject);
+					f.DialogResult = DialogResult.OK;
+				}
+				return f is SignerRolesForm || f.Text == "Wybierz certyfikat";
+			};
+			Polecenie(Otworz("Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe"), "WPF");
+			DokumentContent wpf = Assert.IsType<DokumentContent>(Zakladki.SelectedTab.Controls[0]);
+			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = "XII/1/2019";
+			foreach (string[] pole in new[] { new[] { "uiOrganCombo", "Rada" }, new[] { "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0" } })
+				TestServer.Kontrolka<ComboBox>(wpf, pole[0]).SelectedIndex = TestServer.Kontrolka<ComboBox>(wpf, pole[0]).FindStringExact(pole[1]);
+			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2026;
+			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2030;
+			Polecenie(wpf, "_uiZapisz");
+			GridEX statusy = TestServer.Siatka(wpf, "_uiCechyGrid");
+			statusy.MoveTo(Array.FindIndex(statusy.GetRows(), w => (string)w.Cells[NameFactory.ad_Slownik.Kod].Value == "Uchwalony"));
+			statusy.SetValue("Zaznacz", true);
+			Assert.True(statusy.UpdateData());
+			Application.DoEvents();
+			foreach (string p in new[] { "Anuluj", "OK" })
+			{
+				przycisk = p;
+				TestServer.Przycisk(wpf, "uiDodajPodpisButton");
+				Assert.Equal(p == "OK" ? 1 : 0, TestServer.Siatka(wpf, "uiPodpisyGrid").RowCount);
+			}
+			Assert.Null(_blad);
+			Assert.Equal(new[] { "Kierownik Jednostki|Rada|Skarbnik", "Kierownik Jednostki|Rada|Skarbnik" }, role);
+			Assert.Equal("Jan Skarbnik: Skarbnik", string.Join(" | ", Wiersze(@"SELECT pxs_SubjectShort, slo_Nazwa FROM ad_PodpisXades JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID
+				WHERE pxs_Plan_pl_ID = @id", "@id", ((Dokument)wpf.Element).ID).Rows.Cast<DataRow>().Select(w => w[0] + ": " + w[1])));
 		}
 	}
 }

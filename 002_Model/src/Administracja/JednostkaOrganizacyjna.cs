@@ -76,6 +76,26 @@ namespace Model.Administracja
                 return oldRow == null;
             }
         }
+
+        /// <summary>
+        /// An edited unit is changed when its copy differs from the stored row (the copy's own ID aside) or its tables changed,
+        /// also by a row still being added or edited on the screen.
+        /// </summary>
+        public override bool IsDirty
+        {
+            get
+            {
+                if (Dodawanie || WymusZapytanieOZapis)
+                    return base.IsDirty;
+                foreach (DataColumn col in Row.Table.Columns)
+                    if (col.ColumnName != NameFactory.ad_Jednostka.ID && !Equals(Row[col], oldRow[col]))
+                        return true;
+                foreach (DataTable tabela in new[] { odbiorcyTable, dodatkoweOsobyTable, okresy223Table })
+                    if (tabela.Rows.Cast<DataRow>().Any(CzyZmieniony) || tabela.DefaultView.Cast<DataRowView>().Any(w => w.IsNew))
+                        return true;
+                return false;
+            }
+        }
         
         public bool Usuwanie
 		{

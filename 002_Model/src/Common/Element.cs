@@ -148,7 +148,7 @@ namespace Model.Common
         /// Wiersz nowy, usunięty albo z wartością inną niż wczytana (także w edycji rozpoczętej BeginEdit); ta sama
         /// wartość wpisana ponownie, np. przez powiązanie kontrolki, nie jest zmianą.
         /// </summary>
-        private static bool CzyZmieniony(DataRow wiersz)
+        protected static bool CzyZmieniony(DataRow wiersz)
         {
             if (wiersz.RowState != DataRowState.Unchanged && wiersz.RowState != DataRowState.Modified)
                 return true;

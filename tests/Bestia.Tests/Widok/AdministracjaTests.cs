@@ -37,10 +37,10 @@ namespace Bestia.Tests.Widok
 		{
 			TestServer.CreateProgramDatabase("bestia_administracja_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			SlownikHelper.Odswiez();
-			// Jednostka licencji z kodami terytorialnymi, REGON-ami i typem odbiorcy, jakie zostawia krok licencji.
+			// Jednostka licencji z kodami terytorialnymi, REGON-ami, typem odbiorcy i atrybutami gminy, jakie zostawia krok licencji.
 			_jst = LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
 			SqlCommand cmd = new SqlCommand(@"UPDATE ad_Jednostka SET jst_Regon = N'000123456', jst_RegonUrzedu = N'000123462', jst_KodGUS = N'1401011',
-					jst_WK = N'14', jst_PK = N'01', jst_GK = N'01', jst_GT = N'1', jst_PT = N'00', jst_TypOdbiorcy_slo_ID = @odbiorca WHERE jst_ConstID = @jst", AbstractMSSQLWrapper.Connection);
+					jst_WK = N'14', jst_PK = N'01', jst_GK = N'01', jst_GT = N'1', jst_PT = N'00', jst_TypOdbiorcy_slo_ID = @odbiorca, jst_Atrybut = 28 WHERE jst_ConstID = @jst", AbstractMSSQLWrapper.Connection);
 			cmd.Parameters.AddWithValue("@odbiorca", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "JST"));
 			cmd.Parameters.AddWithValue("@jst", _jst);
 			cmd.ExecuteNonQuery();
@@ -149,6 +149,18 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(new object[] { "Gmina testowa", "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ" }, jstSelector.GetInstance().PodajZaznaczone().Cast<DataRowView>().Select(w => w["jst_Nazwa"]).OrderBy(n => n));
 		}
 
+		/// <summary>Jednostka dodana z listy jednostek: typ, REGON, dane z REGON (Edycja > Kreatory), zapisana; zwraca jej ekran.</summary>
+		private Control DodajJednostke(string typ, string regon)
+		{
+			Control ekran = Dodaj(Otworz("Jednostki", "Lista jednostek"));
+			TestServer.Wybierz(ekran, "Typ", typ);
+			TestServer.Pole(ekran, "REGON").Text = regon;
+			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Empty(Bledy(((BestiaSzczegolyContentUI)ekran).Element));
+			return ekran;
+		}
+
 		/// <summary>Nowy użytkownik roli zapisany i zalogowany.</summary>
 		private static void ZalogujUzytkownikaRoli(string login, string rola)
 		{
@@ -168,15 +180,8 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Jednostka_zaznaczona_w_prawach_roli_do_jednostek_nalezy_do_roli()
 		{
-			foreach (string[] jednostka in new[] { new[] { "JB", "990001010" }, new[] { "ZB", "990001027" } })
-			{
-				Control ekranJednostki = Dodaj(Otworz("Jednostki", "Lista jednostek"));
-				TestServer.Wybierz(ekranJednostki, "Typ", jednostka[0]);
-				TestServer.Pole(ekranJednostki, "REGON").Text = jednostka[1];
-				Polecenie(ekranJednostki, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
-				Polecenie(ekranJednostki, "_uiZapisz");
-				Assert.Empty(Bledy(((BestiaSzczegolyContentUI)ekranJednostki).Element));
-			}
+			DodajJednostke("JB", "990001010");
+			DodajJednostke("ZB", "990001027");
 			string[] nazwy = { "ZAKŁAD GOSPODARKI KOMUNALNEJ W TESTOWIE", "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ" };
 
 			Control rola = Otworz("Role", "Dodaj rolę");
@@ -347,7 +352,8 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// Ekrany otwarte z okna głównego, przejrzane pole po polu i zamknięte bez zmian nie pytają o zapis: użytkownik
 		/// sysadmin, polityka haseł, słownik, część subwencji (dane testowe, jak je przysyła MF; OK), uchwała z listy
-		/// dokumentów („Właściwości dokumentu”; rok budżetowy 2026 jest daną testu).
+		/// dokumentów („Właściwości dokumentu”; rok budżetowy 2026 jest daną testu), gmina i jednostka budżetowa dodana na
+		/// ekranie jednostek, otwarte z listy jednostek (Edytuj).
 		/// </summary>
 		[Fact]
 		public void Ekrany_zamkniete_bez_zmian_nie_pytaja_o_zapis()
@@ -365,9 +371,12 @@ namespace Bestia.Tests.Widok
 			TestServer.Kontrolka<Control>(Ekran, "uiNumerTxt").Text = "I/1/2026";
 			Polecenie(Ekran, "_uiZapisz");
 			Polecenie(Ekran, "_uiZamknij");
+			Polecenie(DodajJednostke("JB", "990001010"), "_uiZamknij");
 			_okienka.Clear();
 
 			foreach (Func<Control> otworz in new Func<Control>[] {
+				() => EdytujJednostke("Gmina testowa"),
+				() => EdytujJednostke("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ"),
 				() => Otworz("Użytkownicy/sysadmin", "Edytuj użytkownika"),
 				() => Otworz("Polityka haseł", "Polityka haseł"),
 				() => Otworz("Słowniki/Systemowe/czesciBudzetu", "Szczegóły"),
@@ -409,7 +418,22 @@ namespace Bestia.Tests.Widok
 			Assert.Empty(_okienka);
 		}
 
-		/// <summary>Zmieniony ekran pyta o zapis przy zamknięciu, a „Tak” zapisuje zmianę: słownik (wiersz obiektu) i użytkownik.</summary>
+		/// <summary>Jednostka o podanej nazwie otwarta z listy jednostek przyciskiem Edytuj.</summary>
+		private Control EdytujJednostke(string nazwa)
+		{
+			Control lista = Otworz("Jednostki", "Lista jednostek");
+			Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
+			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => nazwa.Equals(((DataRowView)w.DataRow)["jst_Nazwa"])));
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			Assert.IsType<JednostkaOrganizacyjna>(((BestiaSzczegolyContentUI)Ekran).Element);
+			return Ekran;
+		}
+
+		/// <summary>
+		/// Zmieniony ekran pyta o zapis przy zamknięciu, a „Tak” zapisuje zmianę: słownik (wiersz obiektu), użytkownik i
+		/// jednostka z listy jednostek (kopia jej wiersza): jej telefon, potem odbiorca dodany w tabeli (gmina, obok wpisanej przy
+		/// dodaniu jednostki).
+		/// </summary>
 		[Fact]
 		public void Zmieniony_ekran_pyta_o_zapis_i_zapisuje_zmiane()
 		{
@@ -421,8 +445,22 @@ namespace Bestia.Tests.Widok
 			Control uzytkownik = Otworz("Użytkownicy/sysadmin", "Edytuj użytkownika");
 			TestServer.Kontrolka<Control>(uzytkownik, "editBoxFirstDescription").Text = "Administrator gminy";
 			Polecenie(uzytkownik, "_uiZamknij");
+			Polecenie(DodajJednostke("JB", "990001010"), "_uiZamknij");
+			Control jednostka = EdytujJednostke("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ");
+			TestServer.Pole(jednostka, "Telefon").Text = "22 123 45 67";
+			Polecenie(jednostka, "_uiZamknij");
+			jednostka = EdytujJednostke("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ");
+			Polecenie(jednostka, "Dodaj wiersz");
+			DataGridView odbiorcy = TestServer.Potomne(jednostka).OfType<DataGridView>().Single();
+			odbiorcy.CurrentCell = odbiorcy.CurrentRow.Cells["jst_ConstID"];
+			odbiorcy.BeginEdit(false);
+			((ComboBox)odbiorcy.EditingControl).SelectedIndex = ((ComboBox)odbiorcy.EditingControl).FindStringExact("Gmina testowa");
+			Polecenie(jednostka, "_uiZamknij");
 
-			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?", "Czy zapisać wprowadzone zmiany?" }, _okienka);
+			Assert.Equal(Enumerable.Repeat("Czy zapisać wprowadzone zmiany?", 4), _okienka);
+			Assert.Equal("22 123 45 67", TestServer.Wartosc("SELECT jst_AdrTelefon FROM ad_Jednostka WHERE jst_Regon = N'990001010' AND jst_DataDo IS NULL"));
+			Assert.Equal(2, TestServer.Wartosc(@"SELECT COUNT(*) FROM ad_JednostkaOdbiorca INNER JOIN ad_Jednostka ON jst_ConstID = jo_Jednostka_jst_ConstID
+				WHERE jst_Regon = N'990001010' AND jo_Odbiorca_jst_ConstID = @id", _jst));
 			Assert.Equal("Części budżetu państwa", TestServer.Wartosc("SELECT mslo_Nazwa FROM ad_MetaSlownik WHERE mslo_Kod = 'czesciBudzetu'"));
 			Assert.Equal("Administrator gminy", TestServer.Wartosc("SELECT usr_Description FROM AppUser WHERE usr_Login = 'sysadmin'"));
 		}

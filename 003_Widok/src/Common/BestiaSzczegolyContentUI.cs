@@ -70,6 +70,7 @@ namespace Widok.Common
 				"Data od=DataOd", "Data do=DataDo" } },
 			{ "Model.Uchwaly.Zadanie", new[] { "Symbol", "Nazwa", "Opis", "Osoba", "Jednostka=JednostkaConstID:SlownikJednostek:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID",
 				"Program:SlownikProgramow:pro_Nazwa:pro_ID", "Wartość całkowita=WartoscCalkowita", "Rok od=RokOd", "Rok do=RokDo" } },
+			{ "Model.Uchwaly.PrognozaDlugu", new[] { "Opis", "#DetailDataTable" } },
 			{ "Model.UchwalyWPF.AbstractWPF", new[] { "!InicjujDlaFormatki", "Opis", "#DetailDataTable" } },
 			{ "Model.UchwalyWPF.WPFPrzedsiewziecia", new[] { "!InicjujDlaFormatki", "Opis", "#DetailDataTable" } },
 			{ "Model.Analiza.Wskaznik", new[] { "Kod", "Nazwa", "Grupa:SlownikGrupa", "Grupowanie:SlownikGrupowanie:gjd_Nazwa:gjd_ID", "Rok od=RokOd", "Kwartał od=KwartalOd",

@@ -364,5 +364,62 @@ namespace Bestia.Tests.Widok
 				Directory.Delete(katalog, true);
 			}
 		}
+
+		/// <summary>
+		/// Prognoza długu uchwały budżetowej zaznaczona na ekranie dokumentu (wiersze ze wzorca bazy): Edytuj listy otwiera jej
+		/// ekran, opis i kwoty wpisane na nim zapisują się i wracają przy ponownym otwarciu; wynik budżetu różny od dochodów minus
+		/// wydatki ma przy komórce błąd weryfikacji modelu.
+		/// </summary>
+		[Fact]
+		public void Prognoza_dlugu_uchwaly_budzetowej_z_Edytuj_listy_zapisuje_kwoty_wpisane_na_jej_ekranie()
+		{
+			Baza("bestia_uchwaly_prognoza", Guid.NewGuid());
+			SkonfigurujUklad();
+			_komunikaty.Clear();
+			Control lista = Otworz("Lista dokumentów", "2026", "Uchwały i zarządzenia");
+			Polecenie(lista, "Uchwała budżetowa");
+			DokumentContent dokument = Assert.IsType<DokumentContent>(Zakladki.SelectedTab.Controls[0]);
+			TestServer.Kontrolka<Control>(dokument, "uiNumerTxt").Text = "I/1/2026";
+			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(dokument, "uiKolejnosc").Value = 1;
+			TestServer.Zaznacz(dokument, "uiZalacznikiAtr", "PrognozaDlugu");
+			Polecenie(dokument, "_uiZapisz");
+			Guid id = ((Dokument)dokument.Element).ID;
+			Polecenie(dokument, "_uiZamknij");
+			Func<BestiaSzczegolyContentUI> otworz = () =>
+			{
+				Zakladki.SelectedTab = (TabPage)lista.Parent;
+				TestServer.Kontrolka<GridEX>(lista, "uiGrid").MoveTo(0);
+				Application.DoEvents();
+				Polecenie(lista, "PrognozaDlugu");
+				return Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
+			};
+			BestiaSzczegolyContentUI ekran = otworz();
+			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
+			Action<string, string> wpisz = (pozycja, kwota) =>
+			{
+				tabela.CurrentCell = tabela.Rows.Cast<DataGridViewRow>().Single(w => (string)w.Cells["pdwp_Pozycja"].Value == pozycja).Cells["pdl_Prognoza00"];
+				Assert.True(tabela.BeginEdit(true));
+				tabela.EditingControl.Text = kwota;
+			};
+			TestServer.Pole(ekran, "Opis").Text = "Prognoza długu 2026";
+			wpisz("1", "1 500 000");
+			wpisz("2", "1200000");
+			wpisz("3", "250000");
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(ComputableDataTable.BladWeryfikacji + "300000", tabela.Rows[2].Cells["pdl_Prognoza00"].ErrorText);
+			wpisz("3", "300000");
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal("", tabela.Rows[2].Cells["pdl_Prognoza00"].ErrorText);
+			Polecenie(ekran, "_uiZamknij");
+			Assert.Null(_blad);
+			Assert.Equal(new[] { "Prognoza długu 2026 1 Dochody ogółem 1500000.0000", "Prognoza długu 2026 2 Wydatki ogółem 1200000.0000", "Prognoza długu 2026 3 Wynik budżetu 300000.0000" },
+				Wiersze(@"SELECT pdn_Opis, pdwp_Pozycja, pdwp_Wyszczegolnienie, pdl_Prognoza00 FROM uch_PrognozaDluguNaglowek INNER JOIN uch_PrognozaDluguPozycja ON pdl_pdn_ID = pdn_ID
+					INNER JOIN uch_ProgDlWzorzecPozycja ON pdwp_ID = pdl_pdwp_ID WHERE pdn_ID = @id ORDER BY pdwp_Kolejnosc", "@id", id).Rows.Cast<DataRow>()
+					.Select(w => string.Join(" ", w.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)))));
+			ekran = otworz();
+			Assert.Equal("Prognoza długu 2026", TestServer.Pole(ekran, "Opis").Text);
+			Assert.Equal(new[] { 1500000m, 1200000m, 300000m }, TestServer.Potomne(ekran).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(w => Convert.ToDecimal(w.Cells["pdl_Prognoza00"].Value)));
+			Assert.Equal(new string[0], _komunikaty.ToArray());
+		}
 	}
 }

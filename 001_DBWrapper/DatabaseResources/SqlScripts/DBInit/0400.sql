@@ -3066,30 +3066,30 @@ GO
 
 CREATE TABLE [dbo].[uch_PrognozaDluguPozycja] (
 	[pdl_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
-	[pdl_Wykonanie03] nvarchar(255) NULL,
-	[pdl_Wykonanie02] nvarchar(255) NULL,
-	[pdl_Wykonanie01] nvarchar(255) NULL,
-	[pdl_Prognoza00] nvarchar(255) NULL,
-	[pdl_Prognoza01] nvarchar(255) NULL,
-	[pdl_Prognoza02] nvarchar(255) NULL,
-	[pdl_Prognoza03] nvarchar(255) NULL,
-	[pdl_Prognoza04] nvarchar(255) NULL,
-	[pdl_Prognoza05] nvarchar(255) NULL,
-	[pdl_Prognoza06] nvarchar(255) NULL,
-	[pdl_Prognoza07] nvarchar(255) NULL,
-	[pdl_Prognoza08] nvarchar(255) NULL,
-	[pdl_Prognoza09] nvarchar(255) NULL,
-	[pdl_Prognoza10] nvarchar(255) NULL,
-	[pdl_Prognoza11] nvarchar(255) NULL,
-	[pdl_Prognoza12] nvarchar(255) NULL,
-	[pdl_Prognoza13] nvarchar(255) NULL,
-	[pdl_Prognoza14] nvarchar(255) NULL,
-	[pdl_Prognoza15] nvarchar(255) NULL,
-	[pdl_Prognoza16] nvarchar(255) NULL,
-	[pdl_Prognoza17] nvarchar(255) NULL,
-	[pdl_Prognoza18] nvarchar(255) NULL,
-	[pdl_Prognoza19] nvarchar(255) NULL,
-	[pdl_Prognoza20] nvarchar(255) NULL,
+	[pdl_Wykonanie03] money NULL,
+	[pdl_Wykonanie02] money NULL,
+	[pdl_Wykonanie01] money NULL,
+	[pdl_Prognoza00] money NULL,
+	[pdl_Prognoza01] money NULL,
+	[pdl_Prognoza02] money NULL,
+	[pdl_Prognoza03] money NULL,
+	[pdl_Prognoza04] money NULL,
+	[pdl_Prognoza05] money NULL,
+	[pdl_Prognoza06] money NULL,
+	[pdl_Prognoza07] money NULL,
+	[pdl_Prognoza08] money NULL,
+	[pdl_Prognoza09] money NULL,
+	[pdl_Prognoza10] money NULL,
+	[pdl_Prognoza11] money NULL,
+	[pdl_Prognoza12] money NULL,
+	[pdl_Prognoza13] money NULL,
+	[pdl_Prognoza14] money NULL,
+	[pdl_Prognoza15] money NULL,
+	[pdl_Prognoza16] money NULL,
+	[pdl_Prognoza17] money NULL,
+	[pdl_Prognoza18] money NULL,
+	[pdl_Prognoza19] money NULL,
+	[pdl_Prognoza20] money NULL,
 	[pdl_pdwp_ID] uniqueidentifier NULL,
 	[pdl_pdn_ID] uniqueidentifier NULL,
 	[pdl_Prognoza] money NULL,
@@ -5020,6 +5020,12 @@ INSERT INTO [dbo].[uch_WPFPozycjaWzorca] (wpfpw_ID, wpfpw_wpfw_ID, wpfpw_Symbol,
 INSERT INTO [dbo].[uch_WPFPozycjaWzorca] (wpfpw_ID, wpfpw_wpfw_ID, wpfpw_Symbol, wpfpw_Formula, wpfpw_Lp, wpfpw_Wyszczegolnienie, wpfpw_Kolejnosc, wpfpw_Wyliczany, wpfpw_Techniczny, wpfpw_Ukryty) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A15', '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A03', N'15b', NULL, N'15b', N'Relacja obsługi długu', 5, 0, 0, 0)
 INSERT INTO [dbo].[uch_WPFPozycjaWzorca] (wpfpw_ID, wpfpw_wpfw_ID, wpfpw_Symbol, wpfpw_Formula, wpfpw_Lp, wpfpw_Wyszczegolnienie, wpfpw_Kolejnosc, wpfpw_Wyliczany, wpfpw_Techniczny, wpfpw_Ukryty) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A16', '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A03', N'15c', NULL, N'15c', N'Relacja dochodów bieżących powiększonych o dochody ze sprzedaży majątku pomniejszonych o wydatki bieżące, do dochodów ogółem', 6, 0, 0, 0)
 INSERT INTO [dbo].[uch_WPFPozycjaWzorca] (wpfpw_ID, wpfpw_wpfw_ID, wpfpw_Symbol, wpfpw_Formula, wpfpw_Lp, wpfpw_Wyszczegolnienie, wpfpw_Kolejnosc, wpfpw_Wyliczany, wpfpw_Techniczny, wpfpw_Ukryty) VALUES ('5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A17', '5E0B7A61-2C4D-4F1E-9A3B-7D2C8E1F4A03', N'16', NULL, N'16', N'Różnica relacji 15a i 15b', 7, 0, 0, 0)
+-- The plainest debt forecast template (uch_ProgDlWzorzec, which PrognozaDlugu of a resolution reads for its year; no screen makes one):
+-- income and expenditure typed, and the result typed and verified against them
+INSERT INTO [dbo].[uch_ProgDlWzorzec] (pdw_ID, pdw_RokOd, pdw_RokDo) VALUES ('076BA347-4174-4596-9AE8-78B3D7BA9455', 2000, NULL)
+INSERT INTO [dbo].[uch_ProgDlWzorzecPozycja] (pdwp_ID, pdwp_pdw_ID, pdwp_Pozycja, pdwp_Wyszczegolnienie, pdwp_Kolejnosc, pdwp_Formula, pdwp_Weryfikowany) VALUES ('ADC0E9A2-131C-416B-ADB1-F63959A295E0', '076BA347-4174-4596-9AE8-78B3D7BA9455', N'1', N'Dochody ogółem', 1, NULL, 0)
+INSERT INTO [dbo].[uch_ProgDlWzorzecPozycja] (pdwp_ID, pdwp_pdw_ID, pdwp_Pozycja, pdwp_Wyszczegolnienie, pdwp_Kolejnosc, pdwp_Formula, pdwp_Weryfikowany) VALUES ('13C9967E-CAA2-44F8-8B19-5AFF0D4B5B70', '076BA347-4174-4596-9AE8-78B3D7BA9455', N'2', N'Wydatki ogółem', 2, NULL, 0)
+INSERT INTO [dbo].[uch_ProgDlWzorzecPozycja] (pdwp_ID, pdwp_pdw_ID, pdwp_Pozycja, pdwp_Wyszczegolnienie, pdwp_Kolejnosc, pdwp_Formula, pdwp_Weryfikowany) VALUES ('EC5E8060-9FAB-41B3-8583-F4FC520943FD', '076BA347-4174-4596-9AE8-78B3D7BA9455', N'3', N'Wynik budżetu', 3, N'[1]-[2]', 1)
 GO
 
 -- Screens of the domain classes (ad_WidokObiektu): class and action to the screen class of 003; the newest screen version is in force
@@ -5116,6 +5122,8 @@ INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kol
 INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('2695D657-F1C0-430D-BDD2-3B5CA263A1A3', '7FDBE17F-24F0-46E2-9E88-8050832FD3AD', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Uchwaly.TekstContent', N'Objasnienia', 0, '20000101', NULL)
 INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('91D23041-8768-4AC0-8A9B-EF7612CE0E94', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Uchwaly.Tekst', N'Model.Uchwaly.Tekst', 106, 0, 0, 0, '20000101')
 INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('33EB5DA0-4884-4719-AC64-3B4D2AF88578', '91D23041-8768-4AC0-8A9B-EF7612CE0E94', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Uchwaly.TekstContent', N'Tekst', 0, '20000101', NULL)
+INSERT INTO [dbo].[ad_Slownik] (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd) VALUES ('79B714C9-17C3-474E-8A45-F1FA5162C4F9', '76A1C82D-FF5F-527F-985D-0DCD4547D563', N'Model.Uchwaly.PrognozaDlugu', N'Model.Uchwaly.PrognozaDlugu', 107, 0, 0, 0, '20000101')
+INSERT INTO [dbo].[ad_WidokObiektu] (wo_ID, wo_Obiekt_slo_ID, wo_Czynnosc_slo_ID, wo_NazwaKlasyWidoku, wo_NazwaWidoku, wo_Kolejnosc, wo_DataOd, wo_DataDo) VALUES ('0DA3EE01-F1F2-4B23-8913-CDAD104B2C8C', '79B714C9-17C3-474E-8A45-F1FA5162C4F9', '72370E8A-997E-5C31-A089-22CBB2C7A36D', N'Widok.Common.BestiaSzczegolyContentUI', N'PrognozaDlugu', 0, '20000101', NULL)
 GO
 
 -- The role every unit is granted to (a new unit: ListaJednostekOrganizacyjnych, JednostkaOrganizacyjna; a unit from a licence file: Licencja)

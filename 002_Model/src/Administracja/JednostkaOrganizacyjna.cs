@@ -78,8 +78,7 @@ namespace Model.Administracja
         }
 
         /// <summary>
-        /// An edited unit is changed when its copy differs from the stored row (the copy's own ID aside) or its tables changed,
-        /// also by a row still being added or edited on the screen.
+        /// An edited unit is changed when its copy differs from the stored row (the copy's own ID aside) or its tables changed.
         /// </summary>
         public override bool IsDirty
         {
@@ -91,7 +90,7 @@ namespace Model.Administracja
                     if (col.ColumnName != NameFactory.ad_Jednostka.ID && !Equals(Row[col], oldRow[col]))
                         return true;
                 foreach (DataTable tabela in new[] { odbiorcyTable, dodatkoweOsobyTable, okresy223Table })
-                    if (tabela.Rows.Cast<DataRow>().Any(CzyZmieniony) || tabela.DefaultView.Cast<DataRowView>().Any(w => w.IsNew))
+                    if (tabela.Rows.Cast<DataRow>().Any(CzyZmieniony))
                         return true;
                 return false;
             }
@@ -2781,8 +2780,9 @@ namespace Model.Administracja
 				// The handler unsubscribes before it writes to the row, because each write would
 				// raise RowChanged again and recurse. It subscribes again at the end.
 				odbiorcyTable.RowChanged -= new DataRowChangeEventHandler(odbiorcyTable_RowChanged);
-				// Every change to a row, not only an insert, gives it a new ID.
-				e.Row[NameFactory.ad_JednostkaOdbiorca.ID] = System.Guid.NewGuid();
+				// A new row gets its ID; a stored one keeps it, as the update finds it by its ID.
+				if (e.Row.RowState == DataRowState.Added)
+					e.Row[NameFactory.ad_JednostkaOdbiorca.ID] = System.Guid.NewGuid();
 				try
 				{
 					e.Row[NameFactory.ad_JednostkaOdbiorca.Jednostka_jst_ConstID] = ConstID;

@@ -108,12 +108,21 @@ namespace Widok.Common
 			Cursor = Cursors.WaitCursor;
 			try
 			{
-				return commitBinding(this) && _element.ZapiszDane();
+				return ZatwierdzEdycje() && _element.ZapiszDane();
 			}
 			finally
 			{
 				Cursor = Cursors.Default;
 			}
+		}
+
+		/// <summary>
+		/// Wartości wpisane na ekranie trafiają do obiektu przed zapisem i przed pytaniem o zapis przy zamknięciu; false, gdy
+		/// którejś obiekt nie przyjmie.
+		/// </summary>
+		protected virtual bool ZatwierdzEdycje()
+		{
+			return commitBinding(this);
 		}
 
 		/// <summary>
@@ -342,7 +351,7 @@ namespace Widok.Common
 		{
 			if (_zamykanieBezPytania || !_czyPytacOZapisanieDanych || _element == null || _element.ReadOnly)
 				return;
-			if (!commitBinding(this))
+			if (!ZatwierdzEdycje())
 			{
 				e.Cancel = true;
 				return;

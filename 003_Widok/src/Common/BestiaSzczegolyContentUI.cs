@@ -346,13 +346,19 @@ namespace Widok.Common
 		}
 
 		/// <summary>
-		/// Edycja komórki tabeli i nowy wiersz trafiają do obiektu przed zapisem (nowy wiersz nietknięty nie); błędy wierszy,
-		/// które obiekt ustawi przy zapisie, stają przy ich komórkach.
+		/// Edycja komórki tabeli i nowy wiersz trafiają do obiektu przed zapisem i przed pytaniem o zapis przy zamknięciu (nowy
+		/// wiersz nietknięty nie).
+		/// </summary>
+		protected override bool ZatwierdzEdycje()
+		{
+			return (_uiTabela == null || _uiTabela.Zatwierdz(true)) && base.ZatwierdzEdycje();
+		}
+
+		/// <summary>
+		/// Błędy wierszy, które obiekt ustawi przy zapisie, stają przy ich komórkach.
 		/// </summary>
 		public override bool ZapiszDane()
 		{
-			if (_uiTabela != null && !_uiTabela.Zatwierdz(true))
-				return false;
 			bool zapisane = base.ZapiszDane();
 			if (_uiTabela != null)
 				_uiTabela.PokazBledy();

@@ -432,7 +432,8 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// Zmieniony ekran pyta o zapis przy zamknięciu, a „Tak” zapisuje zmianę: słownik (wiersz obiektu), użytkownik i
 		/// jednostka z listy jednostek (kopia jej wiersza): jej telefon, potem odbiorca dodany w tabeli (gmina, obok wpisanej przy
-		/// dodaniu jednostki).
+		/// dodaniu jednostki), potem odbiorca zmieniony w tabeli (gmina wpisana przy dodaniu na zakład budżetowy), zamknięte z komórką
+		/// jeszcze w edycji.
 		/// </summary>
 		[Fact]
 		public void Zmieniony_ekran_pyta_o_zapis_i_zapisuje_zmiane()
@@ -456,11 +457,19 @@ namespace Bestia.Tests.Widok
 			odbiorcy.BeginEdit(false);
 			((ComboBox)odbiorcy.EditingControl).SelectedIndex = ((ComboBox)odbiorcy.EditingControl).FindStringExact("Gmina testowa");
 			Polecenie(jednostka, "_uiZamknij");
+			Polecenie(DodajJednostke("ZB", "990001027"), "_uiZamknij");
+			jednostka = EdytujJednostke("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ");
+			odbiorcy = TestServer.Potomne(jednostka).OfType<DataGridView>().Single();
+			odbiorcy.CurrentCell = odbiorcy.Rows[0].Cells["jst_ConstID"];
+			odbiorcy.BeginEdit(false);
+			((ComboBox)odbiorcy.EditingControl).SelectedIndex = ((ComboBox)odbiorcy.EditingControl).FindStringExact("ZAKŁAD GOSPODARKI KOMUNALNEJ W TESTOWIE");
+			Polecenie(jednostka, "_uiZamknij");
 
-			Assert.Equal(Enumerable.Repeat("Czy zapisać wprowadzone zmiany?", 4), _okienka);
+			Assert.Equal(Enumerable.Repeat("Czy zapisać wprowadzone zmiany?", 5), _okienka);
 			Assert.Equal("22 123 45 67", TestServer.Wartosc("SELECT jst_AdrTelefon FROM ad_Jednostka WHERE jst_Regon = N'990001010' AND jst_DataDo IS NULL"));
-			Assert.Equal(2, TestServer.Wartosc(@"SELECT COUNT(*) FROM ad_JednostkaOdbiorca INNER JOIN ad_Jednostka ON jst_ConstID = jo_Jednostka_jst_ConstID
-				WHERE jst_Regon = N'990001010' AND jo_Odbiorca_jst_ConstID = @id", _jst));
+			Assert.Equal(new object[] { 1, 1 }, new[] { "Gmina testowa", "ZAKŁAD GOSPODARKI KOMUNALNEJ W TESTOWIE" }.Select(n => TestServer.Wartosc(@"SELECT COUNT(*) FROM ad_JednostkaOdbiorca
+				WHERE jo_Jednostka_jst_ConstID IN (SELECT jst_ConstID FROM ad_Jednostka WHERE jst_Regon = N'990001010')
+				AND jo_Odbiorca_jst_ConstID IN (SELECT jst_ConstID FROM ad_Jednostka WHERE jst_Nazwa = @nazwa)", "@nazwa", n)));
 			Assert.Equal("Części budżetu państwa", TestServer.Wartosc("SELECT mslo_Nazwa FROM ad_MetaSlownik WHERE mslo_Kod = 'czesciBudzetu'"));
 			Assert.Equal("Administrator gminy", TestServer.Wartosc("SELECT usr_Description FROM AppUser WHERE usr_Login = 'sysadmin'"));
 		}

@@ -300,14 +300,17 @@ namespace Widok.Common
 
 		/// <summary>
 		/// Kolumny wyliczeń i kolumny ze słownikiem (po "|" tabeli) jako listy wyboru; inne kolumny kluczy (nazwa kończy się
-		/// na "ID") ukryte, jak w siatkach sprawozdań.
+		/// na "ID") ukryte, jak w siatkach sprawozdań, a u obiektu z VisibleColumns (kolumny po przecinku, jak VisibleColumnsSet
+		/// siatki) tylko te kolumny widoczne.
 		/// </summary>
 		private void ListyWyliczen()
 		{
+			PropertyInfo widoczne = _element.GetType().GetProperty("VisibleColumns");
 			foreach (DataGridViewColumn kolumna in new ArrayList(_uiTabela.Columns))
 			{
 				string[] slownik = _kolumnyZeSlownikiem.Find(k => k[k.Length - 1].Split(':')[0] == kolumna.DataPropertyName);
-				if (slownik == null && !(kolumna is DataGridViewComboBoxColumn) && kolumna.DataPropertyName.EndsWith("ID"))
+				if (slownik == null && !(kolumna is DataGridViewComboBoxColumn) && kolumna.DataPropertyName.EndsWith("ID")
+					|| widoczne != null && !((string)widoczne.GetValue(_element, null)).Split(',').Contains(kolumna.DataPropertyName))
 					kolumna.Visible = false;
 				if (kolumna is DataGridViewComboBoxColumn || slownik == null && (kolumna.ValueType == null || !kolumna.ValueType.IsEnum))
 					continue;

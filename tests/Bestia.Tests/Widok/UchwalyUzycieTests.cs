@@ -438,7 +438,7 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Prognoza długu uchwały budżetowej zaznaczona na ekranie dokumentu (wiersze ze wzorca bazy): Edytuj listy otwiera jej
-		/// ekran, opis i kwoty wpisane na nim zapisują się i wracają przy ponownym otwarciu; wynik budżetu różny od dochodów minus
+		/// ekran z kolumnami, które prognoza podaje w VisibleColumns; opis i kwoty wpisane na nim zapisują się i wracają przy ponownym otwarciu; wynik budżetu różny od dochodów minus
 		/// wydatki ma przy komórce błąd weryfikacji modelu.
 		/// </summary>
 		[Fact]
@@ -466,6 +466,8 @@ namespace Bestia.Tests.Widok
 			};
 			BestiaSzczegolyContentUI ekran = otworz();
 			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
+			Assert.Equal("pdwp_Pozycja pdwp_FormulaWykonania pdwp_FormulaPrognozy pdwp_Wyszczegolnienie pdl_Wykonanie02 pdl_Wykonanie01 pdl_Prognoza00 pdl_Prognoza01 pdl_Prognoza02 pdl_Prognoza03",
+				string.Join(" ", tabela.Columns.Cast<DataGridViewColumn>().Where(k => k.Visible).OrderBy(k => k.DisplayIndex).Select(k => k.DataPropertyName)));
 			Action<string, string> wpisz = (pozycja, kwota) =>
 			{
 				tabela.CurrentCell = tabela.Rows.Cast<DataGridViewRow>().Single(w => (string)w.Cells["pdwp_Pozycja"].Value == pozycja).Cells["pdl_Prognoza00"];

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Data.SqlClient;
+using System.Threading;
 using Janus.Windows.GridEX;
 using Velletec.Library.DbWrapper;
 using Velletec.Utils.ReportTool.DbWrapper;
@@ -26,9 +27,14 @@ namespace Bestia.Tests
 			ConnectTimeout = 15
 		}.ConnectionString;
 
-		/// <summary>Drops the database of that name if it exists, creates it anew and returns its connection string.</summary>
+		/// <summary>
+		/// Drops the database of that name if it exists, creates it anew and returns its connection string. The test goes on
+		/// under the windows' synchronization context, as the program's window thread: what the program posts to it (the
+		/// notifications of DbNotifier) runs on this thread, not on a worker thread beside it as under xunit's own context.
+		/// </summary>
 		public static string CreateDatabase(string name)
 		{
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			SqlConnection.ClearAllPools();
 			using (var c = new SqlConnection(ConnectionString("master")))
 			using (var cmd = c.CreateCommand())

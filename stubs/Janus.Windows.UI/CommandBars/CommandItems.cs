@@ -29,6 +29,22 @@ namespace Janus.Windows.UI.CommandBars
 			}
 		}
 
+		/// <summary>Removes and disposes the items with their drop-downs: Mono keeps every drop-down not disposed in its ToolStripManager.</summary>
+		internal static void Clear(ToolStripItemCollection items)
+		{
+			for (int i = items.Count - 1; i >= 0; i--)
+			{
+				ToolStripDropDownItem dropDown = items[i] as ToolStripDropDownItem;
+				if (dropDown != null)
+				{
+					Clear(dropDown.DropDownItems);
+					dropDown.DropDown.Dispose();
+				}
+				items[i].Dispose();
+			}
+			items.Clear();
+		}
+
 		static ToolStripItem CreateItem(UICommand entry, UICommandManager manager, bool menu, UIContextMenu source)
 		{
 			UICommand command = Resolve(entry, manager);

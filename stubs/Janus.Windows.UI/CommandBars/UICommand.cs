@@ -85,9 +85,9 @@ namespace Janus.Windows.UI.CommandBars
 			}
 		}
 
-		public InheritableBoolean Enabled { get { return _enabled; } set { _enabled = value; Changed(); } }
-		public InheritableBoolean Visible { get { return _visible; } set { _visible = value; Changed(); } }
-		public InheritableBoolean Checked { get { return _checked; } set { _checked = value; Changed(); } }
+		public InheritableBoolean Enabled { get { return _enabled; } set { if (_enabled != value) { _enabled = value; Changed(); } } }
+		public InheritableBoolean Visible { get { return _visible; } set { if (_visible != value) { _visible = value; Changed(); } } }
+		public InheritableBoolean Checked { get { return _checked; } set { if (_checked != value) { _checked = value; Changed(); } } }
 
 		public bool IsEnabled
 		{

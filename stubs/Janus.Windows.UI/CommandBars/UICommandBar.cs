@@ -71,12 +71,19 @@ namespace Janus.Windows.UI.CommandBars
 			if (_initializing || IsDisposed)
 				return;
 			SuspendLayout();
-			Items.Clear();
+			CommandItems.Clear(Items);
 			CommandItems.Fill(Items, _commands, _manager, _type == CommandBarType.Menu, null);
 			ResumeLayout();
 			UIRebar rebar = Parent as UIRebar;
 			if (rebar != null)
 				rebar.LayoutBars();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				CommandItems.Clear(Items);
+			base.Dispose(disposing);
 		}
 	}
 }

@@ -87,14 +87,17 @@ namespace Janus.Windows.UI.CommandBars
 
 		void Rebuild()
 		{
-			Strip.Items.Clear();
+			CommandItems.Clear(Strip.Items);
 			CommandItems.Fill(Strip.Items, _commands, _manager, true, this);
 		}
 
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && _strip != null)
+			{
+				CommandItems.Clear(_strip.Items);
 				_strip.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 	}

@@ -256,7 +256,8 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Objaśnienia i Tekst dwóch WPF otwarte z Edytuj listy WPF: tekst wpisany na ekranie załącznika zapisuje się i wraca
-		/// przy ponownym otwarciu; Objaśnienia zmiany WPF proponują treść poprzedniego WPF, a „Tak” ją bierze.
+		/// przy ponownym otwarciu; Objaśnienia zmiany WPF proponują treść poprzedniego WPF, a „Tak” ją bierze; powrót do wiersza
+		/// pierwszego WPF (do 3 s) daje w Edytuj jego Tekst.
 		/// </summary>
 		[Fact]
 		public void Objasnienia_i_tekst_dwoch_WPF_wpisane_na_ekranie_zapisuja_sie_a_zmiana_WPF_bierze_objasnienia_poprzedniego()
@@ -273,6 +274,7 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(new[] { "Zainicjować załącznik treścią z poprzedniego dokumentu ?", "Czy zapisać wprowadzone zmiany?" }, _komunikaty);
 			Assert.Equal("", TekstZalacznika(lista, "XII/2/2019", "Tekst", "Zmiana WPF"));
 			Assert.Equal("Zmiana WPF\n", TekstZalacznika(lista, "XII/2/2019", "Tekst", null));
+			Assert.Equal("Uchwała w sprawie WPF\n", TekstZalacznika(lista, "XII/1/2019", "Tekst", null));
 			Assert.Null(_blad);
 			Assert.Equal("XII/1/2019 Objaśnienia WPF: zażółć gęślą jaźń | XII/2/2019 Objaśnienia WPF: zażółć gęślą jaźń\n",
 				Wiersze("SELECT pl_Numer, obj_CzystaZawartosc FROM uch_Objasnienie INNER JOIN uch_Plan ON pl_ID = obj_pl_ID ORDER BY pl_Numer"));
@@ -294,14 +296,16 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Załącznik tekstowy dokumentu o numerze otwarty z Edytuj listy: tekst wpisany i zapisany (null: nic nie wpisano),
-		/// ekran zamknięty; zwraca tekst pokazany po otwarciu.
+		/// Załącznik tekstowy dokumentu o numerze otwarty z Edytuj listy (wiersz wybrany w czasie do 3 s): tekst wpisany i
+		/// zapisany (null: nic nie wpisano), ekran zamknięty; zwraca tekst pokazany po otwarciu.
 		/// </summary>
 		private string TekstZalacznika(Control lista, string numer, string zalacznik, string tekst)
 		{
 			GridEX siatka = TestServer.Kontrolka<GridEX>(lista, "uiGrid");
+			System.Diagnostics.Stopwatch zmianaWiersza = System.Diagnostics.Stopwatch.StartNew();
 			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == numer));
 			Application.DoEvents();
+			Assert.InRange(zmianaWiersza.ElapsedMilliseconds, 0, 3000);
 			Control ekran = Polecenie(lista, zalacznik);
 			RichTextBox pole = TestServer.Kontrolka<RichTextBox>(ekran, "_uiTekst");
 			string pokazany = pole.Text;

@@ -129,6 +129,17 @@ namespace Bestia.Tests
 			return (GridEX)ekran.Controls.Find(nazwa, true)[0];
 		}
 
+		/// <summary>Wartość wpisana w komórce tabeli (DataGridView) jak przez użytkownika; lista wyboru: pozycja o tym tekście.</summary>
+		public static void Wpisz(DataGridView tabela, int wiersz, string kolumna, string wartosc)
+		{
+			tabela.CurrentCell = tabela.Rows[wiersz].Cells[kolumna];
+			Assert.True(tabela.BeginEdit(true));
+			if (tabela.EditingControl is ComboBox lista)
+				lista.SelectedIndex = lista.FindStringExact(wartosc);
+			else
+				tabela.EditingControl.Text = wartosc;
+		}
+
 		/// <summary>Komórka kolumny bieżącego wiersza siatki wpisana (lista wyboru: pozycja o tym tekście).</summary>
 		public static void Wpisz(GridEX siatka, string kolumna, string tekst)
 		{

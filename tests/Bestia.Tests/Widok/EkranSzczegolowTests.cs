@@ -233,7 +233,7 @@ namespace Bestia.Tests.Widok
 				Assert.Equal(new[] { "", "dkp_Paragraf: wartość nie może być pusta" }, tabela.Rows.Cast<DataGridViewRow>()
 					.Select(w => string.Join("", w.Cells.Cast<DataGridViewCell>().Where(k => k.ErrorText != "").Select(k => k.OwningColumn.DataPropertyName + ": " + k.ErrorText))));
 
-				Wpisz(tabela, 1, "dkp_Paragraf", "002");
+				TestServer.Wpisz(tabela, 1, "dkp_Paragraf", "002");
 				Zapisz(ekran);
 				Assert.Single(komunikaty);
 				System.Data.DataTable wiersze = new System.Data.DataTable();
@@ -249,17 +249,7 @@ namespace Bestia.Tests.Widok
 			Polecenie(ekran, "_uiDodajWiersz");
 			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
 			for (int i = 0; i < wartosci.Length; i += 2)
-				Wpisz(tabela, tabela.CurrentCell.RowIndex, wartosci[i], wartosci[i + 1]);
-		}
-
-		private static void Wpisz(DataGridView tabela, int wiersz, string kolumna, string wartosc)
-		{
-			tabela.CurrentCell = tabela.Rows[wiersz].Cells[kolumna];
-			Assert.True(tabela.BeginEdit(true));
-			if (tabela.EditingControl is ComboBox lista)
-				lista.SelectedIndex = lista.FindStringExact(wartosc);
-			else
-				tabela.EditingControl.Text = wartosc;
+				TestServer.Wpisz(tabela, tabela.CurrentCell.RowIndex, wartosci[i], wartosci[i + 1]);
 		}
 
 		private static void Polecenie(Control ekran, string klucz)

@@ -196,14 +196,7 @@ namespace Bestia.Tests.Widok
 			Control lista = Otworz("WPF", "Lista dokumentów", "2020", "Wieloletnie prognozy finansowe");
 			Assert.Equal(new[] { "WPF na podstawie wybranego WPF", "WPF na podstawie projektu WPF", "WPF na podstawie symulacji WPF", "Zmiana WPF na podstawie symulacji WPF" },
 				TestServer.Potomne(lista).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).Where(p => p.Name.StartsWith("_uiKreator,")).Select(p => p.Text));
-			Control wpf = Polecenie(lista, "WPF");
-			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = "XII/1/2019";
-			Wybierz(wpf, "uiOrganCombo", "Rada");
-			Wybierz(wpf, "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0");
-			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2026;
-			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2030;
-			Polecenie(wpf, "_uiZapisz");
-			Polecenie(wpf, "_uiZamknij");
+			NowyWPF(lista, "WPF", "XII/1/2019");
 
 			Control wybor = Polecenie(lista, "WPF na podstawie wybranego WPF");
 			Assert.NotSame(lista, wybor);
@@ -236,15 +229,7 @@ namespace Bestia.Tests.Widok
 		{
 			Baza("bestia_wpf_wydruk");
 			Control lista = Otworz("WPF", "Lista dokumentów", "2020", "Wieloletnie prognozy finansowe");
-			Control wpf = Polecenie(lista, "WPF");
-			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = "XII/1/2019";
-			Wybierz(wpf, "uiOrganCombo", "Rada");
-			Wybierz(wpf, "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0");
-			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2032;
-			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2035;
-			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiPrzedsOstatniRok").Value = 2031;
-			Polecenie(wpf, "_uiZapisz");
-			Polecenie(wpf, "_uiZamknij");
+			NowyWPF(lista, "WPF", "XII/1/2019", 2031);
 			Assert.Null(_blad);
 			Assert.Contains("<PrzedsOstatniRok>2031</PrzedsOstatniRok>", Wiersze("SELECT pl_ParametryWydruku FROM uch_Plan"));
 
@@ -282,8 +267,11 @@ namespace Bestia.Tests.Widok
 				Wiersze("SELECT obj_Zawartosc FROM uch_Objasnienie INNER JOIN uch_Plan ON pl_ID = obj_pl_ID WHERE pl_Numer = N'XII/2/2019'"));
 		}
 
-		/// <summary>Nowy dokument kategorii z Dodaj listy WPF: numer, organ, podstawa prawna i lata wpisane, zapisany i zamknięty.</summary>
-		private void NowyWPF(Control lista, string kategoria, string numer)
+		/// <summary>
+		/// Nowy dokument kategorii z Dodaj listy WPF: numer, organ, podstawa prawna, lata (i ostatni rok przedsięwzięć
+		/// w parametrach wydruku, gdy podany) wpisane, zapisany i zamknięty.
+		/// </summary>
+		private void NowyWPF(Control lista, string kategoria, string numer, int rokPrzedsiewziec = 0)
 		{
 			Control wpf = Polecenie(lista, kategoria);
 			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = numer;
@@ -291,6 +279,8 @@ namespace Bestia.Tests.Widok
 			Wybierz(wpf, "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0");
 			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2026;
 			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2030;
+			if (rokPrzedsiewziec != 0)
+				TestServer.Kontrolka<IntegerUpDown>(wpf, "uiPrzedsOstatniRok").Value = rokPrzedsiewziec;
 			Polecenie(wpf, "_uiZapisz");
 			Polecenie(wpf, "_uiZamknij");
 		}

@@ -185,17 +185,7 @@ namespace Bestia.Tests.Widok
 			Polecenie(ekran, "_uiDodajWiersz");
 			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
 			for (int i = 0; i < wartosci.Length; i += 2)
-				Wpisz(tabela, tabela.CurrentCell.RowIndex, wartosci[i], wartosci[i + 1]);
-		}
-
-		private static void Wpisz(DataGridView tabela, int wiersz, string kolumna, string wartosc)
-		{
-			tabela.CurrentCell = tabela.Rows[wiersz].Cells[kolumna];
-			Assert.True(tabela.BeginEdit(true));
-			if (tabela.EditingControl is ComboBox lista)
-				lista.SelectedIndex = lista.FindStringExact(wartosc);
-			else
-				tabela.EditingControl.Text = wartosc;
+				TestServer.Wpisz(tabela, tabela.CurrentCell.RowIndex, wartosci[i], wartosci[i + 1]);
 		}
 
 		/// <summary>Reguła kontrolna dodana z listy reguł i zapisana z jej ekranu.</summary>
@@ -444,7 +434,7 @@ namespace Bestia.Tests.Widok
 			Wiersz(ekran, "dkp_jst_ID", "Gmina Dotowana", "dkp_Dzial", "756", "dkp_Rozdzial", "75801", "dkp_Paragraf", "001", "dkp_FinPar", "0", "dkp_Plan", "100");
 			Polecenie(ekran, "_uiDodajWiersz");
 			Assert.Equal(new[] { "Popraw błędy.\nRozdział nie odpowiada działowi" }, _komunikaty);
-			Wpisz(TestServer.Potomne(ekran).OfType<DataGridView>().Single(), 0, "dkp_Rozdzial", "75621");
+			TestServer.Wpisz(TestServer.Potomne(ekran).OfType<DataGridView>().Single(), 0, "dkp_Rozdzial", "75621");
 			Wiersz(ekran, "dkp_jst_ID", "Gmina Dotowana", "dkp_Dzial", "756", "dkp_Rozdzial", "75621", "dkp_Paragraf", "002", "dkp_FinPar", "0", "dkp_Plan", "200");
 			Polecenie(ekran, "_uiDodajWiersz");
 			Polecenie(ekran, "_uiZapisz");

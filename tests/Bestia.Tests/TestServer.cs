@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Data.SqlClient;
+using System.IO;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using Janus.Windows.GridEX;
 using Velletec.Library.DbWrapper;
@@ -59,6 +61,36 @@ namespace Bestia.Tests
 			global::Model.Administracja.SlownikHelper.Odswiez();
 			global::DBWrapper.ACL.Manager.Acl.Refresh();
 			return cs;
+		}
+
+		/// <summary>Certyfikat z kluczem (PFX w base64, hasło "test") dodany do magazynu użytkownika tak, jak użytkownik Mono go importuje (certmgr).</summary>
+		public static X509Certificate2 DodajCertyfikat(string pfx)
+		{
+			string plik = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pfx");
+			File.WriteAllBytes(plik, Convert.FromBase64String(pfx));
+			try
+			{
+				using (System.Diagnostics.Process certmgr = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("certmgr", "-add -c -p test My " + plik) { UseShellExecute = false, RedirectStandardOutput = true }))
+				{
+					certmgr.StandardOutput.ReadToEnd();
+					certmgr.WaitForExit();
+				}
+				return new X509Certificate2(plik, "test");
+			}
+			finally
+			{
+				File.Delete(plik);
+			}
+		}
+
+		/// <summary>Certyfikaty usunięte z magazynu użytkownika.</summary>
+		public static void UsunCertyfikaty(IEnumerable<X509Certificate2> certyfikaty)
+		{
+			X509Store magazyn = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+			magazyn.Open(OpenFlags.ReadWrite);
+			foreach (X509Certificate2 certyfikat in certyfikaty)
+				magazyn.Remove(certyfikat);
+			magazyn.Close();
 		}
 
 		/// <summary>Kontrolki potomne kontrolki, każda przed swoimi potomnymi.</summary>

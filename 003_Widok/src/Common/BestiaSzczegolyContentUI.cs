@@ -305,12 +305,13 @@ namespace Widok.Common
 		/// </summary>
 		private void ListyWyliczen()
 		{
-			PropertyInfo widoczne = _element.GetType().GetProperty("VisibleColumns");
+			PropertyInfo wlasciwosc = _element.GetType().GetProperty("VisibleColumns");
+			string[] widoczne = wlasciwosc == null ? null : ((string)wlasciwosc.GetValue(_element, null)).Split(',');
 			foreach (DataGridViewColumn kolumna in new ArrayList(_uiTabela.Columns))
 			{
 				string[] slownik = _kolumnyZeSlownikiem.Find(k => k[k.Length - 1].Split(':')[0] == kolumna.DataPropertyName);
 				if (slownik == null && !(kolumna is DataGridViewComboBoxColumn) && kolumna.DataPropertyName.EndsWith("ID")
-					|| widoczne != null && !((string)widoczne.GetValue(_element, null)).Split(',').Contains(kolumna.DataPropertyName))
+					|| widoczne != null && !widoczne.Contains(kolumna.DataPropertyName))
 					kolumna.Visible = false;
 				if (kolumna is DataGridViewComboBoxColumn || slownik == null && (kolumna.ValueType == null || !kolumna.ValueType.IsEnum))
 					continue;

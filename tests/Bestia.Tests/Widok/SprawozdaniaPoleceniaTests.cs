@@ -35,7 +35,7 @@ namespace Bestia.Tests.Widok
 	{
 		private static readonly DateTime KoniecRoku = new DateTime(2024, 12, 31);
 		/// <summary>Samopodpisany certyfikat podpisującego (CN=Jan Skarbnik, RSA 1024, hasło "test").</summary>
-		private const string PfxSkarbnika = "MIIGCQIBAzCCBc8GCSqGSIb3DQEHAaCCBcAEggW8MIIFuDCCArcGCSqGSIb3DQEHBqCCAqgwggKkAgEAMIICnQYJKoZIhvcNAQcBMBwGCiqGSI"
+		internal const string PfxSkarbnika = "MIIGCQIBAzCCBc8GCSqGSIb3DQEHAaCCBcAEggW8MIIFuDCCArcGCSqGSIb3DQEHBqCCAqgwggKkAgEAMIICnQYJKoZIhvcNAQcBMBwGCiqGSI"
 			+ "b3DQEMAQMwDgQIqqh44g62px4CAggAgIICcBTuS+2ay5JxIJjDQBDwpYPVFC+g+d0MYJUgzLKyHyzsR4VZYzjwCnaW2KHLhZ1Jwh9s3k52DOJs"
 			+ "o3U7L61NWZSEStbTQwFSiLtr8WvCOfk/ftyWN5U0gCfRA/dZNM/6fUXa5xRq5vjErhQHdQsyeneqfrr6cdK09NjxiCpTDLv9/7JJr4HTvTb57L"
 			+ "AmU4SFlAtm5+8ceHA3fvHe+5UjYLhBWq5N9W0DBkkXwj85MUE9s2QTvDXvhcrUDub3OxLrv2itWM03e7CchyNpF4vP20eKr3YYJ/v0+T4yiDmC"
@@ -105,11 +105,7 @@ namespace Bestia.Tests.Widok
 
 		public void Dispose()
 		{
-			X509Store magazyn = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-			magazyn.Open(OpenFlags.ReadWrite);
-			foreach (X509Certificate2 certyfikat in _certyfikaty)
-				magazyn.Remove(certyfikat);
-			magazyn.Close();
+			TestServer.UsunCertyfikaty(_certyfikaty);
 			_okno.Dispose();
 			_odpowiedzi.Dispose();
 			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
@@ -377,26 +373,12 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(wiersze, zapisane.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))));
 		}
 
-		/// <summary>Certyfikat z kluczem dodany do magazynu użytkownika tak, jak użytkownik Mono go importuje (certmgr).</summary>
+		/// <summary>Certyfikat z kluczem dodany do magazynu użytkownika (usuwany po teście).</summary>
 		private X509Certificate2 Podpisujacy(string pfx)
 		{
-			string plik = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pfx");
-			File.WriteAllBytes(plik, Convert.FromBase64String(pfx));
-			try
-			{
-				using (System.Diagnostics.Process certmgr = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("certmgr", "-add -c -p test My " + plik) { UseShellExecute = false, RedirectStandardOutput = true }))
-				{
-					certmgr.StandardOutput.ReadToEnd();
-					certmgr.WaitForExit();
-				}
-				X509Certificate2 certyfikat = new X509Certificate2(plik, "test");
-				_certyfikaty.Add(certyfikat);
-				return certyfikat;
-			}
-			finally
-			{
-				File.Delete(plik);
-			}
+			X509Certificate2 certyfikat = TestServer.DodajCertyfikat(pfx);
+			_certyfikaty.Add(certyfikat);
+			return certyfikat;
 		}
 
 		/// <summary>Sprawozdanie otwarte z listy okresu (jej zakładka wybrana) przyciskiem Edytuj na jego wierszu.</summary>

@@ -59,12 +59,7 @@ namespace Bestia.Tests.Widok
 		public void Dispose()
 		{
 			if (_certyfikat != null)
-			{
-				X509Store magazyn = new X509Store(StoreName.My, StoreLocation.CurrentUser);
-				magazyn.Open(OpenFlags.ReadWrite);
-				magazyn.Remove(_certyfikat);
-				magazyn.Close();
-			}
+				TestServer.UsunCertyfikaty(new[] { _certyfikat });
 			_okno?.Dispose();
 			_odpowiedzi.Dispose();
 			Application.ThreadException -= ZapiszBlad;
@@ -384,15 +379,7 @@ namespace Bestia.Tests.Widok
 		public void WPF_podpisany_na_swoim_ekranie_w_roli_wybranej_w_oknie()
 		{
 			Baza("bestia_uchwaly_podpis", Guid.NewGuid());
-			string pfx = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pfx");
-			File.WriteAllBytes(pfx, Convert.FromBase64String((string)typeof(SprawozdaniaPoleceniaTests).GetField("PfxSkarbnika", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)));
-			using (System.Diagnostics.Process certmgr = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("certmgr", "-add -c -p test My " + pfx) { UseShellExecute = false, RedirectStandardOutput = true }))
-			{
-				certmgr.StandardOutput.ReadToEnd();
-				certmgr.WaitForExit();
-			}
-			_certyfikat = new X509Certificate2(pfx, "test");
-			File.Delete(pfx);
+			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
 			string przycisk = null;
 			List<string> role = new List<string>();
 			_odpowiedz = delegate(Form f)

@@ -189,6 +189,13 @@ namespace Bestia.Tests
 		{
 			if (!f.GetType().FullName.Contains("DialogForm") || f.Text == "Browse For Folder")
 				return false;
+			// Okno Mono zaczyna w ostatnim folderze z ~/.mono/mwf_config; gdy tego folderu już nie ma (usunięty katalog testu), odmawia każdej nazwy:
+			// przejście do folderu pliku, jak z listy "Look in".
+			Control widok = Potomne(f).Single(c => c.GetType().Name == "MWFFileView");
+			string folder = (string)widok.GetType().GetProperty("CurrentRealFolder", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(widok, null);
+			if (folder != null && !Directory.Exists(folder))
+				widok.GetType().GetMethod("ChangeDirectory", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(string) }, null)
+					.Invoke(widok, new object[] { null, Path.GetDirectoryName(Path.GetFullPath(sciezka)) });
 			Potomne(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sciezka;
 			Potomne(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
 			return true;

@@ -297,7 +297,8 @@ namespace Model.Administracja
             chain.ChainPolicy.VerificationFlags = X509VerificationFlags.IgnoreCertificateAuthorityRevocationUnknown
                 | X509VerificationFlags.IgnoreEndRevocationUnknown | X509VerificationFlags.IgnoreCtlSignerRevocationUnknown
                 | X509VerificationFlags.IgnoreRootRevocationUnknown;
-            if (chain.Build(cert))
+            // Mono's X509Chain ignores the Ignore...RevocationUnknown flags: a chain faulted only by its unknown revocation is valid.
+            if (chain.Build(cert) || Array.TrueForAll(chain.ChainStatus, s => (s.Status & ~(X509ChainStatusFlags.RevocationStatusUnknown | X509ChainStatusFlags.OfflineRevocation)) == 0))
             {
                 message = "Certyfikat jest ważny.";
                 return VerificationStatus.Valid;

@@ -231,6 +231,14 @@ namespace Bestia.Tests.Widok
 				Zaloguj(Licencja.TypJednostkiEnum.JST, new JstFactory());
 				lista = Otworz("Administracja", "Reguły kontrolne/rb27s", "Lista reguł kontrolnych");
 				Assert.False(TestServer.Potomne(lista).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).Any(p => p.Name == "_uiEksportNaSD"));
+				// Plik tekstowy zamiast XML: import kończy się nieprawidłowo, nic nie dodaje.
+				File.WriteAllText(plik + ".txt", "Reguły kontrolne");
+				_odpowiedz = f => TestServer.OknoPliku(f, plik + ".txt");
+				_komunikaty.Clear();
+				Polecenie(lista, "_uiImportXML");
+				Assert.Equal(new[] { "Operacja zakończyła się nieprawidłowo." }, _komunikaty);
+				Assert.Equal(0, Convert.ToInt32(TestServer.Wartosc("SELECT COUNT(*) FROM ad_RegulaKontrolna WHERE rk_Nazwa = @n", "@n", nazwy[0])));
+				_odpowiedz = f => TestServer.OknoPliku(f, plik);
 				_komunikaty.Clear();
 				Polecenie(lista, "_uiImportXML");
 				Assert.Equal(new[] { "Operacja zakończyła się prawidłowo." }, _komunikaty);
@@ -239,6 +247,7 @@ namespace Bestia.Tests.Widok
 			finally
 			{
 				File.Delete(plik);
+				File.Delete(plik + ".txt");
 			}
 		}
 

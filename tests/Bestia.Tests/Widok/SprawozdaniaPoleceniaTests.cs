@@ -55,27 +55,6 @@ namespace Bestia.Tests.Widok
 			+ "QZvnggy8jjLnS6e2JJ0EP1uRDvFuDs0peVjfNrbehS1MBqui+V6X5mOXbBnPdqTGgOZz5wtzNeljElMCMGCSqGSIb3DQEJFTEWBBQq95sw4m+W"
 			+ "+l2RktT1eV94j6UgeTAxMCEwCQYFKw4DAhoFAAQUJDTrdVNJYB68YF69vk5DfGYmyA4ECAy8dNoHutheAgIIAA==";
 
-		/// <summary>Samopodpisany certyfikat drugiego podpisującego (CN=Anna Wójt, RSA 1024, hasło "test").</summary>
-		private const string PfxWojta = "MIIGAQIBAzCCBccGCSqGSIb3DQEHAaCCBbgEggW0MIIFsDCCAq8GCSqGSIb3DQEHBqCCAqAwggKcAgEAMIIClQYJKoZIhvcNAQcBMBwGCiqGSI"
-			+ "b3DQEMAQMwDgQIY2JpcUsKDIYCAggAgIICaD0QxeyJdLLhGyARpKF7R1MRIu4sHd/9wo6tHEKQx7HH+0GsFTHQWYRNYG5HvSZQNQHBuTSsuqqk"
-			+ "FMJeXjgpNnVbeiprFGDu9Y5pXQaVdqMJw0Uz5oS3X0chRvDvhK1/hAxu+RgLTPyLhbDHnFomHLbvsSGLTacF5juNb7hUFh0FCq/XfDucL6hCJY"
-			+ "bYrxK8rT7EzbIQg6uXAsvTwvQevlJYVIyVvYbHOSKzJnpGlOb0VdFTuKO4ty5zzU8ZKs/Yv3tCsnQBzVrPx/V1nBEoN94OeKN/SuljH8hUAmg6"
-			+ "0gz1Kd3/DKNKlyv7ouNrmN1HVFB4ARQ4PyRx8N7VxhgryavjXEDj99Lm/lqTf70uvaLdP0yPLpVBBre6X6p/AliAWUjvwu3DP0ajf7YaeOfazJ"
-			+ "nblxPbIFrLJ/IrSPu2mKxEujIqVvpnbUn+iYENUeQsFXzIDJRWIAyPxKycPmKXfM2hWyV45UC2iECqEKVjh63hhpFYqamQ74dRrH1JokTj0YSt"
-			+ "EqXjwIt2iyzBDqhcCGgDFBdruPk+YZXSvJrNzde9htPqVlgC4ExKpeiC/pTy3LRUIltZfQDhPRMkC4XnMw/4cEGbH3+p5FGf9gayd2kHrZLhVx"
-			+ "XOr+RpOk6+4JLLYojqaNcGCvuAbpbB9Yy3NBG2KyAAHuvfwdIYw1lbZxemeGsaAz4n+MNj+H6Bz6jB4GhMNixoajvQuRsniEFn12OBFKKf11UM"
-			+ "aqZDjC0Mw5IUwtmzpY5XpRDyFSULp0lKqr7DS8STHZTPmtjc6Q/oQJUjudTTqL8D/Lz2WgnLcBq0hHmm9S5LiLIwggL5BgkqhkiG9w0BBwGggg"
-			+ "LqBIIC5jCCAuIwggLeBgsqhkiG9w0BDAoBAqCCAqYwggKiMBwGCiqGSIb3DQEMAQMwDgQIuCjDmpMOzJ4CAggABIICgE2riL03w7uxTmCJu3Re"
-			+ "UjBz1JqipUqZYIWiYxYbfyvF8s0jF7vIp67+6B50EeHgZNsu7ID1lBqDHfK3O4JJIxYrQgUGkTrYK/g3ISre4nC75FFyQit1nZMXTsz+kqpTE/"
-			+ "LZEtuXpSmnmAur24D1hsSef+dID+XvNydSFBRlQFI69Sny+CfUc6THE+X5hOHxY4iwOT/Izyw6lxlek2bYD9QorgQk6TyxtkFkprb3u6T4k/IC"
-			+ "uW822T6wKjVcWW7LfMbmiS0OFNjWwNdQP9+GEWENNeL/j4rv0EfTgWtbO4SDRHVA2CxGJCOQCjOrnhSxZnsYHqzo2syj7goM6VsqIlZ0FKmLUu"
-			+ "fjPWmo2vfrdeHZUV0DZZd6Tjxje3cmD5z/VPLIfph2R16D7i+EfVAS1QOXW38CEggrt4V3pNmhlTgIvzKh9tnb0NgxtptFULW6qnp2Lwg7Fkdl"
-			+ "NJEumHzLjksQ74s6HnHznVvAcBbN134yED5FJLU/5jUCzav5PiWCpjn+/pg15y9CL0/TwotQU67WtdtoMGCqHlITn0wM9+i4bHjI8zzw2Z/dI0"
-			+ "6/NPIW270SSuKxx86tR6ABYoAkmFtvYzmxp/Cxgf0SeTIAq6RZL4mcjNf+THxgxndwHFv/fay2rccJQnG6SA4BQiwLwf+7JZV2fan3PV+xy/k0"
-			+ "4kgpFnXZY7lZjEr8c55UNVH6cCeMIES/WiQjybm/wjNnsN54nLT45MltkbHxwUR+JxB7uR9ZkNSkmMpJ4jNDmA9VW4fXdek1K/z2YEpTy1WBl5"
-			+ "iL4jlVVp/JVWoIqZ+fr8ctc9fO5RHipauJ172j4A5XPHCFhqbdUIQTm6AuCNHKaDoxJTAjBgkqhkiG9w0BCRUxFgQUDUqoLV3yGpqcP7CbETyx"
-			+ "lJHvSegwMTAhMAkGBSsOAwIaBQAEFIEfeRPGJ9mxVVpCD6ILW1Fg3iRdBAiiqZAuGfkAJgICCAA=";
-
 		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
 		private readonly SubSystemFactory _poprzedniaFabryka;
 		private readonly List<string> _komunikaty = new List<string>();
@@ -84,6 +63,9 @@ namespace Bestia.Tests.Widok
 		/// <summary>Odpowiedź na okno dialogowe programu (okno pliku, wyboru); null: okno dostaje "Tak".</summary>
 		private Func<Form, bool> _odpowiedz;
 		private readonly List<X509Certificate2> _certyfikaty = new List<X509Certificate2>();
+		/// <summary>Katalog testowego CA (certyfikat i klucz z makecert Mono) i jego certyfikat w zaufanych głównych; null: bez CA.</summary>
+		private string _ca;
+		private X509Certificate2 _certyfikatCA;
 
 		public SprawozdaniaPoleceniaTests()
 		{
@@ -106,6 +88,15 @@ namespace Bestia.Tests.Widok
 		public void Dispose()
 		{
 			TestServer.UsunCertyfikaty(_certyfikaty);
+			if (_certyfikatCA != null)
+			{
+				X509Store zaufane = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+				zaufane.Open(OpenFlags.ReadWrite);
+				zaufane.Remove(_certyfikatCA);
+				zaufane.Close();
+			}
+			if (_ca != null)
+				Directory.Delete(_ca, true);
 			_okno.Dispose();
 			_odpowiedzi.Dispose();
 			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
@@ -373,12 +364,38 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(wiersze, zapisane.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))));
 		}
 
-		/// <summary>Certyfikat z kluczem dodany do magazynu użytkownika (usuwany po teście).</summary>
-		private X509Certificate2 Podpisujacy(string pfx)
+		/// <summary>
+		/// Certyfikat z kluczem wystawiony przez testowe CA (w zaufanych głównych, bez listy CRL), dodany do magazynu użytkownika
+		/// (CA i certyfikat usuwane po teście).
+		/// </summary>
+		private X509Certificate2 Podpisujacy(string nazwa)
 		{
-			X509Certificate2 certyfikat = TestServer.DodajCertyfikat(pfx);
+			if (_ca == null)
+			{
+				_ca = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ca_" + Guid.NewGuid().ToString("N"))).FullName;
+				Makecert("-r -n \"CN=Testowe CA\" -cy authority -sv ca.pvk ca.cer");
+				_certyfikatCA = new X509Certificate2(Path.Combine(_ca, "ca.cer"));
+				// PFX podpisującego niesie też certyfikat CA: certmgr dodaje go do magazynu użytkownika.
+				_certyfikaty.Add(_certyfikatCA);
+				X509Store zaufane = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+				zaufane.Open(OpenFlags.ReadWrite);
+				zaufane.Add(_certyfikatCA);
+				zaufane.Close();
+			}
+			string plik = Guid.NewGuid().ToString("N");
+			Makecert("-n \"CN=" + nazwa + "\" -ic ca.cer -iv ca.pvk -sv " + plik + ".pvk -p12 " + plik + ".pfx test " + plik + ".cer");
+			X509Certificate2 certyfikat = TestServer.DodajCertyfikat(Convert.ToBase64String(File.ReadAllBytes(Path.Combine(_ca, plik + ".pfx"))));
 			_certyfikaty.Add(certyfikat);
 			return certyfikat;
+		}
+
+		private void Makecert(string argumenty)
+		{
+			using (System.Diagnostics.Process makecert = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("makecert", argumenty) { WorkingDirectory = _ca, UseShellExecute = false, RedirectStandardOutput = true }))
+			{
+				makecert.StandardOutput.ReadToEnd();
+				makecert.WaitForExit();
+			}
 		}
 
 		/// <summary>Sprawozdanie otwarte z listy okresu (jej zakładka wybrana) przyciskiem Edytuj na jego wierszu.</summary>
@@ -409,13 +426,14 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// SP-1 i Rb-27S gminy z uzupełnionego okresu, w statusie "Do podpisu", podpisuje na ekranie sprawozdania dwóch
-		/// podpisujących (certyfikaty z magazynu użytkownika, rola w SignerRolesForm); ten sam certyfikat drugi raz jest
-		/// odrzucony. Podpisany PDF SP-1 (raport narzędzia raportowego z wierszami sprawozdania, oba podpisy ważne) zapisuje "Eksport do PDF" listy.
+		/// podpisujących (certyfikaty testowego CA bez listy CRL z magazynu użytkownika, rola w SignerRolesForm): podpisy zapisane
+		/// jako poprawne, bez komunikatu weryfikacji; ten sam certyfikat drugi raz jest odrzucony. Podpisany PDF SP-1 (raport
+		/// narzędzia raportowego z wierszami sprawozdania, oba podpisy ważne) zapisuje "Eksport do PDF" listy.
 		/// </summary>
 		[Fact]
 		public void SP1_i_Rb27S_podpisuje_dwoch_podpisujacych_a_podpisany_PDF_SP1_zapisuje_sie_z_listy_okresu()
 		{
-			X509Certificate2 skarbnik = Podpisujacy(PfxSkarbnika), wojt = Podpisujacy(PfxWojta);
+			X509Certificate2 skarbnik = Podpisujacy("Jan Skarbnik"), wojt = Podpisujacy("Anna Wójt");
 			X509Certificate2 podpisujacy = null;
 			List<string> role = new List<string>();
 			string[] wybor = null;
@@ -483,13 +501,13 @@ namespace Bestia.Tests.Widok
 					}
 
 					Assert.Single(_komunikaty, k => k.StartsWith("Sprawozdanie zostało już wcześniej podpisane przy użyciu tego certyfikatu !"));
-					Assert.DoesNotContain(_komunikaty, k => k == "Status sprawozdania nie pozwala na zarządzanie jego podpisami.");
-					cmd = new SqlCommand(@"SELECT pxs_SubjectShort, slo_Nazwa FROM ad_PodpisXades JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID
+					Assert.DoesNotContain(_komunikaty, k => k == "Status sprawozdania nie pozwala na zarządzanie jego podpisami." || k.Contains("nie przeszedł weryfikacji"));
+					cmd = new SqlCommand(@"SELECT pxs_SubjectShort, slo_Nazwa, pxs_Valid FROM ad_PodpisXades JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID
 						WHERE pxs_Sprawozdanie_spr_ID = @id ORDER BY pxs_SubjectShort", AbstractMSSQLWrapper.Connection);
 					cmd.Parameters.AddWithValue("@id", id);
 					DataTable podpisy = new DataTable();
 					new SqlDataAdapter(cmd).Fill(podpisy);
-					Assert.Equal(new[] { "Anna Wójt: Kierownik Jednostki", "Jan Skarbnik: Skarbnik" }, podpisy.Rows.Cast<DataRow>().Select(r => r[0] + ": " + r[1]));
+					Assert.Equal(new[] { "Anna Wójt: Kierownik Jednostki True", "Jan Skarbnik: Skarbnik True" }, podpisy.Rows.Cast<DataRow>().Select(r => r[0] + ": " + r[1] + " " + r[2]));
 				}
 				// Raport SP-1 podpisanego PDF: wiersze części sprawozdania.
 				SqlCommand wiersze = new SqlCommand(@"SELECT (SELECT COUNT(*) FROM sb_SP1na WHERE sp1na_spr_ID = @id) + (SELECT COUNT(*) FROM sb_SP1ra WHERE sp1ra_spr_ID = @id)

@@ -73,9 +73,9 @@ namespace Model.Administracja.Xml
          {          
             return new XmlPaczkaInformacjeUzupelniajace2(dokument.Load(nazwaPliku));
          }
-         catch (XmlPaczkaInformacjeUzupelniajaceException ex)
+         catch (System.Xml.XmlException ex)
          {
-            throw ex;
+            throw new XmlPaczkaInformacjeUzupelniajaceException("Plik nie posiada prawidłowej struktury XML. " + ex.Message, ex);
          }
       }
 

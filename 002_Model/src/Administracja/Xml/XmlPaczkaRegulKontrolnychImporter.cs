@@ -266,9 +266,9 @@ namespace Model.Administracja.Xml
                 XmlPaczkaRegulKontrolnych2 result = new XmlPaczkaRegulKontrolnych2(dokument.Load(nazwaPliku));
                 return result;
             }
-            catch (XmlPaczkaRegulKontrolnychException ex)
+            catch (XmlException ex)
             {
-                throw ex;
+                throw new XmlPaczkaRegulKontrolnychException("Plik nie posiada prawidłowej struktury XML. " + ex.Message, ex);
             }
         }
 

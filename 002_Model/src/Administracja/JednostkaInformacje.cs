@@ -20,6 +20,8 @@ namespace Model.Administracja
 
         public JednostkaInformacje(Jednostka jednostka)
         {
+            if (!jednostka.CzyIstnieje)
+                return;
             JednostkaConstId = jednostka.ConstID;
             Adresat = jednostka.NazwaUrzedu;
             Adres = jednostka.Ulica;

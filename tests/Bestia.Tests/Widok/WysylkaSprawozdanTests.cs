@@ -240,8 +240,9 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// MF wysyła rejestr gminy i IV kwartał 2025 gminie i RIO; gmina (RIO jej odbiorcą w rejestrze) odbiera je, a jej Rb-27S
-		/// z listy sprawozdań paczki, w statusie "Do wysłania" ustawionym na jego ekranie, idzie "Przygotuj do wysłania" na
+		/// MF wysyła rejestr gminy i IV kwartał 2025 gminie i RIO; gmina (RIO jej odbiorcą w rejestrze) odbiera je. "Przygotuj do
+		/// wysłania" listy sprawozdań paczki bez sprawozdania "Do wysłania" daje paczkę bez sprawozdań (słowniki i informacje o
+		/// jednostce); Rb-27S gminy, w statusie "Do wysłania" ustawionym na jego ekranie, idzie "Przygotuj do wysłania" na
 		/// ekran paczki, do skrzynki nadawczej i przez Komunikacja > "Wyślij" do RIO, kopia do GUS na listę TransGUS;
 		/// niepodpisane sprawozdanie program wysyła po pytaniu. RIO odbiera sprawozdanie gminy.
 		/// </summary>
@@ -278,6 +279,10 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Odebrano wiadomości: 2.", _komunikaty.Last());
 
 			Control lista = Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe");
+			Polecenie(lista, "_uiPrzygotujDoWyslania");
+			Assert.Equal(new[] { "Słownik jednostek organizacyjnych", "Okresy rachunkowe jednostek", "Informacje o jednostce" },
+				TestServer.Siatka(Ekran, "_uiPodgladGrid").GetRows().Select(w => w.GetValue("Nazwa")));
+			TestServer.Przycisk(Ekran, "uiZamknijButton");
 			Wybierz(TestServer.Siatka(lista), w => gmina.Equals(w["spr_jst_ConstID"]) && rb27s.Equals(w["spr_TypSprawozdania_slo_ID"]) && (bool)w["spr_Jednostkowe"]);
 			Guid sprawozdanie = (Guid)((DataRowView)TestServer.Siatka(lista).GetRow().DataRow)["spr_ID"];
 			TestServer.Przycisk(lista, "uiEdytujButton");

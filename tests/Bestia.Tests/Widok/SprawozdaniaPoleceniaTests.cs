@@ -296,7 +296,8 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// Rb-27S i Rb-28S gminy z uzupełnionego okresu, otwarte z listy okresu: po dwie pozycje dodane poleceniem "Dodaj wiersz"
 		/// menu Edycja, dział, rozdział, paragraf i czwarta cyfra wybrane z list klasyfikacji po symbolu, kwoty wpisane, zapisują
-		/// się z identyfikatorami i symbolami klasyfikacji; menu Kreatory ekranów ma "Pobierz plan z uchwały".
+		/// się z identyfikatorami i symbolami klasyfikacji; w statusie "Do podpisu" "Dodaj wiersz" jest niedostępne; menu Kreatory
+		/// ekranów ma "Pobierz plan z uchwały".
 		/// </summary>
 		[Fact]
 		public void Pozycje_Rb27S_i_Rb28S_dodane_na_ekranie_z_list_klasyfikacji_zapisuja_sie()
@@ -310,6 +311,8 @@ namespace Bestia.Tests.Widok
 				Control ekran = OtworzZListy(lista, id);
 				Assert.Contains(TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)), k => k.Name == "_uiKreator,Model.Sprawozdania.Kreatory." + sprawozdanie[3] && k.Text == "Pobierz plan z uchwały");
 				Janus.Windows.GridEX.GridEX pozycje = TestServer.Kontrolka<Janus.Windows.GridEX.GridEX>(ekran, "_uiPozycjeGrid");
+				Func<bool> dodajWiersz = () => TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(k => k.Name == "_uiDodajWiersz").Enabled;
+				Assert.True(dodajWiersz());
 				string p = sprawozdanie[1] + "_";
 				foreach (string pozycja in sprawozdanie.Skip(4))
 				{
@@ -322,6 +325,8 @@ namespace Bestia.Tests.Widok
 				if (sprawozdanie[0] == "Rb-28s")
 					TestServer.Kontrolka<CheckBox>(ekran, "_uiGrupyParagrafowCheckBox").CheckState = CheckState.Checked;
 				Polecenie(ekran, "_uiZapisz");
+				Status(ekran, "Do podpisu");
+				Assert.False(dodajWiersz());
 
 				DataTable zapisane = new DataTable();
 				SqlCommand cmd = new SqlCommand(string.Format(@"SELECT {0}Dzial, {0}Rozdzial, {0}Paragraf, {0}FinPar, {0}PL, {0}{1} FROM sb_{2} INNER JOIN ad_Dzial ON dz_ID = {0}dz_ID

@@ -497,7 +497,8 @@ namespace Widok.Sprawozdania.AbstractContents
 		/// <summary>
 		/// Wiąże siatkę z tabelą pozycji sprawozdania o podanym numerze (gdy sprawozdanie ją ma). Kolumny ID klasyfikacji
 		/// budżetowej to listy wyboru (ListaKlasyfikacji); wiersze tabeli o działach, rozdziałach i paragrafach dodaje polecenie
-		/// "Dodaj wiersz" menu Edycja w siatce, w której użytkownik był ostatnio.
+		/// "Dodaj wiersz" menu Edycja w siatce, w której użytkownik był ostatnio; polecenie, jak siatki, jest dostępne, gdy status
+		/// pozwala edytować pozycje (ItemsAllowEdit).
 		/// </summary>
 		protected void PowiazSiatke(Grid siatka, int numerTabeli, bool wydatki = false)
 		{
@@ -522,7 +523,12 @@ namespace Widok.Sprawozdania.AbstractContents
 			siatka.DataBindings.Add("AllowAddNewBoolean", Sprawozdanie, "ItemsAllowEdit");
 			siatka.Enter += delegate { _siatkaNowychWierszy = siatka; };
 			if (_siatkaNowychWierszy == null && !_element.ReadOnly)
-				PoleceniaEkranu.Dodaj(uiCommandManager, new UICommand("_uiDodajWiersz", "Dodaj wiersz"), null, _uiEdytuj.Commands);
+			{
+				UICommand dodajWiersz = PoleceniaEkranu.Dodaj(uiCommandManager, new UICommand("_uiDodajWiersz", "Dodaj wiersz"), null, _uiEdytuj.Commands);
+				EventHandler stan = delegate { dodajWiersz.IsEnabled = Sprawozdanie.ItemsAllowEdit; };
+				stan(null, null);
+				Sprawozdanie.PropertyChanged += stan;
+			}
 			_siatkaNowychWierszy = _siatkaNowychWierszy ?? siatka;
 		}
 

@@ -370,7 +370,6 @@ namespace Model.Administracja
             ZapiszObiegDok();
             _wiersz = WierszUzytkownika("usr_ID", _guid);
             _verifyThePassword = false;
-            _password = _passwordRepeat = string.Empty;
             _stanWczytany = Stan();
 
             EventLog.Instance.LogEvent((nowy ? "Dodano użytkownika '" : "Zmieniono użytkownika '") + _login + "'", EventDomain.Administracja, EventType.Normal);

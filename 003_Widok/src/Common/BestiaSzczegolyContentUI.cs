@@ -289,6 +289,7 @@ namespace Widok.Common
 			_uiTabela.SetBounds(5, gora, 750, 495 - gora);
 			_uiTabela.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			_uiTabela.DataBindingComplete += delegate { ListyWyliczen(); };
+			_uiTabela.CellValueChanged += delegate { _element.WymusZapytanieOZapis = true; };
 			_uiTabela.DataSource = wiersze;
 			Controls.Add(_uiTabela);
 		}
@@ -359,11 +360,14 @@ namespace Widok.Common
 		}
 
 		/// <summary>
-		/// Błędy wierszy, które obiekt ustawi przy zapisie, stają przy ich komórkach.
+		/// Błędy wierszy, które obiekt ustawi przy zapisie, stają przy ich komórkach. Zapisany obiekt nie wymusza już pytania o
+		/// zapis przy zamknięciu (WymusZapytanieOZapis); zmiana w tabeli znów je wymusza (prawa ról innych zmian nie widzą).
 		/// </summary>
 		public override bool ZapiszDane()
 		{
 			bool zapisane = base.ZapiszDane();
+			if (zapisane)
+				_element.WymusZapytanieOZapis = false;
 			if (_uiTabela != null)
 				_uiTabela.PokazBledy();
 			return zapisane;

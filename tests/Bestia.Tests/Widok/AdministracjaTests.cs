@@ -161,6 +161,16 @@ namespace Bestia.Tests.Widok
 			return ekran;
 		}
 
+		/// <summary>Nowy użytkownik z okna głównego (Użytkownicy > Dodaj użytkownika): login i hasło wpisane, Zapisz; zwraca jego ekran.</summary>
+		private Control ZapiszNowegoUzytkownika(string login)
+		{
+			Control ekran = Otworz("Użytkownicy", "Dodaj użytkownika");
+			TestServer.Kontrolka<Control>(ekran, "editBoxLogin").Text = login;
+			TestServer.Kontrolka<Control>(ekran, "editBoxPassword").Text = TestServer.Kontrolka<Control>(ekran, "editBoxPasswordRepeat").Text = login + "#2026Xy";
+			Polecenie(ekran, "_uiZapisz");
+			return ekran;
+		}
+
 		/// <summary>Nowy użytkownik roli zapisany i zalogowany.</summary>
 		private static void ZalogujUzytkownikaRoli(string login, string rola)
 		{
@@ -175,7 +185,8 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Prawa roli do jednostek (ekran roli, Prawa > Jednostki): jednostki dodane na ekranie jednostek (JB i ZB, dane z
-		/// REGON) zaznaczone w tabeli należą do roli; użytkownik roli ma w panelu jednostek te dwie, bez gminy.
+		/// REGON) zaznaczone w tabeli należą do roli, a ekran zapisany zamyka się bez pytania o zapis; zmiana po zapisie (gmina
+		/// dozwolona, zapisana, potem zabroniona) pyta, a „Tak” ją zapisuje; użytkownik roli ma w panelu jednostek te dwie, bez gminy.
 		/// </summary>
 		[Fact]
 		public void Jednostka_zaznaczona_w_prawach_roli_do_jednostek_nalezy_do_roli()
@@ -199,6 +210,19 @@ namespace Bestia.Tests.Widok
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Equal(AclPrivilege.Allow, Manager.Acl.Roles["Skarbnicy"].GetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep,
 				(Guid)TestServer.Wartosc("SELECT jst_ConstID FROM ad_Jednostka WHERE jst_Regon = @regon", "@regon", "990001010")));
+			Polecenie(ekran, "_uiZamknij");
+			Assert.Empty(_okienka);
+			Assert.DoesNotContain(ekran, _zakladki.TabPages.Cast<TabPage>().SelectMany(z => z.Controls.Cast<Control>()));
+			_zakladki.SelectedTab = (TabPage)rola.Parent;
+			Polecenie(rola, "_uiPrawaJednostki");
+			ekran = Assert.IsType<BestiaSzczegolyContentUI>(Ekran);
+			DataGridViewCell gmina = TestServer.Potomne(ekran).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Single(w => (string)w.Cells["jst_Nazwa"].Value == "Gmina testowa").Cells["IsSet"];
+			gmina.Value = AclPrivilege.Allow;
+			Polecenie(ekran, "_uiZapisz");
+			gmina.Value = AclPrivilege.Deny;
+			Polecenie(ekran, "_uiZamknij");
+			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?" }, _okienka);
+			Assert.Equal(AclPrivilege.Deny, Manager.Acl.Roles["Skarbnicy"].GetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, _jst));
 
 			ZalogujUzytkownikaRoli("skarbnik", "Skarbnicy");
 			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
@@ -351,9 +375,9 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Ekrany otwarte z okna głównego, przejrzane pole po polu i zamknięte bez zmian nie pytają o zapis: użytkownik
-		/// sysadmin, polityka haseł, słownik, część subwencji (dane testowe, jak je przysyła MF; OK), uchwała z listy
-		/// dokumentów („Właściwości dokumentu”; rok budżetowy 2026 jest daną testu), gmina i jednostka budżetowa dodana na
-		/// ekranie jednostek, otwarte z listy jednostek (Edytuj).
+		/// sysadmin, nowy użytkownik po Zapisz, polityka haseł, słownik, część subwencji (dane testowe, jak je przysyła MF; OK),
+		/// uchwała z listy dokumentów („Właściwości dokumentu”; rok budżetowy 2026 jest daną testu), gmina i jednostka budżetowa
+		/// dodana na ekranie jednostek, otwarte z listy jednostek (Edytuj).
 		/// </summary>
 		[Fact]
 		public void Ekrany_zamkniete_bez_zmian_nie_pytaja_o_zapis()
@@ -378,6 +402,7 @@ namespace Bestia.Tests.Widok
 				() => EdytujJednostke("Gmina testowa"),
 				() => EdytujJednostke("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ"),
 				() => Otworz("Użytkownicy/sysadmin", "Edytuj użytkownika"),
+				() => ZapiszNowegoUzytkownika("kadrowa"),
 				() => Otworz("Polityka haseł", "Polityka haseł"),
 				() => Otworz("Słowniki/Systemowe/czesciBudzetu", "Szczegóły"),
 				() => { Control lista = Otworz("Części subwencji", "Lista części subwencji", "Subwencje"); TestServer.Siatka(lista).MoveFirst(); TestServer.Przycisk(lista, "uiEdytujButton"); return Ekran; },
@@ -430,8 +455,8 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Zmieniony ekran pyta o zapis przy zamknięciu, a „Tak” zapisuje zmianę: słownik (wiersz obiektu), użytkownik i
-		/// jednostka z listy jednostek (kopia jej wiersza): jej telefon, potem odbiorca dodany w tabeli (gmina, obok wpisanej przy
+		/// Zmieniony ekran pyta o zapis przy zamknięciu, a „Tak” zapisuje zmianę: słownik (wiersz obiektu), użytkownik, nowy
+		/// użytkownik zmieniony po Zapisz i jednostka z listy jednostek (kopia jej wiersza): jej telefon, potem odbiorca dodany w tabeli (gmina, obok wpisanej przy
 		/// dodaniu jednostki), potem odbiorca zmieniony w tabeli (gmina wpisana przy dodaniu na zakład budżetowy), zamknięte z komórką
 		/// jeszcze w edycji.
 		/// </summary>
@@ -445,6 +470,9 @@ namespace Bestia.Tests.Widok
 			Polecenie(slownik, "_uiZamknij");
 			Control uzytkownik = Otworz("Użytkownicy/sysadmin", "Edytuj użytkownika");
 			TestServer.Kontrolka<Control>(uzytkownik, "editBoxFirstDescription").Text = "Administrator gminy";
+			Polecenie(uzytkownik, "_uiZamknij");
+			uzytkownik = ZapiszNowegoUzytkownika("ksiegowa");
+			TestServer.Kontrolka<Control>(uzytkownik, "editBoxFirstDescription").Text = "Księgowa";
 			Polecenie(uzytkownik, "_uiZamknij");
 			Polecenie(DodajJednostke("JB", "990001010"), "_uiZamknij");
 			Control jednostka = EdytujJednostke("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ");
@@ -465,13 +493,14 @@ namespace Bestia.Tests.Widok
 			((ComboBox)odbiorcy.EditingControl).SelectedIndex = ((ComboBox)odbiorcy.EditingControl).FindStringExact("ZAKŁAD GOSPODARKI KOMUNALNEJ W TESTOWIE");
 			Polecenie(jednostka, "_uiZamknij");
 
-			Assert.Equal(Enumerable.Repeat("Czy zapisać wprowadzone zmiany?", 5), _okienka);
+			Assert.Equal(Enumerable.Repeat("Czy zapisać wprowadzone zmiany?", 6), _okienka);
 			Assert.Equal("22 123 45 67", TestServer.Wartosc("SELECT jst_AdrTelefon FROM ad_Jednostka WHERE jst_Regon = N'990001010' AND jst_DataDo IS NULL"));
 			Assert.Equal(new object[] { 1, 1 }, new[] { "Gmina testowa", "ZAKŁAD GOSPODARKI KOMUNALNEJ W TESTOWIE" }.Select(n => TestServer.Wartosc(@"SELECT COUNT(*) FROM ad_JednostkaOdbiorca
 				WHERE jo_Jednostka_jst_ConstID IN (SELECT jst_ConstID FROM ad_Jednostka WHERE jst_Regon = N'990001010')
 				AND jo_Odbiorca_jst_ConstID IN (SELECT jst_ConstID FROM ad_Jednostka WHERE jst_Nazwa = @nazwa)", "@nazwa", n)));
 			Assert.Equal("Części budżetu państwa", TestServer.Wartosc("SELECT mslo_Nazwa FROM ad_MetaSlownik WHERE mslo_Kod = 'czesciBudzetu'"));
 			Assert.Equal("Administrator gminy", TestServer.Wartosc("SELECT usr_Description FROM AppUser WHERE usr_Login = 'sysadmin'"));
+			Assert.Equal("Księgowa", TestServer.Wartosc("SELECT usr_Description FROM AppUser WHERE usr_Login = 'ksiegowa'"));
 		}
 
 		/// <summary>

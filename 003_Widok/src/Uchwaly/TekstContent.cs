@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Model.Uchwaly;
 using PelveVia.Ui;
@@ -26,18 +27,25 @@ namespace Widok.Uchwaly
 			string zapisany = SformatowanyTekst;
 			if (_objasnienia != null)
 				_objasnienia.InicjujDlaFormatki();
-			if (SformatowanyTekst.StartsWith(@"{\rtf"))
-				_uiTekst.Rtf = SformatowanyTekst;
-			else
-				_uiTekst.Text = SformatowanyTekst;
 			_uiTekst.ReadOnly = zalacznik.ReadOnly;
 			_uiTekst.SetBounds(2, 0, 628, 324);
 			_uiTekst.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			Controls.Add(_uiTekst);
-			_uiTekst.TextChanged += delegate { Przenies(); };
-			// Treść wzięta z poprzedniego dokumentu: czysty tekst za nią.
-			if (SformatowanyTekst != zapisany)
-				Przenies();
+			// Tekst do pola, gdy ma już okno (ekran wczytany): RichTextBox Mono tekstowi wstawionemu przed oknem nadaje
+			// przy tworzeniu okna swoją czcionkę, a puste odcinki czcionki RTF na początku wierszy psują mu potem
+			// ponowne łamanie wierszy ("Item has already been added"). Zamykające \par RTF Mono czyta jako jeszcze
+			// jeden, pusty akapit: pole dostaje RTF bez niego.
+			Load += delegate
+			{
+				if (SformatowanyTekst.StartsWith(@"{\rtf"))
+					_uiTekst.Rtf = Regex.Replace(SformatowanyTekst, @"\\par\s*}\s*$", "}");
+				else
+					_uiTekst.Text = SformatowanyTekst;
+				_uiTekst.TextChanged += delegate { Przenies(); };
+				// Treść wzięta z poprzedniego dokumentu: czysty tekst za nią.
+				if (SformatowanyTekst != zapisany)
+					Przenies();
+			};
 		}
 
 		private string SformatowanyTekst

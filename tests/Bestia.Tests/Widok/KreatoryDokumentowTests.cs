@@ -241,8 +241,8 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Objaśnienia i Tekst dwóch WPF otwarte z Edytuj listy WPF: tekst wpisany na ekranie załącznika zapisuje się i wraca
-		/// przy ponownym otwarciu; Objaśnienia zmiany WPF proponują treść poprzedniego WPF, a „Tak” ją bierze; powrót do wiersza
-		/// pierwszego WPF (do 3 s) daje w Edytuj jego Tekst.
+		/// przy ponownym otwarciu (każdym, bez błędu i bez pustego akapitu na końcu); Objaśnienia zmiany WPF proponują treść
+		/// poprzedniego WPF, a „Tak” bierze ją taką, jaka jest; powrót do wiersza pierwszego WPF (do 3 s) daje w Edytuj jego Tekst.
 		/// </summary>
 		[Fact]
 		public void Objasnienia_i_tekst_dwoch_WPF_wpisane_na_ekranie_zapisuja_sie_a_zmiana_WPF_bierze_objasnienia_poprzedniego()
@@ -252,19 +252,20 @@ namespace Bestia.Tests.Widok
 			NowyWPF(lista, "WPF", "XII/1/2019");
 			Assert.Equal("", TekstZalacznika(lista, "XII/1/2019", "Objasnienia", "Objaśnienia WPF: zażółć gęślą jaźń"));
 			Assert.Equal("", TekstZalacznika(lista, "XII/1/2019", "Tekst", "Uchwała w sprawie WPF"));
-			Assert.Equal("Objaśnienia WPF: zażółć gęślą jaźń\n", TekstZalacznika(lista, "XII/1/2019", "Objasnienia", null));
+			Assert.Equal("Uchwała w sprawie WPF", TekstZalacznika(lista, "XII/1/2019", "Tekst", null));
+			Assert.Equal("Objaśnienia WPF: zażółć gęślą jaźń", TekstZalacznika(lista, "XII/1/2019", "Objasnienia", null));
 			NowyWPF(lista, "Zmiana WPF", "XII/2/2019");
 			_komunikaty.Clear();
-			Assert.Equal("Objaśnienia WPF: zażółć gęślą jaźń\n", TekstZalacznika(lista, "XII/2/2019", "Objasnienia", null));
+			Assert.Equal("Objaśnienia WPF: zażółć gęślą jaźń", TekstZalacznika(lista, "XII/2/2019", "Objasnienia", null));
 			Assert.Equal(new[] { "Zainicjować załącznik treścią z poprzedniego dokumentu ?", "Czy zapisać wprowadzone zmiany?" }, _komunikaty);
 			Assert.Equal("", TekstZalacznika(lista, "XII/2/2019", "Tekst", "Zmiana WPF"));
-			Assert.Equal("Zmiana WPF\n", TekstZalacznika(lista, "XII/2/2019", "Tekst", null));
-			Assert.Equal("Uchwała w sprawie WPF\n", TekstZalacznika(lista, "XII/1/2019", "Tekst", null));
+			Assert.Equal("Zmiana WPF", TekstZalacznika(lista, "XII/2/2019", "Tekst", null));
+			Assert.Equal("Uchwała w sprawie WPF", TekstZalacznika(lista, "XII/1/2019", "Tekst", null));
 			Assert.Null(_blad);
-			Assert.Equal("XII/1/2019 Objaśnienia WPF: zażółć gęślą jaźń | XII/2/2019 Objaśnienia WPF: zażółć gęślą jaźń\n",
-				Wiersze("SELECT pl_Numer, obj_CzystaZawartosc FROM uch_Objasnienie INNER JOIN uch_Plan ON pl_ID = obj_pl_ID ORDER BY pl_Numer"));
-			Assert.Contains(@"Obja\u347?nienia WPF: za\u380?\'F3\u322?\u263? g\u281?\u347?l\u261? ja\u378?\u324?",
-				Wiersze("SELECT obj_Zawartosc FROM uch_Objasnienie INNER JOIN uch_Plan ON pl_ID = obj_pl_ID WHERE pl_Numer = N'XII/2/2019'"));
+			const string objasnienia = "SELECT obj_Zawartosc, obj_CzystaZawartosc FROM uch_Objasnienie INNER JOIN uch_Plan ON pl_ID = obj_pl_ID WHERE pl_Numer = ";
+			Assert.Equal(Wiersze(objasnienia + "N'XII/1/2019'"), Wiersze(objasnienia + "N'XII/2/2019'"));
+			Assert.EndsWith(@"Obja\u347?nienia WPF: za\u380?\'F3\u322?\u263? g\u281?\u347?l\u261? ja\u378?\u324?\par" + "\n}\n Objaśnienia WPF: zażółć gęślą jaźń",
+				Wiersze(objasnienia + "N'XII/2/2019'"));
 		}
 
 		/// <summary>

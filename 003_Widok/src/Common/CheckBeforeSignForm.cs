@@ -13,7 +13,7 @@ namespace Widok.Common
 {
 	/// <summary>
 	/// Przegląd dokumentów (albo sprawozdań) przed podpisaniem: lista z CheckBeforeSign; dwuklik
-	/// otwiera pozycję z listy, z której ją wybrano.
+	/// otwiera pozycję z listy, z której ją wybrano; "Podpisz" zamyka okno z wynikiem OK.
 	/// </summary>
 	public class CheckBeforeSignForm : Form
 	{
@@ -36,8 +36,13 @@ namespace Widok.Common
 			zamknij.Dock = DockStyle.Bottom;
 			zamknij.Text = "Zamknij";
 			zamknij.Click += delegate { Close(); };
+			BestiaUIButton podpisz = new BestiaUIButton();
+			podpisz.Dock = DockStyle.Bottom;
+			podpisz.Text = "Podpisz";
+			podpisz.DialogResult = DialogResult.OK;
 
 			Controls.Add(_uiListaGrid);
+			Controls.Add(podpisz);
 			Controls.Add(zamknij);
 			ClientSize = new Size(600, 360);
 			StartPosition = FormStartPosition.CenterParent;

@@ -442,9 +442,8 @@ namespace Widok.UchwalyWPF
         {
 
             CheckBeforeSignForm checkBeforeSignForm = new CheckBeforeSignForm(_lista, new List<Sprawozdanie>(), e.Dokumenty, null);
-            // The check form is opened modeless, so this handler returns before the user closes
-            // it.
-            checkBeforeSignForm.Show();
+            if (checkBeforeSignForm.ShowDialog() == DialogResult.OK)
+                _lista.AddSignature(null, e.Dokumenty);
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace Bestia.Tests.Widok
 	/// <summary>
 	/// Uchwały w oknie głównym gminy, za krokiem licencji: układ dokumentów roku budżetowego skonfigurowany z drzewka,
 	/// uchwała z pozycjami załączników wpisanymi na ekranach, eksport dokumentu z listy i jego import z listy innej bazy,
-	/// WPF podpisany na swoim ekranie. Rok budżetowy 2026 i rok bazowy WPF 2020 są danymi testu (żaden ekran JST ich nie tworzy).
+	/// WPF podpisany na swoim ekranie i z listy. Rok budżetowy 2026 i rok bazowy WPF 2020 są danymi testu (żaden ekran JST ich nie tworzy).
 	/// </summary>
 	[Collection("Database")]
 	public class UchwalyUzycieTests : IDisposable
@@ -370,6 +370,26 @@ namespace Bestia.Tests.Widok
 			}
 		}
 
+		/// <summary>Nowy WPF roku bazowego 2020 z listy dokumentów WPF, o numerze kolejnym, zapisany na swoim ekranie i w statusie "Uchwalony".</summary>
+		private DokumentContent NowyWPF(string numer, int kolejnosc)
+		{
+			Polecenie(Otworz("Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe"), "WPF");
+			DokumentContent wpf = Assert.IsType<DokumentContent>(Zakladki.SelectedTab.Controls[0]);
+			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = numer;
+			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(wpf, "uiKolejnosc").Value = kolejnosc;
+			foreach (string[] pole in new[] { new[] { "uiOrganCombo", "Rada" }, new[] { "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0" } })
+				TestServer.Kontrolka<ComboBox>(wpf, pole[0]).SelectedIndex = TestServer.Kontrolka<ComboBox>(wpf, pole[0]).FindStringExact(pole[1]);
+			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2026;
+			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2030;
+			Polecenie(wpf, "_uiZapisz");
+			GridEX statusy = TestServer.Siatka(wpf, "_uiCechyGrid");
+			statusy.MoveTo(Array.FindIndex(statusy.GetRows(), w => (string)w.Cells[NameFactory.ad_Slownik.Kod].Value == "Uchwalony"));
+			statusy.SetValue("Zaznacz", true);
+			Assert.True(statusy.UpdateData());
+			Application.DoEvents();
+			return wpf;
+		}
+
 		/// <summary>
 		/// WPF gminy w statusie „Uchwalony” podpisany przyciskiem „Podpisz” swojego ekranu certyfikatem z magazynu użytkownika:
 		/// rola wybrana w oknie SignerRolesForm; Anuluj zostawia go niepodpisanym, OK podpisuje w wybranej roli, a podpis staje
@@ -398,19 +418,7 @@ namespace Bestia.Tests.Widok
 				}
 				return f is SignerRolesForm || f.Text == "Wybierz certyfikat";
 			};
-			Polecenie(Otworz("Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe"), "WPF");
-			DokumentContent wpf = Assert.IsType<DokumentContent>(Zakladki.SelectedTab.Controls[0]);
-			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = "XII/1/2019";
-			foreach (string[] pole in new[] { new[] { "uiOrganCombo", "Rada" }, new[] { "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0" } })
-				TestServer.Kontrolka<ComboBox>(wpf, pole[0]).SelectedIndex = TestServer.Kontrolka<ComboBox>(wpf, pole[0]).FindStringExact(pole[1]);
-			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2026;
-			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2030;
-			Polecenie(wpf, "_uiZapisz");
-			GridEX statusy = TestServer.Siatka(wpf, "_uiCechyGrid");
-			statusy.MoveTo(Array.FindIndex(statusy.GetRows(), w => (string)w.Cells[NameFactory.ad_Slownik.Kod].Value == "Uchwalony"));
-			statusy.SetValue("Zaznacz", true);
-			Assert.True(statusy.UpdateData());
-			Application.DoEvents();
+			DokumentContent wpf = NowyWPF("XII/1/2019", 1);
 			foreach (string p in new[] { "Anuluj", "OK" })
 			{
 				przycisk = p;
@@ -421,6 +429,58 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(new[] { "Kierownik Jednostki|Rada|Skarbnik", "Kierownik Jednostki|Rada|Skarbnik" }, role);
 			Assert.Equal("Jan Skarbnik: Skarbnik", string.Join(" | ", Wiersze(@"SELECT pxs_SubjectShort, slo_Nazwa FROM ad_PodpisXades JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID
 				WHERE pxs_Plan_pl_ID = @id", "@id", ((Dokument)wpf.Element).ID).Rows.Cast<DataRow>().Select(w => w[0] + ": " + w[1])));
+		}
+
+		/// <summary>
+		/// Dwa WPF w statusie "Uchwalony" podpisane z listy: "Dodaj podpis elektroniczny" (zaznaczony albo wszystkie) pokazuje
+		/// "Dokumenty do podpisania"; Zamknij w nim albo Anuluj w oknie roli nie podpisuje nic, Podpisz z rolą podpisuje każdy
+		/// wymieniony dokument, a podpisy z bazy są w kolumnie "Podpis ważny do" i w siatce podpisów listy.
+		/// </summary>
+		[Fact]
+		public void WPF_podpisane_z_listy_dokumentow_w_roli_wybranej_w_oknie()
+		{
+			Baza("bestia_uchwaly_podpis_listy", Guid.NewGuid());
+			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
+			string[] numery = { "XII/1/2019", "XII/2/2019" };
+			Guid[] id = numery.Select((n, i) => { DokumentContent wpf = NowyWPF(n, i + 1); Polecenie(wpf, "_uiZamknij"); return ((Dokument)wpf.Element).ID; }).ToArray();
+			string[] krok = null;
+			List<string> doPodpisania = new List<string>();
+			_odpowiedz = delegate(Form f)
+			{
+				ListBox lista = TestServer.Potomne(f).OfType<ListBox>().SingleOrDefault();
+				if (f is CheckBeforeSignForm)
+				{
+					doPodpisania.Add(string.Join("|", TestServer.Potomne(f).OfType<GridEX>().Single().GetRows().Select(w => ((string)w.Cells["Opis"].Value).Split(' ').First(c => c.Contains("/")))));
+					TestServer.Potomne(f).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == krok[1]).PerformClick();
+				}
+				else if (f is SignerRolesForm)
+				{
+					lista.SelectedItem = lista.Items.Cast<PodpisXades.SignRole>().Single(r => r.Name == "Skarbnik");
+					TestServer.Potomne(f).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == krok[2]).PerformClick();
+				}
+				else if (f.Text == "Wybierz certyfikat")
+				{
+					lista.SelectedIndex = lista.FindString(_certyfikat.Subject);
+					f.DialogResult = DialogResult.OK;
+				}
+				return f is CheckBeforeSignForm || f is SignerRolesForm || f.Text == "Wybierz certyfikat";
+			};
+			Control ekran = Otworz("Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			GridEX siatka = TestServer.Siatka(ekran);
+			foreach (string[] k in new[] { new[] { "_uiPodpisElektronicznyZaznaczone", "Podpisz", "OK", "1 0" }, new[] { "_uiPodpisElektronicznyWszystkie", "Zamknij", "OK", "1 0" },
+				new[] { "_uiPodpisElektronicznyWszystkie", "Podpisz", "Anuluj", "1 0" }, new[] { "_uiPodpisElektronicznyWszystkie", "Podpisz", "OK", "2 1" } })
+			{
+				krok = k;
+				siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == numery[0]));
+				Application.DoEvents();
+				Polecenie(ekran, k[0]);
+				Assert.Equal(k[3], string.Join(" ", id.Select(d => Wiersze(@"SELECT pxs_SubjectShort, slo_Nazwa FROM ad_PodpisXades JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID
+					WHERE pxs_Plan_pl_ID = @id AND slo_Nazwa = N'Skarbnik' AND pxs_SubjectShort = N'Jan Skarbnik'", "@id", d).Rows.Count)));
+				Assert.Equal(k[3].Split(' ').Select(n => n != "0"), numery.Select(n => siatka.GetRows().Single(w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == n).Cells["PodpisWaznyDo"].Value is DateTime));
+				Assert.Equal(int.Parse(k[3].Split(' ')[0]), TestServer.Siatka(ekran, "uiPodpisyGrid").RowCount);
+			}
+			Assert.Null(_blad);
+			Assert.Equal(new[] { numery[0], string.Join("|", numery), string.Join("|", numery), string.Join("|", numery) }, doPodpisania);
 		}
 
 		/// <summary>

@@ -77,15 +77,15 @@ namespace Model.Common
             return zmiana;
         }
 
-        public static void CopyColumns(this DataRow zrodlo, string kolumnyZrodla, DataRow cel, string kolumnyCelu)
+        public static void CopyColumns(this DataRow cel, string kolumnyCelu, DataRow zrodlo, string kolumnyZrodla)
         {
-            CopyColumns(zrodlo, Rozdziel(kolumnyZrodla), cel, Rozdziel(kolumnyCelu));
+            CopyColumns(cel, Rozdziel(kolumnyCelu), zrodlo, Rozdziel(kolumnyZrodla));
         }
 
         /// <summary>
-        /// Kopiuje kolumny parami według pozycji na obu listach.
+        /// Kopiuje kolumny parami według pozycji na obu listach: do kolumn pierwszego wiersza z kolumn drugiego.
         /// </summary>
-        public static void CopyColumns(this DataRow zrodlo, string[] kolumnyZrodla, DataRow cel, string[] kolumnyCelu)
+        public static void CopyColumns(this DataRow cel, string[] kolumnyCelu, DataRow zrodlo, string[] kolumnyZrodla)
         {
             int ile = Math.Min(kolumnyZrodla.Length, kolumnyCelu.Length);
             for (int i = 0; i < ile; i++)

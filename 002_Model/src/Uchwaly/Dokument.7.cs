@@ -240,7 +240,7 @@ namespace Model.Uchwaly
                                     WyborSredniejSiedmioletniej = PoprzedniDokument.WyborSredniejSiedmioletniej;
                                 }
 
-                                (Zalacznik.MakeConcrete(this, "WPF") as WPF).InicjujDlaFormatki(true);
+                                ((KolekcjaZalacznikow["WPF"] ?? Zalacznik.MakeConcrete(this, "WPF")) as WPF).InicjujDlaFormatki(true);
                                 Zalacznik.MakeConcrete(this, "PrzedsiewzieciaWPF");
                                 (WPFPrzedsiewziecia as WPFPrzedsiewziecia).InicjujDlaFormatki(true);
                             }

@@ -22,7 +22,7 @@ namespace Bestia.Tests.Widok
 	/// <summary>
 	/// Kreatory tworzące dokumenty planistyczne z menu Kreatory listy dokumentów w oknie głównym gminy, za krokiem licencji:
 	/// kreator dostaje nowy dokument kategorii, którą tworzy; jego lista wyboru i nowy dokument otwierają się w zakładkach.
-	/// Rok budżetowy 2026 i rok bazowy WPF 2020 są danymi testu (żaden ekran JST ich nie tworzy).
+	/// Rok budżetowy 2026 i rok bazowy WPF (2020 albo 2026) są danymi testu (żaden ekran JST ich nie tworzy).
 	/// </summary>
 	[Collection("Database")]
 	public class KreatoryDokumentowTests : IDisposable
@@ -63,8 +63,8 @@ namespace Bestia.Tests.Widok
 			_blad = e.Exception;
 		}
 
-		/// <summary>Nowa baza z gminą licencji, rokiem budżetowym 2026 i rokiem bazowym WPF 2020; okno główne na niej.</summary>
-		private void Baza(string nazwa)
+		/// <summary>Nowa baza z gminą licencji, rokiem budżetowym 2026 i rokiem bazowym WPF (domyślnie 2020); okno główne na niej.</summary>
+		private void Baza(string nazwa, int rokBazowy = 2020)
 		{
 			Guid gmina = Guid.NewGuid();
 			TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
@@ -75,8 +75,9 @@ namespace Bestia.Tests.Widok
 					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow');
 				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0);
 				INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026);
-				INSERT INTO uch_RokBazowyWPF (rbwpf_ID, rbwpf_Rok) VALUES (NEWID(), 2020)", AbstractMSSQLWrapper.Connection);
+				INSERT INTO uch_RokBazowyWPF (rbwpf_ID, rbwpf_Rok) VALUES (NEWID(), @rok)", AbstractMSSQLWrapper.Connection);
 			cmd.Parameters.AddWithValue("@jst", gmina);
+			cmd.Parameters.AddWithValue("@rok", rokBazowy);
 			cmd.ExecuteNonQuery();
 			LicencjaTestowa.Ustaw(gmina, Licencja.TypJednostkiEnum.JST);
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
@@ -265,6 +266,86 @@ namespace Bestia.Tests.Widok
 				Wiersze("SELECT pl_Numer, obj_CzystaZawartosc FROM uch_Objasnienie INNER JOIN uch_Plan ON pl_ID = obj_pl_ID ORDER BY pl_Numer"));
 			Assert.Contains(@"Obja\u347?nienia WPF: za\u380?\'F3\u322?\u263? g\u281?\u347?l\u261? ja\u378?\u324?",
 				Wiersze("SELECT obj_Zawartosc FROM uch_Objasnienie INNER JOIN uch_Plan ON pl_ID = obj_pl_ID WHERE pl_Numer = N'XII/2/2019'"));
+		}
+
+		/// <summary>
+		/// WPF roku bazowego 2026 podjęty 2026-12-10 z Dodaj listy WPF: bez wyboru wariantu średniej (sekcja ekranu) odmawia,
+		/// z nim zapisuje się na rozporządzeniu WPF2022_1; kwoty wpisane w jego załączniku WPF i przedsięwzięciach dają wiersze
+		/// wyliczane (1, 3, 7.2, 8.1, 8.2, średnia 8.3 i 8.4 roku 2027; 1, 1.a, 1.b przedsięwzięć). Zmiana WPF z Dodaj zaczyna
+		/// od wartości tego WPF (poprzednie wartości), a zmienione kwoty przeliczają się od nich.
+		/// </summary>
+		[Fact]
+		public void WPF_roku_2026_zapisuje_sie_na_nowym_wzorcu_z_wyliczonymi_wierszami_a_zmiana_WPF_zaczyna_od_jego_wartosci()
+		{
+			Baza("bestia_wpf_2026", 2026);
+			Control lista = Otworz("WPF", "Lista dokumentów", "2026", "Wieloletnie prognozy finansowe");
+			Control wpf = Polecenie(lista, "WPF");
+			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = "XII/1/2026";
+			Wybierz(wpf, "uiOrganCombo", "Rada");
+			Wybierz(wpf, "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0");
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2029;
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2030;
+			TestServer.Kontrolka<Calendar>(wpf, "uiDataPodjeciaCal").Value = new DateTime(2026, 12, 10);
+			_komunikaty.Clear();
+			Polecenie(wpf, "_uiZapisz");
+			Assert.Equal("Nie wszystkie wymagane pola są wypełnione poprawnie.", _komunikaty.Last());
+			Assert.Equal("", Wiersze("SELECT pl_Numer FROM uch_Plan"));
+			TestServer.Kontrolka<Janus.Windows.ExplorerBar.ExplorerBar>(wpf, "uiExplorerBar").Groups["WariantSredniej"].Expanded = true;
+			TestServer.Kontrolka<Control>(wpf, "uiWyborSredniejDokumentTxt").Text = "XXX/200/2021";
+			TestServer.Kontrolka<Calendar>(wpf, "uiWyborSredniejDataCalendar").Value = new DateTime(2021, 11, 30);
+			Wybierz(wpf, "uiWyborSredniejCombo", "7 letnia");
+			Polecenie(wpf, "_uiZapisz");
+			Polecenie(wpf, "_uiZamknij");
+			Wpisz(lista, "WPF", "Prognoza2026", "1.1=1000", "1.2=200", "1.2.1=50", "2.1=700", "2.1.3=20", "2.2=300", "4.2=10", "4.4=5", "5.1=80");
+			Wpisz(lista, "PrzedsiewzieciaWPF", "Limit2026", "1.1=100", "1.2=250");
+
+			Control zmiana = Polecenie(lista, "Zmiana WPF");
+			TestServer.Kontrolka<Control>(zmiana, "uiNumerTxt").Text = "XII/2/2026";
+			Wybierz(zmiana, "uiOrganCombo", "Rada");
+			Wybierz(zmiana, "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0");
+			TestServer.Kontrolka<Calendar>(zmiana, "uiDataPodjeciaCal").Value = new DateTime(2026, 12, 14);
+			Polecenie(zmiana, "_uiZapisz");
+			Polecenie(zmiana, "_uiZamknij");
+			GridEX dokumenty = TestServer.Kontrolka<GridEX>(lista, "uiGrid");
+			dokumenty.MoveTo(Array.FindIndex(dokumenty.GetRows(), w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == "XII/2/2026"));
+			Application.DoEvents();
+			Wpisz(lista, "WPF", "Prognoza2026", "1.1=1100");
+			Wpisz(lista, "PrzedsiewzieciaWPF", "Limit2026", "1.1=120", "1.2=300");
+			Assert.Null(_blad);
+
+			Assert.Equal("XII/1/2026 2026-12-10 WPF2022_1 True | XII/2/2026 2026-12-14 WPF2022_1 True", Wiersze(@"SELECT pl_Numer, CONVERT(char(10), pl_DataPodjecia, 120), rzp_Symbol,
+				pl_WyborSredniejSiedmioletniej FROM uch_Plan INNER JOIN uch_Rozporzadzenie ON rzp_ID = pl_rzp_ID ORDER BY pl_Numer"));
+			Assert.Equal("XII/1/2026 1 2026 1200.0000 0.0000 | XII/1/2026 3 2026 200.0000 0.0000 | XII/1/2026 7.2 2026 315.0000 0.0000"
+				+ " | XII/1/2026 8.1 2026 0.0833 0.0000 | XII/1/2026 8.2 2026 0.3083 0.0000 | XII/1/2026 8.3 2027 0.0440 0.0000 | XII/1/2026 8.4 2027 440.0000 0.0000"
+				+ " | XII/2/2026 1 2026 1300.0000 1200.0000 | XII/2/2026 3 2026 300.0000 200.0000 | XII/2/2026 7.2 2026 415.0000 315.0000"
+				+ " | XII/2/2026 8.1 2026 0.0769 0.0833 | XII/2/2026 8.2 2026 0.3615 0.3083 | XII/2/2026 8.3 2027 0.0516 0.0440 | XII/2/2026 8.4 2027 516.0000 440.0000",
+				Wiersze(@"SELECT pl_Numer, wpfpw_Symbol, wpfr_Rok, wpfr_Prognoza, wpfr_PoprzPrognoza FROM uch_WPFPozycja INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wpfp_wpfpw_ID
+				INNER JOIN uch_WPFPozycjaRok ON wpfr_wpfp_ID = wpfp_ID INNER JOIN uch_WPF ON wpf_ID = wpfp_wpf_ID INNER JOIN uch_Plan ON pl_ID = wpf_plan_ID
+				WHERE wpfr_Rok = 2026 AND wpfpw_Symbol IN ('1', '3', '7.2', '8.1', '8.2') OR wpfr_Rok = 2027 AND wpfpw_Symbol IN ('8.3', '8.4')
+				ORDER BY pl_Numer, wpfpw_Kolejnosc"));
+			Assert.Equal("XII/1/2026 1 350.0000 0.0000 | XII/1/2026 1.a 100.0000 0.0000 | XII/1/2026 1.b 250.0000 0.0000"
+				+ " | XII/2/2026 1 420.0000 350.0000 | XII/2/2026 1.a 120.0000 100.0000 | XII/2/2026 1.b 300.0000 250.0000",
+				Wiersze(@"SELECT pl_Numer, wpfpw_Symbol, wppr_LimitWydatkow, wppr_PoprzLimitWydatkow FROM uch_WPFPrzedsiewzieciaPozycja
+				INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wppp_wpfpw_ID INNER JOIN uch_WPFPrzedsiewzieciaPozycjaRok ON wppr_wppp_ID = wppp_ID
+				INNER JOIN uch_WPFPrzedsiewziecia ON wpp_ID = wppp_wpp_ID INNER JOIN uch_Plan ON pl_ID = wpp_plan_ID
+				WHERE wppr_Rok = 2026 AND wpfpw_Symbol IN ('1', '1.a', '1.b') ORDER BY pl_Numer, wpfpw_Kolejnosc"));
+		}
+
+		/// <summary>
+		/// Załącznik wybranego dokumentu otwarty z Edytuj listy: kwoty „symbol=kwota” wpisane w kolumnie wierszy o tych
+		/// symbolach, zapisane, ekran zamknięty.
+		/// </summary>
+		private void Wpisz(Control lista, string zalacznik, string kolumna, params string[] kwoty)
+		{
+			Zakladki.SelectedTab = (TabPage)lista.Parent;
+			TestServer.Potomne(lista).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name.StartsWith("_uiEdytujZalacznik,") && p.Text == zalacznik).PerformClick();
+			Application.DoEvents();
+			Control ekran = Zakladki.SelectedTab.Controls[0];
+			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
+			foreach (string[] kwota in kwoty.Select(k => k.Split('=')))
+				TestServer.Wpisz(tabela, tabela.Rows.Cast<DataGridViewRow>().Single(w => (string)w.Cells[NameFactory.uch_WPFPozycjaWzorca.Symbol].Value == kwota[0]).Index, kolumna, kwota[1]);
+			Polecenie(ekran, "_uiZapisz");
+			Polecenie(ekran, "_uiZamknij");
 		}
 
 		/// <summary>

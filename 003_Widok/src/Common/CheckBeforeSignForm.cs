@@ -13,7 +13,7 @@ namespace Widok.Common
 {
 	/// <summary>
 	/// Przegląd dokumentów (albo sprawozdań) przed podpisaniem: lista z CheckBeforeSign; dwuklik
-	/// otwiera pozycję z listy, z której ją wybrano; "Podpisz" zamyka okno z wynikiem OK.
+	/// otwiera pozycję z listy, z której ją wybrano; "Podpisz" podpisuje dokumenty listy przez jej AddSignature.
 	/// </summary>
 	public class CheckBeforeSignForm : Form
 	{
@@ -39,7 +39,11 @@ namespace Widok.Common
 			BestiaUIButton podpisz = new BestiaUIButton();
 			podpisz.Dock = DockStyle.Bottom;
 			podpisz.Text = "Podpisz";
-			podpisz.DialogResult = DialogResult.OK;
+			podpisz.Click += delegate
+			{
+				Close();
+				((ListaDokumentow)_lista).AddSignature(null, dokumenty);
+			};
 
 			Controls.Add(_uiListaGrid);
 			Controls.Add(podpisz);

@@ -442,8 +442,9 @@ namespace Widok.UchwalyWPF
         {
 
             CheckBeforeSignForm checkBeforeSignForm = new CheckBeforeSignForm(_lista, new List<Sprawozdanie>(), e.Dokumenty, null);
-            if (checkBeforeSignForm.ShowDialog() == DialogResult.OK)
-                _lista.AddSignature(null, e.Dokumenty);
+            // The check form is opened modeless, so this handler returns before the user closes
+            // it.
+            checkBeforeSignForm.Show();
         }
 
         /// <summary>

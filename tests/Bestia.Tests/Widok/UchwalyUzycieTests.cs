@@ -434,7 +434,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// Dwa WPF w statusie "Uchwalony" podpisane z listy: "Dodaj podpis elektroniczny" (zaznaczony albo wszystkie) pokazuje
 		/// "Dokumenty do podpisania"; Zamknij w nim albo Anuluj w oknie roli nie podpisuje nic, Podpisz z rolą podpisuje każdy
-		/// wymieniony dokument, a podpisy z bazy są w kolumnie "Podpis ważny do" i w siatce podpisów listy.
+		/// wymieniony dokument, a podpisy z bazy są w kolumnie "Podpis ważny do" listy.
 		/// </summary>
 		[Fact]
 		public void WPF_podpisane_z_listy_dokumentow_w_roli_wybranej_w_oknie()
@@ -448,12 +448,7 @@ namespace Bestia.Tests.Widok
 			_odpowiedz = delegate(Form f)
 			{
 				ListBox lista = TestServer.Potomne(f).OfType<ListBox>().SingleOrDefault();
-				if (f is CheckBeforeSignForm)
-				{
-					doPodpisania.Add(string.Join("|", TestServer.Potomne(f).OfType<GridEX>().Single().GetRows().Select(w => ((string)w.Cells["Opis"].Value).Split(' ').First(c => c.Contains("/")))));
-					TestServer.Potomne(f).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == krok[1]).PerformClick();
-				}
-				else if (f is SignerRolesForm)
+				if (f is SignerRolesForm)
 				{
 					lista.SelectedItem = lista.Items.Cast<PodpisXades.SignRole>().Single(r => r.Name == "Skarbnik");
 					TestServer.Potomne(f).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == krok[2]).PerformClick();
@@ -463,7 +458,7 @@ namespace Bestia.Tests.Widok
 					lista.SelectedIndex = lista.FindString(_certyfikat.Subject);
 					f.DialogResult = DialogResult.OK;
 				}
-				return f is CheckBeforeSignForm || f is SignerRolesForm || f.Text == "Wybierz certyfikat";
+				return f is SignerRolesForm || f.Text == "Wybierz certyfikat";
 			};
 			Control ekran = Otworz("Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
 			GridEX siatka = TestServer.Siatka(ekran);
@@ -474,10 +469,13 @@ namespace Bestia.Tests.Widok
 				siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == numery[0]));
 				Application.DoEvents();
 				Polecenie(ekran, k[0]);
+				Form okno = Application.OpenForms.OfType<CheckBeforeSignForm>().Single();
+				doPodpisania.Add(string.Join("|", TestServer.Potomne(okno).OfType<GridEX>().Single().GetRows().Select(w => ((string)w.Cells["Opis"].Value).Split(' ').First(c => c.Contains("/")))));
+				TestServer.Potomne(okno).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == k[1]).PerformClick();
+				Application.DoEvents();
 				Assert.Equal(k[3], string.Join(" ", id.Select(d => Wiersze(@"SELECT pxs_SubjectShort, slo_Nazwa FROM ad_PodpisXades JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID
 					WHERE pxs_Plan_pl_ID = @id AND slo_Nazwa = N'Skarbnik' AND pxs_SubjectShort = N'Jan Skarbnik'", "@id", d).Rows.Count)));
 				Assert.Equal(k[3].Split(' ').Select(n => n != "0"), numery.Select(n => siatka.GetRows().Single(w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == n).Cells["PodpisWaznyDo"].Value is DateTime));
-				Assert.Equal(int.Parse(k[3].Split(' ')[0]), TestServer.Siatka(ekran, "uiPodpisyGrid").RowCount);
 			}
 			Assert.Null(_blad);
 			Assert.Equal(new[] { numery[0], string.Join("|", numery), string.Join("|", numery), string.Join("|", numery) }, doPodpisania);

@@ -58,7 +58,7 @@ namespace DBWrapper.Administracja
 		{
 			SqlCommand cmd = new SqlCommand(@"SELECT o.*,
 					(SELECT acl_Permission FROM AppAccessControlList WHERE acl_rol_ID = @rola AND acl_vrb_ID = @vrb AND acl_EntityID = o._ID) AS acl_Permission,
-					" + Dziedziczone("@vrb") + " AS [" + kolumnaDziedziczona + @"],
+					ISNULL(" + Dziedziczone("@vrb") + ", 0) AS [" + kolumnaDziedziczona + @"],
 					CONVERT(bit, CASE dbo.Acl_FPrivilege(@rola, @vrb, o._ID) WHEN 1 THEN 1 ELSE 0 END) AS acl_Result
 				FROM (" + obiekty + ") o ORDER BY " + kolejnosc);
 			cmd.Parameters.Add("@rola", SqlDbType.UniqueIdentifier).Value = rola;

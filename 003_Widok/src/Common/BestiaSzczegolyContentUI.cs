@@ -36,6 +36,7 @@ namespace Widok.Common
 			{ "Model.Administracja.Prawa", new[] { "#AktualnePrawa" } },
 			{ "Model.Administracja.AbstractPrawa", new[] { "#Tabela" } },
 			{ "Model.Administracja.PrawaJednostki", new[] { "#Jednostki" } },
+			{ "Model.Administracja.PrawaStatusy", new[] { "#Statusy" } },
 			{ "Model.Administracja.Paragraf", new[] { "Symbol", "Tekst", "Uwagi", "Rozporządzenie=RozporzadzenieID:DostepneRozporzadzenia:rozp_DziennikUstaw:rozp_ID",
 				"Data od=DataOd", "Data do=DataDo" } },
 			{ "Model.Administracja.Opcje", new[] { "*Options" } },

@@ -172,13 +172,14 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Nowy użytkownik roli zapisany i zalogowany.</summary>
-		private static void ZalogujUzytkownikaRoli(string login, string rola)
+		private static void ZalogujUzytkownikaRoli(string login, params string[] role)
 		{
 			Uzytkownik uzytkownik = new Uzytkownik(Guid.Empty);
 			uzytkownik.Login = login;
 			uzytkownik.Password = uzytkownik.PasswordRepeat = login + "#2026Xy";
 			uzytkownik.WymusZmianeHasla = false;
-			uzytkownik.Role.Single(r => r.Name == rola).IsSet = true;
+			foreach (string rola in role)
+				uzytkownik.Role.Single(r => r.Name == rola).IsSet = true;
 			Assert.True(uzytkownik.ZapiszDane(), string.Join("; ", Bledy(uzytkownik)));
 			Assert.True(Manager.LoginUser(login, login + "#2026Xy"));
 		}
@@ -234,6 +235,71 @@ namespace Bestia.Tests.Widok
 				Assert.Equal(nazwy, TestServer.Kontrolka<Velletec.Library.Grid.Grid>(panel, "_uiJstGrid").GetRows()
 					.Select(w => (string)((DataRowView)w.DataRow)["jst_Nazwa"]).OrderBy(n => n));
 			}
+		}
+
+		/// <summary>
+		/// Prawa roli do statusów (ekran roli, Prawa > „Prawa do statusów”): status uchwały „Zatwierdzony” dozwolony i zapisany
+		/// jest w ACL roli, a ekran zamyka się bez pytania; otwarty znów, przywrócony do dziedziczenia pokazuje brak prawa, a
+		/// zabroniony i zamknięty („Tak”) zabrania go w ACL; użytkownik tej roli i administratorów nie ustawia na ekranie uchwały
+		/// statusu „Zatwierdzony” (komunikat), a „Uchwalony” tak.
+		/// </summary>
+		[Fact]
+		public void Status_zabroniony_w_prawach_roli_do_statusow_nie_ustawia_sie_uzytkownikowi_roli()
+		{
+			Assert.True(new global::Model.Uchwaly.RokBudzetowy(Guid.Empty) { Rok = 2026 }.ZapiszDane());
+			Polecenie(Otworz("Budżet/2026/Uchwały i zarządzenia", "Konfiguruj układ dokumentów", "Uchwały"), "_uiZamknij");
+			Polecenie(Otworz("Budżet/2026/Uchwały i zarządzenia", "Lista dokumentów", "Uchwały"), "Uchwała budżetowa");
+			TestServer.Kontrolka<Control>(Ekran, "uiNumerTxt").Text = "I/1/2026";
+			Polecenie(Ekran, "_uiZapisz");
+			Polecenie(Ekran, "_uiZamknij");
+			Control rola = Otworz("Role", "Dodaj rolę");
+			Control nazwa = rola.Controls.Find("editBoxName", true)[0];
+			nazwa.Focus();
+			nazwa.Text = "Skarbnicy";
+			rola.Controls.Find("uiButtonPrawa", true)[0].Focus();
+			Application.DoEvents();
+			_okienka.Clear();
+			Guid zatwierdzony = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.statusyDokumentowPlanistycznychJST, "Zatwierdzony");
+			Func<object> prawo = () => TestServer.Wartosc("SELECT acl_Permission FROM AppAccessControlList WHERE acl_rol_ID = @rola AND acl_vrb_ID = @vrb AND acl_EntityID = @status",
+				"@rola", Manager.Acl.Roles["Skarbnicy"].Id, "@vrb", Status.Nadawanie.Id, "@status", zatwierdzony);
+			foreach (AclPrivilege[] zmiany in new[] { new[] { AclPrivilege.Allow }, new[] { AclPrivilege.Inherit, AclPrivilege.Deny } })
+			{
+				_zakladki.SelectedTab = (TabPage)rola.Parent;
+				Polecenie(rola, "_uiPrawaStatusy");
+				Assert.IsType<PrawaStatusy>(Assert.IsType<BestiaSzczegolyContentUI>(Ekran).Element);
+				Control ekran = Ekran;
+				DataGridViewRow wiersz = TestServer.Potomne(ekran).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Single(w => zatwierdzony.Equals(w.Cells["slo_ID"].Value));
+				wiersz.Cells["IsSet"].Value = zmiany[0];
+				Assert.Equal(zmiany[0] == AclPrivilege.Allow ? AclPrivilege.Allow : AclPrivilege.Deny, (AclPrivilege)wiersz.Cells["Result"].Value);
+				if (zmiany.Length == 1)
+				{
+					Polecenie(ekran, "_uiZapisz");
+					Assert.Equal(true, prawo());
+				}
+				else
+					wiersz.Cells["IsSet"].Value = zmiany[1];
+				Polecenie(ekran, "_uiZamknij");
+				Assert.DoesNotContain(ekran, _zakladki.TabPages.Cast<TabPage>().SelectMany(z => z.Controls.Cast<Control>()));
+			}
+			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?" }, _okienka);
+			Assert.Equal(false, prawo());
+
+			ZalogujUzytkownikaRoli("skarbnik", "Administratorzy", "Skarbnicy");
+			Control lista = Otworz("Budżet/2026/Uchwały i zarządzenia", "Lista dokumentów", "Uchwały");
+			TestServer.Siatka(lista).MoveFirst();
+			Polecenie(lista, "_uiOtworz1");
+			Janus.Windows.GridEX.GridEX statusy = TestServer.Siatka(Ekran, "_uiCechyGrid");
+			foreach (string status in new[] { "Zatwierdzony", "Uchwalony" })
+			{
+				statusy.MoveTo(Array.FindIndex(statusy.GetRows(), w => (string)w.Cells["slo_Kod"].Value == status));
+				statusy.SetValue("Zaznacz", true);
+				Assert.True(statusy.UpdateData());
+				Application.DoEvents();
+			}
+			Assert.Contains("Ustawienie statusu nie powiodło się" + Environment.NewLine + "Brak uprawnień do ustawienia tego statusu\n", _komunikaty);
+			Assert.Null(TestServer.Wartosc("SELECT bcr_ID FROM ad_BitowaCechaRealizacja WHERE bcr_Cecha_slo_ID = @id", zatwierdzony));
+			Assert.Equal("skarbnik", TestServer.Wartosc("SELECT bcr_Uzytkownik FROM ad_BitowaCechaRealizacja WHERE bcr_Cecha_slo_ID = @id",
+				SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.statusyDokumentowPlanistycznychJST, "Uchwalony")));
 		}
 
 		/// <summary>

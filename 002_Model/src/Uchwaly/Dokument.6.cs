@@ -595,7 +595,7 @@ namespace Model.Uchwaly
                     {
                         if (this.ZapiszDane())
                         {
-                            Zalacznik zal = KolekcjaZalacznikow[typ] ?? Zalacznik.MakeConcrete(this, typ);
+                            Zalacznik zal = KolekcjaZalacznikow[typ] ?? (KolekcjaZalacznikow[typ] = Zalacznik.MakeConcrete(this, typ));
                             zal.WywolanyZDokumentu = true;
                             return zal;
                         }
@@ -604,7 +604,7 @@ namespace Model.Uchwaly
                     return null;
                 }
 
-                Zalacznik zal1 = KolekcjaZalacznikow[typ] ?? Zalacznik.MakeConcrete(this, typ);
+                Zalacznik zal1 = KolekcjaZalacznikow[typ] ?? (KolekcjaZalacznikow[typ] = Zalacznik.MakeConcrete(this, typ));
                 zal1.WywolanyZDokumentu = true;
                 return zal1;
             }

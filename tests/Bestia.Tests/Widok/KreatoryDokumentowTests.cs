@@ -273,7 +273,8 @@ namespace Bestia.Tests.Widok
 		/// WPF roku bazowego 2026 podjęty 2026-12-10 z Dodaj listy WPF: bez wyboru wariantu średniej (sekcja ekranu) odmawia,
 		/// z nim zapisuje się na rozporządzeniu WPF2022_1; kwoty wpisane w jego załączniku WPF i przedsięwzięciach dają wiersze
 		/// wyliczane (1, 3, 7.2, 8.1, 8.2, średnia 8.3 i 8.4 roku 2027; 1, 1.a, 1.b przedsięwzięć). Zmiana WPF z Dodaj zaczyna
-		/// od wartości tego WPF (poprzednie wartości), a zmienione kwoty przeliczają się od nich.
+		/// od wartości tego WPF (poprzednie wartości), a zmienione kwoty przeliczają się od nich. „Pobierz wydatki na
+		/// przedsięwzięcia” na ekranie WPF otwartym z Edytuj przenosi limity 1.a i 1.b przedsięwzięć, rok po roku, do 10.1.1 i 10.1.2.
 		/// </summary>
 		[Fact]
 		public void WPF_roku_2026_zapisuje_sie_na_nowym_wzorcu_z_wyliczonymi_wierszami_a_zmiana_WPF_zaczyna_od_jego_wartosci()
@@ -299,6 +300,7 @@ namespace Bestia.Tests.Widok
 			Polecenie(wpf, "_uiZamknij");
 			Wpisz(lista, "WPF", "Prognoza2026", "1.1=1000", "1.2=200", "1.2.1=50", "2.1=700", "2.1.3=20", "2.2=300", "4.2=10", "4.4=5", "5.1=80");
 			Wpisz(lista, "PrzedsiewzieciaWPF", "Limit2026", "1.1=100", "1.2=250");
+			Wpisz(lista, "PrzedsiewzieciaWPF", "Limit2027", "1.2=40");
 
 			Control zmiana = Polecenie(lista, "Zmiana WPF");
 			TestServer.Kontrolka<Control>(zmiana, "uiNumerTxt").Text = "XII/2/2026";
@@ -312,6 +314,9 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 			Wpisz(lista, "WPF", "Prognoza2026", "1.1=1100");
 			Wpisz(lista, "PrzedsiewzieciaWPF", "Limit2026", "1.1=120", "1.2=300");
+			dokumenty.MoveTo(Array.FindIndex(dokumenty.GetRows(), w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == "XII/1/2026"));
+			Application.DoEvents();
+			Wpisz(lista, "WPF", "Prognoza2026", "Pobierz wydatki na przedsięwzięcia");
 			Assert.Null(_blad);
 
 			Assert.Equal("XII/1/2026 2026-12-10 WPF2022_1 True | XII/2/2026 2026-12-14 WPF2022_1 True", Wiersze(@"SELECT pl_Numer, CONVERT(char(10), pl_DataPodjecia, 120), rzp_Symbol,
@@ -330,11 +335,15 @@ namespace Bestia.Tests.Widok
 				INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wppp_wpfpw_ID INNER JOIN uch_WPFPrzedsiewzieciaPozycjaRok ON wppr_wppp_ID = wppp_ID
 				INNER JOIN uch_WPFPrzedsiewziecia ON wpp_ID = wppp_wpp_ID INNER JOIN uch_Plan ON pl_ID = wpp_plan_ID
 				WHERE wppr_Rok = 2026 AND wpfpw_Symbol IN ('1', '1.a', '1.b') ORDER BY pl_Numer, wpfpw_Kolejnosc"));
+			Assert.Equal("10.1 2026 350.0000 | 10.1 2027 40.0000 | 10.1.1 2026 100.0000 | 10.1.1 2027 0.0000 | 10.1.2 2026 250.0000 | 10.1.2 2027 40.0000",
+				Wiersze(@"SELECT wpfpw_Symbol, wpfr_Rok, wpfr_Prognoza FROM uch_WPFPozycja INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wpfp_wpfpw_ID
+				INNER JOIN uch_WPFPozycjaRok ON wpfr_wpfp_ID = wpfp_ID INNER JOIN uch_WPF ON wpf_ID = wpfp_wpf_ID INNER JOIN uch_Plan ON pl_ID = wpf_plan_ID
+				WHERE pl_Numer = N'XII/1/2026' AND wpfpw_Symbol LIKE '10.1%' AND wpfr_Rok < 2028 ORDER BY wpfpw_Kolejnosc, wpfr_Rok"));
 		}
 
 		/// <summary>
 		/// Załącznik wybranego dokumentu otwarty z Edytuj listy: kwoty „symbol=kwota” wpisane w kolumnie wierszy o tych
-		/// symbolach, zapisane, ekran zamknięty.
+		/// symbolach (wpis bez „=” to polecenie ekranu, np. kreator), zapisane, ekran zamknięty.
 		/// </summary>
 		private void Wpisz(Control lista, string zalacznik, string kolumna, params string[] kwoty)
 		{
@@ -344,7 +353,10 @@ namespace Bestia.Tests.Widok
 			Control ekran = Zakladki.SelectedTab.Controls[0];
 			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
 			foreach (string[] kwota in kwoty.Select(k => k.Split('=')))
-				TestServer.Wpisz(tabela, tabela.Rows.Cast<DataGridViewRow>().Single(w => (string)w.Cells[NameFactory.uch_WPFPozycjaWzorca.Symbol].Value == kwota[0]).Index, kolumna, kwota[1]);
+				if (kwota.Length == 1)
+					Polecenie(ekran, kwota[0]);
+				else
+					TestServer.Wpisz(tabela, tabela.Rows.Cast<DataGridViewRow>().Single(w => (string)w.Cells[NameFactory.uch_WPFPozycjaWzorca.Symbol].Value == kwota[0]).Index, kolumna, kwota[1]);
 			Polecenie(ekran, "_uiZapisz");
 			Polecenie(ekran, "_uiZamknij");
 		}

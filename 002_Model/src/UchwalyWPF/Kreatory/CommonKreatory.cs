@@ -136,6 +136,7 @@ namespace Model.UchwalyWPF.Kreatory
         public override AbstractDomainClass Wykonaj()
         {
             Model.Uchwaly.Dokument dokument = ((WPF)_element).Dokument;
+            dokument.ZaladujZalacznik("PrzedsiewzieciaWPF");
             WPF wpf = (WPF)dokument.WPF;
             WPFPrzedsiewziecia przedsiewziecia = (WPFPrzedsiewziecia)dokument.WPFPrzedsiewziecia;
 

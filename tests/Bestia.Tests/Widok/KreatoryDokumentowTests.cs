@@ -63,7 +63,7 @@ namespace Bestia.Tests.Widok
 			_blad = e.Exception;
 		}
 
-		/// <summary>Nowa baza z gminą licencji, rokiem budżetowym 2026 i rokiem bazowym WPF (domyślnie 2020); okno główne na niej.</summary>
+		/// <summary>Nowa baza z gminą licencji, rokiem budżetowym 2026 i rokiem bazowym WPF 2020 (i podanym); okno główne na niej.</summary>
 		private void Baza(string nazwa, int rokBazowy = 2020)
 		{
 			Guid gmina = Guid.NewGuid();
@@ -75,7 +75,7 @@ namespace Bestia.Tests.Widok
 					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow');
 				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0);
 				INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026);
-				INSERT INTO uch_RokBazowyWPF (rbwpf_ID, rbwpf_Rok) VALUES (NEWID(), @rok)", AbstractMSSQLWrapper.Connection);
+				INSERT INTO uch_RokBazowyWPF (rbwpf_ID, rbwpf_Rok) SELECT NEWID(), 2020 UNION ALL SELECT NEWID(), @rok WHERE @rok <> 2020", AbstractMSSQLWrapper.Connection);
 			cmd.Parameters.AddWithValue("@jst", gmina);
 			cmd.Parameters.AddWithValue("@rok", rokBazowy);
 			cmd.ExecuteNonQuery();
@@ -274,7 +274,8 @@ namespace Bestia.Tests.Widok
 		/// z nim zapisuje się na rozporządzeniu WPF2022_1; kwoty wpisane w jego załączniku WPF i przedsięwzięciach dają wiersze
 		/// wyliczane (1, 3, 7.2, 8.1, 8.2, średnia 8.3 i 8.4 roku 2027; 1, 1.a, 1.b przedsięwzięć). Zmiana WPF z Dodaj zaczyna
 		/// od wartości tego WPF (poprzednie wartości), a zmienione kwoty przeliczają się od nich. „Pobierz wydatki na
-		/// przedsięwzięcia” na ekranie WPF otwartym z Edytuj przenosi limity 1.a i 1.b przedsięwzięć, rok po roku, do 10.1.1 i 10.1.2.
+		/// przedsięwzięcia” na ekranie WPF otwartym z Edytuj przenosi limity 1.a i 1.b przedsięwzięć, rok po roku, do 10.1.1 i 10.1.2,
+		/// tak samo w WPF roku bazowego 2020 (rozporządzenie WPF).
 		/// </summary>
 		[Fact]
 		public void WPF_roku_2026_zapisuje_sie_na_nowym_wzorcu_z_wyliczonymi_wierszami_a_zmiana_WPF_zaczyna_od_jego_wartosci()
@@ -339,6 +340,15 @@ namespace Bestia.Tests.Widok
 				Wiersze(@"SELECT wpfpw_Symbol, wpfr_Rok, wpfr_Prognoza FROM uch_WPFPozycja INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wpfp_wpfpw_ID
 				INNER JOIN uch_WPFPozycjaRok ON wpfr_wpfp_ID = wpfp_ID INNER JOIN uch_WPF ON wpf_ID = wpfp_wpf_ID INNER JOIN uch_Plan ON pl_ID = wpf_plan_ID
 				WHERE pl_Numer = N'XII/1/2026' AND wpfpw_Symbol LIKE '10.1%' AND wpfr_Rok < 2028 ORDER BY wpfpw_Kolejnosc, wpfr_Rok"));
+			Control lista2020 = Otworz("WPF", "Lista dokumentów", "2020", "Wieloletnie prognozy finansowe");
+			NowyWPF(lista2020, "WPF", "XII/1/2019");
+			Wpisz(lista2020, "PrzedsiewzieciaWPF", "Limit2020", "1.1=60", "1.2=70");
+			Wpisz(lista2020, "WPF", "Prognoza2020", "Pobierz wydatki na przedsięwzięcia");
+			Assert.Null(_blad);
+			Assert.Equal("WPF 10.1 130.0000 | WPF 10.1.1 60.0000 | WPF 10.1.2 70.0000", Wiersze(@"SELECT rzp_Symbol, wpfpw_Symbol, wpfr_Prognoza FROM uch_WPFPozycja
+				INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wpfp_wpfpw_ID INNER JOIN uch_WPFPozycjaRok ON wpfr_wpfp_ID = wpfp_ID INNER JOIN uch_WPF ON wpf_ID = wpfp_wpf_ID
+				INNER JOIN uch_Plan ON pl_ID = wpf_plan_ID INNER JOIN uch_Rozporzadzenie ON rzp_ID = pl_rzp_ID
+				WHERE pl_Numer = N'XII/1/2019' AND wpfpw_Symbol LIKE '10.1%' AND wpfr_Rok = 2020 ORDER BY wpfpw_Kolejnosc"));
 		}
 
 		/// <summary>

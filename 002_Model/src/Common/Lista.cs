@@ -282,12 +282,14 @@ namespace Model.Common
 		{
 			get
 			{
-				DataView view = new DataView(_sourceDataTable);
-				view.RowFilter = "WybierzWiersz=true";
-				if (view.Count > 0)
-					return view[0].Row;
-				else
-					return null;
+				using (DataView view = new DataView(_sourceDataTable))
+				{
+					view.RowFilter = "WybierzWiersz=true";
+					if (view.Count > 0)
+						return view[0].Row;
+					else
+						return null;
+				}
 			}
 		}
 		#endregion
@@ -322,12 +324,14 @@ namespace Model.Common
 		{
 			get
 			{
-				DataView view = new DataView(_sourceDataTable);
-				view.RowFilter = "WybierzWiersz=true";
-				if (view.Count > 0)
-					return view[0].Row[_sourceDataTable.PrimaryKey[0].ColumnName];
-				else
-					return DBNull.Value;
+				using (DataView view = new DataView(_sourceDataTable))
+				{
+					view.RowFilter = "WybierzWiersz=true";
+					if (view.Count > 0)
+						return view[0].Row[_sourceDataTable.PrimaryKey[0].ColumnName];
+					else
+						return DBNull.Value;
+				}
 			}
 		}
 		#endregion

@@ -470,7 +470,7 @@ namespace Bestia.Tests.Widok
 				Application.DoEvents();
 				Polecenie(ekran, k[0]);
 				Form okno = Application.OpenForms.OfType<CheckBeforeSignForm>().Single();
-				doPodpisania.Add(string.Join("|", TestServer.Potomne(okno).OfType<GridEX>().Single().GetRows().Select(w => ((string)w.Cells["Opis"].Value).Split(' ').First(c => c.Contains("/")))));
+				doPodpisania.Add(string.Join("|", TestServer.Potomne(okno).OfType<GridEX>().Single().GetRows().Select(w => ((string)w.Cells["Opis"].Value).Split(' ').First(c => c.Contains("/"))).OrderBy(n => n)));
 				TestServer.Potomne(okno).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == k[1]).PerformClick();
 				Application.DoEvents();
 				Assert.Equal(k[3], string.Join(" ", id.Select(d => Wiersze(@"SELECT pxs_SubjectShort, slo_Nazwa FROM ad_PodpisXades JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID

@@ -246,11 +246,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Status_zabroniony_w_prawach_roli_do_statusow_nie_ustawia_sie_uzytkownikowi_roli()
 		{
-			Assert.True(new global::Model.Uchwaly.RokBudzetowy(Guid.Empty) { Rok = 2026 }.ZapiszDane());
-			Polecenie(Otworz("Budżet/2026/Uchwały i zarządzenia", "Konfiguruj układ dokumentów", "Uchwały"), "_uiZamknij");
-			Polecenie(Otworz("Budżet/2026/Uchwały i zarządzenia", "Lista dokumentów", "Uchwały"), "Uchwała budżetowa");
-			TestServer.Kontrolka<Control>(Ekran, "uiNumerTxt").Text = "I/1/2026";
-			Polecenie(Ekran, "_uiZapisz");
+			NowaUchwalaBudzetowa();
 			Polecenie(Ekran, "_uiZamknij");
 			Control rola = Otworz("Role", "Dodaj rolę");
 			Control nazwa = rola.Controls.Find("editBoxName", true)[0];
@@ -486,15 +482,21 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(1500m, TestServer.Wartosc("SELECT cre_Kwota FROM sub_CzescSubwencjiRealizacja"));
 		}
 
-		/// <summary>Parametr wydruku zmieniony na ekranie uchwały zapisuje się z nią i wraca zaznaczony po jej ponownym otwarciu.</summary>
-		[Fact]
-		public void Parametr_wydruku_uchwaly_zmieniony_na_ekranie_zapisuje_sie()
+		/// <summary>Rok budżetowy 2026 z układem dokumentów i zapisana na ekranie uchwała budżetowa I/1/2026 (otwarta).</summary>
+		private void NowaUchwalaBudzetowa()
 		{
 			Assert.True(new global::Model.Uchwaly.RokBudzetowy(Guid.Empty) { Rok = 2026 }.ZapiszDane());
 			Polecenie(Otworz("Budżet/2026/Uchwały i zarządzenia", "Konfiguruj układ dokumentów", "Uchwały"), "_uiZamknij");
 			Polecenie(Otworz("Budżet/2026/Uchwały i zarządzenia", "Lista dokumentów", "Uchwały"), "Uchwała budżetowa");
 			TestServer.Kontrolka<Control>(Ekran, "uiNumerTxt").Text = "I/1/2026";
 			Polecenie(Ekran, "_uiZapisz");
+		}
+
+		/// <summary>Parametr wydruku zmieniony na ekranie uchwały zapisuje się z nią i wraca zaznaczony po jej ponownym otwarciu.</summary>
+		[Fact]
+		public void Parametr_wydruku_uchwaly_zmieniony_na_ekranie_zapisuje_sie()
+		{
+			NowaUchwalaBudzetowa();
 			Guid id = ((BestiaDetailedContent)Ekran).Element.ID;
 			TestServer.Kontrolka<Janus.Windows.EditControls.UICheckBox>(Ekran, "uiPrzedsTylkoZmiany").Checked = true;
 			Polecenie(Ekran, "_uiZapisz");

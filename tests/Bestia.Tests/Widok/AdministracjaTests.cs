@@ -196,12 +196,7 @@ namespace Bestia.Tests.Widok
 			DodajJednostke("ZB", "990001027");
 			string[] nazwy = { "ZAKŁAD GOSPODARKI KOMUNALNEJ W TESTOWIE", "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ" };
 
-			Control rola = Otworz("Role", "Dodaj rolę");
-			Control nazwa = rola.Controls.Find("editBoxName", true)[0];
-			nazwa.Focus();
-			nazwa.Text = "Skarbnicy";
-			rola.Controls.Find("uiButtonPrawa", true)[0].Focus();
-			Application.DoEvents();
+			Control rola = NowaRola("Skarbnicy");
 			Polecenie(rola, "_uiPrawaJednostki");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Ekran);
 			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
@@ -248,12 +243,7 @@ namespace Bestia.Tests.Widok
 		{
 			NowaUchwalaBudzetowa();
 			Polecenie(Ekran, "_uiZamknij");
-			Control rola = Otworz("Role", "Dodaj rolę");
-			Control nazwa = rola.Controls.Find("editBoxName", true)[0];
-			nazwa.Focus();
-			nazwa.Text = "Skarbnicy";
-			rola.Controls.Find("uiButtonPrawa", true)[0].Focus();
-			Application.DoEvents();
+			Control rola = NowaRola("Skarbnicy");
 			_okienka.Clear();
 			Guid zatwierdzony = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.statusyDokumentowPlanistycznychJST, "Zatwierdzony");
 			Func<object> prawo = () => TestServer.Wartosc("SELECT acl_Permission FROM AppAccessControlList WHERE acl_rol_ID = @rola AND acl_vrb_ID = @vrb AND acl_EntityID = @status",
@@ -480,6 +470,18 @@ namespace Bestia.Tests.Widok
 				Assert.DoesNotContain(ekran, _zakladki.TabPages.Cast<TabPage>().SelectMany(z => z.Controls.Cast<Control>()));
 			}
 			Assert.Equal(1500m, TestServer.Wartosc("SELECT cre_Kwota FROM sub_CzescSubwencjiRealizacja"));
+		}
+
+		/// <summary>Ekran nowej roli (Role > „Dodaj rolę”) z wpisaną nazwą, opuszczoną jak przez użytkownika.</summary>
+		private Control NowaRola(string nazwa)
+		{
+			Control rola = Otworz("Role", "Dodaj rolę");
+			Control pole = rola.Controls.Find("editBoxName", true)[0];
+			pole.Focus();
+			pole.Text = nazwa;
+			rola.Controls.Find("uiButtonPrawa", true)[0].Focus();
+			Application.DoEvents();
+			return rola;
 		}
 
 		/// <summary>Rok budżetowy 2026 z układem dokumentów i zapisana na ekranie uchwała budżetowa I/1/2026 (otwarta).</summary>

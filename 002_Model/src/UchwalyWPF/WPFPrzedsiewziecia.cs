@@ -1887,6 +1887,10 @@ namespace Model.UchwalyWPF
                 if (Convert.ToBoolean(dr[DBWrapper.NameFactory.uch_WPFPozycjaWzorca.MaPodrzedne]))
                 {
                     dvPrzedsiewzieciaPozycjaRok.RowFilter = DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.wppp_ID + "='" + dr[DBWrapper.NameFactory.uch_WPFPrzedsiewzieciaPozycja.ID].ToString() + "'";
+                    // An item without undertakings keeps the amounts typed in it, as an undertaking
+                    // without tasks does in ZliczZadania.
+                    if (dvPrzedsiewzieciaPozycjaRok.Count == 0)
+                        continue;
                     suma1 = suma2 = 0;
                     for (kol = 0; kol < l; kol++)
                         sumaLat[kol] = 0;

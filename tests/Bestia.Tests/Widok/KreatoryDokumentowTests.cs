@@ -273,7 +273,8 @@ namespace Bestia.Tests.Widok
 		/// WPF roku bazowego 2026 podjęty 2026-12-10 z Dodaj listy WPF: bez wyboru wariantu średniej (sekcja ekranu) odmawia,
 		/// z nim zapisuje się na rozporządzeniu WPF2022_1; kwoty wpisane w jego załączniku WPF i przedsięwzięciach dają wiersze
 		/// wyliczane (1, 3, 7.2, 8.1, 8.2, średnia 8.3 i 8.4 roku 2027; 1, 1.a, 1.b przedsięwzięć). Zmiana WPF z Dodaj zaczyna
-		/// od wartości tego WPF (poprzednie wartości), a zmienione kwoty przeliczają się od nich. „Pobierz wydatki na
+		/// od wartości tego WPF (poprzednie wartości), a zmienione kwoty przeliczają się od nich; w jej przedsięwzięciach
+		/// wpisane jest tylko 1.2, 1.1 zostaje z poprzedniego WPF. „Pobierz wydatki na
 		/// przedsięwzięcia” na ekranie WPF otwartym z Edytuj przenosi limity 1.a i 1.b przedsięwzięć, rok po roku, do 10.1.1 i 10.1.2,
 		/// tak samo w WPF roku bazowego 2020 (rozporządzenie WPF).
 		/// </summary>
@@ -314,7 +315,7 @@ namespace Bestia.Tests.Widok
 			dokumenty.MoveTo(Array.FindIndex(dokumenty.GetRows(), w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == "XII/2/2026"));
 			Application.DoEvents();
 			Wpisz(lista, "WPF", "Prognoza2026", "1.1=1100");
-			Wpisz(lista, "PrzedsiewzieciaWPF", "Limit2026", "1.1=120", "1.2=300");
+			Wpisz(lista, "PrzedsiewzieciaWPF", "Limit2026", "1.2=300");
 			dokumenty.MoveTo(Array.FindIndex(dokumenty.GetRows(), w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == "XII/1/2026"));
 			Application.DoEvents();
 			Wpisz(lista, "WPF", "Prognoza2026", "Pobierz wydatki na przedsięwzięcia");
@@ -331,7 +332,7 @@ namespace Bestia.Tests.Widok
 				WHERE wpfr_Rok = 2026 AND wpfpw_Symbol IN ('1', '3', '7.2', '8.1', '8.2') OR wpfr_Rok = 2027 AND wpfpw_Symbol IN ('8.3', '8.4')
 				ORDER BY pl_Numer, wpfpw_Kolejnosc"));
 			Assert.Equal("XII/1/2026 1 350.0000 0.0000 | XII/1/2026 1.a 100.0000 0.0000 | XII/1/2026 1.b 250.0000 0.0000"
-				+ " | XII/2/2026 1 420.0000 350.0000 | XII/2/2026 1.a 120.0000 100.0000 | XII/2/2026 1.b 300.0000 250.0000",
+				+ " | XII/2/2026 1 400.0000 350.0000 | XII/2/2026 1.a 100.0000 100.0000 | XII/2/2026 1.b 300.0000 250.0000",
 				Wiersze(@"SELECT pl_Numer, wpfpw_Symbol, wppr_LimitWydatkow, wppr_PoprzLimitWydatkow FROM uch_WPFPrzedsiewzieciaPozycja
 				INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wppp_wpfpw_ID INNER JOIN uch_WPFPrzedsiewzieciaPozycjaRok ON wppr_wppp_ID = wppp_ID
 				INNER JOIN uch_WPFPrzedsiewziecia ON wpp_ID = wppp_wpp_ID INNER JOIN uch_Plan ON pl_ID = wpp_plan_ID

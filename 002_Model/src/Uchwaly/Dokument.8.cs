@@ -273,8 +273,11 @@ namespace Model.Uchwaly
 
         public string PobierzNazwe()
         {
-            return Administracja.SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajPozycjeSlownika((Guid)Kategoria).Nazwa
-                + " nr: " + Numer + " rok:" + RokBudzetowy.ToString() + ", jednostka: " + Jednostka.Nazwa + " (" + Jednostka.KodGus + ")";
+            // A new document whose unit is still to be chosen on its screen (none or several of the
+            // selected units qualify) is named without it.
+            string nazwa = Administracja.SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajPozycjeSlownika((Guid)Kategoria).Nazwa
+                + " nr: " + Numer + " rok:" + RokBudzetowy.ToString();
+            return Jednostka == null ? nazwa : nazwa + ", jednostka: " + Jednostka.Nazwa + " (" + Jednostka.KodGus + ")";
         }
 
         public string PobierzNazweZWersja()

@@ -98,7 +98,7 @@ namespace Bestia.Tests.Widok
 			_okno.Show();
 		}
 
-		private static DataTable Wiersze(string sql, params object[] parametry)
+		internal static DataTable Wiersze(string sql, params object[] parametry)
 		{
 			SqlCommand cmd = new SqlCommand(sql, AbstractMSSQLWrapper.Connection);
 			for (int i = 0; i < parametry.Length; i += 2)
@@ -141,7 +141,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Polecenie menu ekranu (klucz albo tekst) kliknięte jak myszą.</summary>
-		private static void Polecenie(Control ekran, string klucz)
+		internal static void Polecenie(Control ekran, string klucz)
 		{
 			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz || p.Text == klucz).PerformClick();
 			Application.DoEvents();

@@ -6,18 +6,16 @@ using Velletec.Library.DbWrapper;
 namespace DBWrapper.Administracja
 {
 	/// <summary>
-	/// The rows of ad_Paczka; a NULL identifier selects them all, and changed rows are saved by the
-	/// commands the library builds from the table.
-	/// </summary>
-	/// <summary>
 	/// The packages of reports (ad_Paczka): a package holds the report types whose so_Paczka has its
-	/// bit (pa_WartoscBitowa) and goes to the recipient types of pa_OdbiorcaTyp.
+	/// bit (pa_WartoscBitowa) and goes to the recipient types of pa_OdbiorcaTyp. Its level is the one it
+	/// is sent from: a JO (to its JST) and a JST (to the RIO) see theirs as IsJST, the RIO (to the
+	/// ministry) as IsRIO, the ministry (on) as IsMF.
 	/// </summary>
 	public class DBPaczkaSprawozdan : AbstractMSSQLWrapper
 	{
 		private const string BIT = "(SELECT ISNULL(MAX(s.slo_WartoscBitowa), 0) FROM ad_Slownik s INNER JOIN ad_MetaSlownik m ON s.slo_mslo_ID = m.mslo_ID WHERE m.mslo_Kod = 'typyOdbiorcow' AND s.slo_Kod = ";
 		private const string POZIOMY = @"
-						CONVERT(bit, CASE WHEN (p.pa_OdbiorcaTyp & " + BIT + @"'RIO')) <> 0 THEN 1 ELSE 0 END) AS IsJST,
+						CONVERT(bit, CASE WHEN (p.pa_OdbiorcaTyp & (" + BIT + @"'RIO') | " + BIT + @"'JST'))) <> 0 THEN 1 ELSE 0 END) AS IsJST,
 						CONVERT(bit, CASE WHEN (p.pa_OdbiorcaTyp & " + BIT + @"'DFST MF')) <> 0 THEN 1 ELSE 0 END) AS IsRIO,
 						CONVERT(bit, CASE WHEN (p.pa_OdbiorcaTyp & (" + BIT + @"'GGK') | " + BIT + @"'KBW'))) <> 0 THEN 1 ELSE 0 END) AS IsMF";
 		public DBPaczkaSprawozdan()
@@ -38,8 +36,8 @@ namespace DBWrapper.Administracja
 				this.setExtendedSelectCommand("TypyOdbiorcow", cmd, NameFactory.ad_Slownik.ID);
 
 				// The packages of each reporting period: of its type of period and holding a report
-				// type due in it; each at the levels it is sent from (the JST to the RIO, the RIO to
-				// the ministry, the ministry on).
+				// type due in it; each at the levels it is sent from (the JO to its JST and the JST to
+				// the RIO, the RIO to the ministry, the ministry on).
 				this.setExtendedSelectCommand("PaczkiWOkresach", new SqlCommand(@"SELECT o.oks_ID, p.*," + POZIOMY + @"
 					FROM sb_OkresSprawozdawczy o INNER JOIN ad_Paczka p ON p.pa_TypOkresu_slo_ID = o.oks_TypOkresu_slo_ID
 					WHERE EXISTS (SELECT * FROM ad_SprawozdanieOkres so WHERE so.so_Okres_slo_ID = o.oks_Okres_slo_ID
@@ -47,7 +45,7 @@ namespace DBWrapper.Administracja
 					ORDER BY p.pa_Kolejnosc"), null);
 
 				this.setExtendedSelectCommand("PaczkiZPoziomami", new SqlCommand(@"SELECT p.*, CASE WHEN (p.pa_OdbiorcaTyp & " + BIT + @"'RIO')) <> 0 THEN 'JST'
-						WHEN (p.pa_OdbiorcaTyp & " + BIT + @"'DFST MF')) <> 0 THEN 'RIO' ELSE 'MF' END AS Poziom
+						WHEN (p.pa_OdbiorcaTyp & " + BIT + @"'DFST MF')) <> 0 THEN 'RIO' WHEN (p.pa_OdbiorcaTyp & " + BIT + @"'JST')) <> 0 THEN 'JO' ELSE 'MF' END AS Poziom
 					FROM ad_Paczka p ORDER BY p.pa_Kolejnosc"), NameFactory.ad_Paczka.ID);
 			}
 		}

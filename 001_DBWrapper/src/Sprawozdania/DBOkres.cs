@@ -49,7 +49,7 @@ namespace DBWrapper.Sprawozdania
 			this.setExtendedSelectCommand("LataSprawozdawcze4kw", new SqlCommand(@"SELECT DISTINCT oks_Rok FROM sb_OkresSprawozdawczy
 				INNER JOIN ad_Slownik okres ON okres.slo_ID = oks_Okres_slo_ID WHERE okres.slo_Kod IN ('IV', '4', 'K4', 'IVkw', '4kw') ORDER BY oks_Rok DESC"), null);
 			this.setExtendedSelectCommand("SlownikOkresowKwMies", new SqlCommand("SELECT * FROM vOkresKwMiesSlownik"), null);
-			this.setExtendedSelectCommand("PierwszyOkres", new SqlCommand(@"SELECT TOP 1 sb_OkresSprawozdawczy.* FROM sb_OkresSprawozdawczy
+			this.setExtendedSelectCommand("PierwszyOkres", new SqlCommand(@"SELECT TOP 1 sb_OkresSprawozdawczy.*, okres.slo_Kod, okres.slo_WartoscBitowa FROM sb_OkresSprawozdawczy
 				INNER JOIN ad_Slownik okres ON okres.slo_ID = oks_Okres_slo_ID ORDER BY oks_Rok, okres.slo_Kolejnosc"), NameFactory.sb_OkresSprawozdawczy.ID);
 
 			SqlCommand cmd = new SqlCommand(@"SELECT COUNT(*) FROM sb_OkresSprawozdawczy WHERE oks_Rok = @rok AND oks_Okres_slo_ID = @okres

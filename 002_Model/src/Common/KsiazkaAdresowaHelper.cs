@@ -17,10 +17,15 @@ namespace Model.Common
 			get
 			{
 				// Loaded lazily on first use and kept for the process; a later change of the
-				// licensed JstID is not seen.
+				// licensed JstID is not seen. The JO level works on its JST's licence: its sender is
+				// its organisational unit, the JST's recipient of the level's type (the link the
+				// licence step makes between the two).
 				if(_jednostkaNadawca == null)
 				{
-					_jednostkaNadawca = new Jednostka(Licencja.Instance.JstID);
+					Guid nadawca = Licencja.Instance.JstID;
+					if (SubSystemFactory.Concrete is JoFactory)
+						nadawca = (Guid)new DBWrapper.Administracja.DBJednostkaOdbiorca().PodajOdbiorce(SubSystemFactory.Concrete.TypOdbiorcy.ID, nadawca).Rows[0][DBWrapper.NameFactory.ad_Jednostka.ID];
+					_jednostkaNadawca = new Jednostka(nadawca);
 				}
 				return _jednostkaNadawca;
 			}

@@ -88,11 +88,12 @@ namespace Model.Komunikacja
         }
 
         /// <summary>
-        /// Identyfikator jednostki licencjonowanej (nadawca i adresat wiadomości).
+        /// Identyfikator jednostki licencjonowanej (nadawca i adresat wiadomości); na poziomie JO,
+        /// który pracuje na licencji swojej JST, jego jednostki organizacyjnej (nadawcy).
         /// </summary>
         public Guid ClientID
         {
-            get { return Licencja.Instance.ConstID; }
+            get { return Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JO ? KsiazkaAdresowaHelper.Nadawca.ConstID : Licencja.Instance.ConstID; }
         }
 
         /// <summary>

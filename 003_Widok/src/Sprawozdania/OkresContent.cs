@@ -310,13 +310,13 @@ namespace Widok.Sprawozdania
 					_uiOkresComboBox.Text=="Listopad MF" || _uiOkresComboBox.Text=="Zlikwidowane")
 				{
             
-					Guid pozycjaID = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.TypOkresuSOLTENOR, "OkresMF");
+					Guid pozycjaID = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF");
 					(_element as Okres).TypOkresu =  pozycjaID;
 
 				}
 				else
 				{
-					Guid pozycjaID = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.TypOkresuSOLTENOR ,"Miesiac");
+					Guid pozycjaID = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych ,"Miesiac");
 					(_element as Okres).TypOkresu =  pozycjaID;
 				}
 			}

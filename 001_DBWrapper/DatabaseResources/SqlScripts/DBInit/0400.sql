@@ -3923,12 +3923,21 @@ LEFT JOIN [dbo].[ad_Slownik] okdo ON okdo.slo_ID = o.or_OkresDo_slo_ID
 GO
 
 CREATE VIEW [dbo].[vOkresKwMiesSlownik] AS
-SELECT CAST(s.slo_Kolejnosc AS int) AS lp, CAST(CASE m.mslo_Kod WHEN 'kwartaly' THEN 1 ELSE 2 END AS int) AS Kolejnosc,
-	s.slo_ID, s.slo_mslo_ID, s.slo_Kod, s.slo_WartoscBitowa, s.slo_Nazwa, s.slo_Kolejnosc, s.slo_DataOd, s.slo_DataDo,
-	s.slo_Atrybut, s.slo_Atrybut2, s.slo_Nadrzedny_slo_ID, s.slo_LiczbaMnoga, s.slo_NazwaIkonki, s.slo_Tag, s.slo_Opis
+SELECT CAST(s.slo_Kolejnosc AS int) AS lp,
+	CAST(CASE s.slo_Kod WHEN 'M1' THEN 1 WHEN 'M11' THEN 11 WHEN 'M12' THEN 12 WHEN 'Z1' THEN 12 ELSE 3 * CAST(s.slo_Kod AS int) END AS int) AS Kolejnosc,
+	s.slo_ID, s.slo_mslo_ID, s.slo_Kod, s.slo_WartoscBitowa,
+	CASE s.slo_Kod WHEN 'M1' THEN N'Styczeń MF' WHEN 'M11' THEN N'Listopad MF' WHEN 'M12' THEN N'Grudzień MF' ELSE s.slo_Nazwa END AS slo_Nazwa,
+	s.slo_Kolejnosc, s.slo_DataOd, s.slo_DataDo, s.slo_Atrybut, s.slo_Atrybut2, s.slo_Nadrzedny_slo_ID, s.slo_LiczbaMnoga, s.slo_NazwaIkonki, s.slo_Tag, s.slo_Opis
 FROM [dbo].[ad_Slownik] s
 INNER JOIN [dbo].[ad_MetaSlownik] m ON m.mslo_ID = s.slo_mslo_ID
-WHERE m.mslo_Kod IN ('kwartaly', 'miesiace')
+WHERE m.mslo_Kod = 'okresyMF' AND s.slo_Kod IN ('1', '2', '3', '4', 'M1', 'M11', 'M12', 'Z1')
+UNION ALL
+SELECT CAST(100 + s.slo_Kolejnosc AS int) AS lp, CAST(s.slo_Kod AS int) AS Kolejnosc,
+	s.slo_ID, s.slo_mslo_ID, s.slo_Kod, s.slo_WartoscBitowa, s.slo_Nazwa,
+	s.slo_Kolejnosc, s.slo_DataOd, s.slo_DataDo, s.slo_Atrybut, s.slo_Atrybut2, s.slo_Nadrzedny_slo_ID, s.slo_LiczbaMnoga, s.slo_NazwaIkonki, s.slo_Tag, s.slo_Opis
+FROM [dbo].[ad_Slownik] s
+INNER JOIN [dbo].[ad_MetaSlownik] m ON m.mslo_ID = s.slo_mslo_ID
+WHERE m.mslo_Kod = 'miesiace'
 GO
 
 CREATE VIEW [dbo].[sub_JednostkaConst_IDView] AS

@@ -44,6 +44,11 @@ namespace Model.Sprawozdania.Serializacja
 		public String TypSprawozdania;
 		public int Wersja;
 		public String Okres;
+		/// <summary>
+		/// The period's year, kind and entry, by which a database that does not know the sender's period (a JST
+		/// receiving a report of its JO's own period) finds its own.
+		/// </summary>
+		public SerializatorOkres OkresSprawozdawczy;
 		[XmlElement(DataType = "date")]
 		public DateTime DataSprawozdania;
         [XmlElement(DataType = "date")]
@@ -154,6 +159,8 @@ namespace Model.Sprawozdania.Serializacja
             s.TypSprawozdania = spr.TypSpr.ToString();
             s.Wersja = (int)spr.Wersja;
             s.Okres = spr.OkresId.ToString();
+            s.OkresSprawozdawczy = new SerializatorOkres { ID = s.Okres, TypOkresu_slo_ID = spr.Okres.TypOkresu.ToString(), oks_Rok = (int)spr.Okres.Rok,
+                Okres_slo_ID = spr.Okres.OkresSpr.ToString() };
             s.DataSprawozdania = (DateTime)spr.DataSprawozdania;
 
             // DBNull marks a missing note. In that case the field stays null and no UwagaJST value
@@ -270,6 +277,9 @@ namespace Model.Sprawozdania.Serializacja
             // Throws if Okres is not valid Guid text, so the period must always be present in the
             // file.
             spr.OkresId = new Guid(s.Okres);
+            if (s.OkresSprawozdawczy != null && !new DBOkres().CzyOkresIstniejeGuid((Guid)spr.OkresId))
+                spr.OkresId = new DBOkres().PodajGuidOkresu(s.OkresSprawozdawczy.oks_Rok, new Guid(s.OkresSprawozdawczy.TypOkresu_slo_ID),
+                    new Guid(s.OkresSprawozdawczy.Okres_slo_ID)) ?? spr.OkresId;
             if (spr.OkresId != System.DBNull.Value)
             {
                 // The dictionary state date is the last day of the reporting period, so

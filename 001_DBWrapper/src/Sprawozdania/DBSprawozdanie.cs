@@ -213,12 +213,13 @@ namespace DBWrapper.Sprawozdania
             #endregion
 
             #region statusy
-            // An approved report cannot be deleted; a correction and an aggregation need an approved report.
+            // An approved report cannot be deleted; a correction and an aggregation need an approved report, a correction also
+            // one whose correction its RIO asked for (StatusUstawianyPoOdbiorzeZadaniaKorektySprawozdania, 16384).
             setExtendedSelectCommand("CzyStatusPozwalaNaUsuniecieSprawozdania", Polecenie(@"SELECT COUNT(*) FROM sb_Sprawozdanie
                 INNER JOIN ad_Slownik status ON status.slo_ID = spr_Status_slo_ID WHERE spr_ID = @spr_ID AND" + ZATWIERDZONE,
                 "@spr_ID", SqlDbType.UniqueIdentifier), null);
             setExtendedSelectCommand("CzyStatusPozwalaNaStworzenieKorekty", Polecenie(@"SELECT COUNT(*) FROM sb_Sprawozdanie
-                INNER JOIN ad_Slownik status ON status.slo_ID = spr_Status_slo_ID WHERE spr_ID = @spr_ID AND" + ZATWIERDZONE,
+                INNER JOIN ad_Slownik status ON status.slo_ID = spr_Status_slo_ID WHERE spr_ID = @spr_ID AND (" + ZATWIERDZONE + "OR (status.slo_Atrybut & 16384) > 0)",
                 "@spr_ID", SqlDbType.UniqueIdentifier), null);
             setExtendedSelectCommand("CzyStatusPozwalaNaAgregacjeSprawozdan", Polecenie(@"SELECT COUNT(*) FROM sb_Sprawozdanie
                 INNER JOIN ad_Slownik status ON status.slo_ID = spr_Status_slo_ID WHERE spr_ID = @spr_ID AND" + ZATWIERDZONE,

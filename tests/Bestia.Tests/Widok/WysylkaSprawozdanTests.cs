@@ -32,9 +32,9 @@ namespace Bestia.Tests.Widok
 	public class WysylkaSprawozdanTests : IDisposable
 	{
 		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
-		private readonly List<string> _komunikaty = new List<string>();
+		internal readonly List<string> _komunikaty = new List<string>();
 		private SubSystemFactory _poprzedniaFabryka;
-		private global::Bestia.MainForm _okno;
+		internal global::Bestia.MainForm _okno;
 
 		public WysylkaSprawozdanTests()
 		{
@@ -62,7 +62,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Test data: a unit of the register (typyJst G) with its recipient type; its version jst (ConstID: constID or jst).</summary>
-		private static void Jednostka(Guid jst, string nazwa, string typOdbiorcy, Guid? constID = null)
+		internal static void Jednostka(Guid jst, string nazwa, string typOdbiorcy, Guid? constID = null)
 		{
 			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_Wersja, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
 					SELECT @jst, @const, @nazwa, typ.slo_ID, odb.slo_ID, '20000101', 0, N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb
@@ -72,7 +72,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Jak LoginForm po kroku licencji jednostki w danej edycji, z ustawieniami usług na stand-in; potem okno główne.</summary>
-		private KomSerwSettings Otworz(Guid jednostka, Licencja.TypJednostkiEnum edycja, SubSystemFactory fabryka)
+		internal KomSerwSettings Otworz(Guid jednostka, Licencja.TypJednostkiEnum edycja, SubSystemFactory fabryka)
 		{
 			_okno?.Dispose();
 			TestServer.Sql("INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Jednostka', 0)", "@jst", jednostka);
@@ -92,17 +92,17 @@ namespace Bestia.Tests.Widok
 			return ustawienia;
 		}
 
-		private TabControl Zakladki
+		internal TabControl Zakladki
 		{
 			get { return _okno.Controls.OfType<TabControl>().Single(); }
 		}
 
-		private Control Ekran
+		internal Control Ekran
 		{
 			get { return Zakladki.SelectedTab.Controls[0]; }
 		}
 
-		private TreeNode Wezel(string modul, params string[] sciezka)
+		internal TreeNode Wezel(string modul, params string[] sciezka)
 		{
 			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
 			TreeNodeCollection wezly = nawigator.Controls.OfType<TreeView>().Single().Nodes;
@@ -117,7 +117,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Pozycja menu węzła drzewka modułu, kliknięta; zwraca ekran wybranej zakładki.</summary>
-		private Control Kliknij(string modul, string pozycjaMenu, params string[] sciezka)
+		internal Control Kliknij(string modul, string pozycjaMenu, params string[] sciezka)
 		{
 			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
 			nawigator.PodajMenu(nawigator.PodajPozycje(Wezel(modul, sciezka))).Items.Cast<ToolStripItem>().Single(i => i.Text == pozycjaMenu).PerformClick();
@@ -126,14 +126,14 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Polecenie menu (ekranu albo okna głównego) kliknięte jak myszą.</summary>
-		private static void Polecenie(Control ekran, string klucz)
+		internal static void Polecenie(Control ekran, string klucz)
 		{
 			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
 			Application.DoEvents();
 		}
 
 		/// <summary>Wiersz siatki spełniający warunek zaznaczony jak myszą.</summary>
-		private static void Wybierz(GridEX siatka, Func<DataRow, bool> wiersz)
+		internal static void Wybierz(GridEX siatka, Func<DataRow, bool> wiersz)
 		{
 			int pozycja = Array.FindIndex(siatka.GetRows(), w => wiersz(((DataRowView)w.DataRow).Row));
 			Assert.True(pozycja >= 0);
@@ -192,7 +192,7 @@ namespace Bestia.Tests.Widok
 		/// Konfiguracja sprawozdań jednostki: paczka sprawozdań IV kwartału do RIO ("Paczki sprawozdań" > "Dodaj") i
 		/// Rb-27S IV kwartału w niej ("Sprawozdanie-Okres" > "Edytuj").
 		/// </summary>
-		private void PaczkaDoRIO(Guid rb27s, Guid kwartal)
+		internal void PaczkaDoRIO(Guid rb27s, Guid kwartal)
 		{
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
 			TestServer.Przycisk(Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Paczki sprawozdań"), "uiDodajButton");
@@ -214,7 +214,7 @@ namespace Bestia.Tests.Widok
 		/// dystrybucji" daje paczkę jej rejestru; Komunikacja > "Wyślij". Z odmowami: z listy jednostek bez zaznaczonej
 		/// jednostki MF dostaje komunikat ekranu, a RIO bez kodu MSWiA się nie zapisuje.
 		/// </summary>
-		private JednostkaOrganizacyjna RejestrGminyZMF(Guid ministerstwo, bool zOdmowami, out JednostkaOrganizacyjna rio)
+		internal JednostkaOrganizacyjna RejestrGminyZMF(Guid ministerstwo, bool zOdmowami, out JednostkaOrganizacyjna rio)
 		{
 			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");

@@ -112,8 +112,16 @@ namespace Widok.Sprawozdania.AbstractContents
 			_uiUwagiJSTEditBox.DataBindings.Add("Text", sprawozdanie, "UwagaJst");
 			_uiUwagiRIOEditBox.DataBindings.Add("Text", sprawozdanie, "UwagaRio");
 			_uiBledyGrid.GridControl.SetDataSource("", sprawozdanie.Weryfikator.TabelaBledow, false);
+			UstawUwagi(null, null);
+			sprawozdanie.PropertyChanged += UstawUwagi;
 			sprawozdanie.WyborRoli += new WyborRoliEventHandler(Sprawozdanie_WyborRoli);
-			Closed += delegate { sprawozdanie.WyborRoli -= new WyborRoliEventHandler(Sprawozdanie_WyborRoli); };
+			sprawozdanie.ZadanieKorektyGenerated += new ZadanieKorektyGeneratedEventHandler(Sprawozdanie_ZadanieKorektyGenerated);
+			Closed += delegate
+			{
+				sprawozdanie.PropertyChanged -= UstawUwagi;
+				sprawozdanie.WyborRoli -= new WyborRoliEventHandler(Sprawozdanie_WyborRoli);
+				sprawozdanie.ZadanieKorektyGenerated -= new ZadanieKorektyGeneratedEventHandler(Sprawozdanie_ZadanieKorektyGenerated);
+			};
 			DodajPoleceniaEdycji();
 		}
 
@@ -224,6 +232,25 @@ namespace Widok.Sprawozdania.AbstractContents
 				okno.ShowDialog(this);
 				e.SelectedRole = okno.SelectedRole;
 			}
+		}
+
+		/// <summary>
+		/// Żądanie korekty (status "Do skorygowania") otwiera swoją paczkę na jej ekranie: "Do nadawczej" kładzie ją do skrzynki nadawczej.
+		/// </summary>
+		private void Sprawozdanie_ZadanieKorektyGenerated(object sender, ZadanieKorektyGeneratedEventArgs e)
+		{
+			if (e.PaczkaKomunikacyjna != null)
+				BestiaObjectViewer.DisplayObject(e.PaczkaKomunikacyjna, this);
+		}
+
+		/// <summary>
+		/// Uwagi JST i RIO edytowalne, jak podaje pomocnik sprawozdania urzędu (uwagi RIO w RIO, także poza edycją pozycji).
+		/// </summary>
+		private void UstawUwagi(object sender, EventArgs e)
+		{
+			AbstractSprawozdanieHelper pomocnik = SubSystemFactory.Concrete.MakeSprawozdanieHelper(Sprawozdanie);
+			_uiUwagiJSTEditBox.ReadOnly = pomocnik.CzyUwagiJSTTylkoDoOdczytu;
+			_uiUwagiRIOEditBox.ReadOnly = pomocnik.CzyUwagiRIOTylkoDoOdczytu;
 		}
 
 		protected Sprawozdanie Sprawozdanie
@@ -344,6 +371,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			_uiUwagiJSTEditBox.Height = 36;
 			Etykieta("Uwagi RIO", 8, 48, uwagi);
 			_uiUwagiRIOEditBox = new EditBox();
+			_uiUwagiRIOEditBox.Name = "_uiUwagiRIOEditBox";
 			_uiUwagiRIOEditBox.Multiline = true;
 			Umiesc(_uiUwagiRIOEditBox, 128, 46, 560, uwagi);
 			_uiUwagiRIOEditBox.Height = 36;
@@ -507,6 +535,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			siatka.SetDataSource(siatka.Name, Sprawozdanie.DetailDataSourceList[numerTabeli].DetailDataView, true);
 			_powiazaneTabele.Add(numerTabeli);
 			List<string> klasyfikacja = new List<string>();
+			string uwagaRIO = null;
 			// Klucze (poza pokazanymi ID klasyfikacji; grupę paragrafów pokazują ekrany formularzy), znacznik nowego wiersza
 			// i opis komórek definicji wiersza nie są kolumnami formularza.
 			foreach (Janus.Windows.GridEX.GridEXColumn kolumna in siatka.RootTable.Columns)
@@ -514,10 +543,25 @@ namespace Widok.Sprawozdania.AbstractContents
 				string lista = ListaKlasyfikacji(siatka, kolumna, wydatki);
 				if (lista != null)
 					klasyfikacja.Add(lista);
+				if (kolumna.Key.EndsWith("_UwagaRIO"))
+					uwagaRIO = kolumna.Key;
 				if (kolumna.Key.EndsWith("ID") && (lista == null || lista == "gp_ID") || kolumna.Key == "Nowy" || kolumna.Key.StartsWith("sw_") && kolumna.Key != NameFactory.ad_SprawozdanieWiersz.Symbol && kolumna.Key != NameFactory.ad_SprawozdanieWiersz.Opis)
 					siatka.InvisibleColumns.Add(kolumna);
 			}
-			siatka.DataBindings.Add("AllowEditBoolean", Sprawozdanie, "ItemsAllowEdit");
+			if (uwagaRIO == null)
+				siatka.DataBindings.Add("AllowEditBoolean", Sprawozdanie, "ItemsAllowEdit");
+			else
+			{
+				// Uwagi RIO do pozycji: edytowalne, gdy pozwala pomocnik sprawozdania, także gdy status nie pozwala edytować pozycji.
+				Func<bool> uwagiTylkoDoOdczytu = delegate { return SubSystemFactory.Concrete.MakeSprawozdanieHelper(Sprawozdanie).CzyUwagiRIOTylkoDoOdczytu; };
+				EventHandler edycja = delegate { siatka.AllowEditBoolean = Sprawozdanie.ItemsAllowEdit || !uwagiTylkoDoOdczytu(); };
+				edycja(null, null);
+				Sprawozdanie.PropertyChanged += edycja;
+				siatka.EditingCell += delegate(object s, Janus.Windows.GridEX.EditingCellEventArgs e)
+				{
+					e.Cancel = e.Column.Key == uwagaRIO ? uwagiTylkoDoOdczytu() : !Sprawozdanie.ItemsAllowEdit;
+				};
+			}
 			if (!klasyfikacja.Contains("dz_ID") || !klasyfikacja.Contains("roz_ID") || !klasyfikacja.Contains("par_ID"))
 				return;
 			siatka.DataBindings.Add("AllowAddNewBoolean", Sprawozdanie, "ItemsAllowEdit");

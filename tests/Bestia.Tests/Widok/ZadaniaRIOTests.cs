@@ -1,0 +1,179 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using Janus.Windows.GridEX.EditControls;
+using Model.Administracja;
+using Model.Common;
+using Velletec.Library.DbWrapper;
+using Widok.Common;
+using Xunit;
+using JednostkaOrganizacyjna = Model.Administracja.JednostkaOrganizacyjna;
+using W = Bestia.Tests.Widok.WysylkaSprawozdanTests;
+
+namespace Bestia.Tests.Widok
+{
+	/// <summary>
+	/// Żądania RIO do gminy, wysłane z ekranów RIO przez serwer komunikacyjny (paczka otwarta na swoim ekranie, "Do nadawczej",
+	/// Komunikacja > "Wyślij") i odebrane przez gminę: korekta sprawozdania i zgoda na sprostowanie WPF.
+	/// </summary>
+	[Collection("Database")]
+	public class ZadaniaRIOTests : IDisposable
+	{
+		private readonly W _w = new W();
+
+		public void Dispose()
+		{
+			_w.Dispose();
+		}
+
+		/// <summary>Program znów na bazie jednostki (jej parametry połączenia), przed oknem głównym jednostki.</summary>
+		private static void Baza(string polaczenie)
+		{
+			AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = polaczenie;
+			Velletec.Utils.ReportTool.DbWrapper.WrapperFactory.Instance.ConnectionString = polaczenie;
+			SlownikHelper.Odswiez();
+			global::DBWrapper.ACL.Manager.Acl.Refresh();
+		}
+
+		/// <summary>Status zaznaczony na liście statusów ekranu (kliknięcie w liście).</summary>
+		private static void Status(Control ekran, string kod)
+		{
+			GridEX statusy = TestServer.Siatka(ekran, "_uiCechyGrid");
+			W.Wybierz(statusy, w => (string)w["slo_Kod"] == kod);
+			statusy.SetValue("Zaznacz", true);
+			Assert.True(statusy.UpdateData());
+			Application.DoEvents();
+		}
+
+		private static object StatusSprawozdania(Guid id)
+		{
+			return TestServer.Wartosc("SELECT slo_Kod FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID WHERE spr_ID = @id", id);
+		}
+
+		/// <summary>Paczka listy sprawozdań ("Przygotuj do wysłania") albo otwarta na ekranie: "Do nadawczej", Komunikacja > "Wyślij".</summary>
+		private void Wyslij(Control lista = null)
+		{
+			if (lista != null)
+			{
+				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				W.Polecenie(lista, "_uiPrzygotujDoWyslania");
+			}
+			Assert.Equal("PaczkaKomunikacyjnaContent", _w.Ekran.GetType().Name);
+			TestServer.Przycisk(_w.Ekran, "_uiDoNadawczejButton");
+			W.Polecenie(_w._okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 1.", _w._komunikaty.Last());
+		}
+
+		/// <summary>RIO po Komunikacja > "Odbierz" przetwarza ze skrzynki odbiorczej paczkę gminy.</summary>
+		private void PrzetworzPaczkeGminy()
+		{
+			W.Polecenie(_w._okno, "_uiOdbierz");
+			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			W.Wybierz(TestServer.Siatka(odebrane), w => ((string)w["dn_Opis"]).Contains("Gmina testowa"));
+			W.Polecenie(odebrane, "_uiPrzetworz");
+		}
+
+		/// <summary>
+		/// Gmina wysyła Rb-27S IV kwartału (pozycja dodana na ekranie) do RIO; RIO w otrzymanym sprawozdaniu nie zmienia kwoty, ale
+		/// wpisuje uwagę do pozycji i "Uwagi RIO" i zaznacza "Do skorygowania": żądanie korekty otwiera się na ekranie paczki i idzie
+		/// do gminy (u RIO "Wysłano zadanie korekty"). Gmina po "Odbierz" ma sprawozdanie "Do skorygowania" z uwagami RIO (na ekranie
+		/// tylko do odczytu), tworzy jego korektę ("Utwórz korektę"), zmienia kwotę i wysyła ją; RIO odbiera wersję 1.
+		/// </summary>
+		[Fact]
+		public void RIO_zada_korekty_sprawozdania_z_uwagami_a_gmina_wysyla_korekte()
+		{
+			JednostkaOrganizacyjna jednostka = _w.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
+			Guid gmina = jednostka.ConstID, rio = rioMF.ConstID;
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { jednostka.ID, rioMF.ID });
+			SlownikHelper slowniki = SlownikHelper.GetInstance();
+			Guid rb27s = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
+			Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+			TestServer.Przycisk(okresy, "uiDodajButton");
+			TestServer.Kontrolka<IntegerUpDown>(_w.Ekran, "_uiRokIntegerUpDown").Value = 2025;
+			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(_w.Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
+			TestServer.Przycisk(_w.Ekran, "uiOKButton");
+			W.Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
+			W.Polecenie(okresy, "_uiWyslijListe,Wyslij");
+			Wyslij();
+
+			string bazaGminy = TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			W.Jednostka(jednostka.ID, "Gmina testowa", "JST", gmina);
+			W.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			_w.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			_w.PaczkaDoRIO(rb27s, kwartal);
+			W.Polecenie(_w._okno, "_uiOdbierz");
+			Control lista = _w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe");
+			W.Wybierz(TestServer.Siatka(lista), w => gmina.Equals(w["spr_jst_ConstID"]) && rb27s.Equals(w["spr_TypSprawozdania_slo_ID"]) && (bool)w["spr_Jednostkowe"]);
+			Guid sprawozdanie = (Guid)((DataRowView)TestServer.Siatka(lista).GetRow().DataRow)["spr_ID"];
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			Control ekran = _w.Ekran;
+			GridEX pozycje = TestServer.Kontrolka<GridEX>(ekran, "_uiPozycjeGrid");
+			W.Polecenie(ekran, "_uiDodajWiersz");
+			foreach (string[] komorka in new[] { new[] { "dz_ID", "756" }, new[] { "roz_ID", "75621" }, new[] { "par_ID", "001" }, new[] { "fp_ID", "0" }, new[] { "PL", "1000" }, new[] { "DW", "900" } })
+				TestServer.Wpisz(pozycje, "rb27s_" + komorka[0], komorka[1]);
+			W.Polecenie(ekran, "_uiZapisz");
+			Status(ekran, "DoWyslania");
+			Wyslij(lista);
+
+			string bazaRIO = TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			W.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			_w.PaczkaDoRIO(rb27s, kwartal);
+			PrzetworzPaczkeGminy();
+			lista = _w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał");
+			W.Wybierz(TestServer.Siatka(lista), w => sprawozdanie.Equals(w["spr_ID"]));
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			ekran = _w.Ekran;
+			pozycje = TestServer.Kontrolka<GridEX>(ekran, "_uiPozycjeGrid");
+			pozycje.MoveTo(0);
+			pozycje.CurrentColumn = pozycje.RootTable.Columns["rb27s_DW"];
+			Assert.False(pozycje.BeginEdit());
+			TestServer.Wpisz(pozycje, "rb27s_UwagaRIO", "Dochód za niski");
+			Assert.True(pozycje.UpdateData());
+			EditBox uwagi = TestServer.Kontrolka<EditBox>(ekran, "_uiUwagiRIOEditBox");
+			uwagi.Text = "Popraw dochody";
+			uwagi.DataBindings["Text"].WriteValue();
+			Status(ekran, "DoSkorygowania");
+			Control paczka = _w.Ekran;
+			_w.Zakladki.SelectedTab = (TabPage)ekran.Parent;
+			W.Polecenie(ekran, "_uiZapisz");
+			_w.Zakladki.SelectedTab = (TabPage)paczka.Parent;
+			Wyslij();
+			Assert.Equal("ZadanieKorektyWyslane", StatusSprawozdania(sprawozdanie));
+			Assert.Equal("Popraw dochody", TestServer.Wartosc("SELECT spr_UwagaRIO FROM sb_Sprawozdanie WHERE spr_ID = @id", sprawozdanie));
+
+			Baza(bazaGminy);
+			_w.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			W.Polecenie(_w._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 1.", _w._komunikaty.Last());
+			Assert.Equal("DoSkorygowania", StatusSprawozdania(sprawozdanie));
+			Assert.Equal("Popraw dochody", TestServer.Wartosc("SELECT spr_UwagaRIO FROM sb_Sprawozdanie WHERE spr_ID = @id", sprawozdanie));
+			Assert.Equal("Dochód za niski", TestServer.Wartosc("SELECT rb27s_UwagaRIO FROM sb_Rb27s WHERE rb27s_spr_ID = @id", sprawozdanie));
+			lista = _w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe");
+			W.Wybierz(TestServer.Siatka(lista), w => sprawozdanie.Equals(w["spr_ID"]));
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			ekran = _w.Ekran;
+			uwagi = TestServer.Kontrolka<EditBox>(ekran, "_uiUwagiRIOEditBox");
+			Assert.Equal("Popraw dochody", uwagi.Text);
+			Assert.True(uwagi.ReadOnly);
+			W.Polecenie(ekran, "_uiKorekta");
+			Control korekta = _w.Ekran;
+			Assert.NotSame(ekran, korekta);
+			pozycje = TestServer.Kontrolka<GridEX>(korekta, "_uiPozycjeGrid");
+			pozycje.MoveTo(0);
+			TestServer.Wpisz(pozycje, "rb27s_DW", "950");
+			W.Polecenie(korekta, "_uiZapisz");
+			Status(korekta, "DoWyslania");
+			Guid wersja1 = ((BestiaDetailedContent)korekta).Element.ID;
+			Wyslij(lista);
+
+			Baza(bazaRIO);
+			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			PrzetworzPaczkeGminy();
+			Assert.Equal(1, TestServer.Wartosc("SELECT spr_Wersja FROM sb_Sprawozdanie WHERE spr_ID = @id", wersja1));
+			Assert.Equal(950m, TestServer.Wartosc("SELECT rb27s_DW FROM sb_Rb27s WHERE rb27s_spr_ID = @id", wersja1));
+		}
+	}
+}

@@ -256,6 +256,18 @@ namespace Widok.Uchwaly
 			UstawSekcje(dokument);
 			InicjujPrzejsciaDoZalacznikow(dokument);
 			PrzypiszKlawiszF1(this);
+			dokument.ZezwolenieNaSprostowanieGenerated += Dokument_ZezwolenieNaSprostowanieGenerated;
+			Closed += delegate { dokument.ZezwolenieNaSprostowanieGenerated -= Dokument_ZezwolenieNaSprostowanieGenerated; };
+		}
+
+		/// <summary>
+		/// Zgoda na sprostowanie (status "Udzielono zgody na sprostowanie") otwiera swoją paczkę na jej ekranie: "Do nadawczej"
+		/// kładzie ją do skrzynki nadawczej.
+		/// </summary>
+		private void Dokument_ZezwolenieNaSprostowanieGenerated(object sender, ZezwolenieNaSprostowanieGeneratedEventArgs e)
+		{
+			if (e.PaczkaKomunikacyjna != null)
+				BestiaObjectViewer.DisplayObject(e.PaczkaKomunikacyjna, this);
 		}
 
 		private Dokument Dokument
@@ -293,6 +305,8 @@ namespace Widok.Uchwaly
 		/// </summary>
 		private void UstawSekcje(Dokument dokument)
 		{
+			// Sekcja statusu (w projekcie ekranu bez wysokości) pokazuje listę statusów dokumentu.
+			uiExplorerBar.Groups["SekcjaStatus"].ContainerHeight = 150;
 			UstawSekcje("SekcjaDanePodstawowe", true, dokument.SekcjaDanePodstawoweReadOnly);
 			UstawSekcje("SekcjaPodpisElektroniczny", dokument.CzyObslugiwacPodpisElektroniczny, dokument.SignaturesReadOnly);
 			UstawSekcje("SekcjaWPF", dokument.CzyNadkategoriaWPF, dokument.SekcjaDanePodstawoweReadOnly);

@@ -141,7 +141,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Polecenie menu ekranu (klucz albo tekst) kliknięte jak myszą.</summary>
-		private static void Polecenie(Control ekran, string klucz)
+		internal static void Polecenie(Control ekran, string klucz)
 		{
 			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(p => p.Name == klucz || p.Text == klucz).PerformClick();
 			Application.DoEvents();

@@ -31,7 +31,7 @@ namespace Bestia.Tests.Widok
 	[Collection("Database")]
 	public class WysylkaSprawozdanTests : IDisposable
 	{
-		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
+		internal readonly Timer _odpowiedzi = new Timer { Interval = 200 };
 		internal readonly List<string> _komunikaty = new List<string>();
 		private SubSystemFactory _poprzedniaFabryka;
 		internal global::Bestia.MainForm _okno;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
@@ -22,10 +23,57 @@ namespace Bestia.Tests.Widok
 	public class ZadaniaRIOTests : IDisposable
 	{
 		private readonly W _w = new W();
+		private X509Certificate2 _certyfikat;
 
 		public void Dispose()
 		{
 			_w.Dispose();
+			if (_certyfikat == null)
+				return;
+			TestServer.UsunCertyfikaty(new[] { _certyfikat });
+			X509Store zaufane = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+			zaufane.Open(OpenFlags.ReadWrite);
+			zaufane.Remove(_certyfikat);
+			zaufane.Close();
+		}
+
+		/// <summary>
+		/// Dokument podpisany przyciskiem "Podpisz" swojego ekranu certyfikatem skarbnika z magazynu użytkownika (samopodpisany, w
+		/// zaufanych głównych), w roli "Skarbnik" wybranej w oknie SignerRolesForm.
+		/// </summary>
+		private void Podpisz(Control dokument)
+		{
+			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
+			X509Store zaufane = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+			zaufane.Open(OpenFlags.ReadWrite);
+			zaufane.Add(new X509Certificate2(_certyfikat.RawData));
+			zaufane.Close();
+			_w._odpowiedzi.Stop();
+			using (Timer okna = new Timer { Interval = 200 })
+			{
+				okna.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					{
+						ListBox lista = TestServer.Potomne(f).OfType<ListBox>().SingleOrDefault();
+						if (f is SignerRolesForm)
+						{
+							lista.SelectedItem = lista.Items.Cast<PodpisXades.SignRole>().Single(r => r.Name == "Skarbnik");
+							TestServer.Potomne(f).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == "OK").PerformClick();
+						}
+						else if (f.Text == "Wybierz certyfikat")
+						{
+							lista.SelectedIndex = lista.FindString(_certyfikat.Subject);
+							f.DialogResult = DialogResult.OK;
+						}
+						else
+							f.DialogResult = DialogResult.Yes;
+					}
+				};
+				okna.Start();
+				TestServer.Przycisk(dokument, "uiDodajPodpisButton");
+			}
+			_w._odpowiedzi.Start();
 		}
 
 		/// <summary>Program znów na bazie jednostki (jej parametry połączenia), przed oknem głównym jednostki.</summary>
@@ -41,10 +89,17 @@ namespace Bestia.Tests.Widok
 		private static void Status(Control ekran, string kod)
 		{
 			GridEX statusy = TestServer.Siatka(ekran, "_uiCechyGrid");
+			// Lista statusów widoczna na ekranie: ma miejsce na nagłówek i wiersz.
+			Assert.True(statusy.Visible && statusy.Height > 2 * statusy.Font.Height, "wysokość listy statusów " + statusy.Height);
 			W.Wybierz(statusy, w => (string)w["slo_Kod"] == kod);
 			statusy.SetValue("Zaznacz", true);
 			Assert.True(statusy.UpdateData());
 			Application.DoEvents();
+		}
+
+		private static object StatusDokumentu(Guid id)
+		{
+			return TestServer.Wartosc("SELECT slo_Kod FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID WHERE pl_ID = @id", id);
 		}
 
 		private static object StatusSprawozdania(Guid id)
@@ -174,6 +229,88 @@ namespace Bestia.Tests.Widok
 			PrzetworzPaczkeGminy();
 			Assert.Equal(1, TestServer.Wartosc("SELECT spr_Wersja FROM sb_Sprawozdanie WHERE spr_ID = @id", wersja1));
 			Assert.Equal(950m, TestServer.Wartosc("SELECT rb27s_DW FROM sb_Rb27s WHERE rb27s_spr_ID = @id", wersja1));
+		}
+
+		/// <summary>
+		/// MF wysyła rejestr gminy i rok bazowy 2020 gminie i RIO. Gmina wysyła ze swojego ekranu podpisany WPF "Uchwalony"; jego
+		/// sprostowanie ("Sprostuj") odmawia, gdy status na nie nie pozwala. RIO po ponownym zalogowaniu (gmina w panelu jednostek)
+		/// otwiera go z listy WPF i zaznacza "Udzielono zgody na sprostowanie": zgoda otwiera się na ekranie paczki i idzie do gminy
+		/// (u RIO "Wysłano zgodę na sprostowanie"). Gmina po "Odbierz" ma WPF "Do sprostowania" i tworzy jego sprostowanie
+		/// (wersja 1).
+		/// </summary>
+		[Fact]
+		public void RIO_udziela_zgody_na_sprostowanie_WPF_a_gmina_je_tworzy()
+		{
+			JednostkaOrganizacyjna jednostka = _w.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
+			Guid gmina = jednostka.ConstID, rio = rioMF.ConstID;
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { jednostka.ID, rioMF.ID });
+			Control bazowe = _w.Kliknij("WPF", "Lista lat bazowych WPF", "WPF");
+			for (int i = 0; i < 30 && !_w.Wezel("WPF", "WPF").Nodes.Cast<TreeNode>().Any(w => w.Text == "2020"); i++)
+				TestServer.Przycisk(bazowe, "uiDodajButton");
+			W.Wybierz(TestServer.Siatka(bazowe), w => Convert.ToInt32(w["rbwpf_Rok"]) == 2020);
+			W.Polecenie(bazowe, "_uiWyslijListe,Wyslij");
+			Wyslij();
+			string bazaRIO = TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			W.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			W.Polecenie(_w._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 2.", _w._komunikaty.Last());
+
+			string bazaGminy = TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			W.Jednostka(jednostka.ID, "Gmina testowa", "JST", gmina);
+			W.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			_w.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			W.Polecenie(_w._okno, "_uiOdbierz");
+			UchwalyUzycieTests.Polecenie(_w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe"), "WPF");
+			Control wpf = _w.Ekran;
+			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = "XII/1/2019";
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiKolejnosc").Value = 1;
+			foreach (string[] pole in new[] { new[] { "uiOrganCombo", "Rada" }, new[] { "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0" } })
+				TestServer.Kontrolka<ComboBox>(wpf, pole[0]).SelectedIndex = TestServer.Kontrolka<ComboBox>(wpf, pole[0]).FindStringExact(pole[1]);
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2026;
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2030;
+			W.Polecenie(wpf, "_uiZapisz");
+			Status(wpf, "Uchwalony");
+			Guid dokument = ((BestiaDetailedContent)wpf).Element.ID;
+			Podpisz(wpf);
+			W.Polecenie(wpf, "_uiPrzygotujDoWyslania");
+			Wyslij();
+			Assert.Equal("WyslanyDoRio", StatusDokumentu(dokument));
+			_w.Zakladki.SelectedTab = (TabPage)wpf.Parent;
+			W.Polecenie(wpf, "_uiSprostuj");
+			Assert.Equal("Nie można stworzyć sprostowania dokumentu ponieważ jego status na to nie pozwala!", _w._komunikaty.Last());
+			Assert.Same(wpf, _w.Ekran);
+
+			Baza(bazaRIO);
+			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			PrzetworzPaczkeGminy();
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { jednostka.ID });
+			Control lista = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			W.Wybierz(TestServer.Siatka(lista), w => dokument.Equals(w["pl_ID"]));
+			UchwalyUzycieTests.Polecenie(lista, "Właściwości dokumentu");
+			wpf = _w.Ekran;
+			Status(wpf, "UdzielonoZgodyNaSprostowanie");
+			Control paczka = _w.Ekran;
+			_w.Zakladki.SelectedTab = (TabPage)wpf.Parent;
+			W.Polecenie(wpf, "_uiZapisz");
+			_w.Zakladki.SelectedTab = (TabPage)paczka.Parent;
+			Wyslij();
+			Assert.Equal("ZgodaNaSprostowanieWyslana", StatusDokumentu(dokument));
+
+			Baza(bazaGminy);
+			_w.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			W.Polecenie(_w._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 1.", _w._komunikaty.Last());
+			Assert.Equal("DoSprostowania", StatusDokumentu(dokument));
+			lista = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			W.Wybierz(TestServer.Siatka(lista), w => dokument.Equals(w["pl_ID"]));
+			UchwalyUzycieTests.Polecenie(lista, "Właściwości dokumentu");
+			wpf = _w.Ekran;
+			W.Polecenie(wpf, "_uiSprostuj");
+			Control sprostowanie = _w.Ekran;
+			Assert.NotSame(wpf, sprostowanie);
+			Guid wersja1 = ((BestiaDetailedContent)sprostowanie).Element.ID;
+			Assert.Equal("XII/1/2019 1", TestServer.Wartosc("SELECT pl_Numer + ' ' + CAST(pl_Wersja AS nvarchar(10)) FROM uch_Plan WHERE pl_ID = @id AND pl_ConstID = (SELECT pl_ConstID FROM uch_Plan WHERE pl_ID = @dokument)", "@id", wersja1, "@dokument", dokument));
 		}
 	}
 }

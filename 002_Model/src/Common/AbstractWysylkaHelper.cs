@@ -6,13 +6,14 @@ namespace Model.Common
 {
     /// <summary>
     /// Przygotowanie paczek komunikacyjnych do wysyłki, zależne od rodzaju urzędu (SubSystemFactory):
-    /// domyślnie urząd niczego nie wysyła ani nie dystrybuuje, a klasy pochodne włączają swoje funkcje.
+    /// domyślnie urząd wysyła dokumenty planistyczne, a niczego innego nie wysyła ani nie dystrybuuje; klasy
+    /// pochodne włączają swoje funkcje (a MF wyłącza wysyłkę dokumentów).
     /// </summary>
     public abstract class AbstractWysylkaHelper : AbstractDomainClass
     {
         public virtual bool MozeWysylacDokumentyPlanistyczne
         {
-            get { return false; }
+            get { return true; }
         }
 
         public virtual bool DostepnePrzygotowanieDoWyslaniaDokumentow

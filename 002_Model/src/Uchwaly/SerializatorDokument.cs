@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Reflection;
 using System.Xml;
 using Model.Administracja;
 using Model.Common;
@@ -8,14 +9,15 @@ namespace Model.Uchwaly
 {
     /// <summary>
     /// Zapis dokumentu planistycznego w paczce komunikacyjnej: element SerializatorDokument z
-    /// wierszem nagłówka (Naglowek) i zapisami załączników (ZalacznikiDane, po jednym elemencie
-    /// o nazwie kodu załącznika).
+    /// wierszem nagłówka (Naglowek), układem dokumentu (UkladDokumentu, gdy dokument go ma) i
+    /// zapisami załączników (ZalacznikiDane, po jednym elemencie o nazwie kodu załącznika).
     /// </summary>
     public class SerializatorDokument
     {
         public const string TagSerializator = "SerializatorDokument";
         public const string TagNaglowek = "Naglowek";
         public const string TagZalacznikiDane = "ZalacznikiDane";
+        public const string TagUklad = "UkladDokumentu";
 
         /// <summary>
         /// Kolumny wyliczane przez zapytanie albo przechowujące zapis całego dokumentu.
@@ -36,6 +38,13 @@ namespace Model.Uchwaly
             dts.FlatSerialize(xml);
             xml.WriteEndElement();
 
+            if (dokument.UkladDokumentu != null)
+            {
+                xml.WriteStartElement(TagUklad);
+                dokument.UkladDokumentu.PobierzXml(xml);
+                xml.WriteEndElement();
+            }
+
             xml.WriteStartElement(TagZalacznikiDane);
             foreach (Zalacznik zalacznik in dokument.KolekcjaZalacznikow)
                 zalacznik.PobierzXml(xml);
@@ -55,7 +64,8 @@ namespace Model.Uchwaly
         }
 
         /// <summary>
-        /// Odtwarza nagłówek dokumentu (z jego ID), a potem załączniki, które czytają ID dokumentu.
+        /// Odtwarza nagłówek dokumentu (z jego ID), jego układ (zapisany w bazie albo, gdy go w niej
+        /// nie ma, nowy z paczki), a potem załączniki, które czytają ID, datę i układ dokumentu.
         /// Elementy załączników o nieznanych kodach są pomijane.
         /// </summary>
         public static void ZaladujObiektZXmla(Dokument dokument, XmlReader xml)
@@ -81,8 +91,14 @@ namespace Model.Uchwaly
                         if (!kolumna.ReadOnly && Array.IndexOf(_kolumnyPominiete, kolumna.ColumnName) < 0)
                             dokument.Row[kolumna.ColumnName] = tabela.Rows[0][kolumna];
                     dokument.ID = (Guid)dokument.Row[NameFactory.uch_Plan.ID];
+                    if (dokument.DataWejscia != DBNull.Value)
+                        dokument.StanSlownikaNaDzien = Convert.ToDateTime(dokument.DataWejscia);
                 }
             }
+
+            XmlNode uklad = serializator.SelectSingleNode(TagUklad);
+            if (uklad != null)
+                dokument.UkladDokumentu = WczytajUklad(dokument, uklad);
 
             XmlNode zalaczniki = serializator.SelectSingleNode(TagZalacznikiDane);
             if (zalaczniki == null)
@@ -94,12 +110,37 @@ namespace Model.Uchwaly
                 PozycjaSlownika typ = SlownikHelper.GetInstance(dokument.StanSlownikaNaDzien).PodajPozycjeSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, wezel.Name);
                 if (typ == null)
                     continue;
-                Zalacznik zalacznik = Zalacznik.MakeConcrete(dokument, typ.ID);
+                Zalacznik zalacznik = NowyZalacznik(dokument, typ.ID);
                 if (zalacznik == null)
                     continue;
                 dokument.KolekcjaZalacznikow[typ.ID] = zalacznik;
                 zalacznik.WczytajZXml(new XmlNodeReader(wezel));
             }
+        }
+
+        /// <summary>
+        /// Załącznik do wczytania z zapisu: bez danych z bazy (konstruktor z dontLoadFromDataBase),
+        /// gdy jego klasa go ma, inaczej jak z fabryki.
+        /// </summary>
+        private static Zalacznik NowyZalacznik(Dokument dokument, Guid typ)
+        {
+            string nazwa = Zalacznik.PodajNazweKlasy(typ);
+            Type klasa = nazwa.Length == 0 ? null : typeof(Zalacznik).Assembly.GetType(nazwa);
+            ConstructorInfo bezDanych = klasa == null ? null : klasa.GetConstructor(new[] { typeof(Dokument), typeof(bool) });
+            return bezDanych != null ? (Zalacznik)bezDanych.Invoke(new object[] { dokument, true }) : Zalacznik.MakeConcrete(dokument, typ);
+        }
+
+        private static UkladDokumentowPlanistycznych WczytajUklad(Dokument dokument, XmlNode wezel)
+        {
+            UkladDokumentowPlanistycznych uklad = new UkladDokumentowPlanistycznych();
+            uklad.WczytajIDZXml(new XmlNodeReader(wezel));
+            if (new DBWrapper.Uchwaly.DBUkladDokumentowPlanistycznych().GetItem(uklad.ID).Rows.Count > 0)
+                return new UkladDokumentowPlanistycznych(uklad.ID, true);
+            Guid poziom = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, wezel["PoziomSystemu"].InnerText);
+            uklad = new UkladDokumentowPlanistycznych((Guid)dokument.jstConstId, dokument.RokBudzetowy, poziom, (Guid)dokument.Typ);
+            if (uklad.IsNew)
+                uklad.WczytajZXml(new XmlNodeReader(wezel));
+            return uklad;
         }
     }
 }

@@ -90,7 +90,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Wiersze zapytania jako tekst: kolumny spacjami, wiersze " | ".</summary>
-		private static string Wiersze(string sql)
+		internal static string Wiersze(string sql)
 		{
 			DataTable dt = new DataTable();
 			new SqlDataAdapter(new SqlCommand(sql, AbstractMSSQLWrapper.Connection)).Fill(dt);

@@ -62,7 +62,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Test data: a unit of the register (typyJst G) with its recipient type; its version jst (ConstID: constID or jst).</summary>
-		private static void Jednostka(Guid jst, string nazwa, string typOdbiorcy, Guid? constID = null)
+		internal static void Jednostka(Guid jst, string nazwa, string typOdbiorcy, Guid? constID = null)
 		{
 			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_Wersja, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
 					SELECT @jst, @const, @nazwa, typ.slo_ID, odb.slo_ID, '20000101', 0, N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb

@@ -49,6 +49,7 @@ namespace Bestia.Tests.Widok
 		public void Dispose()
 		{
 			_okno?.Dispose();
+			TestServer.OdlaczDrzewkaAdministracji();
 			_odpowiedzi.Dispose();
 			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
 			Licencja.Reset();

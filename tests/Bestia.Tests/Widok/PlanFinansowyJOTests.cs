@@ -124,8 +124,9 @@ namespace Bestia.Tests.Widok
 		/// Gmina konfiguruje układ dokumentów 2026 i eksportuje rok do pliku; JO gminy (licencja gminy w edycji JO) importuje go
 		/// z drzewka Uchwał. "Plan finansowy" z listy planów roku bez zaznaczonej jednostki planistycznej otwiera się bez
 		/// jednostki, a jego zapis odmawia; ze szkołą zaznaczoną w panelu jednostek plan jest jej, z układem gminy, i zapisuje
-		/// się z datami z okresu planu. "Przygotuj do wysłania" go nie wysyła (plan nie idzie do RIO); eksport z listy JO i
-		/// import na liście planów gminy przenoszą go do bazy gminy.
+		/// się z datami z okresu planu, a jego Dochody i Wydatki z pozycjami wpisanymi na ich ekranach. "Przygotuj do wysłania"
+		/// go nie wysyła (plan nie idzie do RIO); eksport z listy JO i import na liście planów gminy przenoszą go z pozycjami
+		/// do bazy gminy.
 		/// </summary>
 		[Fact]
 		public void Plan_finansowy_JO_z_roku_gminy_zapisany_i_przeniesiony_do_gminy()
@@ -172,8 +173,14 @@ namespace Bestia.Tests.Widok
 				TestServer.Kontrolka<Control>(plan, "uiNumerTxt").Text = "1/2026";
 				TestServer.Kontrolka<Calendar>(plan, "uiDataPodjeciaCal").Value = new DateTime(2025, 12, 20);
 				TestServer.Kontrolka<Calendar>(plan, "uiDataWejsciaCal").Value = new DateTime(2026, 1, 2);
+				TestServer.Zaznacz(plan, "uiZalacznikiAtr", "Dochody");
+				TestServer.Zaznacz(plan, "uiZalacznikiAtr", "Wydatki");
 				UchwalyUzycieTests.Polecenie(plan, "_uiZapisz");
 				Assert.Empty(((Dokument)plan.Element).ErrorList);
+				UchwalyUzycieTests.WpiszPozycje(plan, "Dochody", "075", "1500,50");
+				UchwalyUzycieTests.WpiszPozycje(plan, "Wydatki", "421", "700,25");
+				Func<Guid, string> pozycje = id => UchwalyUzycieTests.Pozycje(id, "Dochody") + " " + UchwalyUzycieTests.Pozycje(id, "Wydatki");
+				Assert.Equal("801/80101/075=1500.50 801/80101/421=700.25", pozycje((Guid)TestServer.Wartosc("SELECT pl_ID FROM uch_Plan")));
 				_komunikaty.Clear();
 				UchwalyUzycieTests.Polecenie(plan, "_uiPrzygotujDoWyslania");
 				Assert.Equal(new[] { "Przygotowanie dokumentu nie powiodło się: Nie można wysłać planu finansowego do RIO." }, _komunikaty);
@@ -194,6 +201,7 @@ namespace Bestia.Tests.Widok
 				Assert.Equal(new[] { "Plik został wygenerowany dla jednostki: Szkoła Podstawowa, kod: 020101" + Environment.NewLine + "Czy chcesz dokonać importu tego dokumentu ?",
 					"Operacja zakończyła się prawidłowo." }, _komunikaty);
 				Assert.Equal(oczekiwany, zapisany());
+				Assert.Equal("801/80101/075=1500.50 801/80101/421=700.25", pozycje((Guid)TestServer.Wartosc("SELECT pl_ID FROM uch_Plan")));
 				Assert.Null(_blad);
 			}
 			finally

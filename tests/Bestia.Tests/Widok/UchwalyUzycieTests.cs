@@ -148,10 +148,10 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Pozycja wpisana w nowym wierszu („Dodaj rekord” menu siatki) załącznika otwartego z ekranu dokumentu.</summary>
-		private void WpiszPozycje(Control dokument, string zalacznik, string paragraf, string kwota)
+		internal static void WpiszPozycje(Control dokument, string zalacznik, string paragraf, string kwota)
 		{
 			Polecenie(dokument, zalacznik);
-			Control ekran = Assert.IsType<PozycjePlaskieContent>(Zakladki.SelectedTab.Controls[0]);
+			Control ekran = Assert.IsType<PozycjePlaskieContent>(((TabControl)dokument.Parent.Parent).SelectedTab.Controls[0]);
 			GridEX siatka = TestServer.Kontrolka<GridEX>(ekran, "uiPozycjeGrid");
 			typeof(GridEX).GetMethod("AddNewRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, null);
 			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
@@ -163,7 +163,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Pozycje załącznika dokumentu zapisane w bazie: dział/rozdział/paragraf=kwota.</summary>
-		private static string Pozycje(Guid dokument, string zalacznik)
+		internal static string Pozycje(Guid dokument, string zalacznik)
 		{
 			return string.Join(" ", ((Pozycje)new Dokument(dokument).PodajZalacznik(zalacznik)).TabelaPozycji.Rows.Cast<DataRow>()
 				.Select(w => w[NameFactory.uch_Pozycja.Dzial] + "/" + w[NameFactory.uch_Pozycja.Rozdzial] + "/" + w[NameFactory.uch_Pozycja.Paragraf] + "=" + ((decimal)w[NameFactory.uch_Pozycja.Wartosc]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture))
@@ -202,7 +202,10 @@ namespace Bestia.Tests.Widok
 			Control ekran = Otworz("Konfiguruj układ dokumentów", "2026", "Uchwały i zarządzenia");
 			Assert.IsType<UkladDokumentowPlanistycznychContent>(ekran);
 			GridEX siatka = TestServer.Kontrolka<GridEX>(ekran, "_uiZalacznikiGrid");
-			Assert.Equal(new[] { "Dochody", "Wydatki" }, siatka.GetRows().Select(w => w.Cells[NameFactory.uch_SzczegolowoscZalacznikow.Zalacznik_slo_ID].Text).OrderBy(t => t).ToArray());
+			// Wiersze wzorca pełnej szczegółowości: załączniki uchwał i planów finansowych.
+			Func<GridEXRow, string> zalacznik = w => w.Cells[NameFactory.uch_SzczegolowoscZalacznikow.Nadkategoria_slo_ID].Text + "/" + w.Cells[NameFactory.uch_SzczegolowoscZalacznikow.Zalacznik_slo_ID].Text;
+			string[] zalaczniki = { "planyFinansowe/Dochody", "planyFinansowe/Wydatki", "uchwaly/Dochody", "uchwaly/Wydatki" };
+			Assert.Equal(zalaczniki, siatka.GetRows().Select(zalacznik).OrderBy(t => t).ToArray());
 			CheckBox pelna = TestServer.Kontrolka<CheckBox>(ekran, "_uiUchwalyPelnaSzczegolowoscCheckBox");
 			Assert.True(pelna.Checked);
 			// Niepełna szczegółowość od 2019 r. wymaga wyboru szczegółowości planów finansowych: zamknięcie z zapisem odmawia.
@@ -214,9 +217,9 @@ namespace Bestia.Tests.Widok
 
 			_komunikaty.Clear();
 			pelna.Checked = true;
-			Assert.Equal(new[] { "Dochody", "Wydatki" }, siatka.GetRows().Select(w => w.Cells[NameFactory.uch_SzczegolowoscZalacznikow.Zalacznik_slo_ID].Text).OrderBy(t => t).ToArray());
+			Assert.Equal(zalaczniki, siatka.GetRows().Select(zalacznik).OrderBy(t => t).ToArray());
 			// Załącznik wybrany w siatce: jego kolumny (wzorca pełnej szczegółowości: dział, rozdział, paragraf, kwota) pod nią, zaznaczone.
-			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => w.Cells[NameFactory.uch_SzczegolowoscZalacznikow.Zalacznik_slo_ID].Text == "Wydatki"));
+			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => zalacznik(w) == "uchwaly/Wydatki"));
 			Application.DoEvents();
 			Assert.Equal("Kolumny dla załącznika: Wydatki w dokumencie: uchwaly", TestServer.Kontrolka<BestiaExplorerBar>(ekran, "_uiExplorerBar").Groups["Kolumny"].Text);
 			AttributeViewer.AttributeViewerControl kolumny = TestServer.Kontrolka<AttributeViewer.AttributeViewerControl>(ekran, "_uiKolumnyAtrybutViewer");
@@ -235,9 +238,10 @@ namespace Bestia.Tests.Widok
 			Assert.Null(_blad);
 			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?" }, _komunikaty.ToArray());
 			Assert.Equal(1, Zakladki.TabCount);
-			DataTable uklad = Wiersze(@"SELECT udp_UchwalyPelnaSzczegolowosc, YEAR(udp_DataOd) AS rok, slo_Kod, sz_WypelnianeKolumny FROM uch_UkladDokumentowPlanistycznych
-				INNER JOIN uch_SzczegolowoscZalacznikow ON sz_udp_ID = udp_ID INNER JOIN ad_Slownik ON slo_ID = sz_Zalacznik_slo_ID ORDER BY slo_Kod");
-			Assert.Equal(new[] { "True 2026 Dochody 2055", "True 2026 Wydatki 2055" }, uklad.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray)).ToArray());
+			DataTable uklad = Wiersze(@"SELECT udp_UchwalyPelnaSzczegolowosc, YEAR(udp_DataOd) AS rok, n.slo_Kod + '/' + z.slo_Kod, sz_WypelnianeKolumny FROM uch_UkladDokumentowPlanistycznych
+				INNER JOIN uch_SzczegolowoscZalacznikow ON sz_udp_ID = udp_ID INNER JOIN ad_Slownik z ON z.slo_ID = sz_Zalacznik_slo_ID
+				INNER JOIN ad_Slownik n ON n.slo_ID = sz_Nadkategoria_slo_ID ORDER BY 3");
+			Assert.Equal(zalaczniki.Select(z => "True 2026 " + z + " 2055"), uklad.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray)));
 
 			Guid uchwala = NowaUchwala("I/1/2026", "Uchwała budżetowa", 1, "075", "1500.50", "421", "700");
 			Assert.Null(_blad);

@@ -95,6 +95,50 @@ namespace Bestia.Tests
 			}
 		}
 
+		/// <summary>Magazyn zaufanych głównych urzędów certyfikacji użytkownika otwarty do zmiany.</summary>
+		public static void Zaufane(Action<X509Store> zmiana)
+		{
+			X509Store zaufane = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+			zaufane.Open(OpenFlags.ReadWrite);
+			zmiana(zaufane);
+			zaufane.Close();
+		}
+
+		/// <summary>
+		/// Dokument podpisany przyciskiem "Podpisz" swojego ekranu certyfikatem z magazynu użytkownika (samopodpisany, tu dodany do
+		/// zaufanych głównych), w roli "Skarbnik" wybranej w oknie SignerRolesForm; odpowiedzi testu wstrzymane na ten czas.
+		/// </summary>
+		public static void Podpisz(Control dokument, X509Certificate2 certyfikat, System.Windows.Forms.Timer odpowiedzi)
+		{
+			Zaufane(zaufane => zaufane.Add(new X509Certificate2(certyfikat.RawData)));
+			odpowiedzi.Stop();
+			using (System.Windows.Forms.Timer okna = new System.Windows.Forms.Timer { Interval = 200 })
+			{
+				okna.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					{
+						ListBox lista = Potomne(f).OfType<ListBox>().SingleOrDefault();
+						if (f is global::Widok.Common.SignerRolesForm)
+						{
+							lista.SelectedItem = lista.Items.Cast<global::Model.Administracja.PodpisXades.SignRole>().Single(r => r.Name == "Skarbnik");
+							Potomne(f).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == "OK").PerformClick();
+						}
+						else if (f.Text == "Wybierz certyfikat")
+						{
+							lista.SelectedIndex = lista.FindString(certyfikat.Subject);
+							f.DialogResult = DialogResult.OK;
+						}
+						else
+							f.DialogResult = DialogResult.Yes;
+					}
+				};
+				okna.Start();
+				Przycisk(dokument, "uiDodajPodpisButton");
+			}
+			odpowiedzi.Start();
+		}
+
 		/// <summary>Certyfikaty usunięte z magazynu użytkownika.</summary>
 		public static void UsunCertyfikaty(IEnumerable<X509Certificate2> certyfikaty)
 		{
@@ -126,6 +170,30 @@ namespace Bestia.Tests
 					return (T)pole.GetValue(ekran);
 			}
 			throw new ArgumentException(nazwa);
+		}
+
+		/// <summary>Węzeł drzewka modułu okna głównego o podanej ścieżce.</summary>
+		public static TreeNode Wezel(global::Bestia.MainForm okno, string modul, params string[] sciezka)
+		{
+			global::Widok.Common.DrzewkoStaticNavigator nawigator = okno.Nawigatory.Single(n => n.Caption == modul);
+			TreeNodeCollection wezly = nawigator.Controls.OfType<TreeView>().Single().Nodes;
+			TreeNode wezel = null;
+			foreach (string nazwa in sciezka)
+			{
+				wezel = wezly.Cast<TreeNode>().SingleOrDefault(w => w.Text == nazwa);
+				Assert.True(wezel != null, modul + ": " + string.Join(" / ", sciezka) + " (są: " + string.Join(", ", wezly.Cast<TreeNode>().Select(w => w.Text)) + ")");
+				wezly = wezel.Nodes;
+			}
+			return wezel;
+		}
+
+		/// <summary>Pozycja menu węzła drzewka modułu okna głównego, kliknięta; zwraca ekran wybranej zakładki.</summary>
+		public static Control Kliknij(global::Bestia.MainForm okno, string modul, string pozycjaMenu, params string[] sciezka)
+		{
+			global::Widok.Common.DrzewkoStaticNavigator nawigator = okno.Nawigatory.Single(n => n.Caption == modul);
+			nawigator.PodajMenu(nawigator.PodajPozycje(Wezel(okno, modul, sciezka))).Items.Cast<ToolStripItem>().Single(i => i.Text == pozycjaMenu).PerformClick();
+			Application.DoEvents();
+			return okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
 		}
 
 		/// <summary>Pozycje paska albo menu, każda przed swoimi podrzędnymi.</summary>
@@ -211,6 +279,21 @@ namespace Bestia.Tests
 			Potomne(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sciezka;
 			Potomne(f).OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
 			return true;
+		}
+
+		/// <summary>
+		/// Test data: a unit of the register (typyJst code typ, recipient type typOdbiorcy); its version jst (ConstID: constID or jst),
+		/// a JO with its JST's version as parent (nadrzedna), jst_Atrybut given or none.
+		/// </summary>
+		public static void Jednostka(Guid jst, string nazwa, string typOdbiorcy, Guid? constID = null, string typ = "G", Guid? nadrzedna = null, long? atrybut = null)
+		{
+			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_Wersja, jst_KodGUS, jst_WK, jst_PK, jst_GK,
+					jst_GT, jst_Regon, jst_JednostkaNadrzedna_jst_ID, jst_Atrybut)
+					SELECT @jst, @const, @nazwa, typ.slo_ID, odb.slo_ID, '20000101', 0, N'0201011', N'02', N'01', N'01', N'1', N'000123457', @nadrzedna, @atrybut FROM ad_Slownik typ, ad_Slownik odb
+					WHERE typ.slo_Kod = @typ AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
+					AND odb.slo_Kod = @odbiorca AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow')",
+				"@jst", jst, "@const", constID ?? jst, "@nazwa", nazwa, "@typ", typ, "@odbiorca", typOdbiorcy, "@nadrzedna", (object)nadrzedna ?? DBNull.Value,
+				"@atrybut", (object)atrybut ?? DBNull.Value);
 		}
 
 		/// <summary>SQL na połączeniu programu, z parametrami (nazwa, wartość, ...).</summary>

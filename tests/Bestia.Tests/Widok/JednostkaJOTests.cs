@@ -2,17 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using Bestia.Tests.Model;
-using DBWrapper.ACL;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Model.Administracja;
 using Model.Common;
-using Widok.Common;
 using Xunit;
-using KomunikacjaModelu = global::Model.Komunikacja.Komunikacja;
+using W = Bestia.Tests.Widok.WysylkaSprawozdanTests;
 
 namespace Bestia.Tests.Widok
 {
@@ -24,46 +20,13 @@ namespace Bestia.Tests.Widok
 	[Collection("Database")]
 	public class JednostkaJOTests : IDisposable
 	{
-		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
-		private readonly List<string> _komunikaty = new List<string>();
-		private readonly SubSystemFactory _poprzedniaFabryka;
-		private global::Bestia.MainForm _okno;
+		private readonly W _w = new W();
 		private readonly Guid _gmina = Guid.NewGuid(), _szkola = Guid.NewGuid();
-
-		public JednostkaJOTests()
-		{
-			// Pytania programu (MessageBox) dostają odpowiedź "Tak"; ich treść zostaje.
-			_odpowiedzi.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-				{
-					FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-					_komunikaty.Add(tekst == null ? f.Text : (string)tekst.GetValue(f));
-					f.DialogResult = DialogResult.Yes;
-				}
-			};
-			_odpowiedzi.Start();
-			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(null);
-		}
 
 		public void Dispose()
 		{
-			_okno?.Dispose();
+			_w.Dispose();
 			TestServer.OdlaczDrzewkaAdministracji();
-			_odpowiedzi.Dispose();
-			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
-			Licencja.Reset();
-		}
-
-		/// <summary>Test data: a unit of the register (typyJst code typ, recipient type typOdbiorcy), a JO with its JST's version as parent.</summary>
-		private static void Jednostka(Guid jst, string nazwa, string typ, string typOdbiorcy, Guid? nadrzedna = null)
-		{
-			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_Wersja, jst_KodGUS, jst_WK, jst_PK, jst_GK,
-					jst_GT, jst_Regon, jst_JednostkaNadrzedna_jst_ID, jst_Atrybut)
-					SELECT @jst, @jst, @nazwa, typ.slo_ID, odb.slo_ID, '20000101', 0, N'0201011', N'02', N'01', N'01', N'1', N'000123457', @nadrzedna, 28 FROM ad_Slownik typ, ad_Slownik odb
-					WHERE typ.slo_Kod = @typ AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
-					AND odb.slo_Kod = @odbiorca AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow')",
-				"@jst", jst, "@nazwa", nazwa, "@typ", typ, "@odbiorca", typOdbiorcy, "@nadrzedna", (object)nadrzedna ?? DBNull.Value);
 		}
 
 		/// <summary>
@@ -74,122 +37,27 @@ namespace Bestia.Tests.Widok
 		internal static void BazaJednostek(string nazwa, Guid gmina, Guid jo)
 		{
 			TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Jednostka(gmina, "Gmina testowa", "G", "JST");
-			Jednostka(jo, "Szkoła Podstawowa", "JB", "JO", gmina);
+			TestServer.Jednostka(gmina, "Gmina testowa", "JST", atrybut: 28);
+			TestServer.Jednostka(jo, "Szkoła Podstawowa", "JO", typ: "JB", nadrzedna: gmina, atrybut: 28);
 			TestServer.Sql("INSERT INTO ad_JednostkaOdbiorca VALUES (NEWID(), @jo, @jst) INSERT INTO ad_JednostkaOdbiorca VALUES (NEWID(), @jst, @jo)", "@jo", jo, "@jst", gmina);
-		}
-
-		/// <summary>Jak LoginForm po kroku licencji jednostki w danej edycji, z ustawieniami usług na stand-in; potem okno główne.</summary>
-		private void Otworz(Guid jednostka, Licencja.TypJednostkiEnum edycja, SubSystemFactory fabryka)
-		{
-			_okno?.Dispose();
-			TestServer.Sql("INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Jednostka', 0)", "@jst", jednostka);
-			LicencjaTestowa.Ustaw(jednostka, edycja);
-			LicencjaTestowa.UstawFabryke(fabryka);
-			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
-			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
-			LicencjaTestowa.WybierzJednostkiSesji();
-			// Nadawca książki adresowej zostaje na cały proces programu; w teście jednostka licencji zmienia się.
-			typeof(KsiazkaAdresowaHelper).GetField("_jednostkaNadawca", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-			Notifier.Instance.SubscribeToAllChannels();
-			TestUslugi.Ustaw();
-			KomunikacjaModelu.Instance.AdresUrlChanged = true;
-			_okno = new global::Bestia.MainForm();
-			_okno.Show();
-			Application.DoEvents();
-		}
-
-		private TabControl Zakladki
-		{
-			get { return _okno.Controls.OfType<TabControl>().Single(); }
-		}
-
-		private Control Ekran
-		{
-			get { return Zakladki.SelectedTab.Controls[0]; }
-		}
-
-		private TreeNode Wezel(string modul, params string[] sciezka)
-		{
-			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
-			TreeNodeCollection wezly = nawigator.Controls.OfType<TreeView>().Single().Nodes;
-			TreeNode wezel = null;
-			foreach (string nazwa in sciezka)
-			{
-				wezel = wezly.Cast<TreeNode>().SingleOrDefault(w => w.Text == nazwa);
-				Assert.True(wezel != null, modul + ": " + string.Join(" / ", sciezka) + " (są: " + string.Join(", ", wezly.Cast<TreeNode>().Select(w => w.Text)) + ")");
-				wezly = wezel.Nodes;
-			}
-			return wezel;
-		}
-
-		/// <summary>Pozycja menu węzła drzewka modułu, kliknięta; zwraca ekran wybranej zakładki.</summary>
-		private Control Kliknij(string modul, string pozycjaMenu, params string[] sciezka)
-		{
-			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
-			nawigator.PodajMenu(nawigator.PodajPozycje(Wezel(modul, sciezka))).Items.Cast<ToolStripItem>().Single(i => i.Text == pozycjaMenu).PerformClick();
-			Application.DoEvents();
-			return Ekran;
-		}
-
-		/// <summary>Polecenie menu (ekranu albo okna głównego) kliknięte jak myszą.</summary>
-		private static void Polecenie(Control ekran, string klucz)
-		{
-			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
-			Application.DoEvents();
-		}
-
-		/// <summary>Wiersz siatki spełniający warunek zaznaczony jak myszą.</summary>
-		private static void Wybierz(GridEX siatka, Func<DataRow, bool> wiersz)
-		{
-			int pozycja = Array.FindIndex(siatka.GetRows(), w => wiersz(((DataRowView)w.DataRow).Row));
-			Assert.True(pozycja >= 0);
-			siatka.MoveTo(pozycja);
-			Application.DoEvents();
 		}
 
 		/// <summary>Status o kodzie zaznaczony (albo odznaczony) w siatce statusów ekranu sprawozdania.</summary>
 		private static void Status(Control ekran, string kod, bool zaznacz = true)
 		{
 			GridEX statusy = TestServer.Siatka(ekran, "_uiCechyGrid");
-			Wybierz(statusy, w => (string)w["slo_Kod"] == kod);
+			W.Wybierz(statusy, w => (string)w["slo_Kod"] == kod);
 			statusy.SetValue("Zaznacz", zaznacz);
 			statusy.UpdateData();
 			Application.DoEvents();
 		}
 
-		/// <summary>
-		/// Konfiguracja sprawozdań: paczka "Sprawozdania jednostkowe" okresów MF do JST ("Paczki sprawozdań" > "Dodaj") i podane
-		/// typy sprawozdań IV kwartału w niej ("Sprawozdanie-Okres" > "Edytuj", paczka na poziomie JO).
-		/// </summary>
-		private void PaczkaDoJST(Guid kwartal, params string[] typy)
-		{
-			SlownikHelper slowniki = SlownikHelper.GetInstance();
-			TestServer.Przycisk(Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Paczki sprawozdań"), "uiDodajButton");
-			Control paczka = Ekran;
-			TestServer.Kontrolka<MultiColumnCombo>(paczka, "_uiTypOkresuMultiColumnCombo").Value = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF");
-			paczka.Controls.Find("_uiNazwaEditBox", true)[0].Text = "Sprawozdania jednostkowe";
-			TestServer.Kontrolka<NumericEditBox>(paczka, "_uiWartoscBitowaNumericEditBox").Value = 1L;
-			TestServer.Zaznacz(paczka, "_uiTypOdbiorcyAttributeViewerControl", "JST");
-			TestServer.Przycisk(paczka, "uiOKButton");
-			Control definicje = Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Sprawozdanie-Okres");
-			foreach (string typ in typy)
-			{
-				Guid t = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, typ);
-				Zakladki.SelectedTab = (TabPage)definicje.Parent;
-				Wybierz(TestServer.Siatka(definicje), w => t.Equals(w["so_TypSprawozdania_slo_ID"]) && kwartal.Equals(w["so_Okres_slo_ID"]));
-				TestServer.Przycisk(definicje, "uiEdytujButton");
-				TestServer.Zaznacz(Ekran, "_uiPaczkiAttributeViewerControl", "Sprawozdania jednostkowe JO");
-				TestServer.Przycisk(Ekran, "uiOKButton");
-			}
-		}
-
 		/// <summary>Na liście okresów (Sprawozdania > Wszystko > "Lista okresów sprawozdawczych") "Dodaj": rok i okres (tekst pozycji listy) wybrane, OK.</summary>
 		private Control DodajOkres(Control okresy, int rok, string okres)
 		{
-			Zakladki.SelectedTab = (TabPage)okresy.Parent;
+			_w.Zakladki.SelectedTab = (TabPage)okresy.Parent;
 			TestServer.Przycisk(okresy, "uiDodajButton");
-			Control ekran = Ekran;
+			Control ekran = _w.Ekran;
 			TestServer.Kontrolka<IntegerUpDown>(ekran, "_uiRokIntegerUpDown").Value = rok;
 			Janus.Windows.EditControls.UIComboBox lista = TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(ekran, "_uiOkresComboBox");
 			lista.SelectedValue = ((DataView)lista.DataSource).Cast<DataRowView>().Single(w => (string)w["slo_Nazwa"] == okres)["slo_ID"];
@@ -200,11 +68,9 @@ namespace Bestia.Tests.Widok
 		/// <summary>Okresy bazy: rok, nazwa okresu, kod rodzaju okresu.</summary>
 		private static string[] Okresy()
 		{
-			DataTable okresy = new DataTable();
-			new System.Data.SqlClient.SqlDataAdapter(new System.Data.SqlClient.SqlCommand(@"SELECT CONVERT(nvarchar(4), oks_Rok) + ' ' + o.slo_Nazwa + ' ' + t.slo_Kod FROM sb_OkresSprawozdawczy
-				INNER JOIN ad_Slownik o ON o.slo_ID = oks_Okres_slo_ID INNER JOIN ad_Slownik t ON t.slo_ID = oks_TypOkresu_slo_ID ORDER BY oks_Rok, o.slo_Kolejnosc",
-				Velletec.Library.DbWrapper.AbstractMSSQLWrapper.Connection)).Fill(okresy);
-			return okresy.Rows.Cast<DataRow>().Select(w => (string)w[0]).ToArray();
+			return UchwalyUzycieTests.Wiersze(@"SELECT CONVERT(nvarchar(4), oks_Rok) + ' ' + o.slo_Nazwa + ' ' + t.slo_Kod FROM sb_OkresSprawozdawczy
+				INNER JOIN ad_Slownik o ON o.slo_ID = oks_Okres_slo_ID INNER JOIN ad_Slownik t ON t.slo_ID = oks_TypOkresu_slo_ID ORDER BY oks_Rok, o.slo_Kolejnosc")
+				.Rows.Cast<DataRow>().Select(w => (string)w[0]).ToArray();
 		}
 
 		/// <summary>
@@ -221,28 +87,29 @@ namespace Bestia.Tests.Widok
 			BazaJednostek("jo", _gmina, _szkola);
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
 			Guid kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
-			Otworz(_gmina, Licencja.TypJednostkiEnum.JO, new JoFactory());
-			PaczkaDoJST(kwartal, "Rb-27s", "Rb-28s");
-			DodajOkres(Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko"), 2025, "IV Kwartał");
+			Guid[] typy = { slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-28s") };
+			_w.Otworz(_gmina, Licencja.TypJednostkiEnum.JO, new JoFactory());
+			_w.Paczka("Sprawozdania jednostkowe", "JST", "Sprawozdania jednostkowe JO", kwartal, typy);
+			DodajOkres(_w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko"), 2025, "IV Kwartał");
 			Assert.Equal(new[] { "2025 IV Kwartał OkresMF" }, Okresy());
 			Assert.Equal(0, TestServer.Wartosc("SELECT COUNT(*) FROM sb_Sprawozdanie WHERE spr_jst_ConstID = @id", _gmina));
 			Assert.Equal(2, TestServer.Wartosc("SELECT COUNT(*) FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_TypSprawozdania_slo_ID WHERE spr_jst_ConstID = @id AND slo_Kod IN ('Rb-27s', 'Rb-28s')", _szkola));
 
-			Control lista = Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania jednostkowe");
+			Control lista = _w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania jednostkowe");
 			var sprawozdania = new Dictionary<string, Guid>();
 			foreach (string[] sprawozdanie in new[] { new[] { "Rb-27s", "rb27s", "DW", "756 75621 001 0 1000,50 900,25", "756 75615 031 0 500 450,75" },
 				new[] { "Rb-28s", "rb28s", "WW", "750 75023 401 0 2000 1800,10", "801 80101 421 0 300 250,40" } })
 			{
 				Guid typ = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, sprawozdanie[0]);
-				Zakladki.SelectedTab = (TabPage)lista.Parent;
-				Wybierz(TestServer.Siatka(lista), w => typ.Equals(w["spr_TypSprawozdania_slo_ID"]));
+				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				W.Wybierz(TestServer.Siatka(lista), w => typ.Equals(w["spr_TypSprawozdania_slo_ID"]));
 				sprawozdania[sprawozdanie[0]] = (Guid)((DataRowView)TestServer.Siatka(lista).GetRow().DataRow)["spr_ID"];
 				TestServer.Przycisk(lista, "uiEdytujButton");
-				Control ekran = Ekran;
+				Control ekran = _w.Ekran;
 				GridEX pozycje = TestServer.Kontrolka<GridEX>(ekran, "_uiPozycjeGrid");
 				foreach (string pozycja in sprawozdanie.Skip(3))
 				{
-					Polecenie(ekran, "_uiDodajWiersz");
+					W.Polecenie(ekran, "_uiDodajWiersz");
 					string[] w = pozycja.Split(' ');
 					foreach (string[] komorka in new[] { new[] { "dz_ID", w[0] }, new[] { "roz_ID", w[1] }, new[] { "par_ID", w[2] }, new[] { "fp_ID", w[3] },
 						new[] { "PL", w[4] }, new[] { sprawozdanie[2], w[5] } })
@@ -250,59 +117,59 @@ namespace Bestia.Tests.Widok
 				}
 				if (sprawozdanie[0] == "Rb-28s")
 					TestServer.Kontrolka<CheckBox>(ekran, "_uiGrupyParagrafowCheckBox").CheckState = CheckState.Checked;
-				Polecenie(ekran, "_uiZapisz");
+				W.Polecenie(ekran, "_uiZapisz");
 				Status(ekran, "DoWyslania");
-				_komunikaty.Clear();
+				_w._komunikaty.Clear();
 				Status(ekran, "DoWyslania", false);
-				Assert.Contains(_komunikaty, k => k.Contains("status 'Do wysłania' jest nieodwracalny"));
+				Assert.Contains(_w._komunikaty, k => k.Contains("status 'Do wysłania' jest nieodwracalny"));
 			}
-			Zakladki.SelectedTab = (TabPage)lista.Parent;
-			Polecenie(lista, "_uiPrzygotujDoWyslania");
-			Control paczka = Ekran;
+			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			W.Polecenie(lista, "_uiPrzygotujDoWyslania");
+			Control paczka = _w.Ekran;
 			Assert.Equal(new[] { "Gmina testowa" }, TestServer.Siatka(paczka, "_uiNaglowkiGrid").GetRows().Select(w => w.GetValue("Nazwa")));
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
-			Polecenie(_okno, "_uiWyslij");
-			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
+			W.Polecenie(_w._okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 1.", _w._komunikaty.Last());
 			Assert.Equal("Wyslane", TestServer.Wartosc("SELECT slo_Kod FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID WHERE spr_ID = @id", sprawozdania["Rb-28s"]));
 
 			Guid ministerstwo = Guid.NewGuid();
 			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Jednostka(ministerstwo, "Ministerstwo Finansów", "G", "DFST MF");
-			Jednostka(_gmina, "Gmina testowa", "G", "JST");
-			Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			TestServer.Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF", atrybut: 28);
+			TestServer.Jednostka(_gmina, "Gmina testowa", "JST", atrybut: 28);
+			_w.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { _gmina });
-			Control okresy = Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+			Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
 			DodajOkres(okresy, 2025, "IV Kwartał");
-			Zakladki.SelectedTab = (TabPage)okresy.Parent;
-			Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
-			Polecenie(okresy, "_uiWyslijListe,Wyslij");
-			TestServer.Przycisk(Ekran, "_uiDoNadawczejButton");
-			Polecenie(_okno, "_uiWyslij");
+			_w.Zakladki.SelectedTab = (TabPage)okresy.Parent;
+			W.Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
+			W.Polecenie(okresy, "_uiWyslijListe,Wyslij");
+			TestServer.Przycisk(_w.Ekran, "_uiDoNadawczejButton");
+			W.Polecenie(_w._okno, "_uiWyslij");
 
 			BazaJednostek("jst", _gmina, _szkola);
-			Otworz(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			PaczkaDoJST(kwartal, "Rb-27s", "Rb-28s");
-			Polecenie(_okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 2.", _komunikaty.Last());
-			Control odebrane = Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
-			Wybierz(TestServer.Siatka(odebrane), w => (string)w["dn_Opis"] == "Sprawozdania jednostkowe IV Kwartał 2025  -  0201011 Szkoła Podstawowa");
-			Polecenie(odebrane, "_uiPrzetworz");
+			_w.Otworz(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			_w.Paczka("Sprawozdania jednostkowe", "JST", "Sprawozdania jednostkowe JO", kwartal, typy);
+			W.Polecenie(_w._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 2.", _w._komunikaty.Last());
+			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			W.Wybierz(TestServer.Siatka(odebrane), w => (string)w["dn_Opis"] == "Sprawozdania jednostkowe IV Kwartał 2025  -  0201011 Szkoła Podstawowa");
+			W.Polecenie(odebrane, "_uiPrzetworz");
 			Guid okresGminy = (Guid)TestServer.Wartosc("SELECT oks_ID FROM sb_OkresSprawozdawczy WHERE oks_Rok = 2025 AND oks_Okres_slo_ID = @id", kwartal);
 			foreach (Guid id in sprawozdania.Values)
 				Assert.Equal(okresGminy, TestServer.Wartosc("SELECT spr_oks_ID FROM sb_Sprawozdanie WHERE spr_ID = @id AND spr_jst_ConstID = @jo", "@id", id, "@jo", _szkola));
 
-			lista = Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania jednostkowe");
+			lista = _w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania jednostkowe");
 			foreach (var sprawozdanie in new[] { new { Typ = "Rb-27s", Kolumna = "rb27s_DW", Wartosci = "900,25 450,75" }, new { Typ = "Rb-28s", Kolumna = "rb28s_WW", Wartosci = "1800,10 250,40" } })
 			{
-				Zakladki.SelectedTab = (TabPage)lista.Parent;
-				Wybierz(TestServer.Siatka(lista), w => sprawozdania[sprawozdanie.Typ].Equals(w["spr_ID"]));
+				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				W.Wybierz(TestServer.Siatka(lista), w => sprawozdania[sprawozdanie.Typ].Equals(w["spr_ID"]));
 				TestServer.Przycisk(lista, "uiEdytujButton");
-				Control ekran = Ekran;
+				Control ekran = _w.Ekran;
 				Assert.Equal(sprawozdanie.Wartosci, string.Join(" ", TestServer.Kontrolka<GridEX>(ekran, "_uiPozycjeGrid").GetRows()
 					.Select(w => ((decimal)w.GetValue(sprawozdanie.Kolumna)).ToString("0.00")).OrderByDescending(w => decimal.Parse(w))));
 				Status(ekran, "DoPodpisu");
 			}
-			Polecenie(Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
+			W.Polecenie(_w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
 			Assert.Equal(1351m, TestServer.Wartosc(@"SELECT SUM(rb27s_DW) FROM sb_Rb27s INNER JOIN sb_Sprawozdanie ON spr_ID = rb27s_spr_ID
 				WHERE spr_jst_ConstID = @id AND spr_Jednostkowe = 0", _gmina));
 			Assert.Equal(2050.5m, TestServer.Wartosc(@"SELECT SUM(rb28s_WW) FROM sb_Rb28s INNER JOIN sb_Sprawozdanie ON spr_ID = rb28s_spr_ID
@@ -318,8 +185,8 @@ namespace Bestia.Tests.Widok
 		public void Okres_JO_drugi_raz_albo_miesiac_styczen_po_2013_nie_zapisuje_sie_a_nastepny_kwartal_tak()
 		{
 			BazaJednostek("jo", _gmina, _szkola);
-			Otworz(_gmina, Licencja.TypJednostkiEnum.JO, new JoFactory());
-			Control okresy = Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+			_w.Otworz(_gmina, Licencja.TypJednostkiEnum.JO, new JoFactory());
+			Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
 			DodajOkres(okresy, 2025, "IV Kwartał");
 			Control ekran = DodajOkres(okresy, 2025, "IV Kwartał");
 			Assert.Contains("Okres już istnieje!", ((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));

@@ -12,7 +12,6 @@ using Janus.Windows.GridEX.EditControls;
 using Model.Administracja;
 using Model.Common;
 using Velletec.Library.DbWrapper;
-using Widok.Common;
 using Xunit;
 using KomunikacjaModelu = global::Model.Komunikacja.Komunikacja;
 
@@ -88,25 +87,13 @@ namespace Bestia.Tests.Widok
 
 		private TreeNode Wezel(string modul, params string[] sciezka)
 		{
-			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
-			TreeNodeCollection wezly = nawigator.Controls.OfType<TreeView>().Single().Nodes;
-			TreeNode wezel = null;
-			foreach (string nazwa in sciezka)
-			{
-				wezel = wezly.Cast<TreeNode>().SingleOrDefault(w => w.Text == nazwa);
-				Assert.True(wezel != null, modul + ": " + string.Join(" / ", sciezka) + " (są: " + string.Join(", ", wezly.Cast<TreeNode>().Select(w => w.Text)) + ")");
-				wezly = wezel.Nodes;
-			}
-			return wezel;
+			return TestServer.Wezel(_okno, modul, sciezka);
 		}
 
 		/// <summary>Pozycja menu węzła drzewka modułu, kliknięta; zwraca ekran wybranej zakładki.</summary>
 		private Control Kliknij(string modul, string pozycjaMenu, params string[] sciezka)
 		{
-			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
-			nawigator.PodajMenu(nawigator.PodajPozycje(Wezel(modul, sciezka))).Items.Cast<ToolStripItem>().Single(i => i.Text == pozycjaMenu).PerformClick();
-			Application.DoEvents();
-			return Zakladki.SelectedTab.Controls[0];
+			return TestServer.Kliknij(_okno, modul, pozycjaMenu, sciezka);
 		}
 
 		/// <summary>Polecenie menu (ekranu albo okna głównego) kliknięte jak myszą.</summary>

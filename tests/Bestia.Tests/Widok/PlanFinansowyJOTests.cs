@@ -108,17 +108,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>Pozycja menu węzła drzewka Uchwał, kliknięta; zwraca ekran wybranej zakładki.</summary>
 		private Control Kliknij(string pozycjaMenu, params string[] sciezka)
 		{
-			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Uchwały");
-			TreeNodeCollection wezly = nawigator.Controls.OfType<TreeView>().Single().Nodes;
-			TreeNode wezel = null;
-			foreach (string nazwa in sciezka)
-			{
-				wezel = wezly.Cast<TreeNode>().Single(w => w.Text == nazwa);
-				wezly = wezel.Nodes;
-			}
-			nawigator.PodajMenu(nawigator.PodajPozycje(wezel)).Items.Cast<ToolStripItem>().Single(i => i.Text == pozycjaMenu).PerformClick();
-			Application.DoEvents();
-			return Zakladki.SelectedTab.Controls[0];
+			return TestServer.Kliknij(_okno, "Uchwały", pozycjaMenu, sciezka);
 		}
 
 		/// <summary>

@@ -89,12 +89,7 @@ namespace Bestia.Tests.Widok
 		{
 			TestServer.UsunCertyfikaty(_certyfikaty);
 			if (_certyfikatCA != null)
-			{
-				X509Store zaufane = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
-				zaufane.Open(OpenFlags.ReadWrite);
-				zaufane.Remove(_certyfikatCA);
-				zaufane.Close();
-			}
+				TestServer.Zaufane(zaufane => zaufane.Remove(_certyfikatCA));
 			if (_ca != null)
 				Directory.Delete(_ca, true);
 			_okno.Dispose();
@@ -382,10 +377,7 @@ namespace Bestia.Tests.Widok
 				_certyfikatCA = new X509Certificate2(Path.Combine(_ca, "ca.cer"));
 				// PFX podpisującego niesie też certyfikat CA: certmgr dodaje go do magazynu użytkownika.
 				_certyfikaty.Add(_certyfikatCA);
-				X509Store zaufane = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
-				zaufane.Open(OpenFlags.ReadWrite);
-				zaufane.Add(_certyfikatCA);
-				zaufane.Close();
+				TestServer.Zaufane(zaufane => zaufane.Add(_certyfikatCA));
 			}
 			string plik = Guid.NewGuid().ToString("N");
 			Makecert("-n \"CN=" + nazwa + "\" -ic ca.cer -iv ca.pvk -sv " + plik + ".pvk -p12 " + plik + ".pfx test " + plik + ".cer");

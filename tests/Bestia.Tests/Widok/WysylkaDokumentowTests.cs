@@ -1,22 +1,15 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using Bestia.Tests.Model;
-using DBWrapper.ACL;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Model.Administracja;
 using Model.Common;
-using Model.Komunikacja;
-using Widok.Common;
-using Widok.Uchwaly;
 using Xunit;
-using KomunikacjaModelu = global::Model.Komunikacja.Komunikacja;
 using NameFactory = DBWrapper.NameFactory;
+using W = Bestia.Tests.Widok.WysylkaSprawozdanTests;
 
 namespace Bestia.Tests.Widok
 {
@@ -29,29 +22,13 @@ namespace Bestia.Tests.Widok
 	[Collection("Database")]
 	public class WysylkaDokumentowTests : IDisposable
 	{
-		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
-		private readonly List<string> _komunikaty = new List<string>();
-		private readonly SubSystemFactory _poprzedniaFabryka;
-		private global::Bestia.MainForm _okno;
+		private readonly W _w = new W();
 		private Exception _blad;
 		private X509Certificate2 _certyfikat;
 
 		public WysylkaDokumentowTests()
 		{
-			_odpowiedzi.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-				{
-					if (Podpis(f))
-						continue;
-					FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-					_komunikaty.Add(tekst == null ? f.Text : (string)tekst.GetValue(f));
-					f.DialogResult = DialogResult.Yes;
-				}
-			};
-			_odpowiedzi.Start();
 			Application.ThreadException += ZapiszBlad;
-			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(null);
 		}
 
 		public void Dispose()
@@ -59,39 +36,10 @@ namespace Bestia.Tests.Widok
 			if (_certyfikat != null)
 			{
 				TestServer.UsunCertyfikaty(new[] { _certyfikat });
-				Zaufane(zaufane => zaufane.Remove(_certyfikat));
+				TestServer.Zaufane(zaufane => zaufane.Remove(_certyfikat));
 			}
-			_okno?.Dispose();
-			_odpowiedzi.Dispose();
+			_w.Dispose();
 			Application.ThreadException -= ZapiszBlad;
-			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
-			Licencja.Reset();
-		}
-
-		/// <summary>Magazyn zaufanych głównych urzędów certyfikacji użytkownika otwarty do zmiany.</summary>
-		private static void Zaufane(Action<X509Store> zmiana)
-		{
-			X509Store zaufane = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
-			zaufane.Open(OpenFlags.ReadWrite);
-			zmiana(zaufane);
-			zaufane.Close();
-		}
-
-		/// <summary>Okna podpisu: certyfikat skarbnika wybrany z magazynu, rola "Skarbnik" w oknie ról, OK.</summary>
-		private bool Podpis(Form f)
-		{
-			ListBox lista = TestServer.Potomne(f).OfType<ListBox>().SingleOrDefault();
-			if (f is SignerRolesForm)
-			{
-				lista.SelectedItem = lista.Items.Cast<PodpisXades.SignRole>().Single(r => r.Name == "Skarbnik");
-				TestServer.Potomne(f).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == "OK").PerformClick();
-			}
-			else if (f.Text == "Wybierz certyfikat")
-			{
-				lista.SelectedIndex = lista.FindString(_certyfikat.Subject);
-				f.DialogResult = DialogResult.OK;
-			}
-			return f is SignerRolesForm || f.Text == "Wybierz certyfikat";
 		}
 
 		private void ZapiszBlad(object sender, System.Threading.ThreadExceptionEventArgs e)
@@ -102,62 +50,23 @@ namespace Bestia.Tests.Widok
 		/// <summary>Nowa baza jednostki z gminą i RIO (RIO odbiorcą gminy), rokiem budżetowym 2021 i rokiem bazowym WPF 2020; okno główne jednostki.</summary>
 		private void Baza(string nazwa, Guid gmina, Guid rio, Guid jednostka, Licencja.TypJednostkiEnum edycja, SubSystemFactory fabryka)
 		{
-			_okno?.Dispose();
 			TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			WysylkaSprawozdanTests.Jednostka(gmina, "Gmina testowa", "JST");
-			WysylkaSprawozdanTests.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			TestServer.Jednostka(gmina, "Gmina testowa", "JST");
+			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
 			TestServer.Sql(@"INSERT INTO ad_JednostkaOdbiorca (jo_Jednostka_jst_ConstID, jo_Odbiorca_jst_ConstID) VALUES (@gmina, @rio);
 				INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2021);
 				INSERT INTO uch_RokBazowyWPF (rbwpf_ID, rbwpf_Rok) VALUES (NEWID(), 2020)", "@gmina", gmina, "@rio", rio);
-			TestServer.Sql("INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Jednostka', 0)", "@jst", jednostka);
-			LicencjaTestowa.Ustaw(jednostka, edycja);
-			LicencjaTestowa.UstawFabryke(fabryka);
-			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
-			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
-			LicencjaTestowa.WybierzJednostkiSesji();
-			typeof(KsiazkaAdresowaHelper).GetField("_jednostkaNadawca", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-			Notifier.Instance.SubscribeToAllChannels();
-			TestUslugi.Ustaw();
-			KomunikacjaModelu.Instance.AdresUrlChanged = true;
-			_okno = new global::Bestia.MainForm();
-			_okno.Show();
-			Application.DoEvents();
-		}
-
-		private TabControl Zakladki
-		{
-			get { return _okno.Controls.OfType<TabControl>().Single(); }
-		}
-
-		private Control Ekran
-		{
-			get { return Zakladki.SelectedTab.Controls[0]; }
-		}
-
-		/// <summary>Pozycja menu węzła drzewka modułu kliknięta; zwraca ekran wybranej zakładki.</summary>
-		private Control Kliknij(string modul, string pozycjaMenu, params string[] sciezka)
-		{
-			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
-			TreeNodeCollection wezly = nawigator.Controls.OfType<TreeView>().Single().Nodes;
-			TreeNode wezel = null;
-			foreach (string nazwa in sciezka)
-			{
-				wezel = wezly.Cast<TreeNode>().Single(w => w.Text == nazwa);
-				wezly = wezel.Nodes;
-			}
-			nawigator.PodajMenu(nawigator.PodajPozycje(wezel)).Items.Cast<ToolStripItem>().Single(i => i.Text == pozycjaMenu).PerformClick();
-			Application.DoEvents();
-			return Ekran;
+			_w.Otworz(jednostka, edycja, fabryka);
 		}
 
 		/// <summary>Polecenie menu ekranu (klucz albo tekst) w jego zakładce kliknięte jak myszą; zwraca ekran wybranej potem zakładki.</summary>
 		private Control Polecenie(Control ekran, string klucz)
 		{
 			if (ekran.Parent is TabPage zakladka)
-				Zakladki.SelectedTab = zakladka;
+				_w.Zakladki.SelectedTab = zakladka;
 			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz || p.Text == klucz).PerformClick();
 			Application.DoEvents();
-			return Ekran;
+			return _w.Ekran;
 		}
 
 		/// <summary>Status dokumentu zaznaczony w siatce statusów jego ekranu.</summary>
@@ -168,20 +77,6 @@ namespace Bestia.Tests.Widok
 			statusy.SetValue("Zaznacz", true);
 			Assert.True(statusy.UpdateData());
 			Application.DoEvents();
-		}
-
-		/// <summary>Pozycja w nowym wierszu załącznika otwartego z ekranu dokumentu, zapisana.</summary>
-		private void WpiszPozycje(Control dokument, string zalacznik, string paragraf, string kwota)
-		{
-			Control ekran = Polecenie(dokument, zalacznik);
-			GridEX siatka = TestServer.Kontrolka<GridEX>(ekran, "uiPozycjeGrid");
-			typeof(GridEX).GetMethod("AddNewRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, null);
-			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
-			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
-			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, paragraf);
-			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, kwota);
-			Polecenie(ekran, "_uiZapisz");
-			Polecenie(ekran, "_uiZamknij");
 		}
 
 		/// <summary>Załącznik wybranego dokumentu listy otwarty z jej Edytuj.</summary>
@@ -220,26 +115,25 @@ namespace Bestia.Tests.Widok
 		{
 			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
 			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			Polecenie(Kliknij("Uchwały", "Konfiguruj układ dokumentów", "Budżet", "2021", "Uchwały i zarządzenia"), "_uiZamknij");
-			Control uchwaly = Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			Polecenie(_w.Kliknij("Uchwały", "Konfiguruj układ dokumentów", "Budżet", "2021", "Uchwały i zarządzenia"), "_uiZamknij");
+			Control uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
 			Control uchwala = Polecenie(uchwaly, "Uchwała budżetowa");
 			TestServer.Kontrolka<Control>(uchwala, "uiNumerTxt").Text = "I/1/2021";
-			CheckedListBox zalaczniki = TestServer.Potomne(TestServer.Kontrolka<Control>(uchwala, "uiZalacznikiAtr")).OfType<CheckedListBox>().Single();
 			foreach (string zalacznik in new[] { "Dochody", "Wydatki" })
-				zalaczniki.SetItemChecked(zalaczniki.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(zalacznik), true);
+				TestServer.Zaznacz(uchwala, "uiZalacznikiAtr", zalacznik);
 			Polecenie(uchwala, "_uiZapisz");
-			WpiszPozycje(uchwala, "Dochody", "075", "1500.50");
-			WpiszPozycje(uchwala, "Wydatki", "421", "700");
+			UchwalyUzycieTests.WpiszPozycje(uchwala, "Dochody", "075", "1500.50");
+			UchwalyUzycieTests.WpiszPozycje(uchwala, "Wydatki", "421", "700");
 			Polecenie(uchwala, "_uiPrzygotujDoWyslania");
-			Assert.Equal("Przygotowanie dokumentu nie powiodło się: Status tego dokumentu nie pozwala na jego wysłanie.", _komunikaty.Last());
-			Assert.Same(uchwala, Ekran);
+			Assert.Equal("Przygotowanie dokumentu nie powiodło się: Status tego dokumentu nie pozwala na jego wysłanie.", _w._komunikaty.Last());
+			Assert.Same(uchwala, _w.Ekran);
 			UstawStatus(uchwala, "Uchwalony");
 			Polecenie(uchwala, "_uiZamknij");
 			Control paczka = Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
 			Assert.Equal("PaczkaKomunikacyjnaContent", paczka.GetType().Name);
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
 
-			Control wpfy = Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
 			Control wpf = Polecenie(wpfy, "WPF");
 			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = "XII/1/2019";
 			foreach (string[] pole in new[] { new[] { "uiOrganCombo", "Rada" }, new[] { "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0" } })
@@ -253,20 +147,19 @@ namespace Bestia.Tests.Widok
 			wpf = Polecenie(wpfy, "Właściwości dokumentu");
 			UstawStatus(wpf, "Uchwalony");
 			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
-			Zaufane(zaufane => zaufane.Add(_certyfikat));
-			TestServer.Przycisk(wpf, "uiDodajPodpisButton");
+			TestServer.Podpisz(wpf, _certyfikat, _w._odpowiedzi);
 			paczka = Polecenie(wpf, "_uiPrzygotujDoWyslania");
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
-			Polecenie(_okno, "_uiWyslij");
+			Polecenie(_w._okno, "_uiWyslij");
 			Assert.Null(_blad);
-			Assert.Equal("Wysłano wiadomości: 2.", _komunikaty.Last());
+			Assert.Equal("Wysłano wiadomości: 2.", _w._komunikaty.Last());
 			Assert.Equal("I/1/2021 WyslanyDoRio True | XII/1/2019 WyslanyDoRio True", KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, slo_Kod, CASE WHEN pl_DataWyslaniaJST IS NULL THEN 'False' ELSE 'True' END
 				FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID ORDER BY pl_Numer"));
 
 			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
-			Polecenie(_okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 2.", _komunikaty.Last());
-			Control odebrane = Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			Polecenie(_w._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 2.", _w._komunikaty.Last());
+			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
 			foreach (string opis in new[] { "Uchwała budżetowa", "WPF" })
 			{
 				GridEX skrzynka = TestServer.Siatka(odebrane);
@@ -276,12 +169,12 @@ namespace Bestia.Tests.Widok
 			}
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
 			Assert.Null(_blad);
-			uchwaly = Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
 			Assert.Equal(new[] { "I/1/2021" }, Numery(uchwaly));
 			TestServer.Siatka(uchwaly).MoveFirst();
 			Application.DoEvents();
 			Assert.Equal(new object[] { 1500.50m }, TestServer.Kontrolka<GridEX>(Zalacznik(uchwaly, "Dochody"), "uiPozycjeGrid").GetRows().Select(w => w.Cells[NameFactory.uch_Pozycja.Wartosc].Value));
-			Assert.Equal(new[] { "XII/1/2019" }, Numery(Kliknij("WPF", "Lista dokumentów", "WPF", "2020")));
+			Assert.Equal(new[] { "XII/1/2019" }, Numery(_w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020")));
 			Assert.Equal("801 80101 075 1500.5000 | 801 80101 421 700.0000", KreatoryDokumentowTests.Wiersze(@"SELECT poz_Dzial, poz_Rozdzial, poz_Paragraf, poz_Wartosc
 				FROM uch_Pozycja INNER JOIN uch_Plan ON pl_ID = poz_pl_ID WHERE pl_Numer = N'I/1/2021' ORDER BY poz_Paragraf"));
 			Assert.Equal("1 2020 1000.0000 | 2 2020 700.0000 | 3 2020 300.0000", KreatoryDokumentowTests.Wiersze(@"SELECT wpfpw_Symbol, wpfr_Rok, wpfr_Prognoza FROM uch_WPFPozycja

@@ -61,16 +61,6 @@ namespace Bestia.Tests.Widok
 			Licencja.Reset();
 		}
 
-		/// <summary>Test data: a unit of the register (typyJst G) with its recipient type; its version jst (ConstID: constID or jst).</summary>
-		internal static void Jednostka(Guid jst, string nazwa, string typOdbiorcy, Guid? constID = null)
-		{
-			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_Wersja, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
-					SELECT @jst, @const, @nazwa, typ.slo_ID, odb.slo_ID, '20000101', 0, N'0201011', N'02', N'01', N'01', N'1', N'000123457' FROM ad_Slownik typ, ad_Slownik odb
-					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
-					AND odb.slo_Kod = @odbiorca AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow')",
-				"@jst", jst, "@const", constID ?? jst, "@nazwa", nazwa, "@odbiorca", typOdbiorcy);
-		}
-
 		/// <summary>Jak LoginForm po kroku licencji jednostki w danej edycji, z ustawieniami usług na stand-in; potem okno główne.</summary>
 		internal KomSerwSettings Otworz(Guid jednostka, Licencja.TypJednostkiEnum edycja, SubSystemFactory fabryka)
 		{
@@ -104,25 +94,13 @@ namespace Bestia.Tests.Widok
 
 		internal TreeNode Wezel(string modul, params string[] sciezka)
 		{
-			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
-			TreeNodeCollection wezly = nawigator.Controls.OfType<TreeView>().Single().Nodes;
-			TreeNode wezel = null;
-			foreach (string nazwa in sciezka)
-			{
-				wezel = wezly.Cast<TreeNode>().SingleOrDefault(w => w.Text == nazwa);
-				Assert.True(wezel != null, modul + ": " + string.Join(" / ", sciezka) + " (są: " + string.Join(", ", wezly.Cast<TreeNode>().Select(w => w.Text)) + ")");
-				wezly = wezel.Nodes;
-			}
-			return wezel;
+			return TestServer.Wezel(_okno, modul, sciezka);
 		}
 
 		/// <summary>Pozycja menu węzła drzewka modułu, kliknięta; zwraca ekran wybranej zakładki.</summary>
 		internal Control Kliknij(string modul, string pozycjaMenu, params string[] sciezka)
 		{
-			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == modul);
-			nawigator.PodajMenu(nawigator.PodajPozycje(Wezel(modul, sciezka))).Items.Cast<ToolStripItem>().Single(i => i.Text == pozycjaMenu).PerformClick();
-			Application.DoEvents();
-			return Ekran;
+			return TestServer.Kliknij(_okno, modul, pozycjaMenu, sciezka);
 		}
 
 		/// <summary>Polecenie menu (ekranu albo okna głównego) kliknięte jak myszą.</summary>
@@ -189,24 +167,34 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Konfiguracja sprawozdań jednostki: paczka sprawozdań IV kwartału do RIO ("Paczki sprawozdań" > "Dodaj") i
-		/// Rb-27S IV kwartału w niej ("Sprawozdanie-Okres" > "Edytuj").
+		/// Konfiguracja sprawozdań jednostki: paczka sprawozdań okresów MF o podanej nazwie do podanego typu odbiorcy ("Paczki
+		/// sprawozdań" > "Dodaj") i podane typy sprawozdań kwartału w niej, jej pozycją listy paczek ("Sprawozdanie-Okres" > "Edytuj").
 		/// </summary>
-		internal void PaczkaDoRIO(Guid rb27s, Guid kwartal)
+		internal void Paczka(string nazwa, string typOdbiorcy, string pozycjaPaczki, Guid kwartal, params Guid[] typy)
 		{
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
 			TestServer.Przycisk(Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Paczki sprawozdań"), "uiDodajButton");
 			Control paczka = Ekran;
 			TestServer.Kontrolka<MultiColumnCombo>(paczka, "_uiTypOkresuMultiColumnCombo").Value = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF");
-			paczka.Controls.Find("_uiNazwaEditBox", true)[0].Text = "Sprawozdania budżetowe";
+			paczka.Controls.Find("_uiNazwaEditBox", true)[0].Text = nazwa;
 			TestServer.Kontrolka<NumericEditBox>(paczka, "_uiWartoscBitowaNumericEditBox").Value = 1L;
-			TestServer.Zaznacz(paczka, "_uiTypOdbiorcyAttributeViewerControl", "RIO");
+			TestServer.Zaznacz(paczka, "_uiTypOdbiorcyAttributeViewerControl", typOdbiorcy);
 			TestServer.Przycisk(paczka, "uiOKButton");
 			Control definicje = Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Sprawozdanie-Okres");
-			Wybierz(TestServer.Siatka(definicje), w => rb27s.Equals(w["so_TypSprawozdania_slo_ID"]) && kwartal.Equals(w["so_Okres_slo_ID"]));
-			TestServer.Przycisk(definicje, "uiEdytujButton");
-			TestServer.Zaznacz(Ekran, "_uiPaczkiAttributeViewerControl", "Sprawozdania budżetowe JST");
-			TestServer.Przycisk(Ekran, "uiOKButton");
+			foreach (Guid typ in typy)
+			{
+				Zakladki.SelectedTab = (TabPage)definicje.Parent;
+				Wybierz(TestServer.Siatka(definicje), w => typ.Equals(w["so_TypSprawozdania_slo_ID"]) && kwartal.Equals(w["so_Okres_slo_ID"]));
+				TestServer.Przycisk(definicje, "uiEdytujButton");
+				TestServer.Zaznacz(Ekran, "_uiPaczkiAttributeViewerControl", pozycjaPaczki);
+				TestServer.Przycisk(Ekran, "uiOKButton");
+			}
+		}
+
+		/// <summary>Paczka sprawozdań IV kwartału do RIO i Rb-27S IV kwartału w niej.</summary>
+		internal void PaczkaDoRIO(Guid rb27s, Guid kwartal)
+		{
+			Paczka("Sprawozdania budżetowe", "RIO", "Sprawozdania budżetowe JST", kwartal, rb27s);
 		}
 
 		/// <summary>
@@ -217,7 +205,7 @@ namespace Bestia.Tests.Widok
 		internal JednostkaOrganizacyjna RejestrGminyZMF(Guid ministerstwo, bool zOdmowami, out JednostkaOrganizacyjna rio)
 		{
 			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
+			TestServer.Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
 			Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
 			Control lista = Kliknij("Administracja", "Lista jednostek", "Jednostki");
 			if (zOdmowami)
@@ -266,8 +254,8 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
 
 			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Jednostka(wersja, "Gmina testowa", "JST", gmina);
-			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			TestServer.Jednostka(wersja, "Gmina testowa", "JST", gmina);
+			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
 			KomSerwSettings ustawienia = Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			PaczkaDoRIO(rb27s, kwartal);
 			Control lata = Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Sprawozdanie-Rok");
@@ -317,7 +305,7 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("PRZYJETY", plik.status);
 
 			TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
 			Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
 			PaczkaDoRIO(rb27s, kwartal);
 			Polecenie(_okno, "_uiOdbierz");
@@ -341,8 +329,8 @@ namespace Bestia.Tests.Widok
 			Guid rio = rioMF.ConstID;
 
 			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
-			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			TestServer.Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
+			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
 			Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			Polecenie(_okno, "_uiOdbierz");
 			Assert.Equal("Odebrano wiadomości: 1.", _komunikaty.Last());
@@ -365,7 +353,7 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
 
 			TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
 			Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
 			Polecenie(_okno, "_uiOdbierz");
 			Assert.Equal("Odebrano wiadomości: 2.", _komunikaty.Last());
@@ -389,7 +377,7 @@ namespace Bestia.Tests.Widok
 		{
 			Guid ministerstwo = Guid.NewGuid();
 			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
+			TestServer.Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
 			Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
 			Control lista = Kliknij("Administracja", "Lista jednostek", "Jednostki");
 			JednostkaOrganizacyjna gmina = JednostkaZEkranu(lista, "Gmina testowa", "JST", "G", "000123470");
@@ -417,13 +405,13 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Wysłano wiadomości: 2.", _komunikaty.Last());
 
 			TestServer.CreateProgramDatabase("z_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Jednostka(zwiazek.ID, "Związek gmin", "JST", zwiazek.ConstID);
+			TestServer.Jednostka(zwiazek.ID, "Związek gmin", "JST", zwiazek.ConstID);
 			Otworz(zwiazek.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			Polecenie(_okno, "_uiOdbierz");
 			Assert.Equal("Gmina testowa", TestServer.Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ConstID = @id", gmina.ConstID));
 
 			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
+			TestServer.Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
 			Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			Polecenie(_okno, "_uiOdbierz");
 			Assert.Equal("Odebrano wiadomości: 1.", _komunikaty.Last());

@@ -31,49 +31,7 @@ namespace Bestia.Tests.Widok
 			if (_certyfikat == null)
 				return;
 			TestServer.UsunCertyfikaty(new[] { _certyfikat });
-			X509Store zaufane = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
-			zaufane.Open(OpenFlags.ReadWrite);
-			zaufane.Remove(_certyfikat);
-			zaufane.Close();
-		}
-
-		/// <summary>
-		/// Dokument podpisany przyciskiem "Podpisz" swojego ekranu certyfikatem skarbnika z magazynu użytkownika (samopodpisany, w
-		/// zaufanych głównych), w roli "Skarbnik" wybranej w oknie SignerRolesForm.
-		/// </summary>
-		private void Podpisz(Control dokument)
-		{
-			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
-			X509Store zaufane = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
-			zaufane.Open(OpenFlags.ReadWrite);
-			zaufane.Add(new X509Certificate2(_certyfikat.RawData));
-			zaufane.Close();
-			_w._odpowiedzi.Stop();
-			using (Timer okna = new Timer { Interval = 200 })
-			{
-				okna.Tick += delegate
-				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-					{
-						ListBox lista = TestServer.Potomne(f).OfType<ListBox>().SingleOrDefault();
-						if (f is SignerRolesForm)
-						{
-							lista.SelectedItem = lista.Items.Cast<PodpisXades.SignRole>().Single(r => r.Name == "Skarbnik");
-							TestServer.Potomne(f).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == "OK").PerformClick();
-						}
-						else if (f.Text == "Wybierz certyfikat")
-						{
-							lista.SelectedIndex = lista.FindString(_certyfikat.Subject);
-							f.DialogResult = DialogResult.OK;
-						}
-						else
-							f.DialogResult = DialogResult.Yes;
-					}
-				};
-				okna.Start();
-				TestServer.Przycisk(dokument, "uiDodajPodpisButton");
-			}
-			_w._odpowiedzi.Start();
+			TestServer.Zaufane(zaufane => zaufane.Remove(_certyfikat));
 		}
 
 		/// <summary>Program znów na bazie jednostki (jej parametry połączenia), przed oknem głównym jednostki.</summary>
@@ -154,8 +112,8 @@ namespace Bestia.Tests.Widok
 			Wyslij();
 
 			string bazaGminy = TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			W.Jednostka(jednostka.ID, "Gmina testowa", "JST", gmina);
-			W.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			TestServer.Jednostka(jednostka.ID, "Gmina testowa", "JST", gmina);
+			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
 			_w.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			_w.PaczkaDoRIO(rb27s, kwartal);
 			W.Polecenie(_w._okno, "_uiOdbierz");
@@ -173,7 +131,7 @@ namespace Bestia.Tests.Widok
 			Wyslij(lista);
 
 			string bazaRIO = TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			W.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
 			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
 			_w.PaczkaDoRIO(rb27s, kwartal);
 			PrzetworzPaczkeGminy();
@@ -251,14 +209,14 @@ namespace Bestia.Tests.Widok
 			W.Polecenie(bazowe, "_uiWyslijListe,Wyslij");
 			Wyslij();
 			string bazaRIO = TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			W.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
 			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
 			W.Polecenie(_w._okno, "_uiOdbierz");
 			Assert.Equal("Odebrano wiadomości: 2.", _w._komunikaty.Last());
 
 			string bazaGminy = TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			W.Jednostka(jednostka.ID, "Gmina testowa", "JST", gmina);
-			W.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			TestServer.Jednostka(jednostka.ID, "Gmina testowa", "JST", gmina);
+			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
 			_w.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			W.Polecenie(_w._okno, "_uiOdbierz");
 			UchwalyUzycieTests.Polecenie(_w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe"), "WPF");
@@ -272,7 +230,8 @@ namespace Bestia.Tests.Widok
 			W.Polecenie(wpf, "_uiZapisz");
 			Status(wpf, "Uchwalony");
 			Guid dokument = ((BestiaDetailedContent)wpf).Element.ID;
-			Podpisz(wpf);
+			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
+			TestServer.Podpisz(wpf, _certyfikat, _w._odpowiedzi);
 			W.Polecenie(wpf, "_uiPrzygotujDoWyslania");
 			Wyslij();
 			Assert.Equal("WyslanyDoRio", StatusDokumentu(dokument));

@@ -540,8 +540,9 @@ namespace Model.Uchwaly
         }
 
         /// <summary>
-        /// Paczki z dokumentami wszystkich wierszy albo tylko zaznaczonych (zaznaczonych
-        /// pól wyboru, a bez nich podświetlonych wierszy).
+        /// Paczki z dokumentami wszystkich wierszy, których status umożliwia wysłanie, albo
+        /// tylko zaznaczonych (zaznaczonych pól wyboru, a bez nich podświetlonych wierszy);
+        /// odmowę przygotowania pokazuje ostrzeżeniem, jak Dokument.Wyslij.
         /// </summary>
         public PaczkaKomunikacyjna[] Wyslij(bool wszystkie)
         {
@@ -553,12 +554,22 @@ namespace Model.Uchwaly
             else
                 wiersze = SelectedRows;
             List<Dokument> dokumenty = PodajDokumenty(wiersze);
+            if (wszystkie)
+                dokumenty = dokumenty.FindAll(d => d.StatusManager.SprawdzAtrybut("UmozliwiaWyslanie"));
             if (dokumenty.Count == 0)
             {
                 onDomainDialog("Brak dokumentów do wysłania.", DomainDialog.MessageType.information);
                 return null;
             }
-            return SubSystemFactory.Concrete.MakeWysylkaHelper().PrzygotujDokumentPlanistycznyDoWysylki(dokumenty.ToArray());
+            try
+            {
+                return SubSystemFactory.Concrete.MakeWysylkaHelper().PrzygotujDokumentPlanistycznyDoWysylki(dokumenty.ToArray());
+            }
+            catch (Exception ex)
+            {
+                onDomainDialog("Przygotowanie dokumentu nie powiodło się: " + ex.Message, DomainDialog.MessageType.warning);
+                return null;
+            }
         }
 
         protected List<Dokument> PodajDokumenty(DataRow[] wiersze)
@@ -566,9 +577,14 @@ namespace Model.Uchwaly
             List<Dokument> dokumenty = new List<Dokument>();
             if (wiersze == null)
                 return dokumenty;
+            // Identyfikatory najpierw: dokument wczytany przestawia datę słownika kontekstu, a lista
+            // odświeżona na tę zmianę odłącza swoje dalsze wiersze.
+            List<Guid> id = new List<Guid>();
             foreach (DataRow wiersz in wiersze)
                 if (wiersz != null && wiersz.RowState != DataRowState.Deleted)
-                    dokumenty.Add(new Dokument((Guid)wiersz[NameFactory.uch_Plan.ID]));
+                    id.Add((Guid)wiersz[NameFactory.uch_Plan.ID]);
+            foreach (Guid dokument in id)
+                dokumenty.Add(new Dokument(dokument));
             return dokumenty;
         }
 

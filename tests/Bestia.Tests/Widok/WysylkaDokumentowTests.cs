@@ -134,17 +134,10 @@ namespace Bestia.Tests.Widok
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
 
 			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
-			Control wpf = Polecenie(wpfy, "WPF");
-			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = "XII/1/2019";
-			foreach (string[] pole in new[] { new[] { "uiOrganCombo", "Rada" }, new[] { "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0" } })
-				TestServer.Kontrolka<ComboBox>(wpf, pole[0]).SelectedIndex = TestServer.Kontrolka<ComboBox>(wpf, pole[0]).FindStringExact(pole[1]);
-			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2026;
-			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2030;
-			Polecenie(wpf, "_uiZapisz");
-			Polecenie(wpf, "_uiZamknij");
+			Polecenie(NowyWPF(wpfy), "_uiZamknij");
 			WpiszWPF(wpfy, "WPF", "Prognoza2020", "1=1000", "2=700");
 			WpiszWPF(wpfy, "PrzedsiewzieciaWPF", "Limit2020", "1.1=60");
-			wpf = Polecenie(wpfy, "Właściwości dokumentu");
+			Control wpf = Polecenie(wpfy, "Właściwości dokumentu");
 			UstawStatus(wpf, "Uchwalony");
 			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
 			TestServer.Podpisz(wpf, _certyfikat, _w._odpowiedzi);
@@ -182,6 +175,88 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("1 2020 60.0000 | 1.a 2020 60.0000 | 1.1 2020 60.0000", KreatoryDokumentowTests.Wiersze(@"SELECT wpfpw_Symbol, wppr_Rok, wppr_LimitWydatkow
 				FROM uch_WPFPrzedsiewzieciaPozycja INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wppp_wpfpw_ID
 				INNER JOIN uch_WPFPrzedsiewzieciaPozycjaRok ON wppr_wppp_ID = wppp_ID WHERE wppr_LimitWydatkow <> 0 ORDER BY wpfpw_Kolejnosc"));
+		}
+
+		/// <summary>Ekran nowego dokumentu kategorii z listy, z wpisanym numerem i kolejnością.</summary>
+		private Control Nowy(Control lista, string kategoria, string numer, int kolejnosc)
+		{
+			Control dokument = Polecenie(lista, kategoria);
+			TestServer.Kontrolka<Control>(dokument, "uiNumerTxt").Text = numer;
+			TestServer.Kontrolka<IntegerUpDown>(dokument, "uiKolejnosc").Value = kolejnosc;
+			return dokument;
+		}
+
+		/// <summary>Nowy WPF XII/1/2019 z listy WPF: organ, podstawa procedury naprawczej i lata limitów i prognozy wybrane, zapisany; ekran zostaje otwarty.</summary>
+		private Control NowyWPF(Control wpfy)
+		{
+			Control wpf = Nowy(wpfy, "WPF", "XII/1/2019", 1);
+			foreach (string[] pole in new[] { new[] { "uiOrganCombo", "Rada" }, new[] { "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0" } })
+				TestServer.Kontrolka<ComboBox>(wpf, pole[0]).SelectedIndex = TestServer.Kontrolka<ComboBox>(wpf, pole[0]).FindStringExact(pole[1]);
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2026;
+			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2030;
+			Polecenie(wpf, "_uiZapisz");
+			return wpf;
+		}
+
+		/// <summary>
+		/// "Przygotuj do wysłania" listy dokumentów bierze dokumenty, których status umożliwia wysłanie: uchwała budżetowa
+		/// wysłana z listy roku ("Wysłany do RIO") i uchwała zmieniająca w statusie "Roboczy" nie zatrzymują drugiej wysyłki
+		/// z tej listy, która bierze tylko nowy uchwalony układ wykonawczy. Niepodpisany uchwalony WPF z listy WPF: odmowa
+		/// modelu ostrzeżeniem "Przygotowanie dokumentu nie powiodło się: …", bez okna błędu programu; podpisany idzie z listy
+		/// i RIO odbiera wszystkie trzy.
+		/// </summary>
+		[Fact]
+		public void Przygotuj_do_wyslania_z_listy_bierze_dokumenty_ktorych_status_umozliwia_wyslanie()
+		{
+			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
+			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Polecenie(_w.Kliknij("Uchwały", "Konfiguruj układ dokumentów", "Budżet", "2021", "Uchwały i zarządzenia"), "_uiZamknij");
+			Control uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			Control uchwala = Nowy(uchwaly, "Uchwała budżetowa", "I/1/2021", 1);
+			TestServer.Zaznacz(uchwala, "uiZalacznikiAtr", "Dochody");
+			Polecenie(uchwala, "_uiZapisz");
+			UchwalyUzycieTests.WpiszPozycje(uchwala, "Dochody", "075", "1200");
+			UstawStatus(uchwala, "Uchwalony");
+			Polecenie(uchwala, "_uiZamknij");
+			Control paczka = Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
+			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
+			Polecenie(_w._okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 1.", _w._komunikaty.Last());
+
+			Control uklad = Nowy(uchwaly, "Układ wykonawczy", "UW/2/2021", 2);
+			Polecenie(uklad, "_uiZapisz");
+			UstawStatus(uklad, "Uchwalony");
+			Polecenie(uklad, "_uiZamknij");
+			Control zmiana = Nowy(uchwaly, "Uchwała zmieniająca", "II/3/2021", 3);
+			Polecenie(zmiana, "_uiZapisz");
+			Polecenie(zmiana, "_uiZamknij");
+			paczka = Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
+			Assert.StartsWith("Układ wykonawczy nr: UW/2/2021", TestServer.Kontrolka<Control>(paczka, "_uiOpisEditBox").Text);
+			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
+
+			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			Control wpf = NowyWPF(wpfy);
+			UstawStatus(wpf, "Uchwalony");
+			Polecenie(wpfy, "_uiPrzygotujDoWyslania");
+			Assert.Equal("Przygotowanie dokumentu nie powiodło się: Dokument musi zawierać przynajmniej jeden podpis elektroniczny.", _w._komunikaty.Last());
+			Assert.Null(_blad);
+			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
+			_w.Zakladki.SelectedTab = (TabPage)wpf.Parent;
+			TestServer.Podpisz(wpf, _certyfikat, _w._odpowiedzi);
+			Polecenie(wpf, "_uiZamknij");
+			paczka = Polecenie(wpfy, "_uiPrzygotujDoWyslania");
+			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
+			Polecenie(_w._okno, "_uiWyslij");
+			Assert.Null(_blad);
+			Assert.Equal("Wysłano wiadomości: 2.", _w._komunikaty.Last());
+			Assert.Equal("I/1/2021 WyslanyDoRio | II/3/2021 Roboczy | UW/2/2021 WyslanyDoRio | XII/1/2019 WyslanyDoRio", KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, slo_Kod
+				FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID ORDER BY pl_Numer"));
+
+			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			Polecenie(_w._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 3.", _w._komunikaty.Last());
+			Assert.Equal(new[] { "Uchwała budżetowa nr: I/1/2021", "Układ wykonawczy nr: UW/2/2021", "WPF nr: XII/1/2019" }, TestServer.Siatka(_w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza"))
+				.GetRows().Select(w => System.Text.RegularExpressions.Regex.Match((string)((DataRowView)w.DataRow)["dn_Opis"], @"^.* nr: \S+").Value).OrderBy(o => o));
 		}
 	}
 }

@@ -50,7 +50,7 @@ namespace DBWrapper.ACL
 					ELSE
 						SELECT uz_ConstID, uz_Nazwa, uz_Typ FROM ad_Uzytkownicy WHERE uz_Klucz IS NOT NULL"), null);
 
-				setExtendedSelectCommand("Info", new SqlCommand(@"SELECT uz_Klucz, uz_ConstID, ad_Jednostka.*, slo_Nazwa
+				setExtendedSelectCommand("Info", new SqlCommand(@"SELECT uz_Klucz, uz_Hash, uz_ConstID, uz_Nazwa, uz_Typ, ad_Jednostka.*, slo_Nazwa
 					FROM ad_Uzytkownicy
 						INNER JOIN ad_Jednostka ON jst_ConstID = uz_ConstID AND jst_DataDo IS NULL
 						LEFT OUTER JOIN ad_Slownik ON slo_ID = jst_Typ_slo_ID

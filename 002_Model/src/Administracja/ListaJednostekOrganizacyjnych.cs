@@ -777,6 +777,46 @@ namespace Model.Administracja
             return ((DBJednostkaOrganizacyjna)dbWrapper).PodajWszystkieWersjeJednostki(jednostkaOrganizacyjnaConstID);
         }
 
+        /// <summary>
+        /// Eksport jednostki do pliku dla jej JO (JST): JstFactory.CzyDostepnyEksportJednostkiOrganizacyjnej.
+        /// </summary>
+        public bool CzyDostepnyEksport
+        {
+            get { return SubSystemFactory.Concrete.CzyDostepnyEksportJednostkiOrganizacyjnej(); }
+        }
+
+        /// <summary>
+        /// Import pliku jednostki od swojej JST (JO, z prawem importu): JoFactory.CzyDostepnyImportJednostkiOrganizacyjnej.
+        /// </summary>
+        public bool CzyDostepnyImport
+        {
+            get { return SubSystemFactory.Concrete.CzyDostepnyImportJednostkiOrganizacyjnej(); }
+        }
+
+        /// <summary>
+        /// Eksportuje zaznaczoną jednostkę (wszystkie jej wersje), gdy jest jednostką organizacyjną; wiersze-znaczniki pomija.
+        /// </summary>
+        public bool EksportXML(string fileName)
+        {
+            DataRow wiersz = SelectedRow;
+            if (wiersz == null || (Guid)wiersz[NameFactory.ad_Jednostka.ID] == Guid.Empty || (Guid)wiersz[NameFactory.ad_Jednostka.ID] == new Guid(ZAMKNIETE_SYSTEMOWO_ID))
+                return false;
+            if (!new XmlJednostkaOrganizacyjnaEksporter(this).SprawdzJednostke((Guid)wiersz[NameFactory.ad_Jednostka.ID], false))
+                return false;
+            return EksportXML(fileName, (Guid)wiersz[NameFactory.ad_Jednostka.ConstID], null);
+        }
+
+        /// <summary>
+        /// Importuje plik jednostki od JST licencji (Licencja.ImportujZPliku, z jej sprawdzeniami i pytaniem).
+        /// </summary>
+        public bool ImportXML(string fileName)
+        {
+            if (!Licencja.Instance.ImportujZPliku(fileName, false))
+                return false;
+            OdswiezListe();
+            return true;
+        }
+
         public void ExportXML(string fileName, Guid jednostkaConstID) 
         {
             EksportXML(fileName, jednostkaConstID, null);

@@ -309,6 +309,8 @@ namespace Widok.Common
 					ustawPrawo(_lista.PrawoUsuwanie && _lista.EnableDeleting, uiUsunButton, _uiUsun);
 					DodajKreatory();
 					DodajWysylanie();
+					DodajPlikXML("EksportXML", "CzyDostepnyEksport", "Eksport do pliku XML", "export.ico");
+					DodajPlikXML("ImportXML", "CzyDostepnyImport", "Import z pliku XML", "import.ico");
 				}
 				_uiTopRebar.PerformLayout();
 				int wysokosc = _uiTopRebar.Height;
@@ -353,6 +355,44 @@ namespace Widok.Common
 			if (wysylka == null || wysylka.ReturnType != typeof(Model.Komunikacja.PaczkaKomunikacyjna) || dostepna == null || dostepna.PropertyType != typeof(bool) || !(bool)dostepna.GetValue(_lista, null))
 				return;
 			DodajPolecenie("_uiWyslijListe," + metoda, tekst, "przygotuj_do_wyslania.ico", _uiPlik.Commands, _uiToolBar.Commands);
+		}
+
+		/// <summary>
+		/// Polecenie listy, która eksportuje zaznaczony wiersz do pliku XML (EksportXML(plik)) albo importuje plik
+		/// (ImportXML(plik)), gdy pozwala na to jej flaga (CzyDostepnyEksport, CzyDostepnyImport).
+		/// </summary>
+		private void DodajPlikXML(string metoda, string flaga, string tekst, string ikona)
+		{
+			PropertyInfo dostepny = _lista.GetType().GetProperty(flaga);
+			if (_lista.GetType().GetMethod(metoda, new[] { typeof(string) }) != null && dostepny != null && dostepny.PropertyType == typeof(bool) && (bool)dostepny.GetValue(_lista, null))
+				DodajPolecenie("_uiPlikXML," + metoda, tekst, ikona, _uiPlik.Commands, _uiToolBar.Commands);
+		}
+
+		/// <summary>
+		/// Eksport zaznaczonego wiersza do pliku wybranego w oknie zapisu albo import pliku wybranego w oknie otwarcia.
+		/// </summary>
+		private void PlikXML(string metoda)
+		{
+			bool eksport = metoda == "EksportXML";
+			if (eksport && !JestZaznaczonyWiersz())
+				return;
+			using (FileDialog plik = eksport ? (FileDialog)new SaveFileDialog { Title = "Zapisz jako", OverwritePrompt = true } : new OpenFileDialog { Title = "Otwórz plik", CheckFileExists = true })
+			{
+				plik.DefaultExt = ".xml";
+				plik.Filter = "Pliki xml|*.xml";
+				if (plik.ShowDialog() != DialogResult.OK || plik.FileName == string.Empty)
+					return;
+				Application.DoEvents();
+				Cursor = Cursors.WaitCursor;
+				try
+				{
+					_lista.GetType().GetMethod(metoda, new[] { typeof(string) }).Invoke(_lista, new object[] { plik.FileName });
+				}
+				finally
+				{
+					Cursor = Cursors.Default;
+				}
+			}
 		}
 
 		/// <summary>
@@ -508,6 +548,8 @@ namespace Widok.Common
 				WykonajKreator(e.Command.Key.Substring("_uiKreator,".Length));
 			else if (e.Command.Key.StartsWith("_uiWyslijListe,") && JestZaznaczonyWiersz())
 				BestiaObjectViewer.DisplayObject(_lista.GetType().GetMethod(e.Command.Key.Substring("_uiWyslijListe,".Length), Type.EmptyTypes).Invoke(_lista, null), this);
+			else if (e.Command.Key.StartsWith("_uiPlikXML,"))
+				PlikXML(e.Command.Key.Substring("_uiPlikXML,".Length));
 			switch (e.Command.Key)
 			{
 				case "_uiNowy":

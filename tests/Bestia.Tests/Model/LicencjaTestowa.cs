@@ -33,7 +33,7 @@ namespace Bestia.Tests.Model
 		{
 			Licencja.Reset();
 			DataTable dt = new DataTable();
-			SqlCommand cmd = new SqlCommand(@"SELECT uz_ConstID, ad_Jednostka.*, slo_Nazwa, slo_Kod FROM ad_Uzytkownicy
+			SqlCommand cmd = new SqlCommand(@"SELECT uz_Klucz, uz_Hash, uz_ConstID, uz_Nazwa, uz_Typ, ad_Jednostka.*, slo_Nazwa, slo_Kod FROM ad_Uzytkownicy
 				INNER JOIN ad_Jednostka ON jst_ConstID = uz_ConstID AND jst_DataDo IS NULL
 				LEFT OUTER JOIN ad_Slownik ON slo_ID = jst_Typ_slo_ID
 				WHERE uz_ConstID = @constID", AbstractMSSQLWrapper.Connection);

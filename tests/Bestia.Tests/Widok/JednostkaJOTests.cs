@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Model.Administracja;
+using Bestia.Tests.Model;
 using Model.Common;
 using Xunit;
 using W = Bestia.Tests.Widok.WysylkaSprawozdanTests;
@@ -26,6 +29,8 @@ namespace Bestia.Tests.Widok
 		public void Dispose()
 		{
 			_w.Dispose();
+			// Import JO z pliku, gdy klucz nie daje skrótu licencji (dane testu), zostawia wersje JST na następny start programu.
+			File.Delete(Application.StartupPath + @"\NowaJednostkaM.dat");
 			TestServer.OdlaczDrzewkaAdministracji();
 		}
 
@@ -40,6 +45,74 @@ namespace Bestia.Tests.Widok
 			TestServer.Jednostka(gmina, "Gmina testowa", "JST", atrybut: 28);
 			TestServer.Jednostka(jo, "Szkoła Podstawowa", "JO", typ: "JB", nadrzedna: gmina, atrybut: 28);
 			TestServer.Sql("INSERT INTO ad_JednostkaOdbiorca VALUES (NEWID(), @jo, @jst) INSERT INTO ad_JednostkaOdbiorca VALUES (NEWID(), @jst, @jo)", "@jo", jo, "@jst", gmina);
+		}
+
+		/// <summary>
+		/// Test data: the licence row of the unit with key and hash bytes, as the licence step leaves them (not a pair the licence
+		/// check takes: no key is made), read again by the licence state.
+		/// </summary>
+		private static void KluczLicencji(Guid jst, string klucz, Licencja.TypJednostkiEnum edycja)
+		{
+			TestServer.Sql("UPDATE ad_Uzytkownicy SET uz_Klucz = @klucz, uz_Hash = @hash WHERE uz_ConstID = @jst", "@klucz", Encoding.UTF8.GetBytes(klucz), "@hash", new byte[] { 0 }, "@jst", jst);
+			LicencjaTestowa.Ustaw(jst, edycja);
+		}
+
+		private static IEnumerable<string> Polecenia(Control ekran)
+		{
+			return TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).Select(p => p.Name);
+		}
+
+		/// <summary>Baza JO po kroku licencji gminy (klucz gminy): tylko gmina, bez swoich jednostek; lista jednostek w oknie głównym.</summary>
+		private Control ListaJO(Guid gmina, string nazwa, string klucz)
+		{
+			TestServer.CreateProgramDatabase("jo_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(gmina, nazwa, "JST", atrybut: 28);
+			_w.Otworz(gmina, Licencja.TypJednostkiEnum.JO, new JoFactory());
+			KluczLicencji(gmina, klucz, Licencja.TypJednostkiEnum.JO);
+			return _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+		}
+
+		/// <summary>
+		/// Gmina (JST) na liście jednostek (Administracja / Jednostki / "Lista jednostek") zaznacza szkołę i "Eksport do pliku XML"
+		/// zapisuje ją w pliku wskazanym w oknie zapisu, zgodnym ze schematem pliku jednostki. JO innej gminy "Import z pliku XML"
+		/// odmawia ("System nie może obsługiwać jednostek organizacyjnych dwóch różnych jednostek macierzystych."); JO gminy po
+		/// pytaniu o dane pliku ma szkołę na liście: podległą gminie, z gminą jako wzajemni odbiorcy.
+		/// </summary>
+		[Fact]
+		public void JST_eksportuje_jednostke_do_pliku_a_JO_swojej_JST_ja_importuje_a_innej_nie()
+		{
+			_w._plik = Path.Combine(Path.GetTempPath(), "jednostka_" + Guid.NewGuid().ToString("N") + ".xml");
+			BazaJednostek("jst", _gmina, _szkola);
+			_w.Otworz(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			KluczLicencji(_gmina, "klucz gminy", Licencja.TypJednostkiEnum.JST);
+			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			Assert.DoesNotContain("_uiPlikXML,ImportXML", Polecenia(lista));
+			W.Wybierz(TestServer.Siatka(lista), w => _gmina.Equals(w["jst_ConstID"]));
+			W.Polecenie(lista, "_uiPlikXML,EksportXML");
+			Assert.Equal("Eksportowi podlegają jedynie jednostki organizacyjne.", _w._komunikaty.Last());
+			Assert.False(File.Exists(_w._plik));
+			W.Wybierz(TestServer.Siatka(lista), w => _szkola.Equals(w["jst_ConstID"]));
+			W.Polecenie(lista, "_uiPlikXML,EksportXML");
+			Assert.Equal("Operacja zakończyła się prawidłowo.", _w._komunikaty.Last());
+			System.Xml.XmlDocument plik = new System.Xml.XmlDocument();
+			plik.Load(_w._plik);
+			plik.Schemas.Add(System.Xml.Schema.XmlSchema.Read(global::Resources.ResourceManager.GetResource("XML.Administracja.JednostkaOrganizacyjna.xsd"), null));
+			plik.Validate(null);
+
+			lista = ListaJO(Guid.NewGuid(), "Gmina sąsiednia", "klucz gminy sąsiedniej");
+			Assert.DoesNotContain("_uiPlikXML,EksportXML", Polecenia(lista));
+			W.Polecenie(lista, "_uiPlikXML,ImportXML");
+			Assert.StartsWith("System nie może obsługiwać jednostek organizacyjnych dwóch różnych jednostek macierzystych.", _w._komunikaty.Last());
+			Assert.Equal(0, TestServer.Wartosc("SELECT COUNT(*) FROM ad_Jednostka WHERE jst_ConstID = @id", _szkola));
+
+			lista = ListaJO(_gmina, "Gmina testowa", "klucz gminy");
+			W.Polecenie(lista, "_uiPlikXML,ImportXML");
+			Assert.StartsWith("Plik zawiera następujące dane:", _w._komunikaty.Last());
+			Assert.Contains("Szkoła Podstawowa", _w._komunikaty.Last());
+			Assert.Equal(_gmina, TestServer.Wartosc("SELECT jst_JednostkaNadrzedna_jst_ID FROM ad_Jednostka WHERE jst_ConstID = @id", _szkola));
+			Assert.Equal(2, TestServer.Wartosc("SELECT COUNT(*) FROM ad_JednostkaOdbiorca WHERE jo_Jednostka_jst_ConstID = @jo AND jo_Odbiorca_jst_ConstID = @jst OR jo_Jednostka_jst_ConstID = @jst AND jo_Odbiorca_jst_ConstID = @jo",
+				"@jo", _szkola, "@jst", _gmina));
+			Assert.Contains(TestServer.Siatka(lista).GetRows(), w => _szkola.Equals(((DataRowView)w.DataRow)["jst_ConstID"]));
 		}
 
 		/// <summary>Status o kodzie zaznaczony (albo odznaczony) w siatce statusów ekranu sprawozdania.</summary>

@@ -35,14 +35,18 @@ namespace Bestia.Tests.Widok
 		internal readonly List<string> _komunikaty = new List<string>();
 		private SubSystemFactory _poprzedniaFabryka;
 		internal global::Bestia.MainForm _okno;
+		/// <summary>Plik wskazany w oknie pliku programu (gdy podany).</summary>
+		internal string _plik;
 
 		public WysylkaSprawozdanTests()
 		{
-			// Pytania programu (MessageBox) dostają odpowiedź "Tak", pytanie o przerwanie wysyłki do GUS "Nie"; ich treść zostaje.
+			// Okno pliku dostaje _plik; pytania programu (MessageBox) dostają odpowiedź "Tak", pytanie o przerwanie wysyłki do GUS "Nie"; ich treść zostaje.
 			_odpowiedzi.Tick += delegate
 			{
 				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
 				{
+					if (_plik != null && TestServer.OknoPliku(f, _plik))
+						continue;
 					FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 					string komunikat = tekst == null ? f.Text : (string)tekst.GetValue(f);
 					_komunikaty.Add(komunikat);

@@ -1765,6 +1765,8 @@ namespace Model.Administracja
                 var kreator = new PobierzDaneJednostkiZAPIRegonKreator(this);
                 kreator.Uprawnienie = this.EdytowanieVerb;
                 Kreatory.Add(kreator);
+                if (RegonUrzeduVisible)
+                    Kreatory.Add(new SprawdzRegonUrzeduKreator(this) { Uprawnienie = this.EdytowanieVerb });
             }
         }
 
@@ -2032,9 +2034,7 @@ namespace Model.Administracja
             ApiRegon.ApiRegonKlient client = new ApiRegon.ApiRegonKlient();
             bool wynik = false;
 
-            // The number checked is RegonUrzedu, but the emptiness test is on REGON, so an empty
-            // office REGON with a filled unit REGON still goes to the register.
-            if (REGON.Length == 0)
+            if (RegonUrzedu.Length == 0)
             {
                 onDomainDialog("Pole REGON URZĘDU nie może być puste.", DomainDialog.MessageType.error);
                 return false;

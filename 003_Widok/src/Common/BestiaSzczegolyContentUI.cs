@@ -43,7 +43,7 @@ namespace Widok.Common
 			{ "Model.Administracja.JednostkaOrganizacyjna", new[] { "Nazwa", "Nazwa skrócona=NazwaSkr", "Typ:SlownikTypy", "Typ odbiorcy=TypOdbiorcy:SlownikTypyOdbiorcow",
 				"Dział=Dzial:SlownikDzialy:dz_Symbol:dz_ID", "Rozdział=Rozdzial:SlownikRozdzialy:roz_Symbol:roz_ID",
 				"Kod GUS=KodGUS", "Kod MSWiA=KodMSWiA", "Kod województwa=KodWojewodztwa", "Kod powiatu=KodPowiatu", "Kod gminy=KodGminy", "Typ gminy=TypGminy", "Typ powiatu=TypPowiatu",
-				"REGON", "NIP", "Adresat=AdresNazwa", "Kod pocztowy=AdresKodPocztowy", "Miejscowość=AdresMiejscowosc", "Adres", "Telefon=AdresTelefon", "Data od=DataOd",
+				"REGON", "REGON urzędu=RegonUrzedu", "NIP", "Adresat=AdresNazwa", "Kod pocztowy=AdresKodPocztowy", "Miejscowość=AdresMiejscowosc", "Adres", "Telefon=AdresTelefon", "Data od=DataOd",
 				"Część budżetowa=CzescBudzetowa", "#Odbiorcy|Odbiorca=jst_ConstID:SlownikOdbiorcy:jst_Nazwa:jst_ConstID" } },
 			{ "Model.Administracja.Cecha", new[] { "Jednostka=JednostkaConstID:ZaznaczoneJST:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID", "Definicja=DefinicjaID:DostepneDefinicje:ced_Nazwa:ced_ID",
 				"Wartość=Wartosc", "Stan na=StanNa", "Data od=DataOd", "Data do=DataDo" } },
@@ -219,7 +219,8 @@ namespace Widok.Common
 			kontrolka.SetBounds(200, 10 + 28 * wiersz, 520, 28 * wiersze - 7);
 			kontrolka.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			_uiPola.Controls.Add(kontrolka);
-			_uiPola.Controls.Add(new Label { Text = etykieta, Left = 10, Top = 13 + 28 * wiersz, Width = 185 });
+			Label podpis = new Label { Text = etykieta, Left = 10, Top = 13 + 28 * wiersz, Width = 185 };
+			_uiPola.Controls.Add(podpis);
 			Binding powiazanie = new Binding(wartosc, obiekt, nazwa, true);
 			ComboBox lista = kontrolka as ComboBox;
 			if (lista != null)
@@ -250,6 +251,9 @@ namespace Widok.Common
 				kontrolka.Enabled = false;
 			else if (TypeDescriptor.GetProperties(obiekt).Find(nazwa + "Enabled", false) != null)
 				kontrolka.DataBindings.Add("Enabled", obiekt, nazwa + "Enabled");
+			if (TypeDescriptor.GetProperties(obiekt).Find(nazwa + "Visible", false) != null)
+				foreach (Control c in new[] { kontrolka, podpis })
+					c.DataBindings.Add("Visible", obiekt, nazwa + "Visible");
 			return wiersze;
 		}
 

@@ -37,10 +37,11 @@ namespace Bestia.Tests.Widok
 		{
 			TestServer.CreateProgramDatabase("bestia_administracja_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			SlownikHelper.Odswiez();
-			// Jednostka licencji z kodami terytorialnymi, REGON-ami, typem odbiorcy i atrybutami gminy, jakie zostawia krok licencji.
+			// Jednostka licencji z kodami terytorialnymi, REGON-ami, adresem, typem odbiorcy i atrybutami gminy, jakie zostawia krok licencji.
 			_jst = LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
-			SqlCommand cmd = new SqlCommand(@"UPDATE ad_Jednostka SET jst_Regon = N'000123456', jst_RegonUrzedu = N'000123462', jst_KodGUS = N'1401011',
-					jst_WK = N'14', jst_PK = N'01', jst_GK = N'01', jst_GT = N'1', jst_PT = N'00', jst_TypOdbiorcy_slo_ID = @odbiorca, jst_Atrybut = 28 WHERE jst_ConstID = @jst", AbstractMSSQLWrapper.Connection);
+			SqlCommand cmd = new SqlCommand(@"UPDATE ad_Jednostka SET jst_Regon = N'000123458', jst_RegonUrzedu = N'000123462', jst_KodGUS = N'1401011',
+					jst_WK = N'14', jst_PK = N'01', jst_GK = N'01', jst_GT = N'1', jst_PT = N'00', jst_TypOdbiorcy_slo_ID = @odbiorca, jst_Atrybut = 28,
+					jst_AdrNazwa = N'Urząd Gminy Testowo', jst_AdrUlica = N'ul. Główna 5', jst_AdrKodPocztowy = N'05-900', jst_AdrMiejscowosc = N'Testowo' WHERE jst_ConstID = @jst", AbstractMSSQLWrapper.Connection);
 			cmd.Parameters.AddWithValue("@odbiorca", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "JST"));
 			cmd.Parameters.AddWithValue("@jst", _jst);
 			cmd.ExecuteNonQuery();
@@ -147,6 +148,30 @@ namespace Bestia.Tests.Widok
 			ZalogujUzytkownikaRoli("oswiata", "Wszystkie jednostki");
 			LicencjaTestowa.WybierzJednostkiSesji();
 			Assert.Equal(new object[] { "Gmina testowa", "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ" }, jstSelector.GetInstance().PodajZaznaczone().Cast<DataRowView>().Select(w => w["jst_Nazwa"]).OrderBy(n => n));
+		}
+
+		/// <summary>
+		/// Jednostka licencji (gmina) z listy jednostek: zmieniony telefon nie zapisuje się przed sprawdzeniem REGON urzędu
+		/// (Edycja > Kreatory); REGON urzędu spoza rejestru ma komunikat kreatora, a sprawdzony daje nazwę urzędu z REGON i zapis.
+		/// </summary>
+		[Fact]
+		public void Gmina_zapisuje_sie_po_sprawdzeniu_REGON_urzedu()
+		{
+			Control ekran = EdytujJednostke("Gmina testowa");
+			TestServer.Pole(ekran, "Telefon").Text = "22 100 00 00";
+			Polecenie(ekran, "_uiZapisz");
+			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.SprawdzRegonUrzeduKreator");
+			Assert.Equal("Nie sprawdzono w API numeru REGON URZĘDU.\nBrak REGON numer '000123462' w GUS\n", _komunikaty);
+			Assert.Equal(DBNull.Value, TestServer.Wartosc("SELECT jst_AdrTelefon FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_DataDo IS NULL", _jst));
+
+			TestServer.Pole(ekran, "REGON urzędu").Text = "990001056";
+			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.SprawdzRegonUrzeduKreator");
+			// Zapisana jednostka licencji wczytuje znów licencję z jej kluczem (uz_Klucz), którego testy nie robią.
+			Exception wczytanie = Record.Exception(() => Polecenie(ekran, "_uiZapisz"));
+			Assert.True(wczytanie == null || wczytanie.Message == "Nie udało się pobrać informacji o jednostce na podstawie licencji.", wczytanie?.ToString());
+			Assert.Empty(Bledy(((BestiaSzczegolyContentUI)ekran).Element));
+			Assert.Equal(new object[] { "22 100 00 00", "990001056", "URZĄD GMINY TESTOWO", "ul. Główna 5" }, new[] { "jst_AdrTelefon", "jst_RegonUrzedu", "jst_AdrNazwaUrzedu", "jst_AdrUlicaUrzedu" }
+				.Select(k => TestServer.Wartosc("SELECT " + k + " FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_DataDo IS NULL", _jst)));
 		}
 
 		/// <summary>Jednostka dodana z listy jednostek: typ, REGON, dane z REGON (Edycja > Kreatory), zapisana; zwraca jej ekran.</summary>

@@ -491,9 +491,11 @@ namespace Model.Common
 		///                          Jest to ilość o które zwiekszany jest odczytywany rok. Aby wyczytać rok z poprzedniego dokumentu, to ten parametr należy ustawić na -1</param>
 		protected void PrzeniesDaneZDokumentow(DataRow[] listaDokumentow, Dokument dokumentDocelowy, int zmianaRoku)
 		{
-			foreach (DataRow row in listaDokumentow)
+			// The IDs are read first: a source document opened moves the unit panel's dictionary date,
+			// which refills the document lists and detaches the chosen rows.
+			foreach (Guid id in Array.ConvertAll(listaDokumentow, row => (Guid)row[NameFactory.uch_Plan.ID]))
 			{
-				Dokument dokumentZrodlowy = new Dokument((Guid)row[NameFactory.uch_Plan.ID]);
+				Dokument dokumentZrodlowy = new Dokument(id);
 
 				PrzeniesDaneZDokumentu(dokumentZrodlowy, dokumentDocelowy, zmianaRoku);
 			}

@@ -639,12 +639,12 @@ namespace Model.Uchwaly
         }
 
         /// <summary>
-        /// Compares by the attachment's ToString(), not by its type Guid.
+        /// Compares by the attachment's code, not by its type Guid.
         /// </summary>
         public bool Contains(String key)
         {
             foreach (object el in List)
-                if (((Zalacznik)el).ToString() == key)
+                if (((Zalacznik)el).Kod == key)
                     return true;
             return false;
         }

@@ -92,6 +92,7 @@ namespace Model.Uchwaly
             _wymaganeKolumny = dokument.UkladDokumentu.PodajWymagalnoscEfektywnaDlaZalacznika(this.Typ, (Guid)dokument.Kategoria);
             TypGrup = PodajTypGrupParagrafow();
             PobierzDane(zaladujDaneZPoprzednichDokumentow);
+            _narastajaco = zaladujDaneZPoprzednichDokumentow;
             ustawSourceDataTable();
             UstawSearchDataView();
 

@@ -63,8 +63,8 @@ namespace Bestia.Tests.Widok
 			_blad = e.Exception;
 		}
 
-		/// <summary>Nowa baza z gminą licencji, rokiem budżetowym 2026 i rokiem bazowym WPF 2020 (i podanym); okno główne na niej.</summary>
-		private void Baza(string nazwa, int rokBazowy = 2020)
+		/// <summary>Nowa baza z gminą licencji, rokiem budżetowym 2026, rokiem bazowym WPF 2020 (i podanym) i jednostkami planistycznymi gminy; okno główne na niej.</summary>
+		private void Baza(string nazwa, int rokBazowy = 2020, params string[] jednostkiPlanistyczne)
 		{
 			Guid gmina = Guid.NewGuid();
 			TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
@@ -79,6 +79,8 @@ namespace Bestia.Tests.Widok
 			cmd.Parameters.AddWithValue("@jst", gmina);
 			cmd.Parameters.AddWithValue("@rok", rokBazowy);
 			cmd.ExecuteNonQuery();
+			foreach (string jednostka in jednostkiPlanistyczne)
+				TestServer.Jednostka(Guid.NewGuid(), jednostka, "JO", typ: "JB", nadrzedna: gmina, atrybut: 16);
 			LicencjaTestowa.Ustaw(gmina, Licencja.TypJednostkiEnum.JST);
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
 			Manager.Acl.LoggedUser.Role.SetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, Velletec.Library.UserAccess.AclPrivilege.Allow, gmina);
@@ -350,6 +352,59 @@ namespace Bestia.Tests.Widok
 				INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wpfp_wpfpw_ID INNER JOIN uch_WPFPozycjaRok ON wpfr_wpfp_ID = wpfp_ID INNER JOIN uch_WPF ON wpf_ID = wpfp_wpf_ID
 				INNER JOIN uch_Plan ON pl_ID = wpf_plan_ID INNER JOIN uch_Rozporzadzenie ON rzp_ID = pl_rzp_ID
 				WHERE pl_Numer = N'XII/1/2019' AND wpfpw_Symbol LIKE '10.1%' AND wpfr_Rok = 2020 ORDER BY wpfpw_Kolejnosc"));
+		}
+
+		/// <summary>
+		/// „Projekt na podstawie planów finansowych jednostek budżetowych” z listy projektów budżetu: plany do projektu budżetu
+		/// dwóch jednostek planistycznych gminy (dane testu), zaznaczonych w panelu jednostek i wybranych na ekranie planu, z
+		/// pozycjami wpisanymi na ekranach załączników; Wybierz listy planów bez zaznaczonego planu odmawia, z obydwoma daje
+		/// projekt gminy z pozycjami planów zsumowanymi po klasyfikacji, który zapisuje ekran.
+		/// </summary>
+		[Fact]
+		public void Projekt_budzetu_z_kreatora_sumuje_pozycje_planow_jednostek_a_bez_wybranego_planu_lista_odmawia()
+		{
+			Baza("bestia_kreator_projekt_pf", 2020, "Szkoła Podstawowa", "Przedszkole");
+			jstSelector.GetInstance().ZaznaczJednostki(UchwalyUzycieTests.Wiersze("SELECT jst_ID FROM ad_Jednostka WHERE jst_Atrybut = 16").Rows.Cast<DataRow>().Select(w => (Guid)w[0]).ToArray());
+			Control plany = Otworz("Uchwały", "Lista dokumentów", "2026", "Plany finansowe do projektu budżetu");
+			foreach (string[] p in new[] { new[] { "PFP/1/2026", "Szkoła Podstawowa", "1500.50", "700" }, new[] { "PFP/2/2026", "Przedszkole", "100", "50" } })
+			{
+				Control plan = Polecenie(plany, "Plan finansowy");
+				TestServer.Kontrolka<Control>(plan, "uiNumerTxt").Text = p[0];
+				ComboBox jednostka = TestServer.Potomne(TestServer.Kontrolka<Control>(plan, "_uiJstCombo")).OfType<ComboBox>().Single();
+				jednostka.SelectedIndex = jednostka.FindStringExact(p[1]);
+				TestServer.Kontrolka<Calendar>(plan, "uiDataPodjeciaCal").Value = new DateTime(2025, 11, 20);
+				TestServer.Kontrolka<Calendar>(plan, "uiDataWejsciaCal").Value = new DateTime(2026, 1, 2);
+				TestServer.Zaznacz(plan, "uiZalacznikiAtr", "Dochody");
+				TestServer.Zaznacz(plan, "uiZalacznikiAtr", "Wydatki");
+				Polecenie(plan, "_uiZapisz");
+				WpiszPozycje(plan, "Dochody", "075", p[2]);
+				WpiszPozycje(plan, "Wydatki", "421", p[3]);
+				Polecenie(plan, "_uiZamknij");
+			}
+
+			Control projekty = Otworz("Uchwały", "Lista dokumentów", "2026", "Projekty budżetu");
+			Control wybor = Polecenie(projekty, "Projekt na podstawie planów finansowych jednostek budżetowych");
+			GridEXRow[] wiersze = TestServer.Kontrolka<GridEX>(wybor, "uiGrid").GetRows();
+			Assert.Equal(2, wiersze.Length);
+			_komunikaty.Clear();
+			TestServer.Kontrolka<Button>(wybor, "_uiWybierzBtn").PerformClick();
+			Application.DoEvents();
+			Assert.Equal(new[] { "Musisz wybrać wiersze" }, _komunikaty);
+			Assert.Same(wybor, Zakladki.SelectedTab.Controls[0]);
+			foreach (GridEXRow w in wiersze)
+				((DataRowView)w.DataRow).Row["WybierzWiersz"] = true;
+			TestServer.Kontrolka<Button>(wybor, "_uiWybierzBtn").PerformClick();
+			Application.DoEvents();
+			DokumentContent projekt = Assert.IsType<DokumentContent>(Zakladki.SelectedTab.Controls[0]);
+			Assert.StartsWith("Projekt budżetu nr:", Zakladki.SelectedTab.Text);
+			TestServer.Kontrolka<Control>(projekt, "uiNumerTxt").Text = "P/1/2026";
+			Polecenie(projekt, "_uiZapisz");
+			Assert.Null(_blad);
+			Assert.Equal("P/1/2026 Gmina testowa ProjektBudzetu 1 | PFP/1/2026 Szkoła Podstawowa PlanFinansowy 1 | PFP/2/2026 Przedszkole PlanFinansowy 1",
+				Wiersze(@"SELECT pl_Numer, jst_Nazwa, slo_Kod, CASE WHEN pl_udp_ID IS NULL THEN 0 ELSE 1 END FROM uch_Plan INNER JOIN ad_Jednostka ON jst_ID = pl_jst_ID
+				INNER JOIN ad_Slownik ON slo_ID = pl_Kategoria_slo_ID ORDER BY pl_Numer"));
+			Assert.Equal("075 1600.5000 | 421 750.0000", Wiersze(@"SELECT poz_Paragraf, poz_Wartosc FROM uch_Pozycja INNER JOIN uch_Plan ON pl_ID = poz_pl_ID
+				WHERE pl_Numer = N'P/1/2026' ORDER BY poz_Paragraf"));
 		}
 
 		/// <summary>

@@ -53,7 +53,11 @@ namespace Model.Uchwaly.Kreatory
             {
                 return;
             }
-            PrzeniesDaneZDokumentow(((DataRow[])((Lista)sender).ChosenRows), (Dokument)_element);
+            Dokument projekt = (Dokument)_element;
+            // The list sets the draft's unit before its category, so no layout was resolved; the
+            // unit given again takes the layout of its unit, year and type that the attachments read.
+            projekt.jstConstId = projekt.jstConstId;
+            PrzeniesDaneZDokumentow(((DataRow[])((Lista)sender).ChosenRows), projekt);
             // The filled document is raised for display before the wizard lets go of it.
             OnObiektWystrzelony(_element);
             _element = null;

@@ -151,7 +151,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Test data: the quarter's reporting period (the MF's period screen makes it, with reports for its units); its oks_ID.</summary>
-		private static Guid Kwartal(int rok, string kwartal)
+		internal static Guid Kwartal(int rok, string kwartal)
 		{
 			Guid okres = Guid.NewGuid();
 			new SqlCommand("INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (@id, @rok, @okres, @typ)", AbstractMSSQLWrapper.Connection)

@@ -74,9 +74,9 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Nowa baza z gminą licencji (kod GUS 0201011; jej identyfikator daje licencja), rokiem budżetowym 2026 i rokiem
-		/// bazowym WPF 2020; okno główne na niej.
+		/// bazowym WPF 2020 (i danymi testu przed oknem); okno główne na niej.
 		/// </summary>
-		private void Baza(string nazwa, Guid gmina)
+		private void Baza(string nazwa, Guid gmina, Action daneTestowe = null)
 		{
 			_okno?.Dispose();
 			TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
@@ -94,6 +94,7 @@ namespace Bestia.Tests.Widok
 			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
 			LicencjaTestowa.WybierzJednostkiSesji();
 			Notifier.Instance.SubscribeToAllChannels();
+			daneTestowe?.Invoke();
 			_okno = new global::Bestia.MainForm();
 			_okno.Show();
 		}
@@ -374,24 +375,125 @@ namespace Bestia.Tests.Widok
 			}
 		}
 
-		/// <summary>Nowy WPF roku bazowego 2020 z listy dokumentów WPF, o numerze kolejnym, zapisany na swoim ekranie i w statusie "Uchwalony".</summary>
-		private DokumentContent NowyWPF(string numer, int kolejnosc)
+		/// <summary>
+		/// Nowy WPF (albo dokument innej kategorii WPF, w życie od podanego dnia) roku bazowego 2020 z listy dokumentów WPF,
+		/// o numerze kolejnym, zapisany na swoim ekranie i w statusie "Uchwalony" (albo podanym).
+		/// </summary>
+		private DokumentContent NowyWPF(string numer, int kolejnosc, string kategoria = "WPF", DateTime? wejscie = null, string status = "Uchwalony")
 		{
-			Polecenie(Otworz("Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe"), "WPF");
+			Polecenie(Otworz("Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe"), kategoria);
 			DokumentContent wpf = Assert.IsType<DokumentContent>(Zakladki.SelectedTab.Controls[0]);
 			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = numer;
 			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(wpf, "uiKolejnosc").Value = kolejnosc;
+			if (wejscie.HasValue)
+				TestServer.Kontrolka<Calendar>(wpf, "uiDataWejsciaCal").Value = wejscie.Value;
 			foreach (string[] pole in new[] { new[] { "uiOrganCombo", "Rada" }, new[] { "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0" } })
 				TestServer.Kontrolka<ComboBox>(wpf, pole[0]).SelectedIndex = TestServer.Kontrolka<ComboBox>(wpf, pole[0]).FindStringExact(pole[1]);
 			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2026;
 			TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2030;
 			Polecenie(wpf, "_uiZapisz");
-			GridEX statusy = TestServer.Siatka(wpf, "_uiCechyGrid");
-			statusy.MoveTo(Array.FindIndex(statusy.GetRows(), w => (string)w.Cells[NameFactory.ad_Slownik.Kod].Value == "Uchwalony"));
-			statusy.SetValue("Zaznacz", true);
-			Assert.True(statusy.UpdateData());
-			Application.DoEvents();
+			WysylkaDokumentowTests.UstawStatus(wpf, status);
 			return wpf;
+		}
+
+		/// <summary>Status dokumentu z listy dokumentów roku 2026 (Edytuj > „Właściwości dokumentu”) zaznaczony na jego ekranie, ekran zamknięty.</summary>
+		private void UstawStatus(string numer, string status)
+		{
+			Control lista = Otworz("Lista dokumentów", "2026", "Uchwały i zarządzenia");
+			GridEX siatka = TestServer.Siatka(lista);
+			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == numer));
+			Application.DoEvents();
+			Polecenie(lista, "Właściwości dokumentu");
+			Control dokument = Zakladki.SelectedTab.Controls[0];
+			WysylkaDokumentowTests.UstawStatus(dokument, status);
+			Polecenie(dokument, "_uiZamknij");
+		}
+
+		/// <summary>
+		/// Uchwała budżetowa i uchwała zmieniająca (kolejna 2) uchwalone na swoich ekranach; reguła zapisana z ekranu reguł
+		/// (Test28: plan dochodów ostatniej uchwały w statusie „UwzgledniajDoObliczen”) sprawdza Rb-27S gminy przy „Do podpisu”
+		/// planem po zmianie: kwota 002 inna niż w zmianie (300) jest błędem z kwotą planu, 075 zgodna z budżetem nie.
+		/// </summary>
+		[Fact]
+		public void Regula_sprawdza_Rb27S_planem_uchwalonej_uchwaly_zmieniajacej()
+		{
+			Guid gmina = Guid.NewGuid(), okres = Guid.Empty;
+			Baza("bestia_uchwaly_statusy", gmina, () => okres = RegulyISzablonyImportuTests.Kwartal(2026, "4"));
+			SkonfigurujUklad();
+			NowaUchwala("I/3/2026", "Uchwała budżetowa", 1, "075", "2000", "421", "800");
+			NowaUchwala("II/9/2026", "Uchwała zmieniająca", 2, "002", "300", "430", "150");
+			UstawStatus("I/3/2026", "Uchwalony");
+			UstawStatus("II/9/2026", "Uchwalony");
+			Assert.Equal("I/3/2026 Uchwalony | II/9/2026 Uchwalony", KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, slo_Kod FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID ORDER BY pl_Numer"));
+
+			Control regula = TestServer.Kliknij(_okno, "Administracja", "Lista reguł kontrolnych", "Reguły kontrolne", "rb27s");
+			TestServer.Przycisk(regula, "uiDodajButton");
+			regula = Zakladki.SelectedTab.Controls[0];
+			TestServer.Pole(regula, "Nazwa").Text = "PL zgodny z planem uchwał";
+			TestServer.Wybierz(regula, "Kategoria", "Reguły rachunkowe");
+			TestServer.Wybierz(regula, "Status", "Aktywna");
+			TestServer.Wybierz(regula, "Typ wyniku", "Blad");
+			((DateTimePicker)TestServer.Pole(regula, "Data od")).Value = new DateTime(2000, 1, 1);
+			CheckedListBox typy = TestServer.Potomne(TestServer.Pole(regula, "Typy jednostek")).OfType<CheckedListBox>().Single();
+			typy.SetItemChecked(typy.FindStringExact("G"), true);
+			TestServer.Pole(regula, "Algorytm").Text = "Test28();";
+			Polecenie(regula, "_uiZapisz");
+
+			// Test data: the report with its rows (their screens' rows are another job).
+			Klasyfikacja k = Klasyfikacja.GetInstance(new DateTime(2026, 12, 31));
+			global::Model.Sprawozdania.Sprawozdanie rb = global::Model.Sprawozdania.Sprawozdanie.DzialajNaSprawozdaniu(new DateTime(2026, 12, 31), Guid.NewGuid(),
+				new global::Model.Sprawozdania.SprawozdanieParameters { Okres_ID = okres, Jst_ID = gmina }, SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"),
+				global::Model.Sprawozdania.Sprawozdanie.rodzajAkcji.Podaj);
+			DataTable pozycje = rb.DetailDataSourceList[global::Model.Sprawozdania.Rb27s.DDSL_POZYCJE].DetailDataTable;
+			foreach (var (paragraf, plan) in new[] { ("075", 2000m), ("002", 250m) })
+			{
+				DataRow wiersz = pozycje.NewRow();
+				wiersz[NameFactory.sb_Rb27s.dz_ID] = k.PodajGuidDzialu("801");
+				wiersz[NameFactory.sb_Rb27s.roz_ID] = k.PodajGuidRozdzialu("80101");
+				wiersz[NameFactory.sb_Rb27s.par_ID] = k.PodajGuidParagrafu(paragraf, Klasyfikacja.TypParagrafu.dochodowy);
+				wiersz[NameFactory.sb_Rb27s.PL] = plan;
+				wiersz[NameFactory.sb_Rb27s.DW] = 0m;
+				pozycje.Rows.Add(wiersz);
+			}
+			Assert.True(rb.ZapiszDane());
+			Control sprawozdania = TestServer.Kliknij(_okno, "Sprawozdania", "Lista sprawozdań", "Wszystko", "2026", "IV Kwartał");
+			GridEX lista = TestServer.Siatka(sprawozdania);
+			lista.CurrentRow = lista.GetRows().Single(w => rb.ID.Equals(w.GetValue(NameFactory.sb_Sprawozdanie.ID)));
+			((IButtonControl)TestServer.Potomne(sprawozdania).First(b => b is IButtonControl && b.Text == "Edytuj")).PerformClick();
+			Application.DoEvents();
+			Control ekran = Zakladki.SelectedTab.Controls[0];
+			GridEX statusy = TestServer.Siatka(ekran, "_uiCechyGrid");
+			statusy.CurrentRow = statusy.GetRows().Single(w => "Do podpisu".Equals(w.GetValue(NameFactory.ad_Slownik.Nazwa)));
+			statusy.CurrentColumn = statusy.RootTable.Columns["Zaznacz"];
+			Assert.True(statusy.BeginEdit());
+			Application.DoEvents();
+			Assert.Null(_blad);
+			Assert.Equal(new[] { "Kwota dochodów planowanych niezgodna z uchwalonym planem(300,0000)" }, TestServer.Potomne(ekran).OfType<BestiaBledyGrid>().Single().GridControl.GetRows()
+				.Select(w => (string)((DataRowView)w.DataRow)[NameFactory.ad_WynikWeryfikacji.Komunikat]));
+		}
+
+		/// <summary>
+		/// Zmiana WPF (w życie później, kolejna 2) zaznaczona „Uchwalony”, gdy WPF jest „Zatwierdzony”, odmawia zapisu
+		/// komunikatem modelu; po uchwaleniu WPF (zapisanym na jego ekranie) uchwala się i podpisuje przyciskiem „Podpisz”.
+		/// </summary>
+		[Fact]
+		public void Zmiana_WPF_uchwalona_po_uchwalonym_WPF_podpisuje_sie()
+		{
+			Baza("bestia_uchwaly_zmiana_wpf", Guid.NewGuid());
+			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
+			DokumentContent wpf = NowyWPF("XII/4/2019", 1, status: "Zatwierdzony");
+			DokumentContent zmiana = NowyWPF("IV/7/2020", 2, "Zmiana WPF", new DateTime(2020, 4, 20));
+			Assert.Equal("Zapisanie dokumentu nie powiodło się:" + Environment.NewLine + "Status dokumentu wymaga aby poprzedni dokument był uchwalony"
+				+ " (w kolejności daty wejścia w życie, numeru kolejnego)", _komunikaty.Last());
+			WysylkaDokumentowTests.UstawStatus(wpf, "Uchwalony");
+			Polecenie(wpf, "_uiZapisz");
+			_komunikaty.Clear();
+			WysylkaDokumentowTests.UstawStatus(zmiana, "Uchwalony");
+			TestServer.Podpisz(zmiana, _certyfikat, _odpowiedzi);
+			Assert.Null(_blad);
+			Assert.Equal(new[] { "Po ustawieniu tego statusu możesz dodać podpisy elektroniczne do dokumentu", "Ustawienie tego status wymaga zapisania dokumentu. Czy chcesz zapisać dokument teraz?" }, _komunikaty);
+			Assert.Equal("IV/7/2020 Uchwalony 1 | XII/4/2019 Uchwalony 0", KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, slo_Kod, (SELECT COUNT(*) FROM ad_PodpisXades WHERE pxs_Plan_pl_ID = pl_ID)
+				FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID ORDER BY pl_Numer"));
 		}
 
 		/// <summary>

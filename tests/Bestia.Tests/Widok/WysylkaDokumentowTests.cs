@@ -70,7 +70,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Status dokumentu zaznaczony w siatce statusów jego ekranu.</summary>
-		private static void UstawStatus(Control dokument, string kod)
+		internal static void UstawStatus(Control dokument, string kod)
 		{
 			GridEX statusy = TestServer.Siatka(dokument, "_uiCechyGrid");
 			statusy.MoveTo(Array.FindIndex(statusy.GetRows(), w => (string)w.Cells[NameFactory.ad_Slownik.Kod].Value == kod));

@@ -186,10 +186,10 @@ namespace Bestia.Tests.Widok
 			return dokument;
 		}
 
-		/// <summary>Nowy WPF XII/1/2019 z listy WPF: organ, podstawa procedury naprawczej i lata limitów i prognozy wybrane, zapisany; ekran zostaje otwarty.</summary>
-		private Control NowyWPF(Control wpfy)
+		/// <summary>Nowy dokument WPF (XII/1/2019) z listy WPF: organ, podstawa procedury naprawczej i lata limitów i prognozy wybrane, zapisany; ekran zostaje otwarty.</summary>
+		private Control NowyWPF(Control wpfy, string kategoria = "WPF", string numer = "XII/1/2019", int kolejnosc = 1)
 		{
-			Control wpf = Nowy(wpfy, "WPF", "XII/1/2019", 1);
+			Control wpf = Nowy(wpfy, kategoria, numer, kolejnosc);
 			foreach (string[] pole in new[] { new[] { "uiOrganCombo", "Rada" }, new[] { "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0" } })
 				TestServer.Kontrolka<ComboBox>(wpf, pole[0]).SelectedIndex = TestServer.Kontrolka<ComboBox>(wpf, pole[0]).FindStringExact(pole[1]);
 			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2026;
@@ -198,12 +198,20 @@ namespace Bestia.Tests.Widok
 			return wpf;
 		}
 
+		/// <summary>Uchwalony dokument WPF podpisany na swoim ekranie, ekran zamknięty.</summary>
+		private void Podpisz(Control wpf)
+		{
+			_w.Zakladki.SelectedTab = (TabPage)wpf.Parent;
+			TestServer.Podpisz(wpf, _certyfikat, _w._odpowiedzi);
+			Polecenie(wpf, "_uiZamknij");
+		}
+
 		/// <summary>
-		/// "Przygotuj do wysłania" listy dokumentów bierze dokumenty, których status umożliwia wysłanie: uchwała budżetowa
-		/// wysłana z listy roku ("Wysłany do RIO") i uchwała zmieniająca w statusie "Roboczy" nie zatrzymują drugiej wysyłki
-		/// z tej listy, która bierze tylko nowy uchwalony układ wykonawczy. Niepodpisany uchwalony WPF z listy WPF: odmowa
-		/// modelu ostrzeżeniem "Przygotowanie dokumentu nie powiodło się: …", bez okna błędu programu; podpisany idzie z listy
-		/// i RIO odbiera wszystkie trzy.
+		/// "Przygotuj do wysłania" listy dokumentów bierze dokumenty, których status umożliwia wysłanie. Uchwała budżetowa
+		/// uchwalona idzie z listy roku; po jej wysłaniu ("Wysłany do RIO") uchwała zmieniająca w statusie "Roboczy" nie ma czego
+		/// wysłać, a uchwalona po niej idzie z tej listy sama. Niepodpisany uchwalony WPF z listy WPF: odmowa modelu ostrzeżeniem
+		/// "Przygotowanie dokumentu nie powiodło się: …", bez okna błędu programu; podpisany idzie z listy, a po nim (wysłanym)
+		/// jego uchwalona i podpisana Zmiana WPF. RIO odbiera wszystkie cztery i przetwarza oba WPF na swoją listę.
 		/// </summary>
 		[Fact]
 		public void Przygotuj_do_wyslania_z_listy_bierze_dokumenty_ktorych_status_umozliwia_wyslanie()
@@ -218,21 +226,7 @@ namespace Bestia.Tests.Widok
 			UchwalyUzycieTests.WpiszPozycje(uchwala, "Dochody", "075", "1200");
 			UstawStatus(uchwala, "Uchwalony");
 			Polecenie(uchwala, "_uiZamknij");
-			Control paczka = Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
-			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
-			Polecenie(_w._okno, "_uiWyslij");
-			Assert.Equal("Wysłano wiadomości: 1.", _w._komunikaty.Last());
-
-			Control uklad = Nowy(uchwaly, "Układ wykonawczy", "UW/2/2021", 2);
-			Polecenie(uklad, "_uiZapisz");
-			UstawStatus(uklad, "Uchwalony");
-			Polecenie(uklad, "_uiZamknij");
-			Control zmiana = Nowy(uchwaly, "Uchwała zmieniająca", "II/3/2021", 3);
-			Polecenie(zmiana, "_uiZapisz");
-			Polecenie(zmiana, "_uiZamknij");
-			paczka = Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
-			Assert.StartsWith("Układ wykonawczy nr: UW/2/2021", TestServer.Kontrolka<Control>(paczka, "_uiOpisEditBox").Text);
-			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
+			TestServer.Przycisk(Polecenie(uchwaly, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
 
 			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
 			Control wpf = NowyWPF(wpfy);
@@ -241,22 +235,50 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Przygotowanie dokumentu nie powiodło się: Dokument musi zawierać przynajmniej jeden podpis elektroniczny.", _w._komunikaty.Last());
 			Assert.Null(_blad);
 			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
-			_w.Zakladki.SelectedTab = (TabPage)wpf.Parent;
-			TestServer.Podpisz(wpf, _certyfikat, _w._odpowiedzi);
-			Polecenie(wpf, "_uiZamknij");
+			Podpisz(wpf);
+			TestServer.Przycisk(Polecenie(wpfy, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
+			Polecenie(_w._okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 2.", _w._komunikaty.Last());
+
+			uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			Control zmiana = Nowy(uchwaly, "Uchwała zmieniająca", "II/2/2021", 2);
+			Polecenie(zmiana, "_uiZapisz");
+			Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
+			Assert.Equal("Brak dokumentów do wysłania.", _w._komunikaty.Last());
+			UstawStatus(zmiana, "Uchwalony");
+			Polecenie(zmiana, "_uiZamknij");
+			Control paczka = Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
+			Assert.StartsWith("Uchwała zmieniająca nr: II/2/2021", TestServer.Kontrolka<Control>(paczka, "_uiOpisEditBox").Text);
+			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
+			wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			wpf = NowyWPF(wpfy, "Zmiana WPF", "XII/2/2019", 2);
+			UstawStatus(wpf, "Uchwalony");
+			Podpisz(wpf);
 			paczka = Polecenie(wpfy, "_uiPrzygotujDoWyslania");
+			Assert.StartsWith("Zmiana WPF nr: XII/2/2019", TestServer.Kontrolka<Control>(paczka, "_uiOpisEditBox").Text);
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
 			Polecenie(_w._okno, "_uiWyslij");
 			Assert.Null(_blad);
 			Assert.Equal("Wysłano wiadomości: 2.", _w._komunikaty.Last());
-			Assert.Equal("I/1/2021 WyslanyDoRio | II/3/2021 Roboczy | UW/2/2021 WyslanyDoRio | XII/1/2019 WyslanyDoRio", KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, slo_Kod
+			Assert.Equal("I/1/2021 WyslanyDoRio | II/2/2021 WyslanyDoRio | XII/1/2019 WyslanyDoRio | XII/2/2019 WyslanyDoRio", KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, slo_Kod
 				FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID ORDER BY pl_Numer"));
 
 			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
 			Polecenie(_w._okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 3.", _w._komunikaty.Last());
-			Assert.Equal(new[] { "Uchwała budżetowa nr: I/1/2021", "Układ wykonawczy nr: UW/2/2021", "WPF nr: XII/1/2019" }, TestServer.Siatka(_w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza"))
+			Assert.Equal("Odebrano wiadomości: 4.", _w._komunikaty.Last());
+			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			Assert.Equal(new[] { "Uchwała budżetowa nr: I/1/2021", "Uchwała zmieniająca nr: II/2/2021", "WPF nr: XII/1/2019", "Zmiana WPF nr: XII/2/2019" }, TestServer.Siatka(odebrane)
 				.GetRows().Select(w => System.Text.RegularExpressions.Regex.Match((string)((DataRowView)w.DataRow)["dn_Opis"], @"^.* nr: \S+").Value).OrderBy(o => o));
+			foreach (string opis in new[] { "WPF nr: XII/1/2019", "Zmiana WPF nr: XII/2/2019" })
+			{
+				GridEX skrzynka = TestServer.Siatka(odebrane);
+				skrzynka.MoveTo(Array.FindIndex(skrzynka.GetRows(), w => ((string)((DataRowView)w.DataRow)["dn_Opis"]).StartsWith(opis)));
+				Application.DoEvents();
+				Polecenie(odebrane, "_uiPrzetworz");
+			}
+			Assert.Null(_blad);
+			Assert.Equal("XII/1/2019 Wplynal | XII/2/2019 Wplynal", KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, slo_Kod
+				FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID ORDER BY pl_Numer"));
 		}
 	}
 }

@@ -7,14 +7,14 @@ namespace DBWrapper.Administracja
 {
 	/// <summary>
 	/// Units (ad_Jednostka): a unit keeps its jst_ConstID across versions, each version valid from
-	/// jst_DataOd to jst_DataDo (NULL: still valid). Organisational units (JO) point to a version of
-	/// their JST in jst_JednostkaNadrzedna_jst_ID. Grant dispensers are the units with a budget part
-	/// (jst_CzescBudzetowa).
+	/// jst_DataOd to jst_DataDo (NULL: still valid). Organisational units (JO) point to their JST by
+	/// its jst_ConstID in jst_JednostkaNadrzedna_jst_ID, as the units' screen stores it. Grant
+	/// dispensers are the units with a budget part (jst_CzescBudzetowa).
 	/// </summary>
 	public class DBJednostka : AbstractMSSQLWrapper
 	{
 		private const string WAZNA_NA = " j.jst_DataOd <= @stanNa AND (j.jst_DataDo >= @stanNa OR j.jst_DataDo IS NULL) ";
-		private const string JO_JST = " j.jst_JednostkaNadrzedna_jst_ID IN (SELECT jst_ID FROM ad_Jednostka WHERE jst_ConstID = @jstConstID) ";
+		private const string JO_JST = " j.jst_JednostkaNadrzedna_jst_ID = @jstConstID ";
 		private const string DYSPONENT = " ISNULL(j.jst_CzescBudzetowa, '') <> '' ";
 		private const string NAJNOWSZA = " NOT EXISTS (SELECT * FROM ad_Jednostka n WHERE n.jst_ConstID = j.jst_ConstID AND n.jst_DataOd > j.jst_DataOd) ";
 

@@ -77,7 +77,7 @@ namespace DBWrapper.Administracja
 
 				// The organisational units of the JST (the unit's own, or in RIO the one with its REGON), valid on the day of the report.
 				cmd = new SqlCommand(@"SELECT j.* FROM ad_Jednostka j
-					WHERE j.jst_JednostkaNadrzedna_jst_ID IN (SELECT p.jst_ID FROM ad_Jednostka p
+					WHERE j.jst_JednostkaNadrzedna_jst_ID IN (SELECT p.jst_ConstID FROM ad_Jednostka p
 							WHERE p.jst_ConstID IN (SELECT jst_ConstID FROM ad_Jednostka WHERE jst_ID = @jstID)
 								OR (ISNULL(@regon, '') <> '' AND p.jst_Regon = @regon))
 						AND (@stanNa IS NULL OR (" + WAZNA_NA + @"))

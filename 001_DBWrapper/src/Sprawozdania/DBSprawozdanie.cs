@@ -249,7 +249,7 @@ namespace DBWrapper.Sprawozdania
             setExtendedSelectCommand("SprawozdaniaDoAgregacji", Polecenie(@"SELECT sb_Sprawozdanie.*, jst_Nazwa, jst_Regon FROM sb_Sprawozdanie
                 INNER JOIN ad_Jednostka ON jst_ID = spr_jst_ID
                 WHERE spr_oks_ID = @spr_oks_ID AND" + OSTATNIA_WERSJA + @"
-                AND jst_JednostkaNadrzedna_jst_ID IN (SELECT n.jst_ID FROM ad_Jednostka n WHERE n.jst_ConstID = @spr_jst_ConstID)
+                AND jst_JednostkaNadrzedna_jst_ID = @spr_jst_ConstID
                 AND spr_TypSprawozdania_slo_ID IN (SELECT so_TypSprawozdania_slo_ID FROM ad_SprawozdanieOkres WHERE (so_Paczka & @wb) > 0)",
                 "@spr_oks_ID", SqlDbType.UniqueIdentifier, "@wb", SqlDbType.Int, "@spr_jst_ConstID", SqlDbType.UniqueIdentifier), DBWrapper.NameFactory.sb_Sprawozdanie.ID);
             // A package for the recipients @OdbiorcyWartoscBitowa that takes reports of the type in the period.

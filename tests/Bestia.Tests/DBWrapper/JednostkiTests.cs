@@ -88,13 +88,14 @@ namespace Bestia.Tests.DBWrapper
 		public void Units_for_reports_are_the_JST_twice_and_its_organisational_units_valid_on_the_day()
 		{
 			Guid jst = Guid.NewGuid(), innaJst = Guid.NewGuid();
-			Guid jstV1 = Jednostka(jst, "Gmina", 1, "2010-01-01", "2019-12-31", TypJST, null);
+			Jednostka(jst, "Gmina", 1, "2010-01-01", "2019-12-31", TypJST, null);
 			Guid jstV2 = Jednostka(jst, "Gmina", 2, "2020-01-01", null, TypJST, null);
-			Guid innaV1 = Jednostka(innaJst, "Inna gmina", 1, "2010-01-01", null, TypJST, null);
-			Jednostka(Guid.NewGuid(), "Szkoła", 1, "2015-01-01", null, TypJO, jstV1);
-			Jednostka(Guid.NewGuid(), "Przedszkole", 1, "2021-01-01", null, TypJO, jstV2);
-			Jednostka(Guid.NewGuid(), "Zlikwidowany zakład", 1, "2015-01-01", "2022-12-31", TypJO, jstV2);
-			Jednostka(Guid.NewGuid(), "Szkoła innej gminy", 1, "2015-01-01", null, TypJO, innaV1);
+			Jednostka(innaJst, "Inna gmina", 1, "2010-01-01", null, TypJST, null);
+			// The parent as the units' screen stores it: the JST's ConstID, which no version's jst_ID equals.
+			Jednostka(Guid.NewGuid(), "Szkoła", 1, "2015-01-01", null, TypJO, jst);
+			Jednostka(Guid.NewGuid(), "Przedszkole", 1, "2021-01-01", null, TypJO, jst);
+			Jednostka(Guid.NewGuid(), "Zlikwidowany zakład", 1, "2015-01-01", "2022-12-31", TypJO, jst);
+			Jednostka(Guid.NewGuid(), "Szkoła innej gminy", 1, "2015-01-01", null, TypJO, innaJst);
 
 			DataTable t = new DBJednostka().PodajJSTzJO(jstV2, jst, new DateTime(2023, 6, 30));
 

@@ -65,6 +65,29 @@ namespace Bestia.Tests.Widok
 			return ekran;
 		}
 
+		/// <summary>MF: IV kwartał 2025 dodany na liście okresów i wysłany jednostkom zaznaczonym w panelu (Komunikacja > "Wyślij").</summary>
+		private void WyslijKwartalZMF()
+		{
+			Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+			DodajOkres(okresy, 2025, "IV Kwartał");
+			_w.Zakladki.SelectedTab = (TabPage)okresy.Parent;
+			W.Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
+			W.Polecenie(okresy, "_uiWyslijListe,Wyslij");
+			TestServer.Przycisk(_w.Ekran, "_uiDoNadawczejButton");
+			W.Polecenie(_w._okno, "_uiWyslij");
+		}
+
+		/// <summary>Na ekranie sprawozdania Edycja > "Dodaj wiersz", w nim wpisane: dział, rozdział, paragraf, czwarta cyfra, plan i kwota kolumny.</summary>
+		private static void DodajPozycje(Control ekran, string tabela, string kolumna, string pozycja)
+		{
+			GridEX pozycje = TestServer.Kontrolka<GridEX>(ekran, "_uiPozycjeGrid");
+			W.Polecenie(ekran, "_uiDodajWiersz");
+			string[] w = pozycja.Split(' ');
+			foreach (string[] komorka in new[] { new[] { "dz_ID", w[0] }, new[] { "roz_ID", w[1] }, new[] { "par_ID", w[2] }, new[] { "fp_ID", w[3] },
+				new[] { "PL", w[4] }, new[] { kolumna, w[5] } })
+				TestServer.Wpisz(pozycje, tabela + "_" + komorka[0], komorka[1]);
+		}
+
 		/// <summary>Okresy bazy: rok, nazwa okresu, kod rodzaju okresu.</summary>
 		private static string[] Okresy()
 		{
@@ -106,15 +129,8 @@ namespace Bestia.Tests.Widok
 				sprawozdania[sprawozdanie[0]] = (Guid)((DataRowView)TestServer.Siatka(lista).GetRow().DataRow)["spr_ID"];
 				TestServer.Przycisk(lista, "uiEdytujButton");
 				Control ekran = _w.Ekran;
-				GridEX pozycje = TestServer.Kontrolka<GridEX>(ekran, "_uiPozycjeGrid");
 				foreach (string pozycja in sprawozdanie.Skip(3))
-				{
-					W.Polecenie(ekran, "_uiDodajWiersz");
-					string[] w = pozycja.Split(' ');
-					foreach (string[] komorka in new[] { new[] { "dz_ID", w[0] }, new[] { "roz_ID", w[1] }, new[] { "par_ID", w[2] }, new[] { "fp_ID", w[3] },
-						new[] { "PL", w[4] }, new[] { sprawozdanie[2], w[5] } })
-						TestServer.Wpisz(pozycje, sprawozdanie[1] + "_" + komorka[0], komorka[1]);
-				}
+					DodajPozycje(ekran, sprawozdanie[1], sprawozdanie[2], pozycja);
 				if (sprawozdanie[0] == "Rb-28s")
 					TestServer.Kontrolka<CheckBox>(ekran, "_uiGrupyParagrafowCheckBox").CheckState = CheckState.Checked;
 				W.Polecenie(ekran, "_uiZapisz");
@@ -138,13 +154,7 @@ namespace Bestia.Tests.Widok
 			TestServer.Jednostka(_gmina, "Gmina testowa", "JST", atrybut: 28);
 			_w.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { _gmina });
-			Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
-			DodajOkres(okresy, 2025, "IV Kwartał");
-			_w.Zakladki.SelectedTab = (TabPage)okresy.Parent;
-			W.Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
-			W.Polecenie(okresy, "_uiWyslijListe,Wyslij");
-			TestServer.Przycisk(_w.Ekran, "_uiDoNadawczejButton");
-			W.Polecenie(_w._okno, "_uiWyslij");
+			WyslijKwartalZMF();
 
 			BazaJednostek("jst", _gmina, _szkola);
 			_w.Otworz(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
@@ -194,6 +204,64 @@ namespace Bestia.Tests.Widok
 			Assert.Contains("Od 2014 roku nie można dodać tego okresu miesięcznego", ((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
 			DodajOkres(okresy, 2026, "I Kwartał");
 			Assert.Equal(new[] { "2025 IV Kwartał OkresMF", "2026 I Kwartał OkresMF" }, Okresy());
+		}
+
+		/// <summary>
+		/// Gmina z rejestrem od MF (jej wersja ma jst_ID inny niż jst_ConstID, jak jednostka dodana na ekranie MF) dodaje na swoim
+		/// ekranie jednostek szkołę (JB) i zakład (ZB) z danymi z REGON; "Uzupełnij sprawozdania" kwartału od MF robi sprawozdania
+		/// obu obok gminy. Pozycję wpisaną na ekranie Rb-27S szkoły "Agreguj sprawozdania" sumuje w zbiorczym gminy dopiero w "Do podpisu".
+		/// </summary>
+		[Fact]
+		public void Gmina_z_rejestrem_MF_uzupelnia_sprawozdania_swoich_jednostek_i_agreguje_je()
+		{
+			JednostkaOrganizacyjna gmina = _w.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rio);
+			Assert.NotEqual(gmina.ID, gmina.ConstID);
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID });
+			WyslijKwartalZMF();
+			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
+			TestServer.Jednostka(rio.ConstID, "Regionalna Izba Obrachunkowa", "RIO");
+			_w.Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			SlownikHelper slowniki = SlownikHelper.GetInstance();
+			Guid rb27s = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s");
+			_w.PaczkaDoRIO(rb27s, slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"));
+			W.Polecenie(_w._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 2.", _w._komunikaty.Last());
+
+			Control jednostki = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			var podlegle = new Dictionary<string, JednostkaOrganizacyjna>();
+			foreach (string[] jednostka in new[] { new[] { "JB", "990001010" }, new[] { "ZB", "990001027" } })
+			{
+				_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+				TestServer.Przycisk(jednostki, "uiDodajButton");
+				Control ekran = _w.Ekran;
+				ComboBox typ = (ComboBox)TestServer.Pole(ekran, "Typ");
+				typ.SelectedIndex = typ.FindStringExact(jednostka[0]);
+				TestServer.Pole(ekran, "REGON").Text = jednostka[1];
+				W.Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+				W.Polecenie(ekran, "_uiZapisz");
+				podlegle[jednostka[0]] = (JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element;
+			}
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID, podlegle["JB"].ID, podlegle["ZB"].ID });
+			Control lista = _w.Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2025", "IV Kwartał");
+			Guid kwartal = (Guid)((global::Model.Sprawozdania.ListaSprawozdan)((global::Widok.Sprawozdania.ListaSprawozdanContent)lista).Lista).ParamOkresID;
+			Assert.Contains("Rb-27s", SprawozdaniaPoleceniaTests.Sprawozdania(kwartal, podlegle["JB"].ConstID));
+			Assert.Contains("Rb-30s", SprawozdaniaPoleceniaTests.Sprawozdania(kwartal, podlegle["ZB"].ConstID));
+
+			W.Wybierz(TestServer.Siatka(lista), w => podlegle["JB"].ConstID.Equals(w["spr_jst_ConstID"]) && rb27s.Equals(w["spr_TypSprawozdania_slo_ID"]));
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			Control rb27sSzkoly = _w.Ekran;
+			DodajPozycje(rb27sSzkoly, "rb27s", "DW", "756 75621 001 0 1000 900,25");
+			W.Polecenie(rb27sSzkoly, "_uiZapisz");
+			Func<object> agreguj = () =>
+			{
+				W.Polecenie(_w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
+				return TestServer.Wartosc(@"SELECT SUM(rb27s_DW) FROM sb_Rb27s INNER JOIN sb_Sprawozdanie ON spr_ID = rb27s_spr_ID
+					WHERE spr_jst_ConstID = @id AND spr_Jednostkowe = 0", gmina.ConstID);
+			};
+			Assert.Equal(DBNull.Value, agreguj());
+			Status(rb27sSzkoly, "DoPodpisu");
+			Assert.Equal(900.25m, agreguj());
 		}
 	}
 }

@@ -225,7 +225,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Kody typów sprawozdań jednostki w okresie, alfabetycznie.</summary>
-		private static string[] Sprawozdania(Guid okres, Guid jednostka)
+		internal static string[] Sprawozdania(Guid okres, Guid jednostka)
 		{
 			DataTable sprawozdania = new DataTable();
 			SqlCommand cmd = new SqlCommand(@"SELECT t.slo_Kod FROM sb_Sprawozdanie INNER JOIN ad_Slownik t ON t.slo_ID = spr_TypSprawozdania_slo_ID

@@ -447,9 +447,10 @@ namespace Model.Common
 		{
 			ListaDokumentow listaDokumentowDocelowych = new ListaDokumentow(new SimpleParameterCollection());
 
-			foreach (DataRow _testDokumenty in listaDokumentow)
+			// The IDs are read first, as in PrzeniesDaneZDokumentow.
+			foreach (Guid id in Array.ConvertAll(listaDokumentow, row => (Guid)row[NameFactory.uch_Plan.ID]))
 			{
-				Dokument testDokument = new Dokument((Guid)_testDokumenty[NameFactory.uch_Plan.ID]);
+				Dokument testDokument = new Dokument(id);
 				SimpleParameterCollection parametry = new SimpleParameterCollection();
 				parametry.Add("rok", rokbudzetowy);
 				parametry.Add("jstConstID", testDokument.jstConstId);

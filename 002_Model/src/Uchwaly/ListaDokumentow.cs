@@ -153,18 +153,23 @@ namespace Model.Uchwaly
 
         /// <summary>
         /// Nowy dokument typu i kategorii w roku budżetowym, dla jednostki listy, gdy lista jest do
-        /// niej zawężona, a w JST dla jednostki licencji.
+        /// niej zawężona, a w JST dla jednostki licencji, gdy typ dokumentu jest dla typu jej jednostki
+        /// (plan jest jednostki planistycznej zaznaczonej w panelu).
         /// </summary>
         public Dokument UtworzObiektDokumentu(Guid typ, int rok, Guid kategoria)
         {
             Dokument dokument = new Dokument(Guid.Empty);
             dokument.RokBudzetowy = rok;
-            dokument.Typ = typ;
             if (_parameters.Contains("jstConstID") && _parameters["jstConstID"].Value is Guid)
                 dokument.jstConstId = _parameters["jstConstID"].Value;
-            else if (Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JST)
+            else if (Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JST && (new Jednostka(Licencja.Instance.ConstID, StanSlownika).Typ.Atrybut2
+                & SlownikHelper.GetInstance(StanSlownika).PodajWartoscBitowaPozycjiSlownika(typ)) != 0)
                 dokument.jstConstId = Licencja.Instance.ConstID;
+            dokument.Typ = typ;
             dokument.Kategoria = kategoria;
+            // The unit goes before the type (its order number, or the panel's unit when none) and the
+            // category (WPF's previous document); given again, it takes the layout, which needs the category.
+            dokument.jstConstId = dokument.jstConstId;
             dokument.UstawDomyslneWartosciDlaNowego();
             return dokument;
         }

@@ -358,7 +358,8 @@ namespace Bestia.Tests.Widok
 		/// „Projekt na podstawie planów finansowych jednostek budżetowych” z listy projektów budżetu: plany do projektu budżetu
 		/// dwóch jednostek planistycznych gminy (dane testu), zaznaczonych w panelu jednostek i wybranych na ekranie planu, z
 		/// pozycjami wpisanymi na ekranach załączników; Wybierz listy planów bez zaznaczonego planu odmawia, z obydwoma daje
-		/// projekt gminy z pozycjami planów zsumowanymi po klasyfikacji, który zapisuje ekran.
+		/// projekt gminy z pozycjami planów zsumowanymi po klasyfikacji, który zapisuje ekran. Z tych planów kreatory listy uchwał
+		/// dają plany finansowe jednostek, a z nich uchwałę budżetową i uchwałę zmieniającą gminy (z układem i kolejnym numerem).
 		/// </summary>
 		[Fact]
 		public void Projekt_budzetu_z_kreatora_sumuje_pozycje_planow_jednostek_a_bez_wybranego_planu_lista_odmawia()
@@ -405,6 +406,25 @@ namespace Bestia.Tests.Widok
 				INNER JOIN ad_Slownik ON slo_ID = pl_Kategoria_slo_ID ORDER BY pl_Numer"));
 			Assert.Equal("075 1600.5000 | 421 750.0000", Wiersze(@"SELECT poz_Paragraf, poz_Wartosc FROM uch_Pozycja INNER JOIN uch_Plan ON pl_ID = poz_pl_ID
 				WHERE pl_Numer = N'P/1/2026' ORDER BY poz_Paragraf"));
+
+			Control uchwaly = Otworz("Uchwały", "Lista dokumentów", "2026", "Uchwały i zarządzenia");
+			foreach (string[] k in new[] { new[] { "Plany finansowe na podstawie planów finansowych do projektu budżetu", null },
+				new[] { "Uchwała budżetowa na podstawie planów finansowych", "U/1/2026" }, new[] { "Uchwała zmieniająca na podstawie planów finansowych jednostek organizacyjnych", "Z/1/2026" } })
+			{
+				wybor = Polecenie(uchwaly, k[0]);
+				foreach (GridEXRow w in TestServer.Kontrolka<GridEX>(wybor, "uiGrid").GetRows())
+					((DataRowView)w.DataRow).Row["WybierzWiersz"] = true;
+				TestServer.Kontrolka<Button>(wybor, "_uiWybierzBtn").PerformClick();
+				Application.DoEvents();
+				if (k[1] == null)
+					continue;
+				TestServer.Kontrolka<Control>(Assert.IsType<DokumentContent>(Zakladki.SelectedTab.Controls[0]), "uiNumerTxt").Text = k[1];
+				Polecenie(Zakladki.SelectedTab.Controls[0], "_uiZapisz");
+			}
+			Assert.Null(_blad);
+			Assert.Equal("U/1/2026 UchwalaBudzetowa 1 1 075 1600.5000 | U/1/2026 UchwalaBudzetowa 1 1 421 750.0000 | Z/1/2026 UchwalaZmieniajaca 2 1 075 1600.5000 | Z/1/2026 UchwalaZmieniajaca 2 1 421 750.0000",
+				Wiersze(@"SELECT pl_Numer, slo_Kod, pl_Kolejnosc, CASE WHEN pl_udp_ID IS NULL THEN 0 ELSE 1 END, poz_Paragraf, poz_Wartosc FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Kategoria_slo_ID
+				INNER JOIN uch_Pozycja ON poz_pl_ID = pl_ID WHERE pl_Numer IN (N'U/1/2026', N'Z/1/2026') ORDER BY pl_Numer, poz_Paragraf"));
 		}
 
 		/// <summary>

@@ -53,11 +53,7 @@ namespace Model.Uchwaly.Kreatory
             {
                 return;
             }
-            Dokument projekt = (Dokument)_element;
-            // The list sets the draft's unit before its category, so no layout was resolved; the
-            // unit given again takes the layout of its unit, year and type that the attachments read.
-            projekt.jstConstId = projekt.jstConstId;
-            PrzeniesDaneZDokumentow(((DataRow[])((Lista)sender).ChosenRows), projekt);
+            PrzeniesDaneZDokumentow(((DataRow[])((Lista)sender).ChosenRows), (Dokument)_element);
             // The filled document is raised for display before the wizard lets go of it.
             OnObiektWystrzelony(_element);
             _element = null;

@@ -162,8 +162,7 @@ namespace Model.Uchwaly
             dokument.RokBudzetowy = rok;
             if (_parameters.Contains("jstConstID") && _parameters["jstConstID"].Value is Guid)
                 dokument.jstConstId = _parameters["jstConstID"].Value;
-            else if (Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JST && (new Jednostka(Licencja.Instance.ConstID, StanSlownika).Typ.Atrybut2
-                & SlownikHelper.GetInstance(StanSlownika).PodajWartoscBitowaPozycjiSlownika(typ)) != 0)
+            else if (CzyDokumentJednostkiLicencji(typ, StanSlownika))
                 dokument.jstConstId = Licencja.Instance.ConstID;
             dokument.Typ = typ;
             dokument.Kategoria = kategoria;
@@ -172,6 +171,15 @@ namespace Model.Uchwaly
             dokument.jstConstId = dokument.jstConstId;
             dokument.UstawDomyslneWartosciDlaNowego();
             return dokument;
+        }
+
+        /// <summary>
+        /// Czy dokument typu jest w JST dokumentem jednostki licencji: typ dokumentu jest dla typu jej jednostki.
+        /// </summary>
+        public static bool CzyDokumentJednostkiLicencji(Guid typ, DateTime stanSlownika)
+        {
+            return Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JST && (new Jednostka(Licencja.Instance.ConstID, stanSlownika).Typ.Atrybut2
+                & SlownikHelper.GetInstance(stanSlownika).PodajWartoscBitowaPozycjiSlownika(typ)) != 0;
         }
 
         public override Element Edytuj(Guid id)

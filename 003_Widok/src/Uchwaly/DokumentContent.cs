@@ -161,8 +161,8 @@ namespace Widok.Uchwaly
 			: base(dokument, parent)
 		{
 			InitializeComponent();
-			// Dokument jednostki samorządu bez jednostki dotyczy jednostki licencji.
-			if (Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JST && !(dokument.jstConstId is Guid))
+			// Dokument jednostki samorządu bez jednostki dotyczy jednostki licencji, gdy jego typ jest dla typu jej jednostki.
+			if (!(dokument.jstConstId is Guid) && ListaDokumentow.CzyDokumentJednostkiLicencji(dokument.Typ, dokument.StanSlownikaNaDzien))
 				dokument.jstConstId = Licencja.Instance.ConstID;
 			Caption = dokument.NazwaDlaUzytkownika;
 			CaptionOnTab = dokument.NazwaDlaUzytkownika;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace PelveVia.Ui
@@ -23,11 +24,12 @@ namespace PelveVia.Ui
         }
 
         /// <summary>
-        /// Po zmianie wybranej zakładki każda zawartość dowiaduje się, czy jest teraz widoczna.
+        /// Po zmianie wybranej zakładki każda zawartość dowiaduje się, czy jest teraz widoczna; wybrana na końcu,
+        /// gdy żadna inna nie jest już aktywna (dwie aktywne listy odświeżałyby się naprzemiennie na zmianę daty słownika).
         /// </summary>
         private void _uiZawartosci_SelectedIndexChanged(object sender, EventArgs e)
         {
-            foreach (TabPage p in _uiZawartosci.TabPages)
+            foreach (TabPage p in _uiZawartosci.TabPages.Cast<TabPage>().OrderBy(t => t == _uiZawartosci.SelectedTab))
                 foreach (Control c in p.Controls)
                     if (c is AbstractContent)
                         ZawartoscWidoczna((AbstractContent)c, p == _uiZawartosci.SelectedTab);

@@ -240,7 +240,7 @@ namespace Bestia.Tests.Widok
 			Polecenie(_w._okno, "_uiWyslij");
 			Assert.Equal("Wysłano wiadomości: 2.", _w._komunikaty.Last());
 
-			uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			_w.Zakladki.SelectedTab = (TabPage)uchwaly.Parent;
 			Control zmiana = Nowy(uchwaly, "Uchwała zmieniająca", "II/2/2021", 2);
 			Polecenie(zmiana, "_uiZapisz");
 			Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
@@ -250,7 +250,7 @@ namespace Bestia.Tests.Widok
 			Control paczka = Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
 			Assert.StartsWith("Uchwała zmieniająca nr: II/2/2021", TestServer.Kontrolka<Control>(paczka, "_uiOpisEditBox").Text);
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
-			wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			_w.Zakladki.SelectedTab = (TabPage)wpfy.Parent;
 			wpf = NowyWPF(wpfy, "Zmiana WPF", "XII/2/2019", 2);
 			UstawStatus(wpf, "Uchwalony");
 			Podpisz(wpf);

@@ -157,6 +157,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Gmina_zapisuje_sie_po_sprawdzeniu_REGON_urzedu()
 		{
+			JednostkaJOTests.KluczLicencji(_jst, "klucz gminy", Licencja.TypJednostkiEnum.JST);
 			Control ekran = EdytujJednostke("Gmina testowa");
 			TestServer.Pole(ekran, "Telefon").Text = "22 100 00 00";
 			Polecenie(ekran, "_uiZapisz");
@@ -166,9 +167,7 @@ namespace Bestia.Tests.Widok
 
 			TestServer.Pole(ekran, "REGON urzędu").Text = "990001056";
 			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.SprawdzRegonUrzeduKreator");
-			// Zapisana jednostka licencji wczytuje znów licencję z jej kluczem (uz_Klucz), którego testy nie robią.
-			Exception wczytanie = Record.Exception(() => Polecenie(ekran, "_uiZapisz"));
-			Assert.True(wczytanie == null || wczytanie.Message == "Nie udało się pobrać informacji o jednostce na podstawie licencji.", wczytanie?.ToString());
+			Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(Bledy(((BestiaSzczegolyContentUI)ekran).Element));
 			Assert.Equal(new object[] { "22 100 00 00", "990001056", "URZĄD GMINY TESTOWO", "ul. Główna 5" }, new[] { "jst_AdrTelefon", "jst_RegonUrzedu", "jst_AdrNazwaUrzedu", "jst_AdrUlicaUrzedu" }
 				.Select(k => TestServer.Wartosc("SELECT " + k + " FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_DataDo IS NULL", _jst)));

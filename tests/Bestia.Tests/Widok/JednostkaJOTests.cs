@@ -51,7 +51,7 @@ namespace Bestia.Tests.Widok
 		/// Test data: the licence row of the unit with key and hash bytes, as the licence step leaves them (not a pair the licence
 		/// check takes: no key is made), read again by the licence state.
 		/// </summary>
-		private static void KluczLicencji(Guid jst, string klucz, Licencja.TypJednostkiEnum edycja)
+		internal static void KluczLicencji(Guid jst, string klucz, Licencja.TypJednostkiEnum edycja)
 		{
 			TestServer.Sql("UPDATE ad_Uzytkownicy SET uz_Klucz = @klucz, uz_Hash = @hash WHERE uz_ConstID = @jst", "@klucz", Encoding.UTF8.GetBytes(klucz), "@hash", new byte[] { 0 }, "@jst", jst);
 			LicencjaTestowa.Ustaw(jst, edycja);

@@ -359,6 +359,19 @@ namespace Bestia.Tests.Widok
 			File.Delete(arkusz);
 		}
 
+		/// <summary>Ekran nowej reguły kontrolnej wypełniony: aktywna reguła rachunkowa typu wyniku Blad od 2000 roku dla gmin (G).</summary>
+		internal static void WypelnijRegule(Control ekran, string nazwa, string algorytm)
+		{
+			TestServer.Pole(ekran, "Nazwa").Text = nazwa;
+			TestServer.Wybierz(ekran, "Kategoria", "Reguły rachunkowe");
+			TestServer.Wybierz(ekran, "Status", "Aktywna");
+			TestServer.Wybierz(ekran, "Typ wyniku", "Blad");
+			((DateTimePicker)TestServer.Pole(ekran, "Data od")).Value = new DateTime(2000, 1, 1);
+			CheckedListBox typy = TestServer.Potomne(TestServer.Pole(ekran, "Typy jednostek")).OfType<CheckedListBox>().Single();
+			typy.SetItemChecked(typy.FindStringExact("G"), true);
+			TestServer.Pole(ekran, "Algorytm").Text = algorytm;
+		}
+
 		/// <summary>
 		/// Reguła zapisana z ekranu z zaznaczonym typem jednostek G (gminy) sprawdza Rb-27S gminy, w którym DW 1500 przekracza
 		/// PL 1000: "Do podpisu" ustawiany na ekranie sprawozdania weryfikuje je, błąd reguły jest w wynikach weryfikacji;
@@ -375,15 +388,8 @@ namespace Bestia.Tests.Widok
 				szkola = Jednostka("Szkoła Podstawowa", "JB", "JO");
 			});
 			Control ekran = Kliknij(Otworz("Administracja", "Reguły kontrolne/rb27s", "Lista reguł kontrolnych"), "uiDodajButton");
-			TestServer.Pole(ekran, "Nazwa").Text = "DW nie większe niż PL";
-			TestServer.Wybierz(ekran, "Kategoria", "Reguły rachunkowe");
-			TestServer.Wybierz(ekran, "Status", "Aktywna");
-			TestServer.Wybierz(ekran, "Typ wyniku", "Blad");
-			((DateTimePicker)TestServer.Pole(ekran, "Data od")).Value = new DateTime(2000, 1, 1);
-			CheckedListBox typy = TestServer.Potomne(TestServer.Pole(ekran, "Typy jednostek")).OfType<CheckedListBox>().Single();
-			typy.SetItemChecked(typy.FindStringExact("G"), true);
-			TestServer.Pole(ekran, "Algorytm").Text = @"foreach (DataRow w in ((Sprawozdanie)Obiekt).DetailDataSourceList[Rb27s.DDSL_POZYCJE].DetailDataTable.Rows)
-				if ((decimal)w[sb_Rb27s.DW] > (decimal)w[sb_Rb27s.PL]) DodajBlad(""DW większe niż PL"");";
+			WypelnijRegule(ekran, "DW nie większe niż PL", @"foreach (DataRow w in ((Sprawozdanie)Obiekt).DetailDataSourceList[Rb27s.DDSL_POZYCJE].DetailDataTable.Rows)
+				if ((decimal)w[sb_Rb27s.DW] > (decimal)w[sb_Rb27s.PL]) DodajBlad(""DW większe niż PL"");");
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Equal(2L, TestServer.Wartosc("SELECT rk_AtrybutWykonujDlaTypowJednostek FROM ad_RegulaKontrolna WHERE rk_ID = @id", "@id", ((BestiaDetailedContent)ekran).Element.ID));
 

@@ -429,14 +429,7 @@ namespace Bestia.Tests.Widok
 			Control regula = TestServer.Kliknij(_okno, "Administracja", "Lista reguł kontrolnych", "Reguły kontrolne", "rb27s");
 			TestServer.Przycisk(regula, "uiDodajButton");
 			regula = Zakladki.SelectedTab.Controls[0];
-			TestServer.Pole(regula, "Nazwa").Text = "PL zgodny z planem uchwał";
-			TestServer.Wybierz(regula, "Kategoria", "Reguły rachunkowe");
-			TestServer.Wybierz(regula, "Status", "Aktywna");
-			TestServer.Wybierz(regula, "Typ wyniku", "Blad");
-			((DateTimePicker)TestServer.Pole(regula, "Data od")).Value = new DateTime(2000, 1, 1);
-			CheckedListBox typy = TestServer.Potomne(TestServer.Pole(regula, "Typy jednostek")).OfType<CheckedListBox>().Single();
-			typy.SetItemChecked(typy.FindStringExact("G"), true);
-			TestServer.Pole(regula, "Algorytm").Text = "Test28();";
+			RegulyISzablonyImportuTests.WypelnijRegule(regula, "PL zgodny z planem uchwał", "Test28();");
 			Polecenie(regula, "_uiZapisz");
 
 			// Test data: the report with its rows (their screens' rows are another job).

@@ -55,6 +55,17 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 		}
 
+		/// <summary>Status zaznaczony na ekranie otwiera paczkę żądania; ekran zapisany, paczka wysłana.</summary>
+		private void StatusZPaczka(Control ekran, string kod)
+		{
+			Status(ekran, kod);
+			Control paczka = _w.Ekran;
+			_w.Zakladki.SelectedTab = (TabPage)ekran.Parent;
+			W.Polecenie(ekran, "_uiZapisz");
+			_w.Zakladki.SelectedTab = (TabPage)paczka.Parent;
+			Wyslij();
+		}
+
 		private static object StatusDokumentu(Guid id)
 		{
 			return TestServer.Wartosc("SELECT slo_Kod FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID WHERE pl_ID = @id", id);
@@ -148,12 +159,7 @@ namespace Bestia.Tests.Widok
 			EditBox uwagi = TestServer.Kontrolka<EditBox>(ekran, "_uiUwagiRIOEditBox");
 			uwagi.Text = "Popraw dochody";
 			uwagi.DataBindings["Text"].WriteValue();
-			Status(ekran, "DoSkorygowania");
-			Control paczka = _w.Ekran;
-			_w.Zakladki.SelectedTab = (TabPage)ekran.Parent;
-			W.Polecenie(ekran, "_uiZapisz");
-			_w.Zakladki.SelectedTab = (TabPage)paczka.Parent;
-			Wyslij();
+			StatusZPaczka(ekran, "DoSkorygowania");
 			Assert.Equal("ZadanieKorektyWyslane", StatusSprawozdania(sprawozdanie));
 			Assert.Equal("Popraw dochody", TestServer.Wartosc("SELECT spr_UwagaRIO FROM sb_Sprawozdanie WHERE spr_ID = @id", sprawozdanie));
 
@@ -248,12 +254,7 @@ namespace Bestia.Tests.Widok
 			W.Wybierz(TestServer.Siatka(lista), w => dokument.Equals(w["pl_ID"]));
 			UchwalyUzycieTests.Polecenie(lista, "Właściwości dokumentu");
 			wpf = _w.Ekran;
-			Status(wpf, "UdzielonoZgodyNaSprostowanie");
-			Control paczka = _w.Ekran;
-			_w.Zakladki.SelectedTab = (TabPage)wpf.Parent;
-			W.Polecenie(wpf, "_uiZapisz");
-			_w.Zakladki.SelectedTab = (TabPage)paczka.Parent;
-			Wyslij();
+			StatusZPaczka(wpf, "UdzielonoZgodyNaSprostowanie");
 			Assert.Equal("ZgodaNaSprostowanieWyslana", StatusDokumentu(dokument));
 
 			Baza(bazaGminy);

@@ -20,6 +20,7 @@ using Velletec.Library.UserAccess;
 using Widok.Common;
 using Xunit;
 using NameFactory = DBWrapper.NameFactory;
+using W = Bestia.Tests.Widok.WysylkaSprawozdanTests;
 
 namespace Bestia.Tests.Widok
 {
@@ -253,10 +254,11 @@ namespace Bestia.Tests.Widok
 
 			ListaSprawozdan lista = (ListaSprawozdan)Assert.IsType<global::Widok.Sprawozdania.ListaSprawozdanContent>(Uzupelnij("2025")).Lista;
 			Guid kwartal = (Guid)lista.ParamOkresID;
-			Assert.Equal(new[] { "Rb-27s", "Rb-27s", "Rb-27zz", "Rb-27zz", "Rb-28s", "Rb-28s", "Rb-N", "Rb-N", "Rb-NDS", "Rb-NDS", "Rb-UZ", "Rb-UZ", "Rb-Z", "Rb-Z" }, Sprawozdania(kwartal, _gmina));
+			Assert.Equal(new[] { "Rb-27s", "Rb-27s", "Rb-27zz", "Rb-27zz", "Rb-28s", "Rb-28s", "Rb-30s", "Rb-30s", "Rb-N", "Rb-N", "Rb-NDS", "Rb-NDS", "Rb-UZ", "Rb-UZ", "Rb-Z", "Rb-Z" },
+				Sprawozdania(kwartal, _gmina));
 			Assert.Equal(new[] { "Rb-27s", "Rb-28s", "Rb-N", "Rb-Z" }, Sprawozdania(kwartal, jb));
 			Assert.Equal(new[] { "Rb-30s" }, Sprawozdania(kwartal, zb));
-			Assert.Equal(19, lista.Tabela.Rows.Count);
+			Assert.Equal(21, lista.Tabela.Rows.Count);
 
 			// Wiersze listy czyta się bez przewijania: pierwsze kolumny, mieszczące się w siatce, nazywają status, typ i jednostkę,
 			// a żadna widoczna kolumna nie pokazuje klucza.
@@ -325,7 +327,8 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Rb-34S szkoły (jednostki budżetowej dodanej na ekranie jednostek) z uzupełnionego okresu, otwarte z listy okresu: zapisane
+		/// Rb-34S szkoły (jednostki budżetowej dodanej na ekranie jednostek) z uzupełnionego okresu, w którym gmina bez zakładu
+		/// budżetowego ma swoje Rb-34S (własne i zbiorcze), a Rb-30S żadnego, otwarte z listy okresu: zapisane
 		/// bez szczegółowości pokazuje komunikat modelu przy jej polu; ze szczegółowością zaznaczoną i dwiema pozycjami dodanymi
 		/// poleceniem "Dodaj wiersz" zapisuje się z nimi.
 		/// </summary>
@@ -337,6 +340,7 @@ namespace Bestia.Tests.Widok
 			TestServer.Sql("INSERT INTO ad_OkresyRachunku (or_jst_ConstID, or_RokOd, or_OkresOd_slo_ID) VALUES (@jst, 2024, @od)", "@jst", szkola,
 				"@od", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1"));
 			Control lista = Uzupelnij("2024");
+			Assert.Equal(new[] { "Rb-34s", "Rb-34s" }, Sprawozdania(_okres, _gmina).Where(k => k.StartsWith("Rb-3")));
 			Guid id = (Guid)TestServer.Wartosc("SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_jst_ConstID = @jst AND spr_TypSprawozdania_slo_ID = @typ",
 				"@okres", _okres, "@jst", szkola, "@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-34s"));
 			Control ekran = OtworzZListy(lista, id);
@@ -568,6 +572,104 @@ namespace Bestia.Tests.Widok
 			Polecenie(lista, "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
 
 			Assert.Equal(350m, Dochody(zbiorcze.ID, _typ));
+		}
+
+		/// <summary>
+		/// Gmina z rejestrem i IV kwartałem 2025 od MF (RIO jej odbiorcą) dodaje na ekranie jednostek szkołę (JB, z okresem rachunku
+		/// dochodów) i zakład (ZB): "Uzupełnij sprawozdania" daje szkole Rb-34S, zakładowi Rb-30S, a gminie oba, własne i zbiorcze. Po dwie
+		/// pozycje wpisane na ekranach Rb-30S zakładu i Rb-34S szkoły, w "Do podpisu", "Agreguj sprawozdania" sumuje w zbiorczych gminy;
+		/// zbiorcze Rb-30S gminy w "Do wysłania" idzie z listy paczki do RIO, która je odbiera i przetwarza z tymi samymi kwotami.
+		/// </summary>
+		[Fact]
+		public void Rb30S_zakladu_i_Rb34S_szkoly_agregowane_w_zbiorczych_gminy_a_zbiorcze_Rb30S_odbiera_RIO()
+		{
+			_odpowiedzi.Stop();
+			using (W w = new W())
+			{
+				global::Model.Administracja.JednostkaOrganizacyjna gmina = w.RejestrGminyZMF(Guid.NewGuid(), false, out global::Model.Administracja.JednostkaOrganizacyjna rio);
+				jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID, rio.ID });
+				SlownikHelper sh = SlownikHelper.GetInstance();
+				Guid kwartal = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"), rb30s = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-30s"),
+					rb34s = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-34s");
+				Control okresy = w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+				TestServer.Przycisk(okresy, "uiDodajButton");
+				TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(w.Ekran, "_uiRokIntegerUpDown").Value = 2025;
+				TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(w.Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
+				TestServer.Przycisk(w.Ekran, "uiOKButton");
+				W.Wybierz(TestServer.Siatka(okresy), r => Convert.ToInt32(r["oks_Rok"]) == 2025);
+				W.Polecenie(okresy, "_uiWyslijListe,Wyslij");
+				TestServer.Przycisk(w.Ekran, "_uiDoNadawczejButton");
+				W.Polecenie(w._okno, "_uiWyslij");
+
+				TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+				TestServer.Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
+				TestServer.Jednostka(rio.ConstID, "Regionalna Izba Obrachunkowa", "RIO");
+				w.Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
+				_okno = w._okno;
+				w.Paczka("Sprawozdania budżetowe", "RIO", "Sprawozdania budżetowe JST", kwartal, rb30s);
+				W.Polecenie(_okno, "_uiOdbierz");
+				Assert.Equal("Odebrano wiadomości: 2.", w._komunikaty.Last());
+				Guid szkola = JednostkaZEkranu("Szkoła Podstawowa", "JB", "123456785").ConstID, zaklad = JednostkaZEkranu("Zakład Gospodarki Komunalnej", "ZB", "000123458").ConstID;
+				// Test data: the school's income account period (art. 223), which only a licence file brings (no screen shows it).
+				TestServer.Sql("INSERT INTO ad_OkresyRachunku (or_jst_ConstID, or_RokOd, or_OkresOd_slo_ID) VALUES (@jst, 2025, @od)", "@jst", szkola,
+					"@od", sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1"));
+				Control lista = Uzupelnij("2025");
+				Guid okres = (Guid)((ListaSprawozdan)((global::Widok.Sprawozdania.ListaSprawozdanContent)lista).Lista).ParamOkresID;
+				Assert.Equal(new[] { "Rb-30s", "Rb-30s", "Rb-34s", "Rb-34s" }, Sprawozdania(okres, gmina.ConstID).Where(k => k.StartsWith("Rb-3")));
+				Assert.Contains("Rb-30s", Sprawozdania(okres, zaklad));
+				Assert.Contains("Rb-34s", Sprawozdania(okres, szkola));
+
+				string spr = "SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_jst_ConstID = @jst AND spr_TypSprawozdania_slo_ID = @typ AND spr_Jednostkowe = @jednostkowe";
+				string[] pozycje = { "750 75023 401 0 5000 4200,50", "801 80101 421 0 3000 2750" };
+				foreach (Tuple<Guid, Guid, string> jednostka in new[] { Tuple.Create(zaklad, rb30s, "rb30sb1_"), Tuple.Create(szkola, rb34s, "rb34sb1_") })
+				{
+					Control ekran = OtworzZListy(lista, (Guid)TestServer.Wartosc(spr, "@okres", okres, "@jst", jednostka.Item1, "@typ", jednostka.Item2, "@jednostkowe", true));
+					if (jednostka.Item2 == rb34s)
+						TestServer.Kontrolka<CheckBox>(ekran, "_uiGrupyParagrafowCheckBox").CheckState = CheckState.Checked;
+					Janus.Windows.GridEX.GridEX siatka = TestServer.Kontrolka<Janus.Windows.GridEX.GridEX>(ekran, "_uiB1Grid");
+					foreach (string[] wartosci in pozycje.Select(p => p.Split(' ')))
+					{
+						Polecenie(ekran, "_uiDodajWiersz");
+						string[] kolumny = { "dz_ID", "roz_ID", "par_ID", "fp_ID", "P", "W" };
+						for (int i = 0; i < kolumny.Length; i++)
+							TestServer.Wpisz(siatka, jednostka.Item3 + kolumny[i], wartosci[i]);
+					}
+					Polecenie(ekran, "_uiZapisz");
+					Status(ekran, "Do podpisu");
+				}
+				W.Polecenie(w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
+
+				Guid zbiorcze = (Guid)TestServer.Wartosc(spr, "@okres", okres, "@jst", gmina.ConstID, "@typ", rb30s, "@jednostkowe", false);
+				// Pozycje części B sprawozdania i jej wiersz "ogółem": symbole klasyfikacji (opis wiersza), plan i wykonanie.
+				Func<string, Guid, string[]> kwoty = (czesc, id) => UchwalyUzycieTests.Wiersze(string.Format(@"SELECT {0}1_Dzial + ' ' + {0}1_Rozdzial + ' ' + {0}1_Paragraf + ' '
+					+ {0}1_FinPar, {0}1_P, {0}1_W FROM sb_{1}1 WHERE {0}1_spr_ID = @id UNION ALL SELECT sw_Opis, {0}2_P, {0}2_W FROM sb_{1}2
+					INNER JOIN ad_SprawozdanieWiersz ON sw_ID = {0}2_sw_ID WHERE {0}2_spr_ID = @id AND sw_Symbol IS NULL", czesc.ToLower(), czesc), "@id", id).Rows.Cast<DataRow>()
+					.Select(r => string.Format("{0} {1:0.00} {2:0.00}", r[0], r[1], r[2])).OrderBy(k => k, StringComparer.Ordinal).ToArray();
+				string[] sumy = { "750 75023 401 0 5000,00 4200,50", "801 80101 421 0 3000,00 2750,00" };
+				Assert.Equal(sumy.Concat(new[] { "Koszty ogółem 8000,00 6950,50" }), kwoty("Rb30sb", zbiorcze));
+				Assert.Equal(sumy.Concat(new[] { "Wydatki ogółem 8000,00 6950,50" }),
+					kwoty("Rb34sb", (Guid)TestServer.Wartosc(spr, "@okres", okres, "@jst", gmina.ConstID, "@typ", rb34s, "@jednostkowe", false)));
+
+				Control rb30sGminy = OtworzZListy(lista, zbiorcze);
+				Status(rb30sGminy, "Do wysłania");
+				Polecenie(rb30sGminy, "_uiZapisz");
+				Control paczka = w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe");
+				W.Polecenie(paczka, "_uiPrzygotujDoWyslania");
+				TestServer.Przycisk(w.Ekran, "_uiDoNadawczejButton");
+				W.Polecenie(_okno, "_uiWyslij");
+				Assert.Equal("Wysłano wiadomości: 1.", w._komunikaty.Last());
+
+				TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+				TestServer.Jednostka(rio.ConstID, "Regionalna Izba Obrachunkowa", "RIO");
+				w.Otworz(rio.ConstID, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+				_okno = w._okno;
+				w.Paczka("Sprawozdania budżetowe", "RIO", "Sprawozdania budżetowe JST", kwartal, rb30s);
+				W.Polecenie(_okno, "_uiOdbierz");
+				Control odebrane = w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+				W.Wybierz(TestServer.Siatka(odebrane), r => ((string)r["dn_Opis"]).Contains("Gmina testowa"));
+				W.Polecenie(odebrane, "_uiPrzetworz");
+				Assert.Equal(sumy.Concat(new[] { "Koszty ogółem 8000,00 6950,50" }), kwoty("Rb30sb", zbiorcze));
+			}
 		}
 
 		/// <summary>

@@ -95,7 +95,13 @@ namespace DBWrapper.Administracja
 				cmd.Parameters.Add("@constID", SqlDbType.UniqueIdentifier);
 				this.setCustomCommand("WersjaJednostki", cmd);
 
-				cmd = new SqlCommand("SELECT MAX(spr_DataSprawozdania) FROM sb_Sprawozdanie WHERE spr_jst_ConstID = @constID");
+				// The first day after the latest period the unit has reports for (a quarter or month of the MF, a month of the unit, else the year).
+				cmd = new SqlCommand(@"SELECT MAX(DATEADD(month, CASE WHEN m.mslo_Kod = 'miesiace' THEN CONVERT(int, o.slo_Kod)
+						WHEN o.slo_Kod IN ('1', '2', '3', '4') THEN 3 * CONVERT(int, o.slo_Kod) WHEN o.slo_Kod LIKE 'M%' THEN CONVERT(int, SUBSTRING(o.slo_Kod, 2, 2)) ELSE 12 END,
+						DATEADD(year, oks.oks_Rok - 1900, '19000101')))
+					FROM sb_Sprawozdanie s INNER JOIN sb_OkresSprawozdawczy oks ON oks.oks_ID = s.spr_oks_ID
+						INNER JOIN ad_Slownik o ON o.slo_ID = oks.oks_Okres_slo_ID INNER JOIN ad_MetaSlownik m ON m.mslo_ID = o.slo_mslo_ID
+					WHERE s.spr_jst_ConstID = @constID");
 				cmd.Parameters.Add("@constID", SqlDbType.UniqueIdentifier);
 				this.setCustomCommand("DataSprawozdan", cmd);
 

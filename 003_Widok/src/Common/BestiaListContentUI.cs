@@ -73,6 +73,8 @@ namespace Widok.Common
 			_lista.DomainDlg += new DomainDialogEventHandler(DomainDialogE);
 			if (_lista.Tabela != null && _lista.Tabela.PrimaryKey.Length == 1)
 				uiGrid.PrimaryKeyColumn = _lista.Tabela.PrimaryKey[0].ColumnName;
+			// Wiersze podrzędne listy (historia jednostki) pod swoimi wierszami.
+			uiGrid.Hierarchical = _lista.Tabela != null && _lista.Tabela.ChildRelations.Count > 0;
 			uiGrid.SetDataSource(_lista.GetType().FullName, _lista.Widok);
 			PokazNazwyZamiastKluczy();
 			_bindingManager = new BindingManager(_lista);

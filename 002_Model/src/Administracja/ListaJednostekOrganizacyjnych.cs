@@ -564,6 +564,21 @@ namespace Model.Administracja
 			throw new NotImplementedException("Powinna zostać wywołana metoda UsunJednostke().");
 		}
 
+		/// <summary>
+		/// "Usuń" of the list: each selected unit through UsunJednostke; a unit in use comes back to have its end date set and
+		/// opens on its screen.
+		/// </summary>
+		public override bool UsunZaznaczoneElementy()
+		{
+			foreach (Guid id in SelectedRowsGuid)
+			{
+				JednostkaOrganizacyjna jednostka = UsunJednostke(id);
+				if (jednostka != null)
+					OnObiektWystrzelony(jednostka);
+			}
+			return true;
+		}
+
 
 		public JednostkaOrganizacyjna UsunJednostke(Guid ID)
 		{

@@ -44,6 +44,7 @@ namespace Model.Administracja
 		private DataView slownikPodtypyJOP;
 		private DataView slownikDzialy;
         private DataView slownikRozdzialy;
+        private DataView slownikPodlegaLikwidacji;
 
         private string slownikTypyRowFilter;
 		private string slownikPodtypyJSTRowFilter;
@@ -663,23 +664,14 @@ namespace Model.Administracja
 		{
 			get
 			{
-				// The sort is switched to ID only because DataView.Find searches by the sort key.
-				// It is restored in both branches so that bound lists keep their order.
-				var old_sort = SlownikPodtypy.Sort;
-				SlownikPodtypy.Sort = DBWrapper.NameFactory.ad_Slownik.ID;
 				// The stored subtype is reported only if it belongs to the subtype list currently
 				// selected. A subtype left over from another type therefore reads as DBNull, even
-				// though the column still holds it.
-				if (SlownikPodtypy.Find(Row[DBWrapper.NameFactory.ad_Jednostka.Podtyp_slo_ID]) >= 0)
-				{
-					SlownikPodtypy.Sort = old_sort;
-					return Row[DBWrapper.NameFactory.ad_Jednostka.Podtyp_slo_ID];
-				}
-				else
-				{
-					SlownikPodtypy.Sort = old_sort;
-					return DBNull.Value;
-				}
+				// though the column still holds it. The list is searched as it is: a change of its
+				// sort would reset the choice of a list bound to it.
+				foreach (DataRowView podtyp in SlownikPodtypy)
+					if (Equals(podtyp[DBWrapper.NameFactory.ad_Slownik.ID], Row[DBWrapper.NameFactory.ad_Jednostka.Podtyp_slo_ID]))
+						return Row[DBWrapper.NameFactory.ad_Jednostka.Podtyp_slo_ID];
+				return DBNull.Value;
 			}
 			set
 			{
@@ -832,6 +824,26 @@ namespace Model.Administracja
         {
 			get { return Row[NameFactory.ad_Jednostka.PodlegaLikwidacji]; }
 			set { Row[NameFactory.ad_Jednostka.PodlegaLikwidacji] = value; }
+		}
+
+		/// <summary>
+		/// The states of a budget establishment to choose from (Okres.SprawdzZakladyBudzetowe asks for one).
+		/// </summary>
+		public DataView SlownikPodlegaLikwidacji
+		{
+			get
+			{
+				if (slownikPodlegaLikwidacji == null)
+				{
+					DataTable stany = new DataTable();
+					stany.Columns.Add("Nazwa", typeof(string));
+					stany.Columns.Add("Wartosc", typeof(bool));
+					stany.Rows.Add("likwidacja w 2010 r. (ustawowa)", true);
+					stany.Rows.Add("działa od 2011 r. (lub wcześniej)", false);
+					slownikPodlegaLikwidacji = stany.DefaultView;
+				}
+				return slownikPodlegaLikwidacji;
+			}
 		}
 
 		public bool PodlegaLikwidacjiVisible
@@ -1205,6 +1217,8 @@ namespace Model.Administracja
 		}
 
         public bool DataLikwidacjiVisible { get { return Historia || Usuwanie; } }
+        public bool DataLikwidacji_OldRowVisible { get { return DataLikwidacjiVisible; } }
+        public bool DataLikwidacji_OldRowReadOnly { get { return DataDoReadOnly; } }
         
         public object DataLikwidacji_OldRow
         {
@@ -1254,6 +1268,7 @@ namespace Model.Administracja
         public bool ZapiszVisible { get { return !RIO || (EdycjaRIO && Licencja.Instance.ConstID == (Guid)Row[DBWrapper.NameFactory.ad_Jednostka.ConstID]); } }
 
 		public bool AktywnaVisible { get { return DataDoVisible; } }
+		public bool AktywnaReadOnly { get { return DataDoReadOnly; } }
 		public bool Aktywna
 		{
 			get { return Convert.ToBoolean(Row[DBWrapper.NameFactory.ad_Jednostka.Aktywna]); }

@@ -40,10 +40,12 @@ namespace Widok.Common
 			{ "Model.Administracja.Paragraf", new[] { "Symbol", "Tekst", "Uwagi", "Rozporządzenie=RozporzadzenieID:DostepneRozporzadzenia:rozp_DziennikUstaw:rozp_ID",
 				"Data od=DataOd", "Data do=DataDo" } },
 			{ "Model.Administracja.Opcje", new[] { "*Options" } },
-			{ "Model.Administracja.JednostkaOrganizacyjna", new[] { "Nazwa", "Nazwa skrócona=NazwaSkr", "Typ:SlownikTypy", "Typ odbiorcy=TypOdbiorcy:SlownikTypyOdbiorcow",
-				"Dział=Dzial:SlownikDzialy:dz_Symbol:dz_ID", "Rozdział=Rozdzial:SlownikRozdzialy:roz_Symbol:roz_ID",
+			{ "Model.Administracja.JednostkaOrganizacyjna", new[] { "Nazwa", "Nazwa skrócona=NazwaSkr", "Typ:SlownikTypy", "Podtyp:SlownikPodtypy", "Typ odbiorcy=TypOdbiorcy:SlownikTypyOdbiorcow",
+				"Organ wykonawczy=OrganWykonawczy:SlownikOrganWykonawczy", "Dział=Dzial:SlownikDzialy:dz_Symbol:dz_ID", "Rozdział=Rozdzial:SlownikRozdzialy:roz_Symbol:roz_ID",
 				"Kod GUS=KodGUS", "Kod MSWiA=KodMSWiA", "Kod województwa=KodWojewodztwa", "Kod powiatu=KodPowiatu", "Kod gminy=KodGminy", "Typ gminy=TypGminy", "Typ powiatu=TypPowiatu",
-				"REGON", "REGON urzędu=RegonUrzedu", "NIP", "Adresat=AdresNazwa", "Kod pocztowy=AdresKodPocztowy", "Miejscowość=AdresMiejscowosc", "Adres", "Telefon=AdresTelefon", "Data od=DataOd",
+				"REGON", "REGON urzędu=RegonUrzedu", "NIP", "Adresat=AdresNazwa", "Kod pocztowy=AdresKodPocztowy", "Miejscowość=AdresMiejscowosc", "Adres", "Telefon=AdresTelefon",
+				"Faks=AdresFax", "E-mail=AdresEmail", "Skarbnik", "Kierownik", "Przewodniczący rady=PrzewodniczacyRady", "Przewodniczący zarządu=PrzewodniczacyZarzadu",
+				"Data od=DataOd", "Nadpisz", "Data do=DataDo", "Aktywna", "Podlega likwidacji=PodlegaLikwidacji:SlownikPodlegaLikwidacji:Nazwa:Wartosc", "Data likwidacji=DataLikwidacji_OldRow",
 				"Część budżetowa=CzescBudzetowa", "#Odbiorcy|Odbiorca=jst_ConstID:SlownikOdbiorcy:jst_Nazwa:jst_ConstID" } },
 			{ "Model.Administracja.Cecha", new[] { "Jednostka=JednostkaConstID:ZaznaczoneJST:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID", "Definicja=DefinicjaID:DostepneDefinicje:ced_Nazwa:ced_ID",
 				"Wartość=Wartosc", "Stan na=StanNa", "Data od=DataOd", "Data do=DataDo" } },
@@ -84,6 +86,7 @@ namespace Widok.Common
 		private Tabela _uiTabela;
 		private string _tabela;
 		private readonly List<string[]> _kolumnyZeSlownikiem = new List<string[]>();
+		private bool _zapisOdblokowany;
 
 		public BestiaSzczegolyContentUI(Element element, AbstractContent parent)
 			: base(element, parent)
@@ -125,6 +128,13 @@ namespace Widok.Common
 				}
 			}
 			PoleceniaEkranu.DodajKreatory(_element, uiCommandManager, null, _uiEdytuj.Commands);
+		}
+
+		protected override void BestiaDetailedContentUI_Load(object sender, EventArgs e)
+		{
+			base.BestiaDetailedContentUI_Load(sender, e);
+			if (_zapisOdblokowany)
+				uiOKButton.Enabled = _uiZapisz.IsEnabled = _uiZapisziZamknij.IsEnabled = true;
 		}
 
 		/// <summary>
@@ -224,6 +234,7 @@ namespace Widok.Common
 			Binding powiazanie = new Binding(wartosc, obiekt, nazwa, true);
 			ComboBox lista = kontrolka as ComboBox;
 			if (lista != null)
+			{
 				powiazanie.Parse += delegate(object s, ConvertEventArgs e)
 				{
 					if (lista.SelectedIndex < 0)
@@ -231,6 +242,31 @@ namespace Widok.Common
 					else if (zrodlo != null && zrodlo.Length > 4)
 						TypeDescriptor.GetProperties(obiekt).Find(zrodlo[4].Split('/')[0], false).SetValue(obiekt, ((DataRowView)lista.SelectedItem)[zrodlo[4].Split('/')[1]]);
 				};
+				// Słownik, który obiekt podaje zależnie od innej wartości (podtypy typu jednostki), i wartość, którą obiekt nadał
+				// przy zmianie innej (stan zakładu budżetowego), brane znów przy wejściu na listę.
+				if (zrodlo != null && zrodlo.Length > 1 && !zrodlo[1].StartsWith("kod."))
+					lista.Enter += delegate
+					{
+						DataView slownik = Slownik(zrodlo[1]);
+						if (lista.DataSource != slownik)
+							lista.DataSource = slownik;
+						powiazanie.ReadValue();
+					};
+			}
+			else if (kontrolka is DateTimePicker)
+			{
+				// DateTime.MinValue (data bez wartości, np. koniec jednostki wciąż obowiązującej) jako najwcześniejsza data kontrolki.
+				powiazanie.Format += delegate(object s, ConvertEventArgs e)
+				{
+					if (DateTime.MinValue.Equals(e.Value))
+						e.Value = DateTimePicker.MinimumDateTime;
+				};
+				powiazanie.Parse += delegate(object s, ConvertEventArgs e)
+				{
+					if (DateTimePicker.MinimumDateTime.Equals(e.Value))
+						e.Value = DateTime.MinValue;
+				};
+			}
 			else if (kontrolka is TextBox)
 			{
 				powiazanie.Format += delegate(object s, ConvertEventArgs e)
@@ -247,8 +283,15 @@ namespace Widok.Common
 				};
 			}
 			kontrolka.DataBindings.Add(powiazanie);
+			// Pole pokazywane tylko w pewnym stanie obiektu (Visible) z własnym ReadOnly ten stan odblokowuje (data końca usuwanej
+			// jednostki), a z nim zapis obiektu tylko do odczytu.
+			PropertyDescriptor tylkoDoOdczytu = TypeDescriptor.GetProperties(obiekt).Find(nazwa + "ReadOnly", false);
+			bool odblokowane = tylkoDoOdczytu != null && TypeDescriptor.GetProperties(obiekt).Find(nazwa + "Visible", false) != null && !(bool)tylkoDoOdczytu.GetValue(obiekt);
 			if (obiekt is Element && ((Element)obiekt).ReadOnly)
-				kontrolka.Enabled = false;
+			{
+				kontrolka.Enabled = odblokowane;
+				_zapisOdblokowany |= odblokowane;
+			}
 			else if (TypeDescriptor.GetProperties(obiekt).Find(nazwa + "Enabled", false) != null)
 				kontrolka.DataBindings.Add("Enabled", obiekt, nazwa + "Enabled");
 			if (TypeDescriptor.GetProperties(obiekt).Find(nazwa + "Visible", false) != null)
@@ -275,8 +318,13 @@ namespace Widok.Common
 		private void DodajTabele(object wiersze, int wierszePol)
 		{
 			int gora = 10 + 28 * wierszePol;
+			// Pola, które nie mieszczą się nad tabelą (jednostka), przewijają się w swoim panelu, a tabela ma dół ekranu.
+			bool przewijane = gora > 300;
+			if (przewijane)
+				gora = 300;
 			_uiPola.Height = gora;
-			_uiPola.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			if (!przewijane)
+				_uiPola.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			_uiTabela = new Tabela { Name = "_uiTabela", AllowUserToAddRows = false, ReadOnly = _element.ReadOnly };
 			IBindingList lista = wiersze as DataView ?? (wiersze is DataTable ? ((DataTable)wiersze).DefaultView : null);
 			if (lista != null && lista.AllowNew && !_element.ReadOnly)
@@ -292,7 +340,7 @@ namespace Widok.Common
 				};
 			}
 			_uiTabela.SetBounds(5, gora, 750, 495 - gora);
-			_uiTabela.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			_uiTabela.Anchor = (przewijane ? 0 : AnchorStyles.Top) | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			_uiTabela.DataBindingComplete += delegate { ListyWyliczen(); };
 			_uiTabela.CellValueChanged += delegate { _element.WymusZapytanieOZapis = true; };
 			_uiTabela.DataSource = wiersze;

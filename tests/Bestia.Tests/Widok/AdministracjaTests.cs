@@ -152,7 +152,8 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Jednostka licencji (gmina) z listy jednostek: zmieniony telefon nie zapisuje się przed sprawdzeniem REGON urzędu
-		/// (Edycja > Kreatory); REGON urzędu spoza rejestru ma komunikat kreatora, a sprawdzony daje nazwę urzędu z REGON i zapis.
+		/// (Edycja > Kreatory); REGON urzędu spoza rejestru ma komunikat kreatora, a sprawdzony daje nazwę urzędu z REGON i zapis
+		/// z e-mailem i skarbnikiem wpisanymi na ekranie.
 		/// </summary>
 		[Fact]
 		public void Gmina_zapisuje_sie_po_sprawdzeniu_REGON_urzedu()
@@ -167,9 +168,12 @@ namespace Bestia.Tests.Widok
 
 			TestServer.Pole(ekran, "REGON urzędu").Text = "990001056";
 			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.SprawdzRegonUrzeduKreator");
+			TestServer.Pole(ekran, "E-mail").Text = "gmina@testowo.example";
+			TestServer.Pole(ekran, "Skarbnik").Text = "Anna Wiśniewska";
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(Bledy(((BestiaSzczegolyContentUI)ekran).Element));
-			Assert.Equal(new object[] { "22 100 00 00", "990001056", "URZĄD GMINY TESTOWO", "ul. Główna 5" }, new[] { "jst_AdrTelefon", "jst_RegonUrzedu", "jst_AdrNazwaUrzedu", "jst_AdrUlicaUrzedu" }
+			Assert.Equal(new object[] { "22 100 00 00", "990001056", "URZĄD GMINY TESTOWO", "ul. Główna 5", "gmina@testowo.example", "Anna Wiśniewska" },
+				new[] { "jst_AdrTelefon", "jst_RegonUrzedu", "jst_AdrNazwaUrzedu", "jst_AdrUlicaUrzedu", "jst_AdrEmail", "jst_Skarbnik" }
 				.Select(k => TestServer.Wartosc("SELECT " + k + " FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_DataDo IS NULL", _jst)));
 		}
 

@@ -150,6 +150,18 @@ namespace Bestia.Tests.Widok
 			W.Polecenie(_w._okno, "_uiWyslij");
 		}
 
+		/// <summary>Baza MF z gminą: IV kwartał 2025 dodany i wysłany gminie.</summary>
+		private void KwartalZMFGminie()
+		{
+			Guid ministerstwo = Guid.NewGuid();
+			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF", atrybut: 28);
+			TestServer.Jednostka(_gmina, "Gmina testowa", "JST", atrybut: 28);
+			_w.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { _gmina });
+			WyslijKwartalZMF();
+		}
+
 		/// <summary>Na ekranie sprawozdania Edycja > "Dodaj wiersz", w nim wpisane: dział, rozdział, paragraf, czwarta cyfra, plan i kwota kolumny.</summary>
 		private static void DodajPozycje(Control ekran, string tabela, string kolumna, string pozycja)
 		{
@@ -221,13 +233,7 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Wysłano wiadomości: 1.", _w._komunikaty.Last());
 			Assert.Equal("Wyslane", TestServer.Wartosc("SELECT slo_Kod FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID WHERE spr_ID = @id", sprawozdania["Rb-28s"]));
 
-			Guid ministerstwo = Guid.NewGuid();
-			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			TestServer.Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF", atrybut: 28);
-			TestServer.Jednostka(_gmina, "Gmina testowa", "JST", atrybut: 28);
-			_w.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
-			jstSelector.GetInstance().ZaznaczJednostki(new[] { _gmina });
-			WyslijKwartalZMF();
+			KwartalZMFGminie();
 
 			BazaJednostek("jst", _gmina, _szkola);
 			_w.Otworz(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
@@ -277,6 +283,142 @@ namespace Bestia.Tests.Widok
 			Assert.Contains("Od 2014 roku nie można dodać tego okresu miesięcznego", ((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
 			DodajOkres(okresy, 2026, "I Kwartał");
 			Assert.Equal(new[] { "2025 IV Kwartał OkresMF", "2026 I Kwartał OkresMF" }, Okresy());
+		}
+
+		/// <summary>
+		/// MF otwiera gminę z listy jednostek (Edytuj): "Nadpisz" zaznaczone; odznaczone, z nową nazwą i "Data od" 1 lipca 2026
+		/// zapis daje wersję 1 gminy od tej daty (wersja 0 kończy się dzień wcześniej), a lista pokazuje gminę pod nową nazwą.
+		/// </summary>
+		[Fact]
+		public void MF_zmienia_gmine_bez_nadpisywania_w_nowej_wersji_od_podanej_daty()
+		{
+			JednostkaOrganizacyjna gmina = _w.RejestrGminyZMF(Guid.NewGuid(), false, out _);
+			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			W.Wybierz(TestServer.Siatka(lista), w => gmina.ConstID.Equals(w["jst_ConstID"]));
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			Control ekran = _w.Ekran;
+			CheckBox nadpisz = (CheckBox)TestServer.Pole(ekran, "Nadpisz");
+			Assert.True(nadpisz.Visible && nadpisz.Checked);
+			TestServer.Pole(ekran, "Nazwa").Text = "Gmina Testowo-Zdrój";
+			((DateTimePicker)TestServer.Pole(ekran, "Data od")).Value = new DateTime(2026, 7, 1);
+			nadpisz.Checked = false;
+			W.Polecenie(ekran, "_uiZapisz");
+			Assert.Empty(((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList);
+			Assert.Equal("0 Gmina testowa 2020-01-01 2026-06-30; 1 Gmina Testowo-Zdrój 2026-07-01 -", string.Join("; ", UchwalyUzycieTests.Wiersze(
+				"SELECT jst_Wersja, jst_Nazwa, jst_DataOd, jst_DataDo FROM ad_Jednostka WHERE jst_ConstID = @id ORDER BY jst_Wersja", "@id", gmina.ConstID).Rows.Cast<DataRow>()
+				.Select(w => w[0] + " " + w[1] + " " + ((DateTime)w[2]).ToString("yyyy-MM-dd") + " " + (w[3] is DateTime ? ((DateTime)w[3]).ToString("yyyy-MM-dd") : "-"))));
+			Assert.Equal(gmina.ID, TestServer.Wartosc("SELECT jst_PoprzedniaWersja_jst_ID FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_Wersja = 1", gmina.ConstID));
+			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			Assert.Equal(new object[] { "Gmina Testowo-Zdrój" }, TestServer.Siatka(lista).GetRows().Select(w => ((DataRowView)w.DataRow).Row)
+				.Where(w => gmina.ConstID.Equals(w["jst_ConstID"])).Select(w => w["jst_Nazwa"]));
+		}
+
+		/// <summary>Na liście jednostek "Dodaj": typ wybrany (lista w fokusie, jak myszą); zwraca ekran jednostki.</summary>
+		private Control NowaJednostka(Control jednostki, string typ)
+		{
+			_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+			TestServer.Przycisk(jednostki, "uiDodajButton");
+			Control ekran = _w.Ekran;
+			Wybierz(ekran, "Typ", typ);
+			return ekran;
+		}
+
+		/// <summary>Pozycja listy wyboru ekranu jednostki wybrana, jak myszą: lista dostaje fokus, a po wyborze traci go.</summary>
+		private static void Wybierz(Control ekran, string pole, string pozycja)
+		{
+			TestServer.Pole(ekran, pole).Focus();
+			TestServer.Wybierz(ekran, pole, pozycja);
+			TestServer.Pole(ekran, "Nazwa").Focus();
+			Application.DoEvents();
+		}
+
+		private static string[] Bledy(Control ekran)
+		{
+			return ((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage).ToArray();
+		}
+
+		/// <summary>
+		/// Gmina (IV kwartał 2025 od MF) dodaje na ekranie jednostek szkołę (JB, dane z REGON) i jednostkę z osobowością prawną
+		/// (JOP), która bez podtypu się nie zapisuje ("Podaj podtyp"), a z podtypem "Instytucja kultury" tak i ma go po ponownym
+		/// otwarciu. Rb-N kwartału ma w "Sprawozdanie-Okres" zaznaczony typ JOP; po "Odbierz" Rb-N JOP ma jej podtyp za symbol JOP,
+		/// a szkoła ma bilans. Szkoła w użyciu, usunięta z listy, otwiera się do ustawienia daty końca: bez daty likwidacji się nie
+		/// zapisuje, z 15 listopada 2025 tak i ma ją po ponownym otwarciu. Po "Usuń sprawozdania" "Uzupełnij sprawozdania" robi
+		/// szkole Rb-27S, ale już nie bilans ani sprawozdania finansowe, a JOP znów Rb-N z jej podtypem.
+		/// </summary>
+		[Fact]
+		public void Gmina_uzupelnia_sprawozdania_wg_podtypu_JOP_i_daty_likwidacji_jednostki()
+		{
+			KwartalZMFGminie();
+
+			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(_gmina, "Gmina testowa", "JST", atrybut: 28);
+			_w.Otworz(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			SlownikHelper slowniki = SlownikHelper.GetInstance();
+			Guid rbN = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-N");
+			Guid instytucjaKultury = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.jednostkiZOsobowosciaPrawna, "IK");
+			Control definicje = _w.Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Sprawozdanie-Okres");
+			W.Wybierz(TestServer.Siatka(definicje), w => rbN.Equals(w["so_TypSprawozdania_slo_ID"]) && slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4").Equals(w["so_Okres_slo_ID"]));
+			TestServer.Przycisk(definicje, "uiEdytujButton");
+			TestServer.Zaznacz(_w.Ekran, "_uiJednostkiAttributeViewerControl", "JOP");
+			TestServer.Przycisk(_w.Ekran, "uiOKButton");
+
+			Control jednostki = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			Control ekran = NowaJednostka(jednostki, "JB");
+			TestServer.Pole(ekran, "REGON").Text = "990001010";
+			W.Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+			TestServer.Pole(ekran, "Typ powiatu").Text = "0";
+			W.Polecenie(ekran, "_uiZapisz");
+			Assert.Empty(Bledy(ekran));
+			Guid szkola = ((JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element).ConstID;
+			ekran = NowaJednostka(jednostki, "JOP");
+			foreach (string[] pole in new[] { new[] { "Nazwa", "Gminny Ośrodek Kultury w Testowie" }, new[] { "Nazwa skrócona", "GOK Testowo" }, new[] { "REGON", "990001040" },
+				new[] { "Adresat", "Gminny Ośrodek Kultury" }, new[] { "Kod pocztowy", "05-900" }, new[] { "Miejscowość", "Testowo" }, new[] { "Adres", "ul. Rynek 1" }, new[] { "Typ powiatu", "0" } })
+				TestServer.Pole(ekran, pole[0]).Text = pole[1];
+			W.Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(new[] { "Podaj podtyp" }, Bledy(ekran));
+			Wybierz(ekran, "Podtyp", "Instytucja kultury");
+			W.Polecenie(ekran, "_uiZapisz");
+			Assert.Empty(Bledy(ekran));
+			Guid jop = ((JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element).ConstID;
+			_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+			W.Wybierz(TestServer.Siatka(jednostki), w => jop.Equals(w["jst_ConstID"]));
+			TestServer.Przycisk(jednostki, "uiEdytujButton");
+			Assert.Equal("Instytucja kultury", TestServer.Pole(_w.Ekran, "Podtyp").Text);
+
+			W.Polecenie(_w._okno, "_uiOdbierz");
+			Guid kwartal = (Guid)TestServer.Wartosc("SELECT oks_ID FROM sb_OkresSprawozdawczy WHERE oks_Rok = 2025");
+			Func<object> symbolJOP = () => TestServer.Wartosc("SELECT spr_SymbolJOP_slo_ID FROM sb_Sprawozdanie WHERE spr_jst_ConstID = @jop AND spr_TypSprawozdania_slo_ID = @rbn",
+				"@jop", jop, "@rbn", rbN);
+			Assert.Equal(instytucjaKultury, symbolJOP());
+			Assert.Contains("B-Jed", SprawozdaniaPoleceniaTests.Sprawozdania(kwartal, szkola));
+
+			_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+			W.Wybierz(TestServer.Siatka(jednostki), w => szkola.Equals(w["jst_ConstID"]));
+			TestServer.Przycisk(jednostki, "uiUsunButton");
+			Assert.Equal("Ustaw datę końca obowiązywania danych jednostki.", _w._komunikaty.Last());
+			ekran = _w.Ekran;
+			Assert.Equal(new DateTime(2025, 12, 31), ((DateTimePicker)TestServer.Pole(ekran, "Data do")).Value);
+			W.Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(new[] { "Data faktycznej likwidacji jednostki nie może pusta!" }, Bledy(ekran));
+			TestServer.Pole(ekran, "Data likwidacji").Text = "2025-11-15";
+			W.Polecenie(ekran, "_uiZapisz");
+			Assert.Empty(Bledy(ekran));
+			Assert.Equal(new object[] { new DateTime(2025, 12, 31), new DateTime(2025, 11, 15) }, new[] { "jst_DataDo", "jst_DataLikwidacji" }
+				.Select(k => TestServer.Wartosc("SELECT " + k + " FROM ad_Jednostka WHERE jst_ConstID = @id", szkola)));
+			_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+			GridEX lista = TestServer.Siatka(jednostki);
+			lista.GetRows().Single(w => Guid.Empty.Equals(((DataRowView)w.DataRow)["jst_ID"])).Expanded = true;
+			lista.MoveTo(Enumerable.Range(0, lista.RowCount).Single(i => szkola.Equals(((DataRowView)lista.GetRow(i).DataRow)["jst_ConstID"])));
+			TestServer.Przycisk(jednostki, "uiEdytujButton");
+			Assert.Equal("2025-11-15", TestServer.Pole(_w.Ekran, "Data likwidacji").Text);
+
+			W.Polecenie(_w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.UsunSprawozdania");
+			Assert.Empty(SprawozdaniaPoleceniaTests.Sprawozdania(kwartal, szkola));
+			_w.Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2025", "IV Kwartał");
+			string[] sprawozdaniaSzkoly = SprawozdaniaPoleceniaTests.Sprawozdania(kwartal, szkola);
+			Assert.Contains("Rb-27s", sprawozdaniaSzkoly);
+			Assert.Empty(sprawozdaniaSzkoly.Where(k => k.StartsWith("B-") || k.StartsWith("F-")));
+			Assert.Equal(instytucjaKultury, symbolJOP());
 		}
 
 		/// <summary>

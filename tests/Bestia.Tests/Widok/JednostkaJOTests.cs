@@ -116,7 +116,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Status o kodzie zaznaczony (albo odznaczony) w siatce statusów ekranu sprawozdania.</summary>
-		private static void Status(Control ekran, string kod, bool zaznacz = true)
+		internal static void Status(Control ekran, string kod, bool zaznacz = true)
 		{
 			GridEX statusy = TestServer.Siatka(ekran, "_uiCechyGrid");
 			W.Wybierz(statusy, w => (string)w["slo_Kod"] == kod);
@@ -151,7 +151,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Na ekranie sprawozdania Edycja > "Dodaj wiersz", w nim wpisane: dział, rozdział, paragraf, czwarta cyfra, plan i kwota kolumny.</summary>
-		private static void DodajPozycje(Control ekran, string tabela, string kolumna, string pozycja)
+		internal static void DodajPozycje(Control ekran, string tabela, string kolumna, string pozycja)
 		{
 			GridEX pozycje = TestServer.Kontrolka<GridEX>(ekran, "_uiPozycjeGrid");
 			W.Polecenie(ekran, "_uiDodajWiersz");

@@ -106,9 +106,9 @@ namespace Bestia.Tests
 
 		/// <summary>
 		/// Dokument podpisany przyciskiem "Podpisz" swojego ekranu certyfikatem z magazynu użytkownika (samopodpisany, tu dodany do
-		/// zaufanych głównych), w roli "Skarbnik" wybranej w oknie SignerRolesForm; odpowiedzi testu wstrzymane na ten czas.
+		/// zaufanych głównych), w roli (domyślnie "Skarbnik") wybranej w oknie SignerRolesForm; odpowiedzi testu wstrzymane na ten czas.
 		/// </summary>
-		public static void Podpisz(Control dokument, X509Certificate2 certyfikat, System.Windows.Forms.Timer odpowiedzi)
+		public static void Podpisz(Control dokument, X509Certificate2 certyfikat, System.Windows.Forms.Timer odpowiedzi, string rola = "Skarbnik")
 		{
 			Zaufane(zaufane => zaufane.Add(new X509Certificate2(certyfikat.RawData)));
 			odpowiedzi.Stop();
@@ -121,7 +121,7 @@ namespace Bestia.Tests
 						ListBox lista = Potomne(f).OfType<ListBox>().SingleOrDefault();
 						if (f is global::Widok.Common.SignerRolesForm)
 						{
-							lista.SelectedItem = lista.Items.Cast<global::Model.Administracja.PodpisXades.SignRole>().Single(r => r.Name == "Skarbnik");
+							lista.SelectedItem = lista.Items.Cast<global::Model.Administracja.PodpisXades.SignRole>().Single(r => r.Name == rola);
 							Potomne(f).OfType<Janus.Windows.EditControls.UIButton>().Single(b => b.Text == "OK").PerformClick();
 						}
 						else if (f.Text == "Wybierz certyfikat")

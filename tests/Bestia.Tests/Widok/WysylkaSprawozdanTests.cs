@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Bestia.Tests.Model;
@@ -31,12 +32,33 @@ namespace Bestia.Tests.Widok
 	[Collection("Database")]
 	public class WysylkaSprawozdanTests : IDisposable
 	{
+		/// <summary>Samopodpisany certyfikat drugiego podpisującego (CN=Anna Wójt, RSA 1024, hasło "test").</summary>
+		private const string PfxWojta = "MIIGEgIBAzCCBdgGCSqGSIb3DQEHAaCCBckEggXFMIIFwTCCAqcGCSqGSIb3DQEHBqCCApgwggKUAgEAMIICjQYJKoZIhvcNAQcBMBwGCiqGSIb3"
+			+ "DQEMAQMwDgQIAQ1JezdLMacCAggAgIICYLojCgD48oW+wRNcisNDi99x34MUTpF5aBBzLJGOSRVBcNHOpODoJnUi9him/JH82U1ovVrgz1U86zEp"
+			+ "NfAlHYzmDo3gZW+warKzr2nAHMq9SkUa5/lzisAmlLVNhxZT3pdZoWREh90caLUhyBJYaJ8xow8lS3OMTTfTI+YXeD7zyBx8EYrEsN3wwIeBToPF"
+			+ "+VdN8KX+vAhPNFl6/fbVOAT9HanEEL1MDzsbh2RgPRCOMSMeham8ph/llpyVp57aKrmELJHLII3e8b0eR2TW2Q1Xazc7SQK17vFDrgwWyS7HlFcN"
+			+ "dw6X8JXT6aUJyPdPguVC52pRQBcXO7bf0gBd4zjHLEbhGoiDfwOkI5tAzVOi/oEvvXFjsl6HJIwf0YaB6fYBHH64878PsITNlxcKJHzUoj5CzyNG"
+			+ "PdhVXp4iJ2fW+Ryyqi3Aj8GW79ukt+cveqiGH17MgdFm0i6eEaLdjzE96SQyp05EUVGZ37Z/HtN7sz47qD9zdZeeW4POKD+CLTQEYiCavmDMw6Ii"
+			+ "hm9rt4IydMkOiwr6hmVi8c8j+kGTDqSLp0Z3mLw+eeEQfK6zeOxRzFrF7G4IPE8kb198IyXHAe+hOgEsAzy0nwb/ua272hDLg28ui6e9uCjQVcJn"
+			+ "efU9mlr4W1vozJQ8CBVkJ7OcXjV3OpzswxdgFgsYDWqd/9R/DItoJTaMEpApHjOKFYCm/jWPOFOu6O0zcRz2dyOicKjpu6rUv/ZRyNUHGX0p2yEG"
+			+ "vQPCCfb2YQusXfo5LgZREVMCW32fbZuFCELOioR+aqxsxfBa1lyO7uMm9nBrMIIDEgYJKoZIhvcNAQcBoIIDAwSCAv8wggL7MIIC9wYLKoZIhvcN"
+			+ "AQwKAQKgggKmMIICojAcBgoqhkiG9w0BDAEDMA4ECHQT0HpNjIl5AgIIAASCAoBL2/IodzqiLOJTc9DCkBBNLfqB0qtiXjqNuf2suosB9465GXuG"
+			+ "fT0auHXYTU0f3DE4PuSzwueB8hFCd9GZkKn/9sQ4Io2ipeIkvXq+117PH1nRyf7S62uEx7Joj3tmjEyXbO6fipvt9W2DSffo5FDNADy8OA94GE86"
+			+ "UWyyGUNvWNTOXL5v26DytBy0M27aWMJDuuWe8q/DODcEgehDgLQMgEZQ8a7qWX8LaeplsftPMreemdBo2sVQs5gxgytzGt1LBVJcPBAjyBESxpzT"
+			+ "5F4X1i51F8O+6q3/V7Sks+loXNkDZabyElBbke/kUmQLK8wC7EnVg/iCUGIrxR1Sjj51jS+DkCsh/cAo9OSf1ghWFAw1PLBiOl0WFjkvQVgoBltN"
+			+ "EUvurZfZ/lOXfgCHznkuie+NkgNWe2H12My/9hn9cjbtkB96N14hqzSGZe43lZQOf+C7V9sZ/J6EqEALJYGkSLOIdjFFbjMfvLmW8PAf2A4peLO3"
+			+ "0fkHcCW8j+0mZgdXqFYTAOikdRjPE6j2EkOysoeEQCv6fcuI6MnSSbNp9c8Z5gLOl2mm+GTrsCK/1N7F2XdUcH8ZMWjYtlMD7v0j4tKeGnjIMez7"
+			+ "d7TfQ7qqfka0OEmfBX6iHjn6cb/xK8eZXmaUW7a0Ru9Dk80dcsvM7icR3H3gRXh8oAqJp6L379vRVXN4jgsY+w/dQIYuQ47xdnF37hg7mUrUe9vC"
+			+ "2xDESbulNzV9CgKMNkmi57hyzd73lhMdeDr56uwGFLuF7SmeMRsLEcO3o3j9MpqvtuO1kFJUWPgcb8Ehgw0xmEnZCzxCu71vps87UjV/jefEJVpE"
+			+ "h933jHDgMIpTnMBXLH4fMT4wFwYJKoZIhvcNAQkUMQoeCABhAG4AbgBhMCMGCSqGSIb3DQEJFTEWBBS38axp5NaBedVOVuWE3S5ALeC3ijAxMCEw"
+			+ "CQYFKw4DAhoFAAQU7iNY8rsDMgDe9AYXA0tOayPuM7UECKwjliu3ndt7AgIIAA==";
 		internal readonly Timer _odpowiedzi = new Timer { Interval = 200 };
 		internal readonly List<string> _komunikaty = new List<string>();
 		private SubSystemFactory _poprzedniaFabryka;
 		internal global::Bestia.MainForm _okno;
 		/// <summary>Plik wskazany w oknie pliku programu (gdy podany).</summary>
 		internal string _plik;
+		private readonly List<X509Certificate2> _certyfikaty = new List<X509Certificate2>();
 
 		public WysylkaSprawozdanTests()
 		{
@@ -59,6 +81,8 @@ namespace Bestia.Tests.Widok
 
 		public void Dispose()
 		{
+			TestServer.UsunCertyfikaty(_certyfikaty);
+			TestServer.Zaufane(zaufane => _certyfikaty.ForEach(zaufane.Remove));
 			_okno?.Dispose();
 			_odpowiedzi.Dispose();
 			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
@@ -231,6 +255,21 @@ namespace Bestia.Tests.Widok
 			return gmina;
 		}
 
+		/// <summary>MF: kwartał 2025 dodany na liście okresów i wysłany jednostkom zaznaczonym w panelu (Komunikacja > "Wyślij").</summary>
+		internal void KwartalZMF(Guid kwartal)
+		{
+			Control okresy = Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+			TestServer.Przycisk(okresy, "uiDodajButton");
+			TestServer.Kontrolka<IntegerUpDown>(Ekran, "_uiRokIntegerUpDown").Value = 2025;
+			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
+			TestServer.Przycisk(Ekran, "uiOKButton");
+			Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
+			Polecenie(okresy, "_uiWyslijListe,Wyslij");
+			TestServer.Przycisk(Ekran, "_uiDoNadawczejButton");
+			Polecenie(_okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
+		}
+
 		/// <summary>
 		/// MF wysyła rejestr gminy i IV kwartał 2025 gminie i RIO; gmina (RIO jej odbiorcą w rejestrze) odbiera je. "Przygotuj do
 		/// wysłania" listy sprawozdań paczki bez sprawozdania "Do wysłania" daje paczkę bez sprawozdań (słowniki i informacje o
@@ -246,16 +285,7 @@ namespace Bestia.Tests.Widok
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { wersja, rioMF.ID });
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
 			Guid rb27s = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
-			Control okresy = Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
-			TestServer.Przycisk(okresy, "uiDodajButton");
-			TestServer.Kontrolka<IntegerUpDown>(Ekran, "_uiRokIntegerUpDown").Value = 2025;
-			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
-			TestServer.Przycisk(Ekran, "uiOKButton");
-			Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
-			Polecenie(okresy, "_uiWyslijListe,Wyslij");
-			TestServer.Przycisk(Ekran, "_uiDoNadawczejButton");
-			Polecenie(_okno, "_uiWyslij");
-			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
+			KwartalZMF(kwartal);
 
 			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(wersja, "Gmina testowa", "JST", gmina);
@@ -420,6 +450,121 @@ namespace Bestia.Tests.Widok
 			Polecenie(_okno, "_uiOdbierz");
 			Assert.Equal("Odebrano wiadomości: 1.", _komunikaty.Last());
 			Assert.Equal("return;", TestServer.Wartosc("SELECT rk_Algorytm FROM ad_RegulaKontrolna WHERE rk_ID = @id", ((BestiaDetailedContent)regula).Element.ID));
+		}
+
+		/// <summary>
+		/// Gmina z rejestrem i IV kwartałem 2025 od MF dodaje na ekranie jednostek szkołę (JB) i zakład (ZB) i wysyła je RIO;
+		/// "Uzupełnij sprawozdania" daje im Rb-27S i Rb-30S. Umiejscowienie podpisów wybrane na ekranie sprawozdania: Rb-27S
+		/// szkoły z pozycją i "Nie zdecydowano" nie dostaje "Do wysłania" (komunikat, nic nie zapisane), z "Nie" dostaje. Rb-30S
+		/// zakładu z "Tak" bez podpisów się nie zapisuje; w "Do podpisu" podpisują je na jego ekranie dwie osoby, co pokazuje
+		/// "Tak", i idzie "Do wysłania". Oba idą w paczce gminy do RIO, która je odbiera: jednostki, kwota, podpisy.
+		/// </summary>
+		[Fact]
+		public void Jednostki_gminy_wysylaja_sprawozdania_do_RIO_z_umiejscowieniem_podpisow_wybranym_na_ekranie()
+		{
+			JednostkaOrganizacyjna gmina = RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rio);
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID, rio.ID });
+			SlownikHelper slowniki = SlownikHelper.GetInstance();
+			Guid kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
+			Guid[] typy = { slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-30s") };
+			KwartalZMF(kwartal);
+
+			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
+			TestServer.Jednostka(rio.ConstID, "Regionalna Izba Obrachunkowa", "RIO");
+			Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Paczka("Sprawozdania budżetowe", "RIO", "Sprawozdania budżetowe JST", kwartal, typy);
+			Polecenie(_okno, "_uiOdbierz");
+			Control jednostki = Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			var podlegle = new List<JednostkaOrganizacyjna>();
+			foreach (string[] jednostka in new[] { new[] { "JB", "990001010" }, new[] { "ZB", "990001027" } })
+			{
+				Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+				TestServer.Przycisk(jednostki, "uiDodajButton");
+				Control ekran = Ekran;
+				ComboBox typ = (ComboBox)TestServer.Pole(ekran, "Typ");
+				typ.SelectedIndex = typ.FindStringExact(jednostka[0]);
+				TestServer.Pole(ekran, "REGON").Text = jednostka[1];
+				Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+				Polecenie(ekran, "_uiZapisz");
+				podlegle.Add((JednostkaOrganizacyjna)((BestiaDetailedContent)ekran).Element);
+			}
+			Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+			Wybierz(TestServer.Siatka(jednostki), w => gmina.ConstID.Equals(w["jst_ConstID"]));
+			Polecenie(jednostki, "_uiWyslijListe,PrzygotujDoWyslania");
+			TestServer.Przycisk(Ekran, "_uiDoNadawczejButton");
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID, podlegle[0].ID, podlegle[1].ID });
+			Control lista = Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2025", "IV Kwartał");
+			var ekrany = new Control[2];
+			for (int i = 0; i < 2; i++)
+			{
+				Zakladki.SelectedTab = (TabPage)lista.Parent;
+				Wybierz(TestServer.Siatka(lista), w => podlegle[i].ConstID.Equals(w["spr_jst_ConstID"]) && typy[i].Equals(w["spr_TypSprawozdania_slo_ID"]));
+				TestServer.Przycisk(lista, "uiEdytujButton");
+				ekrany[i] = Ekran;
+			}
+			Guid[] id = ekrany.Select(e => ((BestiaDetailedContent)e).Element.ID).ToArray();
+			Func<Guid, string> zapisane = s => (string)TestServer.Wartosc(@"SELECT ISNULL(CONVERT(nvarchar(1), spr_PodpisyWSystemie), '-') + ' ' + slo_Kod FROM sb_Sprawozdanie
+				INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID WHERE spr_ID = @id", s);
+			Func<Control, Janus.Windows.EditControls.UIComboBox> umiejscowienie = e => TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(e, "_uiUmiejscowieniePodpisowCombo");
+			Action<Control, string> wybierz = (e, pozycja) => umiejscowienie(e).SelectedIndex = umiejscowienie(e).FindStringExact(pozycja);
+
+			Control rb27s = ekrany[0];
+			Zakladki.SelectedTab = (TabPage)rb27s.Parent;
+			Assert.Equal("Nie zdecydowano", umiejscowienie(rb27s).Text);
+			JednostkaJOTests.DodajPozycje(rb27s, "rb27s", "DW", "756 75621 001 0 2000 1500,50");
+			Polecenie(rb27s, "_uiZapisz");
+			JednostkaJOTests.Status(rb27s, "DoWyslania");
+			Assert.Equal("Nie można zaznaczyć tego statusu ponieważ nie wybrano w sprawozdaniu umiejscowienia podpisów elektronicznych.", _komunikaty.Last());
+			Assert.Equal("- WTrakcieSporzadzania", zapisane(id[0]));
+			wybierz(rb27s, "Nie");
+			Polecenie(rb27s, "_uiZapisz");
+			Assert.Equal("0 WTrakcieSporzadzania", zapisane(id[0]));
+			JednostkaJOTests.Status(rb27s, "DoWyslania");
+			Assert.Equal("0 DoWyslania", zapisane(id[0]));
+
+			Control rb30s = ekrany[1];
+			Zakladki.SelectedTab = (TabPage)rb30s.Parent;
+			wybierz(rb30s, "Tak");
+			Polecenie(rb30s, "_uiZapisz");
+			Assert.Contains("Nie można ustawić umiejscowienia podpisow na 'Podpisy w systemie' ponieważ ilość podpisów jest zbyt mała!",
+				((BestiaDetailedContent)rb30s).Element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
+			Assert.Equal("- WTrakcieSporzadzania", zapisane(id[1]));
+			wybierz(rb30s, "Nie zdecydowano");
+			Polecenie(rb30s, "_uiZapisz");
+			JednostkaJOTests.Status(rb30s, "DoPodpisu");
+			Assert.Equal("- DoPodpisu", zapisane(id[1]));
+			_certyfikaty.Add(TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika));
+			_certyfikaty.Add(TestServer.DodajCertyfikat(PfxWojta));
+			TestServer.Podpisz(rb30s, _certyfikaty[0], _odpowiedzi);
+			Assert.Equal("Nie zdecydowano", umiejscowienie(rb30s).Text);
+			TestServer.Podpisz(rb30s, _certyfikaty[1], _odpowiedzi, "Kierownik Jednostki");
+			Assert.Equal("Tak", umiejscowienie(rb30s).Text);
+			JednostkaJOTests.Status(rb30s, "DoWyslania");
+			Polecenie(rb30s, "_uiZapisz");
+			Assert.Equal("1 DoWyslania", zapisane(id[1]));
+
+			Polecenie(Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe"), "_uiPrzygotujDoWyslania");
+			TestServer.Przycisk(Ekran, "_uiDoNadawczejButton");
+			Polecenie(_okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 2.", _komunikaty.Last());
+			Assert.Equal(new[] { "0 Wyslane", "1 Wyslane" }, id.Select(zapisane));
+
+			TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(rio.ConstID, "Regionalna Izba Obrachunkowa", "RIO");
+			Otworz(rio.ConstID, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			Paczka("Sprawozdania budżetowe", "RIO", "Sprawozdania budżetowe JST", kwartal, typy);
+			Polecenie(_okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 4.", _komunikaty.Last());
+			Control odebrane = Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			foreach (string opis in new[] { "Aktualizacja słownika jednostek podległych JST", "Sprawozdania budżetowe IV Kwartał 2025  -  0201011 Gmina testowa" })
+			{
+				Wybierz(TestServer.Siatka(odebrane), w => (string)w["dn_Opis"] == opis);
+				Polecenie(odebrane, "_uiPrzetworz");
+			}
+			Assert.Equal(new object[] { podlegle[0].ConstID, podlegle[1].ConstID }, id.Select(s => TestServer.Wartosc("SELECT spr_jst_ConstID FROM sb_Sprawozdanie WHERE spr_ID = @id", s)));
+			Assert.Equal(1500.5m, TestServer.Wartosc("SELECT SUM(rb27s_DW) FROM sb_Rb27s WHERE rb27s_spr_ID = @id", id[0]));
+			Assert.Equal(2, TestServer.Wartosc("SELECT COUNT(*) FROM ad_PodpisXades WHERE pxs_Sprawozdanie_spr_ID = @id", id[1]));
 		}
 	}
 }

@@ -93,9 +93,9 @@ namespace Widok.Sprawozdania.AbstractContents
 			_uiZnacznikEditBox.DataBindings.Add("Text", sprawozdanie, "Znacznik");
 			_uiJedostkoweCheckBox.DataBindings.Add("BindableValue", sprawozdanie, "Jednostkowe");
 			_uiPotwierdzoneCheckBox.DataBindings.Add("BindableValue", sprawozdanie, "Potwierdzone");
-			_uiUmiejscowieniePodpisowCombo.DataSource = sprawozdanie.SloPodpisWiazacyPrawnie;
-			_uiUmiejscowieniePodpisowCombo.DisplayMember = NameFactory.ad_Slownik.Nazwa;
-			_uiUmiejscowieniePodpisowCombo.ValueMember = NameFactory.ad_Slownik.ID;
+			_uiUmiejscowieniePodpisowCombo.Items.Add("Nie zdecydowano", DBNull.Value);
+			_uiUmiejscowieniePodpisowCombo.Items.Add("Tak", true);
+			_uiUmiejscowieniePodpisowCombo.Items.Add("Nie", false);
 			_uiUmiejscowieniePodpisowCombo.DataBindings.Add("SelectedValue", sprawozdanie, "PodpisyWSystemie");
 			_uiUmiejscowieniePodpisowKtoKiedyLabel.DataBindings.Add("Text", sprawozdanie, "ZmUmiejscPodpisowKtoKiedy");
 			bool umiejscowienie = sprawozdanie.CzyUmiejscowieniePodpisowWSystemieWymagane;
@@ -332,6 +332,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			uiVerifyAllSignaturesCheckBox.Size = new Size(90, 17);
 			uiPodpisyInfoPanel.Controls.Add(uiVerifyAllSignaturesCheckBox);
 			uiDodajPodpisButton = Przycisk("Podpisz", 620, 8, uiDodajPodpisButton_Click);
+			uiDodajPodpisButton.Name = "uiDodajPodpisButton";
 			uiDodajOdmoweButton = Przycisk("Odmowa podpisu", 620, 34, uiDodajOdmoweButton_Click);
 			uiUsunPodpisButton = Przycisk("Usuń", 620, 60, uiUsunPodpisButton_Click);
 			uiVerifyButton = Przycisk("Weryfikuj", 620, 86, uiVerifyButton_Click);
@@ -645,6 +646,9 @@ namespace Widok.Sprawozdania.AbstractContents
 		private void PokazPodpisy()
 		{
 			uiPodpisyGrid.SetDataSource("ListaPodpisow", Sprawozdanie.ListaPodpisow == null ? null : new BindingList<PodpisXades>(Sprawozdanie.ListaPodpisow), true);
+			// Dodany albo usunięty podpis zmienia w sprawozdaniu umiejscowienie podpisów (dwa podpisy: "Tak") i kto je zmienił.
+			_uiUmiejscowieniePodpisowCombo.DataBindings[0].ReadValue();
+			_uiUmiejscowieniePodpisowKtoKiedyLabel.DataBindings[0].ReadValue();
 		}
 
 		private PodpisXades WybranyPodpis

@@ -128,7 +128,7 @@ namespace Bestia.Tests.Widok
 		/// odbiorcy, typ, kody terytorialne i REGON wpisane, odbiorca wybrany w tabeli odbiorców, zapisana; z kodem MSWiA
 		/// (z odmową: najpierw bez niego, komunikat modelu, potem z nim).
 		/// </summary>
-		private JednostkaOrganizacyjna JednostkaZEkranu(Control lista, string nazwa, string typOdbiorcy, string typ, string regon, string kodMSWiA = null, string odbiorca = null, bool zOdmowa = false)
+		internal JednostkaOrganizacyjna JednostkaZEkranu(Control lista, string nazwa, string typOdbiorcy, string typ, string regon, string kodMSWiA = null, string odbiorca = null, bool zOdmowa = false)
 		{
 			Zakladki.SelectedTab = (TabPage)lista.Parent;
 			TestServer.Przycisk(lista, "uiDodajButton");

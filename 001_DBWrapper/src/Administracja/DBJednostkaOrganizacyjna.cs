@@ -103,10 +103,10 @@ namespace DBWrapper.Administracja
 				cmd.Parameters.Add("@constID", SqlDbType.UniqueIdentifier);
 				this.setCustomCommand("DataDokumentow", cmd);
 
-				// A unit version is in use when reports, planning documents or organisational units refer to it.
+				// A unit version is in use when reports or planning documents refer to it, or organisational units to its unit (by jst_ConstID).
 				cmd = new SqlCommand(@"SELECT CASE WHEN EXISTS (SELECT * FROM sb_Sprawozdanie WHERE spr_jst_ID = @jstID)
 						OR EXISTS (SELECT * FROM uch_Plan WHERE pl_jst_ID = @jstID)
-						OR EXISTS (SELECT * FROM ad_Jednostka WHERE jst_JednostkaNadrzedna_jst_ID = @jstID) THEN 1 ELSE 0 END");
+						OR EXISTS (SELECT * FROM ad_Jednostka WHERE jst_JednostkaNadrzedna_jst_ID IN (SELECT jst_ConstID FROM ad_Jednostka WHERE jst_ID = @jstID)) THEN 1 ELSE 0 END");
 				cmd.Parameters.Add("@jstID", SqlDbType.UniqueIdentifier);
 				this.setCustomCommand("WUzyciu", cmd);
 

@@ -41,8 +41,9 @@ namespace Widok.Common
 		{
 			if (obiekt == null)
 				return;
+			// The shared list of subordinate units loads its rows once; each opening reads the units ticked now.
 			if (obiekt is Model.Administracja.ListaJednostekPodleglych)
-				obiekt = new ListaWierszy(((Model.Administracja.ListaJednostekPodleglych)obiekt).Pozycje.Table);
+				obiekt = new ListaWierszy(new Model.Administracja.ListaJednostekPodleglych().Pozycje.Table);
 			else if (obiekt is Model.Administracja.ListaRejestrPism)
 				obiekt = new ListaWierszy(((Model.Administracja.ListaRejestrPism)obiekt).ListaRejestrPismTable);
 			DataTable widoki = null;

@@ -17,7 +17,8 @@ namespace Bestia.Tests.Widok
 {
 	/// <summary>
 	/// Żądania RIO do gminy, wysłane z ekranów RIO przez serwer komunikacyjny (paczka otwarta na swoim ekranie, "Do nadawczej",
-	/// Komunikacja > "Wyślij") i odebrane przez gminę: korekta sprawozdania i zgoda na sprostowanie WPF.
+	/// Komunikacja > "Wyślij") i odebrane przez gminę: korekta sprawozdania i zgoda na sprostowanie WPF. Jednostki podległe gminy
+	/// na liście RIO.
 	/// </summary>
 	[Collection("Database")]
 	public class ZadaniaRIOTests : IDisposable
@@ -97,6 +98,77 @@ namespace Bestia.Tests.Widok
 			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
 			W.Wybierz(TestServer.Siatka(odebrane), w => ((string)w["dn_Opis"]).Contains("Gmina testowa"));
 			W.Polecenie(odebrane, "_uiPrzetworz");
+		}
+
+		/// <summary>Na liście jednostek gminy "Dodaj": typ wybrany, dane z REGON (Edycja > Kreatory), zapisana.</summary>
+		private JednostkaOrganizacyjna JednostkaZREGON(Control jednostki, string typ, string regon)
+		{
+			_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+			TestServer.Przycisk(jednostki, "uiDodajButton");
+			Control ekran = _w.Ekran;
+			TestServer.Wybierz(ekran, "Typ", typ);
+			TestServer.Pole(ekran, "REGON").Text = regon;
+			W.Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+			W.Polecenie(ekran, "_uiZapisz");
+			return (JednostkaOrganizacyjna)((BestiaDetailedContent)ekran).Element;
+		}
+
+		/// <summary>
+		/// MF dodaje drugą gminę z RIO za odbiorcę i wysyła jej rejestr; każda gmina po "Odbierz" dodaje na ekranie jednostek swoje
+		/// jednostki z REGON (Gmina testowa szkołę i zakład, Gmina Dębowa urząd) i wysyła je z listy jednostek do RIO. RIO przetwarza
+		/// obie paczki; z gminą zaznaczoną w panelu Administracja / "Jednostki podległe" > "Lista jednostek podleglych" pokazuje
+		/// jednostki tej gminy, a nie drugiej.
+		/// </summary>
+		[Fact]
+		public void RIO_widzi_jednostki_podlegle_gminy_zaznaczonej_w_panelu()
+		{
+			JednostkaOrganizacyjna testowa = _w.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
+			Guid rio = rioMF.ConstID;
+			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			JednostkaOrganizacyjna debowa = _w.JednostkaZEkranu(lista, "Gmina Dębowa", "JST", "G", "000123501", odbiorca: "Regionalna Izba Obrachunkowa we Wrocławiu");
+			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			W.Wybierz(TestServer.Siatka(lista), w => debowa.ConstID.Equals(w["jst_ConstID"]));
+			W.Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
+			Wyslij();
+
+			foreach (var gmina in new[] { new { Jednostka = testowa, Nazwa = "Gmina testowa", Regony = new[] { "JB 990001010", "ZB 990001027" } },
+				new { Jednostka = debowa, Nazwa = "Gmina Dębowa", Regony = new[] { "JB 990001056" } } })
+			{
+				TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+				TestServer.Jednostka(gmina.Jednostka.ID, gmina.Nazwa, "JST", gmina.Jednostka.ConstID);
+				TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+				_w.Otworz(gmina.Jednostka.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
+				W.Polecenie(_w._okno, "_uiOdbierz");
+				lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+				foreach (string[] jednostka in gmina.Regony.Select(r => r.Split(' ')))
+					JednostkaZREGON(lista, jednostka[0], jednostka[1]);
+				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				W.Wybierz(TestServer.Siatka(lista), w => gmina.Jednostka.ConstID.Equals(w["jst_ConstID"]));
+				W.Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
+				Wyslij();
+			}
+
+			TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			W.Polecenie(_w._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 4.", _w._komunikaty.Last());
+			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			foreach (string gmina in new[] { "Gmina testowa", "Gmina Dębowa" })
+			{
+				_w.Zakladki.SelectedTab = (TabPage)odebrane.Parent;
+				W.Wybierz(TestServer.Siatka(odebrane), w => ((string)w["jst_Nazwa"]).StartsWith(gmina) && (string)w["dn_Opis"] == "Aktualizacja słownika jednostek podległych JST");
+				W.Polecenie(odebrane, "_uiPrzetworz");
+			}
+			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			foreach (var gmina in new[] { new { Jednostka = testowa, Nazwy = new[] { "ZAKŁAD GOSPODARKI KOMUNALNEJ W TESTOWIE", "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ" } },
+				new { Jednostka = debowa, Nazwy = new[] { "URZĄD GMINY TESTOWO" } } })
+			{
+				jstSelector.GetInstance().OdznaczWszystkie();
+				jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.Jednostka.ID });
+				Control podlegle = _w.Kliknij("Administracja", "Lista jednostek podleglych", "Jednostki podległe");
+				Assert.Equal(gmina.Nazwy, TestServer.Siatka(podlegle).GetRows().Select(w => (string)w.GetValue("jst_Nazwa")).OrderBy(n => n));
+			}
 		}
 
 		/// <summary>

@@ -565,6 +565,21 @@ namespace Model.Administracja
 		}
 
 
+		/// <summary>
+		/// Usuń of the list screen: each selected unit through UsunJednostke, with its own question and
+		/// messages; a unit it keeps opens on its screen for its end date.
+		/// </summary>
+		public override bool UsunZaznaczoneElementy()
+		{
+			foreach (Guid id in SelectedRowsGuid)
+			{
+				JednostkaOrganizacyjna jed = UsunJednostke(id);
+				if (jed != null)
+					OnObiektWystrzelony(jed);
+			}
+			return true;
+		}
+
 		public JednostkaOrganizacyjna UsunJednostke(Guid ID)
 		{
             // The two marker rows cannot be deleted.

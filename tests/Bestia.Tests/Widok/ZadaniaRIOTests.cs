@@ -17,8 +17,8 @@ namespace Bestia.Tests.Widok
 {
 	/// <summary>
 	/// Żądania RIO do gminy, wysłane z ekranów RIO przez serwer komunikacyjny (paczka otwarta na swoim ekranie, "Do nadawczej",
-	/// Komunikacja > "Wyślij") i odebrane przez gminę: korekta sprawozdania i zgoda na sprostowanie WPF. Jednostki podległe gminy
-	/// na liście RIO.
+	/// Komunikacja > "Wyślij") i odebrane przez gminę: korekta sprawozdania i zgoda na sprostowanie WPF. Jednostki podległe gminy:
+	/// ich lista u RIO i usuwanie z listy jednostek gminy.
 	/// </summary>
 	[Collection("Database")]
 	public class ZadaniaRIOTests : IDisposable
@@ -100,6 +100,19 @@ namespace Bestia.Tests.Widok
 			W.Polecenie(odebrane, "_uiPrzetworz");
 		}
 
+		/// <summary>MF: kwartał 2025 dodany na liście okresów i wysłany jednostkom zaznaczonym w panelu.</summary>
+		private void KwartalZMF(Guid kwartal)
+		{
+			Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+			TestServer.Przycisk(okresy, "uiDodajButton");
+			TestServer.Kontrolka<IntegerUpDown>(_w.Ekran, "_uiRokIntegerUpDown").Value = 2025;
+			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(_w.Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
+			TestServer.Przycisk(_w.Ekran, "uiOKButton");
+			W.Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
+			W.Polecenie(okresy, "_uiWyslijListe,Wyslij");
+			Wyslij();
+		}
+
 		/// <summary>Na liście jednostek gminy "Dodaj": typ wybrany, dane z REGON (Edycja > Kreatory), zapisana.</summary>
 		private JednostkaOrganizacyjna JednostkaZREGON(Control jednostki, string typ, string regon)
 		{
@@ -172,6 +185,46 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
+		/// Gmina z rejestrem i IV kwartałem 2025 od MF dodaje na ekranie jednostek szkołę z REGON, "Uzupełnij sprawozdania" kwartału
+		/// robi jej sprawozdania, potem dodaje zakład. Na liście jednostek "Usuń" zakładu po pytaniu go usuwa ("Usunięto jednostkę."),
+		/// a szkoły, której sprawozdania są w bazie, nie: po pytaniu o jednostkę aktywną w GUS "Ustaw datę końca obowiązywania danych
+		/// jednostki." i szkoła otwiera się na swoim ekranie.
+		/// </summary>
+		[Fact]
+		public void Gmina_usuwa_z_listy_jednostke_bez_sprawozdan_a_ze_sprawozdaniami_nie()
+		{
+			JednostkaOrganizacyjna gmina = _w.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID });
+			KwartalZMF(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"));
+			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
+			TestServer.Jednostka(rioMF.ConstID, "Regionalna Izba Obrachunkowa", "RIO");
+			_w.Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			W.Polecenie(_w._okno, "_uiOdbierz");
+			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			JednostkaOrganizacyjna szkola = JednostkaZREGON(lista, "JB", "990001010");
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID, szkola.ID });
+			_w.Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2025", "IV Kwartał");
+			Assert.NotEqual(0, TestServer.Wartosc("SELECT COUNT(*) FROM sb_Sprawozdanie WHERE spr_jst_ConstID = @id", szkola.ConstID));
+			JednostkaOrganizacyjna zaklad = JednostkaZREGON(lista, "ZB", "990001027");
+			Func<JednostkaOrganizacyjna, object> usun = jednostka =>
+			{
+				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				W.Wybierz(TestServer.Siatka(lista), w => jednostka.ConstID.Equals(w["jst_ConstID"]));
+				_w._komunikaty.Clear();
+				TestServer.Przycisk(lista, "uiUsunButton");
+				return TestServer.Wartosc("SELECT COUNT(*) FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID);
+			};
+			Assert.Equal(0, usun(zaklad));
+			Assert.Equal(new[] { "Czy na pewno usunąć jednostkę", "Usunięto jednostkę." }, _w._komunikaty);
+			Assert.DoesNotContain(TestServer.Siatka(lista).GetRows(), w => zaklad.ConstID.Equals(w.GetValue("jst_ConstID")));
+			Assert.Equal(1, usun(szkola));
+			Assert.Equal("Ustaw datę końca obowiązywania danych jednostki.", _w._komunikaty.Last());
+			JednostkaOrganizacyjna zamykana = (JednostkaOrganizacyjna)((BestiaDetailedContent)_w.Ekran).Element;
+			Assert.True(zamykana.ConstID == szkola.ConstID && zamykana.Usuwanie);
+		}
+
+		/// <summary>
 		/// Gmina wysyła Rb-27S IV kwartału (pozycja dodana na ekranie) do RIO; RIO w otrzymanym sprawozdaniu nie zmienia kwoty, ale
 		/// wpisuje uwagę do pozycji i "Uwagi RIO" i zaznacza "Do skorygowania": żądanie korekty otwiera się na ekranie paczki i idzie
 		/// do gminy (u RIO "Wysłano zadanie korekty"). Gmina po "Odbierz" ma sprawozdanie "Do skorygowania" z uwagami RIO (na ekranie
@@ -185,14 +238,7 @@ namespace Bestia.Tests.Widok
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { jednostka.ID, rioMF.ID });
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
 			Guid rb27s = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
-			Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
-			TestServer.Przycisk(okresy, "uiDodajButton");
-			TestServer.Kontrolka<IntegerUpDown>(_w.Ekran, "_uiRokIntegerUpDown").Value = 2025;
-			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(_w.Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
-			TestServer.Przycisk(_w.Ekran, "uiOKButton");
-			W.Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
-			W.Polecenie(okresy, "_uiWyslijListe,Wyslij");
-			Wyslij();
+			KwartalZMF(kwartal);
 
 			string bazaGminy = TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(jednostka.ID, "Gmina testowa", "JST", gmina);

@@ -17,7 +17,8 @@ namespace Bestia.Tests.Widok
 {
 	/// <summary>
 	/// Żądania RIO do gminy, wysłane z ekranów RIO przez serwer komunikacyjny (paczka otwarta na swoim ekranie, "Do nadawczej",
-	/// Komunikacja > "Wyślij") i odebrane przez gminę: korekta sprawozdania i zgoda na sprostowanie WPF.
+	/// Komunikacja > "Wyślij") i odebrane przez gminę: korekta sprawozdania i zgoda na sprostowanie WPF. Jednostki podległe gminy:
+	/// ich lista u RIO i usuwanie z listy jednostek gminy.
 	/// </summary>
 	[Collection("Database")]
 	public class ZadaniaRIOTests : IDisposable
@@ -99,6 +100,130 @@ namespace Bestia.Tests.Widok
 			W.Polecenie(odebrane, "_uiPrzetworz");
 		}
 
+		/// <summary>MF: kwartał 2025 dodany na liście okresów i wysłany jednostkom zaznaczonym w panelu.</summary>
+		private void KwartalZMF(Guid kwartal)
+		{
+			Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+			TestServer.Przycisk(okresy, "uiDodajButton");
+			TestServer.Kontrolka<IntegerUpDown>(_w.Ekran, "_uiRokIntegerUpDown").Value = 2025;
+			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(_w.Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
+			TestServer.Przycisk(_w.Ekran, "uiOKButton");
+			W.Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
+			W.Polecenie(okresy, "_uiWyslijListe,Wyslij");
+			Wyslij();
+		}
+
+		/// <summary>Na liście jednostek gminy "Dodaj": typ wybrany, dane z REGON (Edycja > Kreatory), zapisana.</summary>
+		private JednostkaOrganizacyjna JednostkaZREGON(Control jednostki, string typ, string regon)
+		{
+			_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+			TestServer.Przycisk(jednostki, "uiDodajButton");
+			Control ekran = _w.Ekran;
+			TestServer.Wybierz(ekran, "Typ", typ);
+			TestServer.Pole(ekran, "REGON").Text = regon;
+			W.Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+			W.Polecenie(ekran, "_uiZapisz");
+			return (JednostkaOrganizacyjna)((BestiaDetailedContent)ekran).Element;
+		}
+
+		/// <summary>
+		/// MF dodaje drugą gminę z RIO za odbiorcę i wysyła jej rejestr; każda gmina po "Odbierz" dodaje na ekranie jednostek swoje
+		/// jednostki z REGON (Gmina testowa szkołę i zakład, Gmina Dębowa urząd) i wysyła je z listy jednostek do RIO. RIO przetwarza
+		/// obie paczki; z gminą zaznaczoną w panelu Administracja / "Jednostki podległe" > "Lista jednostek podleglych" pokazuje
+		/// jednostki tej gminy, a nie drugiej.
+		/// </summary>
+		[Fact]
+		public void RIO_widzi_jednostki_podlegle_gminy_zaznaczonej_w_panelu()
+		{
+			JednostkaOrganizacyjna testowa = _w.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
+			Guid rio = rioMF.ConstID;
+			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			JednostkaOrganizacyjna debowa = _w.JednostkaZEkranu(lista, "Gmina Dębowa", "JST", "G", "000123501", odbiorca: "Regionalna Izba Obrachunkowa we Wrocławiu");
+			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			W.Wybierz(TestServer.Siatka(lista), w => debowa.ConstID.Equals(w["jst_ConstID"]));
+			W.Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
+			Wyslij();
+
+			foreach (var gmina in new[] { new { Jednostka = testowa, Nazwa = "Gmina testowa", Regony = new[] { "JB 990001010", "ZB 990001027" } },
+				new { Jednostka = debowa, Nazwa = "Gmina Dębowa", Regony = new[] { "JB 990001056" } } })
+			{
+				TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+				TestServer.Jednostka(gmina.Jednostka.ID, gmina.Nazwa, "JST", gmina.Jednostka.ConstID);
+				TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+				_w.Otworz(gmina.Jednostka.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
+				W.Polecenie(_w._okno, "_uiOdbierz");
+				lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+				foreach (string[] jednostka in gmina.Regony.Select(r => r.Split(' ')))
+					JednostkaZREGON(lista, jednostka[0], jednostka[1]);
+				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				W.Wybierz(TestServer.Siatka(lista), w => gmina.Jednostka.ConstID.Equals(w["jst_ConstID"]));
+				W.Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
+				Wyslij();
+			}
+
+			TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			W.Polecenie(_w._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 4.", _w._komunikaty.Last());
+			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			foreach (string gmina in new[] { "Gmina testowa", "Gmina Dębowa" })
+			{
+				_w.Zakladki.SelectedTab = (TabPage)odebrane.Parent;
+				W.Wybierz(TestServer.Siatka(odebrane), w => ((string)w["jst_Nazwa"]).StartsWith(gmina) && (string)w["dn_Opis"] == "Aktualizacja słownika jednostek podległych JST");
+				W.Polecenie(odebrane, "_uiPrzetworz");
+			}
+			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			foreach (var gmina in new[] { new { Jednostka = testowa, Nazwy = new[] { "ZAKŁAD GOSPODARKI KOMUNALNEJ W TESTOWIE", "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ" } },
+				new { Jednostka = debowa, Nazwy = new[] { "URZĄD GMINY TESTOWO" } } })
+			{
+				jstSelector.GetInstance().OdznaczWszystkie();
+				jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.Jednostka.ID });
+				Control podlegle = _w.Kliknij("Administracja", "Lista jednostek podleglych", "Jednostki podległe");
+				Assert.Equal(gmina.Nazwy, TestServer.Siatka(podlegle).GetRows().Select(w => (string)w.GetValue("jst_Nazwa")).OrderBy(n => n));
+			}
+		}
+
+		/// <summary>
+		/// Gmina z rejestrem i IV kwartałem 2025 od MF dodaje na ekranie jednostek szkołę z REGON, "Uzupełnij sprawozdania" kwartału
+		/// robi jej sprawozdania, potem dodaje zakład. Na liście jednostek "Usuń" zakładu po pytaniu go usuwa ("Usunięto jednostkę."),
+		/// a szkoły, której sprawozdania są w bazie, nie: po pytaniu o jednostkę aktywną w GUS "Ustaw datę końca obowiązywania danych
+		/// jednostki." i szkoła otwiera się na swoim ekranie.
+		/// </summary>
+		[Fact]
+		public void Gmina_usuwa_z_listy_jednostke_bez_sprawozdan_a_ze_sprawozdaniami_nie()
+		{
+			JednostkaOrganizacyjna gmina = _w.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID });
+			KwartalZMF(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"));
+			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
+			TestServer.Jednostka(rioMF.ConstID, "Regionalna Izba Obrachunkowa", "RIO");
+			_w.Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			W.Polecenie(_w._okno, "_uiOdbierz");
+			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			JednostkaOrganizacyjna szkola = JednostkaZREGON(lista, "JB", "990001010");
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID, szkola.ID });
+			_w.Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2025", "IV Kwartał");
+			Assert.NotEqual(0, TestServer.Wartosc("SELECT COUNT(*) FROM sb_Sprawozdanie WHERE spr_jst_ConstID = @id", szkola.ConstID));
+			JednostkaOrganizacyjna zaklad = JednostkaZREGON(lista, "ZB", "990001027");
+			Func<JednostkaOrganizacyjna, object> usun = jednostka =>
+			{
+				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				W.Wybierz(TestServer.Siatka(lista), w => jednostka.ConstID.Equals(w["jst_ConstID"]));
+				_w._komunikaty.Clear();
+				TestServer.Przycisk(lista, "uiUsunButton");
+				return TestServer.Wartosc("SELECT COUNT(*) FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID);
+			};
+			Assert.Equal(0, usun(zaklad));
+			Assert.Equal(new[] { "Czy na pewno usunąć jednostkę", "Usunięto jednostkę." }, _w._komunikaty);
+			Assert.DoesNotContain(TestServer.Siatka(lista).GetRows(), w => zaklad.ConstID.Equals(w.GetValue("jst_ConstID")));
+			Assert.Equal(1, usun(szkola));
+			Assert.Equal("Ustaw datę końca obowiązywania danych jednostki.", _w._komunikaty.Last());
+			JednostkaOrganizacyjna zamykana = (JednostkaOrganizacyjna)((BestiaDetailedContent)_w.Ekran).Element;
+			Assert.True(zamykana.ConstID == szkola.ConstID && zamykana.Usuwanie);
+		}
+
 		/// <summary>
 		/// Gmina wysyła Rb-27S IV kwartału (pozycja dodana na ekranie) do RIO; RIO w otrzymanym sprawozdaniu nie zmienia kwoty, ale
 		/// wpisuje uwagę do pozycji i "Uwagi RIO" i zaznacza "Do skorygowania": żądanie korekty otwiera się na ekranie paczki i idzie
@@ -113,14 +238,7 @@ namespace Bestia.Tests.Widok
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { jednostka.ID, rioMF.ID });
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
 			Guid rb27s = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
-			Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
-			TestServer.Przycisk(okresy, "uiDodajButton");
-			TestServer.Kontrolka<IntegerUpDown>(_w.Ekran, "_uiRokIntegerUpDown").Value = 2025;
-			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(_w.Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
-			TestServer.Przycisk(_w.Ekran, "uiOKButton");
-			W.Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
-			W.Polecenie(okresy, "_uiWyslijListe,Wyslij");
-			Wyslij();
+			KwartalZMF(kwartal);
 
 			string bazaGminy = TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(jednostka.ID, "Gmina testowa", "JST", gmina);

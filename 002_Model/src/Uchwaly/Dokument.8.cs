@@ -62,8 +62,9 @@ namespace Model.Uchwaly
                     e.RejectionReason="Użytkownik odrzucił zapis dokumentu";
                     return;
                 }
-                // If the first save fails, the status change is rejected. The status manager then
-                // raises ZmianaCechyRejected, which restores Status from the manager.
+                // If either save fails, the status change is rejected. The status manager then
+                // raises ZmianaCechyRejected, which restores Status from the manager and saves the
+                // statuses again (the first save already stored the new one).
                 if (!ZapiszDane())
                 {
                     e.RejectChange = true;
@@ -71,11 +72,16 @@ namespace Model.Uchwaly
                     return;
                 }
                 // Status is copied only after the first save has succeeded. The second save then
-                // writes the new status to storage, and the attachments are reloaded to match the
-                // saved state.
+                // writes the new status to storage, checked by the rules that depend on it, and the
+                // attachments are reloaded to match the saved state.
                 Status = _statusManager.AktualnyCecha;
                 StatusAtrybut = _statusManager.AtrybutAktualnejCechy;
-                ZapiszDane();
+                if (!ZapiszDane())
+                {
+                    e.RejectChange = true;
+                    e.RejectionReason="Zapisanie dokumentu nie powiodło się";
+                    return;
+                }
                 ZaladujWszystkieZalaczniki();
             }
             #endregion

@@ -467,7 +467,8 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Zmiana WPF (w życie później, kolejna 2) zaznaczona „Uchwalony”, gdy WPF jest „Zatwierdzony”, odmawia zapisu
-		/// komunikatem modelu; po uchwaleniu WPF (zapisanym na jego ekranie) uchwala się i podpisuje przyciskiem „Podpisz”.
+		/// komunikatem modelu, a po nim odmowy statusu; po uchwaleniu WPF (zapisanym na jego ekranie) uchwala się i podpisuje
+		/// przyciskiem „Podpisz”.
 		/// </summary>
 		[Fact]
 		public void Zmiana_WPF_uchwalona_po_uchwalonym_WPF_podpisuje_sie()
@@ -476,8 +477,8 @@ namespace Bestia.Tests.Widok
 			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
 			DokumentContent wpf = NowyWPF("XII/4/2019", 1, status: "Zatwierdzony");
 			DokumentContent zmiana = NowyWPF("IV/7/2020", 2, "Zmiana WPF", new DateTime(2020, 4, 20));
-			Assert.Equal("Zapisanie dokumentu nie powiodło się:" + Environment.NewLine + "Status dokumentu wymaga aby poprzedni dokument był uchwalony"
-				+ " (w kolejności daty wejścia w życie, numeru kolejnego)", _komunikaty.Last());
+			Assert.Equal(new[] { "Zapisanie dokumentu nie powiodło się:" + Environment.NewLine + "Status dokumentu wymaga aby poprzedni dokument był uchwalony"
+				+ " (w kolejności daty wejścia w życie, numeru kolejnego)", "Ustawienie statusu nie powiodło się" + Environment.NewLine + "Zapisanie dokumentu nie powiodło się" }, _komunikaty.Skip(_komunikaty.Count - 2));
 			WysylkaDokumentowTests.UstawStatus(wpf, "Uchwalony");
 			Polecenie(wpf, "_uiZapisz");
 			_komunikaty.Clear();

@@ -209,9 +209,10 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// "Przygotuj do wysłania" listy dokumentów bierze dokumenty, których status umożliwia wysłanie. Uchwała budżetowa
 		/// uchwalona idzie z listy roku; po jej wysłaniu ("Wysłany do RIO") uchwała zmieniająca w statusie "Roboczy" nie ma czego
-		/// wysłać, a uchwalona po niej idzie z tej listy sama. Niepodpisany uchwalony WPF z listy WPF: odmowa modelu ostrzeżeniem
-		/// "Przygotowanie dokumentu nie powiodło się: …", bez okna błędu programu; podpisany idzie z listy, a po nim (wysłanym)
-		/// jego uchwalona i podpisana Zmiana WPF. RIO odbiera wszystkie cztery i przetwarza oba WPF na swoją listę.
+		/// wysłać, a uchwalona po niej idzie z tej listy sama. Zmiana WPF zaznaczona "Uchwalony", gdy WPF jest "Zatwierdzony",
+		/// zostaje (odmowa zapisu) "Roboczy" w bazie i na ekranie otwartym ponownie z listy. Niepodpisany uchwalony WPF z listy WPF:
+		/// odmowa modelu ostrzeżeniem "Przygotowanie dokumentu nie powiodło się: …", bez okna błędu programu; podpisany idzie z
+		/// listy sam, a po nim (wysłanym) jego Zmiana WPF, uchwalona i podpisana. RIO odbiera wszystkie cztery i przetwarza oba WPF na swoją listę.
 		/// </summary>
 		[Fact]
 		public void Przygotuj_do_wyslania_z_listy_bierze_dokumenty_ktorych_status_umozliwia_wyslanie()
@@ -230,13 +231,27 @@ namespace Bestia.Tests.Widok
 
 			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
 			Control wpf = NowyWPF(wpfy);
+			UstawStatus(wpf, "Zatwierdzony");
+			Control zmianaWPF = NowyWPF(wpfy, "Zmiana WPF", "XII/2/2019", 2);
+			UstawStatus(zmianaWPF, "Uchwalony");
+			Polecenie(zmianaWPF, "_uiZamknij");
+			_w.Zakladki.SelectedTab = (TabPage)wpfy.Parent;
+			TestServer.Siatka(wpfy).MoveTo(Array.IndexOf(Numery(wpfy), "XII/2/2019"));
+			Application.DoEvents();
+			zmianaWPF = Polecenie(wpfy, "Właściwości dokumentu");
+			Assert.Equal(new[] { "Roboczy" }, TestServer.Siatka(zmianaWPF, "_uiCechyGrid").GetRows().Where(w => (bool)w.Cells["Zaznacz"].Value).Select(w => w.Cells[NameFactory.ad_Slownik.Kod].Value));
+			Assert.Equal("Roboczy Roboczy", KreatoryDokumentowTests.Wiersze(@"SELECT s.slo_Kod, b.slo_Kod FROM uch_Plan INNER JOIN ad_Slownik s ON s.slo_ID = pl_Status_slo_ID
+				INNER JOIN ad_BitowaCechaRealizacja ON bcr_Obiekt = pl_ID INNER JOIN ad_Slownik b ON b.slo_ID = bcr_Cecha_slo_ID WHERE pl_Numer = N'XII/2/2019'"));
 			UstawStatus(wpf, "Uchwalony");
+			Polecenie(wpf, "_uiZapisz");
 			Polecenie(wpfy, "_uiPrzygotujDoWyslania");
 			Assert.Equal("Przygotowanie dokumentu nie powiodło się: Dokument musi zawierać przynajmniej jeden podpis elektroniczny.", _w._komunikaty.Last());
 			Assert.Null(_blad);
 			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
 			Podpisz(wpf);
-			TestServer.Przycisk(Polecenie(wpfy, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
+			Control paczka = Polecenie(wpfy, "_uiPrzygotujDoWyslania");
+			Assert.StartsWith("WPF nr: XII/1/2019", TestServer.Kontrolka<Control>(paczka, "_uiOpisEditBox").Text);
+			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
 			Polecenie(_w._okno, "_uiWyslij");
 			Assert.Equal("Wysłano wiadomości: 2.", _w._komunikaty.Last());
 
@@ -247,13 +262,12 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Brak dokumentów do wysłania.", _w._komunikaty.Last());
 			UstawStatus(zmiana, "Uchwalony");
 			Polecenie(zmiana, "_uiZamknij");
-			Control paczka = Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
+			paczka = Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
 			Assert.StartsWith("Uchwała zmieniająca nr: II/2/2021", TestServer.Kontrolka<Control>(paczka, "_uiOpisEditBox").Text);
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
 			_w.Zakladki.SelectedTab = (TabPage)wpfy.Parent;
-			wpf = NowyWPF(wpfy, "Zmiana WPF", "XII/2/2019", 2);
-			UstawStatus(wpf, "Uchwalony");
-			Podpisz(wpf);
+			UstawStatus(zmianaWPF, "Uchwalony");
+			Podpisz(zmianaWPF);
 			paczka = Polecenie(wpfy, "_uiPrzygotujDoWyslania");
 			Assert.StartsWith("Zmiana WPF nr: XII/2/2019", TestServer.Kontrolka<Control>(paczka, "_uiOpisEditBox").Text);
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");

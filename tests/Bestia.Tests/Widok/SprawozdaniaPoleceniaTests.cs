@@ -370,21 +370,22 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Certyfikat z kluczem wystawiony przez testowe CA (w zaufanych głównych, bez listy CRL), dodany do magazynu użytkownika
-		/// (CA i certyfikat usuwane po teście).
+		/// (CA i certyfikat usuwane po teście). Nazwy CA i podpisującego (OU) są jednego testu: magazyn użytkownika dzielą
+		/// wszystkie procesy testów, a okno wyboru i łańcuch bez identyfikatorów kluczy rozpoznają certyfikat po nazwie.
 		/// </summary>
 		private X509Certificate2 Podpisujacy(string nazwa)
 		{
 			if (_ca == null)
 			{
 				_ca = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ca_" + Guid.NewGuid().ToString("N"))).FullName;
-				Makecert("-r -n \"CN=Testowe CA\" -cy authority -sv ca.pvk ca.cer");
+				Makecert("-r -n \"CN=Testowe CA " + Path.GetFileName(_ca) + "\" -cy authority -sv ca.pvk ca.cer");
 				_certyfikatCA = new X509Certificate2(Path.Combine(_ca, "ca.cer"));
 				// PFX podpisującego niesie też certyfikat CA: certmgr dodaje go do magazynu użytkownika.
 				_certyfikaty.Add(_certyfikatCA);
 				TestServer.Zaufane(zaufane => zaufane.Add(_certyfikatCA));
 			}
 			string plik = Guid.NewGuid().ToString("N");
-			Makecert("-n \"CN=" + nazwa + "\" -ic ca.cer -iv ca.pvk -sv " + plik + ".pvk -p12 " + plik + ".pfx test " + plik + ".cer");
+			Makecert("-n \"CN=" + nazwa + ", OU=" + plik + "\" -ic ca.cer -iv ca.pvk -sv " + plik + ".pvk -p12 " + plik + ".pfx test " + plik + ".cer");
 			X509Certificate2 certyfikat = TestServer.DodajCertyfikat(Convert.ToBase64String(File.ReadAllBytes(Path.Combine(_ca, plik + ".pfx"))));
 			_certyfikaty.Add(certyfikat);
 			return certyfikat;
@@ -525,7 +526,7 @@ namespace Bestia.Tests.Widok
 				Assert.Contains("Zapisano pliki PDF podpisanych sprawozdań: 1.", _komunikaty);
 				PDFSignDll.PDFSign pdf = new PDFSignDll.PDFSign(null);
 				pdf.LoadPDFDocument(Assert.Single(Directory.GetFiles(katalog)));
-				Assert.Equal(new[] { "CN=Jan Skarbnik", "CN=Anna Wójt" }, pdf.DocumentProperties.DigitalSignatures.Select(p => p.DigitalSignatureCertificate.Subject));
+				Assert.Equal(new[] { skarbnik.Subject, wojt.Subject }, pdf.DocumentProperties.DigitalSignatures.Select(p => p.DigitalSignatureCertificate.Subject));
 				// Oba podpisy ważne: CMS każdego sprawdzony na bajtach jego /ByteRange.
 				byte[] plik = File.ReadAllBytes(Directory.GetFiles(katalog)[0]);
 				string tekst = Encoding.GetEncoding(28591).GetString(plik);

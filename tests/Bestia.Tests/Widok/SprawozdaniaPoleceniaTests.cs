@@ -585,6 +585,7 @@ namespace Bestia.Tests.Widok
 		public void Rb30S_zakladu_i_Rb34S_szkoly_agregowane_w_zbiorczych_gminy_a_zbiorcze_Rb30S_odbiera_RIO()
 		{
 			_odpowiedzi.Stop();
+			_okno.Dispose();
 			using (W w = new W())
 			{
 				global::Model.Administracja.JednostkaOrganizacyjna gmina = w.RejestrGminyZMF(Guid.NewGuid(), false, out global::Model.Administracja.JednostkaOrganizacyjna rio);

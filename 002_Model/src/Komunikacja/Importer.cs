@@ -67,11 +67,11 @@ namespace Model.Komunikacja
 
         private void Przetworz(Guid guid, RekordWiad rekord, byte[] dane, bool trybOdzyskaniaWiadomosci)
         {
-            PaczkaKomunikacyjna paczka = Skrzynka.OdczytajPaczke(dane);
+            PaczkaKomunikacyjna paczka = Skrzynka.OdczytajPaczke(dane, false);
             DateTime dataWyslania = rekord.DataPrzyjscia is DateTime ? (DateTime)rekord.DataPrzyjscia : DateTime.Now;
             PrzetworzInfo info = new PrzetworzInfo(paczka, SprawdzPodpis(guid, paczka), DateTime.Now, dataWyslania,
                 Md5(dane), rekord.Od, trybOdzyskaniaWiadomosci);
-            foreach (ISkladnikPaczkiKom skladnik in paczka.Skladniki)
+            foreach (ISkladnikPaczkiKom skladnik in paczka.ZbudujSkladniki())
                 skladnik.Przetworz(info);
         }
 

@@ -301,9 +301,9 @@ namespace Model.Komunikacja
 
         /// <summary>
         /// Paczka odczytana z XML: składniki tworzone po nazwie klasy (konstruktor bez parametrów)
-        /// i wczytywane ze swoich fragmentów.
+        /// i wczytywane ze swoich fragmentów; bez składników (zeSkladnikami false) buduje je dopiero ZbudujSkladniki.
         /// </summary>
-        public static PaczkaKomunikacyjna Wczytaj(Stream xml)
+        public static PaczkaKomunikacyjna Wczytaj(Stream xml, bool zeSkladnikami = true)
         {
             XmlDocument doc = new XmlDocument();
             doc.PreserveWhitespace = true;
@@ -325,10 +325,24 @@ namespace Model.Komunikacja
                     continue;
                 if (element.LocalName == "Signature" && element.NamespaceURI == SignedXml.XmlDsigNamespaceUrl)
                     paczka._podpis = element;
-                else if (element.Name == TagSkladnik)
-                    paczka._skladniki.Add(UtworzSkladnik(element));
             }
+            if (zeSkladnikami)
+                foreach (ISkladnikPaczkiKom skladnik in paczka.ZbudujSkladniki()) { }
             return paczka;
+        }
+
+        /// <summary>
+        /// Składniki odczytanej paczki budowane po kolei, każdy dopiero, gdy poprzedni został obsłużony: u odbiorcy
+        /// przetworzony, jak jednostki, które paczka niesie przed sprawozdaniami budowanymi na nich.
+        /// </summary>
+        public IEnumerable<ISkladnikPaczkiKom> ZbudujSkladniki()
+        {
+            foreach (XmlNode wezel in _dokumentOdczytany.DocumentElement.ChildNodes)
+                if (wezel is XmlElement && wezel.Name == TagSkladnik)
+                {
+                    _skladniki.Add(UtworzSkladnik((XmlElement)wezel));
+                    yield return _skladniki[_skladniki.Count - 1];
+                }
         }
 
         public static PaczkaKomunikacyjna Wczytaj(byte[] xml)

@@ -79,10 +79,10 @@ namespace Model.Komunikacja
                 return new Kompresja().sKompresuj(xml).ToArray();
         }
 
-        public static PaczkaKomunikacyjna OdczytajPaczke(byte[] dane)
+        public static PaczkaKomunikacyjna OdczytajPaczke(byte[] dane, bool zeSkladnikami = true)
         {
             using (MemoryStream xml = new Kompresja().sDekompresuj(dane))
-                return PaczkaKomunikacyjna.Wczytaj(xml);
+                return PaczkaKomunikacyjna.Wczytaj(xml, zeSkladnikami);
         }
 
         private Guid Zapisz(PaczkaKomunikacyjna paczka, int status)

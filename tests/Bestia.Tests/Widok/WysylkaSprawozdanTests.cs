@@ -453,11 +453,12 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Gmina z rejestrem i IV kwartałem 2025 od MF dodaje na ekranie jednostek szkołę (JB) i zakład (ZB) i wysyła je RIO;
+		/// Gmina z rejestrem i IV kwartałem 2025 od MF dodaje na ekranie jednostek szkołę (JB) i zakład (ZB);
 		/// "Uzupełnij sprawozdania" daje im Rb-27S i Rb-30S. Umiejscowienie podpisów wybrane na ekranie sprawozdania: Rb-27S
 		/// szkoły z pozycją i "Nie zdecydowano" nie dostaje "Do wysłania" (komunikat, nic nie zapisane), z "Nie" dostaje. Rb-30S
 		/// zakładu z "Tak" bez podpisów się nie zapisuje; w "Do podpisu" podpisują je na jego ekranie dwie osoby, co pokazuje
-		/// "Tak", i idzie "Do wysłania". Oba idą w paczce gminy do RIO, która je odbiera: jednostki, kwota, podpisy.
+		/// "Tak", i idzie "Do wysłania". Oba idą w paczce gminy do RIO, która je odbiera i przetwarza z jednostkami z tej
+		/// samej paczki (bez wcześniejszej listy jednostek): jednostki, kwota, podpisy.
 		/// </summary>
 		[Fact]
 		public void Jednostki_gminy_wysylaja_sprawozdania_do_RIO_z_umiejscowieniem_podpisow_wybranym_na_ekranie()
@@ -489,10 +490,6 @@ namespace Bestia.Tests.Widok
 				Polecenie(ekran, "_uiZapisz");
 				podlegle.Add((JednostkaOrganizacyjna)((BestiaDetailedContent)ekran).Element);
 			}
-			Zakladki.SelectedTab = (TabPage)jednostki.Parent;
-			Wybierz(TestServer.Siatka(jednostki), w => gmina.ConstID.Equals(w["jst_ConstID"]));
-			Polecenie(jednostki, "_uiWyslijListe,PrzygotujDoWyslania");
-			TestServer.Przycisk(Ekran, "_uiDoNadawczejButton");
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID, podlegle[0].ID, podlegle[1].ID });
 			Control lista = Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2025", "IV Kwartał");
 			var ekrany = new Control[2];
@@ -547,7 +544,7 @@ namespace Bestia.Tests.Widok
 			Polecenie(Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe"), "_uiPrzygotujDoWyslania");
 			TestServer.Przycisk(Ekran, "_uiDoNadawczejButton");
 			Polecenie(_okno, "_uiWyslij");
-			Assert.Equal("Wysłano wiadomości: 2.", _komunikaty.Last());
+			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
 			Assert.Equal(new[] { "0 Wyslane", "1 Wyslane" }, id.Select(zapisane));
 
 			TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
@@ -555,14 +552,11 @@ namespace Bestia.Tests.Widok
 			Otworz(rio.ConstID, Licencja.TypJednostkiEnum.RIO, new RioFactory());
 			Paczka("Sprawozdania budżetowe", "RIO", "Sprawozdania budżetowe JST", kwartal, typy);
 			Polecenie(_okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 4.", _komunikaty.Last());
+			Assert.Equal("Odebrano wiadomości: 3.", _komunikaty.Last());
 			Control odebrane = Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
-			foreach (string opis in new[] { "Aktualizacja słownika jednostek podległych JST", "Sprawozdania budżetowe IV Kwartał 2025  -  0201011 Gmina testowa" })
-			{
-				Wybierz(TestServer.Siatka(odebrane), w => (string)w["dn_Opis"] == opis);
-				Polecenie(odebrane, "_uiPrzetworz");
-			}
-			Assert.Equal(new object[] { podlegle[0].ConstID, podlegle[1].ConstID }, id.Select(s => TestServer.Wartosc("SELECT spr_jst_ConstID FROM sb_Sprawozdanie WHERE spr_ID = @id", s)));
+			Wybierz(TestServer.Siatka(odebrane), w => (string)w["dn_Opis"] == "Sprawozdania budżetowe IV Kwartał 2025  -  0201011 Gmina testowa");
+			Polecenie(odebrane, "_uiPrzetworz");
+			Assert.Equal(new object[] { podlegle[0].ConstID, podlegle[1].ConstID }, id.Select(s => TestServer.Wartosc("SELECT jst_ConstID FROM sb_Sprawozdanie INNER JOIN ad_Jednostka ON jst_ID = spr_jst_ID WHERE spr_ID = @id", s)));
 			Assert.Equal(1500.5m, TestServer.Wartosc("SELECT SUM(rb27s_DW) FROM sb_Rb27s WHERE rb27s_spr_ID = @id", id[0]));
 			Assert.Equal(2, TestServer.Wartosc("SELECT COUNT(*) FROM ad_PodpisXades WHERE pxs_Sprawozdanie_spr_ID = @id", id[1]));
 		}

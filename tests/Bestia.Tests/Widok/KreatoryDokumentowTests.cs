@@ -22,7 +22,7 @@ namespace Bestia.Tests.Widok
 	/// <summary>
 	/// Kreatory tworzące dokumenty planistyczne z menu Kreatory listy dokumentów w oknie głównym gminy, za krokiem licencji:
 	/// kreator dostaje nowy dokument kategorii, którą tworzy; jego lista wyboru i nowy dokument otwierają się w zakładkach.
-	/// Rok budżetowy 2026 i rok bazowy WPF (2020 albo 2026) są danymi testu (żaden ekran JST ich nie tworzy).
+	/// Lata budżetowe 2025 i 2026 i rok bazowy WPF (2020 albo 2026) są danymi testu (JST dostaje je od MF; żaden jej ekran ich nie tworzy).
 	/// </summary>
 	[Collection("Database")]
 	public class KreatoryDokumentowTests : IDisposable
@@ -63,7 +63,7 @@ namespace Bestia.Tests.Widok
 			_blad = e.Exception;
 		}
 
-		/// <summary>Nowa baza z gminą licencji, rokiem budżetowym 2026, rokiem bazowym WPF 2020 (i podanym) i jednostkami planistycznymi gminy; okno główne na niej.</summary>
+		/// <summary>Nowa baza z gminą licencji, latami budżetowymi 2025 i 2026, rokiem bazowym WPF 2020 (i podanym) i jednostkami planistycznymi gminy; okno główne na niej.</summary>
 		private void Baza(string nazwa, int rokBazowy = 2020, params string[] jednostkiPlanistyczne)
 		{
 			Guid gmina = Guid.NewGuid();
@@ -74,7 +74,7 @@ namespace Bestia.Tests.Widok
 					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow');
 				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0);
-				INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2026);
+				INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2025), (NEWID(), 2026);
 				INSERT INTO uch_RokBazowyWPF (rbwpf_ID, rbwpf_Rok) SELECT NEWID(), 2020 UNION ALL SELECT NEWID(), @rok WHERE @rok <> 2020", AbstractMSSQLWrapper.Connection);
 			cmd.Parameters.AddWithValue("@jst", gmina);
 			cmd.Parameters.AddWithValue("@rok", rokBazowy);
@@ -165,15 +165,7 @@ namespace Bestia.Tests.Widok
 			Assert.Same(uchwaly, Zakladki.SelectedTab.Controls[0]);
 
 			Control projekty = Otworz("Uchwały", "Lista dokumentów", "2026", "Projekty budżetu");
-			Control projekt = Polecenie(projekty, "Projekt budżetu");
-			TestServer.Kontrolka<Control>(projekt, "uiNumerTxt").Text = "P/1/2026";
-			CheckedListBox zalaczniki = TestServer.Potomne(TestServer.Kontrolka<Control>(projekt, "uiZalacznikiAtr")).OfType<CheckedListBox>().Single();
-			foreach (string zalacznik in new[] { "Dochody", "Wydatki" })
-				zalaczniki.SetItemChecked(zalaczniki.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(zalacznik), true);
-			Polecenie(projekt, "_uiZapisz");
-			WpiszPozycje(projekt, "Dochody", "075", "1500.50");
-			WpiszPozycje(projekt, "Wydatki", "421", "700");
-			Polecenie(projekt, "_uiZamknij");
+			NowyDokument(projekty, "Projekt budżetu", "P/1/2026", 1, "075=1500.50", "421=700");
 
 			_komunikaty.Clear();
 			DokumentContent uchwala = Assert.IsType<DokumentContent>(Polecenie(uchwaly, "Uchwała budżetowa na podstawie projektu"));
@@ -425,6 +417,73 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("U/1/2026 UchwalaBudzetowa 1 1 075 1600.5000 | U/1/2026 UchwalaBudzetowa 1 1 421 750.0000 | Z/1/2026 UchwalaZmieniajaca 2 1 075 1600.5000 | Z/1/2026 UchwalaZmieniajaca 2 1 421 750.0000",
 				Wiersze(@"SELECT pl_Numer, slo_Kod, pl_Kolejnosc, CASE WHEN pl_udp_ID IS NULL THEN 0 ELSE 1 END, poz_Paragraf, poz_Wartosc FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Kategoria_slo_ID
 				INNER JOIN uch_Pozycja ON poz_pl_ID = pl_ID WHERE pl_Numer IN (N'U/1/2026', N'Z/1/2026') ORDER BY pl_Numer, poz_Paragraf"));
+		}
+
+		/// <summary>
+		/// „Projekt na podstawie projektu zeszłorocznego” i „Projekt na podstawie uchwał zeszłorocznych” z listy projektów budżetu
+		/// 2026: bez projektu 2025 pierwszy odmawia swoim komunikatem; z projektem 2025 zapisanym z listy projektów 2025 daje projekt
+		/// 2026 z jego pozycjami, a drugi, z uchwałą budżetową 2025 i uchwałą zmieniającą (kolejna 2), uchwalonymi na ich ekranach,
+		/// projekt z pozycjami obu; każdy projekt zapisuje ekran (projekt roku jest jeden: pierwszy usunięty z listy przed drugim).
+		/// </summary>
+		[Fact]
+		public void Projekt_budzetu_z_kreatorow_zeszlorocznych_niesie_pozycje_projektu_i_uchwal_roku_poprzedniego_a_bez_projektu_kreator_odmawia()
+		{
+			Baza("bestia_kreator_zeszloroczne");
+			foreach (string rok in new[] { "2025", "2026" })
+				foreach (string typ in new[] { "Uchwały i zarządzenia", "Projekty budżetu" })
+					Polecenie(Otworz("Uchwały", "Konfiguruj układ dokumentów", rok, typ), "_uiZamknij");
+			Control projekty = Otworz("Uchwały", "Lista dokumentów", "2026", "Projekty budżetu");
+			Exception odmowa = Assert.Throws<Exception>(() => Polecenie(projekty, "Projekt na podstawie projektu zeszłorocznego"));
+			Assert.Equal("Brak projektów na rok: 2025 w systemie", odmowa.Message);
+			Assert.Same(projekty, Zakladki.SelectedTab.Controls[0]);
+
+			NowyDokument(Otworz("Uchwały", "Lista dokumentów", "2025", "Projekty budżetu"), "Projekt budżetu", "P/1/2025", 1, "075=1000", "421=400");
+			Control uchwaly = Otworz("Uchwały", "Lista dokumentów", "2025", "Uchwały i zarządzenia");
+			NowyDokument(uchwaly, "Uchwała budżetowa", "I/1/2025", 1, "075=1500.50", "421=700");
+			NowyDokument(uchwaly, "Uchwała zmieniająca", "II/2/2025", 2, "002=200", "430=150");
+			Assert.Equal("I/1/2025 Uchwalony | II/2/2025 Uchwalony", Wiersze(@"SELECT pl_Numer, slo_Kod FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID
+				WHERE pl_Numer LIKE N'I%' ORDER BY pl_Numer"));
+			foreach (string[] k in new[] { new[] { "Projekt na podstawie projektu zeszłorocznego", "075 1000.0000 | 421 400.0000" },
+				new[] { "Projekt na podstawie uchwał zeszłorocznych", "002 200.0000 | 075 1500.5000 | 421 700.0000 | 430 150.0000" } })
+			{
+				Zakladki.SelectedTab = (TabPage)projekty.Parent;
+				Application.DoEvents();
+				if (TestServer.Siatka(projekty).RowCount > 0)
+				{
+					TestServer.Siatka(projekty).MoveTo(0);
+					TestServer.Przycisk(projekty, "uiUsunButton");
+				}
+				_komunikaty.Clear();
+				DokumentContent projekt = Assert.IsType<DokumentContent>(Polecenie(projekty, k[0]));
+				Assert.StartsWith("Projekt budżetu nr:", Zakladki.SelectedTab.Text);
+				TestServer.Kontrolka<Control>(projekt, "uiNumerTxt").Text = "P/1/2026";
+				Polecenie(projekt, "_uiZapisz");
+				Polecenie(projekt, "_uiZamknij");
+				Assert.Null(_blad);
+				Assert.Empty(_komunikaty);
+				Assert.Equal(string.Join(" | ", k[1].Split('|').Select(p => "P/1/2026 ProjektBudzetu 1 " + p.Trim())), Wiersze(@"SELECT pl_Numer, slo_Kod,
+					CASE WHEN pl_udp_ID IS NULL THEN 0 ELSE 1 END, poz_Paragraf, poz_Wartosc FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Kategoria_slo_ID
+					INNER JOIN uch_Pozycja ON poz_pl_ID = pl_ID WHERE pl_Rok = 2026 ORDER BY poz_Paragraf"));
+			}
+		}
+
+		/// <summary>
+		/// Nowy dokument kategorii z Dodaj listy: numer i kolejność wpisane, Dochody i Wydatki z pozycją „paragraf=kwota” każdy
+		/// wpisaną na ekranie załącznika; uchwała zaznaczona „Uchwalony”; zamknięty.
+		/// </summary>
+		private void NowyDokument(Control lista, string kategoria, string numer, int kolejnosc, string dochod, string wydatek)
+		{
+			Control dokument = Polecenie(lista, kategoria);
+			TestServer.Kontrolka<Control>(dokument, "uiNumerTxt").Text = numer;
+			TestServer.Kontrolka<IntegerUpDown>(dokument, "uiKolejnosc").Value = kolejnosc;
+			TestServer.Zaznacz(dokument, "uiZalacznikiAtr", "Dochody");
+			TestServer.Zaznacz(dokument, "uiZalacznikiAtr", "Wydatki");
+			Polecenie(dokument, "_uiZapisz");
+			WpiszPozycje(dokument, "Dochody", dochod.Split('=')[0], dochod.Split('=')[1]);
+			WpiszPozycje(dokument, "Wydatki", wydatek.Split('=')[0], wydatek.Split('=')[1]);
+			if (kategoria.StartsWith("Uchwała"))
+				WysylkaDokumentowTests.UstawStatus(dokument, "Uchwalony");
+			Polecenie(dokument, "_uiZamknij");
 		}
 
 		/// <summary>

@@ -26,7 +26,8 @@ namespace Widok.Common
 		/// (ostatnia część: druga właściwość dostaje kolumnę wybranej pozycji),
 		/// gdzie słownik to właściwość obiektu (DataView, DataTable) albo "kod.[SlownikHelper.Kod]"; właściwość liczbowa (long)
 		/// ze słownikiem to pole bitowe: pozycje słownika do zaznaczenia, których wartości bitowe składają się na wartość;
-		/// "#Właściwość" to tabela wierszy (DataTable, DataView, lista; Lista: jej Tabela), po "|" jej kolumny ze słownikiem
+		/// "#[Nagłówek=]Właściwość" to tabela wierszy (DataTable, DataView, lista; Lista: jej Tabela; kilka: do wyboru nad tabelą po
+		/// nagłówkach), po "|" jej kolumny ze słownikiem
 		/// "[Nagłówek=]kolumna:Słownik:kolumna nazwy:kolumna ID" (lista wyboru), "*Właściwość" to obiekt, którego
 		/// wszystkie właściwości są polami, "!Metoda" przygotowuje obiekt do pokazania, "+Polecenie=Metoda" to
 		/// polecenie menu Edycja otwierające obiekt, który metoda zwraca.
@@ -46,7 +47,8 @@ namespace Widok.Common
 				"REGON", "REGON urzędu=RegonUrzedu", "NIP", "Adresat=AdresNazwa", "Kod pocztowy=AdresKodPocztowy", "Miejscowość=AdresMiejscowosc", "Adres", "Telefon=AdresTelefon",
 				"Faks=AdresFax", "E-mail=AdresEmail", "Skarbnik", "Kierownik", "Przewodniczący rady=PrzewodniczacyRady", "Przewodniczący zarządu=PrzewodniczacyZarzadu",
 				"Data od=DataOd", "Nadpisz", "Data do=DataDo", "Aktywna", "Podlega likwidacji=PodlegaLikwidacji:SlownikPodlegaLikwidacji:Nazwa:Wartosc", "Data likwidacji=DataLikwidacji_OldRow",
-				"Część budżetowa=CzescBudzetowa", "#Odbiorcy|Odbiorca=jst_ConstID:SlownikOdbiorcy:jst_Nazwa:jst_ConstID" } },
+				"Część budżetowa=CzescBudzetowa", "#Odbiorcy|Odbiorca=jst_ConstID:SlownikOdbiorcy:jst_Nazwa:jst_ConstID",
+				"#Rachunek, o którym mowa w art. 223=OkresyRachunku223|Okres od=or_OkresOd_slo_ID:SlownikOkresow:slo_Nazwa:slo_ID|Okres do=or_OkresDo_slo_ID:SlownikOkresow:slo_Nazwa:slo_ID" } },
 			{ "Model.Administracja.Cecha", new[] { "Jednostka=JednostkaConstID:ZaznaczoneJST:jst_Nazwa:jst_ConstID:JednostkaID/jst_ID", "Definicja=DefinicjaID:DostepneDefinicje:ced_Nazwa:ced_ID",
 				"Wartość=Wartosc", "Stan na=StanNa", "Data od=DataOd", "Data do=DataDo" } },
 			{ "Model.Administracja.Grupowanie", new[] { "Nazwa", "Typ:SlownikTypy" } },
@@ -108,10 +110,22 @@ namespace Widok.Common
 				else if (pole.StartsWith("#"))
 				{
 					string[] kolumny = pole.Substring(1).Split('|');
-					_tabela = kolumny[0];
 					for (int i = 1; i < kolumny.Length; i++)
 						_kolumnyZeSlownikiem.Add(kolumny[i].Split('='));
-					DodajTabele(Wiersze(), wiersz);
+					if (_uiTabela == null)
+					{
+						_tabela = kolumny[0].Split('=').Last();
+						DodajTabele(Wiersze(), wiersz);
+					}
+					else
+					{
+						if (!Controls.OfType<RadioButton>().Any())
+						{
+							_uiTabela.SetBounds(5, _uiTabela.Top + 25, 750, _uiTabela.Height - 25);
+							DodajWyborTabeli(new[] { _tabela });
+						}
+						DodajWyborTabeli(kolumny[0].Split('='));
+					}
 				}
 				else if (pole.StartsWith("*"))
 				{
@@ -345,6 +359,35 @@ namespace Widok.Common
 			_uiTabela.CellValueChanged += delegate { _element.WymusZapytanieOZapis = true; };
 			_uiTabela.DataSource = wiersze;
 			Controls.Add(_uiTabela);
+		}
+
+		/// <summary>
+		/// Tabela obiektu do wyboru nad tabelą, gdy obiekt ma ich kilka (jednostka: odbiorcy i okresy rachunku), pokazywana po wybraniu;
+		/// tabela z "AllowEdit" obiektu (okresy rachunku jednostki budżetowej) do wyboru tylko, gdy obiekt na nią pozwala.
+		/// </summary>
+		private void DodajWyborTabeli(string[] tabela)
+		{
+			string nazwa = tabela.Last();
+			RadioButton wybor = new RadioButton { Text = tabela[0], Tag = nazwa, Checked = nazwa == _tabela, Top = _uiTabela.Top - 25,
+				Width = TextRenderer.MeasureText(tabela[0], Font).Width + 30, Left = Controls.OfType<RadioButton>().Select(r => r.Right + 10).DefaultIfEmpty(5).Max(),
+				Anchor = AnchorStyles.Left | _uiTabela.Anchor & (AnchorStyles.Top | AnchorStyles.Bottom) };
+			wybor.CheckedChanged += delegate
+			{
+				if (!wybor.Checked || nazwa == _tabela)
+					return;
+				if (!_uiTabela.Zatwierdz(true))
+				{
+					Controls.OfType<RadioButton>().First(r => _tabela.Equals(r.Tag)).Checked = true;
+					return;
+				}
+				_tabela = nazwa;
+				_uiTabela.DataSource = null;
+				_uiTabela.Columns.Clear();
+				_uiTabela.DataSource = Wiersze();
+			};
+			if (TypeDescriptor.GetProperties(_element).Find(nazwa + "AllowEdit", false) != null)
+				wybor.DataBindings.Add("Visible", _element, nazwa + "AllowEdit");
+			Controls.Add(wybor);
 		}
 
 		private object Wiersze()

@@ -332,13 +332,30 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 		}
 
+		/// <summary>
+		/// Okres rachunku dochodów jednostki budżetowej (art. 223) na jej ekranie: tabela "Rachunek, o którym mowa w art. 223" wybrana nad
+		/// tabelą, "Dodaj wiersz", rok i okres (kwartał) od wpisane; zwraca tabelę.
+		/// </summary>
+		internal static DataGridView OkresRachunku(Control ekran, string rokOd, string okresOd)
+		{
+			RadioButton wybor = TestServer.Potomne(ekran).OfType<RadioButton>().Single(r => r.Text == "Rachunek, o którym mowa w art. 223");
+			Assert.True(wybor.Visible);
+			wybor.PerformClick();
+			W.Polecenie(ekran, "_uiDodajWiersz");
+			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
+			TestServer.Wpisz(tabela, tabela.CurrentCell.RowIndex, "or_RokOd", rokOd);
+			TestServer.Wpisz(tabela, tabela.CurrentCell.RowIndex, "or_OkresOd_slo_ID", okresOd);
+			return tabela;
+		}
+
 		private static string[] Bledy(Control ekran)
 		{
 			return ((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage).ToArray();
 		}
 
 		/// <summary>
-		/// Gmina (IV kwartał 2025 od MF) dodaje na ekranie jednostek szkołę (JB, dane z REGON) i jednostkę z osobowością prawną
+		/// Gmina (IV kwartał 2025 od MF) dodaje na ekranie jednostek szkołę (JB, dane z REGON; jej okres rachunku dochodów z art. 223
+		/// od 2022 odmówiony komunikatem przy komórce roku, bez zapisu, od I kwartału 2025 zapisany) i jednostkę z osobowością prawną
 		/// (JOP), która bez podtypu się nie zapisuje ("Podaj podtyp"), a z podtypem "Instytucja kultury" tak i ma go po ponownym
 		/// otwarciu. Rb-N kwartału ma w "Sprawozdanie-Okres" zaznaczony typ JOP; po "Odbierz" Rb-N JOP ma jej podtyp za symbol JOP,
 		/// a szkoła ma bilans. Szkoła w użyciu, usunięta z listy, otwiera się do ustawienia daty końca: bez daty likwidacji się nie
@@ -367,9 +384,18 @@ namespace Bestia.Tests.Widok
 			TestServer.Pole(ekran, "REGON").Text = "990001010";
 			W.Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
 			TestServer.Pole(ekran, "Typ powiatu").Text = "0";
+			DataGridView okresy = OkresRachunku(ekran, "2022", "I Kwartał");
+			W.Polecenie(ekran, "_uiZapisz");
+			string blad = "Wartość w kolumnie 'Rok od' musi być wieksza lub równa 2023";
+			Assert.Equal(new[] { blad }, Bledy(ekran));
+			Assert.Equal(blad, okresy.Rows[0].Cells["or_RokOd"].ErrorText);
+			Assert.Equal(0, TestServer.Wartosc("SELECT COUNT(*) FROM ad_Jednostka WHERE jst_Regon = N'990001010'"));
+			TestServer.Wpisz(okresy, 0, "or_RokOd", "2025");
 			W.Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(Bledy(ekran));
 			Guid szkola = ((JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element).ConstID;
+			Assert.Equal(new object[] { 2025, slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1") }, new[] { "or_RokOd", "or_OkresOd_slo_ID" }
+				.Select(k => TestServer.Wartosc("SELECT " + k + " FROM ad_OkresyRachunku WHERE or_jst_ConstID = @id", szkola)));
 			ekran = NowaJednostka(jednostki, "JOP");
 			foreach (string[] pole in new[] { new[] { "Nazwa", "Gminny Ośrodek Kultury w Testowie" }, new[] { "Nazwa skrócona", "GOK Testowo" }, new[] { "REGON", "990001040" },
 				new[] { "Adresat", "Gminny Ośrodek Kultury" }, new[] { "Kod pocztowy", "05-900" }, new[] { "Miejscowość", "Testowo" }, new[] { "Adres", "ul. Rynek 1" }, new[] { "Typ powiatu", "0" } })

@@ -336,9 +336,15 @@ namespace Bestia.Tests.Widok
 		public void Rb34S_zapisuje_sie_ze_szczegolowoscia_zaznaczona_na_ekranie_i_pozycjami_dodanymi_na_nim()
 		{
 			Guid szkola = JednostkaZEkranu("Szkoła Podstawowa", "JB", "123456785").ConstID;
-			// Test data: the school's income account period (art. 223), which only a licence file brings (no screen shows it).
-			TestServer.Sql("INSERT INTO ad_OkresyRachunku (or_jst_ConstID, or_RokOd, or_OkresOd_slo_ID) VALUES (@jst, 2024, @od)", "@jst", szkola,
-				"@od", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1"));
+			// Okres rachunku dochodów szkoły (art. 223) od I kwartału 2024 dodany na jej ekranie, otwartym znów z listy jednostek.
+			W.Wybierz(TestServer.Siatka(Otworz("Administracja", "Jednostki")), r => szkola.Equals(r["jst_ConstID"]));
+			Kliknij(Zakladki.SelectedTab.Controls[0], "Edytuj");
+			Control jb = Zakladki.SelectedTab.Controls[0];
+			JednostkaJOTests.OkresRachunku(jb, "2024", "I Kwartał");
+			// Typ powiatu (jednostka bierze kody terytorialne od gminy, która w danych testu typu powiatu nie ma).
+			TestServer.Pole(jb, "Typ powiatu").Text = "0";
+			Polecenie(jb, "_uiZapisz");
+			Assert.Empty(((BestiaSzczegolyContentUI)jb).Element.ErrorList);
 			Control lista = Uzupelnij("2024");
 			Assert.Equal(new[] { "Rb-34s", "Rb-34s" }, Sprawozdania(_okres, _gmina).Where(k => k.StartsWith("Rb-3")));
 			Guid id = (Guid)TestServer.Wartosc("SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_jst_ConstID = @jst AND spr_TypSprawozdania_slo_ID = @typ",
@@ -610,9 +616,15 @@ namespace Bestia.Tests.Widok
 				W.Polecenie(_okno, "_uiOdbierz");
 				Assert.Equal("Odebrano wiadomości: 2.", w._komunikaty.Last());
 				Guid szkola = JednostkaZEkranu("Szkoła Podstawowa", "JB", "123456785").ConstID, zaklad = JednostkaZEkranu("Zakład Gospodarki Komunalnej", "ZB", "000123458").ConstID;
-				// Test data: the school's income account period (art. 223), which only a licence file brings (no screen shows it).
-				TestServer.Sql("INSERT INTO ad_OkresyRachunku (or_jst_ConstID, or_RokOd, or_OkresOd_slo_ID) VALUES (@jst, 2025, @od)", "@jst", szkola,
-					"@od", sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1"));
+				// Okres rachunku dochodów szkoły (art. 223) od I kwartału 2025 dodany na jej ekranie, otwartym znów z listy jednostek.
+				W.Wybierz(TestServer.Siatka(Otworz("Administracja", "Jednostki")), r => szkola.Equals(r["jst_ConstID"]));
+				Kliknij(Zakladki.SelectedTab.Controls[0], "Edytuj");
+				Control jb = Zakladki.SelectedTab.Controls[0];
+				JednostkaJOTests.OkresRachunku(jb, "2025", "I Kwartał");
+				// Typ powiatu (jednostka bierze kody terytorialne od gminy, która w danych testu typu powiatu nie ma).
+				TestServer.Pole(jb, "Typ powiatu").Text = "0";
+				Polecenie(jb, "_uiZapisz");
+				Assert.Empty(((BestiaSzczegolyContentUI)jb).Element.ErrorList);
 				Control lista = Uzupelnij("2025");
 				Guid okres = (Guid)((ListaSprawozdan)((global::Widok.Sprawozdania.ListaSprawozdanContent)lista).Lista).ParamOkresID;
 				Assert.Equal(new[] { "Rb-30s", "Rb-30s", "Rb-34s", "Rb-34s" }, Sprawozdania(okres, gmina.ConstID).Where(k => k.StartsWith("Rb-3")));

@@ -185,43 +185,27 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Gmina z rejestrem i IV kwartałem 2025 od MF dodaje na ekranie jednostek szkołę z REGON, "Uzupełnij sprawozdania" kwartału
-		/// robi jej sprawozdania, potem dodaje zakład. Na liście jednostek "Usuń" zakładu po pytaniu go usuwa ("Usunięto jednostkę."),
-		/// a szkoły, której sprawozdania są w bazie, nie: po pytaniu o jednostkę aktywną w GUS "Ustaw datę końca obowiązywania danych
-		/// jednostki." i szkoła otwiera się na swoim ekranie.
+		/// Gmina z rejestrem od MF dodaje na ekranie jednostek zakład z REGON; na liście jednostek "Usuń" zakładu, którego nic nie używa,
+		/// po pytaniu go usuwa ("Usunięto jednostkę."). Jednostkę w użyciu zostawia JednostkaJOTests.Gmina_uzupelnia_sprawozdania_...
 		/// </summary>
 		[Fact]
-		public void Gmina_usuwa_z_listy_jednostke_bez_sprawozdan_a_ze_sprawozdaniami_nie()
+		public void Gmina_usuwa_z_listy_jednostke_bez_sprawozdan()
 		{
 			JednostkaOrganizacyjna gmina = _w.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
-			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID });
-			KwartalZMF(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"));
 			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
 			TestServer.Jednostka(rioMF.ConstID, "Regionalna Izba Obrachunkowa", "RIO");
 			_w.Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			W.Polecenie(_w._okno, "_uiOdbierz");
 			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
-			JednostkaOrganizacyjna szkola = JednostkaZREGON(lista, "JB", "990001010");
-			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID, szkola.ID });
-			_w.Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2025", "IV Kwartał");
-			Assert.NotEqual(0, TestServer.Wartosc("SELECT COUNT(*) FROM sb_Sprawozdanie WHERE spr_jst_ConstID = @id", szkola.ConstID));
 			JednostkaOrganizacyjna zaklad = JednostkaZREGON(lista, "ZB", "990001027");
-			Func<JednostkaOrganizacyjna, object> usun = jednostka =>
-			{
-				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
-				W.Wybierz(TestServer.Siatka(lista), w => jednostka.ConstID.Equals(w["jst_ConstID"]));
-				_w._komunikaty.Clear();
-				TestServer.Przycisk(lista, "uiUsunButton");
-				return TestServer.Wartosc("SELECT COUNT(*) FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID);
-			};
-			Assert.Equal(0, usun(zaklad));
+			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			W.Wybierz(TestServer.Siatka(lista), w => zaklad.ConstID.Equals(w["jst_ConstID"]));
+			_w._komunikaty.Clear();
+			TestServer.Przycisk(lista, "uiUsunButton");
+			Assert.Equal(0, TestServer.Wartosc("SELECT COUNT(*) FROM ad_Jednostka WHERE jst_ConstID = @id", zaklad.ConstID));
 			Assert.Equal(new[] { "Czy na pewno usunąć jednostkę", "Usunięto jednostkę." }, _w._komunikaty);
 			Assert.DoesNotContain(TestServer.Siatka(lista).GetRows(), w => zaklad.ConstID.Equals(w.GetValue("jst_ConstID")));
-			Assert.Equal(1, usun(szkola));
-			Assert.Equal("Ustaw datę końca obowiązywania danych jednostki.", _w._komunikaty.Last());
-			JednostkaOrganizacyjna zamykana = (JednostkaOrganizacyjna)((BestiaDetailedContent)_w.Ekran).Element;
-			Assert.True(zamykana.ConstID == szkola.ConstID && zamykana.Usuwanie);
 		}
 
 		/// <summary>

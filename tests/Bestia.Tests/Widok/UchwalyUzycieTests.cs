@@ -31,9 +31,9 @@ namespace Bestia.Tests.Widok
 	{
 		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
 		private readonly SubSystemFactory _poprzedniaFabryka;
-		private readonly List<string> _komunikaty = new List<string>();
-		private global::Bestia.MainForm _okno;
-		private Exception _blad;
+		internal readonly List<string> _komunikaty = new List<string>();
+		internal global::Bestia.MainForm _okno;
+		internal Exception _blad;
 		private X509Certificate2 _certyfikat;
 		/// <summary>Odpowiedź na okno dialogowe programu (okno pliku); null albo false: okno dostaje "Tak".</summary>
 		private Func<Form, bool> _odpowiedz;
@@ -76,7 +76,7 @@ namespace Bestia.Tests.Widok
 		/// Nowa baza z gminą licencji (kod GUS 0201011; jej identyfikator daje licencja), rokiem budżetowym 2026 i rokiem
 		/// bazowym WPF 2020 (i danymi testu przed oknem); okno główne na niej.
 		/// </summary>
-		private void Baza(string nazwa, Guid gmina, Action daneTestowe = null)
+		internal void Baza(string nazwa, Guid gmina, Action daneTestowe = null)
 		{
 			_okno?.Dispose();
 			TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
@@ -172,13 +172,13 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Układ dokumentów roku w pełnej szczegółowości, jak go zostawia ekran otwarty z drzewka i zamknięty z zapisem.</summary>
-		private void SkonfigurujUklad()
+		internal void SkonfigurujUklad()
 		{
 			Polecenie(Otworz("Konfiguruj układ dokumentów", "2026", "Uchwały i zarządzenia"), "_uiZamknij");
 		}
 
 		/// <summary>Nowa uchwała danej kategorii z listy dokumentów roku, z załącznikami Dochody i Wydatki i ich pozycjami wpisanymi na ekranach.</summary>
-		private Guid NowaUchwala(string numer, string kategoria, int kolejnosc, string paragrafDochodu, string dochod, string paragrafWydatku, string wydatek)
+		internal Guid NowaUchwala(string numer, string kategoria, int kolejnosc, string paragrafDochodu, string dochod, string paragrafWydatku, string wydatek)
 		{
 			Control lista = Otworz("Lista dokumentów", "2026", "Uchwały i zarządzenia");
 			Polecenie(lista, kategoria);
@@ -397,7 +397,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Status dokumentu z listy dokumentów roku 2026 (Edytuj > „Właściwości dokumentu”) zaznaczony na jego ekranie, ekran zamknięty.</summary>
-		private void UstawStatus(string numer, string status)
+		internal void UstawStatus(string numer, string status)
 		{
 			Control lista = Otworz("Lista dokumentów", "2026", "Uchwały i zarządzenia");
 			GridEX siatka = TestServer.Siatka(lista);

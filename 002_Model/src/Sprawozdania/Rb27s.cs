@@ -293,6 +293,9 @@ namespace Model.Sprawozdania
                 return;
             }
 
+            foreach (DataRow r in dt.Select())
+                r[NameFactory.sb_Rb27s.PL] = 0;
+
             foreach (DataRow drUchwaly in dtUchwaly.Rows)
             {
                 // For a unit report, only resolution rows belonging to this unit (jst_ConstID
@@ -303,11 +306,10 @@ namespace Model.Sprawozdania
                 // The match is on the four classification symbols, the same logical key as
                 // PodajListeKolumnKluczaLogicznego. Values are inlined into the filter text, so a
                 // quote in a symbol breaks the expression.
-                DataRow[] rows = dt.Select("rb27s_Dzial = '" + drUchwaly["poz_Dzial"].ToString() + "' AND rb27s_Rozdzial = '" + drUchwaly["poz_Rozdzial"].ToString() + "' AND rb27s_Paragraf = '" + drUchwaly["poz_Paragraf"].ToString() + "' AND rb27s_FinPar = '" + drUchwaly["poz_FinPar"].ToString() + "'");
+                DataRow[] rows = dt.Select("rb27s_Dzial = '" + drUchwaly["poz_Dzial"].ToString() + "' AND rb27s_Rozdzial = '" + drUchwaly["poz_Rozdzial"].ToString() + "' AND rb27s_Paragraf = '" + drUchwaly["poz_Paragraf"].ToString() + "' AND ISNULL(rb27s_FinPar, '') = '" + drUchwaly["poz_FinPar"].ToString() + "'");
                 if (rows.Length != 0)
                 {
-                    // Matching rows accumulate: running this twice doubles PL for rows already
-                    // present.
+                    // Plan lines with the same key are summed into one row, whose plan was zeroed above.
                     rows[0][NameFactory.sb_Rb27s.PL] = (decimal)rows[0][NameFactory.sb_Rb27s.PL] + (decimal)drUchwaly["PoZmianie"];
                 }
                 else
@@ -355,7 +357,7 @@ namespace Model.Sprawozdania
             // repeated runs replace the plan instead of doubling it.
             foreach (DataRow drUchwaly in dtUchwaly.Rows)
             {
-                DataRow[] rows = dt.Select("rb27s_Dzial = '" + drUchwaly["poz_Dzial"].ToString() + "' AND rb27s_Rozdzial = '" + drUchwaly["poz_Rozdzial"].ToString() + "' AND rb27s_Paragraf = '" + drUchwaly["poz_Paragraf"].ToString() + "' AND rb27s_FinPar = '" + drUchwaly["poz_FinPar"].ToString() + "'");
+                DataRow[] rows = dt.Select("rb27s_Dzial = '" + drUchwaly["poz_Dzial"].ToString() + "' AND rb27s_Rozdzial = '" + drUchwaly["poz_Rozdzial"].ToString() + "' AND rb27s_Paragraf = '" + drUchwaly["poz_Paragraf"].ToString() + "' AND ISNULL(rb27s_FinPar, '') = '" + drUchwaly["poz_FinPar"].ToString() + "'");
                 if (rows.Length != 0)
                     rows[0][NameFactory.sb_Rb27s.PL] = 0;
             }
@@ -367,7 +369,7 @@ namespace Model.Sprawozdania
                 if ((decimal)drUchwaly["poz_Wartosc"] == 0)
                     continue;
 
-                DataRow[] rows = dt.Select("rb27s_Dzial = '" + drUchwaly["poz_Dzial"].ToString() + "' AND rb27s_Rozdzial = '" + drUchwaly["poz_Rozdzial"].ToString() + "' AND rb27s_Paragraf = '" + drUchwaly["poz_Paragraf"].ToString() + "' AND rb27s_FinPar = '" + drUchwaly["poz_FinPar"].ToString() + "'");
+                DataRow[] rows = dt.Select("rb27s_Dzial = '" + drUchwaly["poz_Dzial"].ToString() + "' AND rb27s_Rozdzial = '" + drUchwaly["poz_Rozdzial"].ToString() + "' AND rb27s_Paragraf = '" + drUchwaly["poz_Paragraf"].ToString() + "' AND ISNULL(rb27s_FinPar, '') = '" + drUchwaly["poz_FinPar"].ToString() + "'");
                 if (rows.Length != 0)
                 {
                     rows[0][NameFactory.sb_Rb27s.PL] = (decimal)rows[0][NameFactory.sb_Rb27s.PL] + (decimal)drUchwaly["poz_Wartosc"];

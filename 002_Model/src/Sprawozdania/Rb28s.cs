@@ -499,7 +499,7 @@ namespace Model.Sprawozdania
                 if (CzyObslugaGrup && (bool)DostepneGrupyParagrafow)
                     Filter += " AND rb28s_Grupa = '" + r["poz_GrupaRozp"].ToString() + "'";
                 else
-                    Filter += " AND rb28s_Paragraf = '" + r["poz_Paragraf"].ToString() + "' AND rb28s_FinPar = '" + r["poz_FinPar"].ToString() + "'";
+                    Filter += " AND rb28s_Paragraf = '" + r["poz_Paragraf"].ToString() + "' AND ISNULL(rb28s_FinPar, '') = '" + r["poz_FinPar"].ToString() + "'";
 
                 DataRow[] RowPlan = pozycjeSprawozdania.Select(Filter);
 

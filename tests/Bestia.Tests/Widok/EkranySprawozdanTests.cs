@@ -21,7 +21,8 @@ namespace Bestia.Tests.Widok
 {
 	/// <summary>
 	/// Ekrany sprawozdań z siatkami części, które same nazywają, otwarte przeglądarką programu za krokiem licencji
-	/// gminy: Rb-UZ i Rb-28S gminy i Rb-30S jej zakładu budżetowego wygenerowane dla kwartału MF, Rb-34S nowe.
+	/// gminy: Rb-UZ i Rb-28S gminy i Rb-30S jej zakładu budżetowego wygenerowane dla kwartału MF, Rb-34S nowe; Rb-27S z planem
+	/// pobranym z uchwały.
 	/// </summary>
 	[Collection("Database")]
 	public class EkranySprawozdanTests
@@ -130,6 +131,45 @@ namespace Bestia.Tests.Widok
 			}
 			Assert.Equal(17m, TestServer.Wartosc("SELECT rbuzsw_PLZ FROM sb_RbUZsw WHERE rbuzsw_ID = @id", a1));
 			Assert.Equal(17m, TestServer.Wartosc("SELECT a.rbuzsw_O FROM sb_RbUZsw a INNER JOIN sb_RbUZsw a1 ON a1.rbuzsw_spr_ID = a.rbuzsw_spr_ID INNER JOIN ad_SprawozdanieWiersz ON sw_ID = a.rbuzsw_sw_ID WHERE a1.rbuzsw_ID = @id AND sw_Symbol = 'A'", a1));
+		}
+
+		/// <summary>
+		/// Rb-27S gminy za IV kwartał 2026, uzupełnione z drzewka i otwarte z listy, z pozycją 002 (plan 100) wpisaną na ekranie:
+		/// "Pobierz plan z uchwały" (budżet 075=2000, zmiana 002=300, obie uchwalone na swoich ekranach, pozycje bez czwartej cyfry)
+		/// uruchomione dwa razy daje po jednym wierszu pozycji z planem uchwały, zapisanym w bazie.
+		/// </summary>
+		[Fact]
+		public void Pobierz_plan_z_uchwaly_dwa_razy_daje_Rb27S_po_wierszu_pozycji_z_planem_uchwaly()
+		{
+			using (UchwalyUzycieTests u = new UchwalyUzycieTests())
+			{
+				u.Baza("bestia_rb27s_plan_z_uchwaly", Guid.NewGuid(), () => RegulyISzablonyImportuTests.Kwartal(2026, "4"));
+				u.SkonfigurujUklad();
+				u.NowaUchwala("I/3/2026", "Uchwała budżetowa", 1, "075", "2000", "421", "800");
+				u.NowaUchwala("II/9/2026", "Uchwała zmieniająca", 2, "002", "300", "430", "150");
+				u.UstawStatus("I/3/2026", "Uchwalony");
+				u.UstawStatus("II/9/2026", "Uchwalony");
+				Control lista = TestServer.Kliknij(u._okno, "Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2026", "IV Kwartał");
+				Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
+				siatka.CurrentRow = siatka.GetRows().Single(w => "Rb-27s".Equals(w.Cells[NameFactory.sb_Sprawozdanie.TypSprawozdania_slo_ID].Text) && true.Equals(w.Cells[NameFactory.sb_Sprawozdanie.Jednostkowe].Value));
+				Guid id = (Guid)siatka.CurrentRow.Cells[NameFactory.sb_Sprawozdanie.ID].Value;
+				((IButtonControl)TestServer.Potomne(lista).First(b => b is IButtonControl && b.Text == "Edytuj")).PerformClick();
+				Application.DoEvents();
+				Control ekran = u._okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
+				Janus.Windows.GridEX.GridEX pozycje = TestServer.Kontrolka<Janus.Windows.GridEX.GridEX>(ekran, "_uiPozycjeGrid");
+				UchwalyUzycieTests.Polecenie(ekran, "_uiDodajWiersz");
+				foreach (string[] komorka in new[] { new[] { "dz_ID", "801" }, new[] { "roz_ID", "80101" }, new[] { "par_ID", "002" }, new[] { "PL", "100" } })
+					TestServer.Wpisz(pozycje, "rb27s_" + komorka[0], komorka[1]);
+				Assert.True(pozycje.UpdateData());
+				u._komunikaty.Clear();
+				UchwalyUzycieTests.Polecenie(ekran, "_uiKreator,Model.Sprawozdania.Kreatory.PobierzPlanDoRb27SzUchwaly");
+				UchwalyUzycieTests.Polecenie(ekran, "_uiKreator,Model.Sprawozdania.Kreatory.PobierzPlanDoRb27SzUchwaly");
+				UchwalyUzycieTests.Polecenie(ekran, "_uiZapisz");
+				Assert.Null(u._blad);
+				Assert.Equal(new[] { "Pobrano dane planistyczne.", "Pobrano dane planistyczne." }, u._komunikaty);
+				Assert.Equal(new[] { "801 80101 002 300", "801 80101 075 2000" }, UchwalyUzycieTests.Wiersze(@"SELECT rb27s_Dzial, rb27s_Rozdzial, rb27s_Paragraf, rb27s_PL
+					FROM sb_Rb27s WHERE rb27s_spr_ID = @id ORDER BY rb27s_Paragraf", "@id", id).Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))));
+			}
 		}
 	}
 }

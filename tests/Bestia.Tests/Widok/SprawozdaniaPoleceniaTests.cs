@@ -327,6 +327,21 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
+		/// Okres rachunku dochodów szkoły (art. 223) od I kwartału roku dodany na jej ekranie, otwartym znów z listy jednostek; typ powiatu
+		/// wpisany, bo jednostka bierze kody terytorialne od gminy, która w danych testu typu powiatu nie ma.
+		/// </summary>
+		private void OkresRachunkuSzkoly(Guid szkola, string rok)
+		{
+			W.Wybierz(TestServer.Siatka(Otworz("Administracja", "Jednostki")), r => szkola.Equals(r["jst_ConstID"]));
+			Kliknij(Zakladki.SelectedTab.Controls[0], "Edytuj");
+			Control jb = Zakladki.SelectedTab.Controls[0];
+			JednostkaJOTests.OkresRachunku(jb, rok, "I Kwartał");
+			TestServer.Pole(jb, "Typ powiatu").Text = "0";
+			Polecenie(jb, "_uiZapisz");
+			Assert.Empty(((BestiaSzczegolyContentUI)jb).Element.ErrorList);
+		}
+
+		/// <summary>
 		/// Rb-34S szkoły (jednostki budżetowej dodanej na ekranie jednostek) z uzupełnionego okresu, w którym gmina bez zakładu
 		/// budżetowego ma swoje Rb-34S (własne i zbiorcze), a Rb-30S żadnego, otwarte z listy okresu: zapisane
 		/// bez szczegółowości pokazuje komunikat modelu przy jej polu; ze szczegółowością zaznaczoną i dwiema pozycjami dodanymi
@@ -336,15 +351,7 @@ namespace Bestia.Tests.Widok
 		public void Rb34S_zapisuje_sie_ze_szczegolowoscia_zaznaczona_na_ekranie_i_pozycjami_dodanymi_na_nim()
 		{
 			Guid szkola = JednostkaZEkranu("Szkoła Podstawowa", "JB", "123456785").ConstID;
-			// Okres rachunku dochodów szkoły (art. 223) od I kwartału 2024 dodany na jej ekranie, otwartym znów z listy jednostek.
-			W.Wybierz(TestServer.Siatka(Otworz("Administracja", "Jednostki")), r => szkola.Equals(r["jst_ConstID"]));
-			Kliknij(Zakladki.SelectedTab.Controls[0], "Edytuj");
-			Control jb = Zakladki.SelectedTab.Controls[0];
-			JednostkaJOTests.OkresRachunku(jb, "2024", "I Kwartał");
-			// Typ powiatu (jednostka bierze kody terytorialne od gminy, która w danych testu typu powiatu nie ma).
-			TestServer.Pole(jb, "Typ powiatu").Text = "0";
-			Polecenie(jb, "_uiZapisz");
-			Assert.Empty(((BestiaSzczegolyContentUI)jb).Element.ErrorList);
+			OkresRachunkuSzkoly(szkola, "2024");
 			Control lista = Uzupelnij("2024");
 			Assert.Equal(new[] { "Rb-34s", "Rb-34s" }, Sprawozdania(_okres, _gmina).Where(k => k.StartsWith("Rb-3")));
 			Guid id = (Guid)TestServer.Wartosc("SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_jst_ConstID = @jst AND spr_TypSprawozdania_slo_ID = @typ",
@@ -618,15 +625,7 @@ namespace Bestia.Tests.Widok
 				W.Polecenie(_okno, "_uiOdbierz");
 				Assert.Equal("Odebrano wiadomości: 2.", w._komunikaty.Last());
 				Guid szkola = JednostkaZEkranu("Szkoła Podstawowa", "JB", "123456785").ConstID, zaklad = JednostkaZEkranu("Zakład Gospodarki Komunalnej", "ZB", "000123458").ConstID;
-				// Okres rachunku dochodów szkoły (art. 223) od I kwartału 2025 dodany na jej ekranie, otwartym znów z listy jednostek.
-				W.Wybierz(TestServer.Siatka(Otworz("Administracja", "Jednostki")), r => szkola.Equals(r["jst_ConstID"]));
-				Kliknij(Zakladki.SelectedTab.Controls[0], "Edytuj");
-				Control jb = Zakladki.SelectedTab.Controls[0];
-				JednostkaJOTests.OkresRachunku(jb, "2025", "I Kwartał");
-				// Typ powiatu (jednostka bierze kody terytorialne od gminy, która w danych testu typu powiatu nie ma).
-				TestServer.Pole(jb, "Typ powiatu").Text = "0";
-				Polecenie(jb, "_uiZapisz");
-				Assert.Empty(((BestiaSzczegolyContentUI)jb).Element.ErrorList);
+				OkresRachunkuSzkoly(szkola, "2025");
 				Control lista = Uzupelnij("2025");
 				Guid okres = (Guid)((ListaSprawozdan)((global::Widok.Sprawozdania.ListaSprawozdanContent)lista).Lista).ParamOkresID;
 				Assert.Equal(new[] { "Rb-30s", "Rb-30s", "Rb-34s", "Rb-34s" }, Sprawozdania(okres, gmina.ConstID).Where(k => k.StartsWith("Rb-3")));

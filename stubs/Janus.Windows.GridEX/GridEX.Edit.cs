@@ -19,6 +19,7 @@ namespace Janus.Windows.GridEX
 		object _pendingValue;
 		bool _closing;
 		bool _recordUpdated;
+		object _newRecordKey;
 
 		/// <summary>The control editing the current cell, or null.</summary>
 		[Browsable(false)]
@@ -275,6 +276,8 @@ namespace Janus.Windows.GridEX
 			catch (Exception ex)
 			{
 				OnError(new ErrorEventArgs(ex));
+				// A new record the data refuses is not added (as a Janus new record refused when it is left).
+				if (Equals(row.Key, _newRecordKey)) { _newRecordKey = null; _recordUpdated = false; BoundList.Remove(row.DataRow); }
 				return false;
 			}
 			_recordUpdated = true;
@@ -287,6 +290,7 @@ namespace Janus.Windows.GridEX
 		internal bool CommitRecord()
 		{
 			if (!CommitEdit()) return false;
+			_newRecordKey = null;
 			if (!_recordUpdated) return true;
 			_recordUpdated = false;
 			OnRecordUpdated(EventArgs.Empty);

@@ -1111,6 +1111,7 @@ namespace Janus.Windows.GridEX
 			{
 				if (r.Table != _rootTable || r.RowType != RowType.Record || !Equals(ItemKey(r.DataRow), ItemKey(item))) continue;
 				SetCurrentRow(r.Position, true);
+				_newRecordKey = r.Key;
 				BeginEdit();
 				break;
 			}

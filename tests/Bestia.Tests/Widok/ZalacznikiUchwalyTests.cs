@@ -239,6 +239,61 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("801/80101/075=250.00", Pozycje(new Dokument(dokument.ID), "Dochody"));
 		}
 
+		/// <summary>
+		/// Uchwała zmieniająca (kolejna 2) po budżecie z dochodem 801/80101/075: ta sama pozycja wpisana w nowym wierszu
+		/// jej Dochodów jest odrzucona komunikatem modelu i wiersza nie ma (nie zostaje bez paragrafu); wiersz poprawny zapisuje się.
+		/// </summary>
+		[Fact]
+		public void Pozycja_budzetu_wpisana_znow_w_uchwale_zmieniajacej_jest_odrzucona_i_nie_zapisuje_sie_bez_paragrafu()
+		{
+			Baza("bestia_zalaczniki_zmiana", Guid.NewGuid());
+			Dokument budzet = Uchwala("Dochody");
+			DodajPozycje((Pozycje)budzet.PodajZalacznik("Dochody"), _dzial, _rozdzial, _paragrafDochodowy, 2000m);
+			Zapisz(budzet);
+			Dokument zmiana = NowyDokument();
+			zmiana.Kategoria = Pozycja(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaZmieniajaca");
+			zmiana.UstawDomyslneWartosciDlaNowego();
+			zmiana.Numer = "II/9/2026";
+			zmiana.Kolejnosc = 2;
+			zmiana.Zalaczniki |= SlownikHelper.GetInstance().PodajPozycjeSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "Dochody").WartoscBitowa;
+			Zapisz(zmiana);
+
+			System.Collections.Generic.List<string> komunikaty = new System.Collections.Generic.List<string>();
+			using (Timer odpowiedzi = new Timer { Interval = 200 })
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				odpowiedzi.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					{
+						komunikaty.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+						f.DialogResult = DialogResult.OK;
+					}
+				};
+				odpowiedzi.Start();
+				okno.Show();
+				Control ekran = Otworz(okno, new Dokument(zmiana.ID), "Dochody");
+				GridEX siatka = (GridEX)ekran.Controls.Find("uiPozycjeGrid", true)[0];
+				MethodInfo dodajRekord = typeof(GridEX).GetMethod("AddNewRecord", BindingFlags.Instance | BindingFlags.NonPublic);
+				// Kwota zaczęta zapisuje paragraf: wiersz 075 (przeniesiony z budżetu) model odrzuca i siatka go nie dodaje.
+				foreach (string paragraf in new[] { "075", "083" })
+				{
+					dodajRekord.Invoke(siatka, null);
+					Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
+					Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
+					Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, paragraf);
+					siatka.CurrentColumn = siatka.RootTable.Columns[NameFactory.uch_Pozycja.Wartosc];
+					Assert.Equal(paragraf == "083", siatka.BeginEdit());
+					Assert.Equal(new[] { "Nie można zapisać wiersza ponieważ taki wiersz już istnieje." }, komunikaty);
+				}
+				siatka.EditControl.Text = "300";
+				Polecenie(ekran, "_uiZapisz");
+				Assert.Equal(new[] { "083" }, siatka.GetRows().Select(w => w.Cells[NameFactory.uch_Pozycja.par_ID].Text).ToArray());
+			}
+			Assert.Equal(new[] { "083 300.00" }, UchwalyUzycieTests.Wiersze("SELECT par_Symbol, poz_Wartosc FROM uch_Pozycja LEFT JOIN ad_Paragraf ON par_ID = poz_par_ID WHERE poz_pl_ID = @pl", "@pl", zmiana.ID)
+				.Rows.Cast<DataRow>().Select(w => w[0] + " " + ((decimal)w[1]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+		}
+
 		[Fact]
 		public void Czesc_regulacyjna_pokazuje_wybrane_upowaznienie_i_zapisuje_jego_wartosc()
 		{

@@ -276,8 +276,6 @@ namespace Janus.Windows.GridEX
 			catch (Exception ex)
 			{
 				OnError(new ErrorEventArgs(ex));
-				// A new record the data refuses is not added (as a Janus new record refused when it is left).
-				if (Equals(row.Key, _newRecordKey)) { _newRecordKey = null; _recordUpdated = false; BoundList.Remove(row.DataRow); }
 				return false;
 			}
 			_recordUpdated = true;
@@ -286,15 +284,32 @@ namespace Janus.Windows.GridEX
 			return true;
 		}
 
-		/// <summary>Ends the edit of the current record (when it is left or its data updated): RecordUpdated follows when a cell of it was written.</summary>
+		/// <summary>Ends the edit of the current record (when it is left or its data updated): a new one is added to the data; RecordUpdated follows when a cell of it was written.</summary>
 		internal bool CommitRecord()
 		{
 			if (!CommitEdit()) return false;
-			_newRecordKey = null;
+			if (_newRecordKey != null) EndNewRecord();
 			if (!_recordUpdated) return true;
 			_recordUpdated = false;
 			OnRecordUpdated(EventArgs.Empty);
 			return true;
+		}
+
+		/// <summary>Adds the new record, edited in its row until now, to the data unless AddingRecord cancels it; one cancelled or refused by the data (Error) is dropped.</summary>
+		void EndNewRecord()
+		{
+			_newRecordKey = null;
+			var adding = new CancelEventArgs();
+			OnAddingRecord(adding);
+			Exception refused = null;
+			if (!adding.Cancel)
+			{
+				try { _currencyManager.EndCurrentEdit(); return; }
+				catch (Exception ex) { refused = ex; }
+			}
+			_recordUpdated = false;
+			_currencyManager.CancelCurrentEdit();
+			if (refused != null) OnError(new ErrorEventArgs(refused));
 		}
 
 		/// <summary>Drops the edit of the current cell; the data keeps its value.</summary>

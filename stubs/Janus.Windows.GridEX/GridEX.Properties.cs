@@ -302,6 +302,7 @@ namespace Janus.Windows.GridEX
 		public event RowActionCancelEventHandler DeletingRecord;
 		public event EventHandler RecordsDeleted;
 		public event EventHandler RecordUpdated;
+		public event CancelEventHandler AddingRecord;
 		public event CancelEventHandler ApplyingFilter;
 		public event FetchCellToolTipTextEventHandler FetchCellToolTipText;
 		public event InitCustomEditEventHandler InitCustomEdit;
@@ -376,6 +377,11 @@ namespace Janus.Windows.GridEX
 		protected virtual void OnRecordUpdated(EventArgs e)
 		{
 			if (RecordUpdated != null) RecordUpdated(this, e);
+		}
+
+		protected virtual void OnAddingRecord(CancelEventArgs e)
+		{
+			if (AddingRecord != null) AddingRecord(this, e);
 		}
 
 		protected virtual void OnApplyingFilter(CancelEventArgs e)

@@ -94,6 +94,7 @@ namespace Janus.Windows.GridEX
 		{
 			CancelEdit();
 			_recordUpdated = false;
+			_newRecordKey = null;
 			_dataSource = dataSource;
 			_dataMember = dataMember ?? "";
 			Bind();
@@ -1084,20 +1085,19 @@ namespace Janus.Windows.GridEX
 			base.Refresh();
 		}
 
-		/// <summary>With AllowAddNew, a new record (of the columns' default values) added to the root list, current and in edit.</summary>
+		/// <summary>With AllowAddNew, a new record (of the columns' default values) in the root list, current and in edit.</summary>
 		public void MoveToNewRecord()
 		{
 			if (AllowAddNew == InheritableBoolean.True) AddNewRecord();
 		}
 
-		/// <summary>Adds a record to the root list and starts editing it.</summary>
+		/// <summary>Starts a new record of the root list and its edit: it is added to the list's data when it is left or the grid's data updated.</summary>
 		protected internal bool AddNewRecord()
 		{
 			if (_currencyManager == null || !CommitRecord()) return false;
 			try
 			{
 				_currencyManager.AddNew();
-				_currencyManager.EndCurrentEdit();
 			}
 			catch (Exception ex)
 			{
@@ -1144,6 +1144,7 @@ namespace Janus.Windows.GridEX
 			OnDeletingRecord(e);
 			if (e.Cancel) return false;
 			CancelEdit();
+			if (Equals(row.Key, _newRecordKey)) _newRecordKey = null;
 			var drv = row.DataRow as DataRowView;
 			if (drv != null) drv.Delete();
 			else

@@ -240,11 +240,12 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Uchwała zmieniająca (kolejna 2) po budżecie z dochodem 801/80101/075: ta sama pozycja wpisana w nowym wierszu
-		/// jej Dochodów jest odrzucona komunikatem modelu i wiersza nie ma (nie zostaje bez paragrafu); wiersz poprawny zapisuje się.
+		/// Uchwała zmieniająca (kolejna 2) po budżecie z dochodem 801/80101/075 = 2000: nowy wiersz 075 = 500 jej Dochodów
+		/// model przenosi do pozycji 075 przeniesionej z budżetu (bez komunikatu, drugiego wiersza 075 nie ma); 083 = 300 wpisane
+		/// drugi raz model odrzuca komunikatem i ten wiersz się nie zapisuje.
 		/// </summary>
 		[Fact]
-		public void Pozycja_budzetu_wpisana_znow_w_uchwale_zmieniajacej_jest_odrzucona_i_nie_zapisuje_sie_bez_paragrafu()
+		public void Pozycja_budzetu_wpisana_w_uchwale_zmieniajacej_przechodzi_do_przeniesionej_a_powtorzona_jest_odrzucona()
 		{
 			Baza("bestia_zalaczniki_zmiana", Guid.NewGuid());
 			Dokument budzet = Uchwala("Dochody");
@@ -275,22 +276,19 @@ namespace Bestia.Tests.Widok
 				Control ekran = Otworz(okno, new Dokument(zmiana.ID), "Dochody");
 				GridEX siatka = (GridEX)ekran.Controls.Find("uiPozycjeGrid", true)[0];
 				MethodInfo dodajRekord = typeof(GridEX).GetMethod("AddNewRecord", BindingFlags.Instance | BindingFlags.NonPublic);
-				// Kwota zaczęta zapisuje paragraf: wiersz 075 (przeniesiony z budżetu) model odrzuca i siatka go nie dodaje.
-				foreach (string paragraf in new[] { "075", "083" })
+				foreach (string[] pozycja in new[] { new[] { "075", "500" }, new[] { "083", "300" }, new[] { "083", "300" } })
 				{
 					dodajRekord.Invoke(siatka, null);
 					Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
 					Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
-					Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, paragraf);
-					siatka.CurrentColumn = siatka.RootTable.Columns[NameFactory.uch_Pozycja.Wartosc];
-					Assert.Equal(paragraf == "083", siatka.BeginEdit());
-					Assert.Equal(new[] { "Nie można zapisać wiersza ponieważ taki wiersz już istnieje." }, komunikaty);
+					Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, pozycja[0]);
+					Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, pozycja[1]);
 				}
-				siatka.EditControl.Text = "300";
+				Assert.Empty(komunikaty);
 				Polecenie(ekran, "_uiZapisz");
-				Assert.Equal(new[] { "083" }, siatka.GetRows().Select(w => w.Cells[NameFactory.uch_Pozycja.par_ID].Text).ToArray());
+				Assert.Equal(new[] { "Nie można zapisać wiersza ponieważ taki wiersz już istnieje." }, komunikaty);
 			}
-			Assert.Equal(new[] { "083 300.00" }, UchwalyUzycieTests.Wiersze("SELECT par_Symbol, poz_Wartosc FROM uch_Pozycja LEFT JOIN ad_Paragraf ON par_ID = poz_par_ID WHERE poz_pl_ID = @pl", "@pl", zmiana.ID)
+			Assert.Equal(new[] { "075 500.00", "083 300.00" }, UchwalyUzycieTests.Wiersze("SELECT par_Symbol, poz_Wartosc FROM uch_Pozycja LEFT JOIN ad_Paragraf ON par_ID = poz_par_ID WHERE poz_pl_ID = @pl ORDER BY par_Symbol", "@pl", zmiana.ID)
 				.Rows.Cast<DataRow>().Select(w => w[0] + " " + ((decimal)w[1]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
 		}
 

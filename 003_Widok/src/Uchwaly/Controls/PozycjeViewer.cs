@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using Janus.Windows.GridEX;
@@ -12,7 +13,8 @@ namespace Widok.Uchwaly.Controls
 {
 	/// <summary>
 	/// Siatka pozycji załącznika (Pozycje): wiersze z błędami weryfikacji wyróżnione, nowy wiersz może
-	/// przejąć klasyfikację bieżącego, wiersz bez klasyfikacji może nie zostać dodany.
+	/// przejąć klasyfikację bieżącego, wiersz bez klasyfikacji może nie zostać dodany; nowy wiersz, którego kwotę model
+	/// przeniósł do istniejącego (ExistingRowException), znika bez komunikatu.
 	/// </summary>
 	public class PozycjeViewer : Grid
 	{
@@ -24,7 +26,8 @@ namespace Widok.Uchwaly.Controls
 		public PozycjeViewer()
 		{
 			FormattingRow += new RowLoadEventHandler(PozycjeViewer_FormattingRow);
-			RecordUpdated += new EventHandler(PozycjeViewer_RecordUpdated);
+			AddingRecord += new CancelEventHandler(PozycjeViewer_AddingRecord);
+			Error += new ErrorEventHandler(PozycjeViewer_Error);
 		}
 
 		/// <summary>
@@ -46,7 +49,7 @@ namespace Widok.Uchwaly.Controls
 		}
 
 		/// <summary>
-		/// Czy dodanie wiersza, w którym nie podano żadnej klasyfikacji, jest cofane.
+		/// Czy nowy wiersz, w którym nie podano żadnej klasyfikacji, nie jest dodawany.
 		/// </summary>
 		public bool AnulujJesliBrakKlasyfikacji
 		{
@@ -142,17 +145,32 @@ namespace Widok.Uchwaly.Controls
 					e.Row[kolumna] = wzorzec[kolumna];
 		}
 
-		private void PozycjeViewer_RecordUpdated(object sender, EventArgs e)
+		/// <summary>
+		/// Nowy wiersz przed dodaniem do pozycji: bez klasyfikacji (gdy AnulujJesliBrakKlasyfikacji) nie jest dodawany; inny
+		/// dostaje kwotę po zmianie (PrzedZmiana + Wartosc), z którą model porównuje kwotę wiersza o klasyfikacji istniejącego.
+		/// </summary>
+		private void PozycjeViewer_AddingRecord(object sender, CancelEventArgs e)
 		{
-			if (!_anulujJesliBrakKlasyfikacji)
-				return;
 			DataRowView wiersz = GetRow() == null ? null : GetRow().DataRow as DataRowView;
-			if (wiersz == null || wiersz.Row.RowState != DataRowState.Added)
+			if (wiersz == null)
 				return;
+			bool klasyfikacja = !_anulujJesliBrakKlasyfikacji;
 			foreach (DataColumn kolumna in wiersz.Row.Table.Columns)
 				if (CzyKlasyfikacja(kolumna) && wiersz.Row[kolumna] != DBNull.Value)
-					return;
-			wiersz.Row.Delete();
+					klasyfikacja = true;
+			e.Cancel = !klasyfikacja;
+			if (klasyfikacja)
+				wiersz.Row[DBWrapper.NameFactory.uch_Pozycja.PoZmianie] = Utils.ConvertObjectToDecimal(wiersz.Row[DBWrapper.NameFactory.uch_Pozycja.PrzedZmiana])
+					+ Utils.ConvertObjectToDecimal(wiersz.Row[DBWrapper.NameFactory.uch_Pozycja.Wartosc]);
+		}
+
+		/// <summary>
+		/// Nowy wiersz o klasyfikacji istniejącego, którego kwotę model przeniósł do tamtego: zwykły wynik dodania, bez komunikatu.
+		/// </summary>
+		private void PozycjeViewer_Error(object sender, ErrorEventArgs e)
+		{
+			if (e.Exception is ExistingRowException)
+				e.DisplayErrorMessage = false;
 		}
 
 		private void PozycjeViewer_FormattingRow(object sender, RowLoadEventArgs e)

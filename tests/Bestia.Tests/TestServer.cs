@@ -215,10 +215,24 @@ namespace Bestia.Tests
 			return l.Parent.Controls.Cast<Control>().Single(c => !(c is Label) && c.Top == l.Top - 3);
 		}
 
-		/// <summary>Pozycja listy wyboru ogólnego ekranu szczegółów o podanej etykiecie, wybrana.</summary>
+		/// <summary>Pole ogólnego ekranu szczegółów o podanej etykiecie, w które użytkownik może wpisać (dostępne).</summary>
+		public static T Dostepne<T>(Control ekran, string etykieta) where T : Control
+		{
+			Control pole = Pole(ekran, etykieta);
+			Assert.True(pole.Enabled, etykieta + ": pole niedostępne");
+			return (T)pole;
+		}
+
+		/// <summary>Tekst wpisany w dostępne pole ogólnego ekranu szczegółów o podanej etykiecie.</summary>
+		public static void Wpisz(Control ekran, string etykieta, string tekst)
+		{
+			Dostepne<Control>(ekran, etykieta).Text = tekst;
+		}
+
+		/// <summary>Pozycja dostępnej listy wyboru ogólnego ekranu szczegółów o podanej etykiecie, wybrana.</summary>
 		public static void Wybierz(Control ekran, string etykieta, string pozycja)
 		{
-			ComboBox lista = (ComboBox)Pole(ekran, etykieta);
+			ComboBox lista = Dostepne<ComboBox>(ekran, etykieta);
 			lista.SelectedIndex = lista.FindStringExact(pozycja);
 		}
 
@@ -288,8 +302,8 @@ namespace Bestia.Tests
 		public static void Jednostka(Guid jst, string nazwa, string typOdbiorcy, Guid? constID = null, string typ = "G", Guid? nadrzedna = null, long? atrybut = null)
 		{
 			Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_Wersja, jst_KodGUS, jst_WK, jst_PK, jst_GK,
-					jst_GT, jst_Regon, jst_JednostkaNadrzedna_jst_ID, jst_Atrybut)
-					SELECT @jst, @const, @nazwa, typ.slo_ID, odb.slo_ID, '20000101', 0, N'0201011', N'02', N'01', N'01', N'1', N'000123457', @nadrzedna, @atrybut FROM ad_Slownik typ, ad_Slownik odb
+					jst_GT, jst_PT, jst_Regon, jst_JednostkaNadrzedna_jst_ID, jst_Atrybut)
+					SELECT @jst, @const, @nazwa, typ.slo_ID, odb.slo_ID, '20000101', 0, N'0201011', N'02', N'01', N'01', N'1', N'0', N'000123457', @nadrzedna, @atrybut FROM ad_Slownik typ, ad_Slownik odb
 					WHERE typ.slo_Kod = @typ AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 					AND odb.slo_Kod = @odbiorca AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow')",
 				"@jst", jst, "@const", constID ?? jst, "@nazwa", nazwa, "@typ", typ, "@odbiorca", typOdbiorcy, "@nadrzedna", (object)nadrzedna ?? DBNull.Value,

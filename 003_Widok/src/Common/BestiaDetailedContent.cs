@@ -261,7 +261,7 @@ namespace Widok.Common
 			OdswiezPowiazaniaStanu(this);
 		}
 
-		private static void OdswiezPowiazaniaStanu(Control control)
+		protected static void OdswiezPowiazaniaStanu(Control control)
 		{
 			foreach (Binding binding in control.DataBindings)
 				if (!CzyPowiazanieWartosci(binding))

@@ -297,17 +297,28 @@ namespace Widok.Common
 				};
 			}
 			kontrolka.DataBindings.Add(powiazanie);
+			// Wartość przeniesiona do obiektu odświeża stan pól (kod MSWiA po wyborze typu odbiorcy RIO).
+			kontrolka.Validated += delegate { OdswiezPowiazaniaStanu(this); };
 			// Pole pokazywane tylko w pewnym stanie obiektu (Visible) z własnym ReadOnly ten stan odblokowuje (data końca usuwanej
 			// jednostki), a z nim zapis obiektu tylko do odczytu.
 			PropertyDescriptor tylkoDoOdczytu = TypeDescriptor.GetProperties(obiekt).Find(nazwa + "ReadOnly", false);
+			PropertyDescriptor dostepne = TypeDescriptor.GetProperties(obiekt).Find(nazwa + "Enabled", false);
 			bool odblokowane = tylkoDoOdczytu != null && TypeDescriptor.GetProperties(obiekt).Find(nazwa + "Visible", false) != null && !(bool)tylkoDoOdczytu.GetValue(obiekt);
 			if (obiekt is Element && ((Element)obiekt).ReadOnly)
 			{
 				kontrolka.Enabled = odblokowane;
 				_zapisOdblokowany |= odblokowane;
 			}
-			else if (TypeDescriptor.GetProperties(obiekt).Find(nazwa + "Enabled", false) != null)
-				kontrolka.DataBindings.Add("Enabled", obiekt, nazwa + "Enabled");
+			else if (dostepne != null || tylkoDoOdczytu != null)
+			{
+				// Pole edytowalne, gdzie jego Enabled (jeśli jest) na to pozwala, a jego ReadOnly (jeśli jest) nie zabrania.
+				Binding stan = new Binding("Enabled", obiekt, (dostepne ?? tylkoDoOdczytu).Name, true);
+				stan.Format += delegate(object s, ConvertEventArgs e)
+				{
+					e.Value = (dostepne == null || (bool)dostepne.GetValue(obiekt)) && (tylkoDoOdczytu == null || !(bool)tylkoDoOdczytu.GetValue(obiekt));
+				};
+				kontrolka.DataBindings.Add(stan);
+			}
 			if (TypeDescriptor.GetProperties(obiekt).Find(nazwa + "Visible", false) != null)
 				foreach (Control c in new[] { kontrolka, podpis })
 					c.DataBindings.Add("Visible", obiekt, nazwa + "Visible");

@@ -124,7 +124,7 @@ namespace Bestia.Tests.Widok
 			JednostkaOrganizacyjna jednostka = Assert.IsType<JednostkaOrganizacyjna>(((BestiaSzczegolyContentUI)ekran).Element);
 			Assert.False(TestServer.Pole(ekran, "Nazwa").Enabled);
 			TestServer.Wybierz(ekran, "Typ", "JB");
-			TestServer.Pole(ekran, "REGON").Text = "990009993";
+			TestServer.Wpisz(ekran, "REGON", "990009993");
 			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
 			Assert.Equal("Brak REGON numer '990009993' w GUS\n", _komunikaty);
 			Assert.Equal("", TestServer.Pole(ekran, "REGON").Text);
@@ -132,7 +132,7 @@ namespace Bestia.Tests.Widok
 			Assert.Contains("Podaj nazwę", Bledy(jednostka));
 			Assert.Null(TestServer.Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID));
 
-			TestServer.Pole(ekran, "REGON").Text = "990001010";
+			TestServer.Wpisz(ekran, "REGON", "990001010");
 			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
 			Assert.Equal("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", TestServer.Pole(ekran, "Nazwa").Text);
 			Assert.Equal("05-900", TestServer.Pole(ekran, "Kod pocztowy").Text);
@@ -160,16 +160,16 @@ namespace Bestia.Tests.Widok
 		{
 			JednostkaJOTests.KluczLicencji(_jst, "klucz gminy", Licencja.TypJednostkiEnum.JST);
 			Control ekran = EdytujJednostke("Gmina testowa");
-			TestServer.Pole(ekran, "Telefon").Text = "22 100 00 00";
+			TestServer.Wpisz(ekran, "Telefon", "22 100 00 00");
 			Polecenie(ekran, "_uiZapisz");
 			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.SprawdzRegonUrzeduKreator");
 			Assert.Equal("Nie sprawdzono w API numeru REGON URZĘDU.\nBrak REGON numer '000123462' w GUS\n", _komunikaty);
 			Assert.Equal(DBNull.Value, TestServer.Wartosc("SELECT jst_AdrTelefon FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_DataDo IS NULL", _jst));
 
-			TestServer.Pole(ekran, "REGON urzędu").Text = "990001056";
+			TestServer.Wpisz(ekran, "REGON urzędu", "990001056");
 			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.SprawdzRegonUrzeduKreator");
-			TestServer.Pole(ekran, "E-mail").Text = "gmina@testowo.example";
-			TestServer.Pole(ekran, "Skarbnik").Text = "Anna Wiśniewska";
+			TestServer.Wpisz(ekran, "E-mail", "gmina@testowo.example");
+			TestServer.Wpisz(ekran, "Skarbnik", "Anna Wiśniewska");
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(Bledy(((BestiaSzczegolyContentUI)ekran).Element));
 			Assert.Equal(new object[] { "22 100 00 00", "990001056", "URZĄD GMINY TESTOWO", "ul. Główna 5", "gmina@testowo.example", "Anna Wiśniewska" },
@@ -182,7 +182,7 @@ namespace Bestia.Tests.Widok
 		{
 			Control ekran = Dodaj(Otworz("Jednostki", "Lista jednostek"));
 			TestServer.Wybierz(ekran, "Typ", typ);
-			TestServer.Pole(ekran, "REGON").Text = regon;
+			TestServer.Wpisz(ekran, "REGON", regon);
 			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(Bledy(((BestiaSzczegolyContentUI)ekran).Element));
@@ -324,9 +324,9 @@ namespace Bestia.Tests.Widok
 		public void Paragrafy_wydatkowe_rozporzadzenia_w_projekcie_zapisuja_sie_a_symbol_nie_z_trzech_znakow_nie()
 		{
 			Control rozporzadzenie = Dodaj(Otworz("Klasyfikacja", "Rozporządzenia"));
-			TestServer.Pole(rozporzadzenie, "Dziennik ustaw").Text = "Dz.U. 2026 poz. 10";
-			TestServer.Pole(rozporzadzenie, "Data podjęcia").Text = "2026-01-15";
-			TestServer.Pole(rozporzadzenie, "Data wejścia").Text = "2026-02-01";
+			TestServer.Wpisz(rozporzadzenie, "Dziennik ustaw", "Dz.U. 2026 poz. 10");
+			TestServer.Wpisz(rozporzadzenie, "Data podjęcia", "2026-01-15");
+			TestServer.Wpisz(rozporzadzenie, "Data wejścia", "2026-02-01");
 			TestServer.Wybierz(rozporzadzenie, "Status", "Projekt");
 			Polecenie(rozporzadzenie, "_uiZapisziZamknij");
 
@@ -338,14 +338,14 @@ namespace Bestia.Tests.Widok
 				Control ekran = Dodaj(lista);
 				Paragraf paragraf = Assert.IsType<Paragraf>(((BestiaSzczegolyContentUI)ekran).Element);
 				TestServer.Wybierz(ekran, "Rozporządzenie", "Dz.U. 2026 poz. 10");
-				TestServer.Pole(ekran, "Symbol").Text = paragrafy[i][0];
-				TestServer.Pole(ekran, "Tekst").Text = paragrafy[i][2];
+				TestServer.Wpisz(ekran, "Symbol", paragrafy[i][0]);
+				TestServer.Wpisz(ekran, "Tekst", paragrafy[i][2]);
 				Polecenie(ekran, "_uiZapisz");
 				if (paragrafy[i][0] != paragrafy[i][1])
 				{
 					Assert.Equal(new[] { "Symbol powinien mieć 3 znaki" }, Bledy(paragraf));
 					Assert.Null(TestServer.Wartosc("SELECT par_Symbol FROM ad_Paragraf WHERE par_ID = @id", paragraf.ID));
-					TestServer.Pole(ekran, "Symbol").Text = paragrafy[i][1];
+					TestServer.Wpisz(ekran, "Symbol", paragrafy[i][1]);
 					Polecenie(ekran, "_uiZapisz");
 				}
 				zapisane[i] = paragraf.ID;
@@ -369,8 +369,8 @@ namespace Bestia.Tests.Widok
 		{
 			Control ekran = Otworz("Słowniki/Uzytkownika", "Nowy");
 			MetaSlownik slownik = Assert.IsType<MetaSlownik>(((BestiaSzczegolyContentUI)ekran).Element);
-			TestServer.Pole(ekran, "Kod").Text = "rodzajeInwestycji";
-			TestServer.Pole(ekran, "Nazwa").Text = "Rodzaje inwestycji";
+			TestServer.Wpisz(ekran, "Kod", "rodzajeInwestycji");
+			TestServer.Wpisz(ekran, "Nazwa", "Rodzaje inwestycji");
 			Polecenie(ekran, "_uiZapisz");
 			TabPage zakladkaSlownika = _zakladki.SelectedTab;
 			foreach (string[] pozycja in new[] { new[] { "DR", "Drogi" }, new[] { "SZ", "Szkoły" } })
@@ -378,9 +378,9 @@ namespace Bestia.Tests.Widok
 				Polecenie(ekran, "_uiPolecenie,DodajPozycje");
 				Control ekranPozycji = Ekran;
 				Assert.IsType<PozycjaSlownika>(((BestiaSzczegolyContentUI)ekranPozycji).Element);
-				TestServer.Pole(ekranPozycji, "Kod").Text = pozycja[0];
-				TestServer.Pole(ekranPozycji, "Nazwa").Text = pozycja[1];
-				((DateTimePicker)TestServer.Pole(ekranPozycji, "Data od")).Value = new DateTime(2026, 1, 1);
+				TestServer.Wpisz(ekranPozycji, "Kod", pozycja[0]);
+				TestServer.Wpisz(ekranPozycji, "Nazwa", pozycja[1]);
+				TestServer.Dostepne<DateTimePicker>(ekranPozycji, "Data od").Value = new DateTime(2026, 1, 1);
 				Polecenie(ekranPozycji, "_uiZapisziZamknij");
 				_zakladki.SelectedTab = zakladkaSlownika;
 				Application.DoEvents();
@@ -391,13 +391,13 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typySlownikow, "Uzytkownika"),
 				TestServer.Wartosc("SELECT mslo_TypSlownika_slo_ID FROM ad_MetaSlownik WHERE mslo_ID = @id", slownik.ID));
 
-			((CheckBox)TestServer.Pole(ekran, "Dodawanie dozwolone")).Checked = false;
+			TestServer.Dostepne<CheckBox>(ekran, "Dodawanie dozwolone").Checked = false;
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Equal("Dodawanie zabronione", Assert.ThrowsAny<Exception>(() => Polecenie(ekran, "_uiPolecenie,DodajPozycje")).Message);
 
 			Control ekranUpowaznienia = Dodaj(Otworz("Słowniki/Słownik upoważnień", "Lista pozycji ", "Uchwały"));
 			global::Model.Uchwaly.Upowaznienie upowaznienie = Assert.IsType<global::Model.Uchwaly.Upowaznienie>(((BestiaSzczegolyContentUI)ekranUpowaznienia).Element);
-			TestServer.Pole(ekranUpowaznienia, "Nazwa").Text = "Rodzaj inwestycji objętej limitem";
+			TestServer.Wpisz(ekranUpowaznienia, "Nazwa", "Rodzaj inwestycji objętej limitem");
 			TestServer.Wybierz(ekranUpowaznienia, "Typ danych", "SlownikPozycji");
 			Polecenie(ekranUpowaznienia, "_uiZapisz");
 			Assert.Equal(new[] { "Dla tego typu danych należy wybrać słownik" }, Bledy(upowaznienie));
@@ -554,7 +554,7 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Zmieniony ekran pyta o zapis przy zamknięciu, a „Tak” zapisuje zmianę: słownik (wiersz obiektu), użytkownik, nowy
-		/// użytkownik zmieniony po Zapisz i jednostka z listy jednostek (kopia jej wiersza): jej telefon, potem odbiorca dodany w tabeli (gmina, obok wpisanej przy
+		/// użytkownik zmieniony po Zapisz i jednostka z listy jednostek (kopia jej wiersza): jej kierownik, potem odbiorca dodany w tabeli (gmina, obok wpisanej przy
 		/// dodaniu jednostki), potem odbiorca zmieniony w tabeli (gmina wpisana przy dodaniu na zakład budżetowy), zamknięte z komórką
 		/// jeszcze w edycji.
 		/// </summary>
@@ -563,7 +563,7 @@ namespace Bestia.Tests.Widok
 		{
 			Control slownik = Otworz("Słowniki/Systemowe/czesciBudzetu", "Szczegóły");
 			TestServer.Pole(slownik, "Nazwa").Focus();
-			TestServer.Pole(slownik, "Nazwa").Text = "Części budżetu państwa";
+			TestServer.Wpisz(slownik, "Nazwa", "Części budżetu państwa");
 			PrzejdzPrzezPola(slownik);
 			Polecenie(slownik, "_uiZamknij");
 			Control uzytkownik = Otworz("Użytkownicy/sysadmin", "Edytuj użytkownika");
@@ -574,7 +574,7 @@ namespace Bestia.Tests.Widok
 			Polecenie(uzytkownik, "_uiZamknij");
 			Polecenie(DodajJednostke("JB", "990001010"), "_uiZamknij");
 			Control jednostka = EdytujJednostke("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ");
-			TestServer.Pole(jednostka, "Telefon").Text = "22 123 45 67";
+			TestServer.Wpisz(jednostka, "Kierownik", "Jan Kowalski");
 			Polecenie(jednostka, "_uiZamknij");
 			jednostka = EdytujJednostke("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ");
 			Polecenie(jednostka, "Dodaj wiersz");
@@ -592,7 +592,7 @@ namespace Bestia.Tests.Widok
 			Polecenie(jednostka, "_uiZamknij");
 
 			Assert.Equal(Enumerable.Repeat("Czy zapisać wprowadzone zmiany?", 6), _okienka);
-			Assert.Equal("22 123 45 67", TestServer.Wartosc("SELECT jst_AdrTelefon FROM ad_Jednostka WHERE jst_Regon = N'990001010' AND jst_DataDo IS NULL"));
+			Assert.Equal("Jan Kowalski", TestServer.Wartosc("SELECT jst_Kierownik FROM ad_Jednostka WHERE jst_Regon = N'990001010' AND jst_DataDo IS NULL"));
 			Assert.Equal(new object[] { 1, 1 }, new[] { "Gmina testowa", "ZAKŁAD GOSPODARKI KOMUNALNEJ W TESTOWIE" }.Select(n => TestServer.Wartosc(@"SELECT COUNT(*) FROM ad_JednostkaOdbiorca
 				WHERE jo_Jednostka_jst_ConstID IN (SELECT jst_ConstID FROM ad_Jednostka WHERE jst_Regon = N'990001010')
 				AND jo_Odbiorca_jst_ConstID IN (SELECT jst_ConstID FROM ad_Jednostka WHERE jst_Nazwa = @nazwa)", "@nazwa", n)));
@@ -611,7 +611,7 @@ namespace Bestia.Tests.Widok
 			Control ekran = Otworz("Słowniki/Programy inwestycyjne", "Dodaj program inwestycyjny", "Uchwały");
 			global::Model.Uchwaly.ProgramInwestycyjny program = Assert.IsType<global::Model.Uchwaly.ProgramInwestycyjny>(((BestiaSzczegolyContentUI)ekran).Element);
 			Assert.Equal("Gmina testowa", TestServer.Pole(ekran, "Jednostka").Text);
-			TestServer.Pole(ekran, "Nazwa").Text = "Drogi gminne";
+			TestServer.Wpisz(ekran, "Nazwa", "Drogi gminne");
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Equal(_jst, TestServer.Wartosc("SELECT pro_jst_ConstID FROM uch_Program WHERE pro_ID = @id", program.ID));
 		}
@@ -627,7 +627,7 @@ namespace Bestia.Tests.Widok
 			foreach (string nazwa in new[] { "Drogi gminne", "Szkoły" })
 			{
 				Control ekran = Dodaj(lista);
-				TestServer.Pole(ekran, "Nazwa").Text = nazwa;
+				TestServer.Wpisz(ekran, "Nazwa", nazwa);
 				Polecenie(ekran, "_uiZapisz");
 				Polecenie(ekran, "_uiZamknij");
 			}

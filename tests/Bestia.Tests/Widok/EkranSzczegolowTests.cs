@@ -88,7 +88,7 @@ namespace Bestia.Tests.Widok
 			Assert.Contains(grupowanie.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Podaj nazwę grupowania");
 			Assert.Null(TestServer.Wartosc("SELECT gjd_Nazwa FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
 
-			TestServer.Pole(ekran, "Nazwa").Text = "Gminy wiejskie";
+			TestServer.Wpisz(ekran, "Nazwa", "Gminy wiejskie");
 			typ.SelectedIndex = typ.FindStringExact("Dynamiczne");
 			Zapisz(ekran);
 			Assert.Equal("Gminy wiejskie", TestServer.Wartosc("SELECT gjd_Nazwa FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
@@ -101,16 +101,16 @@ namespace Bestia.Tests.Widok
 		{
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Otworz("Warianty", "Dodaj wariant", "Analiza"));
 			global::Model.Analiza.Wariant wariant = Assert.IsType<global::Model.Analiza.Wariant>(ekran.Element);
-			ComboBox typ = (ComboBox)TestServer.Pole(ekran, "Typ"), grupa = (ComboBox)TestServer.Pole(ekran, "Grupa");
+			ComboBox typ = TestServer.Dostepne<ComboBox>(ekran, "Typ"), grupa = TestServer.Dostepne<ComboBox>(ekran, "Grupa");
 			typ.SelectedIndex = typ.FindStringExact("Podstawowy");
 			grupa.SelectedIndex = grupa.FindStringExact("Ogólna");
-			TestServer.Pole(ekran, "Symulacja").Text = "Prognoza";
-			TestServer.Pole(ekran, "Algorytm").Text = "return 1;";
+			TestServer.Wpisz(ekran, "Symulacja", "Prognoza");
+			TestServer.Wpisz(ekran, "Algorytm", "return 1;");
 			Zapisz(ekran);
 			Assert.Contains(wariant.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Podaj nazwę");
 			Assert.Null(TestServer.Wartosc("SELECT war_Nazwa FROM ma_Wariant WHERE war_ID = @id", wariant.ID));
 
-			TestServer.Pole(ekran, "Nazwa").Text = "Wariant podstawowy";
+			TestServer.Wpisz(ekran, "Nazwa", "Wariant podstawowy");
 			Zapisz(ekran);
 			Assert.Equal("Wariant podstawowy", TestServer.Wartosc("SELECT war_Nazwa FROM ma_Wariant WHERE war_ID = @id", wariant.ID));
 			Assert.Equal(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.grupyWariantow, "Ogólna"),
@@ -123,13 +123,13 @@ namespace Bestia.Tests.Widok
 			Guid gmina = Gmina("Gmina sąsiednia");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Otworz("Słowniki/Programy inwestycyjne", "Dodaj program inwestycyjny", "Uchwały"));
 			global::Model.Uchwaly.ProgramInwestycyjny program = Assert.IsType<global::Model.Uchwaly.ProgramInwestycyjny>(ekran.Element);
-			ComboBox jednostka = (ComboBox)TestServer.Pole(ekran, "Jednostka");
+			ComboBox jednostka = TestServer.Dostepne<ComboBox>(ekran, "Jednostka");
 			jednostka.SelectedIndex = jednostka.FindStringExact("Gmina sąsiednia");
 			Zapisz(ekran);
 			Assert.Contains(program.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Podaj nazwę");
 			Assert.Null(TestServer.Wartosc("SELECT pro_Nazwa FROM uch_Program WHERE pro_ID = @id", program.ID));
 
-			TestServer.Pole(ekran, "Nazwa").Text = "Drogi gminne";
+			TestServer.Wpisz(ekran, "Nazwa", "Drogi gminne");
 			Zapisz(ekran);
 			Assert.Equal("Drogi gminne", TestServer.Wartosc("SELECT pro_Nazwa FROM uch_Program WHERE pro_ID = @id", program.ID));
 			Assert.Equal(gmina, TestServer.Wartosc("SELECT pro_jst_ConstID FROM uch_Program WHERE pro_ID = @id", program.ID));
@@ -149,16 +149,17 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(_okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0]);
 			Cecha cecha = Assert.IsType<Cecha>(ekran.Element);
-			ComboBox jednostka = (ComboBox)TestServer.Pole(ekran, "Jednostka"), rodzaj = (ComboBox)TestServer.Pole(ekran, "Definicja");
+			ComboBox jednostka = TestServer.Dostepne<ComboBox>(ekran, "Jednostka"), rodzaj = TestServer.Dostepne<ComboBox>(ekran, "Definicja");
 			jednostka.SelectedIndex = jednostka.FindStringExact("Gmina sąsiednia");
 			rodzaj.SelectedIndex = rodzaj.FindStringExact("Liczba mieszkańców");
-			TestServer.Pole(ekran, "Stan na").Text = TestServer.Pole(ekran, "Data od").Text = "2026-01-01";
-			TestServer.Pole(ekran, "Wartość").Text = "dużo";
+			TestServer.Wpisz(ekran, "Stan na", "2026-01-01");
+			TestServer.Wpisz(ekran, "Data od", "2026-01-01");
+			TestServer.Wpisz(ekran, "Wartość", "dużo");
 			Zapisz(ekran);
 			Assert.Contains(cecha.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Format wartości nie jest zgodny z definicją");
 			Assert.Null(TestServer.Wartosc("SELECT cjst_jst_ConstID FROM ad_CechaJst WHERE cjst_ID = @id", cecha.ID));
 
-			TestServer.Pole(ekran, "Wartość").Text = "1200";
+			TestServer.Wpisz(ekran, "Wartość", "1200");
 			Zapisz(ekran);
 			Assert.Equal(gmina, TestServer.Wartosc("SELECT cjst_jst_ConstID FROM ad_CechaJst WHERE cjst_ID = @id", cecha.ID));
 			Assert.Equal(1200m, TestServer.Wartosc("SELECT cjst_WartoscNumeryczna FROM ad_CechaJst WHERE cjst_ID = @id", cecha.ID));
@@ -220,8 +221,8 @@ namespace Bestia.Tests.Widok
 					"@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF"));
 				Gmina("Gmina Dotowana");
 				BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Otworz("Dane kontrolne/dotacja", "Dodaj dane kontrolne", "Sprawozdania"));
-				TestServer.Pole(ekran, "Rok").Text = "2024";
-				TestServer.Pole(ekran, "Kwartał").Text = "4";
+				TestServer.Wpisz(ekran, "Rok", "2024");
+				TestServer.Wpisz(ekran, "Kwartał", "4");
 				DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
 				Wiersz(ekran, "dkp_jst_ID", "Gmina Dotowana", "dkp_Dzial", "756", "dkp_Rozdzial", "75621", "dkp_Paragraf", "001", "dkp_FinPar", "0", "dkp_Plan", "45 00o");
 				Polecenie(ekran, "_uiDodajWiersz");

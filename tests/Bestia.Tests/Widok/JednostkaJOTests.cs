@@ -297,10 +297,10 @@ namespace Bestia.Tests.Widok
 			W.Wybierz(TestServer.Siatka(lista), w => gmina.ConstID.Equals(w["jst_ConstID"]));
 			TestServer.Przycisk(lista, "uiEdytujButton");
 			Control ekran = _w.Ekran;
-			CheckBox nadpisz = (CheckBox)TestServer.Pole(ekran, "Nadpisz");
+			CheckBox nadpisz = TestServer.Dostepne<CheckBox>(ekran, "Nadpisz");
 			Assert.True(nadpisz.Visible && nadpisz.Checked);
-			TestServer.Pole(ekran, "Nazwa").Text = "Gmina Testowo-Zdrój";
-			((DateTimePicker)TestServer.Pole(ekran, "Data od")).Value = new DateTime(2026, 7, 1);
+			TestServer.Wpisz(ekran, "Nazwa", "Gmina Testowo-Zdrój");
+			TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2026, 7, 1);
 			nadpisz.Checked = false;
 			W.Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList);
@@ -381,9 +381,8 @@ namespace Bestia.Tests.Widok
 
 			Control jednostki = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
 			Control ekran = NowaJednostka(jednostki, "JB");
-			TestServer.Pole(ekran, "REGON").Text = "990001010";
+			TestServer.Wpisz(ekran, "REGON", "990001010");
 			W.Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
-			TestServer.Pole(ekran, "Typ powiatu").Text = "0";
 			DataGridView okresy = OkresRachunku(ekran, "2022", "I Kwartał");
 			W.Polecenie(ekran, "_uiZapisz");
 			string blad = "Wartość w kolumnie 'Rok od' musi być wieksza lub równa 2023";
@@ -398,8 +397,8 @@ namespace Bestia.Tests.Widok
 				.Select(k => TestServer.Wartosc("SELECT " + k + " FROM ad_OkresyRachunku WHERE or_jst_ConstID = @id", szkola)));
 			ekran = NowaJednostka(jednostki, "JOP");
 			foreach (string[] pole in new[] { new[] { "Nazwa", "Gminny Ośrodek Kultury w Testowie" }, new[] { "Nazwa skrócona", "GOK Testowo" }, new[] { "REGON", "990001040" },
-				new[] { "Adresat", "Gminny Ośrodek Kultury" }, new[] { "Kod pocztowy", "05-900" }, new[] { "Miejscowość", "Testowo" }, new[] { "Adres", "ul. Rynek 1" }, new[] { "Typ powiatu", "0" } })
-				TestServer.Pole(ekran, pole[0]).Text = pole[1];
+				new[] { "Adresat", "Gminny Ośrodek Kultury" }, new[] { "Kod pocztowy", "05-900" }, new[] { "Miejscowość", "Testowo" }, new[] { "Adres", "ul. Rynek 1" } })
+				TestServer.Wpisz(ekran, pole[0], pole[1]);
 			W.Polecenie(ekran, "_uiZapisz");
 			Assert.Equal(new[] { "Podaj podtyp" }, Bledy(ekran));
 			Wybierz(ekran, "Podtyp", "Instytucja kultury");
@@ -426,7 +425,7 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(new DateTime(2025, 12, 31), ((DateTimePicker)TestServer.Pole(ekran, "Data do")).Value);
 			W.Polecenie(ekran, "_uiZapisz");
 			Assert.Equal(new[] { "Data faktycznej likwidacji jednostki nie może pusta!" }, Bledy(ekran));
-			TestServer.Pole(ekran, "Data likwidacji").Text = "2025-11-15";
+			TestServer.Wpisz(ekran, "Data likwidacji", "2025-11-15");
 			W.Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(Bledy(ekran));
 			Assert.Equal(new object[] { new DateTime(2025, 12, 31), new DateTime(2025, 11, 15) }, new[] { "jst_DataDo", "jst_DataLikwidacji" }
@@ -476,9 +475,9 @@ namespace Bestia.Tests.Widok
 				_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
 				TestServer.Przycisk(jednostki, "uiDodajButton");
 				Control ekran = _w.Ekran;
-				ComboBox typ = (ComboBox)TestServer.Pole(ekran, "Typ");
+				ComboBox typ = TestServer.Dostepne<ComboBox>(ekran, "Typ");
 				typ.SelectedIndex = typ.FindStringExact(jednostka[0]);
-				TestServer.Pole(ekran, "REGON").Text = jednostka[1];
+				TestServer.Wpisz(ekran, "REGON", jednostka[1]);
 				W.Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
 				W.Polecenie(ekran, "_uiZapisz");
 				podlegle[jednostka[0]] = (JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element;

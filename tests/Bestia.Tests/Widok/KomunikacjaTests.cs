@@ -298,14 +298,14 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Działy", TestServer.Pole(propozycja, "Słownik").Text);
 			Assert.Equal("010", TestServer.Pole(propozycja, "Symbol").Text);
 			Assert.Equal("Rolnictwo i łowiectwo", TestServer.Pole(propozycja, "Wartość bieżąca").Text);
-			TestServer.Pole(propozycja, "Wartość poprawiona").Text = "Rolnictwo, łowiectwo i rybactwo";
-			TestServer.Pole(propozycja, "Uwagi").Text = "Nazwa jak w rozporządzeniu";
-			TestServer.Pole(propozycja, "Symbol").Text = "";
+			TestServer.Wpisz(propozycja, "Wartość poprawiona", "Rolnictwo, łowiectwo i rybactwo");
+			TestServer.Wpisz(propozycja, "Uwagi", "Nazwa jak w rozporządzeniu");
+			TestServer.Wpisz(propozycja, "Symbol", "");
 			Polecenie(propozycja, "_uiPolecenie,PrzygotujDoWyslania");
 			Assert.Same(propozycja, zakladki.SelectedTab.Controls[0]);
 			Assert.Equal("Wprowadź symbol pozycji", TestServer.Kontrolka<ErrorProvider>(propozycja, "_uiErrorProvider").GetError(TestServer.Pole(propozycja, "Symbol")));
 
-			TestServer.Pole(propozycja, "Symbol").Text = "010";
+			TestServer.Wpisz(propozycja, "Symbol", "010");
 			Polecenie(propozycja, "_uiPolecenie,PrzygotujDoWyslania");
 			Control wiadomosc = zakladki.SelectedTab.Controls[0];
 			Assert.IsType<global::Widok.Komunikacja.PaczkaKomunikacyjnaContent>(wiadomosc);
@@ -373,8 +373,8 @@ namespace Bestia.Tests.Widok
 				((IButtonControl)lista.Controls.Find("uiDodajButton", true)[0]).PerformClick();
 				Application.DoEvents();
 				Control paczka = _okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
-				TestServer.Pole(paczka, "Opis").Text = opis;
-				TestServer.Pole(paczka, "Skrypt SQL").Text = "INSERT INTO ad_RejestrPism (rej_ID, rej_DataOtrzymania, rej_NazwaPaczki) VALUES (NEWID(), GETDATE(), N'" + opis + "')";
+				TestServer.Wpisz(paczka, "Opis", opis);
+				TestServer.Wpisz(paczka, "Skrypt SQL", "INSERT INTO ad_RejestrPism (rej_ID, rej_DataOtrzymania, rej_NazwaPaczki) VALUES (NEWID(), GETDATE(), N'" + opis + "')");
 				Polecenie(paczka, "_uiZapisz");
 			}
 			Assert.Equal(2, _komunikaty.Count(k => k == "Paczka została wysłana na serwer dystrybucyjny. Domyślnie jest wyłączona z dystrybucji."));

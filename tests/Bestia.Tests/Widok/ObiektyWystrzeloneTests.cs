@@ -138,11 +138,11 @@ namespace Bestia.Tests.Widok
 			// Z ustawieniami i regułą dodaną z ekranu: dziennik kończy się powodzeniem.
 			TestUslugi.Ustaw();
 			Control regula = Polecenie(lista, "_uiNowy");
-			TestServer.Pole(regula, "Nazwa").Text = "Dochody nieujemne";
+			TestServer.Wpisz(regula, "Nazwa", "Dochody nieujemne");
 			TestServer.Wybierz(regula, "Kategoria", "Reguły rachunkowe");
 			TestServer.Wybierz(regula, "Status", "Aktywna");
 			TestServer.Wybierz(regula, "Typ wyniku", "Blad");
-			TestServer.Pole(regula, "Algorytm").Text = "return;";
+			TestServer.Wpisz(regula, "Algorytm", "return;");
 			Polecenie(regula, "_uiZapisz");
 			Polecenie(regula, "_uiZamknij");
 			_komunikaty.Clear();

@@ -192,11 +192,11 @@ namespace Bestia.Tests.Widok
 		private void DodajRegule(Control lista, string nazwa)
 		{
 			Control ekran = Kliknij(lista, "uiDodajButton");
-			TestServer.Pole(ekran, "Nazwa").Text = nazwa;
+			TestServer.Wpisz(ekran, "Nazwa", nazwa);
 			TestServer.Wybierz(ekran, "Kategoria", "Reguły rachunkowe");
 			TestServer.Wybierz(ekran, "Status", "Aktywna");
 			TestServer.Wybierz(ekran, "Typ wyniku", "Blad");
-			TestServer.Pole(ekran, "Algorytm").Text = "return;";
+			TestServer.Wpisz(ekran, "Algorytm", "return;");
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Equal(nazwa, TestServer.Wartosc("SELECT rk_Nazwa FROM ad_RegulaKontrolna WHERE rk_ID = @id", "@id", ((BestiaDetailedContent)ekran).Element.ID));
 		}
@@ -262,7 +262,7 @@ namespace Bestia.Tests.Widok
 				dodaj.PerformClick();
 				dodaj.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(p => p.Text == wzorzec).PerformClick();
 				Application.DoEvents();
-				TestServer.Pole(Ekran, "Nazwa").Text = "Dotacje: " + wzorzec;
+				TestServer.Wpisz(Ekran, "Nazwa", "Dotacje: " + wzorzec);
 				Polecenie(Ekran, "_uiZapisz");
 			}
 			Zaznacz(lista, "sid_Nazwa", "Dotacje: Arkusz Excel");
@@ -273,8 +273,8 @@ namespace Bestia.Tests.Widok
 			// Test data: the quarter's period; the ministry's subsidy control data of the quarter saved from their screen.
 			Kwartal(2024, "4");
 			ekran = Otworz("Administracja", "Dane kontrolne/dotacja", "Dodaj dane kontrolne");
-			TestServer.Pole(ekran, "Rok").Text = "2024";
-			TestServer.Pole(ekran, "Kwartał").Text = "4";
+			TestServer.Wpisz(ekran, "Rok", "2024");
+			TestServer.Wpisz(ekran, "Kwartał", "4");
 			Polecenie(ekran, "_uiZapisz");
 			Guid dane = ((BestiaDetailedContent)ekran).Element.ID;
 			Assert.NotNull(TestServer.Wartosc("SELECT dk_ID FROM ad_DanaKontrolna WHERE dk_ID = @id", "@id", dane));
@@ -362,14 +362,14 @@ namespace Bestia.Tests.Widok
 		/// <summary>Ekran nowej reguły kontrolnej wypełniony: aktywna reguła rachunkowa typu wyniku Blad od 2000 roku dla gmin (G).</summary>
 		internal static void WypelnijRegule(Control ekran, string nazwa, string algorytm)
 		{
-			TestServer.Pole(ekran, "Nazwa").Text = nazwa;
+			TestServer.Wpisz(ekran, "Nazwa", nazwa);
 			TestServer.Wybierz(ekran, "Kategoria", "Reguły rachunkowe");
 			TestServer.Wybierz(ekran, "Status", "Aktywna");
 			TestServer.Wybierz(ekran, "Typ wyniku", "Blad");
-			((DateTimePicker)TestServer.Pole(ekran, "Data od")).Value = new DateTime(2000, 1, 1);
-			CheckedListBox typy = TestServer.Potomne(TestServer.Pole(ekran, "Typy jednostek")).OfType<CheckedListBox>().Single();
+			TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2000, 1, 1);
+			CheckedListBox typy = TestServer.Potomne(TestServer.Dostepne<Control>(ekran, "Typy jednostek")).OfType<CheckedListBox>().Single();
 			typy.SetItemChecked(typy.FindStringExact("G"), true);
-			TestServer.Pole(ekran, "Algorytm").Text = algorytm;
+			TestServer.Wpisz(ekran, "Algorytm", algorytm);
 		}
 
 		/// <summary>
@@ -444,8 +444,8 @@ namespace Bestia.Tests.Widok
 			});
 			Control ekran = Otworz("Administracja", "Dane kontrolne/dotacja", "Dodaj dane kontrolne");
 			Assert.Equal("dotacja", TestServer.Pole(ekran, "Typ").Text);
-			TestServer.Pole(ekran, "Rok").Text = "2024";
-			TestServer.Pole(ekran, "Kwartał").Text = "4";
+			TestServer.Wpisz(ekran, "Rok", "2024");
+			TestServer.Wpisz(ekran, "Kwartał", "4");
 			Wiersz(ekran, "dkp_jst_ID", "Gmina Dotowana", "dkp_Dzial", "756", "dkp_Rozdzial", "75801", "dkp_Paragraf", "001", "dkp_FinPar", "0", "dkp_Plan", "100");
 			Polecenie(ekran, "_uiDodajWiersz");
 			Assert.Equal(new[] { "Popraw błędy.\nRozdział nie odpowiada działowi" }, _komunikaty);

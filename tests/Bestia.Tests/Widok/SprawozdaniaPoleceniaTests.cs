@@ -213,14 +213,14 @@ namespace Bestia.Tests.Widok
 			Control lista = Otworz("Administracja", "Jednostki");
 			Kliknij(lista, "Dodaj");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
-			TestServer.Pole(ekran, "Nazwa").Text = nazwa;
-			TestServer.Pole(ekran, "Nazwa skrócona").Text = nazwa;
-			ComboBox rodzaj = (ComboBox)TestServer.Pole(ekran, "Typ");
+			TestServer.Wpisz(ekran, "Nazwa", nazwa);
+			TestServer.Wpisz(ekran, "Nazwa skrócona", nazwa);
+			ComboBox rodzaj = TestServer.Dostepne<ComboBox>(ekran, "Typ");
 			rodzaj.SelectedIndex = rodzaj.FindStringExact(typ);
 			foreach (string[] pole in new[] { new[] { "REGON", regon }, new[] { "Kod województwa", "02" }, new[] { "Kod powiatu", "01" }, new[] { "Kod gminy", "01" },
 				new[] { "Typ gminy", "1" }, new[] { "Typ powiatu", "0" }, new[] { "Adresat", nazwa }, new[] { "Kod pocztowy", "00-001" }, new[] { "Miejscowość", "Gmina" },
 				new[] { "Adres", "Szkolna 1" } })
-				TestServer.Pole(ekran, pole[0]).Text = pole[1];
+				TestServer.Wpisz(ekran, pole[0], pole[1]);
 			Polecenie(ekran, "_uiZapisz");
 			return (global::Model.Administracja.JednostkaOrganizacyjna)ekran.Element;
 		}
@@ -248,7 +248,7 @@ namespace Bestia.Tests.Widok
 			global::Model.Administracja.JednostkaOrganizacyjna szkola = JednostkaZEkranu("Szkoła Podstawowa", "JB", "123456789");
 			Assert.Contains(szkola.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Nieprawidłowy numer REGON");
 			Control ekran = Zakladki.SelectedTab.Controls[0];
-			TestServer.Pole(ekran, "REGON").Text = "123456785";
+			TestServer.Wpisz(ekran, "REGON", "123456785");
 			Polecenie(ekran, "_uiZapisz");
 			Guid jb = szkola.ConstID, zb = JednostkaZEkranu("Zakład Gospodarki Komunalnej", "ZB", "000123458").ConstID;
 
@@ -336,7 +336,7 @@ namespace Bestia.Tests.Widok
 			Kliknij(Zakladki.SelectedTab.Controls[0], "Edytuj");
 			Control jb = Zakladki.SelectedTab.Controls[0];
 			JednostkaJOTests.OkresRachunku(jb, rok, "I Kwartał");
-			TestServer.Pole(jb, "Typ powiatu").Text = "0";
+			TestServer.Wpisz(jb, "Typ powiatu", "0");
 			Polecenie(jb, "_uiZapisz");
 			Assert.Empty(((BestiaSzczegolyContentUI)jb).Element.ErrorList);
 		}
@@ -702,10 +702,10 @@ namespace Bestia.Tests.Widok
 			Control lista = Otworz("Administracja", "Jednostki");
 			Kliknij(lista, "Dodaj");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
-			TestServer.Pole(ekran, "Nazwa").Text = "Wojewoda Dolnośląski";
+			TestServer.Wpisz(ekran, "Nazwa", "Wojewoda Dolnośląski");
 			foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", "JO" }, new[] { "Typ", "JB" } })
 			{
-				ComboBox pole = (ComboBox)TestServer.Pole(ekran, wybor[0]);
+				ComboBox pole = TestServer.Dostepne<ComboBox>(ekran, wybor[0]);
 				pole.Focus();
 				pole.SelectedIndex = pole.FindStringExact(wybor[1]);
 				TestServer.Pole(ekran, "REGON").Focus();
@@ -714,8 +714,8 @@ namespace Bestia.Tests.Widok
 			foreach (string[] pole in new[] { new[] { "Część budżetowa", "85/02" }, new[] { "REGON", "000123464" }, new[] { "Kod województwa", "02" },
 				new[] { "Kod powiatu", "00" }, new[] { "Kod gminy", "00" }, new[] { "Typ gminy", "0" }, new[] { "Typ powiatu", "0" }, new[] { "Adresat", "Wojewoda Dolnośląski" },
 				new[] { "Kod pocztowy", "50-951" }, new[] { "Miejscowość", "Wrocław" }, new[] { "Adres", "pl. Powstańców Warszawy 1" } })
-				TestServer.Pole(ekran, pole[0]).Text = pole[1];
-			((DateTimePicker)TestServer.Pole(ekran, "Data od")).Value = new DateTime(2024, 1, 1);
+				TestServer.Wpisz(ekran, pole[0], pole[1]);
+			TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2024, 1, 1);
 			Polecenie(ekran, "_uiZapisz");
 			global::Model.Administracja.JednostkaOrganizacyjna wojewoda = (global::Model.Administracja.JednostkaOrganizacyjna)ekran.Element;
 			Assert.Empty(wojewoda.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));

@@ -619,7 +619,7 @@ namespace Bestia.Tests.Widok
 				Assert.True(tabela.BeginEdit(true));
 				tabela.EditingControl.Text = kwota;
 			};
-			TestServer.Pole(ekran, "Opis").Text = "Prognoza długu 2026";
+			TestServer.Wpisz(ekran, "Opis", "Prognoza długu 2026");
 			wpisz("1", "1 500 000");
 			wpisz("2", "1200000");
 			wpisz("3", "250000");

@@ -159,7 +159,7 @@ namespace Bestia.Tests.Widok
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Ekran);
 			foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", typOdbiorcy }, new[] { "Typ", typ } })
 			{
-				ComboBox pole = (ComboBox)TestServer.Pole(ekran, wybor[0]);
+				ComboBox pole = TestServer.Dostepne<ComboBox>(ekran, wybor[0]);
 				pole.Focus();
 				pole.SelectedIndex = pole.FindStringExact(wybor[1]);
 				TestServer.Pole(ekran, "REGON").Focus();
@@ -169,8 +169,8 @@ namespace Bestia.Tests.Widok
 				new[] { "Kod gminy", "01" }, new[] { "Typ gminy", "1" }, new[] { "Typ powiatu", "0" }, new[] { "Kod GUS", "0201011" }, new[] { "Adresat", nazwa },
 				new[] { "Kod pocztowy", "50-001" }, new[] { "Miejscowość", "Wrocław" }, new[] { "Adres", "Rynek 1" } })
 				if (TestServer.Pole(ekran, pole[0]).Enabled)
-					TestServer.Pole(ekran, pole[0]).Text = pole[1];
-			((DateTimePicker)TestServer.Pole(ekran, "Data od")).Value = new DateTime(2020, 1, 1);
+					TestServer.Wpisz(ekran, pole[0], pole[1]);
+			TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2020, 1, 1);
 			if (odbiorca != null)
 			{
 				DataGridView odbiorcy = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
@@ -181,13 +181,13 @@ namespace Bestia.Tests.Widok
 				wybor.SelectedIndex = wybor.FindStringExact(odbiorca);
 			}
 			if (kodMSWiA != null && !zOdmowa)
-				TestServer.Pole(ekran, "Kod MSWiA").Text = kodMSWiA;
+				TestServer.Wpisz(ekran, "Kod MSWiA", kodMSWiA);
 			Polecenie(ekran, "_uiZapisz");
 			JednostkaOrganizacyjna jednostka = (JednostkaOrganizacyjna)ekran.Element;
 			if (kodMSWiA != null && zOdmowa)
 			{
 				Assert.Equal(new[] { "Podaj kod MSWiA" }, jednostka.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
-				TestServer.Pole(ekran, "Kod MSWiA").Text = kodMSWiA;
+				TestServer.Wpisz(ekran, "Kod MSWiA", kodMSWiA);
 				Polecenie(ekran, "_uiZapisz");
 			}
 			Assert.True(jednostka.ErrorList.Count == 0, string.Join("; ", jednostka.ErrorList.Cast<Error>().Select(b => b.ErrorMessage)));
@@ -374,9 +374,9 @@ namespace Bestia.Tests.Widok
 			Control lista = Kliknij("Administracja", "Lista jednostek", "Jednostki");
 			TestServer.Przycisk(lista, "uiDodajButton");
 			BestiaSzczegolyContentUI szkola = Assert.IsType<BestiaSzczegolyContentUI>(Ekran);
-			ComboBox typ = (ComboBox)TestServer.Pole(szkola, "Typ");
+			ComboBox typ = TestServer.Dostepne<ComboBox>(szkola, "Typ");
 			typ.SelectedIndex = typ.FindStringExact("JB");
-			TestServer.Pole(szkola, "REGON").Text = "990001010";
+			TestServer.Wpisz(szkola, "REGON", "990001010");
 			Polecenie(szkola, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
 			Polecenie(szkola, "_uiZapisz");
 			Zakladki.SelectedTab = (TabPage)lista.Parent;
@@ -423,13 +423,13 @@ namespace Bestia.Tests.Widok
 			Control reguly = Kliknij("Administracja", "Lista reguł kontrolnych", "Reguły kontrolne", "rb27s");
 			TestServer.Przycisk(reguly, "uiDodajButton");
 			Control regula = Ekran;
-			TestServer.Pole(regula, "Nazwa").Text = "Dochody nieujemne";
+			TestServer.Wpisz(regula, "Nazwa", "Dochody nieujemne");
 			foreach (string[] wybor in new[] { new[] { "Kategoria", "Reguły rachunkowe" }, new[] { "Status", "Aktywna" }, new[] { "Typ wyniku", "Blad" } })
 			{
-				ComboBox pole = (ComboBox)TestServer.Pole(regula, wybor[0]);
+				ComboBox pole = TestServer.Dostepne<ComboBox>(regula, wybor[0]);
 				pole.SelectedIndex = pole.FindStringExact(wybor[1]);
 			}
-			TestServer.Pole(regula, "Algorytm").Text = "return;";
+			TestServer.Wpisz(regula, "Algorytm", "return;");
 			Polecenie(regula, "_uiZapisz");
 			Zakladki.SelectedTab = (TabPage)reguly.Parent;
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID });
@@ -483,9 +483,9 @@ namespace Bestia.Tests.Widok
 				Zakladki.SelectedTab = (TabPage)jednostki.Parent;
 				TestServer.Przycisk(jednostki, "uiDodajButton");
 				Control ekran = Ekran;
-				ComboBox typ = (ComboBox)TestServer.Pole(ekran, "Typ");
+				ComboBox typ = TestServer.Dostepne<ComboBox>(ekran, "Typ");
 				typ.SelectedIndex = typ.FindStringExact(jednostka[0]);
-				TestServer.Pole(ekran, "REGON").Text = jednostka[1];
+				TestServer.Wpisz(ekran, "REGON", jednostka[1]);
 				Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
 				Polecenie(ekran, "_uiZapisz");
 				podlegle.Add((JednostkaOrganizacyjna)((BestiaDetailedContent)ekran).Element);

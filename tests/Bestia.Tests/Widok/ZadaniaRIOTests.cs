@@ -120,7 +120,7 @@ namespace Bestia.Tests.Widok
 			TestServer.Przycisk(jednostki, "uiDodajButton");
 			Control ekran = _w.Ekran;
 			TestServer.Wybierz(ekran, "Typ", typ);
-			TestServer.Pole(ekran, "REGON").Text = regon;
+			TestServer.Wpisz(ekran, "REGON", regon);
 			W.Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
 			W.Polecenie(ekran, "_uiZapisz");
 			return (JednostkaOrganizacyjna)((BestiaDetailedContent)ekran).Element;

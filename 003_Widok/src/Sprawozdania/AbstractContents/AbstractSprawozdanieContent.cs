@@ -459,7 +459,13 @@ namespace Widok.Sprawozdania.AbstractContents
 			if (sprawozdanie == null)
 				return;
 			_uiGrupyParagrafowCheckBox.Visible = sprawozdanie.CzyObslugaGrup;
-			_uiGrupyParagrafowCheckBox.DataBindings.Add("BindableValue", sprawozdanie, "DostepneGrupyParagrafow");
+			Binding szczegolowosc = _uiGrupyParagrafowCheckBox.DataBindings.Add("BindableValue", sprawozdanie, "DostepneGrupyParagrafow");
+			// Wybór przechodzi do sprawozdania od razu: polecenie menu (kreator) nie odbiera polu fokusu.
+			_uiGrupyParagrafowCheckBox.BindableValueChanged += delegate
+			{
+				if (!Equals(_uiGrupyParagrafowCheckBox.BindableValue, sprawozdanie.DostepneGrupyParagrafow))
+					szczegolowosc.WriteValue();
+			};
 			_uiGrupyParagrafowCheckBox.DataBindings.Add("Enabled", sprawozdanie, "DostepneGrupyParagrafowEnabled");
 		}
 

@@ -151,7 +151,8 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Jednostka licencji (gmina) z listy jednostek: zmieniony telefon nie zapisuje się przed sprawdzeniem REGON urzędu
+		/// Jednostka licencji (gmina) z listy jednostek: typu, kodu MSWiA i organu wykonawczego nie zmieni (ma je od MF), a zmieniony
+		/// telefon nie zapisuje się przed sprawdzeniem REGON urzędu
 		/// (Edycja > Kreatory); REGON urzędu spoza rejestru ma komunikat kreatora, a sprawdzony daje nazwę urzędu z REGON i zapis
 		/// z e-mailem i skarbnikiem wpisanymi na ekranie.
 		/// </summary>
@@ -160,6 +161,7 @@ namespace Bestia.Tests.Widok
 		{
 			JednostkaJOTests.KluczLicencji(_jst, "klucz gminy", Licencja.TypJednostkiEnum.JST);
 			Control ekran = EdytujJednostke("Gmina testowa");
+			Assert.All(new[] { "Typ", "Kod MSWiA", "Organ wykonawczy" }, p => Assert.False(TestServer.Pole(ekran, p).Enabled, p));
 			TestServer.Wpisz(ekran, "Telefon", "22 100 00 00");
 			Polecenie(ekran, "_uiZapisz");
 			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.SprawdzRegonUrzeduKreator");

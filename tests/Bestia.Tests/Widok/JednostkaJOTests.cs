@@ -328,7 +328,7 @@ namespace Bestia.Tests.Widok
 		{
 			TestServer.Pole(ekran, pole).Focus();
 			TestServer.Wybierz(ekran, pole, pozycja);
-			TestServer.Pole(ekran, "Nazwa").Focus();
+			TestServer.Pole(ekran, "REGON").Focus();
 			Application.DoEvents();
 		}
 

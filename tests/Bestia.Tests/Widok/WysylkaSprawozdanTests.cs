@@ -149,14 +149,15 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Jednostka dodana na ekranie jednostek MF (Administracja / Jednostki / Lista jednostek, "Dodaj"): nazwa, typ
-		/// odbiorcy, typ, kody terytorialne i REGON wpisane, odbiorca wybrany w tabeli odbiorców, zapisana; z kodem MSWiA
-		/// (z odmową: najpierw bez niego, komunikat modelu, potem z nim).
+		/// odbiorcy, typ, kody terytorialne i REGON wpisane, odbiorca wybrany w tabeli odbiorców, zapisana; z kodem MSWiA, wpisanym
+		/// po wyborze typów, przed nim niedostępnym (z odmową: najpierw bez niego, komunikat modelu, potem z nim).
 		/// </summary>
 		internal JednostkaOrganizacyjna JednostkaZEkranu(Control lista, string nazwa, string typOdbiorcy, string typ, string regon, string kodMSWiA = null, string odbiorca = null, bool zOdmowa = false)
 		{
 			Zakladki.SelectedTab = (TabPage)lista.Parent;
 			TestServer.Przycisk(lista, "uiDodajButton");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Ekran);
+			Assert.False(TestServer.Pole(ekran, "Kod MSWiA").Enabled);
 			foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", typOdbiorcy }, new[] { "Typ", typ } })
 			{
 				ComboBox pole = TestServer.Dostepne<ComboBox>(ekran, wybor[0]);

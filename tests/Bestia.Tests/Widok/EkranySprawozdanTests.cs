@@ -21,7 +21,7 @@ namespace Bestia.Tests.Widok
 {
 	/// <summary>
 	/// Ekrany sprawozdań z siatkami części, które same nazywają, otwarte przeglądarką programu za krokiem licencji
-	/// gminy: Rb-UZ i Rb-28S gminy i Rb-30S jej zakładu budżetowego wygenerowane dla kwartału MF, Rb-34S nowe; Rb-27S z planem
+	/// gminy: Rb-UZ i Rb-28S gminy i Rb-30S jej zakładu budżetowego wygenerowane dla kwartału MF, Rb-34S nowe; Rb-27S i Rb-28S z planem
 	/// pobranym z uchwały.
 	/// </summary>
 	[Collection("Database")]
@@ -134,12 +134,14 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Rb-27S gminy za IV kwartał 2026, uzupełnione z drzewka i otwarte z listy, z pozycją 002 (plan 100) wpisaną na ekranie:
-		/// "Pobierz plan z uchwały" (budżet 075=2000, zmiana 002=300, obie uchwalone na swoich ekranach, pozycje bez czwartej cyfry)
-		/// uruchomione dwa razy daje po jednym wierszu pozycji z planem uchwały, zapisanym w bazie.
+		/// Rb-27S i Rb-28S gminy za IV kwartał 2026, uzupełnione z drzewka i otwarte z listy; budżet (075=2000, 421=800) i zmiana
+		/// (002=300, 430=150), obie uchwalone na swoich ekranach, pozycje bez czwartej cyfry. "Pobierz plan z uchwały" na Rb-27S
+		/// z pozycją 002 (plan 100) wpisaną na ekranie, uruchomione dwa razy, daje po jednym wierszu pozycji z planem uchwały;
+		/// na Rb-28S uruchomione zaraz po wyborze szczegółowości (paragrafy, jak w uchwale), bez zapisu i bez zmiany fokusu,
+		/// bierze ten wybór i daje wiersze wydatków uchwały. Oba zapisane w bazie.
 		/// </summary>
 		[Fact]
-		public void Pobierz_plan_z_uchwaly_dwa_razy_daje_Rb27S_po_wierszu_pozycji_z_planem_uchwaly()
+		public void Pobierz_plan_z_uchwaly_daje_Rb27S_po_wierszu_pozycji_i_Rb28S_zaraz_po_wyborze_szczegolowosci()
 		{
 			using (UchwalyUzycieTests u = new UchwalyUzycieTests())
 			{
@@ -150,12 +152,20 @@ namespace Bestia.Tests.Widok
 				u.UstawStatus("I/3/2026", "Uchwalony");
 				u.UstawStatus("II/9/2026", "Uchwalony");
 				Control lista = TestServer.Kliknij(u._okno, "Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2026", "IV Kwartał");
-				Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
-				siatka.CurrentRow = siatka.GetRows().Single(w => "Rb-27s".Equals(w.Cells[NameFactory.sb_Sprawozdanie.TypSprawozdania_slo_ID].Text) && true.Equals(w.Cells[NameFactory.sb_Sprawozdanie.Jednostkowe].Value));
-				Guid id = (Guid)siatka.CurrentRow.Cells[NameFactory.sb_Sprawozdanie.ID].Value;
-				((IButtonControl)TestServer.Potomne(lista).First(b => b is IButtonControl && b.Text == "Edytuj")).PerformClick();
-				Application.DoEvents();
-				Control ekran = u._okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
+				TabControl zakladki = u._okno.Controls.OfType<TabControl>().Single();
+				Guid id = Guid.Empty;
+				Func<string, Control> otworz = typ =>
+				{
+					zakladki.SelectedTab = (TabPage)lista.Parent;
+					Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
+					siatka.CurrentRow = siatka.GetRows().Single(w => typ.Equals(w.Cells[NameFactory.sb_Sprawozdanie.TypSprawozdania_slo_ID].Text) && true.Equals(w.Cells[NameFactory.sb_Sprawozdanie.Jednostkowe].Value));
+					id = (Guid)siatka.CurrentRow.Cells[NameFactory.sb_Sprawozdanie.ID].Value;
+					((IButtonControl)TestServer.Potomne(lista).First(b => b is IButtonControl && b.Text == "Edytuj")).PerformClick();
+					Application.DoEvents();
+					return zakladki.SelectedTab.Controls[0];
+				};
+				Func<string, string[]> wiersze = sql => UchwalyUzycieTests.Wiersze(sql, "@id", id).Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))).ToArray();
+				Control ekran = otworz("Rb-27s");
 				Janus.Windows.GridEX.GridEX pozycje = TestServer.Kontrolka<Janus.Windows.GridEX.GridEX>(ekran, "_uiPozycjeGrid");
 				UchwalyUzycieTests.Polecenie(ekran, "_uiDodajWiersz");
 				foreach (string[] komorka in new[] { new[] { "dz_ID", "801" }, new[] { "roz_ID", "80101" }, new[] { "par_ID", "002" }, new[] { "PL", "100" } })
@@ -167,8 +177,17 @@ namespace Bestia.Tests.Widok
 				UchwalyUzycieTests.Polecenie(ekran, "_uiZapisz");
 				Assert.Null(u._blad);
 				Assert.Equal(new[] { "Pobrano dane planistyczne.", "Pobrano dane planistyczne." }, u._komunikaty);
-				Assert.Equal(new[] { "801 80101 002 300", "801 80101 075 2000" }, UchwalyUzycieTests.Wiersze(@"SELECT rb27s_Dzial, rb27s_Rozdzial, rb27s_Paragraf, rb27s_PL
-					FROM sb_Rb27s WHERE rb27s_spr_ID = @id ORDER BY rb27s_Paragraf", "@id", id).Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))));
+				Assert.Equal(new[] { "801 80101 002 300", "801 80101 075 2000" }, wiersze("SELECT rb27s_Dzial, rb27s_Rozdzial, rb27s_Paragraf, rb27s_PL FROM sb_Rb27s WHERE rb27s_spr_ID = @id ORDER BY rb27s_Paragraf"));
+
+				ekran = otworz("Rb-28s");
+				u._komunikaty.Clear();
+				TestServer.Kontrolka<CheckBox>(ekran, "_uiGrupyParagrafowCheckBox").CheckState = CheckState.Unchecked;
+				UchwalyUzycieTests.Polecenie(ekran, "_uiKreator,Model.Sprawozdania.Kreatory.PobierzPlanDoRb28SzUchwaly");
+				UchwalyUzycieTests.Polecenie(ekran, "_uiZapisz");
+				Assert.Null(u._blad);
+				Assert.Equal(new[] { "Pobrano dane planistyczne." }, u._komunikaty);
+				Assert.Equal(false, TestServer.Wartosc("SELECT spr_DostepneGrupyParagrafow FROM sb_Sprawozdanie WHERE spr_ID = @id", id));
+				Assert.Equal(new[] { "801 80101 421 800", "801 80101 430 150" }, wiersze("SELECT rb28s_Dzial, rb28s_Rozdzial, rb28s_Paragraf, rb28s_PL FROM sb_Rb28s WHERE rb28s_spr_ID = @id ORDER BY rb28s_Paragraf"));
 			}
 		}
 	}

@@ -273,7 +273,7 @@ namespace Model.Administracja
 		}
 
 		public bool TypGminyEnabled { get { return !EdycjaMF; } }
-		public bool TypGminyReadOnly { get { return ReadOnly || (EdycjaJO); } }
+		public bool TypGminyReadOnly { get { return ReadOnly || (JST && EdycjaJO); } }
 		public string TypGminy
 		{
             get { return Row[NameFactory.ad_Jednostka.GT].ToString(); }
@@ -291,7 +291,7 @@ namespace Model.Administracja
 		}
 
         public bool TypPowiatuEnabled { get { return !EdycjaMF; } }
-		public bool TypPowiatuReadOnly { get { return ReadOnly || (EdycjaJO); } }
+		public bool TypPowiatuReadOnly { get { return ReadOnly || (JST && EdycjaJO); } }
 		public string TypPowiatu
 		{
             get { return Row[NameFactory.ad_Jednostka.PT].ToString(); }
@@ -305,7 +305,7 @@ namespace Model.Administracja
 		}
 
         public bool KodWojewodztwaEnabled { get { return !EdycjaMF; } }
-		public bool KodWojewodztwaReadOnly { get { return ReadOnly || (EdycjaJO || (JST && EdycjaJST)); } }
+		public bool KodWojewodztwaReadOnly { get { return ReadOnly || (JST && (EdycjaJO || EdycjaJST)); } }
 		public string KodWojewodztwa
 		{
             get { return Row[NameFactory.ad_Jednostka.WK].ToString(); }
@@ -320,7 +320,7 @@ namespace Model.Administracja
 		}
 
         public bool KodPowiatuEnabled { get { return !EdycjaMF; } }
-		public bool KodPowiatuReadOnly { get { return ReadOnly || (EdycjaJO || (JST && EdycjaJST)); } }
+		public bool KodPowiatuReadOnly { get { return ReadOnly || (JST && (EdycjaJO || EdycjaJST)); } }
 		public string KodPowiatu
 		{
             get { return Row[NameFactory.ad_Jednostka.PK].ToString(); }
@@ -335,7 +335,7 @@ namespace Model.Administracja
 		}
 
         public bool KodGminyEnabled { get { return !EdycjaMF; } }
-		public bool KodGminyReadOnly { get { return ReadOnly || (EdycjaJO || (JST && EdycjaJST)); } }
+		public bool KodGminyReadOnly { get { return ReadOnly || (JST && (EdycjaJO || EdycjaJST)); } }
 		public string KodGminy
 		{
             get { return Row[NameFactory.ad_Jednostka.GK].ToString(); }

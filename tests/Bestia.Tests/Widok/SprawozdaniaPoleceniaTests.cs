@@ -105,11 +105,12 @@ namespace Bestia.Tests.Widok
 			_okno?.Dispose();
 			TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			SlownikHelper.Odswiez();
-			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon, jst_Atrybut)
-					SELECT @jst, @jst, N'Gmina testowa', typ.slo_ID, odb.slo_ID, '20000101', N'0201011', N'02', N'01', N'01', N'1', N'000123457', 28 FROM ad_Slownik typ, ad_Slownik odb
+			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_Wersja, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_PT, jst_Regon, jst_Atrybut)
+					SELECT @jst, @jst, N'Gmina testowa', typ.slo_ID, odb.slo_ID, '20000101', 0, N'0201011', N'02', N'01', N'01', N'1', N'0', N'000123457', 28 FROM ad_Slownik typ, ad_Slownik odb
 					WHERE typ.slo_Kod = 'G' AND typ.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyJst')
 					AND odb.slo_Kod = 'JST' AND odb.slo_mslo_ID = (SELECT mslo_ID FROM ad_MetaSlownik WHERE mslo_Kod = 'typyOdbiorcow');
 				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0)", "@jst", _gmina);
+			TestUslugi.Ustaw();
 			SlownikHelper sh = SlownikHelper.GetInstance();
 			_okres = Okres(2024, "4");
 			Okres(2025, "1");
@@ -207,21 +208,22 @@ namespace Bestia.Tests.Widok
 			return (decimal)wiersz[NameFactory.sb_Rb27s.DW];
 		}
 
-		/// <summary>Jednostka podległa gminy dodana na ekranie jednostek (Administracja / Jednostki / Lista jednostek / Dodaj), zapisana.</summary>
-		private global::Model.Administracja.JednostkaOrganizacyjna JednostkaZEkranu(string nazwa, string typ, string regon)
+		/// <summary>Nowa jednostka podległa gminy na ekranie jednostek (Administracja / Jednostki / Lista jednostek / Dodaj), typ wybrany.</summary>
+		private BestiaSzczegolyContentUI NowaJednostka(string typ)
 		{
-			Control lista = Otworz("Administracja", "Jednostki");
-			Kliknij(lista, "Dodaj");
+			Kliknij(Otworz("Administracja", "Jednostki"), "Dodaj");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
-			TestServer.Wpisz(ekran, "Nazwa", nazwa);
-			TestServer.Wpisz(ekran, "Nazwa skrócona", nazwa);
-			ComboBox rodzaj = TestServer.Dostepne<ComboBox>(ekran, "Typ");
-			rodzaj.SelectedIndex = rodzaj.FindStringExact(typ);
-			foreach (string[] pole in new[] { new[] { "REGON", regon }, new[] { "Kod województwa", "02" }, new[] { "Kod powiatu", "01" }, new[] { "Kod gminy", "01" },
-				new[] { "Typ gminy", "1" }, new[] { "Typ powiatu", "0" }, new[] { "Adresat", nazwa }, new[] { "Kod pocztowy", "00-001" }, new[] { "Miejscowość", "Gmina" },
-				new[] { "Adres", "Szkolna 1" } })
-				TestServer.Wpisz(ekran, pole[0], pole[1]);
+			TestServer.Wybierz(ekran, "Typ", typ);
+			return ekran;
+		}
+
+		/// <summary>Jednostka na jej ekranie: REGON wpisany, nazwa i adres z REGON (Edycja > Kreatory), zapisana; kody terytorialne ma od gminy.</summary>
+		private static global::Model.Administracja.JednostkaOrganizacyjna JednostkaZEkranu(BestiaSzczegolyContentUI ekran, string regon)
+		{
+			TestServer.Wpisz(ekran, "REGON", regon);
+			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
 			Polecenie(ekran, "_uiZapisz");
+			Assert.Empty(ekran.Element.ErrorList);
 			return (global::Model.Administracja.JednostkaOrganizacyjna)ekran.Element;
 		}
 
@@ -238,19 +240,18 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Jednostki podległe gminy (JB i ZB) dodane na ekranie jednostek (z błędnym numerem REGON jednostka się nie zapisuje):
+		/// Jednostki podległe gminy (JB i ZB) dodane na ekranie jednostek (z błędnym numerem REGON jednostka się nie zapisuje; nazwa i adres z REGON):
 		/// "Uzupełnij sprawozdania" z menu okresu tworzy sprawozdania gminy i obu jednostek i otwiera listę okresu, której wiersze
 		/// nazywają na początku typ i jednostka, a nie klucze.
 		/// </summary>
 		[Fact]
 		public void Uzupelnij_sprawozdania_z_menu_okresu_tworzy_sprawozdania_gminy_i_jednostek_dodanych_na_ekranie()
 		{
-			global::Model.Administracja.JednostkaOrganizacyjna szkola = JednostkaZEkranu("Szkoła Podstawowa", "JB", "123456789");
-			Assert.Contains(szkola.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Nieprawidłowy numer REGON");
-			Control ekran = Zakladki.SelectedTab.Controls[0];
-			TestServer.Wpisz(ekran, "REGON", "123456785");
-			Polecenie(ekran, "_uiZapisz");
-			Guid jb = szkola.ConstID, zb = JednostkaZEkranu("Zakład Gospodarki Komunalnej", "ZB", "000123458").ConstID;
+			BestiaSzczegolyContentUI szkola = NowaJednostka("JB");
+			TestServer.Wpisz(szkola, "REGON", "123456789");
+			Polecenie(szkola, "_uiZapisz");
+			Assert.Contains(szkola.Element.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Nieprawidłowy numer REGON");
+			Guid jb = JednostkaZEkranu(szkola, "990001010").ConstID, zb = JednostkaZEkranu(NowaJednostka("ZB"), "990001027").ConstID;
 
 			ListaSprawozdan lista = (ListaSprawozdan)Assert.IsType<global::Widok.Sprawozdania.ListaSprawozdanContent>(Uzupelnij("2025")).Lista;
 			Guid kwartal = (Guid)lista.ParamOkresID;
@@ -266,8 +267,8 @@ namespace Bestia.Tests.Widok
 			Janus.Windows.GridEX.GridEXColumn[] widoczne = siatka.RootTable.Columns.Cast<Janus.Windows.GridEX.GridEXColumn>().Where(k => k.Visible).ToArray();
 			Assert.True(widoczne.Take(3).Sum(k => k.Width) <= siatka.Width);
 			string[] wiersze = siatka.GetRows().Select(w => string.Join(" | ", widoczne.Take(3).Select(k => w.Cells[k.Key].Text))).ToArray();
-			Assert.Contains("W trakcie sporządzania | Rb-28s | Szkoła Podstawowa", wiersze);
-			Assert.Contains("W trakcie sporządzania | Rb-30s | Zakład Gospodarki Komunalnej", wiersze);
+			Assert.Contains("W trakcie sporządzania | Rb-28s | ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", wiersze);
+			Assert.Contains("W trakcie sporządzania | Rb-30s | ZAKŁAD GOSPODARKI KOMUNALNEJ W TESTOWIE", wiersze);
 			Assert.DoesNotContain(widoczne, k => siatka.GetRows().Any(w => Guid.TryParse(w.Cells[k.Key].Text, out _)));
 		}
 
@@ -327,8 +328,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Okres rachunku dochodów szkoły (art. 223) od I kwartału roku dodany na jej ekranie, otwartym znów z listy jednostek; typ powiatu
-		/// wpisany, bo jednostka bierze kody terytorialne od gminy, która w danych testu typu powiatu nie ma.
+		/// Okres rachunku dochodów szkoły (art. 223) od I kwartału roku dodany na jej ekranie, otwartym znów z listy jednostek.
 		/// </summary>
 		private void OkresRachunkuSzkoly(Guid szkola, string rok)
 		{
@@ -336,7 +336,6 @@ namespace Bestia.Tests.Widok
 			Kliknij(Zakladki.SelectedTab.Controls[0], "Edytuj");
 			Control jb = Zakladki.SelectedTab.Controls[0];
 			JednostkaJOTests.OkresRachunku(jb, rok, "I Kwartał");
-			TestServer.Wpisz(jb, "Typ powiatu", "0");
 			Polecenie(jb, "_uiZapisz");
 			Assert.Empty(((BestiaSzczegolyContentUI)jb).Element.ErrorList);
 		}
@@ -350,7 +349,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Rb34S_zapisuje_sie_ze_szczegolowoscia_zaznaczona_na_ekranie_i_pozycjami_dodanymi_na_nim()
 		{
-			Guid szkola = JednostkaZEkranu("Szkoła Podstawowa", "JB", "123456785").ConstID;
+			Guid szkola = JednostkaZEkranu(NowaJednostka("JB"), "990001010").ConstID;
 			OkresRachunkuSzkoly(szkola, "2024");
 			Control lista = Uzupelnij("2024");
 			Assert.Equal(new[] { "Rb-34s", "Rb-34s" }, Sprawozdania(_okres, _gmina).Where(k => k.StartsWith("Rb-3")));
@@ -624,7 +623,7 @@ namespace Bestia.Tests.Widok
 				w.Paczka("Sprawozdania budżetowe", "RIO", "Sprawozdania budżetowe JST", kwartal, rb30s);
 				W.Polecenie(_okno, "_uiOdbierz");
 				Assert.Equal("Odebrano wiadomości: 2.", w._komunikaty.Last());
-				Guid szkola = JednostkaZEkranu("Szkoła Podstawowa", "JB", "123456785").ConstID, zaklad = JednostkaZEkranu("Zakład Gospodarki Komunalnej", "ZB", "000123458").ConstID;
+				Guid szkola = JednostkaZEkranu(NowaJednostka("JB"), "990001010").ConstID, zaklad = JednostkaZEkranu(NowaJednostka("ZB"), "990001027").ConstID;
 				OkresRachunkuSzkoly(szkola, "2025");
 				Control lista = Uzupelnij("2025");
 				Guid okres = (Guid)((ListaSprawozdan)((global::Widok.Sprawozdania.ListaSprawozdanContent)lista).Lista).ParamOkresID;
@@ -696,7 +695,7 @@ namespace Bestia.Tests.Widok
 			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_TypOdbiorcy_slo_ID, jst_DataOd)
 					SELECT @mf, @mf, N'Ministerstwo Finansów', slo_ID, '20000101' FROM ad_Slownik WHERE slo_ID = @dfst;
 				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @mf, N'Ministerstwo Finansów', 0);
-				UPDATE ad_Jednostka SET jst_Regon = N'000123470', jst_PT = N'0', jst_AdrNazwa = N'Urząd Gminy', jst_AdrKodPocztowy = N'00-001', jst_AdrMiejscowosc = N'Testowo',
+				UPDATE ad_Jednostka SET jst_Regon = N'000123470', jst_AdrNazwa = N'Urząd Gminy', jst_AdrKodPocztowy = N'00-001', jst_AdrMiejscowosc = N'Testowo',
 					jst_AdrUlica = N'Rynek 1' WHERE jst_ConstID = @gmina", "@gmina", _gmina, "@mf", ministerstwo, "@dfst", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, "DFST MF"));
 			Okno(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
 			Control lista = Otworz("Administracja", "Jednostki");

@@ -297,7 +297,7 @@ namespace Widok.Common
 				};
 			}
 			kontrolka.DataBindings.Add(powiazanie);
-			// Wartość przeniesiona do obiektu odświeża stan pól (kod MSWiA po wyborze typu odbiorcy RIO).
+			// Pole opuszczone (jego wartość przeniesiona do obiektu) odświeża stan pól: kod MSWiA po wyborze typu odbiorcy RIO.
 			kontrolka.Validated += delegate { OdswiezPowiazaniaStanu(this); };
 			// Pole pokazywane tylko w pewnym stanie obiektu (Visible) z własnym ReadOnly ten stan odblokowuje (data końca usuwanej
 			// jednostki), a z nim zapis obiektu tylko do odczytu.

@@ -315,7 +315,7 @@ namespace Widok.Common
 				Binding stan = new Binding("Enabled", obiekt, (dostepne ?? tylkoDoOdczytu).Name, true);
 				stan.Format += delegate(object s, ConvertEventArgs e)
 				{
-					e.Value = (dostepne == null || (bool)dostepne.GetValue(obiekt)) && (tylkoDoOdczytu == null || !(bool)tylkoDoOdczytu.GetValue(obiekt));
+					e.Value = dostepne == null ? !(bool)e.Value : (bool)e.Value && (tylkoDoOdczytu == null || !(bool)tylkoDoOdczytu.GetValue(obiekt));
 				};
 				kontrolka.DataBindings.Add(stan);
 			}

@@ -236,6 +236,17 @@ namespace Bestia.Tests
 			lista.SelectedIndex = lista.FindStringExact(pozycja);
 		}
 
+		/// <summary>
+		/// Górna data Dziennika zdarzeń ustawiona na dziś, jak przez użytkownika: dziennik jest jeden na proces,
+		/// a jego zakres dat ustala pierwsze użycie, w przebiegu testów być może przed północą.
+		/// </summary>
+		public static void DziennikDoDzisiaj(Control ekran)
+		{
+			Janus.Windows.CalendarCombo.CalendarCombo doDnia = (Janus.Windows.CalendarCombo.CalendarCombo)ekran.Controls.Find("uiWpisDoCalendar", true)[0];
+			doDnia.Value = DateTime.Today;
+			doDnia.DataBindings["Value"].WriteValue();
+		}
+
 		/// <summary>Przycisk ekranu o podanej nazwie kliknięty.</summary>
 		public static void Przycisk(Control ekran, string nazwa)
 		{

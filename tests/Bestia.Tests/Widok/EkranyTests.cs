@@ -48,6 +48,7 @@ namespace Bestia.Tests.Widok
 				Application.DoEvents();
 				EventLogContent ekran = Assert.IsType<EventLogContent>(((TabControl)okno.Controls[0]).TabPages[0].Controls[0]);
 
+				TestServer.DziennikDoDzisiaj(ekran);
 				((Button)ekran.Controls.Find("uiOdswiez", true)[0]).PerformClick();
 
 				GridEX wpisy = (GridEX)ekran.Controls.Find("uiWpisyGrid", true)[0];

@@ -324,7 +324,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Pozycja listy wyboru ekranu jednostki wybrana, jak myszą: lista dostaje fokus, a po wyborze traci go.</summary>
-		private static void Wybierz(Control ekran, string pole, string pozycja)
+		internal static void Wybierz(Control ekran, string pole, string pozycja)
 		{
 			TestServer.Pole(ekran, pole).Focus();
 			TestServer.Wybierz(ekran, pole, pozycja);

@@ -112,6 +112,7 @@ namespace Bestia.Tests.Widok
 				BestiaObjectViewer.DisplayObject(dziennik);
 				Application.DoEvents();
 				EventLogContent ekran = Assert.IsType<EventLogContent>(((TabControl)okno.Controls[0]).SelectedTab.Controls[0]);
+				TestServer.DziennikDoDzisiaj(ekran);
 				ComboBox dziedziny = (ComboBox)typeof(EventLogContent).GetField("uiDziedzinaComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran);
 				foreach (EventDomain dziedzina in Enum.GetValues(typeof(EventDomain)))
 				{

@@ -702,14 +702,8 @@ namespace Bestia.Tests.Widok
 			Kliknij(lista, "Dodaj");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Zakladki.SelectedTab.Controls[0]);
 			TestServer.Wpisz(ekran, "Nazwa", "Wojewoda Dolnośląski");
-			foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", "JO" }, new[] { "Typ", "JB" } })
-			{
-				ComboBox pole = TestServer.Dostepne<ComboBox>(ekran, wybor[0]);
-				pole.Focus();
-				pole.SelectedIndex = pole.FindStringExact(wybor[1]);
-				TestServer.Pole(ekran, "REGON").Focus();
-				Application.DoEvents();
-			}
+			JednostkaJOTests.Wybierz(ekran, "Typ odbiorcy", "JO");
+			JednostkaJOTests.Wybierz(ekran, "Typ", "JB");
 			foreach (string[] pole in new[] { new[] { "Część budżetowa", "85/02" }, new[] { "REGON", "000123464" }, new[] { "Kod województwa", "02" },
 				new[] { "Kod powiatu", "00" }, new[] { "Kod gminy", "00" }, new[] { "Typ gminy", "0" }, new[] { "Typ powiatu", "0" }, new[] { "Adresat", "Wojewoda Dolnośląski" },
 				new[] { "Kod pocztowy", "50-951" }, new[] { "Miejscowość", "Wrocław" }, new[] { "Adres", "pl. Powstańców Warszawy 1" } })

@@ -158,14 +158,8 @@ namespace Bestia.Tests.Widok
 			TestServer.Przycisk(lista, "uiDodajButton");
 			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(Ekran);
 			Assert.False(TestServer.Pole(ekran, "Kod MSWiA").Enabled);
-			foreach (string[] wybor in new[] { new[] { "Typ odbiorcy", typOdbiorcy }, new[] { "Typ", typ } })
-			{
-				ComboBox pole = TestServer.Dostepne<ComboBox>(ekran, wybor[0]);
-				pole.Focus();
-				pole.SelectedIndex = pole.FindStringExact(wybor[1]);
-				TestServer.Pole(ekran, "REGON").Focus();
-				Application.DoEvents();
-			}
+			JednostkaJOTests.Wybierz(ekran, "Typ odbiorcy", typOdbiorcy);
+			JednostkaJOTests.Wybierz(ekran, "Typ", typ);
 			foreach (string[] pole in new[] { new[] { "Nazwa", nazwa }, new[] { "REGON", regon }, new[] { "Kod województwa", "02" }, new[] { "Kod powiatu", "01" },
 				new[] { "Kod gminy", "01" }, new[] { "Typ gminy", "1" }, new[] { "Typ powiatu", "0" }, new[] { "Kod GUS", "0201011" }, new[] { "Adresat", nazwa },
 				new[] { "Kod pocztowy", "50-001" }, new[] { "Miejscowość", "Wrocław" }, new[] { "Adres", "Rynek 1" } })

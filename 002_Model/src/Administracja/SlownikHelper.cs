@@ -264,13 +264,10 @@ namespace Model.Administracja
             return (s ?? string.Empty).Replace("'", "''");
         }
 
-        private string FiltrDaty
+        private bool WgDaty(DataRow dr)
         {
-            get
-            {
-                return string.Format("({0} IS NULL OR {0} <= #{2}#) AND ({1} IS NULL OR {1} >= #{2}#)",
-                    NameFactory.ad_Slownik.DataOd, NameFactory.ad_Slownik.DataDo, _dataSlownika.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture));
-            }
+            object od = dr[NameFactory.ad_Slownik.DataOd], @do = dr[NameFactory.ad_Slownik.DataDo];
+            return (od == DBNull.Value || (DateTime)od <= _dataSlownika) && (@do == DBNull.Value || (DateTime)@do >= _dataSlownika);
         }
 
         private static string Sortowanie
@@ -301,11 +298,11 @@ namespace Model.Administracja
         private DataRow[] Pozycje(Guid metaSlownikID, string warunek, bool wgDaty)
         {
             string filtr = NameFactory.ad_Slownik.mslo_ID + " = '" + metaSlownikID + "'";
-            if (wgDaty)
-                filtr += " AND " + FiltrDaty;
             if (!string.IsNullOrEmpty(warunek))
                 filtr += " AND (" + warunek + ")";
-            return Slowniki.Select(filtr, Sortowanie);
+            // Data sprawdzana poza filtrem: jego OR kazałby Select sortować przy każdym zapytaniu całą tabelę słowników.
+            DataRow[] rows = Slowniki.Select(filtr, Sortowanie);
+            return wgDaty ? Array.FindAll(rows, WgDaty) : rows;
         }
 
         private DataRow Pozycja(Guid metaSlownikID, string kolumna, string wartosc, bool wgDaty)

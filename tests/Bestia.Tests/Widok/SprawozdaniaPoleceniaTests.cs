@@ -67,6 +67,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>Katalog testowego CA (certyfikat i klucz z makecert Mono) i jego certyfikat w zaufanych głównych; null: bez CA.</summary>
 		private string _ca;
 		private X509Certificate2 _certyfikatCA;
+		private int _numerCertyfikatu;
 
 		public SprawozdaniaPoleceniaTests()
 		{
@@ -384,6 +385,7 @@ namespace Bestia.Tests.Widok
 		/// Certyfikat z kluczem wystawiony przez testowe CA (w zaufanych głównych, bez listy CRL), dodany do magazynu użytkownika
 		/// (CA i certyfikat usuwane po teście). Nazwy CA i podpisującego (OU) są jednego testu: magazyn użytkownika dzielą
 		/// wszystkie procesy testów, a okno wyboru i łańcuch bez identyfikatorów kluczy rozpoznają certyfikat po nazwie.
+		/// Numer seryjny podany: losowy numer makecert bywa zapisany nie najkrócej (DER), a podpis CMS go wtedy odrzuca.
 		/// </summary>
 		private X509Certificate2 Podpisujacy(string nazwa)
 		{
@@ -397,7 +399,7 @@ namespace Bestia.Tests.Widok
 				TestServer.Zaufane(zaufane => zaufane.Add(_certyfikatCA));
 			}
 			string plik = Guid.NewGuid().ToString("N");
-			Makecert("-n \"CN=" + nazwa + ", OU=" + plik + "\" -ic ca.cer -iv ca.pvk -sv " + plik + ".pvk -p12 " + plik + ".pfx test " + plik + ".cer");
+			Makecert("-# " + ++_numerCertyfikatu + " -n \"CN=" + nazwa + ", OU=" + plik + "\" -ic ca.cer -iv ca.pvk -sv " + plik + ".pvk -p12 " + plik + ".pfx test " + plik + ".cer");
 			X509Certificate2 certyfikat = TestServer.DodajCertyfikat(Convert.ToBase64String(File.ReadAllBytes(Path.Combine(_ca, plik + ".pfx"))));
 			_certyfikaty.Add(certyfikat);
 			return certyfikat;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -63,6 +64,25 @@ namespace Bestia.Tests.Widok
 		private static void Zapisz(Control ekran)
 		{
 			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(pasek => pasek.Items.Cast<ToolStripItem>()).First(p => p.Name == "_uiZapisz").PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>
+		/// Kliknięcie myszą w środek pola, całego widocznego w swoim rodzicu: komunikaty przycisku myszy (jak od serwera X) do kontrolki,
+		/// którą w tym punkcie okna znajduje zejście od okna przez kontrolki potomne.
+		/// </summary>
+		private static void Kliknij(Form okno, Control pole)
+		{
+			Assert.True(pole.Parent.ClientRectangle.Contains(pole.Bounds), pole.Bounds + " poza " + pole.Parent.ClientRectangle);
+			Point punkt = pole.PointToScreen(new Point(pole.Width / 2, pole.Height / 2));
+			Control trafiona = okno;
+			for (Control dziecko; (dziecko = trafiona.GetChildAtPoint(trafiona.PointToClient(punkt), GetChildAtPointSkip.Invisible)) != null; )
+				trafiona = dziecko;
+			Assert.Same(pole, trafiona);
+			Point wKontrolce = trafiona.PointToClient(punkt);
+			foreach (int komunikat in new[] { 0x201, 0x202 })
+				typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(trafiona,
+					new object[] { Message.Create(trafiona.Handle, komunikat, (IntPtr)(komunikat == 0x201 ? 1 : 0), (IntPtr)(wKontrolce.Y << 16 | wKontrolce.X)) });
 			Application.DoEvents();
 		}
 
@@ -137,7 +157,8 @@ namespace Bestia.Tests.Widok
 		/// Rb-27S i Rb-28S gminy za IV kwartał 2026, uzupełnione z drzewka i otwarte z listy; budżet (075=2000, 421=800) i zmiana
 		/// (002=300, 430=150), obie uchwalone na swoich ekranach, pozycje bez czwartej cyfry. "Pobierz plan z uchwały" na Rb-27S
 		/// z pozycją 002 (plan 100) wpisaną na ekranie, uruchomione dwa razy, daje po jednym wierszu pozycji z planem uchwały;
-		/// na Rb-28S uruchomione zaraz po wyborze szczegółowości (paragrafy, jak w uchwale), bez zapisu i bez zmiany fokusu,
+		/// na Rb-28S uruchomione zaraz po wyborze szczegółowości (paragrafy, jak w uchwale) kliknięciem jej pola, widocznego w nagłówku
+		/// okna o wielkości, z jaką się otwiera, bez zapisu i bez zmiany fokusu,
 		/// bierze ten wybór i daje wiersze wydatków uchwały. Oba zapisane w bazie.
 		/// </summary>
 		[Fact]
@@ -181,7 +202,10 @@ namespace Bestia.Tests.Widok
 
 				ekran = otworz("Rb-28s");
 				u._komunikaty.Clear();
-				TestServer.Kontrolka<CheckBox>(ekran, "_uiGrupyParagrafowCheckBox").CheckState = CheckState.Unchecked;
+				CheckBox szczegolowosc = TestServer.Kontrolka<CheckBox>(ekran, "_uiGrupyParagrafowCheckBox");
+				for (int klikniecie = 0; klikniecie < 3 && szczegolowosc.CheckState != CheckState.Unchecked; klikniecie++)
+					Kliknij(u._okno, szczegolowosc);
+				Assert.Equal(CheckState.Unchecked, szczegolowosc.CheckState);
 				UchwalyUzycieTests.Polecenie(ekran, "_uiKreator,Model.Sprawozdania.Kreatory.PobierzPlanDoRb28SzUchwaly");
 				UchwalyUzycieTests.Polecenie(ekran, "_uiZapisz");
 				Assert.Null(u._blad);

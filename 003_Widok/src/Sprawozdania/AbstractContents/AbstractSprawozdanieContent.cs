@@ -305,8 +305,8 @@ namespace Widok.Sprawozdania.AbstractContents
 			_uiZnacznikLabel = Etykieta("Znacznik", 392, 56);
 			_uiZnacznikEditBox = new EditBox();
 			Umiesc(_uiZnacznikEditBox, 452, 54, 120);
-			_uiJedostkoweCheckBox = PoleWyboru("Jednostkowe", 128, 80);
-			_uiPotwierdzoneCheckBox = PoleWyboru("Potwierdzone", 260, 80);
+			_uiJedostkoweCheckBox = PoleWyboru("Jednostkowe", 8, 80);
+			_uiPotwierdzoneCheckBox = PoleWyboru("Potwierdzone", _uiJedostkoweCheckBox.Right + 8, 80);
 			_uiUmiejscowieniePodpisowLabel = Etykieta("Podpisy w systemie", 8, 106);
 			_uiUmiejscowieniePodpisowCombo = new UIComboBox();
 			_uiUmiejscowieniePodpisowCombo.ComboStyle = ComboStyle.DropDownList;
@@ -443,6 +443,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			pole.BackColor = Color.Transparent;
 			pole.Text = tekst;
 			Umiesc(pole, x, y, 120);
+			pole.AutoSize = true;
 			return pole;
 		}
 
@@ -451,10 +452,9 @@ namespace Widok.Sprawozdania.AbstractContents
 		/// </summary>
 		protected void DodajSzczegolowosc()
 		{
-			_uiGrupyParagrafowCheckBox = PoleWyboru("Szczegółowość: grupy paragrafów", 600, 8);
+			_uiGrupyParagrafowCheckBox = PoleWyboru("Szczegółowość: grupy paragrafów", _uiPotwierdzoneCheckBox.Right + 8, 80);
 			_uiGrupyParagrafowCheckBox.Name = "_uiGrupyParagrafowCheckBox";
 			_uiGrupyParagrafowCheckBox.ThreeState = true;
-			_uiGrupyParagrafowCheckBox.Width = 220;
 			SprawozdanieGrupyParagrafow sprawozdanie = _element as SprawozdanieGrupyParagrafow;
 			if (sprawozdanie == null)
 				return;

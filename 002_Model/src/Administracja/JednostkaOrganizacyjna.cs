@@ -2989,6 +2989,10 @@ namespace Model.Administracja
 					oldRow.Table.Rows.Add(Row);
 					wynik = ((DBJednostkaOrganizacyjna)dbWrapper).nowaDanaHistoryczna(oldRow, Row);
 					dbJednostkaOdbiorca.UpdateOdbiorcy((DataTable)odbiorcyTable);
+					// The saved version is now the stored row, edited further through a detached copy, as when a unit is opened.
+					oldRow = Row;
+					Row = oldRow.Table.NewRow();
+					Row.ItemArray = oldRow.ItemArray;
 				}
 				if (wynik)
 					OnDatabaseChanged(eventArgs);

@@ -288,6 +288,8 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// MF otwiera gminę z listy jednostek (Edytuj): "Nadpisz" zaznaczone; odznaczone, z nową nazwą i "Data od" 1 lipca 2026
 		/// zapis daje wersję 1 gminy od tej daty (wersja 0 kończy się dzień wcześniej), a lista pokazuje gminę pod nową nazwą.
+		/// Zamknięta po tym zapisie nie pyta o zapis. Otwarta znów i zapisana bez nadpisywania od 1 października (wersja 2), po
+		/// zmianie telefonu i "Data od" 1 stycznia 2027 pyta raz, a "Tak" zapisuje wersję 3.
 		/// </summary>
 		[Fact]
 		public void MF_zmienia_gmine_bez_nadpisywania_w_nowej_wersji_od_podanej_daty()
@@ -304,13 +306,39 @@ namespace Bestia.Tests.Widok
 			nadpisz.Checked = false;
 			W.Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList);
-			Assert.Equal("0 Gmina testowa 2020-01-01 2026-06-30; 1 Gmina Testowo-Zdrój 2026-07-01 -", string.Join("; ", UchwalyUzycieTests.Wiersze(
+			Func<string> wersje = () => string.Join("; ", UchwalyUzycieTests.Wiersze(
 				"SELECT jst_Wersja, jst_Nazwa, jst_DataOd, jst_DataDo FROM ad_Jednostka WHERE jst_ConstID = @id ORDER BY jst_Wersja", "@id", gmina.ConstID).Rows.Cast<DataRow>()
-				.Select(w => w[0] + " " + w[1] + " " + ((DateTime)w[2]).ToString("yyyy-MM-dd") + " " + (w[3] is DateTime ? ((DateTime)w[3]).ToString("yyyy-MM-dd") : "-"))));
+				.Select(w => w[0] + " " + w[1] + " " + ((DateTime)w[2]).ToString("yyyy-MM-dd") + " " + (w[3] is DateTime ? ((DateTime)w[3]).ToString("yyyy-MM-dd") : "-")));
+			Assert.Equal("0 Gmina testowa 2020-01-01 2026-06-30; 1 Gmina Testowo-Zdrój 2026-07-01 -", wersje());
 			Assert.Equal(gmina.ID, TestServer.Wartosc("SELECT jst_PoprzedniaWersja_jst_ID FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_Wersja = 1", gmina.ConstID));
 			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
 			Assert.Equal(new object[] { "Gmina Testowo-Zdrój" }, TestServer.Siatka(lista).GetRows().Select(w => ((DataRowView)w.DataRow).Row)
 				.Where(w => gmina.ConstID.Equals(w["jst_ConstID"])).Select(w => w["jst_Nazwa"]));
+
+			_w._komunikaty.Clear();
+			_w.Zakladki.SelectedTab = (TabPage)ekran.Parent;
+			W.Polecenie(ekran, "_uiZamknij");
+			Assert.Empty(_w._komunikaty);
+			ekran = Edytuj(lista, gmina.ConstID);
+			TestServer.Dostepne<CheckBox>(ekran, "Nadpisz").Checked = false;
+			TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2026, 10, 1);
+			W.Polecenie(ekran, "_uiZapisz");
+			TestServer.Wpisz(ekran, "Telefon", "71 340 60 00");
+			TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2027, 1, 1);
+			W.Polecenie(ekran, "_uiZamknij");
+			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?" }, _w._komunikaty);
+			Assert.Equal("0 Gmina testowa 2020-01-01 2026-06-30; 1 Gmina Testowo-Zdrój 2026-07-01 2026-09-30; 2 Gmina Testowo-Zdrój 2026-10-01 2026-12-31; "
+				+ "3 Gmina Testowo-Zdrój 2027-01-01 -", wersje());
+			Assert.Equal("71 340 60 00", TestServer.Wartosc("SELECT jst_AdrTelefon FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_Wersja = 3", gmina.ConstID));
+		}
+
+		/// <summary>Jednostka otwarta z listy jednostek (jej zakładka wybrana znów) przyciskiem Edytuj; zwraca jej ekran.</summary>
+		private Control Edytuj(Control lista, Guid jednostka)
+		{
+			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			W.Wybierz(TestServer.Siatka(lista), w => jednostka.Equals(w["jst_ConstID"]));
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			return _w.Ekran;
 		}
 
 		/// <summary>Na liście jednostek "Dodaj": typ wybrany (lista w fokusie, jak myszą); zwraca ekran jednostki.</summary>

@@ -1697,8 +1697,9 @@ namespace Model.Administracja
 			}
 			// A JO unit inherits its territorial codes (province, county, municipality and their
 			// types) from the licensed JST row. This applies when the unit is new or starts no
-			// earlier than that row.
-			if (EdycjaJO)
+			// earlier than that row. Under the MF's licence the licensed unit is the MF itself,
+			// and a JO unit keeps its own codes.
+			if (EdycjaJO && !MF)
 			{
 				var row = new DBJednostkaOrganizacyjna().GetItem(Licencja.Instance.JstID).Rows[0];
 				if ((DateTime)row[NameFactory.ad_Jednostka.DataOd] <= DataOd || guid == Guid.Empty)

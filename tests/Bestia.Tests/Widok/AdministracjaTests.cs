@@ -113,7 +113,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Jednostka dodana z listy jednostek: REGON spoza rejestru ma komunikat kreatora, a nazwa i adres z REGON
+		/// Jednostka dodana z listy jednostek (kody terytorialne gminy, niedostępne): REGON spoza rejestru ma komunikat kreatora, a nazwa i adres z REGON
 		/// (Edycja > Kreatory) pozwalają ją zapisać; zapisana jest na liście jednostek panelu administratora i członka
 		/// roli "Wszystkie jednostki".
 		/// </summary>
@@ -124,6 +124,9 @@ namespace Bestia.Tests.Widok
 			JednostkaOrganizacyjna jednostka = Assert.IsType<JednostkaOrganizacyjna>(((BestiaSzczegolyContentUI)ekran).Element);
 			Assert.False(TestServer.Pole(ekran, "Nazwa").Enabled);
 			TestServer.Wybierz(ekran, "Typ", "JB");
+			string[] kody = { "Kod województwa", "Kod powiatu", "Kod gminy", "Typ gminy", "Typ powiatu" };
+			Assert.Equal("14 01 01 1 00", string.Join(" ", kody.Select(k => TestServer.Pole(ekran, k).Text)));
+			Assert.DoesNotContain(kody, k => TestServer.Pole(ekran, k).Enabled);
 			TestServer.Wpisz(ekran, "REGON", "990009993");
 			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
 			Assert.Equal("Brak REGON numer '990009993' w GUS\n", _komunikaty);

@@ -341,6 +341,58 @@ namespace Bestia.Tests.Widok
 			return _w.Ekran;
 		}
 
+		/// <summary>
+		/// MF (jednostka licencji z kodami terytorialnymi 14/65/01/1/1) dodaje na ekranie jednostek dwóch dysponentów (JO, JB) z ich
+		/// kodami; otwarte znów (Edytuj) pokazują swoje kody: pierwszy zamknięty bez zmian nie pyta o zapis, drugi z telefonem
+		/// zapisany w nowej wersji (od 2025; MF nie nadpisuje JO) ma w niej swoje kody i zamknięty nie pyta o zapis.
+		/// </summary>
+		[Fact]
+		public void MF_otwiera_dysponentow_z_ich_kodami_terytorialnymi()
+		{
+			Guid ministerstwo = Guid.NewGuid();
+			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
+			// Kody terytorialne MF, jakie zostawia krok licencji.
+			TestServer.Sql("UPDATE ad_Jednostka SET jst_KodGUS = N'1465011', jst_WK = N'14', jst_PK = N'65', jst_GK = N'01', jst_GT = N'1', jst_PT = N'1' WHERE jst_ID = @mf", "@mf", ministerstwo);
+			_w.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			string[] kody = { "Kod województwa", "Kod powiatu", "Kod gminy", "Typ gminy", "Typ powiatu" };
+			var dysponenci = new Dictionary<Guid, string>();
+			foreach (string[] dysponent in new[] { new[] { "Wojewoda Dolnośląski", "000123464", "02 00 00 0 0" }, new[] { "Wojewoda Mazowiecki", "000123518", "16 00 00 0 0" } })
+			{
+				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				TestServer.Przycisk(lista, "uiDodajButton");
+				Control ekran = _w.Ekran;
+				Wybierz(ekran, "Typ odbiorcy", "JO");
+				Wybierz(ekran, "Typ", "JB");
+				foreach (string[] pole in new[] { new[] { "Nazwa", dysponent[0] }, new[] { "REGON", dysponent[1] }, new[] { "Adresat", dysponent[0] }, new[] { "Kod pocztowy", "00-001" },
+					new[] { "Miejscowość", "Warszawa" }, new[] { "Adres", "ul. Testowa 1" } }.Concat(kody.Zip(dysponent[2].Split(' '), (k, w) => new[] { k, w })))
+					TestServer.Wpisz(ekran, pole[0], pole[1]);
+				TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2024, 1, 1);
+				W.Polecenie(ekran, "_uiZapisz");
+				Assert.Empty(Bledy(ekran));
+				dysponenci.Add(((JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element).ConstID, dysponent[2]);
+				W.Polecenie(ekran, "_uiZamknij");
+			}
+			_w._komunikaty.Clear();
+			foreach (var dysponent in dysponenci)
+			{
+				Control ekran = Edytuj(lista, dysponent.Key);
+				Assert.Equal(dysponent.Value, string.Join(" ", kody.Select(k => TestServer.Pole(ekran, k).Text)));
+				if (dysponent.Key == dysponenci.Keys.Last())
+				{
+					TestServer.Wpisz(ekran, "Telefon", "22 695 00 00");
+					TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2025, 1, 1);
+					W.Polecenie(ekran, "_uiZapisz");
+					Assert.Empty(Bledy(ekran));
+				}
+				W.Polecenie(ekran, "_uiZamknij");
+				Assert.Empty(_w._komunikaty);
+				Assert.Equal(dysponent.Value, TestServer.Wartosc("SELECT jst_WK + ' ' + jst_PK + ' ' + jst_GK + ' ' + jst_GT + ' ' + jst_PT FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_DataDo IS NULL", dysponent.Key));
+			}
+			Assert.Equal("1 22 695 00 00", TestServer.Wartosc("SELECT CONVERT(nvarchar(2), jst_Wersja) + ' ' + jst_AdrTelefon FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_DataDo IS NULL", dysponenci.Keys.Last()));
+		}
+
 		/// <summary>Na liście jednostek "Dodaj": typ wybrany (lista w fokusie, jak myszą); zwraca ekran jednostki.</summary>
 		private Control NowaJednostka(Control jednostki, string typ)
 		{

@@ -288,6 +288,8 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// MF otwiera gminę z listy jednostek (Edytuj): "Nadpisz" zaznaczone; odznaczone, z nową nazwą i "Data od" 1 lipca 2026
 		/// zapis daje wersję 1 gminy od tej daty (wersja 0 kończy się dzień wcześniej), a lista pokazuje gminę pod nową nazwą.
+		/// Zamknięta po tym zapisie nie pyta o zapis. Otwarta znów i zapisana bez nadpisywania od 1 października (wersja 2), po
+		/// zmianie telefonu i "Data od" 1 stycznia 2027 pyta raz, a "Tak" zapisuje wersję 3.
 		/// </summary>
 		[Fact]
 		public void MF_zmienia_gmine_bez_nadpisywania_w_nowej_wersji_od_podanej_daty()
@@ -304,13 +306,91 @@ namespace Bestia.Tests.Widok
 			nadpisz.Checked = false;
 			W.Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList);
-			Assert.Equal("0 Gmina testowa 2020-01-01 2026-06-30; 1 Gmina Testowo-Zdrój 2026-07-01 -", string.Join("; ", UchwalyUzycieTests.Wiersze(
+			Func<string> wersje = () => string.Join("; ", UchwalyUzycieTests.Wiersze(
 				"SELECT jst_Wersja, jst_Nazwa, jst_DataOd, jst_DataDo FROM ad_Jednostka WHERE jst_ConstID = @id ORDER BY jst_Wersja", "@id", gmina.ConstID).Rows.Cast<DataRow>()
-				.Select(w => w[0] + " " + w[1] + " " + ((DateTime)w[2]).ToString("yyyy-MM-dd") + " " + (w[3] is DateTime ? ((DateTime)w[3]).ToString("yyyy-MM-dd") : "-"))));
+				.Select(w => w[0] + " " + w[1] + " " + ((DateTime)w[2]).ToString("yyyy-MM-dd") + " " + (w[3] is DateTime ? ((DateTime)w[3]).ToString("yyyy-MM-dd") : "-")));
+			Assert.Equal("0 Gmina testowa 2020-01-01 2026-06-30; 1 Gmina Testowo-Zdrój 2026-07-01 -", wersje());
 			Assert.Equal(gmina.ID, TestServer.Wartosc("SELECT jst_PoprzedniaWersja_jst_ID FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_Wersja = 1", gmina.ConstID));
 			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
 			Assert.Equal(new object[] { "Gmina Testowo-Zdrój" }, TestServer.Siatka(lista).GetRows().Select(w => ((DataRowView)w.DataRow).Row)
 				.Where(w => gmina.ConstID.Equals(w["jst_ConstID"])).Select(w => w["jst_Nazwa"]));
+
+			_w._komunikaty.Clear();
+			_w.Zakladki.SelectedTab = (TabPage)ekran.Parent;
+			W.Polecenie(ekran, "_uiZamknij");
+			Assert.Empty(_w._komunikaty);
+			ekran = Edytuj(lista, gmina.ConstID);
+			TestServer.Dostepne<CheckBox>(ekran, "Nadpisz").Checked = false;
+			TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2026, 10, 1);
+			W.Polecenie(ekran, "_uiZapisz");
+			TestServer.Wpisz(ekran, "Telefon", "71 340 60 00");
+			TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2027, 1, 1);
+			W.Polecenie(ekran, "_uiZamknij");
+			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?" }, _w._komunikaty);
+			Assert.Equal("0 Gmina testowa 2020-01-01 2026-06-30; 1 Gmina Testowo-Zdrój 2026-07-01 2026-09-30; 2 Gmina Testowo-Zdrój 2026-10-01 2026-12-31; "
+				+ "3 Gmina Testowo-Zdrój 2027-01-01 -", wersje());
+			Assert.Equal("71 340 60 00", TestServer.Wartosc("SELECT jst_AdrTelefon FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_Wersja = 3", gmina.ConstID));
+		}
+
+		/// <summary>Jednostka otwarta z listy jednostek (jej zakładka wybrana znów) przyciskiem Edytuj; zwraca jej ekran.</summary>
+		private Control Edytuj(Control lista, Guid jednostka)
+		{
+			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			W.Wybierz(TestServer.Siatka(lista), w => jednostka.Equals(w["jst_ConstID"]));
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			return _w.Ekran;
+		}
+
+		/// <summary>
+		/// MF (jednostka licencji z kodami terytorialnymi 14/65/01/1/1) dodaje na ekranie jednostek dwóch dysponentów (JO, JB) z ich
+		/// kodami; otwarte znów (Edytuj) pokazują swoje kody: pierwszy zamknięty bez zmian nie pyta o zapis, drugi z telefonem
+		/// zapisany w nowej wersji (od 2025; MF nie nadpisuje JO) ma w niej swoje kody i zamknięty nie pyta o zapis.
+		/// </summary>
+		[Fact]
+		public void MF_otwiera_dysponentow_z_ich_kodami_terytorialnymi()
+		{
+			Guid ministerstwo = Guid.NewGuid();
+			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
+			// Kody terytorialne MF, jakie zostawia krok licencji.
+			TestServer.Sql("UPDATE ad_Jednostka SET jst_KodGUS = N'1465011', jst_WK = N'14', jst_PK = N'65', jst_GK = N'01', jst_GT = N'1', jst_PT = N'1' WHERE jst_ID = @mf", "@mf", ministerstwo);
+			_w.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			string[] kody = { "Kod województwa", "Kod powiatu", "Kod gminy", "Typ gminy", "Typ powiatu" };
+			var dysponenci = new Dictionary<Guid, string>();
+			foreach (string[] dysponent in new[] { new[] { "Wojewoda Dolnośląski", "000123464", "02 00 00 0 0" }, new[] { "Wojewoda Mazowiecki", "000123518", "16 00 00 0 0" } })
+			{
+				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				TestServer.Przycisk(lista, "uiDodajButton");
+				Control ekran = _w.Ekran;
+				Wybierz(ekran, "Typ odbiorcy", "JO");
+				Wybierz(ekran, "Typ", "JB");
+				foreach (string[] pole in new[] { new[] { "Nazwa", dysponent[0] }, new[] { "REGON", dysponent[1] }, new[] { "Adresat", dysponent[0] }, new[] { "Kod pocztowy", "00-001" },
+					new[] { "Miejscowość", "Warszawa" }, new[] { "Adres", "ul. Testowa 1" } }.Concat(kody.Zip(dysponent[2].Split(' '), (k, w) => new[] { k, w })))
+					TestServer.Wpisz(ekran, pole[0], pole[1]);
+				TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2024, 1, 1);
+				W.Polecenie(ekran, "_uiZapisz");
+				Assert.Empty(Bledy(ekran));
+				dysponenci.Add(((JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element).ConstID, dysponent[2]);
+				W.Polecenie(ekran, "_uiZamknij");
+			}
+			_w._komunikaty.Clear();
+			foreach (var dysponent in dysponenci)
+			{
+				Control ekran = Edytuj(lista, dysponent.Key);
+				Assert.Equal(dysponent.Value, string.Join(" ", kody.Select(k => TestServer.Pole(ekran, k).Text)));
+				if (dysponent.Key == dysponenci.Keys.Last())
+				{
+					TestServer.Wpisz(ekran, "Telefon", "22 695 00 00");
+					TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2025, 1, 1);
+					W.Polecenie(ekran, "_uiZapisz");
+					Assert.Empty(Bledy(ekran));
+				}
+				W.Polecenie(ekran, "_uiZamknij");
+				Assert.Empty(_w._komunikaty);
+				Assert.Equal(dysponent.Value, TestServer.Wartosc("SELECT jst_WK + ' ' + jst_PK + ' ' + jst_GK + ' ' + jst_GT + ' ' + jst_PT FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_DataDo IS NULL", dysponent.Key));
+			}
+			Assert.Equal("1 22 695 00 00", TestServer.Wartosc("SELECT CONVERT(nvarchar(2), jst_Wersja) + ' ' + jst_AdrTelefon FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_DataDo IS NULL", dysponenci.Keys.Last()));
 		}
 
 		/// <summary>Na liście jednostek "Dodaj": typ wybrany (lista w fokusie, jak myszą); zwraca ekran jednostki.</summary>

@@ -112,6 +112,11 @@ namespace Widok.Common
 					string[] kolumny = pole.Substring(1).Split('|');
 					for (int i = 1; i < kolumny.Length; i++)
 						_kolumnyZeSlownikiem.Add(kolumny[i].Split('='));
+					// Tabela z samymi kolumnami kluczy, które ekran ukrywa (pozycje kategorii), nie ma czego wypełnić: nie staje na ekranie.
+					object dane = element.GetType().GetProperty(kolumny[0].Split('=').Last()).GetValue(element, null);
+					DataTable tabela = dane as DataTable ?? (dane is DataView ? ((DataView)dane).Table : null);
+					if (tabela != null && tabela.Columns.Cast<DataColumn>().All(k => k.ColumnName.EndsWith("ID") && !_kolumnyZeSlownikiem.Exists(s => s[s.Length - 1].Split(':')[0] == k.ColumnName)))
+						continue;
 					if (_uiTabela == null)
 					{
 						_tabela = kolumny[0].Split('=').Last();

@@ -244,6 +244,44 @@ namespace Bestia.Tests.Widok
 			}
 		}
 
+		/// <summary>
+		/// Kategorie dodane z listy kategorii (Administracja) wracają z bazy i otwierają się z listy; tabeli ich pozycji, w której
+		/// użytkownik nie ma czego wypełnić (same klucze), ekran nie pokazuje, a "Dodaj wiersz" nie ma w jego menu.
+		/// </summary>
+		[Fact]
+		public void Kategorie_dodane_z_listy_wracaja_z_bazy_bez_tabeli_pozycji_samych_kluczy()
+		{
+			Control lista = Otworz("Kategorie", "Lista kategorii");
+			TabControl zakladki = _okno.Controls.OfType<TabControl>().Single();
+			TabPage zakladkaListy = zakladki.SelectedTab;
+			foreach (string[] kategoria in new[] { new[] { "KAT_DROGI", "Drogi gminne" }, new[] { "KAT_SZK", "Szkoły" } })
+			{
+				zakladki.SelectedTab = zakladkaListy;
+				TestServer.Przycisk(lista, "uiDodajButton");
+				Control ekran = zakladki.SelectedTab.Controls[0];
+				TestServer.Wpisz(ekran, "Symbol", kategoria[0]);
+				TestServer.Wpisz(ekran, "Nazwa", kategoria[1]);
+				Zapisz(ekran);
+				Assert.Equal(kategoria[1], TestServer.Wartosc("SELECT kat_Nazwa FROM ad_Kategoria WHERE kat_Symbol = @symbol", "@symbol", kategoria[0]));
+				Assert.Empty(TestServer.Potomne(ekran).OfType<DataGridView>());
+				Assert.DoesNotContain(TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)), p => p.Name == "_uiDodajWiersz");
+				Polecenie(ekran, "_uiZamknij");
+			}
+			zakladki.SelectedTab = zakladkaListy;
+			Application.DoEvents();
+			Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
+			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => "KAT_SZK".Equals(((System.Data.DataRowView)w.DataRow)["kat_Symbol"])));
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			BestiaSzczegolyContentUI otwarta = Assert.IsType<BestiaSzczegolyContentUI>(zakladki.SelectedTab.Controls[0]);
+			Assert.Equal("Szkoły", Assert.IsType<Kategoria>(otwarta.Element).Nazwa);
+			Assert.Empty(TestServer.Potomne(otwarta).OfType<DataGridView>());
+			// Kategoria otwarta pyta o zapis przy zamknięciu, póki jej nie zapisano (WymusZapytanieOZapis obiektu).
+			Zapisz(otwarta);
+			Polecenie(otwarta, "_uiZamknij");
+			Assert.Same(zakladkaListy, zakladki.SelectedTab);
+			Assert.Equal(2, Convert.ToInt32(TestServer.Wartosc("SELECT COUNT(*) FROM ad_Kategoria")));
+		}
+
 		/// <summary>Wiersz dodany poleceniem "Dodaj wiersz" ekranu i wpisany w jego tabeli (kolumna, wartość; lista wyboru: pozycja).</summary>
 		private static void Wiersz(Control ekran, params string[] wartosci)
 		{

@@ -115,7 +115,7 @@ namespace Widok.Common
 					// Tabela z samymi kolumnami kluczy, które ekran ukrywa (pozycje kategorii), nie ma czego wypełnić: nie staje na ekranie.
 					object dane = element.GetType().GetProperty(kolumny[0].Split('=').Last()).GetValue(element, null);
 					DataTable tabela = dane as DataTable ?? (dane is DataView ? ((DataView)dane).Table : null);
-					if (tabela != null && tabela.Columns.Cast<DataColumn>().All(k => k.ColumnName.EndsWith("ID") && !_kolumnyZeSlownikiem.Exists(s => s[s.Length - 1].Split(':')[0] == k.ColumnName)))
+					if (tabela != null && tabela.Columns.Cast<DataColumn>().All(k => k.ColumnName.EndsWith("ID") && KolumnaZeSlownikiem(k.ColumnName) == null))
 						continue;
 					if (_uiTabela == null)
 					{
@@ -406,6 +406,11 @@ namespace Widok.Common
 			Controls.Add(wybor);
 		}
 
+		private string[] KolumnaZeSlownikiem(string kolumna)
+		{
+			return _kolumnyZeSlownikiem.Find(k => k[k.Length - 1].Split(':')[0] == kolumna);
+		}
+
 		private object Wiersze()
 		{
 			return _element.GetType().GetProperty(_tabela).GetValue(_element, null);
@@ -422,7 +427,7 @@ namespace Widok.Common
 			string[] widoczne = wlasciwosc == null ? null : ((string)wlasciwosc.GetValue(_element, null)).Split(',');
 			foreach (DataGridViewColumn kolumna in new ArrayList(_uiTabela.Columns))
 			{
-				string[] slownik = _kolumnyZeSlownikiem.Find(k => k[k.Length - 1].Split(':')[0] == kolumna.DataPropertyName);
+				string[] slownik = KolumnaZeSlownikiem(kolumna.DataPropertyName);
 				if (slownik == null && !(kolumna is DataGridViewComboBoxColumn) && kolumna.DataPropertyName.EndsWith("ID")
 					|| widoczne != null && !widoczne.Contains(kolumna.DataPropertyName))
 					kolumna.Visible = false;

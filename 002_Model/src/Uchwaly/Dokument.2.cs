@@ -118,9 +118,7 @@ namespace Model.Uchwaly {
             //provide Encoding
             xmlSettings.Encoding = new UTF8Encoding(false);
             xmlSettings.OmitXmlDeclaration = true;
-            // The writer is built from the stream and the UTF8 encoding directly, so the settings
-            // created above do not apply to it.
-            using (var xmlWriter = new XmlTextWriter(memoryStream, System.Text.Encoding.UTF8)) {
+            using (var xmlWriter = new XmlTextWriter(memoryStream, xmlSettings.Encoding)) {
                 if (!xmlserializowanydlapaczkikomunikacyjnej)
                     EksportujDokument(xmlWriter);
                 else
@@ -301,7 +299,7 @@ namespace Model.Uchwaly {
             if (AllowManageSignatures || xmlImport) {
                 EPackage p = new EPackage();
                 p.Data.Add(new EPackage.DataEntry() {
-                    Id = IDForXml,
+                    Id = IDForXml + ".xml",
                     Name = NazwaDlaUzytkownika,
                     Data = WyeksportowanyXml,
                     Signatures = new List<EPackage.SignatureEntry>() {

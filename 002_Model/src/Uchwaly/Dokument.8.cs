@@ -379,13 +379,20 @@ namespace Model.Uchwaly
                 _zapisbezweryfikacji = false;
 
                 // Signatures are saved after the document row exists. The signed XML is created on
-                // a freshly loaded instance only when none is stored yet.
+                // a freshly loaded instance only when none is stored yet; the one that came with
+                // the package gives the texts of Tekst and Objasnienia (the package has only their IDs).
                 if (PodpisyXAdES.Count > 0)
                 {
                     ZapiszPodpisy(PodpisyXAdES, Guid.Empty, ID);
                     Dokument doc = new Dokument((Guid)this.ID);
                     if (doc.WyeksportowanyXml == null)
                         doc.CreateAndSaveXmlContent(true);
+                    else
+                    {
+                        doc.ImportXMLDokumentuZWyeksportowanyXml();
+                        doc.Tekst?.ZapiszDane();
+                        doc.Objasnienia?.ZapiszDane();
+                    }
                     doc.Close();
                     doc = null;
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Reflection;
+using System.Text;
 using System.Xml;
 using Model.Administracja;
 using Model.Common;
@@ -10,7 +11,8 @@ namespace Model.Uchwaly
     /// <summary>
     /// Zapis dokumentu planistycznego w paczce komunikacyjnej: element SerializatorDokument z
     /// wierszem nagłówka (Naglowek), układem dokumentu (UkladDokumentu, gdy dokument go ma) i
-    /// zapisami załączników (ZalacznikiDane, po jednym elemencie o nazwie kodu załącznika).
+    /// zapisami załączników (ZalacznikiDane, po jednym elemencie o nazwie kodu załącznika); za nim,
+    /// gdy dokument jest podpisany, jego podpisany XML (WyeksportowanyXml) i podpisy (Podpisy).
     /// </summary>
     public class SerializatorDokument
     {
@@ -18,6 +20,7 @@ namespace Model.Uchwaly
         public const string TagNaglowek = "Naglowek";
         public const string TagZalacznikiDane = "ZalacznikiDane";
         public const string TagUklad = "UkladDokumentu";
+        public const string TagWyeksportowanyXml = "WyeksportowanyXml";
 
         /// <summary>
         /// Kolumny wyliczane przez zapytanie albo przechowujące zapis całego dokumentu.
@@ -25,6 +28,17 @@ namespace Model.Uchwaly
         private static readonly string[] _kolumnyPominiete = { "LiczbaPodpisow", NameFactory.uch_Plan.WyeksportowanyXml };
 
         public void ZapiszXmlZObiektu(Dokument dokument, XmlWriter xml)
+        {
+            ZapiszSerializator(dokument, xml);
+            if (dokument.WyeksportowanyXml == null || dokument.PodajLiczbePodpisow() == 0)
+                return;
+            xml.WriteStartElement(TagWyeksportowanyXml);
+            xml.WriteRaw(Encoding.UTF8.GetString(dokument.WyeksportowanyXml));
+            xml.WriteEndElement();
+            dokument.EksportXMLPodpisy(xml);
+        }
+
+        private void ZapiszSerializator(Dokument dokument, XmlWriter xml)
         {
             xml.WriteStartElement(TagSerializator);
 
@@ -59,14 +73,14 @@ namespace Model.Uchwaly
         public void ZapiszXmlZObiektuDoPodpisania(Dokument dokument, XmlWriter xml)
         {
             xml.WriteStartElement("Dokument");
-            ZapiszXmlZObiektu(dokument, xml);
+            ZapiszSerializator(dokument, xml);
             xml.WriteEndElement();
         }
 
         /// <summary>
-        /// Odtwarza nagłówek dokumentu (z jego ID), jego układ (zapisany w bazie albo, gdy go w niej
-        /// nie ma, nowy z paczki), a potem załączniki, które czytają ID, datę i układ dokumentu.
-        /// Elementy załączników o nieznanych kodach są pomijane.
+        /// Odtwarza nagłówek dokumentu (z jego ID), podpisany XML i podpisy, gdy idą za zapisem, jego
+        /// układ (zapisany w bazie albo, gdy go w niej nie ma, nowy z paczki), a potem załączniki, które
+        /// czytają ID, datę i układ dokumentu. Elementy załączników o nieznanych kodach są pomijane.
         /// </summary>
         public static void ZaladujObiektZXmla(Dokument dokument, XmlReader xml)
         {
@@ -95,6 +109,12 @@ namespace Model.Uchwaly
                         dokument.StanSlownikaNaDzien = Convert.ToDateTime(dokument.DataWejscia);
                 }
             }
+
+            xml.Read();
+            if (xml.Name == TagWyeksportowanyXml)
+                dokument.WczytajWyeksportowanyXml(xml, dokument);
+            if (xml.Name == "Podpisy")
+                dokument.WczytajPodpisy(xml);
 
             XmlNode uklad = serializator.SelectSingleNode(TagUklad);
             if (uklad != null)

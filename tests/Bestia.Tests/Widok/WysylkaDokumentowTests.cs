@@ -97,6 +97,24 @@ namespace Bestia.Tests.Widok
 			Polecenie(ekran, "_uiZamknij");
 		}
 
+		/// <summary>Tekst załącznika tekstowego (Objasnienia, Tekst) dokumentu o numerze, otwartego z Edytuj listy: wpisany i zapisany (null: nic), ekran zamknięty; zwraca pokazany.</summary>
+		private string Tekst(Control lista, string numer, string zalacznik, string tekst = null)
+		{
+			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			TestServer.Siatka(lista).MoveTo(Array.IndexOf(Numery(lista), numer));
+			Application.DoEvents();
+			Control ekran = Zalacznik(lista, zalacznik);
+			RichTextBox pole = TestServer.Kontrolka<RichTextBox>(ekran, "_uiTekst");
+			string pokazany = pole.Text;
+			if (tekst != null)
+			{
+				pole.Text = tekst;
+				Polecenie(ekran, "_uiZapisz");
+			}
+			Polecenie(ekran, "_uiZamknij");
+			return pokazany;
+		}
+
 		/// <summary>Numery dokumentów listy otwartej z drzewka.</summary>
 		private static string[] Numery(Control lista)
 		{
@@ -293,6 +311,77 @@ namespace Bestia.Tests.Widok
 			Assert.Null(_blad);
 			Assert.Equal("XII/1/2019 Wplynal | XII/2/2019 Wplynal", KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, slo_Kod
 				FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID ORDER BY pl_Numer"));
+		}
+
+		/// <summary>
+		/// Podpisany dokument WPF niesie do RIO swój podpisany XML i podpisy. WPF gminy i jego Zmiana WPF dostają Objaśnienia i
+		/// Tekst wpisane na ekranach z Edytuj listy (WPF także kwoty prognozy), są uchwalone i podpisane: WPF raz (Skarbnik),
+		/// zmiana dwa razy (Skarbnik, Kierownik Jednostki), i wysłane po kolei. RIO po "Przetwórz" pokazuje na ekranach Objaśnień
+		/// i Tekstu każdego treść gminy, ma ich podpisy z rolami, poprawne po "Weryfikacja podpisu" > "Wszystkie dokumenty" listy,
+		/// dokumenty oznaczone jako podpisane z XML podpisanym u gminy, i kwoty gminy.
+		/// </summary>
+		[Fact]
+		public void Podpisane_WPF_docieraja_do_RIO_z_podpisami_i_trescia_objasnien_i_tekstu()
+		{
+			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
+			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			_w._certyfikaty.Add(TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika));
+			_w._certyfikaty.Add(TestServer.DodajCertyfikat(W.PfxWojta));
+			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			string[][] dokumenty = { new[] { "WPF", "XII/1/2019", "Objaśnienia WPF: zażółć gęślą jaźń", "Uchwała w sprawie WPF" },
+				new[] { "Zmiana WPF", "XII/2/2019", "Objaśnienia zmiany WPF", "Uchwała zmieniająca WPF" } };
+			for (int i = 0; i < dokumenty.Length; i++)
+			{
+				Polecenie(NowyWPF(wpfy, dokumenty[i][0], dokumenty[i][1], i + 1), "_uiZamknij");
+				Tekst(wpfy, dokumenty[i][1], "Objasnienia", dokumenty[i][2]);
+				Tekst(wpfy, dokumenty[i][1], "Tekst", dokumenty[i][3]);
+				if (i == 0)
+					WpiszWPF(wpfy, "WPF", "Prognoza2020", "1=1000", "2=700");
+				Control wpf = Polecenie(wpfy, "Właściwości dokumentu");
+				UstawStatus(wpf, "Uchwalony");
+				TestServer.Podpisz(wpf, _w._certyfikaty[0], _w._odpowiedzi);
+				if (i == 1)
+					TestServer.Podpisz(wpf, _w._certyfikaty[1], _w._odpowiedzi, "Kierownik Jednostki");
+				Polecenie(wpf, "_uiZamknij");
+				TestServer.Przycisk(Polecenie(wpfy, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
+				Polecenie(_w._okno, "_uiWyslij");
+				Assert.Equal("Wysłano wiadomości: 1.", _w._komunikaty.Last());
+			}
+			Assert.Null(_blad);
+			const string podpisane = @"SELECT pl_Numer, pl_WyeksportowanyXml FROM uch_Plan ORDER BY pl_Numer";
+			DataTable xml = UchwalyUzycieTests.Wiersze(podpisane);
+			const string kwoty = @"SELECT pl_Numer, wpfpw_Symbol, wpfr_Rok, wpfr_Prognoza FROM uch_WPFPozycja INNER JOIN uch_WPF ON wpf_ID = wpfp_wpf_ID INNER JOIN uch_Plan ON pl_ID = wpf_plan_ID
+				INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wpfp_wpfpw_ID INNER JOIN uch_WPFPozycjaRok ON wpfr_wpfp_ID = wpfp_ID WHERE wpfr_Prognoza <> 0 ORDER BY pl_Numer, wpfpw_Kolejnosc, wpfr_Rok";
+			string kwotyGminy = KreatoryDokumentowTests.Wiersze(kwoty);
+			Assert.Contains("XII/2/2019 1 2020 1000.0000", kwotyGminy);
+
+			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			Polecenie(_w._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 2.", _w._komunikaty.Last());
+			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			foreach (string[] dokument in dokumenty)
+			{
+				GridEX skrzynka = TestServer.Siatka(odebrane);
+				skrzynka.MoveTo(Array.FindIndex(skrzynka.GetRows(), w => ((string)((DataRowView)w.DataRow)["dn_Opis"]).StartsWith(dokument[0] + " nr: " + dokument[1])));
+				Application.DoEvents();
+				Polecenie(odebrane, "_uiPrzetworz");
+			}
+			Assert.Null(_blad);
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
+			wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020");
+			foreach (string[] dokument in dokumenty)
+			{
+				Assert.Equal(dokument[2], Tekst(wpfy, dokument[1], "Objasnienia"));
+				Assert.Equal(dokument[3], Tekst(wpfy, dokument[1], "Tekst"));
+			}
+			Polecenie(wpfy, "_uiWeryfikacjaPodpisuWszystkie");
+			Assert.Null(_blad);
+			Assert.Equal("XII/1/2019 Jan Skarbnik Skarbnik True | XII/2/2019 Anna Wójt Kierownik Jednostki True | XII/2/2019 Jan Skarbnik Skarbnik True",
+				KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, pxs_SubjectShort, slo_Nazwa, pxs_Valid FROM ad_PodpisXades INNER JOIN uch_Plan ON pl_ID = pxs_Plan_pl_ID
+				INNER JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID ORDER BY pl_Numer, pxs_SubjectShort"));
+			Assert.Equal("XII/1/2019 True | XII/2/2019 True", KreatoryDokumentowTests.Wiersze("SELECT pl_Numer, pl_PodpisaneElektronicznie FROM uch_Plan ORDER BY pl_Numer"));
+			Assert.Equal(xml.Rows.Cast<DataRow>().Select(w => w.ItemArray), UchwalyUzycieTests.Wiersze(podpisane).Rows.Cast<DataRow>().Select(w => w.ItemArray));
+			Assert.Equal(kwotyGminy, KreatoryDokumentowTests.Wiersze(kwoty));
 		}
 	}
 }

@@ -33,7 +33,7 @@ namespace Bestia.Tests.Widok
 	public class WysylkaSprawozdanTests : IDisposable
 	{
 		/// <summary>Samopodpisany certyfikat drugiego podpisującego (CN=Anna Wójt, RSA 1024, hasło "test").</summary>
-		private const string PfxWojta = "MIIGEgIBAzCCBdgGCSqGSIb3DQEHAaCCBckEggXFMIIFwTCCAqcGCSqGSIb3DQEHBqCCApgwggKUAgEAMIICjQYJKoZIhvcNAQcBMBwGCiqGSIb3"
+		internal const string PfxWojta = "MIIGEgIBAzCCBdgGCSqGSIb3DQEHAaCCBckEggXFMIIFwTCCAqcGCSqGSIb3DQEHBqCCApgwggKUAgEAMIICjQYJKoZIhvcNAQcBMBwGCiqGSIb3"
 			+ "DQEMAQMwDgQIAQ1JezdLMacCAggAgIICYLojCgD48oW+wRNcisNDi99x34MUTpF5aBBzLJGOSRVBcNHOpODoJnUi9him/JH82U1ovVrgz1U86zEp"
 			+ "NfAlHYzmDo3gZW+warKzr2nAHMq9SkUa5/lzisAmlLVNhxZT3pdZoWREh90caLUhyBJYaJ8xow8lS3OMTTfTI+YXeD7zyBx8EYrEsN3wwIeBToPF"
 			+ "+VdN8KX+vAhPNFl6/fbVOAT9HanEEL1MDzsbh2RgPRCOMSMeham8ph/llpyVp57aKrmELJHLII3e8b0eR2TW2Q1Xazc7SQK17vFDrgwWyS7HlFcN"
@@ -58,7 +58,7 @@ namespace Bestia.Tests.Widok
 		internal global::Bestia.MainForm _okno;
 		/// <summary>Plik wskazany w oknie pliku programu (gdy podany).</summary>
 		internal string _plik;
-		private readonly List<X509Certificate2> _certyfikaty = new List<X509Certificate2>();
+		internal readonly List<X509Certificate2> _certyfikaty = new List<X509Certificate2>();
 
 		public WysylkaSprawozdanTests()
 		{

@@ -189,7 +189,9 @@ namespace Microsoft.Xades
         }
 
         /// <summary>
-        /// Checks every signature of every entry against the entry's bytes and sets its Valid and Message.
+        /// Checks every signature of every entry against the entry's bytes and sets its Valid and Message: a signature
+        /// is given with the entry it signs, whatever Id the entry has now (the program signs a document as "ID.xml"
+        /// and verifies it as "ID").
         /// </summary>
         public void VerifyBestiaSignatures(EPackage package)
         {
@@ -239,13 +241,8 @@ namespace Microsoft.Xades
                         }
                         content = Canonical(target);
                     }
-                    else if (uri == (entry.Id ?? string.Empty))
-                        content = entry.Data ?? new byte[0];
                     else
-                    {
-                        message = "Podpis dotyczy innych danych (" + uri + ").";
-                        return false;
-                    }
+                        content = entry.Data ?? new byte[0];
                     if (Digest(content) != digest)
                     {
                         message = uri.StartsWith("#") ? "Zmieniono właściwości podpisu." : "Podpisane dane zostały zmienione.";

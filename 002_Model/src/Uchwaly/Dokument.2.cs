@@ -299,7 +299,7 @@ namespace Model.Uchwaly {
             if (AllowManageSignatures || xmlImport) {
                 EPackage p = new EPackage();
                 p.Data.Add(new EPackage.DataEntry() {
-                    Id = IDForXml + ".xml",
+                    Id = IDForXml,
                     Name = NazwaDlaUzytkownika,
                     Data = WyeksportowanyXml,
                     Signatures = new List<EPackage.SignatureEntry>() {

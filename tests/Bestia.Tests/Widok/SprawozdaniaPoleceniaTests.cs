@@ -443,7 +443,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// SP-1 i Rb-27S gminy z uzupełnionego okresu, w statusie "Do podpisu", podpisuje na ekranie sprawozdania dwóch
 		/// podpisujących (certyfikaty testowego CA bez listy CRL z magazynu użytkownika, rola w SignerRolesForm): podpisy zapisane
-		/// jako poprawne, bez komunikatu weryfikacji; ten sam certyfikat drugi raz jest odrzucony. Podpisany PDF SP-1 (raport
+		/// jako poprawne, bez komunikatu weryfikacji, i poprawne po "Weryfikuj" wszystkich; ten sam certyfikat drugi raz jest odrzucony. Podpisany PDF SP-1 (raport
 		/// narzędzia raportowego z wierszami sprawozdania, oba podpisy ważne) zapisuje "Eksport do PDF" listy.
 		/// </summary>
 		[Fact]
@@ -515,6 +515,8 @@ namespace Bestia.Tests.Widok
 						wybor = new[] { krok.Item2, krok.Item3 };
 						Kliknij(ekran, "Podpisz");
 					}
+					TestServer.Potomne(ekran).OfType<Janus.Windows.EditControls.UICheckBox>().Single(c => c.Text == "Wszystkie").Checked = true;
+					Kliknij(ekran, "Weryfikuj");
 
 					Assert.Single(_komunikaty, k => k.StartsWith("Sprawozdanie zostało już wcześniej podpisane przy użyciu tego certyfikatu !"));
 					Assert.DoesNotContain(_komunikaty, k => k == "Status sprawozdania nie pozwala na zarządzanie jego podpisami." || k.Contains("nie przeszedł weryfikacji"));

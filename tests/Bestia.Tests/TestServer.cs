@@ -233,7 +233,7 @@ namespace Bestia.Tests
 		public static void Wybierz(Control ekran, string etykieta, string pozycja)
 		{
 			ComboBox lista = Dostepne<ComboBox>(ekran, etykieta);
-			lista.SelectedIndex = lista.FindStringExact(pozycja);
+			lista.SelectedIndex = Pozycja(lista, pozycja);
 		}
 
 		/// <summary>
@@ -272,9 +272,17 @@ namespace Bestia.Tests
 			tabela.CurrentCell = tabela.Rows[wiersz].Cells[kolumna];
 			Assert.True(tabela.BeginEdit(true));
 			if (tabela.EditingControl is ComboBox lista)
-				lista.SelectedIndex = lista.FindStringExact(wartosc);
+				lista.SelectedIndex = Pozycja(lista, wartosc);
 			else
 				tabela.EditingControl.Text = wartosc;
+		}
+
+		/// <summary>Indeks pozycji listy wyboru o tym tekście; test nie wybiera pozycji, której użytkownik na liście nie ma.</summary>
+		private static int Pozycja(ComboBox lista, string tekst)
+		{
+			int indeks = lista.FindStringExact(tekst);
+			Assert.True(indeks >= 0, "Brak pozycji \"" + tekst + "\" na liście");
+			return indeks;
 		}
 
 		/// <summary>Komórka kolumny bieżącego wiersza siatki wpisana (lista wyboru: pozycja o tym tekście).</summary>
@@ -284,7 +292,7 @@ namespace Bestia.Tests
 			Assert.True(siatka.BeginEdit(), kolumna);
 			ComboBox lista = siatka.EditControl as ComboBox;
 			if (lista != null)
-				lista.SelectedIndex = lista.FindStringExact(tekst);
+				lista.SelectedIndex = Pozycja(lista, tekst);
 			else
 				siatka.EditControl.Text = tekst;
 		}

@@ -132,6 +132,7 @@ namespace Widok.Komunikacja
 			commitBinding(this);
 			Cursor = Cursors.WaitCursor;
 			object czas = KomunikacjaModelu.Instance.KomunikacjaMng.TestujPolaczenie(_ustawienia, false);
+			KomunikacjaModelu.Instance.AdresUrlChanged = true;
 			Cursor = Cursors.Default;
 			if (czas == null)
 				MessageBox.Show(this, "Nie można połączyć się z serwerem komunikacyjnym " + _ustawienia.Url + ".", Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);

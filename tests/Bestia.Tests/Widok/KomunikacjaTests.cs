@@ -7,6 +7,8 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Bestia.Tests.Model;
@@ -265,6 +267,60 @@ namespace Bestia.Tests.Widok
 
 			Assert.Equal("", Nazwy(KomunikacjaModelu.Instance.OdbiorczaMng));
 			Assert.Equal(string.Join(",", nazwy.OrderBy(n => n)), Nazwy(KomunikacjaModelu.Instance.Zaimportowane));
+		}
+
+		/// <summary>
+		/// Komunikacja > "Ustawienia komunikacji...": adres serwera komunikacyjnego wpisany na ekranie i zapisany czyta ekran
+		/// otwarty ponownie i Komunikacja > "Testuj połączenie" (port bez serwera: nie można połączyć; stand-in: czas serwera).
+		/// Adres sprawdzony przyciskiem ekranu i odrzucony (Anuluj) nie zostaje: Wyślij idzie na zapisany, odbiorca odbiera.
+		/// </summary>
+		[Fact]
+		public void Adres_serwera_z_ustawien_komunikacji_czyta_test_polaczenia_i_wysylka()
+		{
+			KeyValuePair<string, Guid> odbiorca = Jednostka();
+			KeyValuePair<string, Guid> nadawca = Jednostka();
+			TcpListener wolny = new TcpListener(IPAddress.Loopback, 0);
+			wolny.Start();
+			string zamkniety = "http://127.0.0.1:" + ((IPEndPoint)wolny.LocalEndpoint).Port + "/Komunikacja", adres = TestUslugi.Adres("Komunikacja");
+			wolny.Stop();
+			OknoGlowne();
+			TabControl zakladki = _okno.Controls.OfType<TabControl>().Single();
+			Control ustawienia;
+			foreach (string url in new[] { zamkniety, adres })
+			{
+				Polecenie(_okno, "_uiUstawieniaKomunikacji");
+				ustawienia = zakladki.SelectedTab.Controls[0];
+				Assert.Equal(url == adres ? zamkniety : adres, TestServer.Pole(ustawienia, "Adres serwera").Text);
+				TestServer.Wpisz(ustawienia, "Adres serwera", url);
+				TestServer.Przycisk(ustawienia, "uiOKButton");
+				Assert.DoesNotContain(ustawienia, zakladki.TabPages.Cast<TabPage>().Select(z => z.Controls[0]));
+				Polecenie(_okno, "_uiTestujPolaczenie");
+			}
+			Assert.Equal("Nie można połączyć się z serwerem komunikacyjnym " + zamkniety + ".", _komunikaty[0]);
+			Assert.StartsWith("Połączono z serwerem komunikacyjnym " + adres + ".\nCzas serwera: ", _komunikaty[1]);
+
+			Polecenie(_okno, "_uiUstawieniaKomunikacji");
+			ustawienia = zakladki.SelectedTab.Controls[0];
+			Assert.Equal(adres, TestServer.Pole(ustawienia, "Adres serwera").Text);
+			TestServer.Wpisz(ustawienia, "Adres serwera", zamkniety);
+			TestServer.Potomne(ustawienia).OfType<Button>().Single(b => b.Text == "Testuj połączenie").PerformClick();
+			Application.DoEvents();
+			Assert.Equal("Nie można połączyć się z serwerem komunikacyjnym " + zamkniety + ".", _komunikaty.Last());
+			TestServer.Przycisk(ustawienia, "uiAnulujButton");
+
+			string nazwa = "Pliki " + Guid.NewGuid().ToString("N");
+			PaczkaKomunikacyjna paczka = new PaczkaKomunikacyjna(nazwa, true, true, true);
+			paczka.DodajSkladnik(new PlikSkladnik(Plik(nazwa)));
+			paczka.DodajOdbiorce(odbiorca.Value);
+			KomunikacjaModelu.Instance.Skrzynka.DodajWiadomoscDoNadawczej(paczka);
+			Polecenie(_okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 1.", _komunikaty.Last());
+			Assert.Equal(adres, new KomSerwSettings().Url);
+			Przelacz(odbiorca);
+			ZnanaJednostka(nadawca.Value, "Gmina nadawcy");
+			OknoGlowne();
+			Polecenie(_okno, "_uiOdbierz");
+			Assert.Equal(nazwa, Nazwy(KomunikacjaModelu.Instance.OdbiorczaMng));
 		}
 
 		/// <summary>

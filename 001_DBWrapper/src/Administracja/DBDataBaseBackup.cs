@@ -76,13 +76,13 @@ namespace DBWrapper.Administracja
 		}
 
 		/// <summary>
-		/// A full (backupType 0) or differential backup of the database to the file, over the
-		/// backups in it (nadpisz) or added to them.
+		/// A full backup of the database to the file, over the backups in it (nadpisz) or added to
+		/// them; backupType is the kind of device (1: disk, as AutoBackup gives it), a disk file either way.
 		/// </summary>
 		public bool CreateCompleteBackup(string backupName, string backupDescription, string fileName, bool nadpisz, int backupType)
 		{
 			SqlCommand cmd = Wykonaj("DECLARE @baza sysname = DB_NAME() BACKUP DATABASE @baza TO DISK = @plik WITH NAME = @nazwa, DESCRIPTION = @opis, "
-				+ (nadpisz ? "INIT" : "NOINIT") + (backupType != 0 ? ", DIFFERENTIAL" : "") + ", STATS = 5");
+				+ (nadpisz ? "INIT" : "NOINIT") + ", STATS = 5");
 			cmd.Parameters.Add("@plik", SqlDbType.NVarChar, 4000).Value = fileName;
 			cmd.Parameters.Add("@nazwa", SqlDbType.NVarChar, 128).Value = (object)backupName ?? DBNull.Value;
 			cmd.Parameters.Add("@opis", SqlDbType.NVarChar, 255).Value = (object)backupDescription ?? DBNull.Value;
@@ -206,7 +206,7 @@ namespace DBWrapper.Administracja
 			if (!int.TryParse(interval, out co) || co < 1)
 				co = 1;
 			string polecenie = "BACKUP DATABASE [" + (nazwaBazy ?? DataBaseName).Replace("]", "]]") + "] TO DISK = N'" + fileName.Replace("'", "''") + "' WITH "
-				+ (nadpisz ? "INIT" : "NOINIT") + (backupType != 0 ? ", DIFFERENTIAL" : "");
+				+ (nadpisz ? "INIT" : "NOINIT");
 
 			SqlCommand cmd = Wykonaj(@"EXEC msdb.dbo.sp_add_job @job_name = @job, @description = @opis
 				EXEC msdb.dbo.sp_add_jobstep @job_name = @job, @step_name = @job, @subsystem = N'TSQL', @database_name = N'master', @command = @polecenie

@@ -120,6 +120,8 @@ public sealed partial class Session
 		}
 		if (r.Kind != RestoreStatementKind.Database) throw Translator.Unsupported(r);
 		var set = sets.FirstOrDefault(s => s.Position == file) ?? throw new SqlError(3135, 16, $"The backup set in file '{path}' was not found at position {file}.");
+		// A differential set needs its full backup restored WITH NORECOVERY first, which this server does not do.
+		if (set.BackupType == 5) throw new SqlError(3117, 16, "The log or differential backup cannot be restored because no files are ready to rollforward.");
 		string name = r.DatabaseName != null ? Name(r.DatabaseName, f) : set.DatabaseName;
 		string real = Server.FindDatabase(name);
 		if (real == null) { Server.CreateDatabase(name); real = name; }

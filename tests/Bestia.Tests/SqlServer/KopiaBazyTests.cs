@@ -39,6 +39,9 @@ namespace Bestia.Tests.SqlServer
 				Assert.Equal((short)1, kopie.Rows[0]["Position"]);
 				Assert.True((long)kopie.Rows[0]["BackupSize"] > 0);
 
+				// Kopia 2 jak kopia automatyczna przy otwarciu okresu (typ 1: dysk): pełna, przywraca się sama.
+				Assert.True(kopia.RestoreCompleteBackup(plik, 2, true));
+				Assert.Null(new SqlCommand("SELECT pr_Nazwa FROM ad_Proba WHERE pr_ID = 1", AbstractMSSQLWrapper.Connection).ExecuteScalar());
 				Assert.True(kopia.RestoreCompleteBackup(plik, 1, true));
 				Assert.Equal("przed kopią", new SqlCommand("SELECT pr_Nazwa FROM ad_Proba WHERE pr_ID = 1", AbstractMSSQLWrapper.Connection).ExecuteScalar());
 				Assert.False(kopia.RestoreCompleteBackup(plik, 3, true));

@@ -17,7 +17,8 @@ namespace Bestia.Tests.Widok
 {
 	/// <summary>
 	/// Polecenia okna głównego i ekranów gminy za krokiem licencji, z pomyłką, którą program odrzuca swoim komunikatem
-	/// (plik bez kopii bazy, tekst w polu kwoty), i grupy raportów dodane na liście szablonów raportów.
+	/// (plik bez kopii bazy, tekst w polu kwoty), kopia bazy z menu Plik przywrócona z niego, i grupy raportów dodane na liście
+	/// szablonów raportów.
 	/// </summary>
 	[Collection("Database")]
 	public class OdmowyEkranowTests : IDisposable
@@ -94,9 +95,7 @@ namespace Bestia.Tests.Widok
 			_odpowiedz = f => TestServer.OknoPliku(f, plik);
 			try
 			{
-				TestServer.Potomne(_okno).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripMenuItem>()).SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
-					.First(p => p.Name == "_uiPrzywrocBaze").PerformClick();
-				Application.DoEvents();
+				KliknijPlik("_uiPrzywrocBaze");
 			}
 			finally
 			{
@@ -106,6 +105,62 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(new[] { "Plik nie zawiera kopii bazy danych." }, _komunikaty);
 			Assert.Null(_blad);
 			Assert.True(_okno.Visible);
+		}
+
+		/// <summary>
+		/// Plik > Kopia bazy danych do pliku z okna zapisu; grupowanie dodane potem na swoim ekranie; Plik > Przywróć bazę danych
+		/// z tego pliku i kopii wybranej z listy kopii w pliku: grupowania nie ma, jednostki sprzed kopii są, program się zamyka.
+		/// </summary>
+		[Fact]
+		public void Kopia_bazy_z_menu_przywrocona_z_menu_cofa_zmiane_z_ekranu()
+		{
+			string plik = Path.Combine(Path.GetTempPath(), "kopia_" + Guid.NewGuid().ToString("N") + ".bak");
+			List<string> kopie = new List<string>();
+			_odpowiedz = f => TestServer.OknoPliku(f, plik);
+			try
+			{
+				KliknijPlik("_uiKopiaBazy");
+				Assert.Null(_blad);
+				Assert.Equal(new[] { "Baza danych została zarchiwizowana. Plik z kopią bazy danych: " + plik }, _komunikaty);
+				_komunikaty.Clear();
+
+				Control ekran = TestServer.Kliknij(_okno, "Administracja", "Dodaj grupowanie", "Grupowania jednostek");
+				TestServer.Wpisz(ekran, "Nazwa", "Gminy wiejskie");
+				TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(p => p.Name == "_uiZapisz").PerformClick();
+				Application.DoEvents();
+				Assert.Equal(1, TestServer.Wartosc("SELECT COUNT(*) FROM ad_GrupowanieJstDefinicja WHERE gjd_Nazwa = N'Gminy wiejskie'"));
+
+				_odpowiedz = f =>
+				{
+					if (TestServer.OknoPliku(f, plik))
+						return true;
+					DataGridView lista = TestServer.Potomne(f).OfType<DataGridView>().SingleOrDefault();
+					if (lista == null)
+						return false;
+					kopie.AddRange(lista.Rows.Cast<DataGridViewRow>().Select(w => w.Cells["BackupName"].Value + " " + w.Cells["BackupDescription"].Value));
+					f.DialogResult = DialogResult.OK;
+					return true;
+				};
+				KliknijPlik("_uiPrzywrocBaze");
+			}
+			finally
+			{
+				File.Delete(plik);
+			}
+
+			Assert.Null(_blad);
+			Assert.Equal(new[] { "BackupRIO Kopia bazy RIO" }, kopie);
+			Assert.Equal(new[] { "Baza danych została przywrócona. Aplikacja zostanie teraz zamknięta." }, _komunikaty);
+			Assert.False(_okno.Visible);
+			Assert.Equal(0, TestServer.Wartosc("SELECT COUNT(*) FROM ad_GrupowanieJstDefinicja"));
+			Assert.Equal("Gmina testowa", TestServer.Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ConstID = @id", _gmina));
+		}
+
+		private void KliknijPlik(string polecenie)
+		{
+			TestServer.Potomne(_okno).OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripMenuItem>()).SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
+				.First(p => p.Name == polecenie).PerformClick();
+			Application.DoEvents();
 		}
 
 		/// <summary>

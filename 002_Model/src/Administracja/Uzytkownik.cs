@@ -455,7 +455,7 @@ namespace Model.Administracja
             {
                 DataRow wiersz = WierszUzytkownika("usr_ID", (Guid)uzytkownikID);
                 object zmiana = wiersz == null ? null : wiersz["usr_PasswordChangedDate"];
-                if (zmiana is DateTime && polityka.MinLiczbaDniWaznosc > 0
+                if (zmiana is DateTime && polityka.CzyGrupaHistorii && polityka.MinLiczbaDniWaznosc > 0
                     && ((DateTime)zmiana).AddDays(polityka.MinLiczbaDniWaznosc) > DateTime.Now)
                     bledy.Add(PolitykaHasel.MSG_ZMIANA_HASLA_ZBYT_SZYBKO);
                 if (polityka.CzyGrupaHistorii && polityka.DlugoscHistorii > 0)

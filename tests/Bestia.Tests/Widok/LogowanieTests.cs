@@ -10,6 +10,7 @@ using Model.Administracja;
 using Model.Common;
 using PelveVia.Ui;
 using Velletec.Library.DbWrapper;
+using Velletec.Library.UserAccess;
 using Widok;
 using Widok.Administracja;
 using Widok.Common;
@@ -30,6 +31,8 @@ namespace Bestia.Tests.Widok
 		{
 			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
 			Licencja.Reset();
+			// Drzewko administracji okna użytkownika innego niż sysadmin (bez słowników systemowych) nie zostaje na zdarzeniach następnych testów.
+			TestServer.OdlaczDrzewkaAdministracji();
 		}
 
 		private static object Wykonaj(string sql, object data = null)
@@ -39,8 +42,12 @@ namespace Bestia.Tests.Widok
 			return cmd.ExecuteScalar();
 		}
 
+		/// <summary>Login i hasło wpisane w okno logowania za jego krokiem startu (baza, licencja), OK.</summary>
 		private static void Zaloguj(LoginForm okno, string login, string haslo)
 		{
+			FieldInfo start = typeof(LoginForm).GetField("_initializer", BindingFlags.Instance | BindingFlags.NonPublic);
+			if (start.GetValue(okno) == null)
+				start.SetValue(okno, new ApplicationInitializer(okno));
 			((Control)typeof(LoginForm).GetField("_uiLoginTextBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno)).Text = login;
 			((Control)typeof(LoginForm).GetField("_uiPasswordTextBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno)).Text = haslo;
 			typeof(LoginForm).GetMethod("_uiOkButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { null, EventArgs.Empty });
@@ -97,6 +104,110 @@ namespace Bestia.Tests.Widok
 				}
 				Assert.Equal(" Hasło wygasa za: 3 dni", monit);
 				Assert.IsType<HasloContent>(zakladki.SelectedTab.Controls[0]);
+			}
+		}
+
+		/// <summary>
+		/// Plik > Zmiana hasła w oknie głównym użytkownika dodanego na ekranie użytkownika, przy polityce haseł z jej ekranu:
+		/// złe stare hasło i nowe, którego polityka nie przyjmuje, ekran odrzuca swoimi komunikatami; dobra zmiana zapisuje się,
+		/// a logowanie po ponownym starcie przyjmuje nowe hasło i odrzuca stare.
+		/// </summary>
+		[Fact]
+		public void Zmiana_hasla_z_menu_okna_glownego_obowiazuje_przy_nastepnym_logowaniu()
+		{
+			TestServer.CreateProgramDatabase("bestia_zmiana_hasla");
+			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
+			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(new JstFactory());
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			LicencjaTestowa.WybierzJednostkiSesji();
+			Action<Control, string> polecenie = (ekran, klucz) =>
+			{
+				TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+				Application.DoEvents();
+			};
+			Func<Control, string, Control> pole = (ekran, nazwa) =>
+			{
+				Control c = TestServer.Kontrolka<Control>(ekran, nazwa);
+				Assert.True(c.Enabled, nazwa);
+				return c;
+			};
+			// Okno dialogowe, którego ta droga nie ma (pytanie, komunikat), zapisane i zamknięte, zamiast zatrzymać test.
+			System.Collections.Generic.List<string> okienka = new System.Collections.Generic.List<string>();
+			using (Timer zegar = new Timer { Interval = 200 })
+			{
+				zegar.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					{
+						okienka.Add(f.Text);
+						f.DialogResult = DialogResult.Cancel;
+					}
+				};
+				zegar.Start();
+				using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
+				{
+					okno.Show();
+					Control ekran = TestServer.Kliknij(okno, "Administracja", "Dodaj użytkownika", "Użytkownicy");
+					pole(ekran, "editBoxLogin").Text = "ksiegowa";
+					pole(ekran, "editBoxPassword").Text = pole(ekran, "editBoxPasswordRepeat").Text = "Stare1Haslo";
+					((CheckBox)pole(ekran, "uiCheckBoxHasloStartowe")).Checked = false;
+					Janus.Windows.GridEX.GridEX role = (Janus.Windows.GridEX.GridEX)pole(ekran, "gridRole");
+					int administratorzy = Array.FindIndex(role.GetRows(), w => (string)w.GetValue("Name") == "Administratorzy");
+					Assert.True(administratorzy >= 0);
+					role.MoveTo(administratorzy);
+					role.CurrentColumn = role.RootTable.Columns["IsSet"];
+					Assert.True(role.BeginEdit());
+					polecenie(ekran, "_uiZapisz");
+					polecenie(ekran, "_uiZamknij");
+
+					ekran = TestServer.Kliknij(okno, "Administracja", "Polityka haseł", "Polityka haseł");
+					((CheckBox)pole(ekran, "_uiWymuszajCheckBox")).Checked = true;
+					((CheckBox)pole(ekran, "_uiCzyGrupaZlozonosciCheckBox")).Checked = true;
+					pole(ekran, "_uiMinDlugoscEditBox").Text = "10";
+					TestServer.Przycisk(ekran, "uiOKButton");
+					okno.Close();
+				}
+				Assert.Equal(AclManager.HashPassword("Stare1Haslo"), Wykonaj("SELECT usr_Password FROM AppUser WHERE usr_Login = 'ksiegowa'"));
+
+				using (LoginForm logowanie = new LoginForm())
+				{
+					Zaloguj(logowanie, "ksiegowa", "Stare1Haslo");
+					Assert.Equal(DialogResult.OK, logowanie.DialogResult);
+					Assert.Equal("ksiegowa", Manager.Acl.LoggedUser.Name);
+				}
+				using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
+				{
+					okno.Show();
+					polecenie(okno, "_uiZmianaHasla");
+					HasloContent ekran = Assert.IsType<HasloContent>(okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0]);
+					ErrorProvider bledy = TestServer.Kontrolka<ErrorProvider>(ekran, "_uiErrorProvider");
+					Control stare = pole(ekran, "editBoxOldPassword"), nowe = pole(ekran, "editBoxPassword"), powtorz = pole(ekran, "editBoxPasswordRepeat");
+					stare.Text = "Zle1Haslo";
+					nowe.Text = powtorz.Text = "Nowe1Haslo2026";
+					TestServer.Przycisk(ekran, "uiOKButton");
+					Assert.Equal("Nieprawidłowe stare hasło", bledy.GetError(stare));
+					stare.Text = "Stare1Haslo";
+					nowe.Text = powtorz.Text = "Krot1Ki";
+					TestServer.Przycisk(ekran, "uiOKButton");
+					Assert.Equal("Hasło musi mieć co najmniej 10 znaków", bledy.GetError(nowe));
+					Assert.Equal(AclManager.HashPassword("Stare1Haslo"), Wykonaj("SELECT usr_Password FROM AppUser WHERE usr_Login = 'ksiegowa'"));
+					nowe.Text = powtorz.Text = "Nowe1Haslo2026";
+					TestServer.Przycisk(ekran, "uiOKButton");
+					Assert.DoesNotContain(ekran, okno.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().SelectMany(z => z.Controls.Cast<Control>()));
+					okno.Close();
+				}
+				Assert.Equal(AclManager.HashPassword("Nowe1Haslo2026"), Wykonaj("SELECT usr_Password FROM AppUser WHERE usr_Login = 'ksiegowa'"));
+
+				using (LoginForm logowanie = new LoginForm())
+				{
+					Zaloguj(logowanie, "ksiegowa", "Stare1Haslo");
+					Assert.NotEqual(DialogResult.OK, logowanie.DialogResult);
+					Assert.Equal("Błąd!", logowanie.Controls.Find("_uiMessageLabel", true)[0].Text);
+					Zaloguj(logowanie, "ksiegowa", "Nowe1Haslo2026");
+					Assert.Equal(DialogResult.OK, logowanie.DialogResult);
+					Assert.Equal("ksiegowa", Manager.Acl.LoggedUser.Name);
+				}
+				Assert.Empty(okienka);
 			}
 		}
 

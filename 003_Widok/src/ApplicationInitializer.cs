@@ -19,6 +19,7 @@ namespace Widok
 	public partial class ApplicationInitializer
 	{
 		private readonly Form _owner;
+		private bool _zaktualizowana;
 
 		/// <summary>
 		/// Postęp aktualizacji bazy (licznik wykonanych skryptów; poniżej zera: koniec).
@@ -245,6 +246,7 @@ namespace Widok
 					ProgressStop(this, e);
 			};
 			updater.UpdateDatabase();
+			_zaktualizowana = true;
 		}
 
 		/// <summary>
@@ -252,7 +254,8 @@ namespace Widok
 		/// </summary>
 		public void SetDataBaseOK()
 		{
-			new DBWrapper.Administracja.DBDatabaseUpdate().UsunInformacjeOZalogowanychAplikacjach();
+			if (_zaktualizowana)
+				new DBWrapper.Administracja.DBDatabaseUpdate().UsunInformacjeOZalogowanychAplikacjach();
 		}
 
 		/// <summary>

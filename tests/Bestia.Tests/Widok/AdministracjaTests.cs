@@ -647,5 +647,73 @@ namespace Bestia.Tests.Widok
 				Assert.Equal(link.Item2, siatka.RowCount);
 			}
 		}
+
+		/// <summary>
+		/// Drugi program na tej samej bazie (osobna domena aplikacji: własny identyfikator powiadomień i zalogowany użytkownik):
+		/// logowanie i kanały powiadomień jak w LoginForm, zgłoszenie jak przy otwarciu okna głównego, wycofanie jak przy jego zamknięciu.
+		/// </summary>
+		public class DrugiProgram : MarshalByRefObject
+		{
+			public void Zaloguj(string polaczenie, string login, string haslo)
+			{
+				AbstractMSSQLWrapper.DefaultConnectionProvider.ConnectionString = polaczenie;
+				Manager.Acl.Refresh();
+				// Hasło startowe nowego użytkownika: jest zalogowany, LoginForm prosi o zmianę hasła.
+				try { Manager.LoginUser(login, haslo); } catch (HaveToChangePasswordException) { }
+				// Powiadomienia w wątkach puli (w programie: w wątku okien).
+				System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
+				Notifier.Instance.SubscribeToAllChannels();
+				ZalogowaniUzytkownicy.ZglosAplikacje();
+			}
+
+			public void Zamknij()
+			{
+				ZalogowaniUzytkownicy.WycofajAplikacje();
+			}
+		}
+
+		private static object[] Zalogowani()
+		{
+			DataTable tabela = new DataTable();
+			new SqlDataAdapter(new SqlCommand("SELECT usr_Login FROM ad_ZalogowaneAplikacje JOIN AppUser ON usr_ID = zap_usr_ID ORDER BY usr_Login", AbstractMSSQLWrapper.Connection)).Fill(tabela);
+			return tabela.Rows.Cast<DataRow>().Select(w => w[0]).ToArray();
+		}
+
+		/// <summary>
+		/// Zalogowani użytkownicy: okno administratora i drugi program użytkownika dodanego na ekranie użytkowników są zgłoszone;
+		/// kolejne logowanie administratora bez aktualizacji bazy (krok LoginForm) ich zgłoszeń nie usuwa; „Odswież” pyta programy
+		/// i pokazuje oba loginy; program zamknięty znika z tabeli.
+		/// </summary>
+		[Fact]
+		public void Zalogowani_uzytkownicy_to_oba_programy_a_zamkniety_znika()
+		{
+			Notifier.Instance.SubscribeToAllChannels();
+			ZapiszNowegoUzytkownika("kadrowa");
+			AppDomain domena = AppDomain.CreateDomain("kadrowa", null, AppDomain.CurrentDomain.SetupInformation);
+			try
+			{
+				DrugiProgram drugi = (DrugiProgram)domena.CreateInstanceAndUnwrap(typeof(DrugiProgram).Assembly.FullName, typeof(DrugiProgram).FullName);
+				drugi.Zaloguj(AbstractMSSQLWrapper.ConnectionString, "kadrowa", "kadrowa#2026Xy");
+				// Kolejne logowanie administratora: krok LoginForm po zalogowaniu, przy aktualnej bazie.
+				global::Widok.ApplicationInitializer logowanie = new global::Widok.ApplicationInitializer(_okno);
+				logowanie.UpdateDatabase(true);
+				logowanie.SetDataBaseOK();
+				Assert.Equal(new object[] { "kadrowa", "sysadmin" }, Zalogowani());
+
+				Control ekran = Otworz("Zalogowani użytkownicy", "Zalogowani użytkownicy");
+				TestServer.Przycisk(ekran, "uiOdswiez");
+				Assert.Empty(_okienka);
+				Assert.Equal(new object[] { "kadrowa", "sysadmin" }, TestServer.Siatka(ekran, "_uiZalogowaniUzytkownicyGrid").GetRows()
+					.Select(w => ((DataRowView)w.DataRow)["usr_Login"]).OrderBy(l => l));
+				drugi.Zamknij();
+				Assert.Equal(new object[] { "sysadmin" }, Zalogowani());
+			}
+			finally
+			{
+				AppDomain.Unload(domena);
+			}
+			_okno.Close();
+			Assert.Empty(Zalogowani());
+		}
 	}
 }

@@ -11,7 +11,8 @@ namespace DBWrapper.Administracja
 	public class DBBlokada : AbstractMSSQLWrapper
 	{
 		/// <summary>
-		/// Names of the filters of the list: blokadaLogowania 1 gives login locks, 0 report locks.
+		/// Names of the filters of the list: blokadaLogowania 1 gives login locks, 0 report locks (document locks have
+		/// their own list, DBBlokadaDokumentuPl).
 		/// </summary>
 		public enum PoleFiltrowania
 		{
@@ -32,7 +33,7 @@ namespace DBWrapper.Administracja
 				this.selectCommand = this.createSelectCommand("ad_Blokada");
 
 				SqlCommand cmd = new SqlCommand(@"SELECT ad_Blokada.*, usr_Login FROM ad_Blokada LEFT OUTER JOIN AppUser ON usr_ID = blk_usr_ID
-					WHERE (blk_BlokadaLogowania = @blokadaLogowania OR @blokadaLogowania IS NULL) ORDER BY blk_DataUstawienia");
+					WHERE (blk_BlokadaLogowania = @blokadaLogowania OR @blokadaLogowania IS NULL) AND blk_dok_ID IS NULL ORDER BY blk_DataUstawienia");
 				cmd.Parameters.Add("@blokadaLogowania", SqlDbType.Bit);
 				this.setExtendedSelectCommand(cmd, NameFactory.ad_Blokada.ID);
 

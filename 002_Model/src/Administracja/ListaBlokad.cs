@@ -53,6 +53,14 @@ namespace Model.Administracja
         }
 
         /// <summary>
+        /// Locks arise from logging in and opening; the domain has no right to add one.
+        /// </summary>
+        public override bool PrawoDodawanie
+        {
+            get { return false; }
+        }
+
+        /// <summary>
         /// Does nothing unless the system option is on. The lock always belongs to the currently
         /// logged-in user.
         /// </summary>

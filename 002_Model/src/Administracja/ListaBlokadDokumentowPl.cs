@@ -68,6 +68,11 @@ namespace Model.Administracja
             throw new NotImplementedException();
         }
 
+        public override bool PrawoDodawanie
+        {
+            get { return false; }
+        }
+
         public override void Usun(Guid ID)
         {
             new BlokadaDokumentu(ID).Usun();
@@ -75,7 +80,7 @@ namespace Model.Administracja
 
         public override Element Edytuj(Guid ID)
         {
-            return new BlokadaDokumentu(ID);
+            return null;
         }
     }
 }

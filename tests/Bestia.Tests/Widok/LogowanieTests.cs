@@ -20,7 +20,7 @@ namespace Bestia.Tests.Widok
 {
 	/// <summary>
 	/// Za krokiem licencji: nieudane logowania w LoginForm wobec progu blokady polityki haseł, przypomnienie o
-	/// wygasającym haśle w oknie głównym, dziedziny zdarzeń w Dzienniku zdarzeń.
+	/// wygasającym haśle w oknie głównym, dziedziny zdarzeń w Dzienniku zdarzeń, blokady usuwane na listach Administracja > Blokady.
 	/// </summary>
 	[Collection("Database")]
 	public class LogowanieTests : IDisposable
@@ -51,6 +51,36 @@ namespace Bestia.Tests.Widok
 			((Control)typeof(LoginForm).GetField("_uiLoginTextBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno)).Text = login;
 			((Control)typeof(LoginForm).GetField("_uiPasswordTextBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(okno)).Text = haslo;
 			typeof(LoginForm).GetMethod("_uiOkButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { null, EventArgs.Empty });
+		}
+
+		private static void Polecenie(Control ekran, string klucz)
+		{
+			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
+			Application.DoEvents();
+		}
+
+		private static Control Pole(Control ekran, string nazwa)
+		{
+			Control c = TestServer.Kontrolka<Control>(ekran, nazwa);
+			Assert.True(c.Enabled, nazwa);
+			return c;
+		}
+
+		/// <summary>Użytkownik z rolą Administratorzy dodany na ekranie użytkownika (Administracja > Użytkownicy > Dodaj użytkownika).</summary>
+		private static void DodajAdministratora(global::Bestia.MainForm okno, string login, string haslo)
+		{
+			Control ekran = TestServer.Kliknij(okno, "Administracja", "Dodaj użytkownika", "Użytkownicy");
+			Pole(ekran, "editBoxLogin").Text = login;
+			Pole(ekran, "editBoxPassword").Text = Pole(ekran, "editBoxPasswordRepeat").Text = haslo;
+			((CheckBox)Pole(ekran, "uiCheckBoxHasloStartowe")).Checked = false;
+			Janus.Windows.GridEX.GridEX role = (Janus.Windows.GridEX.GridEX)Pole(ekran, "gridRole");
+			int administratorzy = Array.FindIndex(role.GetRows(), w => (string)w.GetValue("Name") == "Administratorzy");
+			Assert.True(administratorzy >= 0);
+			role.MoveTo(administratorzy);
+			role.CurrentColumn = role.RootTable.Columns["IsSet"];
+			Assert.True(role.BeginEdit());
+			Polecenie(ekran, "_uiZapisz");
+			Polecenie(ekran, "_uiZamknij");
 		}
 
 		[Fact]
@@ -120,17 +150,6 @@ namespace Bestia.Tests.Widok
 			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(new JstFactory());
 			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
 			LicencjaTestowa.WybierzJednostkiSesji();
-			Action<Control, string> polecenie = (ekran, klucz) =>
-			{
-				TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz).PerformClick();
-				Application.DoEvents();
-			};
-			Func<Control, string, Control> pole = (ekran, nazwa) =>
-			{
-				Control c = TestServer.Kontrolka<Control>(ekran, nazwa);
-				Assert.True(c.Enabled, nazwa);
-				return c;
-			};
 			// Okno dialogowe, którego ta droga nie ma (pytanie, komunikat), zapisane i zamknięte, zamiast zatrzymać test.
 			System.Collections.Generic.List<string> okienka = new System.Collections.Generic.List<string>();
 			using (Timer zegar = new Timer { Interval = 200 })
@@ -147,23 +166,11 @@ namespace Bestia.Tests.Widok
 				using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
 				{
 					okno.Show();
-					Control ekran = TestServer.Kliknij(okno, "Administracja", "Dodaj użytkownika", "Użytkownicy");
-					pole(ekran, "editBoxLogin").Text = "ksiegowa";
-					pole(ekran, "editBoxPassword").Text = pole(ekran, "editBoxPasswordRepeat").Text = "Stare1Haslo";
-					((CheckBox)pole(ekran, "uiCheckBoxHasloStartowe")).Checked = false;
-					Janus.Windows.GridEX.GridEX role = (Janus.Windows.GridEX.GridEX)pole(ekran, "gridRole");
-					int administratorzy = Array.FindIndex(role.GetRows(), w => (string)w.GetValue("Name") == "Administratorzy");
-					Assert.True(administratorzy >= 0);
-					role.MoveTo(administratorzy);
-					role.CurrentColumn = role.RootTable.Columns["IsSet"];
-					Assert.True(role.BeginEdit());
-					polecenie(ekran, "_uiZapisz");
-					polecenie(ekran, "_uiZamknij");
-
-					ekran = TestServer.Kliknij(okno, "Administracja", "Polityka haseł", "Polityka haseł");
-					((CheckBox)pole(ekran, "_uiWymuszajCheckBox")).Checked = true;
-					((CheckBox)pole(ekran, "_uiCzyGrupaZlozonosciCheckBox")).Checked = true;
-					pole(ekran, "_uiMinDlugoscEditBox").Text = "10";
+					DodajAdministratora(okno, "ksiegowa", "Stare1Haslo");
+					Control ekran = TestServer.Kliknij(okno, "Administracja", "Polityka haseł", "Polityka haseł");
+					((CheckBox)Pole(ekran, "_uiWymuszajCheckBox")).Checked = true;
+					((CheckBox)Pole(ekran, "_uiCzyGrupaZlozonosciCheckBox")).Checked = true;
+					Pole(ekran, "_uiMinDlugoscEditBox").Text = "10";
 					TestServer.Przycisk(ekran, "uiOKButton");
 					okno.Close();
 				}
@@ -178,10 +185,10 @@ namespace Bestia.Tests.Widok
 				using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
 				{
 					okno.Show();
-					polecenie(okno, "_uiZmianaHasla");
+					Polecenie(okno, "_uiZmianaHasla");
 					HasloContent ekran = Assert.IsType<HasloContent>(okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0]);
 					ErrorProvider bledy = TestServer.Kontrolka<ErrorProvider>(ekran, "_uiErrorProvider");
-					Control stare = pole(ekran, "editBoxOldPassword"), nowe = pole(ekran, "editBoxPassword"), powtorz = pole(ekran, "editBoxPasswordRepeat");
+					Control stare = Pole(ekran, "editBoxOldPassword"), nowe = Pole(ekran, "editBoxPassword"), powtorz = Pole(ekran, "editBoxPasswordRepeat");
 					stare.Text = "Zle1Haslo";
 					nowe.Text = powtorz.Text = "Nowe1Haslo2026";
 					TestServer.Przycisk(ekran, "uiOKButton");
@@ -208,6 +215,92 @@ namespace Bestia.Tests.Widok
 					Assert.Equal("ksiegowa", Manager.Acl.LoggedUser.Name);
 				}
 				Assert.Empty(okienka);
+			}
+		}
+
+		/// <summary>
+		/// Administracja > Blokady. Uchwała, której załącznik Dochody ma otwarty księgowa (dodana na ekranie użytkownika), jest dla
+		/// administratora zablokowana do edycji; blokadę pokazuje lista "Blokady uchwał" (nie "Blokady sprawozdań"), bez dodawania,
+		/// a usunięta tam zwalnia dokument. Przy opcji systemowej "Blokowanie logowań" z jej ekranu i jednostce POZ księgowa nie
+		/// zaloguje się drugi raz, dopóki administrator nie usunie jej blokady na liście "Blokady logowań".
+		/// </summary>
+		[Fact]
+		public void Blokady_usuniete_przez_administratora_zwalniaja_dokument_i_logowanie()
+		{
+			using (UchwalyUzycieTests uchwaly = new UchwalyUzycieTests())
+			{
+				Guid gmina = Guid.NewGuid();
+				uchwaly.Baza("bestia_blokady", gmina);
+				uchwaly.SkonfigurujUklad();
+				global::Bestia.MainForm okno = uchwaly._okno;
+				TabControl zakladki = okno.Controls.OfType<TabControl>().Single();
+				Guid uchwala = uchwaly.NowaUchwala("I/1/2026", "Uchwała budżetowa", 1, "075", "100", "421", "100");
+				DodajAdministratora(okno, "ksiegowa", "Haslo1Ksiegowej");
+				Control opcje = TestServer.Kliknij(okno, "Administracja", "Opcje systemowe", "Opcje");
+				TestServer.Dostepne<CheckBox>(opcje, "Blokowanie logowań").Checked = true;
+				TestServer.Przycisk(opcje, "uiOKButton");
+
+				Action<Control> edytujUchwale = dokumenty =>
+				{
+					zakladki.SelectedTab = (TabPage)dokumenty.Parent;
+					TestServer.Siatka(dokumenty).MoveFirst();
+					TestServer.Przycisk(dokumenty, "uiEdytujButton");
+				};
+				using (LoginForm logowanie = new LoginForm())
+				{
+					Zaloguj(logowanie, "ksiegowa", "Haslo1Ksiegowej");
+					Assert.Equal(DialogResult.OK, logowanie.DialogResult);
+				}
+				Control lista = TestServer.Kliknij(okno, "Uchwały", "Lista dokumentów", "Budżet", "2026", "Uchwały i zarządzenia");
+				edytujUchwale(lista);
+				UchwalyUzycieTests.Polecenie(zakladki.SelectedTab.Controls[0], "Dochody");
+				Assert.IsType<global::Widok.Uchwaly.PozycjePlaskieContent>(zakladki.SelectedTab.Controls[0]);
+				using (LoginForm logowanie = new LoginForm())
+					Zaloguj(logowanie, "sysadmin", "Bestia2026!");
+				edytujUchwale(lista);
+				Assert.Equal("Dokument jest obecnie edytowany na innej stacji przez użytkownika o loginie ksiegowa, spróbuj za chwilę lub skontaktuj się z administratorem.", uchwaly._komunikaty.Last());
+				Assert.Same(lista, zakladki.SelectedTab.Controls[0]);
+
+				// Lista gałęzi Blokady (bez dodawania blokad) i loginy jej wierszy.
+				Func<string, string, Control> blokady = (polecenie, galaz) =>
+				{
+					Control ekran = TestServer.Kliknij(okno, "Administracja", polecenie, "Blokady", galaz);
+					Assert.False(ekran.Controls.Find("uiDodajButton", true)[0].Enabled);
+					return ekran;
+				};
+				Func<Control, object[]> loginy = ekran => TestServer.Siatka(ekran).GetRows().Select(w => ((DataRowView)w.DataRow)["usr_Login"]).ToArray();
+				Action<Control> usun = ekran =>
+				{
+					TestServer.Siatka(ekran).MoveFirst();
+					TestServer.Przycisk(ekran, "uiUsunButton");
+					Assert.Empty(loginy(ekran));
+				};
+				Assert.Equal(new object[] { "ksiegowa" }, loginy(blokady("Blokady logowań", "Blokady logowań")));
+				Assert.Empty(loginy(blokady("Blokady sprawozdań", "Blokady sprawozdań")));
+				Control uchwal = blokady("Lista blokad", "Blokady uchwał");
+				Assert.Equal(new object[] { "ksiegowa" }, loginy(uchwal));
+				// Edytuj nie ma tu czego otworzyć: lista zostaje.
+				TestServer.Siatka(uchwal).MoveFirst();
+				TestServer.Przycisk(uchwal, "uiEdytujButton");
+				Assert.Same(uchwal, zakladki.SelectedTab.Controls[0]);
+				usun(uchwal);
+				Assert.Equal(0, Wykonaj("SELECT COUNT(*) FROM ad_Blokada WHERE blk_dok_ID IS NOT NULL"));
+				edytujUchwale(lista);
+				Assert.Equal(uchwala, ((global::Model.Uchwaly.Dokument)Assert.IsType<global::Widok.Uchwaly.DokumentContent>(zakladki.SelectedTab.Controls[0]).Element).ID);
+
+				LicencjaTestowa.Ustaw(gmina, Licencja.TypJednostkiEnum.POZ);
+				using (LoginForm logowanie = new LoginForm())
+				{
+					Zaloguj(logowanie, "ksiegowa", "Haslo1Ksiegowej");
+					Assert.NotEqual(DialogResult.OK, logowanie.DialogResult);
+				}
+				Assert.StartsWith("Użytkownik jest obecnie zalogowany na innej stacji", uchwaly._komunikaty.Last());
+				usun(blokady("Blokady logowań", "Blokady logowań"));
+				using (LoginForm logowanie = new LoginForm())
+				{
+					Zaloguj(logowanie, "ksiegowa", "Haslo1Ksiegowej");
+					Assert.Equal(DialogResult.OK, logowanie.DialogResult);
+				}
 			}
 		}
 

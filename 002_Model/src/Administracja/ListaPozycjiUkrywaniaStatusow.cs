@@ -122,6 +122,10 @@ namespace Model.Administracja
             }
         }
 
+        public override bool PrawoDodawanie { get { return false; } }
+
+        public override bool PrawoUsuwanie { get { return false; } }
+
         public override Element Dodaj()
         {
             throw new NotSupportedException();

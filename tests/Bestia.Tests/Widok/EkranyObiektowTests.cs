@@ -96,19 +96,25 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(DBNull.Value, TestServer.Wartosc("SELECT sr_RokDo FROM ad_SprawozdanieRok WHERE sr_ID = @id", rok.ID));
 		}
 
-		[Fact]
-		public void Sprawozdanie_Rb27s_jednostki_otwiera_sie_w_ekranie_i_zapisuje_potwierdzenie()
+		/// <summary>Rb-27S jednostki (jednostkowe) albo gminy za IV kwartał 2024 (okres jako dane testowe).</summary>
+		private static Sprawozdanie Rb27s(bool jednostkowe = true)
 		{
-			Zaloguj("bestia_ekran_rb27s");
 			Guid okres = Guid.NewGuid();
 			SqlCommand cmd = new SqlCommand("INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (@id, 2024, @kwartal, @typ)", AbstractMSSQLWrapper.Connection);
 			cmd.Parameters.AddWithValue("@id", okres);
 			cmd.Parameters.AddWithValue("@kwartal", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"));
 			cmd.Parameters.AddWithValue("@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF"));
 			cmd.ExecuteNonQuery();
-			SprawozdanieParameters parametry = new SprawozdanieParameters { Okres_ID = okres, Jst_ID = _jednostka, CzySprawozdanieJednostkowe = true };
-			Sprawozdanie rb = Sprawozdanie.DzialajNaSprawozdaniu(new DateTime(2024, 12, 31), Guid.NewGuid(), parametry,
+			SprawozdanieParameters parametry = new SprawozdanieParameters { Okres_ID = okres, Jst_ID = jednostkowe ? _jednostka : _gmina, CzySprawozdanieJednostkowe = jednostkowe };
+			return Sprawozdanie.DzialajNaSprawozdaniu(new DateTime(2024, 12, 31), Guid.NewGuid(), parametry,
 				SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), Sprawozdanie.rodzajAkcji.Podaj);
+		}
+
+		[Fact]
+		public void Sprawozdanie_Rb27s_jednostki_otwiera_sie_w_ekranie_i_zapisuje_potwierdzenie()
+		{
+			Zaloguj("bestia_ekran_rb27s");
+			Sprawozdanie rb = Rb27s();
 			using (AbstractMainForm okno = new AbstractMainForm())
 			{
 				Control ekran = Otworz(okno, rb);
@@ -165,6 +171,47 @@ namespace Bestia.Tests.Widok
 				Zapisz(ekran);
 			}
 			Assert.Equal(true, TestServer.Wartosc("SELECT spr_Potwierdzone FROM sb_Sprawozdanie WHERE spr_ID = @id", (Guid)rb27s));
+		}
+
+		/// <summary>
+		/// RIO: Administracja > Konfiguracja statusów > Statusy sprawozdań > Lista, status „Zweryfikowane” zaznaczony w kolumnie
+		/// „ukryty” i Zapisz: sekcja statusów Rb-27S go nie ma; odznaczony i zapisany: jest w niej znowu.
+		/// </summary>
+		[Fact]
+		public void Status_sprawozdania_ukryty_w_konfiguracji_statusow_znika_z_ekranu_sprawozdania_i_wraca()
+		{
+			Zaloguj("bestia_ekran_ukrywanie_statusow");
+			LicencjaTestowa.Ustaw(_gmina, Licencja.TypJednostkiEnum.RIO);
+			LicencjaTestowa.UstawFabryke(new RioFactory());
+			Guid zweryfikowane = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.statusySprawozdanRIO, "Zweryfikowane");
+			using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
+			{
+				okno.Show();
+				TabControl zakladki = okno.Controls.OfType<TabControl>().Single();
+				DrzewkoStaticNavigator nawigator = okno.Nawigatory.Single(n => n.Caption == "Administracja");
+				TreeNode wezel = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == "Konfiguracja statusów")
+					.Nodes.Cast<TreeNode>().Single(w => w.Text == "Statusy sprawozdań");
+				nawigator.PodajMenu(nawigator.PodajPozycje(wezel)).Items.Cast<ToolStripItem>().Single(p => p.Text == "Lista").PerformClick();
+				Application.DoEvents();
+				Control lista = Assert.IsType<global::Widok.Administracja.ListaPozycjiUkrywaniaStatusowContent>(zakladki.SelectedTab.Controls[0]);
+				Assert.False(lista.Controls.Find("uiDodajButton", true)[0].Enabled);
+				foreach (bool ukryty in new[] { true, false })
+				{
+					zakladki.SelectedTab = (TabPage)lista.Parent;
+					Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
+					siatka.Row = Enumerable.Range(0, siatka.RowCount).Single(i => zweryfikowane.Equals(((System.Data.DataRowView)siatka.GetRow(i).DataRow)["slo_ID"]));
+					siatka.Col = siatka.RootTable.Columns["ukryty"].Index;
+					Assert.True(siatka.BeginEdit());
+					Assert.True(siatka.UpdateData());
+					Zapisz(lista);
+					Assert.Equal(ukryty ? 1 : 0, TestServer.Wartosc("SELECT COUNT(*) FROM ad_UkrytyStatus WHERE us_slo_ID = @id", zweryfikowane));
+
+					BestiaObjectViewer.DisplayObject(Rb27s(false));
+					Application.DoEvents();
+					Janus.Windows.GridEX.GridEX statusy = TestServer.Siatka(zakladki.SelectedTab.Controls[0], "_uiCechyGrid");
+					Assert.Equal(!ukryty, statusy.GetRows().Any(w => zweryfikowane.Equals(w.Cells["bcr_Cecha_slo_ID"].Value)));
+				}
+			}
 		}
 
 		[Fact]

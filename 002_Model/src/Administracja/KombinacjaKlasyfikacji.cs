@@ -228,6 +228,8 @@ namespace Model.Administracja
             {
                 // Reading a column of a deleted row throws, so deleted rows are skipped before the
                 // date is read.
+                if (row.RowState != DataRowState.Deleted)
+                    row.ClearErrors();
                 if ((row.RowState != DataRowState.Deleted) && (row["kkp_DataOd"] == DBNull.Value))
                 {
                     row.SetColumnError("kkp_DataOd", "Data od musi być wypełniona!");

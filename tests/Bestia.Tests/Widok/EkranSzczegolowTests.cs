@@ -282,6 +282,118 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(2, Convert.ToInt32(TestServer.Wartosc("SELECT COUNT(*) FROM ad_Kategoria")));
 		}
 
+		/// <summary>
+		/// Układ klasyfikacji dodany z listy (Administracja / Układy klasyfikacji): bez rodzaju się nie zapisuje, a pozycja bez daty od
+		/// ma błąd przy komórce, który po wpisaniu daty znika; zapisany wraca z bazy i otwiera się z listy z rodzajem zablokowanym.
+		/// </summary>
+		[Fact]
+		public void Uklad_klasyfikacji_z_listy_bez_rodzaju_nie_zapisuje_sie_a_z_rodzajem_i_pozycja_wraca_z_bazy()
+		{
+			Control lista = Otworz("Układy klasyfikacji", "Lista układów");
+			TabControl zakladki = _okno.Controls.OfType<TabControl>().Single();
+			TabPage zakladkaListy = zakladki.SelectedTab;
+			TestServer.Przycisk(lista, "uiDodajButton");
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(zakladki.SelectedTab.Controls[0]);
+			KombinacjaKlasyfikacji uklad = Assert.IsType<KombinacjaKlasyfikacji>(ekran.Element);
+			TestServer.Wpisz(ekran, "Nazwa", "Drogi gminne");
+			Zapisz(ekran);
+			Assert.Contains(uklad.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Rodzaj klasyfikacji nie może być pusty");
+			Assert.Null(TestServer.Wartosc("SELECT kk_Nazwa FROM ad_KombinacjaKlasyfikacji WHERE kk_ID = @id", uklad.ID));
+
+			TestServer.Wybierz(ekran, "Rodzaj klasyfikacji", "Wydatkowy");
+			Wiersz(ekran, "kkp_Dzial", "600", "kkp_Rozdzial", "60016", "kkp_Paragraf", "4270");
+			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
+			Zapisz(ekran);
+			Assert.Equal("Data od musi być wypełniona!", tabela.Rows[0].Cells["kkp_DataOd"].ErrorText);
+			TestServer.Wpisz(tabela, 0, "kkp_DataOd", "2026-01-01");
+			Zapisz(ekran);
+			Assert.Equal("", tabela.Rows[0].Cells["kkp_DataOd"].ErrorText);
+			Assert.Equal("Drogi gminne", TestServer.Wartosc("SELECT kk_Nazwa FROM ad_KombinacjaKlasyfikacji WHERE kk_ID = @id", uklad.ID));
+			Assert.Equal("600/60016/4270 2026-01-01", TestServer.Wartosc("SELECT kkp_Dzial + '/' + kkp_Rozdzial + '/' + kkp_Paragraf + ' ' + CONVERT(nvarchar(10), kkp_DataOd, 120) FROM ad_KombinacjaKlasyfikacjiPozycja WHERE kkp_kk_ID = @id", uklad.ID));
+
+			Polecenie(ekran, "_uiZamknij");
+			zakladki.SelectedTab = zakladkaListy;
+			TestServer.Siatka(lista).MoveTo(0);
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			BestiaSzczegolyContentUI otwarty = Assert.IsType<BestiaSzczegolyContentUI>(zakladki.SelectedTab.Controls[0]);
+			Assert.Equal("Drogi gminne", TestServer.Pole(otwarty, "Nazwa").Text);
+			Assert.Equal("Wydatkowy", TestServer.Pole(otwarty, "Rodzaj klasyfikacji").Text);
+			Assert.False(TestServer.Pole(otwarty, "Rodzaj klasyfikacji").Enabled);
+			Assert.Equal("4270", TestServer.Potomne(otwarty).OfType<DataGridView>().Single().Rows[0].Cells["kkp_Paragraf"].Value);
+		}
+
+		/// <summary>
+		/// Źródło finansowania inwestycji dodane z listy (Uchwały / Słowniki): bez nazwy i pozycji nadrzędnej się nie zapisuje; z nimi
+		/// (jednostka, jedyna zaznaczona, podana przez ekran) wraca z bazy, stoi na liście i otwiera się z niej.
+		/// </summary>
+		[Fact]
+		public void Zrodlo_finansowania_inwestycji_bez_nazwy_nie_zapisuje_sie_a_z_nazwa_wraca_z_bazy_i_z_listy()
+		{
+			Guid gmina = Gmina("Gmina sąsiednia");
+			Control lista = Otworz("Słowniki/Słownik źródeł finansowania inwestycji", "Lista pozycji ", "Uchwały");
+			TabControl zakladki = _okno.Controls.OfType<TabControl>().Single();
+			TabPage zakladkaListy = zakladki.SelectedTab;
+			TestServer.Przycisk(lista, "uiDodajButton");
+			Control ekran = zakladki.SelectedTab.Controls[0];
+			global::Model.Uchwaly.ZrodloFinansowaniaInwestycji zrodlo = Assert.IsType<global::Model.Uchwaly.ZrodloFinansowaniaInwestycji>(((BestiaDetailedContent)ekran).Element);
+			Assert.Equal("Gmina sąsiednia", TestServer.Potomne(TestServer.Kontrolka<Control>(ekran, "jstCombo")).OfType<ComboBox>().Single().Text);
+			Zapisz(ekran);
+			Assert.Equal(new[] { "Podaj nazwę", "Podaj nadrzędną pozycję słownika" }, zrodlo.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
+			Assert.Null(TestServer.Wartosc("SELECT zfi_Nazwa FROM uch_ZrodlaFinInwest WHERE zfi_ID = @id", zrodlo.ID));
+
+			ComboBox nadrzedna = TestServer.Kontrolka<ComboBox>(ekran, "uiPozycjaNadrzednaComboBox");
+			nadrzedna.SelectedValue = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.RodzajJednostki, "JST");
+			TestServer.Kontrolka<Control>(ekran, "uiNazwaEditBox").Text = "Fundusz sołecki";
+			Zapisz(ekran);
+			Assert.Equal("Fundusz sołecki", TestServer.Wartosc("SELECT zfi_Nazwa FROM uch_ZrodlaFinInwest WHERE zfi_ID = @id", zrodlo.ID));
+			Assert.Equal(gmina, TestServer.Wartosc("SELECT zfi_jst_ConstID FROM uch_ZrodlaFinInwest WHERE zfi_ID = @id", zrodlo.ID));
+			Assert.Equal(nadrzedna.SelectedValue, TestServer.Wartosc("SELECT zfi_Nadrzedny_slo_ID FROM uch_ZrodlaFinInwest WHERE zfi_ID = @id", zrodlo.ID));
+
+			zakladki.SelectedTab = zakladkaListy;
+			Application.DoEvents();
+			Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
+			Assert.Equal("Fundusz sołecki", ((System.Data.DataRowView)Assert.Single(siatka.GetRows()).DataRow)["zfi_Nazwa"]);
+			siatka.MoveTo(0);
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			Assert.Equal("Fundusz sołecki", TestServer.Kontrolka<Control>(zakladki.SelectedTab.Controls[0], "uiNazwaEditBox").Text);
+		}
+
+		/// <summary>
+		/// Słownik przynależności (Administracja): pozycja bez opisu i powtórzona nie zapisuje się; zapisana wraca z bazy i jest do
+		/// wyboru na ekranie nowego użytkownika, który z nią się zapisuje.
+		/// </summary>
+		[Fact]
+		public void Przynaleznosc_ze_slownika_bez_opisu_i_powtorzona_nie_zapisuje_sie_a_zapisana_wybiera_uzytkownik()
+		{
+			Control lista = Otworz("Słownik przynależności", "Słownik przynależności");
+			TabControl zakladki = _okno.Controls.OfType<TabControl>().Single();
+			TabPage zakladkaListy = zakladki.SelectedTab;
+			TestServer.Przycisk(lista, "uiDodajButton");
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(zakladki.SelectedTab.Controls[0]);
+			PozycjaPrzynaleznosc pozycja = Assert.IsType<PozycjaPrzynaleznosc>(ekran.Element);
+			Zapisz(ekran);
+			Assert.Contains(pozycja.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Pole Opis nie może być puste");
+			TestServer.Wpisz(ekran, "Opis", "Wydział Finansowy");
+			Zapisz(ekran);
+			Assert.Equal("Wydział Finansowy", TestServer.Wartosc("SELECT sp_Opis FROM ad_SlownikPrzynaleznosci WHERE sp_ID = @id", pozycja.ID));
+
+			zakladki.SelectedTab = zakladkaListy;
+			TestServer.Przycisk(lista, "uiDodajButton");
+			ekran = Assert.IsType<BestiaSzczegolyContentUI>(zakladki.SelectedTab.Controls[0]);
+			TestServer.Wpisz(ekran, "Opis", "Wydział Finansowy");
+			Zapisz(ekran);
+			Assert.Contains(((Element)ekran.Element).ErrorList.Cast<Error>(), b => b.ErrorMessage == "Taka pozycja już istnieje");
+			Assert.Equal(1, Convert.ToInt32(TestServer.Wartosc("SELECT COUNT(*) FROM ad_SlownikPrzynaleznosci")));
+
+			Control uzytkownik = Otworz("Użytkownicy", "Dodaj użytkownika");
+			ComboBox przynaleznosc = TestServer.Kontrolka<ComboBox>(uzytkownik, "uiPrzynaleznoscUseraComboBox");
+			przynaleznosc.SelectedIndex = przynaleznosc.FindStringExact("Wydział Finansowy");
+			TestServer.Kontrolka<Control>(uzytkownik, "editBoxLogin").Text = "skarbnik";
+			TestServer.Kontrolka<Control>(uzytkownik, "editBoxPassword").Text = TestServer.Kontrolka<Control>(uzytkownik, "editBoxPasswordRepeat").Text = "Skarbnik#2026Xy";
+			Zapisz(uzytkownik);
+			Assert.Equal("Wydział Finansowy", TestServer.Wartosc("SELECT usr_Membership FROM AppUser WHERE usr_Login = @login", "@login", "skarbnik"));
+		}
+
 		/// <summary>Wiersz dodany poleceniem "Dodaj wiersz" ekranu i wpisany w jego tabeli (kolumna, wartość; lista wyboru: pozycja).</summary>
 		private static void Wiersz(Control ekran, params string[] wartosci)
 		{

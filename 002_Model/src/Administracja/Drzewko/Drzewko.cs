@@ -98,6 +98,7 @@ public class Drzewko : AbstractDrzewko
         DodajGalaz(new PozycjaRole());
         DodajGalaz(new PozycjaUzytkownicy());
         DodajGalaz(new PozycjaPolitykaHasel());
+        DodajGalaz(new PozycjaListaPrzynaleznoscUzytkownika());
 
         DodajGalaz(new PozycjaJednostkiOrganizacyjne());
 

@@ -130,7 +130,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Kliknięcie myszą w wiersz siatki, w jego pierwszą widoczną komórkę tekstu.</summary>
-		private static void Kliknij(GridEX siatka, GridEXRow wiersz)
+		internal static void Kliknij(GridEX siatka, GridEXRow wiersz)
 		{
 			Kliknij(siatka, wiersz, siatka.RootTable.Columns.Cast<GridEXColumn>().First(c => c.ColumnType == ColumnType.Text && c.EditType != EditType.CheckBox
 				&& !Komorka(siatka, wiersz, c).IsEmpty && Komorka(siatka, wiersz, c).Right < siatka.ClientSize.Width));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -160,6 +161,51 @@ namespace Bestia.Tests.Widok
 			_zakladki.SelectedTab = zakladkaKategorii;
 			Application.DoEvents();
 			Assert.Contains("K1", Wiersze(kategorie, "kat_Symbol"));
+		}
+
+		/// <summary>
+		/// Jednostki podległe (JB i ZB) dodane na ekranie jednostek: wiersz ZB wybrany w siatce panelu jednostek i „Zaznacz
+		/// tylko wybrane” z jej menu podręcznego zaznacza tylko ZB (uchwała gminy znika z listy dokumentów); ZB i JB wybrane
+		/// (Shift+strzałka) i „Zaznacz wybrane” zaznacza obie.
+		/// </summary>
+		[Fact]
+		public void Menu_siatki_panelu_jednostek_zaznacza_wybrane_jednostki()
+		{
+			TestServer.Sql(@"UPDATE ad_Jednostka SET jst_WK = N'02', jst_PK = N'01', jst_GK = N'01', jst_GT = N'1', jst_PT = N'0', jst_Wersja = 0, jst_Atrybut = 28");
+			TestUslugi.Ustaw();
+			string zb = "ZAKŁAD GOSPODARKI KOMUNALNEJ W TESTOWIE", jb = "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ";
+			foreach (var jednostka in new[] { Tuple.Create("JB", "990001010"), Tuple.Create("ZB", "990001027") })
+			{
+				((IButtonControl)Kliknij("Administracja", "Jednostki", "Lista jednostek").Controls.Find("uiDodajButton", true)[0]).PerformClick();
+				Application.DoEvents();
+				BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(_zakladki.SelectedTab.Controls[0]);
+				TestServer.Wybierz(ekran, "Typ", jednostka.Item1);
+				SprawozdaniaPoleceniaTests.JednostkaZEkranu(ekran, jednostka.Item2);
+			}
+			Control dokumenty = Kliknij("Uchwały", "2026", "Lista dokumentów");
+			NowaUchwala(dokumenty, "I/1/2026");
+			Assert.Equal(new[] { "I/1/2026" }, Wiersze(dokumenty, "pl_Numer"));
+
+			Velletec.Library.Grid.Grid siatka = TestServer.Kontrolka<Velletec.Library.Grid.Grid>(TestServer.Potomne(_okno).OfType<global::Bestia.ContextNavigator>().Single(), "_uiJstGrid");
+			Func<string[]> zaznaczone = () => TestServer.Wartosc("SELECT STRING_AGG(j.jst_Nazwa, '|') FROM #zaznaczoneJst z JOIN ad_Jednostka j ON j.jst_ID = z.jst_ID").ToString().Split('|').OrderBy(n => n, StringComparer.Ordinal).ToArray();
+			foreach (var krok in new[] { Tuple.Create(false, "Zaznacz tylko wybrane", new[] { zb }), Tuple.Create(true, "Zaznacz wybrane", new[] { zb, jb }) })
+			{
+				GridEXRow wiersz = siatka.GetRows().Single(w => (string)((DataRowView)w.DataRow)["jst_Nazwa"] == zb);
+				KomunikacjaTests.Kliknij(siatka, wiersz);
+				if (krok.Item1)
+					typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Shift | (wiersz.Position == 0 ? Keys.Down : Keys.Up)) });
+				Rectangle komorka = (Rectangle)typeof(GridEX).GetMethod("CellBounds", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, new object[] { wiersz, siatka.CurrentColumn });
+				MouseEventArgs prawy = new MouseEventArgs(MouseButtons.Right, 1, komorka.X + 2, komorka.Y + 2, 0);
+				typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, new object[] { prawy });
+				typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, new object[] { prawy });
+				object menu = typeof(Velletec.Library.Grid.GridMenu).GetProperty("ContextMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(siatka.GridMenu);
+				((ContextMenuStrip)menu.GetType().GetProperty("Strip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu)).Items.Cast<ToolStripItem>()
+					.Single(p => p.Visible && p.Text == krok.Item2).PerformClick();
+				Application.DoEvents();
+				Assert.Equal(krok.Item3, zaznaczone());
+				Assert.Equal(krok.Item3, siatka.GetRows().Where(w => (bool)((DataRowView)w.DataRow)["Zaznacz"]).Select(w => (string)((DataRowView)w.DataRow)["jst_Nazwa"]).OrderBy(n => n, StringComparer.Ordinal));
+				Assert.Empty(Wiersze(dokumenty, "pl_Numer"));
+			}
 		}
 	}
 }

@@ -219,7 +219,7 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>Jednostka na jej ekranie: REGON wpisany, nazwa i adres z REGON (Edycja > Kreatory), zapisana; kody terytorialne ma od gminy.</summary>
-		private static global::Model.Administracja.JednostkaOrganizacyjna JednostkaZEkranu(BestiaSzczegolyContentUI ekran, string regon)
+		internal static global::Model.Administracja.JednostkaOrganizacyjna JednostkaZEkranu(BestiaSzczegolyContentUI ekran, string regon)
 		{
 			TestServer.Wpisz(ekran, "REGON", regon);
 			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");

@@ -164,9 +164,10 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Jednostki podległe (JB i ZB) dodane na ekranie jednostek: wiersz ZB wybrany w siatce panelu jednostek i „Zaznacz
-		/// tylko wybrane” z jej menu podręcznego zaznacza tylko ZB (uchwała gminy znika z listy dokumentów); ZB i JB wybrane
-		/// (Shift+strzałka) i „Zaznacz wybrane” zaznacza obie.
+		/// Jednostki podległe dodane na ekranie jednostek, ZB i JB od 1 czerwca 2026: panel jednostek na stan słownika
+		/// 1 stycznia 2026 pokazuje ZB, a z „w roku” także JB; wiersz ZB wybrany w jego siatce i „Zaznacz tylko wybrane” z jej
+		/// menu podręcznego zaznacza tylko ZB (uchwała gminy znika z listy dokumentów); ZB i JB wybrane (Shift+strzałka)
+		/// i „Zaznacz wybrane” zaznacza obie.
 		/// </summary>
 		[Fact]
 		public void Menu_siatki_panelu_jednostek_zaznacza_wybrane_jednostki()
@@ -180,13 +181,22 @@ namespace Bestia.Tests.Widok
 				Application.DoEvents();
 				BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(_zakladki.SelectedTab.Controls[0]);
 				TestServer.Wybierz(ekran, "Typ", jednostka.Item1);
+				if (jednostka.Item1 == "JB")
+					TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2026, 6, 1);
 				SprawozdaniaPoleceniaTests.JednostkaZEkranu(ekran, jednostka.Item2);
 			}
 			Control dokumenty = Kliknij("Uchwały", "2026", "Lista dokumentów");
 			NowaUchwala(dokumenty, "I/1/2026");
 			Assert.Equal(new[] { "I/1/2026" }, Wiersze(dokumenty, "pl_Numer"));
 
-			Velletec.Library.Grid.Grid siatka = TestServer.Kontrolka<Velletec.Library.Grid.Grid>(TestServer.Potomne(_okno).OfType<global::Bestia.ContextNavigator>().Single(), "_uiJstGrid");
+			global::Bestia.ContextNavigator panel = TestServer.Potomne(_okno).OfType<global::Bestia.ContextNavigator>().Single();
+			Velletec.Library.Grid.Grid siatka = TestServer.Kontrolka<Velletec.Library.Grid.Grid>(panel, "_uiJstGrid");
+			Func<string[]> wierszePanelu = () => siatka.GetRows().Select(w => (string)((DataRowView)w.DataRow)["jst_Nazwa"]).OrderBy(n => n, StringComparer.Ordinal).ToArray();
+			Assert.Equal(new DateTime(2026, 1, 1), TestServer.Kontrolka<Janus.Windows.CalendarCombo.CalendarCombo>(panel, "_uiDataSlownika").Value);
+			Assert.Equal(new[] { zb }, wierszePanelu());
+			TestServer.Kontrolka<Janus.Windows.EditControls.UICheckBox>(panel, "_uiRokZDataSlownikaCheckBox").Checked = true;
+			Application.DoEvents();
+			Assert.Equal(new[] { zb, jb }, wierszePanelu());
 			Func<string[]> zaznaczone = () => TestServer.Wartosc("SELECT STRING_AGG(j.jst_Nazwa, '|') FROM #zaznaczoneJst z JOIN ad_Jednostka j ON j.jst_ID = z.jst_ID").ToString().Split('|').OrderBy(n => n, StringComparer.Ordinal).ToArray();
 			foreach (var krok in new[] { Tuple.Create(false, "Zaznacz tylko wybrane", new[] { zb }), Tuple.Create(true, "Zaznacz wybrane", new[] { zb, jb }) })
 			{

@@ -526,6 +526,12 @@ namespace Model.Uchwaly
                 Dokument doc = new Dokument((Guid)this.ID);
                 if (doc.WyeksportowanyXml == null)
                     doc.CreateAndSaveXmlContent(false);
+                else
+                {
+                    doc.ImportXMLDokumentuZWyeksportowanyXml();
+                    doc.Tekst?.ZapiszDane();
+                    doc.Objasnienia?.ZapiszDane();
+                }
                 doc.Close();
                 doc = null;
             }

@@ -383,5 +383,59 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(xml.Rows.Cast<DataRow>().Select(w => w.ItemArray), UchwalyUzycieTests.Wiersze(podpisane).Rows.Cast<DataRow>().Select(w => w.ItemArray));
 			Assert.Equal(kwotyGminy, KreatoryDokumentowTests.Wiersze(kwoty));
 		}
+
+		/// <summary>
+		/// Gmina, która straciła bazę, odzyskuje z serwera komunikacyjnego wysłany przez siebie WPF: z Objaśnieniami i Tekstem
+		/// wpisanymi na ekranach z Edytuj listy i kwotami prognozy, uchwalony, podpisany (Skarbnik) i wysłany do RIO. W nowej
+		/// bazie tej samej jednostki Komunikacja > "Odbierz" odmawia (bilet bazy nie jest ostatnim wydanym jednostce), a
+		/// Komunikacja > "Odzyskaj wiadomości" przywraca WPF na listę: status po wysłaniu, data wysłania i XML podpisany u
+		/// gminy jak przed utratą bazy, podpis poprawny po "Weryfikacja podpisu" > "Wszystkie dokumenty", treść Objaśnień i
+		/// Tekstu na ich ekranach, kwoty.
+		/// </summary>
+		[Fact]
+		public void Gmina_z_nowa_baza_odzyskuje_wyslany_podpisany_WPF_z_trescia_objasnien_i_tekstu()
+		{
+			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
+			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			_w._certyfikaty.Add(TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika));
+			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			Polecenie(NowyWPF(wpfy), "_uiZamknij");
+			Tekst(wpfy, "XII/1/2019", "Objasnienia", "Objaśnienia WPF: zażółć gęślą jaźń");
+			Tekst(wpfy, "XII/1/2019", "Tekst", "Uchwała w sprawie WPF");
+			WpiszWPF(wpfy, "WPF", "Prognoza2020", "1=1000", "2=700");
+			Control wpf = Polecenie(wpfy, "Właściwości dokumentu");
+			UstawStatus(wpf, "Uchwalony");
+			TestServer.Podpisz(wpf, _w._certyfikaty[0], _w._odpowiedzi);
+			Polecenie(wpf, "_uiZamknij");
+			TestServer.Przycisk(Polecenie(wpfy, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
+			Polecenie(_w._okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 1.", _w._komunikaty.Last());
+			const string wyslany = @"SELECT pl_Numer, slo_Kod, pl_DataWyslaniaJST, pl_WyeksportowanyXml FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID";
+			DataTable przedUtrata = UchwalyUzycieTests.Wiersze(wyslany);
+			const string kwoty = @"SELECT wpfpw_Symbol, wpfr_Rok, wpfr_Prognoza FROM uch_WPFPozycja INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wpfp_wpfpw_ID
+				INNER JOIN uch_WPFPozycjaRok ON wpfr_wpfp_ID = wpfp_ID WHERE wpfr_Prognoza <> 0 ORDER BY wpfpw_Kolejnosc";
+			Assert.Equal("1 2020 1000.0000 | 2 2020 700.0000 | 3 2020 300.0000", KreatoryDokumentowTests.Wiersze(kwoty));
+
+			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Polecenie(_w._okno, "_uiOdbierz");
+			Assert.StartsWith("Nieważny bilet komunikacyjny.", _w._komunikaty.Last());
+			Polecenie(_w._okno, "_uiOdzyskajWiadomosci");
+			Assert.Equal("Odzyskano wiadomości.", _w._komunikaty.Last());
+			Assert.Null(_blad);
+			wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020");
+			Assert.Equal(new[] { "XII/1/2019" }, Numery(wpfy));
+			Assert.Equal("Objaśnienia WPF: zażółć gęślą jaźń", Tekst(wpfy, "XII/1/2019", "Objasnienia"));
+			Assert.Equal("Uchwała w sprawie WPF", Tekst(wpfy, "XII/1/2019", "Tekst"));
+			Polecenie(wpfy, "_uiWeryfikacjaPodpisuWszystkie");
+			Assert.Equal("Status dokumentu nie pozwala na zarządzanie jego podpisami.", _w._komunikaty.Last());
+			Assert.Equal("XII/1/2019 Skarbnik", KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, slo_Nazwa FROM ad_PodpisXades
+				INNER JOIN uch_Plan ON pl_ID = pxs_Plan_pl_ID INNER JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID"));
+			global::Model.Uchwaly.Dokument wpfOdzyskany = new global::Model.Uchwaly.Dokument((Guid)TestServer.Wartosc("SELECT pl_ID FROM uch_Plan WHERE pl_Numer = @n", "@n", "XII/1/2019"));
+			PodpisXades podpis = wpfOdzyskany.ListaPodpisow.Single();
+			wpfOdzyskany.VerifySignature(podpis, true);
+			Assert.Equal("Jan Skarbnik True", podpis.SubjectShort + " " + podpis.Poprawny);
+			Assert.Equal(przedUtrata.Rows.Cast<DataRow>().Select(w => w.ItemArray), UchwalyUzycieTests.Wiersze(wyslany).Rows.Cast<DataRow>().Select(w => w.ItemArray));
+			Assert.Equal("1 2020 1000.0000 | 2 2020 700.0000 | 3 2020 300.0000", KreatoryDokumentowTests.Wiersze(kwoty));
+		}
 	}
 }

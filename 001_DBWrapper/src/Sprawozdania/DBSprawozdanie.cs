@@ -151,7 +151,7 @@ namespace DBWrapper.Sprawozdania
                 "@spr_SymbolJOP_slo_ID", SqlDbType.UniqueIdentifier };
 
             // The same report (type, period, unit and filters) kept by another row than @spr_ID.
-            setExtendedSelectCommand("CzySprawozdanieIstnieje", Polecenie(@"SELECT spr_ConstID, spr_Wersja FROM sb_Sprawozdanie
+            setExtendedSelectCommand("CzySprawozdanieIstnieje", Polecenie(@"SELECT spr_ID, spr_ConstID, spr_Wersja, spr_Status_slo_ID FROM sb_Sprawozdanie
                 WHERE spr_TypSprawozdania_slo_ID = @spr_TypSprawozdania_slo_ID AND spr_oks_ID = @spr_oks_ID AND spr_jst_ConstID = @spr_jst_ConstID
                 AND (spr_ID <> @spr_ID OR @spr_ID IS NULL) AND (spr_ConstID <> @spr_ConstID OR @spr_ConstID IS NULL)" + filtry,
                 Razem(parametryFiltrow, "@spr_TypSprawozdania_slo_ID", SqlDbType.UniqueIdentifier, "@spr_oks_ID", SqlDbType.UniqueIdentifier,

@@ -55,8 +55,9 @@ namespace Bestia.Tests.Widok
 		private void Baza(string nazwa, Guid jst)
 		{
 			TestServer.CreateProgramDatabase(nazwa);
-			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
-					SELECT @jst, @jst, N'Gmina testowa', slo_ID, '20000101', N'0201011', N'02', N'01', N'01', N'1', N'123456789' FROM ad_Slownik
+			TestServer.Sql(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Typ_slo_ID, jst_TypOdbiorcy_slo_ID, jst_DataOd, jst_KodGUS, jst_WK, jst_PK, jst_GK, jst_GT, jst_Regon)
+					SELECT @jst, @jst, N'Gmina testowa', slo_ID, (SELECT slo_ID FROM ad_Slownik INNER JOIN ad_MetaSlownik ON mslo_ID = slo_mslo_ID WHERE mslo_Kod = 'typyOdbiorcow' AND slo_Kod = 'JST'),
+					'20000101', N'0201011', N'02', N'01', N'01', N'1', N'123456789' FROM ad_Slownik
 					INNER JOIN ad_MetaSlownik ON mslo_ID = slo_mslo_ID WHERE mslo_Kod = 'typyJst' AND slo_Kod = 'G';
 				INSERT INTO ad_Uzytkownicy (uz_ID, uz_ConstID, uz_Nazwa, uz_Typ) VALUES (NEWID(), @jst, N'Gmina testowa', 0)", "@jst", jst);
 			LicencjaTestowa.Ustaw(jst, Licencja.TypJednostkiEnum.JST);
@@ -360,6 +361,65 @@ namespace Bestia.Tests.Widok
 			{
 				AbstractDomainClass.DomainDialogE -= tak;
 				File.Delete(plik);
+			}
+		}
+
+		/// <summary>
+		/// Zadania wydatkowe, dochodowe i źródła przychodów i rozchodów dodane z drzewka (Uchwały / Słowniki): bez nazwy
+		/// i z symbolem już użytym w typie się nie zapisują; z nazwą wracają z bazy, stoją na swojej liście i otwierają się
+		/// z niej, a zadanie inwestycyjne jest do wyboru w kolumnie zadania załącznika uchwały.
+		/// </summary>
+		[Fact]
+		public void Zadania_ze_slownikow_bez_nazwy_i_z_powtorzonym_symbolem_nie_zapisuja_sie_a_zapisane_sa_na_liscie_i_w_zalaczniku()
+		{
+			Baza("bestia_zalaczniki_zadania", Guid.NewGuid());
+			// Jednostki dostępne sesji liczy lista jednostek zbudowana po zalogowaniu.
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+			string[][] slowniki =
+			{
+				new[] { "Zadania wydatkowe", "Dodaj zadanie inwestycyjne", "Lista zadań wydatkowych", "Remont szkoły" },
+				new[] { "Zadania dochodowe", "Dodaj zadaniedochodowe", "Lista zadań dochodowych", "Sprzedaż działek" },
+				new[] { "Źródła przychodów i rozchodów", "Dodaj zrodloprzychodowrozchodow", "Lista źródeł przychodów i rozchodów", "Kredyt długoterminowy" },
+			};
+			using (global::Bestia.MainForm okno = new global::Bestia.MainForm())
+			{
+				okno.Show();
+				TabControl zakladki = okno.Controls.OfType<TabControl>().Single();
+				Action<Control> zapisz = ekran => TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(p => p.Name == "_uiZapisz").PerformClick();
+				foreach (string[] slownik in slowniki)
+				{
+					BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(TestServer.Kliknij(okno, "Uchwały", slownik[1], "Słowniki", slownik[0]));
+					Zadanie zadanie = Assert.IsType<Zadanie>(ekran.Element);
+					TestServer.Wpisz(ekran, "Symbol", "Z1");
+					zapisz(ekran);
+					Assert.Contains(zadanie.ErrorList.Cast<Error>(), b => b.ErrorMessage == "Podaj nazwę");
+					Assert.Null(TestServer.Wartosc("SELECT zad_Nazwa FROM uch_Zadanie WHERE zad_ID = @id", zadanie.ID));
+					TestServer.Wpisz(ekran, "Nazwa", slownik[3]);
+					zapisz(ekran);
+					Assert.Equal(slownik[3], TestServer.Wartosc("SELECT zad_Nazwa FROM uch_Zadanie WHERE zad_ID = @id", zadanie.ID));
+				}
+				BestiaSzczegolyContentUI drugi = Assert.IsType<BestiaSzczegolyContentUI>(TestServer.Kliknij(okno, "Uchwały", "Dodaj zadanie inwestycyjne", "Słowniki", "Zadania wydatkowe"));
+				TestServer.Wpisz(drugi, "Symbol", "Z1");
+				TestServer.Wpisz(drugi, "Nazwa", "Remont przedszkola");
+				zapisz(drugi);
+				Assert.Contains(((Element)drugi.Element).ErrorList.Cast<Error>(), b => b.ErrorMessage == "Zadanie o takim symbolu już znajduje się w bazie");
+				Assert.Equal(3, Convert.ToInt32(TestServer.Wartosc("SELECT COUNT(*) FROM uch_Zadanie")));
+
+				// „Zaznacz wszystkie” panelu jednostek: listy zadań pokazują zadania zaznaczonych jednostek.
+				LinkLabel wszystkie = TestServer.Kontrolka<LinkLabel>(TestServer.Potomne(okno).OfType<global::Bestia.ContextNavigator>().Single(), "_uiSelectAll");
+				typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wszystkie, new object[] { new LinkLabelLinkClickedEventArgs(wszystkie.Links[0]) });
+				foreach (string[] slownik in slowniki)
+				{
+					Control lista = TestServer.Kliknij(okno, "Uchwały", slownik[2], "Słowniki", slownik[0]);
+					GridEX siatka = TestServer.Siatka(lista);
+					Assert.Equal(slownik[3], ((DataRowView)Assert.Single(siatka.GetRows()).DataRow)[NameFactory.uch_Zadanie.Nazwa]);
+					siatka.MoveTo(0);
+					TestServer.Przycisk(lista, "uiEdytujButton");
+					Assert.Equal(slownik[3], TestServer.Pole(zakladki.SelectedTab.Controls[0], "Nazwa").Text);
+				}
+
+				GridEX pozycje = (GridEX)Otworz(okno, Uchwala("WydatkiInwestycyjne"), "WydatkiInwestycyjne").Controls.Find("uiPozycjeGrid", true)[0];
+				Assert.Equal(new[] { "Remont szkoły" }, ((DataView)pozycje.RootTable.Columns[NameFactory.uch_Pozycja.tyt_ID].DropDown.DataSource).Cast<DataRowView>().Select(w => w[NameFactory.uch_Zadanie.Nazwa]));
 			}
 		}
 	}

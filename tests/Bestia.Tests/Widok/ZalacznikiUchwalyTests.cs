@@ -367,7 +367,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// Zadania wydatkowe, dochodowe i źródła przychodów i rozchodów dodane z drzewka (Uchwały / Słowniki): bez nazwy
 		/// i z symbolem już użytym w typie się nie zapisują; z nazwą wracają z bazy, stoją na swojej liście i otwierają się
-		/// z niej, a zadanie inwestycyjne jest do wyboru w kolumnie zadania załącznika uchwały.
+		/// z niej, i są do wyboru w kolumnie zadania swojego załącznika uchwały.
 		/// </summary>
 		[Fact]
 		public void Zadania_ze_slownikow_bez_nazwy_i_z_powtorzonym_symbolem_nie_zapisuja_sie_a_zapisane_sa_na_liscie_i_w_zalaczniku()
@@ -418,8 +418,12 @@ namespace Bestia.Tests.Widok
 					Assert.Equal(slownik[3], TestServer.Pole(zakladki.SelectedTab.Controls[0], "Nazwa").Text);
 				}
 
-				GridEX pozycje = (GridEX)Otworz(okno, Uchwala("WydatkiInwestycyjne"), "WydatkiInwestycyjne").Controls.Find("uiPozycjeGrid", true)[0];
-				Assert.Equal(new[] { "Remont szkoły" }, ((DataView)pozycje.RootTable.Columns[NameFactory.uch_Pozycja.tyt_ID].DropDown.DataSource).Cast<DataRowView>().Select(w => w[NameFactory.uch_Zadanie.Nazwa]));
+				Dokument uchwala = Uchwala("WydatkiInwestycyjne", "Dochody", "Rozchody");
+				foreach (string[] zalacznik in new[] { new[] { "WydatkiInwestycyjne", "Remont szkoły" }, new[] { "Dochody", "Sprzedaż działek" }, new[] { "Rozchody", "Kredyt długoterminowy" } })
+				{
+					GridEX pozycje = (GridEX)Otworz(okno, uchwala, zalacznik[0]).Controls.Find("uiPozycjeGrid", true)[0];
+					Assert.Equal(new[] { zalacznik[1] }, ((DataView)pozycje.RootTable.Columns[NameFactory.uch_Pozycja.tyt_ID].DropDown.DataSource).Cast<DataRowView>().Select(w => w[NameFactory.uch_Zadanie.Nazwa]));
+				}
 			}
 		}
 	}

@@ -18,13 +18,13 @@ namespace Model.Administracja
 
         public string Symbol
         {
-            get { return Row[NameFactory.ad_SlownikUzupelnien.Symbol] as string; }
+            get { return Utils.ConvertDBNullToStr(Row[NameFactory.ad_SlownikUzupelnien.Symbol]); }
             set { Row[NameFactory.ad_SlownikUzupelnien.Symbol] = value; }
         }
 
         public string Opis
         {
-            get { return Row[NameFactory.ad_SlownikUzupelnien.Opis] as string; }
+            get { return Utils.ConvertDBNullToStr(Row[NameFactory.ad_SlownikUzupelnien.Opis]); }
             set { Row[NameFactory.ad_SlownikUzupelnien.Opis] = value; }
         }
 

@@ -394,6 +394,77 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Wydział Finansowy", TestServer.Wartosc("SELECT usr_Membership FROM AppUser WHERE usr_Login = @login", "@login", "skarbnik"));
 		}
 
+		/// <summary>
+		/// Informacje uzupełniające (Sprawozdania / Słowniki): pozycja gminy dodana z listy bez opisu wraca z bazy, Plik > Eksport
+		/// zapisuje ją w pliku; opis dopisany po otwarciu z listy się zapisuje. Usunięta, wraca w edycji JO z "Import z pliku XML"
+		/// tego pliku (bez opisu, jak w pliku), nie z pliku innej wersji schematu (dziennik operacji).
+		/// </summary>
+		[Fact]
+		public void Informacja_uzupelniajaca_z_listy_gminy_eksportowana_wraca_importem_JO_z_pliku_tej_wersji()
+		{
+			Control lista = Otworz("Słowniki/Informacje uzupełniające", "Lista uzupełnień", "Sprawozdania");
+			TabControl zakladki = _okno.Controls.OfType<TabControl>().Single();
+			TabPage zakladkaListy = zakladki.SelectedTab;
+			TestServer.Przycisk(lista, "uiDodajButton");
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(zakladki.SelectedTab.Controls[0]);
+			PozycjaUzupelnien pozycja = Assert.IsType<PozycjaUzupelnien>(ekran.Element);
+			TestServer.Wpisz(ekran, "Symbol", "A.1");
+			Zapisz(ekran);
+			string sql = "SELECT su_Symbol + '|' + ISNULL(su_Opis, '-') + '|' + CAST(su_jst_ConstID AS nvarchar(36)) FROM ad_SlownikUzupelnien WHERE su_ID = @id";
+			string jednostka = "|" + Licencja.Instance.ConstID.ToString().ToUpper();
+			Assert.Equal("A.1|-" + jednostka, TestServer.Wartosc(sql, pozycja.ID));
+			Polecenie(ekran, "_uiZamknij");
+
+			string plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "uzupelnienia_" + Guid.NewGuid().ToString("N") + ".xml");
+			string wersja2 = plik.Replace(".xml", "_2.xml"), odpowiedz = plik;
+			using (Timer odpowiedzi = new Timer { Interval = 200 })
+			{
+				odpowiedzi.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+						if (!TestServer.OknoPliku(f, odpowiedz))
+							f.DialogResult = DialogResult.Yes;
+				};
+				odpowiedzi.Start();
+				zakladki.SelectedTab = zakladkaListy;
+				Polecenie(lista, "_uiExport");
+				System.IO.File.WriteAllText(wersja2, System.IO.File.ReadAllText(plik).Replace("Wersja=\"1\"", "Wersja=\"2\""));
+
+				zakladki.SelectedTab = zakladkaListy;
+				TestServer.Siatka(lista).MoveTo(0);
+				TestServer.Przycisk(lista, "uiEdytujButton");
+				TestServer.Wpisz(zakladki.SelectedTab.Controls[0], "Opis", "Zobowiązania warunkowe");
+				Zapisz(zakladki.SelectedTab.Controls[0]);
+				Assert.Equal("A.1|Zobowiązania warunkowe" + jednostka, TestServer.Wartosc(sql, pozycja.ID));
+				zakladki.SelectedTab = zakladkaListy;
+				TestServer.Siatka(lista).MoveTo(0);
+				TestServer.Przycisk(lista, "uiUsunButton");
+				Assert.Null(TestServer.Wartosc(sql, pozycja.ID));
+
+				LicencjaTestowa.Ustaw(Licencja.Instance.ConstID, Licencja.TypJednostkiEnum.JO);
+				LicencjaTestowa.UstawFabryke(new JoFactory());
+				// Okno główne zostaje: drzewko JO zbudowane w tym procesie zostaje podpięte pod zdarzenia cech po zamknięciu okna.
+				Control listaJO = Otworz("Słowniki/Informacje uzupełniające", "Lista uzupełnień", "Sprawozdania");
+				TabPage zakladkaJO = zakladki.SelectedTab;
+				List<string> dziennik = new List<string>();
+				foreach (string importowany in new[] { wersja2, plik })
+				{
+					zakladki.SelectedTab = zakladkaJO;
+					odpowiedz = importowany;
+					Polecenie(listaJO, "_uiImportXML");
+					dziennik.AddRange(TestServer.Potomne(zakladki.SelectedTab).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(w => (string)w.Cells[2].Value));
+				}
+				System.IO.File.Delete(plik);
+				System.IO.File.Delete(wersja2);
+				Assert.Equal(new[] { "Plik jest zgodny ze schematem XSD.", "Brak zgodnosci wersji", "Operacja zakończyła się nieprawidłowo.",
+					"Plik jest zgodny ze schematem XSD.", "Wersje schematu zgodne", "Operacja zakończyła się prawidłowo." }, dziennik);
+				Assert.Equal("A.1|-" + jednostka, TestServer.Wartosc(sql, pozycja.ID));
+				zakladki.SelectedTab = zakladkaJO;
+				Application.DoEvents();
+				Assert.Equal("A.1", ((System.Data.DataRowView)Assert.Single(TestServer.Siatka(listaJO).GetRows()).DataRow)["su_Symbol"]);
+			}
+		}
+
 		/// <summary>Wiersz dodany poleceniem "Dodaj wiersz" ekranu i wpisany w jego tabeli (kolumna, wartość; lista wyboru: pozycja).</summary>
 		private static void Wiersz(Control ekran, params string[] wartosci)
 		{

@@ -388,11 +388,7 @@ namespace Model.Uchwaly
                     if (doc.WyeksportowanyXml == null)
                         doc.CreateAndSaveXmlContent(true);
                     else
-                    {
-                        doc.ImportXMLDokumentuZWyeksportowanyXml();
-                        doc.Tekst?.ZapiszDane();
-                        doc.Objasnienia?.ZapiszDane();
-                    }
+                        doc.ZapiszTekstyZWyeksportowanegoXml();
                     doc.Close();
                     doc = null;
                 }
@@ -487,6 +483,17 @@ namespace Model.Uchwaly
         public bool DostepnyPodglad { get { return false; } }
 
         /// <summary>
+        /// A signed document's package carries only the IDs of Tekst and Objasnienia: their texts are taken from the
+        /// stored signed XML and saved.
+        /// </summary>
+        private void ZapiszTekstyZWyeksportowanegoXml()
+        {
+            ImportXMLDokumentuZWyeksportowanyXml();
+            Tekst?.ZapiszDane();
+            Objasnienia?.ZapiszDane();
+        }
+
+        /// <summary>
         /// A recovered component replaces any stored copy. The existing document is deleted first
         /// and then saved again from the package.
         /// </summary>
@@ -527,11 +534,7 @@ namespace Model.Uchwaly
                 if (doc.WyeksportowanyXml == null)
                     doc.CreateAndSaveXmlContent(false);
                 else
-                {
-                    doc.ImportXMLDokumentuZWyeksportowanyXml();
-                    doc.Tekst?.ZapiszDane();
-                    doc.Objasnienia?.ZapiszDane();
-                }
+                    doc.ZapiszTekstyZWyeksportowanegoXml();
                 doc.Close();
                 doc = null;
             }

@@ -1,5 +1,6 @@
 // Replaces the command rendering of Janus.Windows.UI.CommandBars: turns commands into tool strip items and routes their clicks.
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Janus.Windows.UI.CommandBars
@@ -21,21 +22,32 @@ namespace Janus.Windows.UI.CommandBars
 		/// <summary>Adds one item a shown command; <paramref name="menu"/> makes menu items, else tool bar buttons.</summary>
 		internal static void Fill(ToolStripItemCollection items, UICommandCollection entries, UICommandManager manager, bool menu, UIContextMenu source)
 		{
+			items.AddRange(CreateItems(entries, manager, menu, source));
+		}
+
+		static ToolStripItem[] CreateItems(UICommandCollection entries, UICommandManager manager, bool menu, UIContextMenu source)
+		{
+			List<ToolStripItem> items = new List<ToolStripItem>();
 			foreach (UICommand entry in entries)
 			{
 				ToolStripItem item = CreateItem(entry, manager, menu, source);
 				if (item != null)
 					items.Add(item);
 			}
+			return items.ToArray();
 		}
 
-		/// <summary>Removes and disposes the items with their drop-downs: Mono keeps every drop-down not disposed in its ToolStripManager.</summary>
+		/// <summary>
+		/// Removes and disposes the items with their drop-downs: Mono keeps every drop-down not disposed in its ToolStripManager.
+		/// An item gets a drop-down only with children (CreateItem): reading a leaf's DropDown makes one, and its Dispose a window
+		/// that Mono keeps for good.
+		/// </summary>
 		internal static void Clear(ToolStripItemCollection items)
 		{
 			for (int i = items.Count - 1; i >= 0; i--)
 			{
 				ToolStripDropDownItem dropDown = items[i] as ToolStripDropDownItem;
-				if (dropDown != null)
+				if (dropDown != null && dropDown.HasDropDownItems)
 				{
 					Clear(dropDown.DropDownItems);
 					dropDown.DropDown.Dispose();
@@ -65,13 +77,17 @@ namespace Janus.Windows.UI.CommandBars
 			{
 				ToolStripMenuItem menuItem = new ToolStripMenuItem();
 				menuItem.Checked = isChecked;
-				Fill(menuItem.DropDownItems, children, manager, true, source);
+				ToolStripItem[] subItems = CreateItems(children, manager, true, source);
+				if (subItems.Length > 0)
+					menuItem.DropDownItems.AddRange(subItems);
 				item = menuItem;
 			}
 			else if (children.Count > 0)
 			{
 				ToolStripDropDownButton dropDown = new ToolStripDropDownButton();
-				Fill(dropDown.DropDownItems, children, manager, true, source);
+				ToolStripItem[] subItems = CreateItems(children, manager, true, source);
+				if (subItems.Length > 0)
+					dropDown.DropDownItems.AddRange(subItems);
 				item = dropDown;
 			}
 			else

@@ -139,7 +139,7 @@ namespace Janus.Windows.UI.CommandBars
 		internal void Changed()
 		{
 			if (Manager != null)
-				Manager.RefreshBars();
+				Manager.RefreshBarsLater();
 		}
 	}
 }

@@ -97,7 +97,7 @@ namespace Janus.Windows.UI.CommandBars
 		{
 			UICommandManager manager = Manager;
 			if (manager != null)
-				manager.RefreshBars();
+				manager.RefreshBarsLater();
 			else if (_owner is UICommandBar)
 				((UICommandBar)_owner).Rebuild();
 		}

@@ -15,7 +15,7 @@ namespace Janus.Windows.UI.CommandBars
 		Control _containerControl;
 		UIRebar _topRebar;
 		int _initializing, _dispatching;
-		bool _refreshPending;
+		bool _refreshPending, _refreshPosted;
 
 		/// <summary>Raised after any command of this manager, its bars or its menus is clicked.</summary>
 		public event CommandEventHandler CommandClick;
@@ -105,6 +105,26 @@ namespace Janus.Windows.UI.CommandBars
 				if (bar.IsHandleCreated && !bar.IsDisposed)
 				{
 					bar.BeginInvoke(new MethodInvoker(RefreshBars));
+					return;
+				}
+			}
+			RefreshBars();
+		}
+
+		/// <summary>
+		/// Rebuilds the bars once at the next message for all the commands changed until then (a screen sets many at a time);
+		/// at once while no bar has its window.
+		/// </summary>
+		internal void RefreshBarsLater()
+		{
+			if (_refreshPosted)
+				return;
+			foreach (UICommandBar bar in _commandBars)
+			{
+				if (bar.IsHandleCreated && !bar.IsDisposed)
+				{
+					_refreshPosted = true;
+					bar.BeginInvoke(new MethodInvoker(delegate { _refreshPosted = false; RefreshBars(); }));
 					return;
 				}
 			}

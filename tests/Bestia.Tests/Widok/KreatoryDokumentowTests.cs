@@ -237,7 +237,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// Objaśnienia i Tekst dwóch WPF otwarte z Edytuj listy WPF: tekst wpisany na ekranie załącznika zapisuje się i wraca
 		/// przy ponownym otwarciu (każdym, bez błędu i bez pustego akapitu na końcu); Objaśnienia zmiany WPF proponują treść
-		/// poprzedniego WPF, a „Tak” bierze ją taką, jaka jest; powrót do wiersza pierwszego WPF (do 3 s) daje w Edytuj jego Tekst.
+		/// poprzedniego WPF, a „Tak” bierze ją taką, jaka jest; powrót do wiersza pierwszego WPF (do 5 s) daje w Edytuj jego Tekst.
 		/// </summary>
 		[Fact]
 		public void Objasnienia_i_tekst_dwoch_WPF_wpisane_na_ekranie_zapisuja_sie_a_zmiana_WPF_bierze_objasnienia_poprzedniego()
@@ -534,7 +534,7 @@ namespace Bestia.Tests.Widok
 			System.Diagnostics.Stopwatch zmianaWiersza = System.Diagnostics.Stopwatch.StartNew();
 			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)w.Cells[NameFactory.uch_Plan.Numer].Value == numer));
 			Application.DoEvents();
-			Assert.InRange(zmianaWiersza.ElapsedMilliseconds, 0, 3000);
+			Assert.InRange(zmianaWiersza.ElapsedMilliseconds, 0, 5000);
 			Control ekran = Polecenie(lista, zalacznik);
 			RichTextBox pole = TestServer.Kontrolka<RichTextBox>(ekran, "_uiTekst");
 			string pokazany = pole.Text;

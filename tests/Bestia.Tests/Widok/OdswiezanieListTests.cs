@@ -102,7 +102,7 @@ namespace Bestia.Tests.Widok
 		private void NowaUchwala(Control lista, string numer)
 		{
 			Func<ToolStripItem, IEnumerable<ToolStripItem>> zPodmenu = null;
-			zPodmenu = p => new[] { p }.Concat(p is ToolStripDropDownItem ? ((ToolStripDropDownItem)p).DropDownItems.Cast<ToolStripItem>().SelectMany(zPodmenu) : new ToolStripItem[0]);
+			zPodmenu = p => new[] { p }.Concat(p is ToolStripDropDownItem && ((ToolStripDropDownItem)p).HasDropDownItems ? ((ToolStripDropDownItem)p).DropDownItems.Cast<ToolStripItem>().SelectMany(zPodmenu) : new ToolStripItem[0]);
 			TestServer.Potomne(lista).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).SelectMany(zPodmenu)
 				.First(p => p.Name.StartsWith("_uiNowy,") && p.Text == "Uchwała budżetowa").PerformClick();
 			Application.DoEvents();

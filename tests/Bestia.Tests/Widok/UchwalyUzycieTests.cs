@@ -135,7 +135,7 @@ namespace Bestia.Tests.Widok
 			foreach (ToolStripItem pozycja in pozycje)
 			{
 				yield return pozycja;
-				if (pozycja is ToolStripDropDownItem menu)
+				if (pozycja is ToolStripDropDownItem menu && menu.HasDropDownItems)
 					foreach (ToolStripItem podrzedna in Pozycje(menu.DropDownItems))
 						yield return podrzedna;
 			}

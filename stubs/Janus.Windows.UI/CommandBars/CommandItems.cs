@@ -37,6 +37,14 @@ namespace Janus.Windows.UI.CommandBars
 			return items.ToArray();
 		}
 
+		/// <summary>Adds the shown children to the item's drop-down, which is made only when there is one to show.</summary>
+		static void FillDropDown(ToolStripDropDownItem item, UICommandCollection children, UICommandManager manager, UIContextMenu source)
+		{
+			ToolStripItem[] subItems = CreateItems(children, manager, true, source);
+			if (subItems.Length > 0)
+				item.DropDownItems.AddRange(subItems);
+		}
+
 		/// <summary>
 		/// Removes and disposes the items with their drop-downs: Mono keeps every drop-down not disposed in its ToolStripManager.
 		/// An item gets a drop-down only with children (CreateItem): reading a leaf's DropDown makes one, and its Dispose a window
@@ -77,17 +85,13 @@ namespace Janus.Windows.UI.CommandBars
 			{
 				ToolStripMenuItem menuItem = new ToolStripMenuItem();
 				menuItem.Checked = isChecked;
-				ToolStripItem[] subItems = CreateItems(children, manager, true, source);
-				if (subItems.Length > 0)
-					menuItem.DropDownItems.AddRange(subItems);
+				FillDropDown(menuItem, children, manager, source);
 				item = menuItem;
 			}
 			else if (children.Count > 0)
 			{
 				ToolStripDropDownButton dropDown = new ToolStripDropDownButton();
-				ToolStripItem[] subItems = CreateItems(children, manager, true, source);
-				if (subItems.Length > 0)
-					dropDown.DropDownItems.AddRange(subItems);
+				FillDropDown(dropDown, children, manager, source);
 				item = dropDown;
 			}
 			else

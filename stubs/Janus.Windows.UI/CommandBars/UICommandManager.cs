@@ -100,15 +100,7 @@ namespace Janus.Windows.UI.CommandBars
 		{
 			if (--_dispatching > 0 || !_refreshPending)
 				return;
-			foreach (UICommandBar bar in _commandBars)
-			{
-				if (bar.IsHandleCreated && !bar.IsDisposed)
-				{
-					bar.BeginInvoke(new MethodInvoker(RefreshBars));
-					return;
-				}
-			}
-			RefreshBars();
+			RefreshBarsLater();
 		}
 
 		/// <summary>

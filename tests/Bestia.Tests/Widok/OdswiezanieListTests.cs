@@ -101,9 +101,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>„Dodaj” listy dokumentów, „Uchwała budżetowa”: ekran nowej uchwały z numerem, zapisany i zamknięty.</summary>
 		private void NowaUchwala(Control lista, string numer)
 		{
-			Func<ToolStripItem, IEnumerable<ToolStripItem>> zPodmenu = null;
-			zPodmenu = p => new[] { p }.Concat(p is ToolStripDropDownItem && ((ToolStripDropDownItem)p).HasDropDownItems ? ((ToolStripDropDownItem)p).DropDownItems.Cast<ToolStripItem>().SelectMany(zPodmenu) : new ToolStripItem[0]);
-			TestServer.Potomne(lista).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).SelectMany(zPodmenu)
+			TestServer.Potomne(lista).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items))
 				.First(p => p.Name.StartsWith("_uiNowy,") && p.Text == "Uchwała budżetowa").PerformClick();
 			Application.DoEvents();
 			Control ekran = Assert.IsType<global::Widok.Uchwaly.DokumentContent>(_zakladki.SelectedTab.Controls[0]);

@@ -318,7 +318,7 @@ namespace Model.Administracja
             AbstractDomainClass.onProgressChanged(0,_backupFileName,100);
 
 
-			bool result = _dbBackup.RestoreCompleteBackup(_backupFileName, _backupFileNameNumber, overrideDatabase);
+			bool result = _BCPresult = _dbBackup.RestoreCompleteBackup(_backupFileName, _backupFileNameNumber, overrideDatabase);
 				
 			AbstractDomainClass.onProgressChanged(100);
             AbstractDomainClass.onProgressStop();

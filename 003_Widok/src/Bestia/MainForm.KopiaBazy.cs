@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Model.Administracja;
 using Widok.Common;
@@ -34,7 +35,7 @@ namespace Bestia
 		}
 
 		/// <summary>
-		/// Przywrócenie bazy danych z kopii wybranej z listy kopii w pliku; potem program się zamyka.
+		/// Przywrócenie bazy danych z kopii wybranej z listy kopii w pliku; potem program się zamyka (po udanym bez pytania o zapis ekranów).
 		/// </summary>
 		private void PrzywrocBaze()
 		{
@@ -71,6 +72,10 @@ namespace Bestia
 			kopia.BackupFileNameNumber = Convert.ToInt32(wybrana["Position"]);
 			kopia.Action = 1;
 			kopia.Run();
+			if (kopia.BackupResult)
+				foreach (TabPage zakladka in Controls.OfType<TabControl>().Single().TabPages)
+					foreach (BestiaDetailedContent ekran in zakladka.Controls.OfType<BestiaDetailedContent>())
+						ekran.CzyPytacOZapisanieDanych = false;
 			Close();
 		}
 

@@ -108,8 +108,9 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Plik > Kopia bazy danych do pliku z okna zapisu; grupowanie dodane potem na swoim ekranie; Plik > Przywróć bazę danych
-		/// z tego pliku i kopii wybranej z listy kopii w pliku: grupowania nie ma, jednostki sprzed kopii są, program się zamyka.
+		/// Plik > Kopia bazy danych do pliku z okna zapisu; grupowanie dodane potem na swoim ekranie i zmienione bez zapisu; Plik >
+		/// Przywróć bazę danych z tego pliku i kopii wybranej z listy kopii w pliku: bez pytania o zapis ekranu grupowania nie ma,
+		/// jednostki sprzed kopii są, program się zamyka.
 		/// </summary>
 		[Fact]
 		public void Kopia_bazy_z_menu_przywrocona_z_menu_cofa_zmiane_z_ekranu()
@@ -129,6 +130,7 @@ namespace Bestia.Tests.Widok
 				TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(p => p.Name == "_uiZapisz").PerformClick();
 				Application.DoEvents();
 				Assert.Equal(1, TestServer.Wartosc("SELECT COUNT(*) FROM ad_GrupowanieJstDefinicja WHERE gjd_Nazwa = N'Gminy wiejskie'"));
+				TestServer.Wpisz(ekran, "Nazwa", "Gminy miejskie");
 
 				_odpowiedz = f =>
 				{
@@ -151,7 +153,7 @@ namespace Bestia.Tests.Widok
 			Assert.Null(_blad);
 			Assert.Equal(new[] { "BackupRIO Kopia bazy RIO" }, kopie);
 			Assert.Equal(new[] { "Baza danych została przywrócona. Aplikacja zostanie teraz zamknięta." }, _komunikaty);
-			Assert.False(_okno.Visible);
+			Assert.True(_okno.IsDisposed);
 			Assert.Equal(0, TestServer.Wartosc("SELECT COUNT(*) FROM ad_GrupowanieJstDefinicja"));
 			Assert.Equal("Gmina testowa", TestServer.Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ConstID = @id", _gmina));
 		}

@@ -192,9 +192,11 @@ namespace Bestia.Tests.Widok
 			Control ekran = Otworz("Konfiguruj układ dokumentów", "2026", "Uchwały i zarządzenia");
 			Assert.IsType<UkladDokumentowPlanistycznychContent>(ekran);
 			GridEX siatka = TestServer.Kontrolka<GridEX>(ekran, "_uiZalacznikiGrid");
-			// Wiersze wzorca pełnej szczegółowości: załączniki uchwał i planów finansowych.
+			// Wiersze wzorca pełnej szczegółowości: załączniki uchwał i planów finansowych z pozycjami.
 			Func<GridEXRow, string> zalacznik = w => w.Cells[NameFactory.uch_SzczegolowoscZalacznikow.Nadkategoria_slo_ID].Text + "/" + w.Cells[NameFactory.uch_SzczegolowoscZalacznikow.Zalacznik_slo_ID].Text;
-			string[] zalaczniki = { "planyFinansowe/Dochody", "planyFinansowe/Wydatki", "uchwaly/Dochody", "uchwaly/Wydatki" };
+			string[] zalaczniki = { "planyFinansowe/Dochody", "planyFinansowe/PlanFinansowyDochodowNaZadaniaZlecone", "planyFinansowe/PlanFinansowyWydatkowNaZadaniaZlecone", "planyFinansowe/Wydatki",
+				"uchwaly/Dochody", "uchwaly/PlanFinansowyDochodowNaZadaniaZlecone", "uchwaly/PlanFinansowyWydatkowNaZadaniaZlecone", "uchwaly/Przychody", "uchwaly/Rozchody", "uchwaly/Wydatki",
+				"uchwaly/WydatkiInwestycyjne", "uchwaly/WydatkiUnijne" };
 			Assert.Equal(zalaczniki, siatka.GetRows().Select(zalacznik).OrderBy(t => t).ToArray());
 			CheckBox pelna = TestServer.Kontrolka<CheckBox>(ekran, "_uiUchwalyPelnaSzczegolowoscCheckBox");
 			Assert.True(pelna.Checked);
@@ -208,13 +210,15 @@ namespace Bestia.Tests.Widok
 			_komunikaty.Clear();
 			pelna.Checked = true;
 			Assert.Equal(zalaczniki, siatka.GetRows().Select(zalacznik).OrderBy(t => t).ToArray());
-			// Załącznik wybrany w siatce: jego kolumny (wzorca pełnej szczegółowości: dział, rozdział, paragraf, kwota) pod nią, zaznaczone.
+			// Załącznik wybrany w siatce: jego kolumny (wzorca pełnej szczegółowości: dział, rozdział, paragraf, zadanie, kwota) pod
+			// nią, zaznaczone domyślne (bez zadania).
 			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => zalacznik(w) == "uchwaly/Wydatki"));
 			Application.DoEvents();
 			Assert.Equal("Kolumny dla załącznika: Wydatki w dokumencie: uchwaly", TestServer.Kontrolka<BestiaExplorerBar>(ekran, "_uiExplorerBar").Groups["Kolumny"].Text);
 			AttributeViewer.AttributeViewerControl kolumny = TestServer.Kontrolka<AttributeViewer.AttributeViewerControl>(ekran, "_uiKolumnyAtrybutViewer");
 			Assert.Equal(2055L, kolumny.Value);
 			CheckedListBox pola = kolumny.Controls.OfType<CheckedListBox>().Single();
+			Assert.Equal(new[] { "poz_dz_ID", "poz_roz_ID", "poz_par_ID", "poz_tyt_ID", "poz_Wartosc" }, pola.Items.Cast<object>().Select(o => o.ToString()).ToArray());
 			Assert.Equal(new[] { "poz_dz_ID", "poz_roz_ID", "poz_par_ID", "poz_Wartosc" }, pola.CheckedItems.Cast<object>().Select(o => o.ToString()).ToArray());
 			// Paragraf odznaczony: pełna szczegółowość go wymaga, zamknięcie z zapisem odmawia; zaznaczony znów zapisuje się.
 			Action<bool> paragraf = zaznaczony => { pola.Focus(); pola.SetItemChecked(2, zaznaczony); siatka.Focus(); Application.DoEvents(); };
@@ -224,6 +228,11 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(0, Wiersze("SELECT * FROM uch_UkladDokumentowPlanistycznych").Rows.Count);
 			_komunikaty.Clear();
 			paragraf(true);
+			// Kolumna zadania zaznaczona w Wydatkach uchwał.
+			pola.Focus();
+			pola.SetItemChecked(3, true);
+			siatka.Focus();
+			Application.DoEvents();
 			Polecenie(ekran, "_uiZamknij");
 			Assert.Null(_blad);
 			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?" }, _komunikaty.ToArray());
@@ -231,7 +240,9 @@ namespace Bestia.Tests.Widok
 			DataTable uklad = Wiersze(@"SELECT udp_UchwalyPelnaSzczegolowosc, YEAR(udp_DataOd) AS rok, n.slo_Kod + '/' + z.slo_Kod, sz_WypelnianeKolumny FROM uch_UkladDokumentowPlanistycznych
 				INNER JOIN uch_SzczegolowoscZalacznikow ON sz_udp_ID = udp_ID INNER JOIN ad_Slownik z ON z.slo_ID = sz_Zalacznik_slo_ID
 				INNER JOIN ad_Slownik n ON n.slo_ID = sz_Nadkategoria_slo_ID ORDER BY 3");
-			Assert.Equal(zalaczniki.Select(z => "True 2026 " + z + " 2055"), uklad.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray)));
+			// Domyślne kolumny wzorca (Przychody, Rozchody: paragraf, źródło, kwota; Wydatki inwestycyjne także zadanie), w Wydatkach uchwał z zadaniem.
+			Func<string, int> kolumnyZalacznika = z => z == "uchwaly/Wydatki" || z == "uchwaly/WydatkiInwestycyjne" ? 2119 : z == "uchwaly/Przychody" || z == "uchwaly/Rozchody" ? 2116 : 2055;
+			Assert.Equal(zalaczniki.Select(z => "True 2026 " + z + " " + kolumnyZalacznika(z)), uklad.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray)));
 
 			Guid uchwala = NowaUchwala("I/1/2026", "Uchwała budżetowa", 1, "075", "1500.50", "421", "700");
 			Assert.Null(_blad);

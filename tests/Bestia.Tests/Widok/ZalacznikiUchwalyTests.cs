@@ -367,7 +367,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// Zadania wydatkowe, dochodowe i źródła przychodów i rozchodów dodane z drzewka (Uchwały / Słowniki): bez nazwy
 		/// i z symbolem już użytym w typie się nie zapisują; z nazwą wracają z bazy, stoją na swojej liście i otwierają się
-		/// z niej, i są do wyboru w kolumnie zadania swojego załącznika uchwały.
+		/// z niej; zadanie inwestycyjne i źródło przychodów wybrane w widocznej kolumnie zadania załącznika uchwały zapisują się w pozycji.
 		/// </summary>
 		[Fact]
 		public void Zadania_ze_slownikow_bez_nazwy_i_z_powtorzonym_symbolem_nie_zapisuja_sie_a_zapisane_sa_na_liscie_i_w_zalaczniku()
@@ -418,12 +418,28 @@ namespace Bestia.Tests.Widok
 					Assert.Equal(slownik[3], TestServer.Pole(zakladki.SelectedTab.Controls[0], "Nazwa").Text);
 				}
 
-				Dokument uchwala = Uchwala("WydatkiInwestycyjne", "Dochody", "Rozchody");
-				foreach (string[] zalacznik in new[] { new[] { "WydatkiInwestycyjne", "Remont szkoły" }, new[] { "Dochody", "Sprzedaż działek" }, new[] { "Rozchody", "Kredyt długoterminowy" } })
+				// Zadanie inwestycyjne i źródło przychodów wybrane w widocznej kolumnie zadania załącznika (układ wzorca:
+				// klasyfikacja, zadanie albo źródło, kwota), zapisane i odczytane z pozycji.
+				Dokument uchwala = Uchwala("WydatkiInwestycyjne", "Przychody");
+				foreach (string[] zalacznik in new[] { new[] { "WydatkiInwestycyjne", "605", "Remont szkoły" }, new[] { "Przychody", "952", "Kredyt długoterminowy" } })
 				{
-					GridEX pozycje = (GridEX)Otworz(okno, uchwala, zalacznik[0]).Controls.Find("uiPozycjeGrid", true)[0];
-					Assert.Equal(new[] { zalacznik[1] }, ((DataView)pozycje.RootTable.Columns[NameFactory.uch_Pozycja.tyt_ID].DropDown.DataSource).Cast<DataRowView>().Select(w => w[NameFactory.uch_Zadanie.Nazwa]));
+					Control ekran = Otworz(okno, uchwala, zalacznik[0]);
+					GridEX pozycje = (GridEX)ekran.Controls.Find("uiPozycjeGrid", true)[0];
+					Assert.True(pozycje.RootTable.Columns[NameFactory.uch_Pozycja.tyt_ID].Visible, zalacznik[0]);
+					typeof(GridEX).GetMethod("AddNewRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pozycje, null);
+					if (pozycje.RootTable.Columns[NameFactory.uch_Pozycja.dz_ID].Visible)
+					{
+						TestServer.Wpisz(pozycje, NameFactory.uch_Pozycja.dz_ID, "801");
+						TestServer.Wpisz(pozycje, NameFactory.uch_Pozycja.roz_ID, "80101");
+					}
+					TestServer.Wpisz(pozycje, NameFactory.uch_Pozycja.par_ID, zalacznik[1]);
+					TestServer.Wpisz(pozycje, NameFactory.uch_Pozycja.tyt_ID, zalacznik[2]);
+					TestServer.Wpisz(pozycje, NameFactory.uch_Pozycja.Wartosc, "1000");
+					Polecenie(ekran, "_uiZapisz");
 				}
+				Assert.Equal(new[] { "605 Remont szkoły 1000.00", "952 Kredyt długoterminowy 1000.00" }, UchwalyUzycieTests.Wiersze(@"SELECT par_Symbol, zad_Nazwa, poz_Wartosc FROM uch_Pozycja
+					INNER JOIN ad_Paragraf ON par_ID = poz_par_ID INNER JOIN uch_Zadanie ON zad_ID = poz_tyt_ID WHERE poz_pl_ID = @pl ORDER BY par_Symbol", "@pl", uchwala.ID)
+					.Rows.Cast<DataRow>().Select(w => w[0] + " " + w[1] + " " + ((decimal)w[2]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
 			}
 		}
 	}

@@ -143,10 +143,10 @@ public static class Functions
 			return N(v) switch { long l => l.ToString(fmt, Values.Inv), double d => d.ToString(fmt, Values.Inv), string sv when Values.LooksLikeDate(sv) => Values.ToDate(sv).ToString(fmt, Values.Inv), var x => Values.ToText(x) };
 		}, true);
 		c.CreateFunction("tsql_checksum", (object[] a) => (long)string.Join("|", a.Select(x => Values.ToText(N(x))?.ToUpperInvariant())).GetHashCode(), true);
-		c.CreateFunction("tsql_object_name", (object id) => N(id) == null ? null : s.ObjectName(Values.ToLong(N(id))), false);
-		c.CreateFunction("tsql_objectproperty", (object id, object p) => N(id) == null || N(p) == null ? null : s.ObjectProperty(Values.ToLong(N(id)), Values.ToText(N(p))), false);
-		c.CreateFunction("tsql_nextid", (string table) => s.NextIdentity(table), false);
-		c.CreateFunction("tsql_udf", (object[] a) => s.CallScalarFunction((string)a[0], a.Skip(1).Select(N).ToArray()), false);
+		c.CreateFunction("tsql_object_name", (object id) => N(id) == null ? null : (Session.Current ?? s).ObjectName(Values.ToLong(N(id))), false);
+		c.CreateFunction("tsql_objectproperty", (object id, object p) => N(id) == null || N(p) == null ? null : (Session.Current ?? s).ObjectProperty(Values.ToLong(N(id)), Values.ToText(N(p))), false);
+		c.CreateFunction("tsql_nextid", (string table) => (Session.Current ?? s).NextIdentity(table), false);
+		c.CreateFunction("tsql_udf", (object[] a) => (Session.Current ?? s).CallScalarFunction((string)a[0], a.Skip(1).Select(N).ToArray()), false);
 	}
 
 	static object CharIndex(object f, object v, long start)

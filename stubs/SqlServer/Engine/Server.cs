@@ -114,6 +114,9 @@ public sealed class Server
 		}
 	}
 
+	/// <summary>The session whose open transaction has written to the database of s (under Lock).</summary>
+	public Session Writer(Session s) => sessions.FirstOrDefault(o => o != s && o.Wrote && string.Equals(o.Database, s.Database, StringComparison.OrdinalIgnoreCase));
+
 	public int Register(Session s) { lock (Lock) { sessions.Add(s); return ++spid; } }
 	public void Unregister(Session s) { lock (Lock) sessions.Remove(s); }
 }

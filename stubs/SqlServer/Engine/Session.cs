@@ -53,6 +53,16 @@ public sealed partial class Session : IDisposable
 	bool ddlInTransaction;
 	public volatile bool Killed;
 	public Action OnKill;
+	[ThreadStatic] public static Session Current;
+	// SQLite lets one connection write at a time: a write while another session's transaction holds that lock runs on that
+	// session's connection (its host), and so do this session's statements until that transaction ends, one thread at a time (Gate)
+	public readonly object Gate = new();
+	volatile Session host;
+	Session held;
+	public bool Wrote;
+	bool guestTransaction;
+	readonly List<Session> guests = new();
+	readonly List<(string sql, List<object> ps)> replay = new(), pending = new();
 
 	public Session(Server server, string login, string host, string app)
 	{
@@ -64,6 +74,9 @@ public sealed partial class Session : IDisposable
 
 	public void Dispose()
 	{
+		lock (Gate) if (TranCount > 0) try { RollbackTransaction(new List<Output>()); } catch { }
+		Leave();
+		if (held != null) { Monitor.Exit(held.Gate); held = null; }
 		Server.Unregister(this);
 		try { Conn?.Dispose(); } catch { }
 		Conn = null;
@@ -73,6 +86,7 @@ public sealed partial class Session : IDisposable
 	{
 		string real = Server.FindDatabase(name) ?? throw new SqlError(911, 16, $"Database '{name}' does not exist. Make sure that the name is entered correctly.");
 		if (TranCount > 0) throw new SqlError(226, 16, "USE statement not allowed within multi-statement transaction.");
+		if (host != null && !host.Database.Equals(real, StringComparison.OrdinalIgnoreCase)) Leave();
 		var st = Server.State(real);
 		var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = st.Path, Pooling = false, DefaultTimeout = 60 }.ToString());
 		c.Open();
@@ -88,7 +102,7 @@ public sealed partial class Session : IDisposable
 
 	public void Reset(bool keepTransaction)
 	{
-		if (!keepTransaction && TranCount > 0) { try { Raw(Conn, "ROLLBACK"); } catch { } TranCount = 0; TransactionId = 0; }
+		if (!keepTransaction && TranCount > 0) { try { RollbackTransaction(new List<Output>()); } catch { } TranCount = 0; TransactionId = 0; }
 		NoCount = FmtOnly = BrowseMode = XactAbort = false; DateFirst = 7;
 		Open(loginDatabase);
 	}
@@ -104,9 +118,20 @@ public sealed partial class Session : IDisposable
 		cmd.ExecuteNonQuery();
 	}
 
+	// what a guest runs on its host's connection: queries and DML, not DDL, and nothing of its own temp tables
+	static readonly System.Text.RegularExpressions.Regex Shared = new(@"^\s*(SELECT|INSERT|UPDATE|DELETE|WITH)\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+
 	public SqliteCommand Command(string sql, List<object> ps)
 	{
-		var cmd = Conn.CreateCommand();
+		var h = host;
+		bool guest = h != null && Shared.IsMatch(sql) && !sql.Contains("temp.") && !TempTables.Keys.Any(k => sql.Contains(Translator.Q(k)));
+		if (guest && !sql.StartsWith("SELECT", StringComparison.OrdinalIgnoreCase)) (guestTransaction ? pending : h.replay).Add((sql, ps?.ToList()));
+		return Command(guest ? h.Conn : Conn, sql, ps);
+	}
+
+	static SqliteCommand Command(SqliteConnection c, string sql, List<object> ps)
+	{
+		var cmd = c.CreateCommand();
 		cmd.CommandText = sql;
 		cmd.CommandTimeout = 0;
 		if (ps != null) for (int i = 0; i < ps.Count; i++) cmd.Parameters.AddWithValue("@p" + i, ps[i] ?? DBNull.Value);
@@ -302,7 +327,7 @@ public sealed partial class Session : IDisposable
 	{
 		if (TranCount == 0)
 		{
-			Raw("BEGIN");
+			Raw(Conn, "BEGIN");
 			TransactionId = nextTransactionId++;
 			ddlInTransaction = false;
 			outs.Add(new EnvChangeOutput { Type = 8, New = BitConverter.GetBytes(TransactionId), Old = null });
@@ -314,9 +339,11 @@ public sealed partial class Session : IDisposable
 	{
 		if (TranCount == 0) throw new SqlError(3902, 16, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
 		if (TranCount > 1 && !all) { TranCount--; return; }
-		Raw("COMMIT");
+		Raw(Conn, "COMMIT");
 		outs.Add(new EnvChangeOutput { Type = 9, New = null, Old = BitConverter.GetBytes(TransactionId) });
 		TranCount = 0; TransactionId = 0;
+		if (guestTransaction) { Raw(host.Conn, "RELEASE guest" + Spid); host.replay.AddRange(pending); }
+		EndWrites(false);
 	}
 
 	public void RollbackTransaction(List<Output> outs, string savepoint = null)
@@ -324,15 +351,71 @@ public sealed partial class Session : IDisposable
 		if (TranCount == 0) throw new SqlError(3903, 16, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
 		if (!string.IsNullOrEmpty(savepoint) && savepoints.Contains(savepoint))
 		{
-			Raw("ROLLBACK TO " + Translator.Q(savepoint));
+			Raw(Conn, "ROLLBACK TO " + Translator.Q(savepoint));
 			ReloadCatalog();
 			return;
 		}
-		Raw("ROLLBACK");
+		Raw(Conn, "ROLLBACK");
 		outs.Add(new EnvChangeOutput { Type = 10, New = null, Old = BitConverter.GetBytes(TransactionId) });
 		TranCount = 0; TransactionId = 0;
 		savepoints.Clear();
 		if (ddlInTransaction) ReloadCatalog();
+		if (guestTransaction) Raw(host.Conn, $"ROLLBACK TO guest{Spid}; RELEASE guest{Spid}");
+		EndWrites(true);
+	}
+
+	/// <summary>The end of this session's transaction: its guests go back to their own connections; what they wrote in it stays (run again after a rollback).</summary>
+	void EndWrites(bool rolledBack)
+	{
+		Wrote = guestTransaction = false;
+		pending.Clear();
+		lock (Server.Lock) { foreach (var g in guests) g.host = null; guests.Clear(); }
+		if (rolledBack && replay.Count > 0)
+		{
+			Raw(Conn, "BEGIN");
+			foreach (var (sql, ps) in replay) try { using var cmd = Command(Conn, sql, ps); cmd.ExecuteNonQuery(); } catch (SqliteException) { }
+			Raw(Conn, "COMMIT");
+		}
+		replay.Clear();
+	}
+
+	/// <summary>Before a write of a table: with another session's transaction holding the write lock, this session becomes its guest.</summary>
+	void Join()
+	{
+		var h = host;
+		if (h == null)
+		{
+			lock (Server.Lock)
+			{
+				h = Server.Writer(this);
+				if (h == null) { Wrote |= TranCount > 0; return; }
+				h.guests.Add(this); host = h;
+			}
+			Hold(h);
+			if (held != h) { Join(); return; }
+		}
+		// the guest's own transaction holds the host's connection until it ends, so that its rollback undoes only its own writes
+		if (held == h && TranCount > 0 && !guestTransaction) { Raw(h.Conn, "SAVEPOINT guest" + Spid); guestTransaction = true; }
+	}
+
+	void Hold(Session h)
+	{
+		Monitor.Enter(h.Gate);
+		if (host == h) held = h; else Monitor.Exit(h.Gate);
+	}
+
+	void Leave() { lock (Server.Lock) { host?.guests.Remove(this); host = null; } }
+
+	/// <summary>A client request, with this session's connection (and its host's) to itself.</summary>
+	public void Serve(Action request)
+	{
+		lock (Gate)
+		{
+			var h = host;
+			if (h != null && held == null) Hold(h);
+			try { request(); }
+			finally { if (held != null && !guestTransaction) { Monitor.Exit(held.Gate); held = null; } }
+		}
 	}
 
 	readonly HashSet<string> savepoints = new(StringComparer.OrdinalIgnoreCase);
@@ -340,7 +423,7 @@ public sealed partial class Session : IDisposable
 	public void SaveTransaction(string name)
 	{
 		if (TranCount == 0) throw new SqlError(628, 16, "Cannot issue SAVE TRANSACTION when there is no active transaction.");
-		Raw("SAVEPOINT " + Translator.Q(name));
+		Raw(Conn, "SAVEPOINT " + Translator.Q(name));
 		savepoints.Add(name);
 	}
 
@@ -351,7 +434,7 @@ public sealed partial class Session : IDisposable
 		tempIdentity.Clear();
 		// temp tables: keep those SQLite still has
 		var names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-		using (var cmd = Command("SELECT name FROM sqlite_temp_master WHERE type = 'table'", null))
+		using (var cmd = Command(Conn, "SELECT name FROM sqlite_temp_master WHERE type = 'table'", null))
 		using (var r = cmd.ExecuteReader()) while (r.Read()) names.Add(r.GetString(0));
 		foreach (var k in TempTables.Keys.ToList()) if (!names.Contains(k)) TempTables.Remove(k);
 	}

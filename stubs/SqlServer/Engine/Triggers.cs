@@ -38,6 +38,7 @@ public sealed partial class Session
 	/// <summary>Runs a statement that changes the table, then the table's triggers for that action once (as SQL Server does, also for no rows).</summary>
 	long Fire(TableDef def, TriggerActionType action, Func<long> run, Frame f)
 	{
+		if (def != null && !def.Temp) Join();
 		if (def == null || def.Temp || firing.Contains(def.Name)) return run();
 		var triggers = TriggersOf(def.Name, action);
 		if (triggers.Count == 0) return run();

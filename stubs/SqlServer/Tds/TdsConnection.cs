@@ -41,9 +41,9 @@ public sealed class TdsConnection
 				{
 					case 0x12: PreLogin(); break;
 					case 0x10: if (!Login(data)) return; break;
-					case 0x01: Batch(data, status); break;
-					case 0x03: Rpc(data, status); break;
-					case 0x0E: TransactionManager(data, status); break;
+					case 0x01: session.Serve(() => Batch(data, status)); break;
+					case 0x03: session.Serve(() => Rpc(data, status)); break;
+					case 0x0E: session.Serve(() => TransactionManager(data, status)); break;
 					case 0x06: w.Done(0xFD, 0x20, 0, 0); w.Send(); break;
 					default: return;
 				}
@@ -126,6 +126,7 @@ public sealed class TdsConnection
 			return false;
 		}
 		session = new Session(server, login, host, app);
+		Session.Current = session;
 		session.OnKill = () => { try { client.Close(); } catch { } };
 		if (string.IsNullOrEmpty(database)) database = "master";
 		try { session.Open(database); }

@@ -385,19 +385,65 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Gmina, która straciła bazę, odzyskuje z serwera komunikacyjnego wysłany przez siebie WPF: z Objaśnieniami i Tekstem
-		/// wpisanymi na ekranach z Edytuj listy i kwotami prognozy, uchwalony, podpisany (Skarbnik) i wysłany do RIO. W nowej
-		/// bazie tej samej jednostki Komunikacja > "Odbierz" odmawia (bilet bazy nie jest ostatnim wydanym jednostce), a
-		/// Komunikacja > "Odzyskaj wiadomości" przywraca WPF na listę: status po wysłaniu, data wysłania i XML podpisany u
-		/// gminy jak przed utratą bazy, podpis poprawny po "Weryfikacja podpisu" > "Wszystkie dokumenty", treść Objaśnień i
-		/// Tekstu na ich ekranach, kwoty.
+		/// Gmina, która straciła bazę, odzyskuje z serwera komunikacyjnego to, co wysłała do RIO: zbiorcze Rb-27S I kwartału 2026
+		/// (kwartał od MF) z dwiema pozycjami wpisanymi na ekranie Rb-27S szkoły dodanej na ekranie jednostek i zsumowanymi przez
+		/// "Agreguj sprawozdania", podpisane dwa razy, i WPF z Objaśnieniami i Tekstem wpisanymi na ekranach z Edytuj listy i kwotami
+		/// prognozy, uchwalony i podpisany. W nowej bazie tej samej jednostki Komunikacja > "Odbierz" odmawia (bilet bazy nie jest
+		/// ostatnim wydanym jednostce), a Komunikacja > "Odzyskaj wiadomości" przywraca okres, sprawozdanie (status, kwoty, XML
+		/// podpisany u gminy, podpisy) i WPF na listę (status po wysłaniu, data wysłania, XML i podpis poprawny po "Weryfikacja
+		/// podpisu" > "Wszystkie dokumenty", treść Objaśnień i Tekstu na ich ekranach, kwoty); potem "Odbierz" działa.
 		/// </summary>
 		[Fact]
-		public void Gmina_z_nowa_baza_odzyskuje_wyslany_podpisany_WPF_z_trescia_objasnien_i_tekstu()
+		public void Gmina_z_nowa_baza_odzyskuje_wyslane_podpisane_Rb27S_i_WPF_z_trescia_objasnien_i_tekstu()
 		{
-			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
+			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid(), ministerstwo = Guid.NewGuid();
+			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF", atrybut: 28);
+			TestServer.Jednostka(gmina, "Gmina testowa", "JST", atrybut: 28);
+			_w.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
+			SlownikHelper slowniki = SlownikHelper.GetInstance();
+			Guid kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1"), rb27s = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s");
+			_w.KwartalZMF(kwartal, 2026);
+
 			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			_w._certyfikaty.Add(TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika));
+			_w._certyfikaty.Add(TestServer.DodajCertyfikat(W.PfxWojta));
+			_w.PaczkaDoRIO(rb27s, kwartal);
+			Polecenie(_w._okno, "_uiOdbierz");
+			TestServer.Przycisk(_w.Kliknij("Administracja", "Lista jednostek", "Jednostki"), "uiDodajButton");
+			Control ekran = _w.Ekran;
+			ComboBox typ = TestServer.Dostepne<ComboBox>(ekran, "Typ");
+			typ.SelectedIndex = typ.FindStringExact("JB");
+			TestServer.Wpisz(ekran, "REGON", "990001010");
+			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+			Polecenie(ekran, "_uiZapisz");
+			JednostkaOrganizacyjna szkola = (JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element;
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina, szkola.ID });
+			Control lista = _w.Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2026", "I Kwartał");
+			foreach (Guid jednostka in new[] { szkola.ConstID, gmina })
+			{
+				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				W.Wybierz(TestServer.Siatka(lista), w => jednostka.Equals(w["spr_jst_ConstID"]) && rb27s.Equals(w["spr_TypSprawozdania_slo_ID"]) && (bool)w["spr_Jednostkowe"] == (jednostka != gmina));
+				TestServer.Przycisk(lista, "uiEdytujButton");
+				Control rb = _w.Ekran;
+				if (jednostka != gmina)
+				{
+					JednostkaJOTests.DodajPozycje(rb, "rb27s", "DW", "756 75621 001 0 2000 1500,50");
+					JednostkaJOTests.DodajPozycje(rb, "rb27s", "DW", "756 75615 031 0 500 450,75");
+					Polecenie(rb, "_uiZapisz");
+					JednostkaJOTests.Status(rb, "DoPodpisu");
+					Polecenie(_w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2026", "I Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
+					continue;
+				}
+				JednostkaJOTests.Status(rb, "DoPodpisu");
+				TestServer.Podpisz(rb, _w._certyfikaty[0], _w._odpowiedzi);
+				TestServer.Podpisz(rb, _w._certyfikaty[1], _w._odpowiedzi, "Kierownik Jednostki");
+				JednostkaJOTests.Status(rb, "DoWyslania");
+				Polecenie(rb, "_uiZapisz");
+			}
+			TestServer.Przycisk(Polecenie(_w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2026", "I Kwartał", "Sprawozdania budżetowe"), "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
+
 			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
 			Polecenie(NowyWPF(wpfy), "_uiZamknij");
 			Tekst(wpfy, "XII/1/2019", "Objasnienia", "Objaśnienia WPF: zażółć gęślą jaźń");
@@ -409,12 +455,17 @@ namespace Bestia.Tests.Widok
 			Polecenie(wpf, "_uiZamknij");
 			TestServer.Przycisk(Polecenie(wpfy, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
 			Polecenie(_w._okno, "_uiWyslij");
-			Assert.Equal("Wysłano wiadomości: 1.", _w._komunikaty.Last());
-			const string wyslany = @"SELECT pl_Numer, slo_Kod, pl_DataWyslaniaJST, pl_WyeksportowanyXml FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID";
-			DataTable przedUtrata = UchwalyUzycieTests.Wiersze(wyslany);
+			Assert.Equal("Wysłano wiadomości: 2.", _w._komunikaty.Last());
+			const string wyslane = @"SELECT pl_Numer, slo_Kod, pl_DataWyslaniaJST, pl_WyeksportowanyXml FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID
+				UNION ALL SELECT CONVERT(nvarchar(10), oks_Rok), slo_Kod, spr_DataWyslaniaRIO, spr_WyeksportowanyXml FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID
+				INNER JOIN sb_OkresSprawozdawczy ON oks_ID = spr_oks_ID WHERE spr_TypSprawozdania_slo_ID = @typ AND spr_Jednostkowe = 0";
 			const string kwoty = @"SELECT wpfpw_Symbol, wpfr_Rok, wpfr_Prognoza FROM uch_WPFPozycja INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wpfp_wpfpw_ID
-				INNER JOIN uch_WPFPozycjaRok ON wpfr_wpfp_ID = wpfp_ID WHERE wpfr_Prognoza <> 0 ORDER BY wpfpw_Kolejnosc";
-			Assert.Equal("1 2020 1000.0000 | 2 2020 700.0000 | 3 2020 300.0000", KreatoryDokumentowTests.Wiersze(kwoty));
+				INNER JOIN uch_WPFPozycjaRok ON wpfr_wpfp_ID = wpfp_ID WHERE wpfr_Prognoza <> 0 UNION ALL SELECT rb27s_Rozdzial, rb27s_PL, rb27s_DW FROM sb_Rb27s INNER JOIN sb_Sprawozdanie ON spr_ID = rb27s_spr_ID WHERE spr_Jednostkowe = 0 ORDER BY 1";
+			const string podpisy = @"SELECT slo_Nazwa, CASE WHEN pxs_Sprawozdanie_spr_ID IS NULL THEN 'WPF' ELSE 'Rb-27S' END FROM ad_PodpisXades
+				INNER JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID WHERE pxs_Data IS NOT NULL ORDER BY 2, 1";
+			DataTable przedUtrata = UchwalyUzycieTests.Wiersze(wyslane, "@typ", rb27s);
+			Assert.Equal("Kierownik Jednostki Rb-27S | Skarbnik Rb-27S | Skarbnik WPF", KreatoryDokumentowTests.Wiersze(podpisy));
+			Assert.Equal("1 2020.0000 1000.0000 | 2 2020.0000 700.0000 | 3 2020.0000 300.0000 | 75615 500.0000 450.7500 | 75621 2000.0000 1500.5000", KreatoryDokumentowTests.Wiersze(kwoty));
 
 			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			Polecenie(_w._okno, "_uiOdbierz");
@@ -422,20 +473,22 @@ namespace Bestia.Tests.Widok
 			Polecenie(_w._okno, "_uiOdzyskajWiadomosci");
 			Assert.Equal("Odzyskano wiadomości.", _w._komunikaty.Last());
 			Assert.Null(_blad);
+			Assert.Equal(przedUtrata.Rows.Cast<DataRow>().Select(w => w.ItemArray), UchwalyUzycieTests.Wiersze(wyslane, "@typ", rb27s).Rows.Cast<DataRow>().Select(w => w.ItemArray));
+			Assert.Equal("1 2020.0000 1000.0000 | 2 2020.0000 700.0000 | 3 2020.0000 300.0000 | 75615 500.0000 450.7500 | 75621 2000.0000 1500.5000", KreatoryDokumentowTests.Wiersze(kwoty));
+			Assert.Equal("Kierownik Jednostki Rb-27S | Skarbnik Rb-27S | Skarbnik WPF", KreatoryDokumentowTests.Wiersze(podpisy));
 			wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020");
 			Assert.Equal(new[] { "XII/1/2019" }, Numery(wpfy));
 			Assert.Equal("Objaśnienia WPF: zażółć gęślą jaźń", Tekst(wpfy, "XII/1/2019", "Objasnienia"));
 			Assert.Equal("Uchwała w sprawie WPF", Tekst(wpfy, "XII/1/2019", "Tekst"));
 			Polecenie(wpfy, "_uiWeryfikacjaPodpisuWszystkie");
 			Assert.Equal("Status dokumentu nie pozwala na zarządzanie jego podpisami.", _w._komunikaty.Last());
-			Assert.Equal("XII/1/2019 Skarbnik", KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, slo_Nazwa FROM ad_PodpisXades
-				INNER JOIN uch_Plan ON pl_ID = pxs_Plan_pl_ID INNER JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID"));
 			global::Model.Uchwaly.Dokument wpfOdzyskany = new global::Model.Uchwaly.Dokument((Guid)TestServer.Wartosc("SELECT pl_ID FROM uch_Plan WHERE pl_Numer = @n", "@n", "XII/1/2019"));
 			PodpisXades podpis = wpfOdzyskany.ListaPodpisow.Single();
 			wpfOdzyskany.VerifySignature(podpis, true);
 			Assert.Equal("Jan Skarbnik True", podpis.SubjectShort + " " + podpis.Poprawny);
-			Assert.Equal(przedUtrata.Rows.Cast<DataRow>().Select(w => w.ItemArray), UchwalyUzycieTests.Wiersze(wyslany).Rows.Cast<DataRow>().Select(w => w.ItemArray));
-			Assert.Equal("1 2020 1000.0000 | 2 2020 700.0000 | 3 2020 300.0000", KreatoryDokumentowTests.Wiersze(kwoty));
+			Polecenie(_w._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 0.", _w._komunikaty.Last());
+			Assert.Null(_blad);
 		}
 	}
 }

@@ -250,15 +250,15 @@ namespace Bestia.Tests.Widok
 			return gmina;
 		}
 
-		/// <summary>MF: kwartał 2025 dodany na liście okresów i wysłany jednostkom zaznaczonym w panelu (Komunikacja > "Wyślij").</summary>
-		internal void KwartalZMF(Guid kwartal)
+		/// <summary>MF: kwartał roku (2025) dodany na liście okresów i wysłany jednostkom zaznaczonym w panelu (Komunikacja > "Wyślij").</summary>
+		internal void KwartalZMF(Guid kwartal, int rok = 2025)
 		{
 			Control okresy = Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
 			TestServer.Przycisk(okresy, "uiDodajButton");
-			TestServer.Kontrolka<IntegerUpDown>(Ekran, "_uiRokIntegerUpDown").Value = 2025;
+			TestServer.Kontrolka<IntegerUpDown>(Ekran, "_uiRokIntegerUpDown").Value = rok;
 			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
 			TestServer.Przycisk(Ekran, "uiOKButton");
-			Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
+			Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == rok);
 			Polecenie(okresy, "_uiWyslijListe,Wyslij");
 			TestServer.Przycisk(Ekran, "_uiDoNadawczejButton");
 			Polecenie(_okno, "_uiWyslij");

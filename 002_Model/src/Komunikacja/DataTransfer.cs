@@ -140,6 +140,14 @@ namespace Model.Komunikacja
         }
 
         /// <summary>
+        /// Przy odzyskiwaniu wysłanej paczki wiersze wracają do bazy nadawcy jak u odbiorcy.
+        /// </summary>
+        public void OdzyskanoSkladnik(DateTime data, ArrayList odbiorcy)
+        {
+            Przetworz(null);
+        }
+
+        /// <summary>
         /// Wiersze o kluczu, który już jest, nadpisują go; pozostałe są dopisywane.
         /// </summary>
         private static void Scal(AbstractMSSQLWrapper cel, DataTable nowe)

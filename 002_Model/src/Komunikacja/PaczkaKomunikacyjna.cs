@@ -333,7 +333,7 @@ namespace Model.Komunikacja
 
         /// <summary>
         /// Składniki odczytanej paczki budowane po kolei, każdy dopiero, gdy poprzedni został obsłużony: u odbiorcy
-        /// przetworzony, jak jednostki, które paczka niesie przed sprawozdaniami budowanymi na nich.
+        /// przetworzony, u nadawcy odzyskany, jak jednostki, które paczka niesie przed sprawozdaniami budowanymi na nich.
         /// </summary>
         public IEnumerable<ISkladnikPaczkiKom> ZbudujSkladniki()
         {

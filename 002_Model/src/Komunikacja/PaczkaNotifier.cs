@@ -35,8 +35,8 @@ namespace Model.Komunikacja
             if (!(_nazwaKlasy ?? string.Empty).StartsWith(PaczkaKomunikacyjna.NazwaKlasyPaczki + " ") || dane == null)
                 return;
 
-            PaczkaKomunikacyjna paczka = Skrzynka.OdczytajPaczke(dane);
-            foreach (ISkladnikPaczkiKom skladnik in paczka.Skladniki)
+            PaczkaKomunikacyjna paczka = Skrzynka.OdczytajPaczke(dane, false);
+            foreach (ISkladnikPaczkiKom skladnik in paczka.ZbudujSkladniki())
             {
                 MethodInfo m = skladnik.GetType().GetMethod(metoda);
                 if (m == null)

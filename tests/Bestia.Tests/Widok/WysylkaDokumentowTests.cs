@@ -385,13 +385,14 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Gmina, która straciła bazę, odzyskuje z serwera komunikacyjnego to, co wysłała do RIO: zbiorcze Rb-27S I kwartału 2026
-		/// (kwartał od MF) z dwiema pozycjami wpisanymi na ekranie Rb-27S szkoły dodanej na ekranie jednostek i zsumowanymi przez
-		/// "Agreguj sprawozdania", podpisane dwa razy, i WPF z Objaśnieniami i Tekstem wpisanymi na ekranach z Edytuj listy i kwotami
-		/// prognozy, uchwalony i podpisany. W nowej bazie tej samej jednostki Komunikacja > "Odbierz" odmawia (bilet bazy nie jest
-		/// ostatnim wydanym jednostce), a Komunikacja > "Odzyskaj wiadomości" przywraca okres, sprawozdanie (status, kwoty, XML
-		/// podpisany u gminy, podpisy) i WPF na listę (status po wysłaniu, data wysłania, XML i podpis poprawny po "Weryfikacja
-		/// podpisu" > "Wszystkie dokumenty", treść Objaśnień i Tekstu na ich ekranach, kwoty); potem "Odbierz" działa.
+		/// Gmina, która straciła bazę, odzyskuje z serwera komunikacyjnego to, co wysłała do RIO: Rb-27S I kwartału 2026 (kwartał
+		/// od MF) szkoły dodanej na ekranie jednostek, z dwiema pozycjami wpisanymi na jego ekranie, "Do wysłania", i zbiorcze gminy
+		/// z tymi pozycjami zsumowanymi przez "Agreguj sprawozdania", podpisane dwa razy, i WPF z Objaśnieniami i Tekstem wpisanymi
+		/// na ekranach z Edytuj listy i kwotami prognozy, uchwalony i podpisany. W nowej bazie tej samej jednostki Komunikacja >
+		/// "Odbierz" odmawia (bilet bazy nie jest ostatnim wydanym jednostce), a Komunikacja > "Odzyskaj wiadomości" przywraca okres,
+		/// szkołę (słownik jednostek z paczki) i oba sprawozdania (status, kwoty, XML podpisany u gminy, podpisy) i WPF na listę
+		/// (status po wysłaniu, data wysłania, XML i podpis poprawny po "Weryfikacja podpisu" > "Wszystkie dokumenty", treść
+		/// Objaśnień i Tekstu na ich ekranach, kwoty); potem "Odbierz" działa.
 		/// </summary>
 		[Fact]
 		public void Gmina_z_nowa_baza_odzyskuje_wyslane_podpisane_Rb27S_i_WPF_z_trescia_objasnien_i_tekstu()
@@ -431,8 +432,10 @@ namespace Bestia.Tests.Widok
 				{
 					JednostkaJOTests.DodajPozycje(rb, "rb27s", "DW", "756 75621 001 0 2000 1500,50");
 					JednostkaJOTests.DodajPozycje(rb, "rb27s", "DW", "756 75615 031 0 500 450,75");
+					var umiejscowienie = TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(rb, "_uiUmiejscowieniePodpisowCombo");
+					umiejscowienie.SelectedIndex = umiejscowienie.FindStringExact("Nie");
 					Polecenie(rb, "_uiZapisz");
-					JednostkaJOTests.Status(rb, "DoPodpisu");
+					JednostkaJOTests.Status(rb, "DoWyslania");
 					Polecenie(_w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2026", "I Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
 					continue;
 				}
@@ -457,15 +460,15 @@ namespace Bestia.Tests.Widok
 			Polecenie(_w._okno, "_uiWyslij");
 			Assert.Equal("Wysłano wiadomości: 2.", _w._komunikaty.Last());
 			const string wyslane = @"SELECT pl_Numer, slo_Kod, pl_DataWyslaniaJST, pl_WyeksportowanyXml FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID
-				UNION ALL SELECT CONVERT(nvarchar(10), oks_Rok), slo_Kod, spr_DataWyslaniaRIO, spr_WyeksportowanyXml FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID
-				INNER JOIN sb_OkresSprawozdawczy ON oks_ID = spr_oks_ID WHERE spr_TypSprawozdania_slo_ID = @typ AND spr_Jednostkowe = 0";
+				UNION ALL SELECT jst_Nazwa + ' ' + CONVERT(nvarchar(10), oks_Rok), slo_Kod, spr_DataWyslaniaRIO, spr_WyeksportowanyXml FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID
+				INNER JOIN sb_OkresSprawozdawczy ON oks_ID = spr_oks_ID INNER JOIN ad_Jednostka ON jst_ID = spr_jst_ID WHERE spr_TypSprawozdania_slo_ID = @typ AND slo_Kod = 'Wyslane' ORDER BY 1";
 			const string kwoty = @"SELECT wpfpw_Symbol, wpfr_Rok, wpfr_Prognoza FROM uch_WPFPozycja INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wpfp_wpfpw_ID
-				INNER JOIN uch_WPFPozycjaRok ON wpfr_wpfp_ID = wpfp_ID WHERE wpfr_Prognoza <> 0 UNION ALL SELECT rb27s_Rozdzial, rb27s_PL, rb27s_DW FROM sb_Rb27s INNER JOIN sb_Sprawozdanie ON spr_ID = rb27s_spr_ID WHERE spr_Jednostkowe = 0 ORDER BY 1";
+				INNER JOIN uch_WPFPozycjaRok ON wpfr_wpfp_ID = wpfp_ID WHERE wpfr_Prognoza <> 0 UNION ALL SELECT rb27s_Rozdzial, rb27s_PL, rb27s_DW FROM sb_Rb27s INNER JOIN sb_Sprawozdanie ON spr_ID = rb27s_spr_ID INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID WHERE slo_Kod = 'Wyslane' ORDER BY 1";
 			const string podpisy = @"SELECT slo_Nazwa, CASE WHEN pxs_Sprawozdanie_spr_ID IS NULL THEN 'WPF' ELSE 'Rb-27S' END FROM ad_PodpisXades
 				INNER JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID WHERE pxs_Data IS NOT NULL ORDER BY 2, 1";
 			DataTable przedUtrata = UchwalyUzycieTests.Wiersze(wyslane, "@typ", rb27s);
 			Assert.Equal("Kierownik Jednostki Rb-27S | Skarbnik Rb-27S | Skarbnik WPF", KreatoryDokumentowTests.Wiersze(podpisy));
-			Assert.Equal("1 2020.0000 1000.0000 | 2 2020.0000 700.0000 | 3 2020.0000 300.0000 | 75615 500.0000 450.7500 | 75621 2000.0000 1500.5000", KreatoryDokumentowTests.Wiersze(kwoty));
+			Assert.Equal("1 2020.0000 1000.0000 | 2 2020.0000 700.0000 | 3 2020.0000 300.0000 | 75615 500.0000 450.7500 | 75615 500.0000 450.7500 | 75621 2000.0000 1500.5000 | 75621 2000.0000 1500.5000", KreatoryDokumentowTests.Wiersze(kwoty));
 
 			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			Polecenie(_w._okno, "_uiOdbierz");
@@ -474,7 +477,7 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Odzyskano wiadomości.", _w._komunikaty.Last());
 			Assert.Null(_blad);
 			Assert.Equal(przedUtrata.Rows.Cast<DataRow>().Select(w => w.ItemArray), UchwalyUzycieTests.Wiersze(wyslane, "@typ", rb27s).Rows.Cast<DataRow>().Select(w => w.ItemArray));
-			Assert.Equal("1 2020.0000 1000.0000 | 2 2020.0000 700.0000 | 3 2020.0000 300.0000 | 75615 500.0000 450.7500 | 75621 2000.0000 1500.5000", KreatoryDokumentowTests.Wiersze(kwoty));
+			Assert.Equal("1 2020.0000 1000.0000 | 2 2020.0000 700.0000 | 3 2020.0000 300.0000 | 75615 500.0000 450.7500 | 75615 500.0000 450.7500 | 75621 2000.0000 1500.5000 | 75621 2000.0000 1500.5000", KreatoryDokumentowTests.Wiersze(kwoty));
 			Assert.Equal("Kierownik Jednostki Rb-27S | Skarbnik Rb-27S | Skarbnik WPF", KreatoryDokumentowTests.Wiersze(podpisy));
 			wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020");
 			Assert.Equal(new[] { "XII/1/2019" }, Numery(wpfy));

@@ -1427,12 +1427,16 @@ namespace Model.Uchwaly
 
         /// <summary>
         /// The bookkeeping columns are left out of serialization because they are derived or
-        /// carried over; the reader ignores the same set.
+        /// carried over; the reader ignores the same set. Rows carried over from earlier documents
+        /// without a change of their own are not positions of this document and are left out.
         /// </summary>
         public override void PobierzXml(XmlWriter xml)
         {
             xml.WriteStartElement(Administracja.SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajPozycjeSlownika(this.Typ).Kod.ToString());
-            DataTableSerializer dts = new DataTableSerializer(_sourceDataTable);
+            DataTable pozycje = _sourceDataTable.Clone();
+            foreach (DataRow wiersz in _sourceDataTable.Select("ISNULL(WynikaZPoprzedniego, false) = false OR " + DBWrapper.NameFactory.uch_Pozycja.Wartosc + " <> 0"))
+                pozycje.ImportRow(wiersz);
+            DataTableSerializer dts = new DataTableSerializer(pozycje);
 
             dts.AddIgnoredColumn("WynikaZPoprzedniego");
             dts.AddIgnoredColumn("PrzedZmiana");

@@ -137,16 +137,24 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 		}
 
-		/// <summary>Pozycja wpisana w nowym wierszu („Dodaj rekord” menu siatki) załącznika otwartego z ekranu dokumentu.</summary>
-		internal static void WpiszPozycje(Control dokument, string zalacznik, string paragraf, string kwota)
+		/// <summary>
+		/// Pozycja wpisana w nowym wierszu („Dodaj rekord” menu siatki) załącznika otwartego z ekranu dokumentu: 801/80101, gdy
+		/// załącznik ma dział, paragraf, zadanie albo źródło (gdy podane) i kwota.
+		/// </summary>
+		internal static void WpiszPozycje(Control dokument, string zalacznik, string paragraf, string kwota, string zadanie = null)
 		{
 			Polecenie(dokument, zalacznik);
 			Control ekran = Assert.IsType<PozycjePlaskieContent>(((TabControl)dokument.Parent.Parent).SelectedTab.Controls[0]);
 			GridEX siatka = TestServer.Kontrolka<GridEX>(ekran, "uiPozycjeGrid");
 			typeof(GridEX).GetMethod("AddNewRecord", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, null);
-			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
-			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
+			if (siatka.RootTable.Columns[NameFactory.uch_Pozycja.dz_ID].Visible)
+			{
+				TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.dz_ID, "801");
+				TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.roz_ID, "80101");
+			}
 			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.par_ID, paragraf);
+			if (zadanie != null)
+				TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.tyt_ID, zadanie);
 			TestServer.Wpisz(siatka, NameFactory.uch_Pozycja.Wartosc, kwota);
 			Polecenie(ekran, "_uiZapisz");
 			Polecenie(ekran, "_uiZamknij");
@@ -372,6 +380,80 @@ namespace Bestia.Tests.Widok
 			finally
 			{
 				Directory.Delete(katalog, true);
+			}
+		}
+
+		/// <summary>
+		/// Uchwała budżetowa gminy z Przychodami 952 i 950 ze źródłem dodanym w Słownikach i uchwała zmieniająca 952 (+250),
+		/// obie uchwalone, idą z listy roku jedną paczką do RIO, która po „Przetwórz” ma w uch_Pozycja te same pozycje (źródło,
+		/// paragraf, kwota), a na ekranie Przychodów zmiany ten sam wiersz co gmina: 950 budżetu, wynikający tylko z poprzedniej,
+		/// nie staje się pozycją zmiany.
+		/// </summary>
+		[Fact]
+		public void Uchwala_zmieniajaca_Przychody_dociera_do_RIO_z_pozycjami_gminy()
+		{
+			_odpowiedzi.Stop();
+			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
+			using (WysylkaSprawozdanTests w = new WysylkaSprawozdanTests())
+			{
+				Action<string, Guid, Licencja.TypJednostkiEnum, SubSystemFactory> baza = (nazwa, jednostka, edycja, fabryka) =>
+				{
+					TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+					TestServer.Jednostka(gmina, "Gmina testowa", "JST");
+					TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
+					TestServer.Sql(@"INSERT INTO ad_JednostkaOdbiorca (jo_Jednostka_jst_ConstID, jo_Odbiorca_jst_ConstID) VALUES (@gmina, @rio);
+						INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2021)", "@gmina", gmina, "@rio", rio);
+					w.Otworz(jednostka, edycja, fabryka);
+				};
+				baza("jst", gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+				Control zrodlo = w.Kliknij("Uchwały", "Dodaj zrodloprzychodowrozchodow", "Słowniki", "Źródła przychodów i rozchodów");
+				TestServer.Wpisz(zrodlo, "Symbol", "K1");
+				TestServer.Wpisz(zrodlo, "Nazwa", "Kredyt długoterminowy");
+				TestServer.Wpisz(zrodlo, "Rok od", "2021");
+				Polecenie(zrodlo, "_uiZapisz");
+				Polecenie(w.Kliknij("Uchwały", "Konfiguruj układ dokumentów", "Budżet", "2021", "Uchwały i zarządzenia"), "_uiZamknij");
+				Control uchwaly = w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+				string[][] dokumenty = { new[] { "I/1/2021", "Uchwała budżetowa", "952=1000", "950=300" }, new[] { "II/2/2021", "Uchwała zmieniająca", "952=250" } };
+				for (int i = 0; i < dokumenty.Length; i++)
+				{
+					string[] d = dokumenty[i];
+					w.Zakladki.SelectedTab = (TabPage)uchwaly.Parent;
+					Polecenie(uchwaly, d[1]);
+					Control dokument = w.Ekran;
+					TestServer.Kontrolka<Control>(dokument, "uiNumerTxt").Text = d[0];
+					TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(dokument, "uiKolejnosc").Value = i + 1;
+					TestServer.Zaznacz(dokument, "uiZalacznikiAtr", "Przychody");
+					Polecenie(dokument, "_uiZapisz");
+					foreach (string[] pozycja in d.Skip(2).Select(p => p.Split('=')))
+						WpiszPozycje(dokument, "Przychody", pozycja[0], pozycja[1], "Kredyt długoterminowy");
+					WysylkaDokumentowTests.UstawStatus(dokument, "Uchwalony");
+					Polecenie(dokument, "_uiZamknij");
+				}
+				w.Zakladki.SelectedTab = (TabPage)uchwaly.Parent;
+				Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
+				TestServer.Przycisk(w.Ekran, "_uiDoNadawczejButton");
+				Polecenie(w._okno, "_uiWyslij");
+				const string pozycje = @"SELECT pl_Numer, par_Symbol, zad_Nazwa, poz_Wartosc FROM uch_Pozycja INNER JOIN uch_Plan ON pl_ID = poz_pl_ID
+					INNER JOIN ad_Paragraf ON par_ID = poz_par_ID INNER JOIN uch_Zadanie ON zad_ID = poz_tyt_ID ORDER BY pl_Numer, par_Symbol";
+				string gminy = KreatoryDokumentowTests.Wiersze(pozycje);
+
+				baza("rio", rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+				Polecenie(w._okno, "_uiOdbierz");
+				Control odebrane = w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+				TestServer.Siatka(odebrane).MoveFirst();
+				Application.DoEvents();
+				Polecenie(odebrane, "_uiPrzetworz");
+				Assert.Equal("I/1/2021 950 Kredyt długoterminowy 300.0000 | I/1/2021 952 Kredyt długoterminowy 1000.0000 | II/2/2021 952 Kredyt długoterminowy 250.0000", gminy);
+				Assert.Equal(gminy, KreatoryDokumentowTests.Wiersze(pozycje));
+				jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
+				uchwaly = w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+				GridEX lista = TestServer.Siatka(uchwaly);
+				lista.MoveTo(Array.FindIndex(lista.GetRows(), r => (string)r.Cells[NameFactory.uch_Plan.Numer].Value == "II/2/2021"));
+				Application.DoEvents();
+				Polecenie(uchwaly, TestServer.Potomne(uchwaly).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name.StartsWith("_uiEdytujZalacznik,") && p.Text == "Przychody").Name);
+				Assert.Equal(new[] { "952 Kredyt długoterminowy 1000 250 1250" }, TestServer.Kontrolka<GridEX>(w.Ekran, "uiPozycjeGrid").GetRows().Select(r => r.Cells[NameFactory.uch_Pozycja.par_ID].Text + " "
+					+ r.Cells[NameFactory.uch_Pozycja.tyt_ID].Text + " " + string.Join(" ", new[] { "PrzedZmiana", NameFactory.uch_Pozycja.Wartosc, "PoZmianie" }.Select(k => Convert.ToDecimal(r.Cells[k].Value).ToString("0")))));
+				Assert.Null(_blad);
 			}
 		}
 

@@ -585,6 +585,9 @@ namespace Widok.Common
 		{
 			if (disposing && components != null)
 				components.Dispose();
+			// Lista ekranu zamknięta z nim (po Closed, także przy zwolnieniu okna bez zamykania): przestaje słuchać zmian.
+			if (disposing && _lista != null)
+				_lista.Close();
 			base.Dispose(disposing);
 		}
 	}

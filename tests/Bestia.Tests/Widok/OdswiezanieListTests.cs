@@ -134,14 +134,19 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Lista w wybranej zakładce odświeża się, gdy panel jednostek zmienia zaznaczenie (Uchwały); lista w tle, której
-		/// dane zmienił zapis w innej zakładce, odświeża się, gdy jej zakładka zostaje wybrana (Analiza).
+		/// Lista zamknięta nie wczytuje już uchwały zapisanej z innej listy; lista w wybranej zakładce odświeża się, gdy panel
+		/// jednostek zmienia zaznaczenie (Uchwały); lista w tle, której dane zmienił zapis w innej zakładce, odświeża się, gdy
+		/// jej zakładka zostaje wybrana (Analiza).
 		/// </summary>
 		[Fact]
 		public void Lista_w_zakladce_odswieza_sie_po_zmianie_jednostek_i_po_zapisie_w_innej_zakladce()
 		{
+			Control zamknieta = Kliknij("Uchwały", "2026", "Lista dokumentów");
+			Lista listaZamknieta = ((BestiaListContentUI)zamknieta).Lista;
+			TestServer.Przycisk(zamknieta, "uiZamknijButton");
 			Control dokumenty = Kliknij("Uchwały", "2026", "Lista dokumentów");
 			NowaUchwala(dokumenty, "I/1/2026");
+			Assert.Equal(0, listaZamknieta.Tabela.Rows.Count);
 			KliknijLink("_uiUnSelectAll");
 			Assert.Empty(Wiersze(dokumenty, "pl_Numer"));
 			KliknijLink("_uiSelectAll");

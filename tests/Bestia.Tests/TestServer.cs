@@ -36,6 +36,7 @@ namespace Bestia.Tests
 		/// </summary>
 		public static string CreateDatabase(string name)
 		{
+			OdlaczZamknieteOkna();
 			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			SqlConnection.ClearAllPools();
 			using (var c = new SqlConnection(ConnectionString("master")))
@@ -61,6 +62,32 @@ namespace Bestia.Tests
 				typeof(global::Model.Administracja.ListaDefinicjiCechJST), typeof(global::Model.Administracja.MetaSlownik), typeof(global::Model.Administracja.PozycjaSlownika) })
 				foreach (FieldInfo pole in typ.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(p => typeof(Delegate).IsAssignableFrom(p.FieldType)))
 					pole.SetValue(null, ((Delegate)pole.GetValue(null))?.GetInvocationList().Where(d => !(d.Target is global::Model.Administracja.Drzewko.Drzewko)).Aggregate((Delegate)null, Delegate.Combine));
+		}
+
+		/// <summary>
+		/// The module trees and the lists of the main windows closed so far leave the model's static events: the program makes one
+		/// window a process, the tests one a test, and each change would rebuild every former tree and list on the new database.
+		/// </summary>
+		public static void OdlaczZamknieteOkna()
+		{
+			global::PelveVia.Ui.AbstractMainForm[] okna = Application.OpenForms.OfType<global::PelveVia.Ui.AbstractMainForm>().ToArray();
+			HashSet<object> drzewka = new HashSet<object>(okna.OfType<global::Bestia.MainForm>().SelectMany(o => o.Nawigatory).Select(n => (object)n.Drzewko));
+			Func<object, bool> zamkniete = o => o is global::Model.Common.AbstractDrzewko && !drzewka.Contains(o) || o is global::Model.Common.Lista && okna.Length == 0;
+			foreach (Type typ in typeof(global::Model.Common.AbstractDrzewko).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
+				foreach (FieldInfo pole in typ.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (typeof(Delegate).IsAssignableFrom(pole.FieldType))
+						Odlacz(pole, null, zamkniete);
+					else if (pole.FieldType == typ && pole.GetValue(null) is object jedyny)
+						foreach (FieldInfo zdarzenie in typ.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Where(z => typeof(Delegate).IsAssignableFrom(z.FieldType)))
+							Odlacz(zdarzenie, jedyny, zamkniete);
+		}
+
+		private static void Odlacz(FieldInfo pole, object obiekt, Func<object, bool> zamkniete)
+		{
+			Delegate[] sluchacze = ((Delegate)pole.GetValue(obiekt))?.GetInvocationList() ?? new Delegate[0];
+			Delegate[] zostaja = sluchacze.Where(d => !zamkniete(d.Target)).ToArray();
+			if (zostaja.Length < sluchacze.Length)
+				pole.SetValue(obiekt, Delegate.Combine(zostaja));
 		}
 
 		/// <summary>A new database with the program's schema (DbUpdater), set as the program's connection, its rights read anew.</summary>

@@ -29,7 +29,7 @@ namespace Bestia.Tests.Widok
 		private readonly TabControl _zakladki;
 		private readonly Guid _jst;
 		private readonly DomainDialogEventHandler _odpowiedz;
-		private readonly Timer _okna = new Timer { Interval = 200 };
+		private readonly Timer _okna = new Timer { Interval = 10 };
 		private string _komunikaty = "";
 		private readonly List<string> _okienka = new List<string>();
 

@@ -26,6 +26,11 @@ namespace Bestia.Tests.Widok
 		private readonly W _w = new W();
 		private readonly Guid _gmina = Guid.NewGuid(), _szkola = Guid.NewGuid();
 
+		public JednostkaJOTests()
+		{
+			_w._odpowiedzi.Interval = 10;
+		}
+
 		public void Dispose()
 		{
 			_w.Dispose();

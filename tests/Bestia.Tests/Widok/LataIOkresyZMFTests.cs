@@ -25,7 +25,7 @@ namespace Bestia.Tests.Widok
 	[Collection("Database")]
 	public class LataIOkresyZMFTests : IDisposable
 	{
-		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
+		private readonly Timer _odpowiedzi = new Timer { Interval = 10 };
 		private readonly List<string> _komunikaty = new List<string>();
 		private SubSystemFactory _poprzedniaFabryka;
 		private global::Bestia.MainForm _okno;

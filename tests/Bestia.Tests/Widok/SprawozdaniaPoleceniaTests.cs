@@ -56,7 +56,7 @@ namespace Bestia.Tests.Widok
 			+ "QZvnggy8jjLnS6e2JJ0EP1uRDvFuDs0peVjfNrbehS1MBqui+V6X5mOXbBnPdqTGgOZz5wtzNeljElMCMGCSqGSIb3DQEJFTEWBBQq95sw4m+W"
 			+ "+l2RktT1eV94j6UgeTAxMCEwCQYFKw4DAhoFAAQUJDTrdVNJYB68YF69vk5DfGYmyA4ECAy8dNoHutheAgIIAA==";
 
-		private readonly Timer _odpowiedzi = new Timer { Interval = 200 };
+		private readonly Timer _odpowiedzi = new Timer { Interval = 10 };
 		private readonly SubSystemFactory _poprzedniaFabryka;
 		private readonly List<string> _komunikaty = new List<string>();
 		private global::Bestia.MainForm _okno;
@@ -604,6 +604,7 @@ namespace Bestia.Tests.Widok
 			_okno.Dispose();
 			using (W w = new W())
 			{
+				w._odpowiedzi.Interval = 10;
 				global::Model.Administracja.JednostkaOrganizacyjna gmina = w.RejestrGminyZMF(Guid.NewGuid(), false, out global::Model.Administracja.JednostkaOrganizacyjna rio);
 				jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID, rio.ID });
 				SlownikHelper sh = SlownikHelper.GetInstance();

@@ -592,10 +592,12 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
-		/// Gmina z rejestrem i IV kwartałem 2025 od MF (RIO jej odbiorcą) dodaje na ekranie jednostek szkołę (JB, z okresem rachunku
-		/// dochodów) i zakład (ZB): "Uzupełnij sprawozdania" daje szkole Rb-34S, zakładowi Rb-30S, a gminie oba, własne i zbiorcze. Po dwie
-		/// pozycje wpisane na ekranach Rb-30S zakładu i Rb-34S szkoły, w "Do podpisu", "Agreguj sprawozdania" sumuje w zbiorczych gminy;
-		/// zbiorcze Rb-30S gminy w "Do wysłania" idzie z listy paczki do RIO, która je odbiera i przetwarza z tymi samymi kwotami.
+		/// Gmina z rejestrem i IV kwartałem 2025 od MF (RIO jej odbiorcą; wersja gminy ma jst_ID inny niż jst_ConstID, jak jednostka dodana
+		/// na ekranie MF) dodaje na ekranie jednostek szkołę (JB, z okresem rachunku dochodów) i zakład (ZB): "Uzupełnij sprawozdania" daje
+		/// szkole Rb-27S i Rb-34S, zakładowi Rb-30S, a gminie oba, własne i zbiorcze. Po dwie pozycje wpisane na ekranach Rb-30S zakładu
+		/// i Rb-34S szkoły, w "Do podpisu", "Agreguj sprawozdania" sumuje w zbiorczych gminy, a pozycji Rb-27S szkoły, wpisanej na ekranie
+		/// i w "W trakcie sporządzania", w zbiorczym gminy nie sumuje; zbiorcze Rb-30S gminy w "Do wysłania" idzie z listy paczki do RIO,
+		/// która je odbiera i przetwarza z tymi samymi kwotami.
 		/// </summary>
 		[Fact]
 		public void Rb30S_zakladu_i_Rb34S_szkoly_agregowane_w_zbiorczych_gminy_a_zbiorcze_Rb30S_odbiera_RIO()
@@ -606,6 +608,7 @@ namespace Bestia.Tests.Widok
 			{
 				w._odpowiedzi.Interval = 10;
 				global::Model.Administracja.JednostkaOrganizacyjna gmina = w.RejestrGminyZMF(Guid.NewGuid(), false, out global::Model.Administracja.JednostkaOrganizacyjna rio);
+				Assert.NotEqual(gmina.ID, gmina.ConstID);
 				jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID, rio.ID });
 				SlownikHelper sh = SlownikHelper.GetInstance();
 				Guid kwartal = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"), rb30s = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-30s"),
@@ -635,6 +638,7 @@ namespace Bestia.Tests.Widok
 				Assert.Equal(new[] { "Rb-30s", "Rb-30s", "Rb-34s", "Rb-34s" }, Sprawozdania(okres, gmina.ConstID).Where(k => k.StartsWith("Rb-3")));
 				Assert.Contains("Rb-30s", Sprawozdania(okres, zaklad));
 				Assert.Contains("Rb-34s", Sprawozdania(okres, szkola));
+				Assert.Contains("Rb-27s", Sprawozdania(okres, szkola));
 
 				string spr = "SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_jst_ConstID = @jst AND spr_TypSprawozdania_slo_ID = @typ AND spr_Jednostkowe = @jednostkowe";
 				string[] pozycje = { "750 75023 401 0 5000 4200,50", "801 80101 421 0 3000 2750" };
@@ -654,7 +658,13 @@ namespace Bestia.Tests.Widok
 					Polecenie(ekran, "_uiZapisz");
 					Status(ekran, "Do podpisu");
 				}
+				Guid rb27s = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s");
+				Control rb27sSzkoly = OtworzZListy(lista, (Guid)TestServer.Wartosc(spr, "@okres", okres, "@jst", szkola, "@typ", rb27s, "@jednostkowe", true));
+				JednostkaJOTests.DodajPozycje(rb27sSzkoly, "rb27s", "DW", "756 75621 001 0 1000 900,25");
+				Polecenie(rb27sSzkoly, "_uiZapisz");
 				W.Polecenie(w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
+				Assert.Equal(DBNull.Value, TestServer.Wartosc(@"SELECT SUM(rb27s_DW) FROM sb_Rb27s INNER JOIN sb_Sprawozdanie ON spr_ID = rb27s_spr_ID
+					WHERE spr_jst_ConstID = @id AND spr_Jednostkowe = 0", gmina.ConstID));
 
 				Guid zbiorcze = (Guid)TestServer.Wartosc(spr, "@okres", okres, "@jst", gmina.ConstID, "@typ", rb30s, "@jednostkowe", false);
 				// Pozycje części B sprawozdania i jej wiersz "ogółem": symbole klasyfikacji (opis wiersza), plan i wykonanie.

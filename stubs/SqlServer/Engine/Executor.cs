@@ -27,11 +27,22 @@ public sealed partial class Session
 		// SqlClient's KeyInfo wraps a command in SET NO_BROWSETABLE ON/OFF, which the parser doesn't know: it stands in as ARITHIGNORE
 		sql = BrowseRx.Replace(sql, m => "SET ARITHIGNORE " + m.Groups[1].Value + ";");
 		if (sql.Trim().Length == 0) return;
-		var script = Parse(sql);
+		var script = Parsed(sql);
 		foreach (var b in script.Batches)
 		{
 			if (Run(b.Statements, frame) == Flow.Return) break;
 		}
+	}
+
+	// the program sends the same commands again and again (sp_executesql, its declarations): each text is parsed once, its tree only read
+	static readonly System.Collections.Concurrent.ConcurrentDictionary<string, TSqlScript> parsedTexts = new();
+
+	static TSqlScript Parsed(string sql)
+	{
+		if (sql.Length > 20000) return Parse(sql);
+		if (parsedTexts.TryGetValue(sql, out var script)) return script;
+		if (parsedTexts.Count > 5000) parsedTexts.Clear();
+		return parsedTexts[sql] = Parse(sql);
 	}
 
 	public static SqlError Internal(Exception e)

@@ -78,7 +78,7 @@ public sealed partial class Session
 		var declared = new List<(string name, SqlType type)>();
 		if (!string.IsNullOrWhiteSpace(decl))
 		{
-			var script = Parse("DECLARE " + Regex.Replace(decl, @"\s+(OUTPUT|OUT)\b", "", RegexOptions.IgnoreCase));
+			var script = Parsed("DECLARE " + Regex.Replace(decl, @"\s+(OUTPUT|OUT)\b", "", RegexOptions.IgnoreCase));
 			foreach (var d in ((DeclareVariableStatement)script.Batches[0].Statements[0]).Declarations)
 				declared.Add((d.VariableName.Value, SqlType.From(d.DataType)));
 		}

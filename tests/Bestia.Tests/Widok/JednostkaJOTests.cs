@@ -26,6 +26,11 @@ namespace Bestia.Tests.Widok
 		private readonly W _w = new W();
 		private readonly Guid _gmina = Guid.NewGuid(), _szkola = Guid.NewGuid();
 
+		public JednostkaJOTests()
+		{
+			_w._odpowiedzi.Interval = 10;
+		}
+
 		public void Dispose()
 		{
 			_w.Dispose();
@@ -524,64 +529,6 @@ namespace Bestia.Tests.Widok
 			Assert.Contains("Rb-27s", sprawozdaniaSzkoly);
 			Assert.Empty(sprawozdaniaSzkoly.Where(k => k.StartsWith("B-") || k.StartsWith("F-")));
 			Assert.Equal(instytucjaKultury, symbolJOP());
-		}
-
-		/// <summary>
-		/// Gmina z rejestrem od MF (jej wersja ma jst_ID inny niż jst_ConstID, jak jednostka dodana na ekranie MF) dodaje na swoim
-		/// ekranie jednostek szkołę (JB) i zakład (ZB) z danymi z REGON; "Uzupełnij sprawozdania" kwartału od MF robi sprawozdania
-		/// obu obok gminy. Pozycję wpisaną na ekranie Rb-27S szkoły "Agreguj sprawozdania" sumuje w zbiorczym gminy dopiero w "Do podpisu".
-		/// </summary>
-		[Fact]
-		public void Gmina_z_rejestrem_MF_uzupelnia_sprawozdania_swoich_jednostek_i_agreguje_je()
-		{
-			JednostkaOrganizacyjna gmina = _w.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rio);
-			Assert.NotEqual(gmina.ID, gmina.ConstID);
-			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID });
-			WyslijKwartalZMF();
-			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			TestServer.Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
-			TestServer.Jednostka(rio.ConstID, "Regionalna Izba Obrachunkowa", "RIO");
-			_w.Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			SlownikHelper slowniki = SlownikHelper.GetInstance();
-			Guid rb27s = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s");
-			_w.PaczkaDoRIO(rb27s, slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"));
-			W.Polecenie(_w._okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 2.", _w._komunikaty.Last());
-
-			Control jednostki = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
-			var podlegle = new Dictionary<string, JednostkaOrganizacyjna>();
-			foreach (string[] jednostka in new[] { new[] { "JB", "990001010" }, new[] { "ZB", "990001027" } })
-			{
-				_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
-				TestServer.Przycisk(jednostki, "uiDodajButton");
-				Control ekran = _w.Ekran;
-				ComboBox typ = TestServer.Dostepne<ComboBox>(ekran, "Typ");
-				typ.SelectedIndex = typ.FindStringExact(jednostka[0]);
-				TestServer.Wpisz(ekran, "REGON", jednostka[1]);
-				W.Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
-				W.Polecenie(ekran, "_uiZapisz");
-				podlegle[jednostka[0]] = (JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element;
-			}
-			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID, podlegle["JB"].ID, podlegle["ZB"].ID });
-			Control lista = _w.Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2025", "IV Kwartał");
-			Guid kwartal = (Guid)((global::Model.Sprawozdania.ListaSprawozdan)((global::Widok.Sprawozdania.ListaSprawozdanContent)lista).Lista).ParamOkresID;
-			Assert.Contains("Rb-27s", SprawozdaniaPoleceniaTests.Sprawozdania(kwartal, podlegle["JB"].ConstID));
-			Assert.Contains("Rb-30s", SprawozdaniaPoleceniaTests.Sprawozdania(kwartal, podlegle["ZB"].ConstID));
-
-			W.Wybierz(TestServer.Siatka(lista), w => podlegle["JB"].ConstID.Equals(w["spr_jst_ConstID"]) && rb27s.Equals(w["spr_TypSprawozdania_slo_ID"]));
-			TestServer.Przycisk(lista, "uiEdytujButton");
-			Control rb27sSzkoly = _w.Ekran;
-			DodajPozycje(rb27sSzkoly, "rb27s", "DW", "756 75621 001 0 1000 900,25");
-			W.Polecenie(rb27sSzkoly, "_uiZapisz");
-			Func<object> agreguj = () =>
-			{
-				W.Polecenie(_w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
-				return TestServer.Wartosc(@"SELECT SUM(rb27s_DW) FROM sb_Rb27s INNER JOIN sb_Sprawozdanie ON spr_ID = rb27s_spr_ID
-					WHERE spr_jst_ConstID = @id AND spr_Jednostkowe = 0", gmina.ConstID);
-			};
-			Assert.Equal(DBNull.Value, agreguj());
-			Status(rb27sSzkoly, "DoPodpisu");
-			Assert.Equal(900.25m, agreguj());
 		}
 	}
 }

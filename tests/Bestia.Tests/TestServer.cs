@@ -56,18 +56,6 @@ namespace Bestia.Tests
 		}
 
 		/// <summary>
-		/// The Administracja trees made so far leave the static events of users, roles, features and dictionaries. The program
-		/// runs one edition a process; a JO edition's tree (no features or dictionaries branch) would fail on a later edition's change.
-		/// </summary>
-		public static void OdlaczDrzewkaAdministracji()
-		{
-			foreach (Type typ in new[] { typeof(global::Model.Administracja.Uzytkownik), typeof(global::Model.Administracja.Rola), typeof(global::Model.Administracja.DefinicjaCechyJST),
-				typeof(global::Model.Administracja.ListaDefinicjiCechJST), typeof(global::Model.Administracja.MetaSlownik), typeof(global::Model.Administracja.PozycjaSlownika) })
-				foreach (FieldInfo pole in typ.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(p => typeof(Delegate).IsAssignableFrom(p.FieldType)))
-					pole.SetValue(null, ((Delegate)pole.GetValue(null))?.GetInvocationList().Where(d => !(d.Target is global::Model.Administracja.Drzewko.Drzewko)).Aggregate((Delegate)null, Delegate.Combine));
-		}
-
-		/// <summary>
 		/// The module trees and the lists of the main windows closed so far leave the model's static events: the program makes one
 		/// window a process, the tests one a test, and each change would rebuild every former tree and list on the new database.
 		/// </summary>

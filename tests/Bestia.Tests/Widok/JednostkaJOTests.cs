@@ -36,7 +36,6 @@ namespace Bestia.Tests.Widok
 			_w.Dispose();
 			// Import JO z pliku, gdy klucz nie daje skrótu licencji (dane testu), zostawia wersje JST na następny start programu.
 			File.Delete(Application.StartupPath + @"\NowaJednostkaM.dat");
-			TestServer.OdlaczDrzewkaAdministracji();
 		}
 
 		/// <summary>

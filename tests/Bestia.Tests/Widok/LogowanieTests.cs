@@ -31,8 +31,6 @@ namespace Bestia.Tests.Widok
 		{
 			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);
 			Licencja.Reset();
-			// Drzewko administracji okna użytkownika innego niż sysadmin (bez słowników systemowych) nie zostaje na zdarzeniach następnych testów.
-			TestServer.OdlaczDrzewkaAdministracji();
 		}
 
 		private static object Wykonaj(string sql, object data = null)

@@ -57,7 +57,6 @@ namespace Bestia.Tests.Widok
 		public void Dispose()
 		{
 			_okno?.Dispose();
-			TestServer.OdlaczDrzewkaAdministracji();
 			_odpowiedzi.Dispose();
 			Application.ThreadException -= ZapiszBlad;
 			LicencjaTestowa.UstawFabryke(_poprzedniaFabryka);

@@ -195,6 +195,59 @@ namespace Bestia.Tests.Widok
 				INNER JOIN uch_WPFPrzedsiewzieciaPozycjaRok ON wppr_wppp_ID = wppp_ID WHERE wppr_LimitWydatkow <> 0 ORDER BY wpfpw_Kolejnosc"));
 		}
 
+		/// <summary>
+		/// Uchwała budżetowa gminy z Przychodami 952 i 950 ze źródłem dodanym w Słownikach i uchwała zmieniająca 952 (+250),
+		/// obie uchwalone, idą z listy roku jedną paczką do RIO, która po „Przetwórz” ma w uch_Pozycja te same pozycje (źródło,
+		/// paragraf, kwota), a na ekranie Przychodów zmiany ten sam wiersz co gmina: 950 budżetu, wynikający tylko z poprzedniej,
+		/// nie staje się pozycją zmiany.
+		/// </summary>
+		[Fact]
+		public void Uchwala_zmieniajaca_Przychody_dociera_do_RIO_z_pozycjami_gminy()
+		{
+			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
+			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Control zrodlo = _w.Kliknij("Uchwały", "Dodaj zrodloprzychodowrozchodow", "Słowniki", "Źródła przychodów i rozchodów");
+			TestServer.Wpisz(zrodlo, "Symbol", "K1");
+			TestServer.Wpisz(zrodlo, "Nazwa", "Kredyt długoterminowy");
+			TestServer.Wpisz(zrodlo, "Rok od", "2021");
+			Polecenie(zrodlo, "_uiZapisz");
+			Polecenie(_w.Kliknij("Uchwały", "Konfiguruj układ dokumentów", "Budżet", "2021", "Uchwały i zarządzenia"), "_uiZamknij");
+			Control uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			string[][] dokumenty = { new[] { "I/1/2021", "Uchwała budżetowa", "952=1000", "950=300" }, new[] { "II/2/2021", "Uchwała zmieniająca", "952=250" } };
+			for (int i = 0; i < dokumenty.Length; i++)
+			{
+				string[] d = dokumenty[i];
+				Control dokument = Nowy(uchwaly, d[1], d[0], i + 1);
+				TestServer.Zaznacz(dokument, "uiZalacznikiAtr", "Przychody");
+				Polecenie(dokument, "_uiZapisz");
+				foreach (string[] pozycja in d.Skip(2).Select(p => p.Split('=')))
+					UchwalyUzycieTests.WpiszPozycje(dokument, "Przychody", pozycja[0], pozycja[1], "Kredyt długoterminowy");
+				UstawStatus(dokument, "Uchwalony");
+				Polecenie(dokument, "_uiZamknij");
+			}
+			TestServer.Przycisk(Polecenie(uchwaly, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
+			Polecenie(_w._okno, "_uiWyslij");
+			const string pozycje = @"SELECT pl_Numer, par_Symbol, zad_Nazwa, poz_Wartosc FROM uch_Pozycja INNER JOIN uch_Plan ON pl_ID = poz_pl_ID
+				INNER JOIN ad_Paragraf ON par_ID = poz_par_ID INNER JOIN uch_Zadanie ON zad_ID = poz_tyt_ID ORDER BY pl_Numer, par_Symbol";
+			string gminy = KreatoryDokumentowTests.Wiersze(pozycje);
+
+			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			Polecenie(_w._okno, "_uiOdbierz");
+			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			TestServer.Siatka(odebrane).MoveFirst();
+			Application.DoEvents();
+			Polecenie(odebrane, "_uiPrzetworz");
+			Assert.Equal("I/1/2021 950 Kredyt długoterminowy 300.0000 | I/1/2021 952 Kredyt długoterminowy 1000.0000 | II/2/2021 952 Kredyt długoterminowy 250.0000", gminy);
+			Assert.Equal(gminy, KreatoryDokumentowTests.Wiersze(pozycje));
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
+			uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			TestServer.Siatka(uchwaly).MoveTo(Array.IndexOf(Numery(uchwaly), "II/2/2021"));
+			Application.DoEvents();
+			Assert.Equal(new[] { "952 Kredyt długoterminowy 1000 250 1250" }, TestServer.Kontrolka<GridEX>(Zalacznik(uchwaly, "Przychody"), "uiPozycjeGrid").GetRows().Select(r => r.Cells[NameFactory.uch_Pozycja.par_ID].Text + " "
+				+ r.Cells[NameFactory.uch_Pozycja.tyt_ID].Text + " " + string.Join(" ", new[] { "PrzedZmiana", NameFactory.uch_Pozycja.Wartosc, "PoZmianie" }.Select(k => Convert.ToDecimal(r.Cells[k].Value).ToString("0")))));
+			Assert.Null(_blad);
+		}
+
 		/// <summary>Ekran nowego dokumentu kategorii z listy, z wpisanym numerem i kolejnością.</summary>
 		private Control Nowy(Control lista, string kategoria, string numer, int kolejnosc)
 		{

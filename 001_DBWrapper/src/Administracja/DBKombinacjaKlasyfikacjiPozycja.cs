@@ -32,16 +32,6 @@ namespace DBWrapper.Administracja
 		/// <summary>
 		/// The items of the combination.
 		/// </summary>
-		/// <summary>
-		/// Saves the changed items and gives how many rows were written, as the library's update does.
-		/// </summary>
-		public new int UpdateTable(DataTable table)
-		{
-			DataTable zmiany = table.GetChanges();
-			base.UpdateTable(table);
-			return zmiany == null ? 0 : zmiany.Rows.Count;
-		}
-
 		public DataTable GetKombinacjaByCostam(Guid kombinacjaID)
 		{
 			SimpleParameterCollection pc = new SimpleParameterCollection();

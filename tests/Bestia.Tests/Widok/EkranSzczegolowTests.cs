@@ -323,6 +323,31 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
+		/// Zapisany układ klasyfikacji z pozycją, otwarty z listy, ze zmienioną samą nazwą: "Zapisz i zamknij" zapisuje nazwę i zamyka ekran.
+		/// </summary>
+		[Fact]
+		public void Uklad_klasyfikacji_ze_zmieniona_sama_nazwa_zapisz_i_zamknij_zamyka_ekran()
+		{
+			Control lista = Otworz("Układy klasyfikacji", "Lista układów");
+			TabControl zakladki = _okno.Controls.OfType<TabControl>().Single();
+			TestServer.Przycisk(lista, "uiDodajButton");
+			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(zakladki.SelectedTab.Controls[0]);
+			TestServer.Wpisz(ekran, "Nazwa", "Drogi gminne");
+			TestServer.Wybierz(ekran, "Rodzaj klasyfikacji", "Wydatkowy");
+			Wiersz(ekran, "kkp_Dzial", "600", "kkp_Rozdzial", "60016", "kkp_Paragraf", "4270", "kkp_DataOd", "2026-01-01");
+			Polecenie(ekran, "_uiZapisziZamknij");
+
+			TestServer.Siatka(lista).MoveTo(0);
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			TabPage zakladkaUkladu = zakladki.SelectedTab;
+			KombinacjaKlasyfikacji uklad = Assert.IsType<KombinacjaKlasyfikacji>(((BestiaSzczegolyContentUI)zakladkaUkladu.Controls[0]).Element);
+			TestServer.Wpisz(zakladkaUkladu.Controls[0], "Nazwa", "Drogi powiatowe");
+			Polecenie(zakladkaUkladu.Controls[0], "_uiZapisziZamknij");
+			Assert.Equal("Drogi powiatowe", TestServer.Wartosc("SELECT kk_Nazwa FROM ad_KombinacjaKlasyfikacji WHERE kk_ID = @id", uklad.ID));
+			Assert.DoesNotContain(zakladkaUkladu, zakladki.TabPages.Cast<TabPage>());
+		}
+
+		/// <summary>
 		/// Źródło finansowania inwestycji dodane z listy (Uchwały / Słowniki): bez nazwy i pozycji nadrzędnej się nie zapisuje; z nimi
 		/// (jednostka, jedyna zaznaczona, podana przez ekran) wraca z bazy, stoi na liście i otwiera się z niej.
 		/// </summary>

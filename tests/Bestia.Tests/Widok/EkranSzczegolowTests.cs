@@ -284,7 +284,8 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Układ klasyfikacji dodany z listy (Administracja / Układy klasyfikacji): bez rodzaju się nie zapisuje, a pozycja bez daty od
-		/// ma błąd przy komórce, który po wpisaniu daty znika; zapisany wraca z bazy i otwiera się z listy z rodzajem zablokowanym.
+		/// ma błąd przy komórce, który po wpisaniu daty znika; zapisany wraca z bazy i otwiera się z listy z rodzajem zablokowanym, a ze
+		/// zmienioną samą nazwą "Zapisz i zamknij" zapisuje ją i zamyka ekran.
 		/// </summary>
 		[Fact]
 		public void Uklad_klasyfikacji_z_listy_bez_rodzaju_nie_zapisuje_sie_a_z_rodzajem_i_pozycja_wraca_z_bazy()
@@ -320,29 +321,10 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Wydatkowy", TestServer.Pole(otwarty, "Rodzaj klasyfikacji").Text);
 			Assert.False(TestServer.Pole(otwarty, "Rodzaj klasyfikacji").Enabled);
 			Assert.Equal("4270", TestServer.Potomne(otwarty).OfType<DataGridView>().Single().Rows[0].Cells["kkp_Paragraf"].Value);
-		}
 
-		/// <summary>
-		/// Zapisany układ klasyfikacji z pozycją, otwarty z listy, ze zmienioną samą nazwą: "Zapisz i zamknij" zapisuje nazwę i zamyka ekran.
-		/// </summary>
-		[Fact]
-		public void Uklad_klasyfikacji_ze_zmieniona_sama_nazwa_zapisz_i_zamknij_zamyka_ekran()
-		{
-			Control lista = Otworz("Układy klasyfikacji", "Lista układów");
-			TabControl zakladki = _okno.Controls.OfType<TabControl>().Single();
-			TestServer.Przycisk(lista, "uiDodajButton");
-			BestiaSzczegolyContentUI ekran = Assert.IsType<BestiaSzczegolyContentUI>(zakladki.SelectedTab.Controls[0]);
-			TestServer.Wpisz(ekran, "Nazwa", "Drogi gminne");
-			TestServer.Wybierz(ekran, "Rodzaj klasyfikacji", "Wydatkowy");
-			Wiersz(ekran, "kkp_Dzial", "600", "kkp_Rozdzial", "60016", "kkp_Paragraf", "4270", "kkp_DataOd", "2026-01-01");
-			Polecenie(ekran, "_uiZapisziZamknij");
-
-			TestServer.Siatka(lista).MoveTo(0);
-			TestServer.Przycisk(lista, "uiEdytujButton");
 			TabPage zakladkaUkladu = zakladki.SelectedTab;
-			KombinacjaKlasyfikacji uklad = Assert.IsType<KombinacjaKlasyfikacji>(((BestiaSzczegolyContentUI)zakladkaUkladu.Controls[0]).Element);
-			TestServer.Wpisz(zakladkaUkladu.Controls[0], "Nazwa", "Drogi powiatowe");
-			Polecenie(zakladkaUkladu.Controls[0], "_uiZapisziZamknij");
+			TestServer.Wpisz(otwarty, "Nazwa", "Drogi powiatowe");
+			Polecenie(otwarty, "_uiZapisziZamknij");
 			Assert.Equal("Drogi powiatowe", TestServer.Wartosc("SELECT kk_Nazwa FROM ad_KombinacjaKlasyfikacji WHERE kk_ID = @id", uklad.ID));
 			Assert.DoesNotContain(zakladkaUkladu, zakladki.TabPages.Cast<TabPage>());
 		}

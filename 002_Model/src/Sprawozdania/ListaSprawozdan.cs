@@ -98,7 +98,7 @@ namespace Model.Sprawozdania
                         okresy.Add("'" + dr[NameFactory.sb_OkresSprawozdawczy.ID] + "'");
                 }
                 warunki.Add(okresy.Count > 0
-                    ? NameFactory.sb_Sprawozdanie.oks_ID + " IN (" + string.Join(",", okresy) + ")"
+                    ? "Convert(" + NameFactory.sb_Sprawozdanie.oks_ID + ", 'System.String') IN (" + string.Join(",", okresy) + ")"
                     : "1 = 0");
             }
             if (!CzyNull(_parametry.ZawieraSprawozdaniaJednostkowe))

@@ -273,6 +273,22 @@ namespace Bestia.Tests.Widok
 			Assert.DoesNotContain(widoczne, k => siatka.GetRows().Any(w => Guid.TryParse(w.Cells[k.Key].Text, out _)));
 		}
 
+		/// <summary>"Lista sprawozdań" roku (Sprawozdania / Wszystko / 2025) pokazuje sprawozdania jego dwóch uzupełnionych kwartałów, a nie sprawozdania roku 2024.</summary>
+		[Fact]
+		public void Lista_sprawozdan_roku_pokazuje_sprawozdania_obu_jego_okresow()
+		{
+			Guid pierwszy = (Guid)TestServer.Wartosc("SELECT oks_ID FROM sb_OkresSprawozdawczy WHERE oks_Rok = 2025"), drugi = Okres(2025, "2");
+			Okno(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Uzupelnij("2024");
+			foreach (string kwartal in new[] { "I Kwartał", "II Kwartał" })
+				TestServer.Kliknij(_okno, "Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2025", kwartal);
+
+			string[] okresy = TestServer.Siatka(TestServer.Kliknij(_okno, "Sprawozdania", "Lista sprawozdań", "Wszystko", "2025")).GetRows()
+				.Select(w => Convert.ToString(((DataRowView)w.DataRow)[NameFactory.sb_Sprawozdanie.oks_ID])).ToArray();
+			Assert.Equal(new[] { pierwszy, drugi }.Select(o => o.ToString()).OrderBy(o => o), okresy.Distinct().OrderBy(o => o));
+			Assert.Equal(Convert.ToInt32(TestServer.Wartosc("SELECT COUNT(*) FROM sb_Sprawozdanie WHERE spr_oks_ID IN (@pierwszy, @drugi)", "@pierwszy", pierwszy, "@drugi", drugi)), okresy.Length);
+		}
+
 		/// <summary>"Uzupełnij sprawozdania" z menu kwartału roku (Sprawozdania / Wszystko / rok): lista okresu otwarta w zakładce.</summary>
 		private Control Uzupelnij(string rok)
 		{

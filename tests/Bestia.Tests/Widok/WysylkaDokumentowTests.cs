@@ -443,7 +443,7 @@ namespace Bestia.Tests.Widok
 		/// z tymi pozycjami zsumowanymi przez "Agreguj sprawozdania", podpisane dwa razy, i WPF z Objaśnieniami i Tekstem wpisanymi
 		/// na ekranach z Edytuj listy i kwotami prognozy, uchwalony i podpisany. W nowej bazie tej samej jednostki Komunikacja >
 		/// "Odbierz" odmawia (bilet bazy nie jest ostatnim wydanym jednostce), a Komunikacja > "Odzyskaj wiadomości" przywraca okres,
-		/// szkołę (słownik jednostek z paczki) i oba sprawozdania (status, kwoty, XML podpisany u gminy, podpisy) i WPF na listę
+		/// szkołę (słownik jednostek z paczki) i oba sprawozdania (status, data wysłania, kwoty, XML podpisany u gminy, podpisy) i WPF na listę
 		/// (status po wysłaniu, data wysłania, XML i podpis poprawny po "Weryfikacja podpisu" > "Wszystkie dokumenty", treść
 		/// Objaśnień i Tekstu na ich ekranach, kwoty); potem "Odbierz" działa.
 		/// </summary>
@@ -512,14 +512,15 @@ namespace Bestia.Tests.Widok
 			TestServer.Przycisk(Polecenie(wpfy, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
 			Polecenie(_w._okno, "_uiWyslij");
 			Assert.Equal("Wysłano wiadomości: 2.", _w._komunikaty.Last());
+			// Czas wysłania sprawozdania: u gminy po wysłaniu spr_DataWyslaniaDoRIO, po odzyskaniu spr_DataWyslaniaJST.
 			const string wyslane = @"SELECT pl_Numer, slo_Kod, pl_DataWyslaniaJST, pl_WyeksportowanyXml FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID
-				UNION ALL SELECT jst_Nazwa + ' ' + CONVERT(nvarchar(10), oks_Rok), slo_Kod, spr_DataWyslaniaRIO, spr_WyeksportowanyXml FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID
+				UNION ALL SELECT jst_Nazwa + ' ' + CONVERT(nvarchar(10), oks_Rok), slo_Kod, {0}, spr_WyeksportowanyXml FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID
 				INNER JOIN sb_OkresSprawozdawczy ON oks_ID = spr_oks_ID INNER JOIN ad_Jednostka ON jst_ID = spr_jst_ID WHERE spr_TypSprawozdania_slo_ID = @typ AND slo_Kod = 'Wyslane' ORDER BY 1";
 			const string kwoty = @"SELECT wpfpw_Symbol, wpfr_Rok, wpfr_Prognoza FROM uch_WPFPozycja INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wpfp_wpfpw_ID
 				INNER JOIN uch_WPFPozycjaRok ON wpfr_wpfp_ID = wpfp_ID WHERE wpfr_Prognoza <> 0 UNION ALL SELECT rb27s_Rozdzial, rb27s_PL, rb27s_DW FROM sb_Rb27s INNER JOIN sb_Sprawozdanie ON spr_ID = rb27s_spr_ID INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID WHERE slo_Kod = 'Wyslane' ORDER BY 1";
 			const string podpisy = @"SELECT slo_Nazwa, CASE WHEN pxs_Sprawozdanie_spr_ID IS NULL THEN 'WPF' ELSE 'Rb-27S' END FROM ad_PodpisXades
 				INNER JOIN ad_Slownik ON slo_ID = pxs_Role_slo_ID WHERE pxs_Data IS NOT NULL ORDER BY 2, 1";
-			DataTable przedUtrata = UchwalyUzycieTests.Wiersze(wyslane, "@typ", rb27s);
+			DataTable przedUtrata = UchwalyUzycieTests.Wiersze(string.Format(wyslane, "spr_DataWyslaniaDoRIO"), "@typ", rb27s);
 			Assert.Equal("Kierownik Jednostki Rb-27S | Skarbnik Rb-27S | Skarbnik WPF", KreatoryDokumentowTests.Wiersze(podpisy));
 			Assert.Equal("1 2020.0000 1000.0000 | 2 2020.0000 700.0000 | 3 2020.0000 300.0000 | 75615 500.0000 450.7500 | 75615 500.0000 450.7500 | 75621 2000.0000 1500.5000 | 75621 2000.0000 1500.5000", KreatoryDokumentowTests.Wiersze(kwoty));
 
@@ -529,7 +530,7 @@ namespace Bestia.Tests.Widok
 			Polecenie(_w._okno, "_uiOdzyskajWiadomosci");
 			Assert.Equal("Odzyskano wiadomości.", _w._komunikaty.Last());
 			Assert.Null(_blad);
-			Assert.Equal(przedUtrata.Rows.Cast<DataRow>().Select(w => w.ItemArray), UchwalyUzycieTests.Wiersze(wyslane, "@typ", rb27s).Rows.Cast<DataRow>().Select(w => w.ItemArray));
+			Assert.Equal(przedUtrata.Rows.Cast<DataRow>().Select(w => w.ItemArray), UchwalyUzycieTests.Wiersze(string.Format(wyslane, "spr_DataWyslaniaJST"), "@typ", rb27s).Rows.Cast<DataRow>().Select(w => w.ItemArray));
 			Assert.Equal("1 2020.0000 1000.0000 | 2 2020.0000 700.0000 | 3 2020.0000 300.0000 | 75615 500.0000 450.7500 | 75615 500.0000 450.7500 | 75621 2000.0000 1500.5000 | 75621 2000.0000 1500.5000", KreatoryDokumentowTests.Wiersze(kwoty));
 			Assert.Equal("Kierownik Jednostki Rb-27S | Skarbnik Rb-27S | Skarbnik WPF", KreatoryDokumentowTests.Wiersze(podpisy));
 			wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020");

@@ -154,6 +154,8 @@ namespace Model.Komunikacja
         {
             DataTable lokalne = cel.GetTable();
             DataColumn klucz = Klucz(lokalne);
+            if (lokalne.PrimaryKey.Length == 0)
+                lokalne.PrimaryKey = new[] { klucz };
             Dictionary<string, DataRow> wedlugKlucza = new Dictionary<string, DataRow>();
             foreach (DataRow wiersz in lokalne.Rows)
                 wedlugKlucza[wiersz[klucz].ToString()] = wiersz;

@@ -248,6 +248,85 @@ namespace Bestia.Tests.Widok
 			Assert.Null(_blad);
 		}
 
+		/// <summary>
+		/// Każda paczka gminy niesie jej zadania, więc od drugiej RIO ma je już u siebie. Dwa źródła przychodów dodane w Słownikach
+		/// i użyte w Przychodach uchwały budżetowej, WPF podpisany, źródło przemianowane na ekranie otwartym z listy źródeł
+		/// i uchwała zmieniająca z nim: każdy wysłany osobno. RIO po „Przetwórz” każdej wiadomości ma oba dokumenty uchwał
+		/// z pozycjami gminy (źródło z nową nazwą) i WPF na swojej liście.
+		/// </summary>
+		[Fact]
+		public void Kolejne_paczki_gminy_z_zadaniami_ktore_RIO_juz_ma_sa_przetwarzane()
+		{
+			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
+			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			foreach (string[] z in new[] { new[] { "K1", "Kredyt długoterminowy" }, new[] { "P1", "Pożyczka" } })
+			{
+				Control zrodlo = _w.Kliknij("Uchwały", "Dodaj zrodloprzychodowrozchodow", "Słowniki", "Źródła przychodów i rozchodów");
+				TestServer.Wpisz(zrodlo, "Symbol", z[0]);
+				TestServer.Wpisz(zrodlo, "Nazwa", z[1]);
+				TestServer.Wpisz(zrodlo, "Rok od", "2021");
+				Polecenie(zrodlo, "_uiZapisz");
+			}
+			Polecenie(_w.Kliknij("Uchwały", "Konfiguruj układ dokumentów", "Budżet", "2021", "Uchwały i zarządzenia"), "_uiZamknij");
+			Control uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			Control uchwala = Nowy(uchwaly, "Uchwała budżetowa", "I/1/2021", 1);
+			TestServer.Zaznacz(uchwala, "uiZalacznikiAtr", "Przychody");
+			Polecenie(uchwala, "_uiZapisz");
+			UchwalyUzycieTests.WpiszPozycje(uchwala, "Przychody", "952", "1000", "Kredyt długoterminowy");
+			UchwalyUzycieTests.WpiszPozycje(uchwala, "Przychody", "950", "300", "Pożyczka");
+			UstawStatus(uchwala, "Uchwalony");
+			Polecenie(uchwala, "_uiZamknij");
+			TestServer.Przycisk(Polecenie(uchwaly, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
+			Polecenie(_w._okno, "_uiWyslij");
+
+			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			Control wpf = NowyWPF(wpfy);
+			UstawStatus(wpf, "Uchwalony");
+			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
+			Podpisz(wpf);
+			TestServer.Przycisk(Polecenie(wpfy, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
+			Polecenie(_w._okno, "_uiWyslij");
+
+			Control zrodla = _w.Kliknij("Uchwały", "Lista źródeł przychodów i rozchodów", "Słowniki", "Źródła przychodów i rozchodów");
+			GridEX siatka = TestServer.Siatka(zrodla);
+			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)((DataRowView)w.DataRow)[NameFactory.uch_Zadanie.Nazwa] == "Pożyczka"));
+			TestServer.Przycisk(zrodla, "uiEdytujButton");
+			Control pozyczka = _w.Ekran;
+			TestServer.Wpisz(pozyczka, "Nazwa", "Pożyczka z WFOŚiGW");
+			Polecenie(pozyczka, "_uiZapisz");
+			_w.Zakladki.SelectedTab = (TabPage)uchwaly.Parent;
+			Control zmiana = Nowy(uchwaly, "Uchwała zmieniająca", "II/2/2021", 2);
+			TestServer.Zaznacz(zmiana, "uiZalacznikiAtr", "Przychody");
+			Polecenie(zmiana, "_uiZapisz");
+			UchwalyUzycieTests.WpiszPozycje(zmiana, "Przychody", "950", "50", "Pożyczka z WFOŚiGW");
+			UstawStatus(zmiana, "Uchwalony");
+			Polecenie(zmiana, "_uiZamknij");
+			TestServer.Przycisk(Polecenie(uchwaly, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
+			Polecenie(_w._okno, "_uiWyslij");
+			Assert.Null(_blad);
+			const string pozycje = @"SELECT pl_Numer, par_Symbol, zad_Nazwa, poz_Wartosc FROM uch_Pozycja INNER JOIN uch_Plan ON pl_ID = poz_pl_ID
+				INNER JOIN ad_Paragraf ON par_ID = poz_par_ID INNER JOIN uch_Zadanie ON zad_ID = poz_tyt_ID ORDER BY pl_Numer, par_Symbol";
+			string gminy = KreatoryDokumentowTests.Wiersze(pozycje);
+			Assert.Equal("I/1/2021 950 Pożyczka z WFOŚiGW 300.0000 | I/1/2021 952 Kredyt długoterminowy 1000.0000 | II/2/2021 950 Pożyczka z WFOŚiGW 50.0000", gminy);
+
+			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			Polecenie(_w._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 3.", _w._komunikaty.Last());
+			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			foreach (string opis in new[] { "Uchwała budżetowa nr: I/1/2021", "WPF nr: XII/1/2019", "Uchwała zmieniająca nr: II/2/2021" })
+			{
+				GridEX skrzynka = TestServer.Siatka(odebrane);
+				skrzynka.MoveTo(Array.FindIndex(skrzynka.GetRows(), w => ((string)((DataRowView)w.DataRow)["dn_Opis"]).StartsWith(opis)));
+				Application.DoEvents();
+				Polecenie(odebrane, "_uiPrzetworz");
+			}
+			Assert.Null(_blad);
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
+			Assert.Equal(new[] { "XII/1/2019" }, Numery(_w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020")));
+			Assert.Equal(new[] { "I/1/2021", "II/2/2021" }, Numery(_w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021")).OrderBy(n => n));
+			Assert.Equal(gminy, KreatoryDokumentowTests.Wiersze(pozycje));
+		}
+
 		/// <summary>Ekran nowego dokumentu kategorii z listy, z wpisanym numerem i kolejnością.</summary>
 		private Control Nowy(Control lista, string kategoria, string numer, int kolejnosc)
 		{

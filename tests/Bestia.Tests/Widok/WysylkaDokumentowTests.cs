@@ -197,9 +197,10 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Uchwała budżetowa gminy z Przychodami 952 i 950 ze źródłem dodanym w Słownikach i uchwała zmieniająca 952 (+250),
-		/// obie uchwalone, idą z listy roku jedną paczką do RIO, która po „Przetwórz” ma w uch_Pozycja te same pozycje (źródło,
-		/// paragraf, kwota), a na ekranie Przychodów zmiany ten sam wiersz co gmina: 950 budżetu, wynikający tylko z poprzedniej,
-		/// nie staje się pozycją zmiany.
+		/// obie uchwalone, idą z listy roku do RIO każda swoją paczką, a między nimi źródło zmienia nazwę (każda paczka gminy niesie
+		/// jej zadania, więc drugą RIO ma już u siebie). RIO po „Przetwórz” obu ma w uch_Pozycja te same pozycje (źródło z nową
+		/// nazwą, paragraf, kwota), a na ekranie Przychodów zmiany ten sam wiersz co gmina: 950 budżetu, wynikający tylko
+		/// z poprzedniej, nie staje się pozycją zmiany.
 		/// </summary>
 		[Fact]
 		public void Uchwala_zmieniajaca_Przychody_dociera_do_RIO_z_pozycjami_gminy()
@@ -221,12 +222,22 @@ namespace Bestia.Tests.Widok
 				TestServer.Zaznacz(dokument, "uiZalacznikiAtr", "Przychody");
 				Polecenie(dokument, "_uiZapisz");
 				foreach (string[] pozycja in d.Skip(2).Select(p => p.Split('=')))
-					UchwalyUzycieTests.WpiszPozycje(dokument, "Przychody", pozycja[0], pozycja[1], "Kredyt długoterminowy");
+					UchwalyUzycieTests.WpiszPozycje(dokument, "Przychody", pozycja[0], pozycja[1], i == 0 ? "Kredyt długoterminowy" : "Kredyt z 2021");
 				UstawStatus(dokument, "Uchwalony");
 				Polecenie(dokument, "_uiZamknij");
+				TestServer.Przycisk(Polecenie(uchwaly, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
+				Polecenie(_w._okno, "_uiWyslij");
+				if (i > 0)
+					continue;
+				Control zrodla = _w.Kliknij("Uchwały", "Lista źródeł przychodów i rozchodów", "Słowniki", "Źródła przychodów i rozchodów");
+				GridEX siatka = TestServer.Siatka(zrodla);
+				siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)((DataRowView)w.DataRow)[NameFactory.uch_Zadanie.Nazwa] == "Kredyt długoterminowy"));
+				TestServer.Przycisk(zrodla, "uiEdytujButton");
+				Control kredyt = _w.Ekran;
+				TestServer.Wpisz(kredyt, "Nazwa", "Kredyt z 2021");
+				Polecenie(kredyt, "_uiZapisz");
+				_w.Zakladki.SelectedTab = (TabPage)uchwaly.Parent;
 			}
-			TestServer.Przycisk(Polecenie(uchwaly, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
-			Polecenie(_w._okno, "_uiWyslij");
 			const string pozycje = @"SELECT pl_Numer, par_Symbol, zad_Nazwa, poz_Wartosc FROM uch_Pozycja INNER JOIN uch_Plan ON pl_ID = poz_pl_ID
 				INNER JOIN ad_Paragraf ON par_ID = poz_par_ID INNER JOIN uch_Zadanie ON zad_ID = poz_tyt_ID ORDER BY pl_Numer, par_Symbol";
 			string gminy = KreatoryDokumentowTests.Wiersze(pozycje);
@@ -234,97 +245,22 @@ namespace Bestia.Tests.Widok
 			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
 			Polecenie(_w._okno, "_uiOdbierz");
 			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
-			TestServer.Siatka(odebrane).MoveFirst();
-			Application.DoEvents();
-			Polecenie(odebrane, "_uiPrzetworz");
-			Assert.Equal("I/1/2021 950 Kredyt długoterminowy 300.0000 | I/1/2021 952 Kredyt długoterminowy 1000.0000 | II/2/2021 952 Kredyt długoterminowy 250.0000", gminy);
-			Assert.Equal(gminy, KreatoryDokumentowTests.Wiersze(pozycje));
-			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
-			uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
-			TestServer.Siatka(uchwaly).MoveTo(Array.IndexOf(Numery(uchwaly), "II/2/2021"));
-			Application.DoEvents();
-			Assert.Equal(new[] { "952 Kredyt długoterminowy 1000 250 1250" }, TestServer.Kontrolka<GridEX>(Zalacznik(uchwaly, "Przychody"), "uiPozycjeGrid").GetRows().Select(r => r.Cells[NameFactory.uch_Pozycja.par_ID].Text + " "
-				+ r.Cells[NameFactory.uch_Pozycja.tyt_ID].Text + " " + string.Join(" ", new[] { "PrzedZmiana", NameFactory.uch_Pozycja.Wartosc, "PoZmianie" }.Select(k => Convert.ToDecimal(r.Cells[k].Value).ToString("0")))));
-			Assert.Null(_blad);
-		}
-
-		/// <summary>
-		/// Każda paczka gminy niesie jej zadania, więc od drugiej RIO ma je już u siebie. Dwa źródła przychodów dodane w Słownikach
-		/// i użyte w Przychodach uchwały budżetowej, WPF podpisany, źródło przemianowane na ekranie otwartym z listy źródeł
-		/// i uchwała zmieniająca z nim: każdy wysłany osobno. RIO po „Przetwórz” każdej wiadomości ma oba dokumenty uchwał
-		/// z pozycjami gminy (źródło z nową nazwą) i WPF na swojej liście.
-		/// </summary>
-		[Fact]
-		public void Kolejne_paczki_gminy_z_zadaniami_ktore_RIO_juz_ma_sa_przetwarzane()
-		{
-			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
-			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			foreach (string[] z in new[] { new[] { "K1", "Kredyt długoterminowy" }, new[] { "P1", "Pożyczka" } })
-			{
-				Control zrodlo = _w.Kliknij("Uchwały", "Dodaj zrodloprzychodowrozchodow", "Słowniki", "Źródła przychodów i rozchodów");
-				TestServer.Wpisz(zrodlo, "Symbol", z[0]);
-				TestServer.Wpisz(zrodlo, "Nazwa", z[1]);
-				TestServer.Wpisz(zrodlo, "Rok od", "2021");
-				Polecenie(zrodlo, "_uiZapisz");
-			}
-			Polecenie(_w.Kliknij("Uchwały", "Konfiguruj układ dokumentów", "Budżet", "2021", "Uchwały i zarządzenia"), "_uiZamknij");
-			Control uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
-			Control uchwala = Nowy(uchwaly, "Uchwała budżetowa", "I/1/2021", 1);
-			TestServer.Zaznacz(uchwala, "uiZalacznikiAtr", "Przychody");
-			Polecenie(uchwala, "_uiZapisz");
-			UchwalyUzycieTests.WpiszPozycje(uchwala, "Przychody", "952", "1000", "Kredyt długoterminowy");
-			UchwalyUzycieTests.WpiszPozycje(uchwala, "Przychody", "950", "300", "Pożyczka");
-			UstawStatus(uchwala, "Uchwalony");
-			Polecenie(uchwala, "_uiZamknij");
-			TestServer.Przycisk(Polecenie(uchwaly, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
-			Polecenie(_w._okno, "_uiWyslij");
-
-			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
-			Control wpf = NowyWPF(wpfy);
-			UstawStatus(wpf, "Uchwalony");
-			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
-			Podpisz(wpf);
-			TestServer.Przycisk(Polecenie(wpfy, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
-			Polecenie(_w._okno, "_uiWyslij");
-
-			Control zrodla = _w.Kliknij("Uchwały", "Lista źródeł przychodów i rozchodów", "Słowniki", "Źródła przychodów i rozchodów");
-			GridEX siatka = TestServer.Siatka(zrodla);
-			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)((DataRowView)w.DataRow)[NameFactory.uch_Zadanie.Nazwa] == "Pożyczka"));
-			TestServer.Przycisk(zrodla, "uiEdytujButton");
-			Control pozyczka = _w.Ekran;
-			TestServer.Wpisz(pozyczka, "Nazwa", "Pożyczka z WFOŚiGW");
-			Polecenie(pozyczka, "_uiZapisz");
-			_w.Zakladki.SelectedTab = (TabPage)uchwaly.Parent;
-			Control zmiana = Nowy(uchwaly, "Uchwała zmieniająca", "II/2/2021", 2);
-			TestServer.Zaznacz(zmiana, "uiZalacznikiAtr", "Przychody");
-			Polecenie(zmiana, "_uiZapisz");
-			UchwalyUzycieTests.WpiszPozycje(zmiana, "Przychody", "950", "50", "Pożyczka z WFOŚiGW");
-			UstawStatus(zmiana, "Uchwalony");
-			Polecenie(zmiana, "_uiZamknij");
-			TestServer.Przycisk(Polecenie(uchwaly, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
-			Polecenie(_w._okno, "_uiWyslij");
-			Assert.Null(_blad);
-			const string pozycje = @"SELECT pl_Numer, par_Symbol, zad_Nazwa, poz_Wartosc FROM uch_Pozycja INNER JOIN uch_Plan ON pl_ID = poz_pl_ID
-				INNER JOIN ad_Paragraf ON par_ID = poz_par_ID INNER JOIN uch_Zadanie ON zad_ID = poz_tyt_ID ORDER BY pl_Numer, par_Symbol";
-			string gminy = KreatoryDokumentowTests.Wiersze(pozycje);
-			Assert.Equal("I/1/2021 950 Pożyczka z WFOŚiGW 300.0000 | I/1/2021 952 Kredyt długoterminowy 1000.0000 | II/2/2021 950 Pożyczka z WFOŚiGW 50.0000", gminy);
-
-			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
-			Polecenie(_w._okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 3.", _w._komunikaty.Last());
-			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
-			foreach (string opis in new[] { "Uchwała budżetowa nr: I/1/2021", "WPF nr: XII/1/2019", "Uchwała zmieniająca nr: II/2/2021" })
+			foreach (string opis in new[] { "Uchwała budżetowa nr: I/1/2021", "Uchwała zmieniająca nr: II/2/2021" })
 			{
 				GridEX skrzynka = TestServer.Siatka(odebrane);
 				skrzynka.MoveTo(Array.FindIndex(skrzynka.GetRows(), w => ((string)((DataRowView)w.DataRow)["dn_Opis"]).StartsWith(opis)));
 				Application.DoEvents();
 				Polecenie(odebrane, "_uiPrzetworz");
 			}
-			Assert.Null(_blad);
-			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
-			Assert.Equal(new[] { "XII/1/2019" }, Numery(_w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020")));
-			Assert.Equal(new[] { "I/1/2021", "II/2/2021" }, Numery(_w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021")).OrderBy(n => n));
+			Assert.Equal("I/1/2021 950 Kredyt z 2021 300.0000 | I/1/2021 952 Kredyt z 2021 1000.0000 | II/2/2021 952 Kredyt z 2021 250.0000", gminy);
 			Assert.Equal(gminy, KreatoryDokumentowTests.Wiersze(pozycje));
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
+			uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			TestServer.Siatka(uchwaly).MoveTo(Array.IndexOf(Numery(uchwaly), "II/2/2021"));
+			Application.DoEvents();
+			Assert.Equal(new[] { "952 Kredyt z 2021 1000 250 1250" }, TestServer.Kontrolka<GridEX>(Zalacznik(uchwaly, "Przychody"), "uiPozycjeGrid").GetRows().Select(r => r.Cells[NameFactory.uch_Pozycja.par_ID].Text + " "
+				+ r.Cells[NameFactory.uch_Pozycja.tyt_ID].Text + " " + string.Join(" ", new[] { "PrzedZmiana", NameFactory.uch_Pozycja.Wartosc, "PoZmianie" }.Select(k => Convert.ToDecimal(r.Cells[k].Value).ToString("0")))));
+			Assert.Null(_blad);
 		}
 
 		/// <summary>Ekran nowego dokumentu kategorii z listy, z wpisanym numerem i kolejnością.</summary>

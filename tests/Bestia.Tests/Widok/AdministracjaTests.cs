@@ -56,7 +56,7 @@ namespace Bestia.Tests.Widok
 			AbstractDomainClass.DomainDialogE += _odpowiedz;
 			_okna.Tick += delegate
 			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToArray())
 				{
 					_okienka.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f) ?? f.Text);
 					f.DialogResult = DialogResult.Yes;

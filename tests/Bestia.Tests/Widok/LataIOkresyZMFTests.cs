@@ -35,7 +35,7 @@ namespace Bestia.Tests.Widok
 			// Pytania programu (MessageBox) dostają odpowiedź "Tak"; ich treść zostaje.
 			_odpowiedzi.Tick += delegate
 			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToArray())
 				{
 					FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 					_komunikaty.Add(tekst == null ? f.Text : (string)tekst.GetValue(f));

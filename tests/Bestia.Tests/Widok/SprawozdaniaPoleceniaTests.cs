@@ -75,7 +75,7 @@ namespace Bestia.Tests.Widok
 			Baza("bestia_sprawozdania_polecenia");
 			_odpowiedzi.Tick += delegate
 			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToArray())
 				{
 					if (_odpowiedz != null && _odpowiedz(f))
 						continue;

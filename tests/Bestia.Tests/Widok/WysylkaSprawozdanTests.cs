@@ -65,7 +65,7 @@ namespace Bestia.Tests.Widok
 			// Okno pliku dostaje _plik; pytania programu (MessageBox) dostają odpowiedź "Tak", pytanie o przerwanie wysyłki do GUS "Nie"; ich treść zostaje.
 			_odpowiedzi.Tick += delegate
 			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToArray())
 				{
 					if (_plik != null && TestServer.OknoPliku(f, _plik))
 						continue;

@@ -37,9 +37,6 @@ namespace Bestia.Tests
 		public static string CreateDatabase(string name)
 		{
 			OdlaczZamknieteOkna();
-			// what former windows leave is finalized here, while no window is at work: libgdiplus frees fonts unsafely beside the window thread
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
 			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			SqlConnection.ClearAllPools();
 			using (var c = new SqlConnection(ConnectionString("master")))

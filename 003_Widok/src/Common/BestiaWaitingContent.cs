@@ -93,10 +93,7 @@ namespace Widok.Common
                 if (span.TotalSeconds < 2)
                     Thread.Sleep(500);
 
-                // Close is queued onto the dialog's own thread; if the handle does not exist yet,
-                // nothing is queued.
-                if (IsHandleCreated)
-                    BeginInvoke(new MethodInvoker(Close));
+                Close();
             }
             catch (Exception ex)
             {
@@ -126,10 +123,9 @@ namespace Widok.Common
         {
             try
             {
-                // ShowDialog runs on its own thread, giving the dialog its own message loop while
-                // the caller continues.
-                var thrd = new Thread(new ThreadStart(_show));
-                thrd.Start();
+                // Shown on the caller's window thread: libgdiplus is not thread-safe, and a window
+                // painting on a thread of its own beside it corrupts the native heap.
+                Show();
             }
             catch (Exception ex)
             {
@@ -138,11 +134,6 @@ namespace Widok.Common
             }
         
             
-        }
-
-        private void _show()
-        {
-            ShowDialog();
         }
 
         protected override void Dispose(bool disposing)

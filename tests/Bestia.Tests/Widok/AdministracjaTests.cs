@@ -136,7 +136,14 @@ namespace Bestia.Tests.Widok
 			Assert.Null(TestServer.Wartosc("SELECT jst_Nazwa FROM ad_Jednostka WHERE jst_ConstID = @id", jednostka.ConstID));
 
 			TestServer.Wpisz(ekran, "REGON", "990001010");
+			string[] oczekiwanie = null;
+			WaitingStopEventHandler koniec = e => oczekiwanie = Application.OpenForms.OfType<BestiaWaitingContent>()
+				.Select(o => (o.InvokeRequired ? "inny wątek: " : "") + o.Controls.Find("_uiTitleLabel", true)[0].Text).ToArray();
+			AbstractDomainClass.WaitingStop += koniec;
 			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+			AbstractDomainClass.WaitingStop -= koniec;
+			// okno oczekiwania jest oknem wątku okna głównego (libgdiplus nie jest bezpieczny wątkowo)
+			Assert.Equal(new[] { "Trwa pobieranie danych z API REGON" }, oczekiwanie);
 			Assert.Equal("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", TestServer.Pole(ekran, "Nazwa").Text);
 			Assert.Equal("05-900", TestServer.Pole(ekran, "Kod pocztowy").Text);
 			Polecenie(ekran, "_uiZapisz");

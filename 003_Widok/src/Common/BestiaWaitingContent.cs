@@ -124,8 +124,10 @@ namespace Widok.Common
             try
             {
                 // Shown on the caller's window thread: libgdiplus is not thread-safe, and a window
-                // painting on a thread of its own beside it corrupts the native heap.
+                // painting on a thread of its own beside it corrupts the native heap. The operation
+                // then runs on this thread, so the window is mapped and painted before it starts.
                 Show();
+                Application.DoEvents();
             }
             catch (Exception ex)
             {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Bestia.Tests.Model;
@@ -107,6 +108,15 @@ namespace Bestia.Tests.Widok
 			Application.DoEvents();
 		}
 
+		/// <summary>Prostokąt ekranu, jak go widać.</summary>
+		private static Bitmap Zrzut(Rectangle r)
+		{
+			Bitmap zrzut = new Bitmap(r.Width, r.Height);
+			using (Graphics g = Graphics.FromImage(zrzut))
+				g.CopyFromScreen(r.Location, Point.Empty, r.Size);
+			return zrzut;
+		}
+
 		private static string[] Bledy(Element element)
 		{
 			return element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage).ToArray();
@@ -139,9 +149,25 @@ namespace Bestia.Tests.Widok
 			string[] oczekiwanie = null;
 			WaitingStopEventHandler koniec = e => oczekiwanie = Application.OpenForms.OfType<BestiaWaitingContent>()
 				.Select(o => (o.InvokeRequired ? "inny wątek: " : "") + o.Controls.Find("_uiTitleLabel", true)[0].Text).ToArray();
-			AbstractDomainClass.WaitingStop += koniec;
-			Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
-			AbstractDomainClass.WaitingStop -= koniec;
+			// okno oczekiwania widać w trakcie pobierania: jego miejsce na ekranie nie jest już tym, co tam było przed nim
+			Application.DoEvents();
+			double zmienione = 0;
+			using (Bitmap przed = Zrzut(Screen.PrimaryScreen.Bounds))
+			{
+				WaitingStartEventHandler start = e =>
+				{
+					Form okno = Application.OpenForms.OfType<BestiaWaitingContent>().Single();
+					Rectangle r = okno.RectangleToScreen(okno.ClientRectangle);
+					using (Bitmap teraz = Zrzut(r))
+						zmienione = Enumerable.Range(0, r.Width * r.Height).Count(i => teraz.GetPixel(i % r.Width, i / r.Width) != przed.GetPixel(r.X + i % r.Width, r.Y + i / r.Width)) / (double)(r.Width * r.Height);
+				};
+				AbstractDomainClass.WaitingStart += start;
+				AbstractDomainClass.WaitingStop += koniec;
+				Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+				AbstractDomainClass.WaitingStop -= koniec;
+				AbstractDomainClass.WaitingStart -= start;
+			}
+			Assert.True(zmienione > 0.5, "okno oczekiwania nie jest na ekranie: " + zmienione);
 			// okno oczekiwania jest oknem wątku okna głównego (libgdiplus nie jest bezpieczny wątkowo)
 			Assert.Equal(new[] { "Trwa pobieranie danych z API REGON" }, oczekiwanie);
 			Assert.Equal("ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ", TestServer.Pole(ekran, "Nazwa").Text);

@@ -214,7 +214,7 @@ namespace Model.Uchwaly
                 if (!_cichaZmianaStatusu      // czy jest to zwykła zmiana statusu (np. nie towarzysząca procedurze generowania wszystkich WPF z tabeli wszystkich dokumentów WPF)
                     && Licencja.Instance.TypJednostki == Licencja.TypJednostkiEnum.JST                // czy licencja na JST
                     && CzyNadkategoriaWPF                       // czy dokument WPF
-                    && Administracja.SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(Administracja.SlownikHelper.Kod.statusyDokumentowPlanistycznychJST, "Zamkniety") == e.CechaUstawiana  // czy wygasza
+                    && Administracja.SlownikHelper.GetInstance().PodajKodPozycjiSlownika(e.CechaUstawiana) == "Zamkniety"  // czy wygasza
                     && e.Zaznaczanie
                     && !WydrukZalacznikowWpfStan("WPF")    // czy nie mają flag ustawionych na TAK
                     && !WydrukZalacznikowWpfStan("PrzedsiewzieciaWPF"))

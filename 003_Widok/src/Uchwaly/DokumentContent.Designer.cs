@@ -1052,6 +1052,7 @@ namespace Widok.Uchwaly
 			this.printBoxZalPrzed.Size = new System.Drawing.Size(171, 23);
 			this.printBoxZalPrzed.TabIndex = 17;
 			this.printBoxZalPrzed.Text = "Przedsięwzięcia WPF";
+			this.printBoxZalPrzed.CheckedChanged += new System.EventHandler(this.printBox_CheckedChanged);
 			// 
 			// printBoxWPF
 			// 
@@ -1064,6 +1065,7 @@ namespace Widok.Uchwaly
 			this.printBoxWPF.TabIndex = 16;
 			this.printBoxWPF.Text = "Wieloletnia prognoza finansowa";
 			this.printBoxWPF.UncheckedValue = "";
+			this.printBoxWPF.CheckedChanged += new System.EventHandler(this.printBox_CheckedChanged);
 			// 
 			// uiGroupBox3
 			// 

@@ -215,6 +215,8 @@ namespace Widok.Uchwaly
 			uiWPFPokazPrzewidywaneWykonanie.Checked = dokument.UstawieniaWydruku.WPFPokazPrzewidywaneWykonanie;
 			uiWPFPokazPoprzednieWykonanie.Checked = dokument.UstawieniaWydruku.WPFPokazPoprzednieWykonanie;
 			uiWPFPokazZmiane.Checked = dokument.UstawieniaWydruku.WPFPokazZmiane;
+			printBoxWPF.Checked = dokument.WydrukZalacznikowWpfStan((string)printBoxWPF.CheckedValue);
+			printBoxZalPrzed.Checked = dokument.WydrukZalacznikowWpfStan((string)printBoxZalPrzed.CheckedValue);
 			_wypelnianieParametrowWydruku = false;
 
 			uiZalacznikiAtr.Dictionary = dokument.SloZalaczniki;
@@ -470,6 +472,21 @@ namespace Widok.Uchwaly
 			Dokument.UstawieniaWydruku.WPFPokazPoprzednieWykonanie = uiWPFPokazPoprzednieWykonanie.Checked;
 			Dokument.UstawieniaWydruku.WPFPokazZmiane = uiWPFPokazZmiane.Checked;
 			Dokument.ZapiszUstawieniaWydruku();
+		}
+
+		/// <summary>
+		/// Załącznik do wydruku dokumentu elektronicznego (kod w CheckedValue pola) w pl_ZalacznikDruk; załącznika, którego dokument nie ma, model nie pozwala zaznaczyć.
+		/// </summary>
+		private void printBox_CheckedChanged(object sender, EventArgs e)
+		{
+			Janus.Windows.EditControls.UICheckBox pole = (Janus.Windows.EditControls.UICheckBox)sender;
+			string kod = (string)pole.CheckedValue;
+			if (_wypelnianieParametrowWydruku || pole.Checked == Dokument.WydrukZalacznikowWpfStan(kod))
+				return;
+			if (pole.Checked && !Dokument.CzyMoznaZaznaczycZalacznikDoDruku(kod))
+				pole.Checked = false;
+			else
+				Dokument.WydrukZalacznikowWpfUstawStan(kod, pole.Checked);
 		}
 
 		private void _uiJstCombo_JstIDChanged(object sender, EventArgs e)

@@ -499,6 +499,44 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
+		/// Uchwalony WPF otwarty z listy ("Właściwości dokumentu"): w sekcji "Parametry wydruku dokumentu elektronicznego" oba
+		/// załączniki zaznaczone zapisują się w pl_ZalacznikDruk i wracają zaznaczone; odznaczone, "Zamknięty" ostrzega o tej sekcji.
+		/// </summary>
+		[Fact]
+		public void Zalaczniki_do_wydruku_WPF_zaznaczone_na_ekranie_zapisuja_sie()
+		{
+			Baza("bestia_uchwaly_wydruk_wpf", Guid.NewGuid());
+			DokumentContent wpf = NowyWPF("XII/1/2019", 1);
+			Guid id = ((Dokument)wpf.Element).ID;
+			string[] pola = { "printBoxWPF", "printBoxZalPrzed" };
+			Action<bool> zaznacz = zaznaczone =>
+			{
+				Polecenie(wpf, "_uiZamknij");
+				Control lista = Otworz("Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+				TestServer.Siatka(lista).MoveTo(0);
+				Polecenie(lista, "Właściwości dokumentu");
+				wpf = Assert.IsType<DokumentContent>(Zakladki.SelectedTab.Controls[0]);
+				TestServer.Kontrolka<Janus.Windows.ExplorerBar.ExplorerBar>(wpf, "uiExplorerBar").Groups["Wydruk"].Expanded = true;
+				Application.DoEvents();
+				foreach (CheckBox pole in pola.Select(p => TestServer.Kontrolka<CheckBox>(wpf, p)))
+				{
+					Assert.True(pole.Visible && pole.Enabled && pole.Checked != zaznaczone, pole.Name);
+					pole.Checked = zaznaczone;
+				}
+			};
+			zaznacz(true);
+			Polecenie(wpf, "_uiZapisz");
+			Assert.Equal(16384 + 256, Wiersze("SELECT pl_ZalacznikDruk FROM uch_Plan WHERE pl_ID = @id", "@id", id).Rows[0][0]);
+			zaznacz(false);
+			_komunikaty.Clear();
+			WysylkaDokumentowTests.UstawStatus(wpf, "Zamkniety");
+			Polecenie(wpf, "_uiZapisz");
+			Assert.Null(_blad);
+			Assert.Equal(new[] { "Niewypełniona sekcja 'Parametry wydruku dokumentu elektronicznego' (ma wpływ na generowanie prawidłowych wydruków eWPF i eWPF (PDF))!" }, _komunikaty);
+			Assert.Equal("0 Zamkniety", string.Join(" ", Wiersze("SELECT pl_ZalacznikDruk, slo_Kod FROM uch_Plan JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID WHERE pl_ID = @id", "@id", id).Rows[0].ItemArray));
+		}
+
+		/// <summary>
 		/// WPF gminy w statusie „Uchwalony” podpisany przyciskiem „Podpisz” swojego ekranu certyfikatem z magazynu użytkownika:
 		/// rola wybrana w oknie SignerRolesForm; Anuluj zostawia go niepodpisanym, OK podpisuje w wybranej roli, a podpis staje
 		/// na liście podpisów ekranu.

@@ -55,7 +55,7 @@ public sealed partial class Translator
 				case "ISDATE": return new X($"tsql_isdate({A(0).Sql})", SqlType.Int);
 				case "ISNUMERIC": return new X($"tsql_isnumeric({A(0).Sql})", SqlType.Int);
 				case "LEN": return new X($"tsql_len({A(0).Sql})", SqlType.Int);
-				case "DATALENGTH": { var a = A(0); return new X($"tsql_datalength({a.Sql}, {(a.Type != null && a.Type.IsUnicode ? 1 : 0)})", SqlType.Int); }
+				case "DATALENGTH": { var a = A(0); return new X($"tsql_datalength({a.Sql}, {(a.Type != null && a.Type.IsUnicode ? 1 : 0)})", a.Type != null && a.Type.Length == -1 && a.Type.Name is "varchar" or "nvarchar" or "varbinary" ? SqlType.BigInt : SqlType.Int); }
 				case "SUBSTRING": { var a = A(0); return new X($"tsql_substring({a.Sql}, {A(1).Sql}, {A(2).Sql})", StrType(a.Type)); }
 				case "CHARINDEX": return new X($"tsql_charindex({Args()})", SqlType.Int);
 				case "PATINDEX": return new X($"tsql_patindex({Args()})", SqlType.Int);

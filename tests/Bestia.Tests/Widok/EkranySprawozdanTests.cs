@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -84,6 +85,19 @@ namespace Bestia.Tests.Widok
 				typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(trafiona,
 					new object[] { Message.Create(trafiona.Handle, komunikat, (IntPtr)(komunikat == 0x201 ? 1 : 0), (IntPtr)(wKontrolce.Y << 16 | wKontrolce.X)) });
 			Application.DoEvents();
+		}
+
+		/// <summary>Jednostkowe sprawozdanie typu z listy sprawozdań okresu otwarte przyciskiem Edytuj; id: jego identyfikator.</summary>
+		private static Control Edytuj(Control lista, string typ, out Guid id)
+		{
+			TabControl zakladki = (TabControl)lista.Parent.Parent;
+			zakladki.SelectedTab = (TabPage)lista.Parent;
+			Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
+			siatka.CurrentRow = siatka.GetRows().Single(w => typ.Equals(w.Cells[NameFactory.sb_Sprawozdanie.TypSprawozdania_slo_ID].Text) && true.Equals(w.Cells[NameFactory.sb_Sprawozdanie.Jednostkowe].Value));
+			id = (Guid)siatka.CurrentRow.Cells[NameFactory.sb_Sprawozdanie.ID].Value;
+			((IButtonControl)TestServer.Potomne(lista).First(b => b is IButtonControl && b.Text == "Edytuj")).PerformClick();
+			Application.DoEvents();
+			return zakladki.SelectedTab.Controls[0];
 		}
 
 		private static string Tabela(Grid siatka)
@@ -173,18 +187,8 @@ namespace Bestia.Tests.Widok
 				u.UstawStatus("I/3/2026", "Uchwalony");
 				u.UstawStatus("II/9/2026", "Uchwalony");
 				Control lista = TestServer.Kliknij(u._okno, "Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2026", "IV Kwartał");
-				TabControl zakladki = u._okno.Controls.OfType<TabControl>().Single();
 				Guid id = Guid.Empty;
-				Func<string, Control> otworz = typ =>
-				{
-					zakladki.SelectedTab = (TabPage)lista.Parent;
-					Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
-					siatka.CurrentRow = siatka.GetRows().Single(w => typ.Equals(w.Cells[NameFactory.sb_Sprawozdanie.TypSprawozdania_slo_ID].Text) && true.Equals(w.Cells[NameFactory.sb_Sprawozdanie.Jednostkowe].Value));
-					id = (Guid)siatka.CurrentRow.Cells[NameFactory.sb_Sprawozdanie.ID].Value;
-					((IButtonControl)TestServer.Potomne(lista).First(b => b is IButtonControl && b.Text == "Edytuj")).PerformClick();
-					Application.DoEvents();
-					return zakladki.SelectedTab.Controls[0];
-				};
+				Func<string, Control> otworz = typ => Edytuj(lista, typ, out id);
 				Func<string, string[]> wiersze = sql => UchwalyUzycieTests.Wiersze(sql, "@id", id).Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))).ToArray();
 				Control ekran = otworz("Rb-27s");
 				Janus.Windows.GridEX.GridEX pozycje = TestServer.Kontrolka<Janus.Windows.GridEX.GridEX>(ekran, "_uiPozycjeGrid");
@@ -212,6 +216,62 @@ namespace Bestia.Tests.Widok
 				Assert.Equal(new[] { "Pobrano dane planistyczne." }, u._komunikaty);
 				Assert.Equal(false, TestServer.Wartosc("SELECT spr_DostepneGrupyParagrafow FROM sb_Sprawozdanie WHERE spr_ID = @id", id));
 				Assert.Equal(new[] { "801 80101 421 800", "801 80101 430 150" }, wiersze("SELECT rb28s_Dzial, rb28s_Rozdzial, rb28s_Paragraf, rb28s_PL FROM sb_Rb28s WHERE rb28s_spr_ID = @id ORDER BY rb28s_Paragraf"));
+			}
+		}
+
+		/// <summary>
+		/// F-Inf zakładu budżetowego gminy za IV kwartał 2024, uzupełnione z drzewka i otwarte z listy: plik, który nie jest PDF-em, odrzucony
+		/// komunikatem; PDF (1,5 MB) wczytany przyciskiem załącznika pokazuje swoją wielkość i zapisuje się ze sprawozdaniem; sprawozdanie otwarte
+		/// ponownie pokazuje wielkość zapisanego pliku i zapisuje go na dysk bajt w bajt.
+		/// </summary>
+		[Fact]
+		public void FInf_jednostki_wczytuje_plik_PDF_pokazuje_jego_wielkosc_i_zapisuje_go_na_dysk()
+		{
+			string katalog = Path.Combine(Path.GetTempPath(), "finf_" + Guid.NewGuid().ToString("N")), pdf = Path.Combine(katalog, "informacja.pdf");
+			Directory.CreateDirectory(katalog);
+			File.WriteAllText(pdf, "%PDF-1.4\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[]/Count 0>>endobj\ntrailer<</Root 1 0 R>>\n" + new string('%', 1572864) + "\n%%EOF\n");
+			File.WriteAllText(Path.Combine(katalog, "notatka.pdf"), "To nie jest PDF.");
+			try
+			{
+				using (UchwalyUzycieTests u = new UchwalyUzycieTests())
+				{
+					Guid gmina = Guid.NewGuid(), zaklad = Guid.NewGuid(), id;
+					u.Baza("bestia_finf_pdf", gmina, () =>
+					{
+						RegulyISzablonyImportuTests.Kwartal(2024, "4");
+						TestServer.Jednostka(zaklad, "Zakład testowy", "JST", typ: "ZB", nadrzedna: gmina);
+						Manager.Acl.LoggedUser.Role.SetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, AclPrivilege.Allow, zaklad);
+						global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
+						LicencjaTestowa.WybierzJednostkiSesji();
+					});
+					Control lista = TestServer.Kliknij(u._okno, "Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2024", "IV Kwartał");
+					Control ekran = Edytuj(lista, "F-Inf", out id);
+					Func<string, string, string> przycisk = (nazwa, plik) =>
+					{
+						Control p = TestServer.Kontrolka<Control>(ekran, nazwa);
+						Assert.True(p.Visible && p.Enabled, nazwa);
+						u._komunikaty.Clear();
+						u._odpowiedz = f => TestServer.OknoPliku(f, Path.Combine(katalog, plik));
+						TestServer.Przycisk(ekran, nazwa);
+						return TestServer.Kontrolka<Label>(ekran, "_uiWielkoscPlikuLabel").Text;
+					};
+					Assert.Equal("Wielkość pliku: 0,00 MB", przycisk("_uiImportujPDFButton", "notatka.pdf"));
+					Assert.Equal(new[] { "Wskazany plik nie jest poprawnym plikem PDF." }, u._komunikaty);
+					Assert.False(TestServer.Kontrolka<Control>(ekran, "_uiZapiszPDFButton").Enabled);
+					Assert.Equal("Wielkość pliku: 1,50 MB", przycisk("_uiImportujPDFButton", "informacja.pdf"));
+					UchwalyUzycieTests.Polecenie(ekran, "_uiZapisziZamknij");
+					Assert.Null(u._blad);
+					Assert.Equal(new FileInfo(pdf).Length, Convert.ToInt64(TestServer.Wartosc("SELECT DATALENGTH(szcz_Dane) FROM sb_Szczegoly WHERE szcz_spr_ID = @id", id)));
+
+					ekran = Edytuj(lista, "F-Inf", out id);
+					Assert.Equal("Wielkość pliku: 1,50 MB", przycisk("_uiZapiszPDFButton", "kopia.pdf"));
+					Assert.Null(u._blad);
+					Assert.Equal(File.ReadAllBytes(pdf), File.ReadAllBytes(Path.Combine(katalog, "kopia.pdf")));
+				}
+			}
+			finally
+			{
+				Directory.Delete(katalog, true);
 			}
 		}
 	}

@@ -36,7 +36,7 @@ namespace Bestia.Tests.Widok
 		internal Exception _blad;
 		private X509Certificate2 _certyfikat;
 		/// <summary>Odpowiedź na okno dialogowe programu (okno pliku); null albo false: okno dostaje "Tak".</summary>
-		private Func<Form, bool> _odpowiedz;
+		internal Func<Form, bool> _odpowiedz;
 
 		public UchwalyUzycieTests()
 		{

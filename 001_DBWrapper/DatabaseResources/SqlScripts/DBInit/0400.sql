@@ -2625,7 +2625,7 @@ GO
 CREATE TABLE [dbo].[sb_Szczegoly] (
 	[szcz_ID] uniqueidentifier NOT NULL DEFAULT NEWID() PRIMARY KEY,
 	[szcz_spr_ID] uniqueidentifier NULL,
-	[szcz_Dane] varbinary(max) NULL
+	[szcz_Dane] image NULL
 )
 GO
 

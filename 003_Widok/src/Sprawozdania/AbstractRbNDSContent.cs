@@ -38,6 +38,7 @@ namespace Widok.Sprawozdania
 			PowiazSiatke(_uiDaneUzupelniajaceGrid, 2);
 			PowiazSiatke(_uiPrzychodyGrid, 3);
 			PowiazSiatke(_uiInformacjaOKwotachZobowGrid, 4);
+			PolecenieImportuDBF.Dodaj(this, uiCommandManager, _uiEdytuj, Sprawozdanie);
 		}
 
 		private void InitializeComponent()

@@ -50,6 +50,18 @@ namespace Janus.Windows.UI.CommandBars
 			return command;
 		}
 
+		public void Insert(int index, UICommand command)
+		{
+			_list.Insert(index, command);
+			command.SetManager(Manager);
+			OnChanged();
+		}
+
+		public int IndexOf(UICommand command)
+		{
+			return _list.IndexOf(command);
+		}
+
 		public void AddRange(UICommand[] commands)
 		{
 			foreach (UICommand command in commands)

@@ -274,5 +274,66 @@ namespace Bestia.Tests.Widok
 				Directory.Delete(katalog, true);
 			}
 		}
+
+		/// <summary>
+		/// Rb-PDP gminy za IV kwartał 2024, uzupełnione z drzewka i otwarte z listy: Edycja > "Import z pliku DBF" (za "Import z pliku XML")
+		/// z plikami zapisanymi układem Rb-PDP eksportu danych programu. Plik o nazwie nie na "P": komunikat, import kontynuowany na "Tak";
+		/// plik o innym układzie odrzucony komunikatem; dobry plik wczytany z zastąpieniem danych sprawozdania (nie podwojone): A2 i A4 z pliku,
+		/// A1 ich sumą, zapisane.
+		/// </summary>
+		[Fact]
+		public void Rb_PDP_importuje_plik_DBF_z_menu_Edycja()
+		{
+			string katalog = Path.Combine(Path.GetTempPath(), "dbf_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(katalog);
+			Action<string, string> zapisz = (plik, uklad) =>
+			{
+				Type typ = typeof(Sprawozdanie).Assembly.GetType("Model.Administracja." + uklad);
+				object rekord = Activator.CreateInstance(typ, true);
+				if (uklad == "DBFStruct_Rbpdp")
+					foreach (object[] pole in new[] { new object[] { "A2W", 222m }, new object[] { "A4W", 400.5m }, new object[] { "U4", 41m }, new object[] { "UU4", 42m }, new object[] { "UUU4Z", 43m }, new object[] { "UUU4R", 44m } })
+						typ.GetProperty((string)pole[0]).SetValue(rekord, pole[1]);
+				Flex.Export.Dbf.DBFExporterWrapper dbf = new Flex.Export.Dbf.DBFExporterWrapper(typ);
+				dbf.Rows.Add(rekord);
+				dbf.ExportToFile(Path.Combine(katalog, plik));
+			};
+			zapisz("X0201011.dbf", "DBFStruct_Rbpdp");
+			zapisz("P0201011.dbf", "DBFStruct_Rbn4");
+			try
+			{
+				using (UchwalyUzycieTests u = new UchwalyUzycieTests())
+				{
+					Guid gmina = Guid.NewGuid(), id;
+					u.Baza("bestia_rbpdp_dbf", gmina, () => RegulyISzablonyImportuTests.Kwartal(2024, "4"));
+					Control ekran = Edytuj(TestServer.Kliknij(u._okno, "Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2024", "IV Kwartał"), "Rb-PDP", out id);
+					ToolStripItem[] edycja = TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).Where(p => p.OwnerItem != null && p.OwnerItem.Name == "_uiEdytuj").ToArray();
+					Assert.Equal("_uiImportDBF", edycja[Array.FindIndex(edycja, p => p.Name == "_uiImportXML") + 1].Name);
+					Func<string, string[]> importuj = plik =>
+					{
+						Assert.True(edycja.Single(p => p.Name == "_uiImportDBF").Enabled);
+						u._komunikaty.Clear();
+						u._odpowiedz = f => TestServer.OknoPliku(f, Path.Combine(katalog, plik));
+						UchwalyUzycieTests.Polecenie(ekran, "_uiImportDBF");
+						Assert.Null(u._blad);
+						return u._komunikaty.ToArray();
+					};
+					string pytanie = "Czy zastąpić dane sprawozdania danymi z pliku? \"Nie\" doda dane z pliku do danych sprawozdania.";
+					Assert.Equal(new[] { pytanie, "Plik posiada błędną nazwę!" + Environment.NewLine + "Plik z danymi sprawozdania Rb-PDP powinien rozpoczynać się literą 'P'.",
+						"Czy chcesz kontynuować operację importu?" }, importuj("X0201011.dbf"));
+					Assert.Equal(new[] { pytanie, "Plik posiada błędną strukturę!" + Environment.NewLine + "Plik nie posiada pola UUU111R." }, importuj("P0201011.dbf"));
+					zapisz("P0201011.dbf", "DBFStruct_Rbpdp");
+					Assert.Equal(new[] { pytanie }, importuj("P0201011.dbf"));
+					UchwalyUzycieTests.Polecenie(ekran, "_uiZapisz");
+					Assert.Null(u._blad);
+					Assert.Equal(new[] { "A1 622,5 41 42 43 44", "A2 222 0 0 0 0", "A4 400,5 41 42 43 44" }, UchwalyUzycieTests.Wiersze(@"SELECT sw_Symbol, rbpdp_W, rbpdp_O, rbpdp_U, rbpdp_P,
+						rbpdp_R FROM sb_RbPDP INNER JOIN ad_SprawozdanieWiersz ON sw_ID = rbpdp_sw_ID WHERE rbpdp_spr_ID = @id AND sw_Symbol IN ('A1', 'A2', 'A4') ORDER BY sw_Symbol", "@id", id)
+						.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0.##") : v))));
+				}
+			}
+			finally
+			{
+				Directory.Delete(katalog, true);
+			}
+		}
 	}
 }

@@ -31,6 +31,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			InitializeComponent();
 			PowiazSiatke(_uiPozycjeGrid, 0);
 			PowiazSiatke(_uiPoreczeniaGwarancjeGrid, 1);
+			PolecenieImportuDBF.Dodaj(this, uiCommandManager, _uiEdytuj, Sprawozdanie);
 		}
 
 		private void InitializeComponent()

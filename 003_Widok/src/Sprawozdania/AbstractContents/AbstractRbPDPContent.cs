@@ -26,6 +26,7 @@ namespace Widok.Sprawozdania.AbstractContents
 		{
 			InitializeComponent();
 			PowiazSiatke(_uiPozycjeGrid, 0);
+			PolecenieImportuDBF.Dodaj(this, uiCommandManager, _uiEdytuj, Sprawozdanie);
 		}
 
 		private void InitializeComponent()

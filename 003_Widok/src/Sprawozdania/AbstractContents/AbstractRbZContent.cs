@@ -38,6 +38,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			int numer = 0;
 			foreach (UITabPage strona in _uiTab.TabPages)
 				PowiazSiatke((Grid)strona.Controls[0], numer++);
+			PolecenieImportuDBF.Dodaj(this, uiCommandManager, _uiEdytuj, Sprawozdanie);
 			Load += delegate
 			{
 				_uiTab.TabPages["DaneUzupelniajace"].TabVisible = _DaneUzupelniajaceExplorerBarVisible;

@@ -214,6 +214,14 @@ namespace Model.Administracja
             throw new NotSupportedException();
         }
 
+        /// <summary>
+        /// The register only receives packages (Odbierz); none is added by hand.
+        /// </summary>
+        public override bool PrawoDodawanie
+        {
+            get { return false; }
+        }
+
         public void Usun()
         {
             Guid g = this.SelectedRowGuid.Value;

@@ -411,7 +411,8 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// MF: Administracja > Paczki wykonawcy, Dodaj dwa razy: opis i skrypt SQL na ekranie paczki, Zapisz wysyła ją na
 		/// serwis dystrybucyjny (wyłączoną); obie na liście, każda zaznaczona myszą i włączona. Jednostka edycji z odbiorem
-		/// z serwisu (JO) przy starcie programu odbiera je i przetwarza: skrypty wykonane na jej bazie, paczki w jej rejestrze.
+		/// z serwisu (JO) przy starcie programu odbiera je i przetwarza: skrypty wykonane na jej bazie, paczki w jej rejestrze
+		/// (Administracja > Paczki wykonawcy, bez "Dodaj": rejestr tylko odbiera).
 		/// </summary>
 		[Fact]
 		public void Paczki_wykonawcy_dodane_i_wlaczone_przez_MF_odbiera_jednostka_przy_starcie()
@@ -442,8 +443,7 @@ namespace Bestia.Tests.Widok
 			}
 			Assert.All(opisy, opis => Assert.Equal(1, siatka.GetRows().Single(w => (string)w.GetValue("dan_Opis") == opis).GetValue("dan_Status")));
 
-			// Krok startu programu JO bez jego okna głównego: drzewko Administracji JO, raz utworzone, zostaje zapisane na
-			// zdarzenia statyczne i psuje zapis cech i słowników w następnych testach tego procesu.
+			// Krok startu programu JO (przy pokazaniu okna głównego), potem rejestr paczek w jego oknie.
 			_okno.Dispose();
 			_okno = null;
 			LicencjaTestowa.UstawFabryke(new JoFactory());
@@ -453,7 +453,10 @@ namespace Bestia.Tests.Widok
 
 			foreach (string opis in opisy)
 				Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM ad_RejestrPism WHERE rej_NazwaPaczki = N'" + opis + "'", AbstractMSSQLWrapper.Connection).ExecuteScalar()));
-			Assert.Equal(opisy, new global::Model.Administracja.RejestrPaczekWykonawcySD().Tabela.Rows.Cast<DataRow>().Select(w => (string)w["paw_Opis"]).Where(opisy.Contains).OrderBy(o => o));
+			OknoGlowne();
+			Control rejestr = Otworz("Administracja", "Paczki wykonawcy");
+			Assert.False(rejestr.Controls.Find("uiDodajButton", true)[0].Enabled);
+			Assert.Equal(opisy, TestServer.Siatka(rejestr).GetRows().Select(w => (string)w.GetValue("paw_Opis")).Where(opisy.Contains).OrderBy(o => o));
 		}
 	}
 }

@@ -40,6 +40,8 @@ namespace Widok.Common
 			{ "Model.Administracja.PrawaStatusy", new[] { "#Statusy" } },
 			{ "Model.Administracja.Paragraf", new[] { "Symbol", "Tekst", "Uwagi", "Rozporządzenie=RozporzadzenieID:DostepneRozporzadzenia:rozp_DziennikUstaw:rozp_ID",
 				"Data od=DataOd", "Data do=DataDo" } },
+			{ "Model.Administracja.FinansowanieParagrafu", new[] { "Symbol", "Tekst", "Uwagi", "Rozporządzenie=RozporzadzenieID:DostepneRozporzadzenia:rozp_DziennikUstaw:rozp_ID",
+				"Data od=DataOd", "Data do=DataDo" } },
 			{ "Model.Administracja.Opcje", new[] { "*Options" } },
 			{ "Model.Administracja.JednostkaOrganizacyjna", new[] { "Nazwa", "Nazwa skrócona=NazwaSkr", "Typ:SlownikTypy", "Podtyp:SlownikPodtypy", "Typ odbiorcy=TypOdbiorcy:SlownikTypyOdbiorcow",
 				"Organ wykonawczy=OrganWykonawczy:SlownikOrganWykonawczy", "Dział=Dzial:SlownikDzialy:dz_Symbol:dz_ID", "Rozdział=Rozdzial:SlownikRozdzialy:roz_Symbol:roz_ID",

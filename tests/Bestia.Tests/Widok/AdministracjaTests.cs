@@ -354,12 +354,8 @@ namespace Bestia.Tests.Widok
 				SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.statusyDokumentowPlanistycznychJST, "Uchwalony")));
 		}
 
-		/// <summary>
-		/// Paragrafy wydatkowe dodane z listy (Klasyfikacja) pod rozporządzeniem w projekcie, dodanym z listy
-		/// rozporządzeń: symbol nie z trzech znaków nie zapisuje się.
-		/// </summary>
-		[Fact]
-		public void Paragrafy_wydatkowe_rozporzadzenia_w_projekcie_zapisuja_sie_a_symbol_nie_z_trzech_znakow_nie()
+		/// <summary>Rozporządzenie "Dz.U. 2026 poz. 10" w projekcie, dodane z listy rozporządzeń (Klasyfikacja).</summary>
+		private void RozporzadzenieWProjekcie()
 		{
 			Control rozporzadzenie = Dodaj(Otworz("Klasyfikacja", "Rozporządzenia"));
 			TestServer.Wpisz(rozporzadzenie, "Dziennik ustaw", "Dz.U. 2026 poz. 10");
@@ -367,7 +363,16 @@ namespace Bestia.Tests.Widok
 			TestServer.Wpisz(rozporzadzenie, "Data wejścia", "2026-02-01");
 			TestServer.Wybierz(rozporzadzenie, "Status", "Projekt");
 			Polecenie(rozporzadzenie, "_uiZapisziZamknij");
+		}
 
+		/// <summary>
+		/// Paragrafy wydatkowe dodane z listy (Klasyfikacja) pod rozporządzeniem w projekcie, dodanym z listy
+		/// rozporządzeń: symbol nie z trzech znaków nie zapisuje się.
+		/// </summary>
+		[Fact]
+		public void Paragrafy_wydatkowe_rozporzadzenia_w_projekcie_zapisuja_sie_a_symbol_nie_z_trzech_znakow_nie()
+		{
+			RozporzadzenieWProjekcie();
 			Control lista = Otworz("Klasyfikacja/Paragrafy wydatkowe", "Paragrafy wydatkowe");
 			Guid[] zapisane = new Guid[2];
 			string[][] paragrafy = { new[] { "40", "401", "Wynagrodzenia osobowe pracowników" }, new[] { "411", "411", "Składki na ubezpieczenia społeczne" } };
@@ -394,6 +399,46 @@ namespace Bestia.Tests.Widok
 				Assert.Equal("Dz.U. 2026 poz. 10", TestServer.Wartosc("SELECT rozp_DziennikUstaw FROM ad_Paragraf INNER JOIN ad_Rozporzadzenie ON rozp_ID = par_rozp_ID WHERE par_ID = @id", zapisane[i]));
 				Assert.Equal(Paragraf.GuidTypuWydatkowego, TestServer.Wartosc("SELECT par_Typ_slo_ID FROM ad_Paragraf WHERE par_ID = @id", zapisane[i]));
 			}
+		}
+
+		/// <summary>
+		/// Finansowanie paragrafów wydatkowych (Klasyfikacja) dodane z listy pod rozporządzeniem w projekcie, dwa, i jedno
+		/// poprawione z listy (Edytuj): wracają z bazy; symbol nie z jednego znaku nie zapisuje się.
+		/// </summary>
+		[Fact]
+		public void Finansowanie_paragrafow_wydatkowych_dodane_i_poprawione_z_listy_a_symbol_nie_z_jednego_znaku_nie()
+		{
+			RozporzadzenieWProjekcie();
+			Control lista = Otworz("Klasyfikacja/Finasowanie paragrafów wydatkowych", "Finasowanie paragrafów wydatkowych");
+			Guid[] zapisane = new Guid[2];
+			string[][] finansowania = { new[] { "20", "2", "Współfinansowanie programów i projektów" }, new[] { "6", "6", "Wydatki z udziałem środków z Funduszu" } };
+			for (int i = 0; i < 2; i++)
+			{
+				Control ekran = Dodaj(lista);
+				FinansowanieParagrafu finansowanie = Assert.IsType<FinansowanieParagrafu>(((BestiaSzczegolyContentUI)ekran).Element);
+				TestServer.Wybierz(ekran, "Rozporządzenie", "Dz.U. 2026 poz. 10");
+				TestServer.Wpisz(ekran, "Symbol", finansowania[i][0]);
+				TestServer.Wpisz(ekran, "Tekst", finansowania[i][2]);
+				Polecenie(ekran, "_uiZapisz");
+				if (finansowania[i][0] != finansowania[i][1])
+				{
+					Assert.Equal(new[] { "Symbol powinien mieć 1 znak" }, Bledy(finansowanie));
+					Assert.Null(TestServer.Wartosc("SELECT fp_Symbol FROM ad_FinansowanieParagrafu WHERE fp_ID = @id", finansowanie.ID));
+					TestServer.Wpisz(ekran, "Symbol", finansowania[i][1]);
+					Polecenie(ekran, "_uiZapisz");
+				}
+				zapisane[i] = finansowanie.ID;
+			}
+			_zakladki.SelectedTab = (TabPage)lista.Parent;
+			Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
+			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => zapisane[1].Equals(w.Cells["fp_ID"].Value)));
+			Polecenie(lista, "_uiOtworz");
+			Assert.Equal(zapisane[1], ((BestiaSzczegolyContentUI)Ekran).Element.ID);
+			TestServer.Wpisz(Ekran, "Tekst", "Wydatki z udziałem środków z Funduszu Pracy");
+			Polecenie(Ekran, "_uiZapisz");
+			Assert.Equal(new[] { "2 Współfinansowanie programów i projektów", "6 Wydatki z udziałem środków z Funduszu Pracy" }, zapisane.Select(id =>
+				TestServer.Wartosc("SELECT fp_Symbol + ' ' + fp_Tekst FROM ad_FinansowanieParagrafu INNER JOIN ad_Rozporzadzenie ON rozp_ID = fp_Rozp_ID WHERE fp_ID = @id AND fp_Typ_slo_ID = @typ AND rozp_DziennikUstaw = N'Dz.U. 2026 poz. 10'",
+					"@id", id, "@typ", FinansowanieParagrafu.GuidTypuWydatkowego)));
 		}
 
 		/// <summary>

@@ -384,6 +384,19 @@ namespace Model.Administracja
             }
         }
 
+        /// <summary>
+        /// Przypisanie paragrafów do tej grupy (jej rodzaju, typu i jednostki).
+        /// </summary>
+        public PrzypisanieParagrafowDoGrup PrzypisanieParagrafow()
+        {
+            return new PrzypisanieParagrafowDoGrup((Guid)TypGrupyID)
+            {
+                RodzajGrupyID = (Guid)RodzajGrupyID,
+                WybranaGrupaParagrafow = ID,
+                WybraneJstConstID = JstConstID is Guid ? (Guid)JstConstID : Guid.Empty
+            };
+        }
+
         public override DataView DostepneRozporzadzenia
         {
             get

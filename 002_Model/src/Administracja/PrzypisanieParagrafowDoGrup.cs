@@ -76,6 +76,34 @@ namespace Model.Administracja
             new DBWrapper.Administracja.DBGrupaParagrafow().UsunPrzypisanieParagrafowDoGrupParagrafow(grupaParagrafowID, paragrafyID);
             _grupyParagrafow = ListaGrupParagrafow.PodajListeGrupParagrafowZParagrafami(StanNa);
         }
+        /// <summary>
+        /// Paragrafy, które wybrana grupa może dostać na dzień StanNa, do wyboru; wybrane zostają do niej przypisane.
+        /// </summary>
+        public ListaParagrafow WybierzParagrafy()
+        {
+            DataView paragrafy = ParagrafyView;
+            ListaParagrafow lista = new ListaParagrafow(paragrafy.Table) { RodzajListy = RodzajListy.wyborWielokrotny };
+            lista.Widok.RowFilter = paragrafy.RowFilter;
+            lista.AfterSelected += delegate { PrzypiszParagrafy(WybranaGrupaParagrafow, Wybrane(lista), RodzajGrupyID); };
+            return lista;
+        }
+
+        /// <summary>
+        /// Paragrafy wybranej grupy do wyboru; wybranym zostaje usunięte przypisanie.
+        /// </summary>
+        public ListaParagrafow WybierzPrzypisane()
+        {
+            ListaParagrafow lista = ListaParagrafow.PodajListeParagrafowDanejGrupy(WybranaGrupaParagrafow);
+            lista.RodzajListy = RodzajListy.wyborWielokrotny;
+            lista.AfterSelected += delegate { UsunPrzypisanie(WybranaGrupaParagrafow, Wybrane(lista)); };
+            return lista;
+        }
+
+        private static Guid[] Wybrane(Lista lista)
+        {
+            return (Guid[])((System.Collections.ArrayList)lista.ChosenRowsGuid).ToArray(typeof(Guid));
+        }
+
         public void OdswiezListeGrupParagrafowZParagrafami()
         {
             _grupyParagrafow = ListaGrupParagrafow.PodajListeGrupParagrafowZParagrafami(StanNa);

@@ -442,6 +442,46 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
+		/// Grupa paragrafów wydatkowych (systemowa) dodana z listy (Klasyfikacja): bez symbolu nie zapisuje się, z nim
+		/// zapisana i poprawiona; jej "Przypisz paragrafy" na dzień: dwa paragrafy wydatkowe wybrane z listy przypisane,
+		/// jednemu "Usuń przypisanie" (wybrany z listy paragrafów grupy).
+		/// </summary>
+		[Fact]
+		public void Grupa_paragrafow_dodana_z_listy_dostaje_paragrafy_na_dzien_i_traci_jeden()
+		{
+			RozporzadzenieWProjekcie();
+			Control ekran = Dodaj(Otworz("Klasyfikacja/Grupy paragrafów wydatkowych (systemowe)", "Grupy paragrafów wydatkowych (systemowe)"));
+			GrupaParagrafow grupa = Assert.IsType<GrupaParagrafow>(((BestiaSzczegolyContentUI)ekran).Element);
+			TestServer.Wybierz(ekran, "Rozporządzenie", "Dz.U. 2026 poz. 10");
+			TestServer.Wpisz(ekran, "Tekst", "Wydatki bieżące");
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(new[] { "Symbol powinien składać się z 3 - 5 znaków" }, Bledy(grupa));
+			Assert.Null(TestServer.Wartosc("SELECT gp_ID FROM ad_GrupaParagrafow WHERE gp_ID = @id", grupa.ID));
+			TestServer.Wpisz(ekran, "Symbol", "400");
+			Polecenie(ekran, "_uiZapisz");
+			TestServer.Wpisz(ekran, "Tekst", "Wydatki bieżące jednostek");
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal("400 Wydatki bieżące jednostek", TestServer.Wartosc("SELECT gp_Symbol + ' ' + gp_Tekst FROM ad_GrupaParagrafow WHERE gp_ID = @id AND gp_TypGrupy_slo_ID = @typ AND gp_RodzajGrupy_slo_ID = @rodzaj",
+				"@id", grupa.ID, "@typ", Paragraf.GuidTypuWydatkowego, "@rodzaj", GrupaParagrafow.GuidGrupySystemowejUstawa));
+
+			Polecenie(ekran, "_uiPolecenie,PrzypisanieParagrafow");
+			Control przypisanie = Ekran;
+			TestServer.Dostepne<DateTimePicker>(przypisanie, "Stan na").Value = new DateTime(2026, 3, 1);
+			foreach (string[] polecenie in new[] { new[] { "WybierzParagrafy", "2: 421-430", "421", "430" }, new[] { "WybierzPrzypisane", "1: 430-430", "421" } })
+			{
+				Polecenie(przypisanie, "_uiPolecenie," + polecenie[0]);
+				Janus.Windows.GridEX.GridEX paragrafy = TestServer.Siatka(Ekran);
+				foreach (Janus.Windows.GridEX.GridEXRow w in paragrafy.GetRows().Where(w => polecenie.Contains((string)w.Cells["par_Symbol"].Value)))
+					((DataRowView)w.DataRow).Row["WybierzWiersz"] = true;
+				((Button)Ekran.Controls.Find("_uiWybierzBtn", true)[0]).PerformClick();
+				Application.DoEvents();
+				Assert.Same(przypisanie, Ekran);
+				Assert.Equal(polecenie[1], TestServer.Wartosc("SELECT CONVERT(nvarchar(10), COUNT(*)) + ': ' + MIN(par_Symbol) + '-' + MAX(par_Symbol) FROM ad_GpPar INNER JOIN ad_Paragraf ON par_ID = gpp_par_ID WHERE gpp_gp_ID = @id",
+					grupa.ID));
+			}
+		}
+
+		/// <summary>
 		/// Słownik użytkownika dodany z drzewka (Słowniki > Uzytkownika > Nowy), jego pozycje z jego ekranu (Edycja >
 		/// Dodaj pozycję): są w tabeli ekranu słownika i w słowniku, z którego listy wyboru biorą pozycje; słownik bez
 		/// dodawania pozycji odmawia swoim komunikatem. Upoważnienie ze słownika użytkownika (Uchwały > Słowniki > Słownik

@@ -77,6 +77,16 @@ namespace Model.Administracja
             }
         }
 
+        /// <summary>
+        /// Grupy tego grupowania: dynamiczne albo statyczne, według jego typu.
+        /// </summary>
+        public ListaGrup Grupy()
+        {
+            if (SlownikHelper.GetInstance().PodajPozycjeSlownika(SlownikHelper.Kod.typyGrupowan, "Dynamiczne").ID.Equals(Typ))
+                return new ListaGrupDynamiczna(this);
+            return new ListaGrupStatyczna(this);
+        }
+
         public override bool WeryfikujDane()
         {
             ErrorList.Clear();

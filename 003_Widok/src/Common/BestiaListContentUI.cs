@@ -311,6 +311,7 @@ namespace Widok.Common
 					ustawPrawo(_lista.PrawoUsuwanie && _lista.EnableDeleting, uiUsunButton, _uiUsun);
 					DodajKreatory();
 					DodajWysylanie();
+					DodajJednostkiPanelu();
 					DodajPlikXML("EksportXML", "CzyDostepnyEksport", "Eksport do pliku XML", "export.ico");
 					DodajPlikXML("ImportXML", "CzyDostepnyImport", "Import z pliku XML", "import.ico");
 				}
@@ -357,6 +358,29 @@ namespace Widok.Common
 			if (wysylka == null || wysylka.ReturnType != typeof(Model.Komunikacja.PaczkaKomunikacyjna) || dostepna == null || dostepna.PropertyType != typeof(bool) || !(bool)dostepna.GetValue(_lista, null))
 				return;
 			DodajPolecenie("_uiWyslijListe," + metoda, tekst, "przygotuj_do_wyslania.ico", _uiPlik.Commands, _uiToolBar.Commands);
+		}
+
+		/// <summary>
+		/// Polecenia listy, która przyjmuje jednostki zaznaczone w panelu jednostek (grupy statyczne grupowania): do zaznaczonego
+		/// wiersza (jej DodajJednostki(wiersz, jednostki)) albo usuwa je (jej UsunJednostki(jednostki)).
+		/// </summary>
+		private void DodajJednostkiPanelu()
+		{
+			if (_lista.GetType().GetMethod("DodajJednostki", new[] { typeof(Guid), typeof(Guid[]) }) != null)
+				DodajPolecenie("_uiJednostkiPanelu,DodajJednostki", "Dodaj jednostki zaznaczone w panelu", null, _uiPlik.Commands, _uiToolBar.Commands);
+			if (_lista.GetType().GetMethod("UsunJednostki", new[] { typeof(Guid[]) }) != null)
+				DodajPolecenie("_uiJednostkiPanelu,UsunJednostki", "Usuń jednostki zaznaczone w panelu", null, _uiPlik.Commands, _uiToolBar.Commands);
+		}
+
+		private void JednostkiPanelu(string metoda)
+		{
+			Guid[] jednostki = jstSelector.GetInstance().PodajZaznaczone().Cast<DataRowView>().Select(w => (Guid)w[NameFactory.ad_Jednostka.ID]).ToArray();
+			if (jednostki.Length == 0)
+				return;
+			if (metoda == "UsunJednostki")
+				_lista.GetType().GetMethod(metoda, new[] { typeof(Guid[]) }).Invoke(_lista, new object[] { jednostki });
+			else if (JestZaznaczonyWiersz())
+				_lista.GetType().GetMethod(metoda, new[] { typeof(Guid), typeof(Guid[]) }).Invoke(_lista, new object[] { _lista.SelectedRowGuid.Value, jednostki });
 		}
 
 		/// <summary>
@@ -552,6 +576,8 @@ namespace Widok.Common
 				BestiaObjectViewer.DisplayObject(_lista.GetType().GetMethod(e.Command.Key.Substring("_uiWyslijListe,".Length), Type.EmptyTypes).Invoke(_lista, null), this);
 			else if (e.Command.Key.StartsWith("_uiPlikXML,"))
 				PlikXML(e.Command.Key.Substring("_uiPlikXML,".Length));
+			else if (e.Command.Key.StartsWith("_uiJednostkiPanelu,"))
+				JednostkiPanelu(e.Command.Key.Substring("_uiJednostkiPanelu,".Length));
 			switch (e.Command.Key)
 			{
 				case "_uiNowy":

@@ -96,6 +96,71 @@ namespace Bestia.Tests.Widok
 				TestServer.Wartosc("SELECT gjd_Typ_slo_ID FROM ad_GrupowanieJstDefinicja WHERE gjd_ID = @id", grupowanie.ID));
 		}
 
+		/// <summary>
+		/// Grupowanie statyczne widoczne w panelu kontekstu (jego atrybut) dostaje z Edycja > "Grupy" dwie grupy (bez nazwy grupa
+		/// nie zapisuje się); jednostki zaznaczone w panelu dodane do jednej, jedna z nich potem usunięta. Grupowanie i jego
+		/// grupy są w drzewie grup panelu, a wybór grupy zaznacza w panelu jej jednostkę.
+		/// </summary>
+		[Fact]
+		public void Grupy_grupowania_z_jednostkami_z_panelu_sa_w_drzewie_grup_panelu()
+		{
+			Guid[] gminy = { Gmina("Gmina Północna"), Gmina("Gmina Południowa") };
+			Control ekran = Otworz("Grupowania jednostek", "Dodaj grupowanie");
+			TestServer.Wpisz(ekran, "Nazwa", "Gminy wiejskie");
+			CheckedListBox atrybuty = TestServer.Potomne(TestServer.Dostepne<Control>(ekran, "Atrybuty")).OfType<CheckedListBox>().Single();
+			atrybuty.SetItemChecked(atrybuty.Items.Cast<object>().Select(a => a.ToString()).ToList().IndexOf("Widoczne w panelu kontekstu"), true);
+			Zapisz(ekran);
+			Polecenie(ekran, "_uiPolecenie,Grupy");
+			Control lista = _okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
+			foreach (string nazwa in new[] { "Północ", "Południe" })
+			{
+				((Button)lista.Controls.Find("uiDodajButton", true)[0]).PerformClick();
+				Application.DoEvents();
+				BestiaSzczegolyContentUI grupa = (BestiaSzczegolyContentUI)_okno.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
+				if (nazwa == "Północ")
+				{
+					Zapisz(grupa);
+					Assert.Equal(new[] { "Podaj nazwę grupy" }, grupa.Element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
+				}
+				TestServer.Wpisz(grupa, "Nazwa", nazwa);
+				Zapisz(grupa);
+				Assert.Empty(grupa.Element.ErrorList);
+				grupa.Close();
+				Application.DoEvents();
+			}
+			_okno.Controls.OfType<TabControl>().Single().SelectedTab = (TabPage)lista.Parent;
+			Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
+			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)w.Cells["grp_Nazwa"].Value == "Północ"));
+			Guid polnoc = (Guid)siatka.GetRow().Cells["grp_ID"].Value;
+			global::Bestia.ContextNavigator panel = TestServer.Potomne(_okno).OfType<global::Bestia.ContextNavigator>().Single();
+			Velletec.Library.Grid.Grid jednostki = TestServer.Kontrolka<Velletec.Library.Grid.Grid>(panel, "_uiJstGrid");
+			Action<Guid, bool> zaznacz = (gmina, zaznaczona) =>
+			{
+				jednostki.MoveTo(Array.FindIndex(jednostki.GetRows(), w => gmina.Equals(w.Cells["jst_ID"].Value)));
+				jednostki.SetValue("Zaznacz", zaznaczona);
+				Assert.True(jednostki.UpdateData());
+				Application.DoEvents();
+			};
+			zaznacz(gminy[0], true);
+			zaznacz(gminy[1], true);
+			Polecenie(lista, "_uiJednostkiPanelu,DodajJednostki");
+			zaznacz(gminy[0], false);
+			Polecenie(lista, "_uiJednostkiPanelu,UsunJednostki");
+			Assert.Equal(gminy[0], TestServer.Wartosc("SELECT gjst_jst_ID FROM ad_GrupaJst WHERE gjst_grp_ID = @id", polnoc));
+			Assert.Equal(1, TestServer.Wartosc("SELECT COUNT(*) FROM ad_GrupaJst"));
+
+			TreeView drzewo = TestServer.Kontrolka<TreeView>(panel, "_uiDrzewoGrup");
+			TreeNode grupowanie = drzewo.Nodes.Cast<TreeNode>().Single(w => w.Text == "Gminy wiejskie");
+			Assert.Equal(new[] { "Południe", "Północ" }, grupowanie.Nodes.Cast<TreeNode>().Select(w => w.Text).OrderBy(n => n));
+			zaznacz(gminy[1], false);
+			TestServer.Kontrolka<Janus.Windows.ExplorerBar.ExplorerBar>(panel, "uiExplorerBar").Groups[0].Expanded = true;
+			Application.DoEvents();
+			drzewo.SelectedNode = grupowanie.Nodes.Cast<TreeNode>().Single(w => w.Text == "Północ");
+			typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(drzewo, new object[] { EventArgs.Empty });
+			Application.DoEvents();
+			Assert.Equal(new[] { gminy[0] }, jednostki.GetRows().Where(w => (bool)w.Cells["Zaznacz"].Value).Select(w => (Guid)w.Cells["jst_ID"].Value));
+		}
+
 		[Fact]
 		public void Wariant_bez_nazwy_nie_zapisuje_sie_a_z_typem_i_grupa_ze_slownika_wraca_z_bazy()
 		{

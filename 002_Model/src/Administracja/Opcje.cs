@@ -79,6 +79,14 @@ namespace Model.Administracja
             this.options.ResetAll();
         }
 
+        /// <summary>
+        /// Ekran zamknięty bez zapisu: niezapisane wartości opcji wracają do zapisanych.
+        /// </summary>
+        public override void OdrzucZmiany()
+        {
+            Przywroc();
+        }
+
         #endregion
     }
 }

@@ -244,6 +244,16 @@ namespace Widok.Common
 				return false;
 			object wObiekcie = wlasciwosc.GetValue(manager.Current);
 			object wKontrolce = TypeDescriptor.GetProperties(binding.Control).Find(binding.PropertyName, true).GetValue(binding.Control);
+			// Tekst pola nad właściwością innego typu (liczba, kolor opcji) porównany jako wartość tej właściwości.
+			if (wKontrolce is string && !Pusta(wKontrolce) && wlasciwosc.PropertyType != typeof(string) && wlasciwosc.Converter.CanConvertFrom(typeof(string)))
+				try
+				{
+					wKontrolce = wlasciwosc.Converter.ConvertFromString((string)wKontrolce);
+				}
+				catch (Exception)
+				{
+					return true;
+				}
 			return !Equals(Pusta(wObiekcie) ? null : wObiekcie, Pusta(wKontrolce) ? null : wKontrolce);
 		}
 

@@ -30,7 +30,7 @@ namespace Widok.Common
 		/// nagłówkach), po "|" jej kolumny ze słownikiem
 		/// "[Nagłówek=]kolumna:Słownik:kolumna nazwy:kolumna ID" (lista wyboru), "*Właściwość" to obiekt, którego
 		/// wszystkie właściwości są polami, "!Metoda" przygotowuje obiekt do pokazania, "+Polecenie=Metoda" to
-		/// polecenie menu Edycja otwierające obiekt, który metoda zwraca.
+		/// polecenie menu Edycja otwierające obiekt, który metoda zwraca (metoda bez wyniku zmienia obiekt na ekranie).
 		/// </summary>
 		private static readonly Dictionary<string, string[]> _pola = new Dictionary<string, string[]>
 		{
@@ -40,7 +40,7 @@ namespace Widok.Common
 			{ "Model.Administracja.PrawaStatusy", new[] { "#Statusy" } },
 			{ "Model.Administracja.Paragraf", new[] { "Symbol", "Tekst", "Uwagi", "Rozporządzenie=RozporzadzenieID:DostepneRozporzadzenia:rozp_DziennikUstaw:rozp_ID",
 				"Data od=DataOd", "Data do=DataDo" } },
-			{ "Model.Administracja.Opcje", new[] { "*Options" } },
+			{ "Model.Administracja.Opcje", new[] { "*Options", "+Przywróć domyślne=PrzywrocDomyslne" } },
 			{ "Model.Administracja.JednostkaOrganizacyjna", new[] { "Nazwa", "Nazwa skrócona=NazwaSkr", "Typ:SlownikTypy", "Podtyp:SlownikPodtypy", "Typ odbiorcy=TypOdbiorcy:SlownikTypyOdbiorcow",
 				"Organ wykonawczy=OrganWykonawczy:SlownikOrganWykonawczy", "Dział=Dzial:SlownikDzialy:dz_Symbol:dz_ID", "Rozdział=Rozdzial:SlownikRozdzialy:roz_Symbol:roz_ID",
 				"Kod GUS=KodGUS", "Kod MSWiA=KodMSWiA", "Kod województwa=KodWojewodztwa", "Kod powiatu=KodPowiatu", "Kod gminy=KodGminy", "Typ gminy=TypGminy", "Typ powiatu=TypPowiatu",
@@ -169,7 +169,8 @@ namespace Widok.Common
 
 		/// <summary>
 		/// Polecenie "+" i kreator dostają wartości wpisane na ekranie, a obiekt, który zwrócą, otwiera
-		/// BestiaObjectViewer; pola pokazują potem to, co kreator w obiekcie zmienił.
+		/// BestiaObjectViewer; pola pokazują potem to, co kreator albo polecenie bez wyniku w obiekcie zmienił (po takim
+		/// poleceniu, np. "Przywróć domyślne" opcji, zamknięcie pyta o zapis).
 		/// </summary>
 		protected override void uiCommandManager_CommandClick(object sender, CommandEventArgs e)
 		{
@@ -180,13 +181,22 @@ namespace Widok.Common
 			{
 				commitBinding(this);
 				MethodInfo metoda = _element.GetType().GetMethod(e.Command.Key.Substring("_uiPolecenie,".Length), Type.EmptyTypes);
-				BestiaObjectViewer.DisplayObject(((Func<object>)Delegate.CreateDelegate(typeof(Func<object>), _element, metoda))(), this);
+				if (metoda.ReturnType != typeof(void))
+				{
+					BestiaObjectViewer.DisplayObject(((Func<object>)Delegate.CreateDelegate(typeof(Func<object>), _element, metoda))(), this);
+					return;
+				}
+				metoda.Invoke(_element, null);
+				_element.WymusZapytanieOZapis = true;
 			}
-			if (!e.Command.Key.StartsWith("_uiKreator,"))
+			else if (e.Command.Key.StartsWith("_uiKreator,"))
+			{
+				AbstractKreator kreator = PoleceniaEkranu.Kreatory(_element)[e.Command.Key.Substring("_uiKreator,".Length)];
+				commitBinding(this);
+				PoleceniaEkranu.Wykonaj(kreator, kreator.Wykonaj, this, DomainDialogE);
+			}
+			else
 				return;
-			AbstractKreator kreator = PoleceniaEkranu.Kreatory(_element)[e.Command.Key.Substring("_uiKreator,".Length)];
-			commitBinding(this);
-			PoleceniaEkranu.Wykonaj(kreator, kreator.Wykonaj, this, DomainDialogE);
 			foreach (Control kontrolka in _uiPola.Controls)
 				foreach (Binding powiazanie in kontrolka.DataBindings)
 					powiazanie.ReadValue();
@@ -305,6 +315,9 @@ namespace Widok.Common
 				};
 			}
 			kontrolka.DataBindings.Add(powiazanie);
+			// Wartość obiektu pól ("*", opcje) zmienia obiekt poza jego wierszem: zamknięcie pyta o zapis, jak po zmianie w tabeli.
+			if (obiekt != _element)
+				powiazanie.Parse += delegate { _element.WymusZapytanieOZapis = true; };
 			// Pole opuszczone (jego wartość przeniesiona do obiektu) odświeża stan pól: kod MSWiA po wyborze typu odbiorcy RIO.
 			kontrolka.Validated += delegate { OdswiezPowiazaniaStanu(this); };
 			// Pole pokazywane tylko w pewnym stanie obiektu (Visible) z własnym ReadOnly ten stan odblokowuje (data końca usuwanej

@@ -33,6 +33,7 @@ namespace Bestia.Tests.Widok
 		private readonly Timer _okna = new Timer { Interval = 10 };
 		private string _komunikaty = "";
 		private readonly List<string> _okienka = new List<string>();
+		private DialogResult _odpowiedzOkien = DialogResult.Yes;
 
 		public AdministracjaTests()
 		{
@@ -60,7 +61,7 @@ namespace Bestia.Tests.Widok
 				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToArray())
 				{
 					_okienka.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f) ?? f.Text);
-					f.DialogResult = DialogResult.Yes;
+					f.DialogResult = _odpowiedzOkien;
 				}
 			};
 			_okna.Start();
@@ -493,7 +494,7 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Ekrany otwarte z okna głównego, przejrzane pole po polu i zamknięte bez zmian nie pytają o zapis: użytkownik
-		/// sysadmin, nowy użytkownik po Zapisz, polityka haseł, słownik, część subwencji (dane testowe, jak je przysyła MF; OK),
+		/// sysadmin, nowy użytkownik po Zapisz, polityka haseł, opcje użytkownika, słownik, część subwencji (dane testowe, jak je przysyła MF; OK),
 		/// uchwała z listy dokumentów („Właściwości dokumentu”; rok budżetowy 2026 jest daną testu), gmina i jednostka budżetowa
 		/// dodana na ekranie jednostek, otwarte z listy jednostek (Edytuj).
 		/// </summary>
@@ -522,6 +523,7 @@ namespace Bestia.Tests.Widok
 				() => Otworz("Użytkownicy/sysadmin", "Edytuj użytkownika"),
 				() => ZapiszNowegoUzytkownika("kadrowa"),
 				() => Otworz("Polityka haseł", "Polityka haseł"),
+				() => Otworz("Opcje", "Opcje użytkownika"),
 				() => Otworz("Słowniki/Systemowe/czesciBudzetu", "Szczegóły"),
 				() => { Control lista = Otworz("Części subwencji", "Lista części subwencji", "Subwencje"); TestServer.Siatka(lista).MoveFirst(); TestServer.Przycisk(lista, "uiEdytujButton"); return Ekran; },
 				() => { Control lista = Otworz("Budżet/2026/Uchwały i zarządzenia", "Lista dokumentów", "Uchwały"); TestServer.Siatka(lista).MoveFirst(); Polecenie(lista, "_uiOtworz1"); return Ekran; } })
@@ -637,6 +639,33 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Części budżetu państwa", TestServer.Wartosc("SELECT mslo_Nazwa FROM ad_MetaSlownik WHERE mslo_Kod = 'czesciBudzetu'"));
 			Assert.Equal("Administrator gminy", TestServer.Wartosc("SELECT usr_Description FROM AppUser WHERE usr_Login = 'sysadmin'"));
 			Assert.Equal("Księgowa", TestServer.Wartosc("SELECT usr_Description FROM AppUser WHERE usr_Login = 'ksiegowa'"));
+		}
+
+		/// <summary>
+		/// Opcje użytkownika (Administracja > Opcje > "Opcje użytkownika"): dwie zmienione i zapisane, "Przywróć domyślne" (Edycja)
+		/// pokazuje i po zapisie zostawia wartości domyślne; zmiana zamknięta bez zapisu ("Nie") nie zostaje w opcjach programu.
+		/// </summary>
+		[Fact]
+		public void Opcje_uzytkownika_wracaja_do_domyslnych_a_niezapisana_zmiana_nie_zostaje()
+		{
+			Func<string, object> zapisana = nazwa => TestServer.Wartosc("SELECT prf_Value FROM AppProfile WHERE prf_Name = @nazwa", "@nazwa", nazwa);
+			Control opcje = Otworz("Opcje", "Opcje użytkownika");
+			TestServer.Dostepne<CheckBox>(opcje, "Powtarzaj klasyfikację").Checked = true;
+			TestServer.Wpisz(opcje, "Interwał czasu autozapisu (min)", "15");
+			Polecenie(opcje, "_uiZapisz");
+			Assert.Equal(new object[] { "True", "15" }, new[] { "PowtarzajKlasyfikacje", "InterwałCzasuAutozapisu" }.Select(zapisana));
+			Polecenie(opcje, "Przywróć domyślne");
+			Assert.False(((CheckBox)TestServer.Pole(opcje, "Powtarzaj klasyfikację")).Checked);
+			Assert.Equal("0", TestServer.Pole(opcje, "Interwał czasu autozapisu (min)").Text);
+			Polecenie(opcje, "_uiZapisz");
+			Assert.Equal(new object[] { null, null }, new[] { "PowtarzajKlasyfikacje", "InterwałCzasuAutozapisu" }.Select(zapisana));
+
+			TestServer.Wpisz(opcje, "Interwał czasu autozapisu (min)", "30");
+			_odpowiedzOkien = DialogResult.No;
+			Polecenie(opcje, "_uiZamknij");
+			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?" }, _okienka);
+			Assert.Null(zapisana("InterwałCzasuAutozapisu"));
+			Assert.Equal(0, Manager.OpcjeUzytkownika.InterwałCzasuAutozapisu);
 		}
 
 		/// <summary>

@@ -62,11 +62,9 @@ namespace Model.Sprawozdania
                                     var okresWybranyEf =
                                         context.vOkresKwMiesSlownik.Where(slownik => slownik.slo_ID == (Guid)OkresSpr).FirstOrDefault();
                                   
-                                    // Blocks a later year, or a period with a higher Kolejnosc
-                                    // than the allowed one. Within an earlier year a higher
-                                    // Kolejnosc is still rejected, since the year is not compared
-                                    // first.
-                                    if (((int)Rok > okresDostepny.Rok) || (okresDostepnyEf.Kolejnosc < okresWybranyEf.Kolejnosc))
+                                    // Blocks a later year, or a period of the allowed year with a
+                                    // higher Kolejnosc than the allowed one.
+                                    if (((int)Rok > okresDostepny.Rok) || ((int)Rok == okresDostepny.Rok && okresDostepnyEf.Kolejnosc < okresWybranyEf.Kolejnosc))
                                     {
                                         this.ErrorList.Add(new Error("Ustawienia serwisu dystrybucyjnego nie zezwalają jeszcze na otwarcie tego okresu " +
                                             string.Format("(aktualnie dostępny: '{0}' {1})",okresDostepnyEf.slo_Nazwa, okresDostepny.Rok),

@@ -10,13 +10,15 @@ namespace Widok.Komunikacja
 {
 	/// <summary>
 	/// Ustawienia komunikacji (KomSerwSettings, wiersz kom_Konfiguracja): serwer komunikacyjny i proxy, TREZOR,
-	/// serwis dystrybucyjny, REGON i TransGUS, każda grupa edytowalna według swojego prawa; testy połączeń; stan
-	/// usługi; wysłanie wybranych grup ustawień do jednostek zaznaczonych w panelu kontekstu.
+	/// serwis dystrybucyjny (z okresem dostępnym do otwarcia i stanem jego usługi), REGON i TransGUS, każda grupa edytowalna
+	/// według swojego prawa; testy połączeń; stan usługi; wysłanie wybranych grup ustawień do jednostek zaznaczonych w panelu kontekstu.
 	/// </summary>
 	public class KomSerwSettingsContent : BestiaDetailedContentUI
 	{
 		private readonly KomSerwSettings _ustawienia;
 		private readonly Panel _uiPola = new Panel();
+		private readonly NumericUpDown _uiRokOtwarcia;
+		private readonly ComboBox _uiOkresOtwarcia;
 		private int _y = 8;
 
 		public KomSerwSettingsContent(KomSerwSettings ustawienia, AbstractContent parent)
@@ -60,6 +62,17 @@ namespace Widok.Komunikacja
 			Pole("Login", "SDLogin", "SD_Enabled");
 			Pole("Hasło", "SDHaslo", "SD_Enabled").UseSystemPasswordChar = true;
 			Wybor("Aktywna komunikacja", "SDAktywnaKomunikacja", "SD_Enabled");
+			bool dystrybucja = DBWrapper.ACL.Manager.UserHasAccess(DBWrapper.ACL.Administracja_UstawieniaKomunikacji.Dystrybucja);
+			_uiPola.Controls.Add(new Label { Text = "Okres dostępny do otwarcia", Location = new Point(12, _y + 3), Size = new Size(170, 20) });
+			_uiRokOtwarcia = new NumericUpDown { Name = "_uiRokOtwarcia", Location = new Point(190, _y), Size = new Size(70, 20), Minimum = 2000, Maximum = 2100,
+				Value = DateTime.Today.Year, Enabled = dystrybucja };
+			_uiOkresOtwarcia = new ComboBox { Name = "_uiOkresOtwarcia", Location = new Point(270, _y), Size = new Size(300, 20), DropDownStyle = ComboBoxStyle.DropDownList,
+				BindingContext = new BindingContext(), DataSource = _ustawienia.OkresyDataView, DisplayMember = "slo_Nazwa", ValueMember = "slo_ID", Enabled = dystrybucja };
+			_uiPola.Controls.AddRange(new Control[] { _uiRokOtwarcia, _uiOkresOtwarcia });
+			_y += 26;
+			Przycisk("Ustaw okres do otwarcia", UstawOkresDoOtwarcia).Enabled = dystrybucja;
+			Przycisk("Włącz usługę", delegate { ZamienStan(true); }).Enabled = dystrybucja;
+			Przycisk("Wyłącz usługę", delegate { ZamienStan(false); }).Enabled = dystrybucja;
 
 			Grupa("REGON");
 			Pole("Adres", "Regon_EndpointAddress", "Regon_Enabled");
@@ -82,8 +95,7 @@ namespace Widok.Komunikacja
 			Wybor("TREZOR", "Dystrybucja_Trezor", null);
 			Wybor("REGON", "Dystrybucja_ApiREGON", null);
 			Wybor("TransGUS", "Dystrybucja_TransGUS", null);
-			Przycisk("Przygotuj wiadomość", PrzygotujWiadomosc).Enabled =
-				DBWrapper.ACL.Manager.UserHasAccess(DBWrapper.ACL.Administracja_UstawieniaKomunikacji.Dystrybucja);
+			Przycisk("Przygotuj wiadomość", PrzygotujWiadomosc).Enabled = dystrybucja;
 		}
 
 		private void Grupa(string tekst)
@@ -153,6 +165,41 @@ namespace Widok.Komunikacja
 				MessageBox.Show(this, "Połączono z usługą " + adres + ".", Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			else
 				MessageBox.Show(this, "Nie można połączyć się z usługą " + adres + ".\n" + blad.Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+
+		/// <summary>
+		/// Okres (rok, kwartał albo miesiąc) dostępny do otwarcia w serwisie dystrybucyjnym (zapisanych ustawień): późniejszego
+		/// okresu jednostka JO nie doda.
+		/// </summary>
+		private void UstawOkresDoOtwarcia(object sender, EventArgs e)
+		{
+			if (_uiOkresOtwarcia.SelectedValue == null)
+				return;
+			Exception blad;
+			Cursor = Cursors.WaitCursor;
+			bool wynik = KomunikacjaSD.Instance.ZmienOkresDostepnyDoOtwarcia((int)_uiRokOtwarcia.Value, (Guid)_uiOkresOtwarcia.SelectedValue, out blad);
+			Cursor = Cursors.Default;
+			Wynik(wynik, "Ustawiono okres dostępny do otwarcia: " + _uiOkresOtwarcia.Text + " " + _uiRokOtwarcia.Value + ".", blad);
+		}
+
+		/// <summary>
+		/// Usługa serwisu dystrybucyjnego (zapisanych ustawień) włączona albo wyłączona.
+		/// </summary>
+		private void ZamienStan(bool wlacz)
+		{
+			Exception blad;
+			Cursor = Cursors.WaitCursor;
+			bool wynik = KomunikacjaSD.Instance.ZamienStan(wlacz, out blad);
+			Cursor = Cursors.Default;
+			Wynik(wynik, wlacz ? "Włączono usługę serwisu dystrybucyjnego." : "Wyłączono usługę serwisu dystrybucyjnego.", blad);
+		}
+
+		private void Wynik(bool wynik, string komunikat, Exception blad)
+		{
+			if (wynik)
+				MessageBox.Show(this, komunikat, Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			else
+				MessageBox.Show(this, KomunikacjaSD.Instance.OpisBladuKomunikacji(blad), Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
 		/// <summary>

@@ -272,21 +272,57 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// Ekran okresu JO: lista okresów MF (kwartały, Styczeń, Listopad, Grudzień MF, Zlikwidowane) i miesięcy; kwartał
 		/// dodany drugi raz nie zapisuje się ("Okres już istnieje!"), styczeń 2026 jako miesiąc też nie (od 2014 roku), a I kwartał
-		/// 2026 po IV kwartale 2025 zapisuje się jako okres MF.
+		/// 2026 po IV kwartale 2025 zapisuje się jako okres MF. Okres dostępny do otwarcia, I kwartał 2026, ustawiony w serwisie
+		/// dystrybucyjnym na ekranie ustawień komunikacji: II kwartał 2026 się nie otwiera (komunikat ustawień serwisu), a IV kwartał
+		/// 2025 drugi raz tylko jako istniejący (wcześniejszy rok nie jest "jeszcze niedozwolony"). Usługa serwisu wyłączona i włączona z tego ekranu (stan czytany z serwisu).
 		/// </summary>
 		[Fact]
-		public void Okres_JO_drugi_raz_albo_miesiac_styczen_po_2013_nie_zapisuje_sie_a_nastepny_kwartal_tak()
+		public void Okres_JO_drugi_raz_miesiac_styczen_po_2013_albo_pozniejszy_niz_w_serwisie_nie_zapisuje_sie_a_nastepny_kwartal_tak()
 		{
 			BazaJednostek("jo", _gmina, _szkola);
 			_w.Otworz(_gmina, Licencja.TypJednostkiEnum.JO, new JoFactory());
-			Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
-			DodajOkres(okresy, 2025, "IV Kwartał");
-			Control ekran = DodajOkres(okresy, 2025, "IV Kwartał");
-			Assert.Contains("Okres już istnieje!", ((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
-			ekran = DodajOkres(okresy, 2026, "1");
-			Assert.Contains("Od 2014 roku nie można dodać tego okresu miesięcznego", ((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
-			DodajOkres(okresy, 2026, "I Kwartał");
-			Assert.Equal(new[] { "2025 IV Kwartał OkresMF", "2026 I Kwartał OkresMF" }, Okresy());
+			W.Polecenie(_w._okno, "_uiUstawieniaKomunikacji");
+			Control ustawienia = _w.Ekran;
+			Action<string> przycisk = tekst =>
+			{
+				Button b = TestServer.Potomne(ustawienia).OfType<Button>().Single(p => p.Text == tekst);
+				Assert.True(b.Enabled);
+				b.PerformClick();
+				Application.DoEvents();
+			};
+			TestServer.Kontrolka<NumericUpDown>(ustawienia, "_uiRokOtwarcia").Value = 2026;
+			ComboBox okres = TestServer.Kontrolka<ComboBox>(ustawienia, "_uiOkresOtwarcia");
+			okres.SelectedIndex = okres.FindStringExact("I Kwartał");
+			try
+			{
+				przycisk("Ustaw okres do otwarcia");
+				Assert.Equal("Ustawiono okres dostępny do otwarcia: I Kwartał 2026.", _w._komunikaty.Last());
+				Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+				DodajOkres(okresy, 2025, "IV Kwartał");
+				Control ekran = DodajOkres(okresy, 2025, "IV Kwartał");
+				Assert.Contains("Okres już istnieje!", ((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
+				Assert.DoesNotContain(((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList.Cast<Error>(), b => b.ErrorMessage.StartsWith("Ustawienia serwisu"));
+				ekran = DodajOkres(okresy, 2026, "1");
+				Assert.Contains("Od 2014 roku nie można dodać tego okresu miesięcznego", ((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
+				DodajOkres(okresy, 2026, "I Kwartał");
+				ekran = DodajOkres(okresy, 2026, "II Kwartał");
+				Assert.Equal(new[] { "Ustawienia serwisu dystrybucyjnego nie zezwalają jeszcze na otwarcie tego okresu (aktualnie dostępny: 'I Kwartał' 2026)" },
+					((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
+				Assert.Equal(new[] { "2025 IV Kwartał OkresMF", "2026 I Kwartał OkresMF" }, Okresy());
+
+				Exception blad;
+				_w.Zakladki.SelectedTab = (TabPage)ustawienia.Parent;
+				przycisk("Wyłącz usługę");
+				Assert.False(global::Model.Komunikacja.KomunikacjaSD.Instance.SprawdzStan(new global::Model.Komunikacja.KomSerwSettings(), out blad));
+				przycisk("Włącz usługę");
+				Assert.True(global::Model.Komunikacja.KomunikacjaSD.Instance.SprawdzStan(new global::Model.Komunikacja.KomSerwSettings(), out blad));
+			}
+			finally
+			{
+				// Serwis jest jeden na przebieg testów: okres dostępny do otwarcia nie ogranicza już innych testów.
+				Exception blad;
+				global::Model.Komunikacja.KomunikacjaSD.Instance.ZmienOkresDostepnyDoOtwarcia(2100, SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"), out blad);
+			}
 		}
 
 		/// <summary>

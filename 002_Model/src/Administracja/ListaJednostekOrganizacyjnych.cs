@@ -30,6 +30,7 @@ namespace Model.Administracja
             dbWrapper = new DBJednostkaOrganizacyjna();
 
             PobierzDane();
+            Kreatory.Add(new Model.Administracja.Kreatory.PrzywrocJednostkeKreator(this) { Uprawnienie = EdytowanieVerb });
 
             // The REGON wizard is registered only for a JST licence. This matches
             // CzyDostepneKreatory.

@@ -228,6 +228,31 @@ namespace Bestia.Tests.Widok
 			return ekran;
 		}
 
+		/// <summary>
+		/// Jednostka zakończona (dane testu: data końca i likwidacji, jak po "Usuń" jednostki w użyciu), z telefonem innym niż w REGON,
+		/// wybrana na liście jednostek pod "NIEISTNIEJĄCE": Kreatory > "Przywróć jednostkę" pyta, pyta o dane niezgodne z GUS i
+		/// przywraca ją (bez daty końca); przywrócona drugi raz ma komunikat jednostki istniejącej.
+		/// </summary>
+		[Fact]
+		public void Jednostka_zakonczona_przywrocona_z_listy_jednostek_znow_istnieje()
+		{
+			Polecenie(DodajJednostke("JB", "990001010"), "_uiZamknij");
+			TestServer.Sql("UPDATE ad_Jednostka SET jst_DataDo = '20251231', jst_DataLikwidacji = '20251115', jst_AdrTelefon = N'22 111 11 11' WHERE jst_Regon = N'990001010'");
+			Control lista = Otworz("Jednostki", "Lista jednostek");
+			Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
+			siatka.GetRows().Single(w => Guid.Empty.Equals(((DataRowView)w.DataRow)["jst_ID"])).Expanded = true;
+			Func<int> szkola = () => Enumerable.Range(0, siatka.RowCount).Single(i => "990001010".Equals(((DataRowView)siatka.GetRow(i).DataRow)["jst_Regon"]));
+			siatka.MoveTo(szkola());
+			_komunikaty = "";
+			Polecenie(lista, "_uiKreator,Model.Administracja.Kreatory.PrzywrocJednostkeKreator");
+			Assert.Equal("Czy na pewno przywrócić wybraną jednostkę?\nDane jednostki, którą chcesz przywrócić są niezgodne z danymi GUS, czy zaktualizować dane ?\n"
+				+ "Przywrócono jednostkę.\n", _komunikaty);
+			Assert.Equal(DBNull.Value, TestServer.Wartosc("SELECT jst_DataDo FROM ad_Jednostka WHERE jst_Regon = N'990001010'"));
+			siatka.MoveTo(szkola());
+			Polecenie(lista, "_uiKreator,Model.Administracja.Kreatory.PrzywrocJednostkeKreator");
+			Assert.EndsWith("Nie można przywrócić istniejącej jednostki!\n", _komunikaty);
+		}
+
 		/// <summary>Nowy użytkownik z okna głównego (Użytkownicy > Dodaj użytkownika): login i hasło wpisane, Zapisz; zwraca jego ekran.</summary>
 		private Control ZapiszNowegoUzytkownika(string login)
 		{

@@ -33,6 +33,7 @@ namespace Bestia.Tests.Widok
 		private readonly Timer _okna = new Timer { Interval = 10 };
 		private string _komunikaty = "";
 		private readonly List<string> _okienka = new List<string>();
+		private DialogResult _odpowiedzOkien = DialogResult.Yes;
 
 		public AdministracjaTests()
 		{
@@ -60,7 +61,7 @@ namespace Bestia.Tests.Widok
 				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToArray())
 				{
 					_okienka.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f) ?? f.Text);
-					f.DialogResult = DialogResult.Yes;
+					f.DialogResult = _odpowiedzOkien;
 				}
 			};
 			_okna.Start();
@@ -225,6 +226,31 @@ namespace Bestia.Tests.Widok
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(Bledy(((BestiaSzczegolyContentUI)ekran).Element));
 			return ekran;
+		}
+
+		/// <summary>
+		/// Jednostka zakończona (dane testu: data końca i likwidacji, jak po "Usuń" jednostki w użyciu), z telefonem innym niż w REGON,
+		/// wybrana na liście jednostek pod "NIEISTNIEJĄCE": Kreatory > "Przywróć jednostkę" pyta, pyta o dane niezgodne z GUS i
+		/// przywraca ją (bez daty końca); przywrócona drugi raz ma komunikat jednostki istniejącej.
+		/// </summary>
+		[Fact]
+		public void Jednostka_zakonczona_przywrocona_z_listy_jednostek_znow_istnieje()
+		{
+			Polecenie(DodajJednostke("JB", "990001010"), "_uiZamknij");
+			TestServer.Sql("UPDATE ad_Jednostka SET jst_DataDo = '20251231', jst_DataLikwidacji = '20251115', jst_AdrTelefon = N'22 111 11 11' WHERE jst_Regon = N'990001010'");
+			Control lista = Otworz("Jednostki", "Lista jednostek");
+			Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
+			siatka.GetRows().Single(w => Guid.Empty.Equals(((DataRowView)w.DataRow)["jst_ID"])).Expanded = true;
+			Func<int> szkola = () => Enumerable.Range(0, siatka.RowCount).Single(i => "990001010".Equals(((DataRowView)siatka.GetRow(i).DataRow)["jst_Regon"]));
+			siatka.MoveTo(szkola());
+			_komunikaty = "";
+			Polecenie(lista, "_uiKreator,Model.Administracja.Kreatory.PrzywrocJednostkeKreator");
+			Assert.Equal("Czy na pewno przywrócić wybraną jednostkę?\nDane jednostki, którą chcesz przywrócić są niezgodne z danymi GUS, czy zaktualizować dane ?\n"
+				+ "Przywrócono jednostkę.\n", _komunikaty);
+			Assert.Equal(DBNull.Value, TestServer.Wartosc("SELECT jst_DataDo FROM ad_Jednostka WHERE jst_Regon = N'990001010'"));
+			siatka.MoveTo(szkola());
+			Polecenie(lista, "_uiKreator,Model.Administracja.Kreatory.PrzywrocJednostkeKreator");
+			Assert.EndsWith("Nie można przywrócić istniejącej jednostki!\n", _komunikaty);
 		}
 
 		/// <summary>Nowy użytkownik z okna głównego (Użytkownicy > Dodaj użytkownika): login i hasło wpisane, Zapisz; zwraca jego ekran.</summary>
@@ -578,7 +604,7 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Ekrany otwarte z okna głównego, przejrzane pole po polu i zamknięte bez zmian nie pytają o zapis: użytkownik
-		/// sysadmin, nowy użytkownik po Zapisz, polityka haseł, słownik, część subwencji (dane testowe, jak je przysyła MF; OK),
+		/// sysadmin, nowy użytkownik po Zapisz, polityka haseł, opcje użytkownika, słownik, część subwencji (dane testowe, jak je przysyła MF; OK),
 		/// uchwała z listy dokumentów („Właściwości dokumentu”; rok budżetowy 2026 jest daną testu), gmina i jednostka budżetowa
 		/// dodana na ekranie jednostek, otwarte z listy jednostek (Edytuj).
 		/// </summary>
@@ -607,6 +633,7 @@ namespace Bestia.Tests.Widok
 				() => Otworz("Użytkownicy/sysadmin", "Edytuj użytkownika"),
 				() => ZapiszNowegoUzytkownika("kadrowa"),
 				() => Otworz("Polityka haseł", "Polityka haseł"),
+				() => Otworz("Opcje", "Opcje użytkownika"),
 				() => Otworz("Słowniki/Systemowe/czesciBudzetu", "Szczegóły"),
 				() => { Control lista = Otworz("Części subwencji", "Lista części subwencji", "Subwencje"); TestServer.Siatka(lista).MoveFirst(); TestServer.Przycisk(lista, "uiEdytujButton"); return Ekran; },
 				() => { Control lista = Otworz("Budżet/2026/Uchwały i zarządzenia", "Lista dokumentów", "Uchwały"); TestServer.Siatka(lista).MoveFirst(); Polecenie(lista, "_uiOtworz1"); return Ekran; } })
@@ -722,6 +749,33 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Części budżetu państwa", TestServer.Wartosc("SELECT mslo_Nazwa FROM ad_MetaSlownik WHERE mslo_Kod = 'czesciBudzetu'"));
 			Assert.Equal("Administrator gminy", TestServer.Wartosc("SELECT usr_Description FROM AppUser WHERE usr_Login = 'sysadmin'"));
 			Assert.Equal("Księgowa", TestServer.Wartosc("SELECT usr_Description FROM AppUser WHERE usr_Login = 'ksiegowa'"));
+		}
+
+		/// <summary>
+		/// Opcje użytkownika (Administracja > Opcje > "Opcje użytkownika"): dwie zmienione i zapisane, "Przywróć domyślne" (Edycja)
+		/// pokazuje i po zapisie zostawia wartości domyślne; zmiana zamknięta bez zapisu ("Nie") nie zostaje w opcjach programu.
+		/// </summary>
+		[Fact]
+		public void Opcje_uzytkownika_wracaja_do_domyslnych_a_niezapisana_zmiana_nie_zostaje()
+		{
+			Func<string, object> zapisana = nazwa => TestServer.Wartosc("SELECT prf_Value FROM AppProfile WHERE prf_Name = @nazwa", "@nazwa", nazwa);
+			Control opcje = Otworz("Opcje", "Opcje użytkownika");
+			TestServer.Dostepne<CheckBox>(opcje, "Powtarzaj klasyfikację").Checked = true;
+			TestServer.Wpisz(opcje, "Interwał czasu autozapisu (min)", "15");
+			Polecenie(opcje, "_uiZapisz");
+			Assert.Equal(new object[] { "True", "15" }, new[] { "PowtarzajKlasyfikacje", "InterwałCzasuAutozapisu" }.Select(zapisana));
+			Polecenie(opcje, "Przywróć domyślne");
+			Assert.False(((CheckBox)TestServer.Pole(opcje, "Powtarzaj klasyfikację")).Checked);
+			Assert.Equal("0", TestServer.Pole(opcje, "Interwał czasu autozapisu (min)").Text);
+			Polecenie(opcje, "_uiZapisz");
+			Assert.Equal(new object[] { null, null }, new[] { "PowtarzajKlasyfikacje", "InterwałCzasuAutozapisu" }.Select(zapisana));
+
+			TestServer.Wpisz(opcje, "Interwał czasu autozapisu (min)", "30");
+			_odpowiedzOkien = DialogResult.No;
+			Polecenie(opcje, "_uiZamknij");
+			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?" }, _okienka);
+			Assert.Null(zapisana("InterwałCzasuAutozapisu"));
+			Assert.Equal(0, Manager.OpcjeUzytkownika.InterwałCzasuAutozapisu);
 		}
 
 		/// <summary>

@@ -28,7 +28,10 @@ namespace DBWrapper.Subwencje
 					FROM sub_KwotaSubwencjiRealizacja k INNER JOIN sub_KwotaSubwencjiDefinicja d ON d.ksd_ID = k.kwr_ksd_ID WHERE k.kwr_cre_ID = @cre_ID");
 				cmd.Parameters.Add("@cre_ID", SqlDbType.UniqueIdentifier);
 				this.setExtendedSelectCommand("Kwoty", cmd, null);
-				cmd = new SqlCommand(@"SELECT * FROM sub_RezerwaRealizacja WHERE rer_cre_ID = @cre_ID");
+				// The part's realisations of reserves with their division, reserve and letter, as the part screen shows them.
+				cmd = new SqlCommand(@"SELECT r.*, p.rep_Tytul, d.rez_NazwaRezerwy, s.psm_Numer FROM sub_RezerwaRealizacja r
+					LEFT OUTER JOIN sub_RezerwaPodzial p ON p.rep_ID = r.rer_rep_ID LEFT OUTER JOIN sub_RezerwaDefinicja d ON d.rez_ID = p.rep_rez_ID
+					LEFT OUTER JOIN sub_Pismo s ON s.psm_ID = r.rer_psm_ID WHERE r.rer_cre_ID = @cre_ID");
 				cmd.Parameters.Add("@cre_ID", SqlDbType.UniqueIdentifier);
 				this.setExtendedSelectCommand("Rezerwy", cmd, null);
 				cmd = new SqlCommand(@"SELECT sub_Rata.* FROM sub_Rata INNER JOIN sub_RezerwaRealizacja ON rer_ID = rat_rer_ID WHERE rer_cre_ID = @cre_ID ORDER BY rat_DataPlanowanejRealizacji");

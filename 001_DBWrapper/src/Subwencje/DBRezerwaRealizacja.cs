@@ -18,9 +18,11 @@ namespace DBWrapper.Subwencje
 				this.selectCommand = this.createSelectCommand("sub_RezerwaRealizacja");
 				this.setExtendedSelectCommand("defaultExtendedAdapter", this.selectCommand);
 
-				// How many realisations the division has for units of the kind.
+				// How many realisations the division has for units of the kind (typyJednostekSubwencja), the unit's type
+				// (typyJst) having the kind's code.
 				SqlCommand cmd = new SqlCommand(@"SELECT COUNT(*) AS ilosc FROM sub_RezerwaRealizacja r INNER JOIN ad_Jednostka j ON j.jst_ID = r.rer_jst_ID
-					WHERE r.rer_rep_ID = @rep_ID AND (j.jst_Typ_slo_ID = @typ_ID OR j.jst_Podtyp_slo_ID = @typ_ID)");
+					INNER JOIN ad_Slownik t ON t.slo_ID = j.jst_Typ_slo_ID
+					WHERE r.rer_rep_ID = @rep_ID AND t.slo_Kod = (SELECT slo_Kod FROM ad_Slownik WHERE slo_ID = @typ_ID)");
 				cmd.Parameters.Add("@rep_ID", SqlDbType.UniqueIdentifier);
 				cmd.Parameters.Add("@typ_ID", SqlDbType.UniqueIdentifier);
 				this.setExtendedSelectCommand("RezerwyDlaTypuJSTIPodzialu", cmd, null);

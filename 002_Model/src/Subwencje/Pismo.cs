@@ -19,6 +19,14 @@ namespace Model.Subwencje
         {
         }
 
+        public static event DomainObjectChangedEventHandler DatabaseChanged;
+
+        public override void OnDatabaseChanged(DomainObjectChangedEventArgs dbargs)
+        {
+            if (DatabaseChanged != null)
+                DatabaseChanged(this, dbargs);
+        }
+
         public string Numer
         {
             get { return Utils.ConvertDBNullToStr(Row[DBWrapper.NameFactory.sub_Pismo.Numer]); }
@@ -67,12 +75,24 @@ namespace Model.Subwencje
             _parameters.Add("rok_ID", rok_ID ?? DBNull.Value);
             _parameters.Add("Zalacznik_tmp_ID", zalacznik_tmp_ID ?? DBNull.Value);
             _parameters.Add("Typ", typ ?? DBNull.Value);
+            Pismo.DatabaseChanged += DatabaseChanged;
             PobierzDane();
         }
 
+        /// <summary>
+        /// Nowe pismo roku i rodzaju listy.
+        /// </summary>
         public override Element Dodaj()
         {
-            return new Pismo(Guid.Empty);
+            Pismo pismo = new Pismo(Guid.Empty);
+            pismo.Rok_ID = _parameters["rok_ID"].Value;
+            pismo.Typ = _parameters["Typ"].Value;
+            return pismo;
+        }
+
+        public override void Close()
+        {
+            Pismo.DatabaseChanged -= DatabaseChanged;
         }
 
         public override void Usun(Guid ID)

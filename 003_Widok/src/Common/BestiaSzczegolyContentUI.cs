@@ -85,6 +85,10 @@ namespace Widok.Common
 				"Rok do=RokDo", "Kwartał do=KwartalDo", "Algorytm" } },
 			{ "Model.Analiza.Wariant", new[] { "Nazwa", "Typ:SlownikTyp", "Grupa:SlownikGrupa", "Symulacja", "Algorytm" } },
 			{ "Model.Analiza.Symulacja", new[] { "Nazwa", "Opis", "Data", "#Warianty" } },
+			{ "Model.Subwencje.RezerwaPodzial", new[] { "Tytuł=Tytul", "Podstawa prawna=PodstawaPrawna", "Kryterium", "Kwota", "Dział=DzialID:Dzialy:dz_Symbol:dz_ID",
+				"Rozdział=RozdzialID:Rozdzialy:roz_Symbol:roz_ID", "Paragraf=ParagrafID:Paragrafy:par_Symbol:par_ID", "Pismo=NumerPisma", "+Zmień pismo=ZmienPismo",
+				"#Typy jednostek=TableDodane" } },
+			{ "Model.Subwencje.Pismo", new[] { "Numer", "Data wygenerowania=DataWygenerowania" } },
 		};
 
 		private readonly Panel _uiPola = new Panel();
@@ -245,7 +249,7 @@ namespace Widok.Common
 			}
 			else
 			{
-				kontrolka = new TextBox();
+				kontrolka = new TextBox { ReadOnly = wlasciwosc.IsReadOnly };
 				wartosc = "Text";
 			}
 			kontrolka.SetBounds(200, 10 + 28 * wiersz, 520, 28 * wiersze - 7);

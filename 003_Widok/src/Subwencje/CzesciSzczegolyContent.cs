@@ -161,10 +161,11 @@ namespace Widok.Subwencje {
       if (_czescSubwencji.TableRezerwa.Rows.Count > 0) {
         // The reserve-increase group is shown only when the table has rows.
         explorerBar1.GroupShow("Zwiekszenia");
-        _uiZwiekszeniaGrid.SetDataSource("ZwiekszenieRezerwy", _czescSubwencji.TableRezerwa, false);
-        // The selection handler is attached only in this branch. With no rows, SelectedRezerwa is
-        // never set from the grid.
+        _uiZwiekszeniaGrid.PrimaryKeyColumn = "rer_ID";
+        // The selection handler is attached only in this branch, before the rows are bound, so the
+        // row selected first is the one edited. With no rows, SelectedRezerwa is never set from the grid.
         _uiZwiekszeniaGrid.SelectedDataRowsChanged += _uiZwiekszeniaGrid_SelectedDataRowsChanged;
+        _uiZwiekszeniaGrid.SetDataSource("ZwiekszenieRezerwy", _czescSubwencji.TableRezerwa, false);
         // The rer_ID key stays hidden but is still used as the primary key of the selected row.
         _uiZwiekszeniaGrid.InvisibleColumnsSet = "rer_ID";
       }

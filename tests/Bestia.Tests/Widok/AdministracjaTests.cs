@@ -538,6 +538,82 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(1500m, TestServer.Wartosc("SELECT cre_Kwota FROM sub_CzescSubwencjiRealizacja"));
 		}
 
+		/// <summary>
+		/// Dane subwencji roku 2026, jak je przysyła MF: rezerwa zwiększająca część subwencji, część gminy licencji (1500) i powiatu
+		/// (2500, kod GUS 0201011), parametr "Uczniowie" z wartościami obu (300, 200); drzewko Subwencje zbudowane na nich.
+		/// </summary>
+		private Guid RezerwaCzesci(Guid powiat)
+		{
+			Guid rok = Guid.NewGuid();
+			TestServer.Jednostka(powiat, "Powiat testowy", "JST", typ: "P");
+			global::Model.Administracja.jstSelector.GetInstance().OdswiezListe();
+			TestServer.Sql(@"INSERT INTO sub_Rok (rok_ID, rok_Wartosc) VALUES (@rok, 2026)
+				INSERT INTO sub_SubwencjaDefinicja (sub_ID, sub_rok_ID) VALUES (@sub, @rok)
+				INSERT INTO sub_CzescSubwencjiDefinicja (czs_ID, czs_sub_ID) VALUES (@czs, @sub)
+				INSERT INTO sub_RezerwaDefinicja (rez_ID, rez_NazwaRezerwy, rez_rok_ID) VALUES (@rez, N'Rezerwa części oświatowej', @rok)
+				INSERT INTO sub_SubwencjaRezerwa (sre_ID, sre_rez_ID, sre_czs_ID) VALUES (NEWID(), @rez, @czs)
+				INSERT INTO sub_SubwencjaRealizacja (sur_ID, sur_jst_ID) VALUES (@sur, @jst), (@sur2, @powiat)
+				INSERT INTO sub_CzescSubwencjiRealizacja (cre_ID, cre_sur_ID, cre_czs_ID, cre_Kwota) VALUES (NEWID(), @sur, @czs, 1500), (NEWID(), @sur2, @czs, 2500)
+				INSERT INTO sub_ParametrDefinicja (sprm_ID, sprm_Nazwa) VALUES (@prm, N'Uczniowie')
+				INSERT INTO sub_ParametrWartosc (pwa_ID, pwa_Wartosc, pwa_jst_Const_ID, pwa_jst_ID, pwa_sprm_ID, pwa_rok_ID)
+					VALUES (NEWID(), 300, @jst, @jst, @prm, @rok), (NEWID(), 200, @powiat, @powiat, @prm, @rok)",
+				"@rok", rok, "@sub", Guid.NewGuid(), "@czs", Guid.NewGuid(), "@rez", Guid.NewGuid(), "@sur", Guid.NewGuid(), "@sur2", Guid.NewGuid(),
+				"@jst", _jst, "@powiat", powiat, "@prm", Guid.NewGuid());
+			_okno.Nawigatory.Single(n => n.Caption == "Subwencje").Drzewko.StworzDrzewko();
+			return rok;
+		}
+
+		/// <summary>Wiersz listy wyboru o podanej wartości kolumny zaznaczony i wybrany (Wybierz), w zakładce listy.</summary>
+		private void Wybierz(Control lista, string kolumna, object wartosc)
+		{
+			_zakladki.SelectedTab = (TabPage)lista.Parent;
+			Application.DoEvents();
+			((DataRowView)TestServer.Siatka(lista).GetRows().Single(w => wartosc.Equals(((DataRowView)w.DataRow)[kolumna])).DataRow).Row["WybierzWiersz"] = true;
+			TestServer.Przycisk(lista, "_uiWybierzBtn");
+		}
+
+		/// <summary>
+		/// Zwiększenie części gminy z podziału rezerwy (Części subwencji, ekran części, „Edytuj” przy zwiększeniach) otwiera podział: typu
+		/// jednostek, dla którego podział ma realizacje, nie usuwa (komunikat), powiaty dodaje, a pismo dodane na liście pism roku („Zmień
+		/// pismo”, Dodaj) wybiera; zapisany podział ma kwotę, oba typy i pismo roku.
+		/// </summary>
+		[Fact]
+		public void Podzial_rezerwy_otwarty_z_czesci_subwencji_zapisuje_typy_jednostek_i_pismo()
+		{
+			Guid rok = RezerwaCzesci(Guid.NewGuid()), rep = Guid.NewGuid();
+			TestServer.Sql(@"INSERT INTO sub_RezerwaPodzial (rep_ID, rep_rez_ID, rep_Tytul) SELECT @rep, rez_ID, N'Dodatek gmin' FROM sub_RezerwaDefinicja
+				INSERT INTO sub_RezerwaPodzialTyp (rpo_ID, rpo_rep_ID, rpo_typJST_ID) SELECT NEWID(), @rep, slo_ID FROM ad_Slownik WHERE slo_Nazwa = N'Gminy'
+				INSERT INTO sub_RezerwaRealizacja (rer_ID, rer_rep_ID, rer_jst_ID, rer_jst_Const_ID, rer_cre_ID, rer_Kwota)
+					SELECT NEWID(), @rep, @jst, @jst, cre_ID, 300 FROM sub_CzescSubwencjiRealizacja WHERE cre_Kwota = 1500", "@rep", rep, "@jst", _jst);
+			Control lista = Otworz("Części subwencji", "Lista części subwencji", "Subwencje");
+			Janus.Windows.GridEX.GridEX czesci = TestServer.Siatka(lista);
+			czesci.MoveTo(Array.FindIndex(czesci.GetRows(), w => 1500m.Equals(((DataRowView)w.DataRow)["cre_Kwota"])));
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			Assert.Equal("Dodatek gmin", Assert.Single(TestServer.Siatka(Ekran, "_uiZwiekszeniaGrid").GetRows()).GetValue("rep_Tytul"));
+			TestServer.Przycisk(Ekran, "_uiEdytujRezerwe");
+			Control podzial = Ekran;
+			Assert.Equal("Dodatek gmin", TestServer.Pole(podzial, "Tytuł").Text);
+
+			Polecenie(podzial, "Usuń typ jednostki");
+			Assert.Contains("W tej grupie znajdują się już realizacje rezerwy!", _komunikaty);
+			TestServer.Wybierz(podzial, "Typ jednostki", "Powiaty");
+			Polecenie(podzial, "Dodaj typ jednostki");
+			TestServer.Wpisz(podzial, "Kwota", "800");
+			Polecenie(podzial, "Zmień pismo");
+			Control pisma = Ekran;
+			Control pismo = Dodaj(pisma);
+			TestServer.Wpisz(pismo, "Numer", "ST3.4751.1.2026");
+			Polecenie(pismo, "_uiZapisziZamknij");
+			Wybierz(pisma, "psm_Numer", "ST3.4751.1.2026");
+			Assert.Equal("ST3.4751.1.2026", TestServer.Pole(podzial, "Pismo").Text);
+			Polecenie(podzial, "_uiZapisz");
+
+			Assert.Equal(800m, TestServer.Wartosc("SELECT rep_Kwota FROM sub_RezerwaPodzial WHERE rep_ID = @id", rep));
+			Assert.Equal(rok, TestServer.Wartosc("SELECT psm_rok_ID FROM sub_Pismo INNER JOIN sub_RezerwaPodzial ON rep_psm_ID = psm_ID WHERE rep_ID = @id", rep));
+			Assert.Equal("Gminy, Powiaty", TestServer.Wartosc(@"SELECT STRING_AGG(slo_Nazwa, ', ') WITHIN GROUP (ORDER BY slo_Nazwa) FROM sub_RezerwaPodzialTyp
+				INNER JOIN ad_Slownik ON slo_ID = rpo_typJST_ID WHERE rpo_rep_ID = @id", rep));
+		}
+
 		/// <summary>Ekran nowej roli (Role > „Dodaj rolę”) z wpisaną nazwą, opuszczoną jak przez użytkownika.</summary>
 		private Control NowaRola(string nazwa)
 		{

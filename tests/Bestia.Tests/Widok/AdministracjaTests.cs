@@ -614,6 +614,27 @@ namespace Bestia.Tests.Widok
 				INNER JOIN ad_Slownik ON slo_ID = rpo_typJST_ID WHERE rpo_rep_ID = @id", rep));
 		}
 
+		/// <summary>
+		/// Nowy podział rezerwy z drzewka Subwencje (Lata / rok / rezerwa, „Nowy podział: Powiaty”): typu, który już ma, drugi raz nie dodaje
+		/// (komunikat); zapisany (komunikat o gałęzi rezerwy) jest na drzewku pod rezerwą, z typem powiatów.
+		/// </summary>
+		[Fact]
+		public void Nowy_podzial_rezerwy_z_drzewka_jest_w_galezi_rezerwy()
+		{
+			RezerwaCzesci(Guid.NewGuid());
+			Control ekran = Otworz("Lata/2026/Rezerwa części oświatowej", "Nowy podział: Powiaty", "Subwencje");
+			TestServer.Wybierz(ekran, "Typ jednostki", "Powiaty");
+			Polecenie(ekran, "Dodaj typ jednostki");
+			Assert.Contains("Wybrana pozycja została już dodana do listy.", _komunikaty);
+			TestServer.Wpisz(ekran, "Tytuł", "Dodatek powiatów");
+			Polecenie(ekran, "_uiZapisz");
+
+			Assert.Contains("Na drzewku w gałęzi rezerwy dodano nową pozycję.", _komunikaty);
+			TestServer.Wezel(_okno, "Subwencje", "Lata", "2026", "Rezerwa części oświatowej", "Dodatek powiatów");
+			Assert.Equal("Powiaty", TestServer.Wartosc(@"SELECT slo_Nazwa FROM sub_RezerwaPodzialTyp INNER JOIN ad_Slownik ON slo_ID = rpo_typJST_ID
+				INNER JOIN sub_RezerwaPodzial ON rep_ID = rpo_rep_ID WHERE rep_Tytul = N'Dodatek powiatów'"));
+		}
+
 		/// <summary>Ekran nowej roli (Role > „Dodaj rolę”) z wpisaną nazwą, opuszczoną jak przez użytkownika.</summary>
 		private Control NowaRola(string nazwa)
 		{

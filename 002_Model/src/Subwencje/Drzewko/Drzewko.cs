@@ -1,23 +1,33 @@
 using System;
+using System.Data;
+using Model.Administracja;
 using Model.Common;
+using Velletec.Library.DbWrapper;
 
 namespace Model.Subwencje.Drzewko
 {
     /// <summary>
-    /// Drzewko modułu Subwencje: części subwencji jednostek.
+    /// Drzewko modułu Subwencje: części subwencji jednostek oraz lata z ich rezerwami i podziałami rezerw.
     /// </summary>
     public class Drzewko : AbstractDrzewko
     {
         public Drzewko()
             : base("Subwencje")
         {
+            RezerwaPodzial.DatabaseChanged += RezerwaPodzial_DatabaseChanged;
         }
 
         public override void StworzDrzewko()
         {
             Wyczysc();
             DodajGalaz(new PozycjaCzesciSubwencji());
+            DodajGalaz(new PozycjaLata());
             onDrzewkoChanged();
+        }
+
+        private void RezerwaPodzial_DatabaseChanged(object sender, DomainObjectChangedEventArgs e)
+        {
+            StworzDrzewko();
         }
     }
 
@@ -39,6 +49,87 @@ namespace Model.Subwencje.Drzewko
         {
             if (elementMenu != null && elementMenu.Key == "lista")
                 return new ListaCzesciSubwencji();
+            return null;
+        }
+    }
+
+    /// <summary>
+    /// Lata subwencji (sub_Rok).
+    /// </summary>
+    public class PozycjaLata : AbstractPozycjaDrzewka
+    {
+        public PozycjaLata()
+            : base(DBWrapper.ACL.Subwencje.Dostep)
+        {
+            Key = Guid.Empty;
+            Nazwa = "Lata";
+            NazwaIkonki = "folder otwarty.ico";
+            foreach (DataRow rok in new DBWrapper.Subwencje.DBRok().GetRokPosortowany().Rows)
+                DodajDziecko(new PozycjaRok((Guid)rok["rok_ID"], rok["rok_Wartosc"].ToString()));
+        }
+    }
+
+    /// <summary>
+    /// Rok subwencji z jego rezerwami (sub_RezerwaDefinicja).
+    /// </summary>
+    public class PozycjaRok : AbstractPozycjaDrzewka
+    {
+        public PozycjaRok(Guid rok_ID, string rok)
+            : base(DBWrapper.ACL.Subwencje.Dostep)
+        {
+            Key = ID = rok_ID;
+            Nazwa = rok;
+            NazwaIkonki = "folder otwarty.ico";
+            SimpleParameterCollection parametry = new SimpleParameterCollection();
+            parametry.Add("rok_ID", rok_ID);
+            DataTable rezerwy = new DBWrapper.Subwencje.DBRezerwaDefinicja().GetExtendedTable(parametry, "ExtendedRezerwyDoKopiowania");
+            foreach (DataRow rezerwa in rezerwy.Select("", "rez_NazwaRezerwy"))
+                DodajDziecko(new PozycjaRezerwy(rezerwa));
+        }
+    }
+
+    /// <summary>
+    /// Rezerwa roku z jej podziałami: nowy podział dla typu jednostek.
+    /// </summary>
+    public class PozycjaRezerwy : AbstractPozycjaDrzewka
+    {
+        public PozycjaRezerwy(DataRow rezerwa)
+            : base(DBWrapper.ACL.Subwencje.Dostep)
+        {
+            Key = ID = (Guid)rezerwa["rez_ID"];
+            Nazwa = rezerwa["rez_NazwaRezerwy"].ToString();
+            NazwaIkonki = rezerwa["rez_NazwaIkony"] is string ? (string)rezerwa["rez_NazwaIkony"] : "folder otwarty.ico";
+            foreach (DataRowView typ in SlownikHelper.GetInstance().PodajSlownik(SlownikHelper.Kod.typyJednostekSubwencja))
+                MenuPozycji.Add(new ElementMenu("Nowy podział: " + typ["slo_Nazwa"], typ["slo_ID"].ToString()));
+            foreach (DataRow podzial in new DBWrapper.Subwencje.DBRezerwaPodzial().GetPodzialyByRezerwa(ID).Rows)
+                DodajDziecko(new PozycjaPodzialuRezerwy((Guid)podzial["rep_ID"], podzial["rep_Tytul"].ToString()));
+        }
+
+        public override AbstractDomainClass WykonajMenu(ElementMenu elementMenu)
+        {
+            if (elementMenu == null)
+                return null;
+            return new RezerwaPodzial(Guid.Empty, ID, new Guid(elementMenu.Key), elementMenu.Nazwa.Substring("Nowy podział: ".Length));
+        }
+    }
+
+    /// <summary>
+    /// Podział rezerwy.
+    /// </summary>
+    public class PozycjaPodzialuRezerwy : AbstractPozycjaDrzewka
+    {
+        public PozycjaPodzialuRezerwy(Guid rep_ID, string tytul)
+            : base(DBWrapper.ACL.Subwencje.Dostep)
+        {
+            Key = ID = rep_ID;
+            Nazwa = tytul;
+            MenuPozycji.Add(new ElementMenu("Edytuj podział", "edytuj", true));
+        }
+
+        public override AbstractDomainClass WykonajMenu(ElementMenu elementMenu)
+        {
+            if (elementMenu != null && elementMenu.Key == "edytuj")
+                return new RezerwaPodzial(ID);
             return null;
         }
     }

@@ -131,8 +131,9 @@ namespace Model.Subwencje
                 return DBNull.Value;
             CellType rodzaj = komorka.CellType == CellType.Formula ? komorka.CachedFormulaResultType : komorka.CellType;
             object wartosc;
+            // Zakres typu object (daty rat) dostaje liczbę komórki, także daty: jej numer seryjny (jak Value2 Excela).
             if (rodzaj == CellType.Numeric)
-                wartosc = DateUtil.IsCellDateFormatted(komorka) ? (object)komorka.DateCellValue : komorka.NumericCellValue;
+                wartosc = DateUtil.IsCellDateFormatted(komorka) && typ != typeof(object) ? (object)komorka.DateCellValue : komorka.NumericCellValue;
             else if (rodzaj == CellType.Boolean)
                 wartosc = komorka.BooleanCellValue;
             else

@@ -88,12 +88,16 @@ namespace Widok.Common
 			{ "Model.Subwencje.RezerwaPodzial", new[] { "Tytuł=Tytul", "Podstawa prawna=PodstawaPrawna", "Kryterium", "Kwota", "Dział=DzialID:Dzialy:dz_Symbol:dz_ID",
 				"Rozdział=RozdzialID:Rozdzialy:roz_Symbol:roz_ID", "Paragraf=ParagrafID:Paragrafy:par_Symbol:par_ID", "Pismo=NumerPisma", "+Zmień pismo=ZmienPismo",
 				"#Typy jednostek=TableDodane" } },
+			{ "Model.Subwencje.GeneratorRezerw", new[] { "Podział rezerwy=Rep_ID:TablePodzialy:rep_Tytul:rep_ID", "Pismo=NumerPisma", "+Zmień pismo=ZmienPismo",
+				"Numer decyzji zewnętrznej=NumerDecyzjiZewnetrznej", "Data decyzji zewnętrznej=DataDecyzjiZewnetrznej", "Data planowanej realizacji=DataPlanowanejRealizacji",
+				"Parametr=NazwaParametru", "+Wybierz parametr=PobierzListeParametrow", "#Realizacje=TableRezerwaRealizacja", "#Raty=TableRaty", "#Błędy=TableListaBledowExcel" } },
 			{ "Model.Subwencje.Pismo", new[] { "Numer", "Data wygenerowania=DataWygenerowania" } },
 		};
 
 		private readonly Panel _uiPola = new Panel();
 		private Tabela _uiTabela;
 		private string _tabela;
+		private string[] _pierwszaTabela;
 		private readonly List<string[]> _kolumnyZeSlownikiem = new List<string[]>();
 		private bool _zapisOdblokowany;
 
@@ -126,7 +130,8 @@ namespace Widok.Common
 						continue;
 					if (_uiTabela == null)
 					{
-						_tabela = kolumny[0].Split('=').Last();
+						_pierwszaTabela = kolumny[0].Split('=');
+						_tabela = _pierwszaTabela.Last();
 						DodajTabele(Wiersze(), wiersz);
 					}
 					else
@@ -134,7 +139,7 @@ namespace Widok.Common
 						if (!Controls.OfType<RadioButton>().Any())
 						{
 							_uiTabela.SetBounds(5, _uiTabela.Top + 25, 750, _uiTabela.Height - 25);
-							DodajWyborTabeli(new[] { _tabela });
+							DodajWyborTabeli(_pierwszaTabela);
 						}
 						DodajWyborTabeli(kolumny[0].Split('='));
 					}

@@ -635,6 +635,76 @@ namespace Bestia.Tests.Widok
 				INNER JOIN sub_RezerwaPodzial ON rep_ID = rpo_rep_ID WHERE rep_Tytul = N'Dodatek powiatów'"));
 		}
 
+		/// <summary>
+		/// Realizacje rezerwy („Generuj realizacje rezerwy”) z pismem przyznania rezerwy z listy pism: z rezerwy, dla podziału gmin wybranego
+		/// na ekranie, z parametru „Uczniowie” (obie jednostki panelu), z ratą w dniu pisma; z podziału powiatów z arkusza (skoroszyt NPOI:
+		/// kody GUS, kwoty, raty z datą, zakres raty dodany „Dodaj ratę”), bez zakresu kodów GUS z komunikatem, a kod spoza jednostek na
+		/// liście błędów. Zapisane zwiększają części jednostek.
+		/// </summary>
+		[Fact]
+		public void Realizacje_rezerwy_z_parametru_i_z_arkusza_zwiekszaja_czesci_jednostek()
+		{
+			Guid powiat = Guid.NewGuid(), rok = RezerwaCzesci(powiat);
+			TestServer.Sql(@"INSERT INTO sub_RezerwaPodzial (rep_ID, rep_rez_ID, rep_Tytul, rep_Kwota) SELECT NEWID(), rez_ID, N'Dodatek gmin', 1000 FROM sub_RezerwaDefinicja
+				INSERT INTO sub_RezerwaPodzial (rep_ID, rep_rez_ID, rep_Tytul, rep_Kwota) SELECT NEWID(), rez_ID, N'Dodatek powiatów', 500 FROM sub_RezerwaDefinicja
+				INSERT INTO sub_Pismo (psm_ID, psm_Numer, psm_rok_ID, psm_Typ, psm_DataWygenerowania) VALUES (NEWID(), N'ST3.4751.2.2026', @rok, 1, '20260315')", "@rok", rok);
+			_okno.Nawigatory.Single(n => n.Caption == "Subwencje").Drzewko.StworzDrzewko();
+			string plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rezerwa_" + Guid.NewGuid().ToString("N") + ".xlsx");
+			NPOI.XSSF.UserModel.XSSFWorkbook skoroszyt = new NPOI.XSSF.UserModel.XSSFWorkbook();
+			NPOI.SS.UserModel.ISheet arkusz = skoroszyt.CreateSheet("Realizacje");
+			NPOI.SS.UserModel.ICellStyle data = skoroszyt.CreateCellStyle();
+			data.DataFormat = skoroszyt.CreateDataFormat().GetFormat("yyyy-mm-dd");
+			foreach (object[] wiersz in new[] { new object[] { "0201011", 150.0 }, new object[] { "9999999", 100.0 } })
+			{
+				NPOI.SS.UserModel.IRow r = arkusz.CreateRow(arkusz.PhysicalNumberOfRows + 1);
+				r.CreateCell(0).SetCellValue((string)wiersz[0]);
+				r.CreateCell(1).SetCellValue((double)wiersz[1]);
+				r.CreateCell(2).SetCellValue((double)wiersz[1]);
+				r.CreateCell(3).SetCellValue(new DateTime(2026, 6, 30));
+				r.GetCell(3).CellStyle = data;
+			}
+			using (System.IO.FileStream strumien = System.IO.File.Create(plik))
+				skoroszyt.Write(strumien);
+
+			Control generator = Otworz("Lata/2026/Rezerwa części oświatowej", "Generuj realizacje rezerwy", "Subwencje");
+			TestServer.Wybierz(generator, "Podział rezerwy", "Dodatek gmin");
+			Polecenie(generator, "Zmień pismo");
+			Wybierz(Ekran, "psm_Numer", "ST3.4751.2.2026");
+			Assert.Equal("2026-03-15", TestServer.Pole(generator, "Data planowanej realizacji").Text);
+			Polecenie(generator, "Wybierz parametr");
+			Wybierz(Ekran, "sprm_Nazwa", "Uczniowie");
+			TestServer.Wpisz(generator, "Numer decyzji zewnętrznej", "MF-1");
+			Polecenie(generator, "Generuj z parametru");
+			Polecenie(generator, "_uiZapisz");
+			Assert.Contains("Zaimportowano: 2 pozycji.", _komunikaty);
+
+			generator = Otworz("Lata/2026/Rezerwa części oświatowej/Dodatek powiatów", "Generuj realizacje rezerwy", "Subwencje");
+			Polecenie(generator, "Zmień pismo");
+			Wybierz(Ekran, "psm_Numer", "ST3.4751.2.2026");
+			TestServer.Wpisz(generator, "Arkusz", plik);
+			TestServer.Wpisz(generator, "Zakres Kwoty", "B2:B3");
+			Polecenie(generator, "Dodaj ratę");
+			TestServer.Wpisz(generator, "Zakres Rata1", "C2:C3");
+			TestServer.Wpisz(generator, "Zakres DataRealizacjiRaty1", "D2:D3");
+			Polecenie(generator, "Generuj z arkusza");
+			Assert.Contains("Nie określono zakresu komórek dla kodów GUS.", _komunikaty);
+			TestServer.Wpisz(generator, "Zakres KODGus", "A2:A3");
+			Polecenie(generator, "Generuj z arkusza");
+			Assert.Contains("Zaimportowano: 1 pozycji. Liczba błędów: 1", _komunikaty);
+			Assert.Equal("Wartości 9999999 nie można przypisać poprawnego kodu GUS",
+				Assert.Single(((global::Model.Subwencje.GeneratorRezerw)((BestiaSzczegolyContentUI)generator).Element).TableListaBledowExcel.Rows.Cast<DataRow>())["Blad"]);
+			Polecenie(generator, "_uiZapisz");
+
+			DataTable realizacje = new DataTable();
+			new SqlDataAdapter(new SqlCommand(@"SELECT rep_Tytul, jst_Nazwa, rer_Kwota, cre_Kwota, rer_NumerDecyzjiZewnetrznej, rat_Kwota, rat_DataPlanowanejRealizacji
+				FROM sub_RezerwaRealizacja INNER JOIN sub_RezerwaPodzial ON rep_ID = rer_rep_ID INNER JOIN ad_Jednostka ON jst_ID = rer_jst_ID
+				INNER JOIN sub_CzescSubwencjiRealizacja ON cre_ID = rer_cre_ID INNER JOIN sub_Rata ON rat_rer_ID = rer_ID INNER JOIN sub_Pismo ON psm_ID = rer_psm_ID
+				ORDER BY rep_Tytul, jst_Nazwa", AbstractMSSQLWrapper.Connection)).Fill(realizacje);
+			Assert.Equal(new[] { "Dodatek gmin|Gmina testowa|300|1500|MF-1|300|2026-03-15", "Dodatek gmin|Powiat testowy|200|2500|MF-1|200|2026-03-15",
+				"Dodatek powiatów|Powiat testowy|150|2500||150|2026-06-30" }, realizacje.Rows.Cast<DataRow>().Select(w => string.Format(System.Globalization.CultureInfo.InvariantCulture,
+				"{0}|{1}|{2:0.##}|{3:0.##}|{4}|{5:0.##}|{6:yyyy-MM-dd}", w.ItemArray)));
+		}
+
 		/// <summary>Ekran nowej roli (Role > „Dodaj rolę”) z wpisaną nazwą, opuszczoną jak przez użytkownika.</summary>
 		private Control NowaRola(string nazwa)
 		{

@@ -89,7 +89,7 @@ namespace Model.Subwencje.Drzewko
     }
 
     /// <summary>
-    /// Rezerwa roku z jej podziałami: nowy podział dla typu jednostek.
+    /// Rezerwa roku z jej podziałami: nowy podział dla typu jednostek i realizacje rezerwy generowane dla jej podziału.
     /// </summary>
     public class PozycjaRezerwy : AbstractPozycjaDrzewka
     {
@@ -101,15 +101,34 @@ namespace Model.Subwencje.Drzewko
             NazwaIkonki = rezerwa["rez_NazwaIkony"] is string ? (string)rezerwa["rez_NazwaIkony"] : "folder otwarty.ico";
             foreach (DataRowView typ in SlownikHelper.GetInstance().PodajSlownik(SlownikHelper.Kod.typyJednostekSubwencja))
                 MenuPozycji.Add(new ElementMenu("Nowy podział: " + typ["slo_Nazwa"], typ["slo_ID"].ToString()));
+            MenuPozycji.Add(new ElementMenu("Generuj realizacje rezerwy", "generuj"));
             foreach (DataRow podzial in new DBWrapper.Subwencje.DBRezerwaPodzial().GetPodzialyByRezerwa(ID).Rows)
                 DodajDziecko(new PozycjaPodzialuRezerwy((Guid)podzial["rep_ID"], podzial["rep_Tytul"].ToString()));
         }
 
+        /// <summary>
+        /// Generator realizacji rezerwy dla podziału (podziału do wyboru, gdy podano ID rezerwy), z subwencją albo częścią
+        /// subwencji, którą rezerwa zwiększa.
+        /// </summary>
+        public GeneratorRezerw Generator(Guid idPodzOrRez)
+        {
+            object sub_ID = null, czs_ID = null;
+            foreach (DataRow powiazanie in new DBWrapper.Subwencje.DBSubwencjaRezerwa().GetSubwencjaRezerwa().Select("sre_rez_ID = '" + ID + "'"))
+            {
+                sub_ID = powiazanie["sre_sub_ID"] is Guid ? powiazanie["sre_sub_ID"] : null;
+                czs_ID = powiazanie["sre_czs_ID"] is Guid ? powiazanie["sre_czs_ID"] : null;
+            }
+            return new GeneratorRezerw(ID, idPodzOrRez, sub_ID, czs_ID);
+        }
+
         public override AbstractDomainClass WykonajMenu(ElementMenu elementMenu)
         {
-            if (elementMenu == null)
-                return null;
-            return new RezerwaPodzial(Guid.Empty, ID, new Guid(elementMenu.Key), elementMenu.Nazwa.Substring("Nowy podział: ".Length));
+            Guid typ;
+            if (elementMenu != null && elementMenu.Key == "generuj")
+                return Generator(ID);
+            if (elementMenu != null && Guid.TryParse(elementMenu.Key, out typ))
+                return new RezerwaPodzial(Guid.Empty, ID, typ, elementMenu.Nazwa.Substring("Nowy podział: ".Length));
+            return null;
         }
     }
 
@@ -124,12 +143,15 @@ namespace Model.Subwencje.Drzewko
             Key = ID = rep_ID;
             Nazwa = tytul;
             MenuPozycji.Add(new ElementMenu("Edytuj podział", "edytuj", true));
+            MenuPozycji.Add(new ElementMenu("Generuj realizacje rezerwy", "generuj"));
         }
 
         public override AbstractDomainClass WykonajMenu(ElementMenu elementMenu)
         {
             if (elementMenu != null && elementMenu.Key == "edytuj")
                 return new RezerwaPodzial(ID);
+            if (elementMenu != null && elementMenu.Key == "generuj")
+                return ((PozycjaRezerwy)Rodzic).Generator(ID);
             return null;
         }
     }

@@ -92,11 +92,19 @@ namespace Widok.Common
 				"Rok do=RokDo", "Kwartał do=KwartalDo", "Algorytm" } },
 			{ "Model.Analiza.Wariant", new[] { "Nazwa", "Typ:SlownikTyp", "Grupa:SlownikGrupa", "Symulacja", "Algorytm" } },
 			{ "Model.Analiza.Symulacja", new[] { "Nazwa", "Opis", "Data", "#Warianty" } },
+			{ "Model.Subwencje.RezerwaPodzial", new[] { "Tytuł=Tytul", "Podstawa prawna=PodstawaPrawna", "Kryterium", "Kwota", "Dział=DzialID:Dzialy:dz_Symbol:dz_ID",
+				"Rozdział=RozdzialID:Rozdzialy:roz_Symbol:roz_ID", "Paragraf=ParagrafID:Paragrafy:par_Symbol:par_ID", "Pismo=NumerPisma", "+Zmień pismo=ZmienPismo",
+				"#Typy jednostek=TableDodane" } },
+			{ "Model.Subwencje.GeneratorRezerw", new[] { "Podział rezerwy=Rep_ID:TablePodzialy:rep_Tytul:rep_ID", "Pismo=NumerPisma", "+Zmień pismo=ZmienPismo",
+				"Numer decyzji zewnętrznej=NumerDecyzjiZewnetrznej", "Data decyzji zewnętrznej=DataDecyzjiZewnetrznej", "Data planowanej realizacji=DataPlanowanejRealizacji",
+				"Parametr=NazwaParametru", "+Wybierz parametr=PobierzListeParametrow", "#Realizacje=TableRezerwaRealizacja", "#Raty=TableRaty", "#Błędy=TableListaBledowExcel" } },
+			{ "Model.Subwencje.Pismo", new[] { "Numer", "Data wygenerowania=DataWygenerowania" } },
 		};
 
 		private readonly Panel _uiPola = new Panel();
 		private Tabela _uiTabela;
 		private string _tabela;
+		private string[] _pierwszaTabela;
 		private readonly List<string[]> _kolumnyZeSlownikiem = new List<string[]>();
 		private bool _zapisOdblokowany;
 
@@ -129,7 +137,8 @@ namespace Widok.Common
 						continue;
 					if (_uiTabela == null)
 					{
-						_tabela = kolumny[0].Split('=').Last();
+						_pierwszaTabela = kolumny[0].Split('=');
+						_tabela = _pierwszaTabela.Last();
 						DodajTabele(Wiersze(), wiersz);
 					}
 					else
@@ -137,7 +146,7 @@ namespace Widok.Common
 						if (!Controls.OfType<RadioButton>().Any())
 						{
 							_uiTabela.SetBounds(5, _uiTabela.Top + 25, 750, _uiTabela.Height - 25);
-							DodajWyborTabeli(new[] { _tabela });
+							DodajWyborTabeli(_pierwszaTabela);
 						}
 						DodajWyborTabeli(kolumny[0].Split('='));
 					}
@@ -262,7 +271,7 @@ namespace Widok.Common
 			}
 			else
 			{
-				kontrolka = new TextBox();
+				kontrolka = new TextBox { ReadOnly = wlasciwosc.IsReadOnly };
 				wartosc = "Text";
 			}
 			kontrolka.SetBounds(200, 10 + 28 * wiersz, 520, 28 * wiersze - 7);

@@ -650,6 +650,173 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(1500m, TestServer.Wartosc("SELECT cre_Kwota FROM sub_CzescSubwencjiRealizacja"));
 		}
 
+		/// <summary>
+		/// Dane subwencji roku 2026, jak je przysyła MF: rezerwa zwiększająca część subwencji, część gminy licencji (1500) i powiatu
+		/// (2500, kod GUS 0201011), parametr "Uczniowie" z wartościami obu (300, 200); drzewko Subwencje zbudowane na nich.
+		/// </summary>
+		private Guid RezerwaCzesci(Guid powiat)
+		{
+			Guid rok = Guid.NewGuid();
+			TestServer.Jednostka(powiat, "Powiat testowy", "JST", typ: "P");
+			global::Model.Administracja.jstSelector.GetInstance().OdswiezListe();
+			TestServer.Sql(@"INSERT INTO sub_Rok (rok_ID, rok_Wartosc) VALUES (@rok, 2026)
+				INSERT INTO sub_SubwencjaDefinicja (sub_ID, sub_rok_ID) VALUES (@sub, @rok)
+				INSERT INTO sub_CzescSubwencjiDefinicja (czs_ID, czs_sub_ID) VALUES (@czs, @sub)
+				INSERT INTO sub_RezerwaDefinicja (rez_ID, rez_NazwaRezerwy, rez_rok_ID) VALUES (@rez, N'Rezerwa części oświatowej', @rok)
+				INSERT INTO sub_SubwencjaRezerwa (sre_ID, sre_rez_ID, sre_czs_ID) VALUES (NEWID(), @rez, @czs)
+				INSERT INTO sub_SubwencjaRealizacja (sur_ID, sur_jst_ID) VALUES (@sur, @jst), (@sur2, @powiat)
+				INSERT INTO sub_CzescSubwencjiRealizacja (cre_ID, cre_sur_ID, cre_czs_ID, cre_Kwota) VALUES (NEWID(), @sur, @czs, 1500), (NEWID(), @sur2, @czs, 2500)
+				INSERT INTO sub_ParametrDefinicja (sprm_ID, sprm_Nazwa) VALUES (@prm, N'Uczniowie')
+				INSERT INTO sub_ParametrWartosc (pwa_ID, pwa_Wartosc, pwa_jst_Const_ID, pwa_jst_ID, pwa_sprm_ID, pwa_rok_ID)
+					VALUES (NEWID(), 300, @jst, @jst, @prm, @rok), (NEWID(), 200, @powiat, @powiat, @prm, @rok)",
+				"@rok", rok, "@sub", Guid.NewGuid(), "@czs", Guid.NewGuid(), "@rez", Guid.NewGuid(), "@sur", Guid.NewGuid(), "@sur2", Guid.NewGuid(),
+				"@jst", _jst, "@powiat", powiat, "@prm", Guid.NewGuid());
+			_okno.Nawigatory.Single(n => n.Caption == "Subwencje").Drzewko.StworzDrzewko();
+			return rok;
+		}
+
+		/// <summary>Wiersz listy wyboru o podanej wartości kolumny zaznaczony i wybrany (Wybierz), w zakładce listy.</summary>
+		private void Wybierz(Control lista, string kolumna, object wartosc)
+		{
+			_zakladki.SelectedTab = (TabPage)lista.Parent;
+			Application.DoEvents();
+			((DataRowView)TestServer.Siatka(lista).GetRows().Single(w => wartosc.Equals(((DataRowView)w.DataRow)[kolumna])).DataRow).Row["WybierzWiersz"] = true;
+			TestServer.Przycisk(lista, "_uiWybierzBtn");
+		}
+
+		/// <summary>
+		/// Zwiększenie części gminy z podziału rezerwy (Części subwencji, ekran części, „Edytuj” przy zwiększeniach) otwiera podział: typu
+		/// jednostek, dla którego podział ma realizacje, nie usuwa (komunikat), powiaty dodaje, a pismo dodane na liście pism roku („Zmień
+		/// pismo”, Dodaj) wybiera; zapisany podział ma kwotę, oba typy i pismo roku.
+		/// </summary>
+		[Fact]
+		public void Podzial_rezerwy_otwarty_z_czesci_subwencji_zapisuje_typy_jednostek_i_pismo()
+		{
+			Guid rok = RezerwaCzesci(Guid.NewGuid()), rep = Guid.NewGuid();
+			TestServer.Sql(@"INSERT INTO sub_RezerwaPodzial (rep_ID, rep_rez_ID, rep_Tytul) SELECT @rep, rez_ID, N'Dodatek gmin' FROM sub_RezerwaDefinicja
+				INSERT INTO sub_RezerwaPodzialTyp (rpo_ID, rpo_rep_ID, rpo_typJST_ID) SELECT NEWID(), @rep, slo_ID FROM ad_Slownik WHERE slo_Nazwa = N'Gminy'
+				INSERT INTO sub_RezerwaRealizacja (rer_ID, rer_rep_ID, rer_jst_ID, rer_jst_Const_ID, rer_cre_ID, rer_Kwota)
+					SELECT NEWID(), @rep, @jst, @jst, cre_ID, 300 FROM sub_CzescSubwencjiRealizacja WHERE cre_Kwota = 1500", "@rep", rep, "@jst", _jst);
+			Control lista = Otworz("Części subwencji", "Lista części subwencji", "Subwencje");
+			Janus.Windows.GridEX.GridEX czesci = TestServer.Siatka(lista);
+			czesci.MoveTo(Array.FindIndex(czesci.GetRows(), w => 1500m.Equals(((DataRowView)w.DataRow)["cre_Kwota"])));
+			TestServer.Przycisk(lista, "uiEdytujButton");
+			Assert.Equal("Dodatek gmin", Assert.Single(TestServer.Siatka(Ekran, "_uiZwiekszeniaGrid").GetRows()).GetValue("rep_Tytul"));
+			TestServer.Przycisk(Ekran, "_uiEdytujRezerwe");
+			Control podzial = Ekran;
+			Assert.Equal("Dodatek gmin", TestServer.Pole(podzial, "Tytuł").Text);
+
+			Polecenie(podzial, "Usuń typ jednostki");
+			Assert.Contains("W tej grupie znajdują się już realizacje rezerwy!", _komunikaty);
+			TestServer.Wybierz(podzial, "Typ jednostki", "Powiaty");
+			Polecenie(podzial, "Dodaj typ jednostki");
+			TestServer.Wpisz(podzial, "Kwota", "800");
+			Polecenie(podzial, "Zmień pismo");
+			Control pisma = Ekran;
+			Control pismo = Dodaj(pisma);
+			TestServer.Wpisz(pismo, "Numer", "ST3.4751.1.2026");
+			Polecenie(pismo, "_uiZapisziZamknij");
+			Wybierz(pisma, "psm_Numer", "ST3.4751.1.2026");
+			Assert.Equal("ST3.4751.1.2026", TestServer.Pole(podzial, "Pismo").Text);
+			Polecenie(podzial, "_uiZapisz");
+
+			Assert.Equal(800m, TestServer.Wartosc("SELECT rep_Kwota FROM sub_RezerwaPodzial WHERE rep_ID = @id", rep));
+			Assert.Equal(rok, TestServer.Wartosc("SELECT psm_rok_ID FROM sub_Pismo INNER JOIN sub_RezerwaPodzial ON rep_psm_ID = psm_ID WHERE rep_ID = @id", rep));
+			Assert.Equal("Gminy, Powiaty", TestServer.Wartosc(@"SELECT STRING_AGG(slo_Nazwa, ', ') WITHIN GROUP (ORDER BY slo_Nazwa) FROM sub_RezerwaPodzialTyp
+				INNER JOIN ad_Slownik ON slo_ID = rpo_typJST_ID WHERE rpo_rep_ID = @id", rep));
+		}
+
+		/// <summary>
+		/// Nowy podział rezerwy z drzewka Subwencje (Lata / rok / rezerwa, „Nowy podział: Powiaty”): typu, który już ma, drugi raz nie dodaje
+		/// (komunikat); zapisany (komunikat o gałęzi rezerwy) jest na drzewku pod rezerwą, z typem powiatów.
+		/// </summary>
+		[Fact]
+		public void Nowy_podzial_rezerwy_z_drzewka_jest_w_galezi_rezerwy()
+		{
+			RezerwaCzesci(Guid.NewGuid());
+			Control ekran = Otworz("Lata/2026/Rezerwa części oświatowej", "Nowy podział: Powiaty", "Subwencje");
+			TestServer.Wybierz(ekran, "Typ jednostki", "Powiaty");
+			Polecenie(ekran, "Dodaj typ jednostki");
+			Assert.Contains("Wybrana pozycja została już dodana do listy.", _komunikaty);
+			TestServer.Wpisz(ekran, "Tytuł", "Dodatek powiatów");
+			Polecenie(ekran, "_uiZapisz");
+
+			Assert.Contains("Na drzewku w gałęzi rezerwy dodano nową pozycję.", _komunikaty);
+			TestServer.Wezel(_okno, "Subwencje", "Lata", "2026", "Rezerwa części oświatowej", "Dodatek powiatów");
+			Assert.Equal("Powiaty", TestServer.Wartosc(@"SELECT slo_Nazwa FROM sub_RezerwaPodzialTyp INNER JOIN ad_Slownik ON slo_ID = rpo_typJST_ID
+				INNER JOIN sub_RezerwaPodzial ON rep_ID = rpo_rep_ID WHERE rep_Tytul = N'Dodatek powiatów'"));
+		}
+
+		/// <summary>
+		/// Realizacje rezerwy („Generuj realizacje rezerwy”) z pismem przyznania rezerwy z listy pism: z rezerwy, dla podziału gmin wybranego
+		/// na ekranie, z parametru „Uczniowie” (obie jednostki panelu), z ratą w dniu pisma; z podziału powiatów z arkusza (skoroszyt NPOI:
+		/// kody GUS, kwoty, raty z datą, zakres raty dodany „Dodaj ratę”), bez zakresu kodów GUS z komunikatem, a kod spoza jednostek na
+		/// liście błędów. Zapisane zwiększają części jednostek.
+		/// </summary>
+		[Fact]
+		public void Realizacje_rezerwy_z_parametru_i_z_arkusza_zwiekszaja_czesci_jednostek()
+		{
+			Guid powiat = Guid.NewGuid(), rok = RezerwaCzesci(powiat);
+			TestServer.Sql(@"INSERT INTO sub_RezerwaPodzial (rep_ID, rep_rez_ID, rep_Tytul, rep_Kwota) SELECT NEWID(), rez_ID, N'Dodatek gmin', 1000 FROM sub_RezerwaDefinicja
+				INSERT INTO sub_RezerwaPodzial (rep_ID, rep_rez_ID, rep_Tytul, rep_Kwota) SELECT NEWID(), rez_ID, N'Dodatek powiatów', 500 FROM sub_RezerwaDefinicja
+				INSERT INTO sub_Pismo (psm_ID, psm_Numer, psm_rok_ID, psm_Typ, psm_DataWygenerowania) VALUES (NEWID(), N'ST3.4751.2.2026', @rok, 1, '20260315')", "@rok", rok);
+			_okno.Nawigatory.Single(n => n.Caption == "Subwencje").Drzewko.StworzDrzewko();
+			string plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rezerwa_" + Guid.NewGuid().ToString("N") + ".xlsx");
+			NPOI.XSSF.UserModel.XSSFWorkbook skoroszyt = new NPOI.XSSF.UserModel.XSSFWorkbook();
+			NPOI.SS.UserModel.ISheet arkusz = skoroszyt.CreateSheet("Realizacje");
+			NPOI.SS.UserModel.ICellStyle data = skoroszyt.CreateCellStyle();
+			data.DataFormat = skoroszyt.CreateDataFormat().GetFormat("yyyy-mm-dd");
+			foreach (object[] wiersz in new[] { new object[] { "0201011", 150.0 }, new object[] { "9999999", 100.0 } })
+			{
+				NPOI.SS.UserModel.IRow r = arkusz.CreateRow(arkusz.PhysicalNumberOfRows + 1);
+				r.CreateCell(0).SetCellValue((string)wiersz[0]);
+				r.CreateCell(1).SetCellValue((double)wiersz[1]);
+				r.CreateCell(2).SetCellValue((double)wiersz[1]);
+				r.CreateCell(3).SetCellValue(new DateTime(2026, 6, 30));
+				r.GetCell(3).CellStyle = data;
+			}
+			using (System.IO.FileStream strumien = System.IO.File.Create(plik))
+				skoroszyt.Write(strumien);
+
+			Control generator = Otworz("Lata/2026/Rezerwa części oświatowej", "Generuj realizacje rezerwy", "Subwencje");
+			TestServer.Wybierz(generator, "Podział rezerwy", "Dodatek gmin");
+			Polecenie(generator, "Zmień pismo");
+			Wybierz(Ekran, "psm_Numer", "ST3.4751.2.2026");
+			Assert.Equal("2026-03-15", TestServer.Pole(generator, "Data planowanej realizacji").Text);
+			Polecenie(generator, "Wybierz parametr");
+			Wybierz(Ekran, "sprm_Nazwa", "Uczniowie");
+			TestServer.Wpisz(generator, "Numer decyzji zewnętrznej", "MF-1");
+			Polecenie(generator, "Generuj z parametru");
+			Polecenie(generator, "_uiZapisz");
+			Assert.Contains("Zaimportowano: 2 pozycji.", _komunikaty);
+
+			generator = Otworz("Lata/2026/Rezerwa części oświatowej/Dodatek powiatów", "Generuj realizacje rezerwy", "Subwencje");
+			Polecenie(generator, "Zmień pismo");
+			Wybierz(Ekran, "psm_Numer", "ST3.4751.2.2026");
+			TestServer.Wpisz(generator, "Arkusz", plik);
+			TestServer.Wpisz(generator, "Zakres Kwoty", "B2:B3");
+			Polecenie(generator, "Dodaj ratę");
+			TestServer.Wpisz(generator, "Zakres Rata1", "C2:C3");
+			TestServer.Wpisz(generator, "Zakres DataRealizacjiRaty1", "D2:D3");
+			Polecenie(generator, "Generuj z arkusza");
+			Assert.Contains("Nie określono zakresu komórek dla kodów GUS.", _komunikaty);
+			TestServer.Wpisz(generator, "Zakres KODGus", "A2:A3");
+			Polecenie(generator, "Generuj z arkusza");
+			Assert.Contains("Zaimportowano: 1 pozycji. Liczba błędów: 1", _komunikaty);
+			Assert.Equal("Wartości 9999999 nie można przypisać poprawnego kodu GUS",
+				Assert.Single(((global::Model.Subwencje.GeneratorRezerw)((BestiaSzczegolyContentUI)generator).Element).TableListaBledowExcel.Rows.Cast<DataRow>())["Blad"]);
+			Polecenie(generator, "_uiZapisz");
+
+			DataTable realizacje = new DataTable();
+			new SqlDataAdapter(new SqlCommand(@"SELECT rep_Tytul, jst_Nazwa, rer_Kwota, cre_Kwota, rer_NumerDecyzjiZewnetrznej, rat_Kwota, rat_DataPlanowanejRealizacji
+				FROM sub_RezerwaRealizacja INNER JOIN sub_RezerwaPodzial ON rep_ID = rer_rep_ID INNER JOIN ad_Jednostka ON jst_ID = rer_jst_ID
+				INNER JOIN sub_CzescSubwencjiRealizacja ON cre_ID = rer_cre_ID INNER JOIN sub_Rata ON rat_rer_ID = rer_ID INNER JOIN sub_Pismo ON psm_ID = rer_psm_ID
+				ORDER BY rep_Tytul, jst_Nazwa", AbstractMSSQLWrapper.Connection)).Fill(realizacje);
+			Assert.Equal(new[] { "Dodatek gmin|Gmina testowa|300|1500|MF-1|300|2026-03-15", "Dodatek gmin|Powiat testowy|200|2500|MF-1|200|2026-03-15",
+				"Dodatek powiatów|Powiat testowy|150|2500||150|2026-06-30" }, realizacje.Rows.Cast<DataRow>().Select(w => string.Format(System.Globalization.CultureInfo.InvariantCulture,
+				"{0}|{1}|{2:0.##}|{3:0.##}|{4}|{5:0.##}|{6:yyyy-MM-dd}", w.ItemArray)));
+		}
+
 		/// <summary>Ekran nowej roli (Role > „Dodaj rolę”) z wpisaną nazwą, opuszczoną jak przez użytkownika.</summary>
 		private Control NowaRola(string nazwa)
 		{

@@ -14,6 +14,8 @@ namespace Model.Subwencje
             dbWrapper = new DBWrapper.Subwencje.DBParametr();
             NazwaListy = "Parametry";
             Title = "Parametry";
+            // Static subscription; Close removes it.
+            ParametrDefinicja.DatabaseChanged += DatabaseChanged;
             PobierzDane();
         }
 
@@ -40,6 +42,11 @@ namespace Model.Subwencje
         {
             return new ParametrDefinicja(ID);
         }
+
+        public override void Close()
+        {
+            ParametrDefinicja.DatabaseChanged -= DatabaseChanged;
+        }
     }
 
     /// <summary>
@@ -47,6 +54,8 @@ namespace Model.Subwencje
     /// </summary>
     public class ParametrDefinicja : Element
     {
+        public static event DomainObjectChangedEventHandler DatabaseChanged;
+
         public ParametrDefinicja(Guid sprm_ID)
             : base(sprm_ID, new DBWrapper.Subwencje.DBParametr())
         {
@@ -71,6 +80,12 @@ namespace Model.Subwencje
         {
             get { return Row["sprm_Grupa_slo_ID"]; }
             set { Row["sprm_Grupa_slo_ID"] = value ?? DBNull.Value; }
+        }
+
+        public override void OnDatabaseChanged(DomainObjectChangedEventArgs dbargs)
+        {
+            if (DatabaseChanged != null)
+                DatabaseChanged(this, dbargs);
         }
     }
 

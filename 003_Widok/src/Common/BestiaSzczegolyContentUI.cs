@@ -85,6 +85,10 @@ namespace Widok.Common
 				"Rok do=RokDo", "Kwartał do=KwartalDo", "Algorytm" } },
 			{ "Model.Analiza.Wariant", new[] { "Nazwa", "Typ:SlownikTyp", "Grupa:SlownikGrupa", "Symulacja", "Algorytm" } },
 			{ "Model.Analiza.Symulacja", new[] { "Nazwa", "Opis", "Data", "#Warianty" } },
+			{ "Model.Subwencje.Algorytm", new[] { "Nazwa", "Grupa=Grupa_slo_ID:kod.grupyAlgorytmow", "Opis", "Rok testu=Rok_ID:TableLata:rok_Wartosc:rok_ID",
+				"Jednostka testu=JstConstID:ZaznaczoneJstView:jst_Nazwa:jst_ConstID", "Wartości parametrów z bazy=AutomatycznaAktualizacjaParametrow", "Kod",
+				"+Dodaj parametr=DodajParametr", "#Parametry=TableParametry" } },
+			{ "Model.Subwencje.ParametrDefinicja", new[] { "Nazwa", "Opis" } },
 		};
 
 		private readonly Panel _uiPola = new Panel();

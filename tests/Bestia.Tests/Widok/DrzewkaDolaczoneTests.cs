@@ -240,5 +240,72 @@ namespace Bestia.Tests.Widok
 			Assert.IsType<global::Widok.Subwencje.CzesciSzczegolyContent>(ekran);
 			Assert.Equal("Część oświatowa - (Gmina testowa - 0201011)", ((global::PelveVia.Ui.AbstractContent)ekran).Caption);
 		}
+
+		/// <summary>Wartości pierwszej kolumny wierszy zapytania (parametr @id), po "|".</summary>
+		private static string Wartosci(string sql, Guid id)
+		{
+			DataTable wiersze = new DataTable();
+			SqlDataAdapter adapter = new SqlDataAdapter(sql, AbstractMSSQLWrapper.Connection);
+			adapter.SelectCommand.Parameters.AddWithValue("@id", id);
+			adapter.Fill(wiersze);
+			return string.Join("|", wiersze.Rows.Cast<DataRow>().Select(w => w[0]));
+		}
+
+		/// <summary>Teksty okien komunikatów (MessageBox), które ekran pokazał; okna dostają "Tak".</summary>
+		private List<string> Komunikaty()
+		{
+			List<string> komunikaty = new List<string>();
+			_odpowiedz = f =>
+			{
+				komunikaty.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f));
+				return false;
+			};
+			return komunikaty;
+		}
+
+		/// <summary>
+		/// Subwencje / Parametry: dwa parametry z listy; Algorytmy: nowy algorytm z oboma (Edycja > "Dodaj parametr", wybór z listy
+		/// parametrów) zapisany, jeden usunięty ("Usuń parametr", po pytaniu) i zapis daje nową wersję algorytmu z jednym; "Testuj" kodu,
+		/// który się nie kompiluje, podaje błąd z jego wierszem.
+		/// </summary>
+		[Fact]
+		public void Algorytm_z_parametrami_z_drzewka_Subwencje_zapisuje_wersje_po_usunieciu_parametru()
+		{
+			Zaloguj(Licencja.TypJednostkiEnum.JST, "G", new JstFactory());
+			Control parametry = TestServer.Kliknij(_okno, "Subwencje", "Lista parametrów", "Parametry");
+			foreach (string nazwa in new[] { "uczniowie", "drogi" })
+			{
+				Zakladki.SelectedTab = (TabPage)parametry.Parent;
+				Control parametr = Kliknij(parametry, "uiDodajButton");
+				TestServer.Wpisz(parametr, "Nazwa", nazwa);
+				Kliknij(parametr, "uiOKButton");
+			}
+			Assert.Equal(2, ((BestiaListContentUI)parametry).Lista.Tabela.Rows.Count);
+			Control algorytm = Kliknij(TestServer.Kliknij(_okno, "Subwencje", "Lista algorytmów", "Algorytmy"), "uiDodajButton");
+			TestServer.Wpisz(algorytm, "Nazwa", "Oswiata");
+			TestServer.Wpisz(algorytm, "Kod", "return parametry[\"uczniowie\"];");
+			foreach (string nazwa in new[] { "uczniowie", "drogi" })
+			{
+				Polecenie(algorytm, "_uiPolecenie,DodajParametr");
+				Control wybor = Zakladki.SelectedTab.Controls[0];
+				((DataRowView)TestServer.Siatka(wybor).GetRows().Single(w => nazwa.Equals(((DataRowView)w.DataRow)["sprm_Nazwa"])).DataRow).Row["WybierzWiersz"] = true;
+				Kliknij(wybor, "_uiWybierzBtn");
+				Zakladki.SelectedTab = (TabPage)algorytm.Parent;
+			}
+			Polecenie(algorytm, "_uiZapisz");
+			List<string> komunikaty = Komunikaty();
+			DataGridView tabela = (DataGridView)algorytm.Controls["_uiTabela"];
+			tabela.CurrentCell = tabela.Rows.Cast<DataGridViewRow>().Single(w => "drogi".Equals(w.Cells["sprm_Nazwa"].Value)).Cells["sprm_Nazwa"];
+			Polecenie(algorytm, "_uiUsunParametr");
+			Polecenie(algorytm, "_uiZapisz");
+			TestServer.Wpisz(algorytm, "Kod", "decimal a = 1;\r\nreturn a + b;");
+			Polecenie(algorytm, "_uiTestuj");
+
+			Assert.Equal("Czy na pewno chcesz usunąć wybrany parametr?", komunikaty[0].Trim());
+			Assert.StartsWith("Linia 2: ", komunikaty[1]);
+			Assert.Contains("`b'", komunikaty[1]);
+			Assert.Equal("0 drogi|0 uczniowie|1 uczniowie", Wartosci(@"SELECT CONCAT(alg_KolejnoscKorekty, ' ', sprm_Nazwa) FROM sub_AlgorytmDefinicja
+				INNER JOIN sub_AlgorytmParametr ON alp_alg_ID = alg_ID INNER JOIN sub_ParametrDefinicja ON sprm_ID = alp_sprm_ID ORDER BY 1", Guid.Empty));
+		}
 	}
 }

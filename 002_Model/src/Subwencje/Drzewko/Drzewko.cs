@@ -17,6 +17,8 @@ namespace Model.Subwencje.Drzewko
         {
             Wyczysc();
             DodajGalaz(new PozycjaCzesciSubwencji());
+            DodajGalaz(new PozycjaPolecenia("Algorytmy", "Lista algorytmów", () => new ListaAlgorytmow()));
+            DodajGalaz(new PozycjaPolecenia("Parametry", "Lista parametrów", () => new ListaDefinicjiParametrow()));
             onDrzewkoChanged();
         }
     }
@@ -40,6 +42,28 @@ namespace Model.Subwencje.Drzewko
             if (elementMenu != null && elementMenu.Key == "lista")
                 return new ListaCzesciSubwencji();
             return null;
+        }
+    }
+
+    /// <summary>
+    /// Pozycja z jednym poleceniem menu, które daje obiekt do otwarcia (lista algorytmów, parametrów).
+    /// </summary>
+    public class PozycjaPolecenia : AbstractPozycjaDrzewka
+    {
+        private readonly Func<AbstractDomainClass> _polecenie;
+
+        public PozycjaPolecenia(string nazwa, string polecenie, Func<AbstractDomainClass> wykonanie)
+            : base(DBWrapper.ACL.Subwencje.Dostep)
+        {
+            Nazwa = nazwa;
+            NazwaIkonki = "folder otwarty.ico";
+            MenuPozycji.Add(new ElementMenu(polecenie, "polecenie", true));
+            _polecenie = wykonanie;
+        }
+
+        public override AbstractDomainClass WykonajMenu(ElementMenu elementMenu)
+        {
+            return elementMenu != null ? _polecenie() : null;
         }
     }
 }

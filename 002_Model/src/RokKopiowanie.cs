@@ -157,15 +157,15 @@ namespace Model
         //Zdarzenia i zmienne publiczne w tej sekcji zapewniaj¹ komunikacjê z warstwami wy¿szymi aplikacji
         public event DomainDialogEventHandler DomainDialogE;
         /// <summary>
-        /// Returns None when nobody subscribes; otherwise returns the result the handler leaves in
-        /// e.DomainDialog.
+        /// With nobody subscribed the message goes to the program's dialogs (AbstractDomainClass);
+        /// returns the result the handler leaves in e.DomainDialog.
         /// </summary>
         public DomainDialog.Result onDomainDialog(object sender, DomainDialogEventArgs e) {
             if (DomainDialogE != null) {
                 DomainDialogE(sender, e);
                 return e.DomainDialog.DialogResult;
             }
-            else return DomainDialog.Result.None;
+            else return base.onDomainDialog(sender, e);
         }
         #endregion
 

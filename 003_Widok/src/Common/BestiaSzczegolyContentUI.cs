@@ -89,6 +89,7 @@ namespace Widok.Common
 				"Jednostka testu=JstConstID:ZaznaczoneJstView:jst_Nazwa:jst_ConstID", "Wartości parametrów z bazy=AutomatycznaAktualizacjaParametrow", "Kod",
 				"+Dodaj parametr=DodajParametr", "#Parametry=TableParametry" } },
 			{ "Model.Subwencje.ParametrDefinicja", new[] { "Nazwa", "Opis" } },
+			{ "Model.Subwencje.RezerwaImportCelow", new[] { "Rok", "Powielaj cele=CzyPowielacCele", "Cele do importu=CeleDoImportu" } },
 		};
 
 		private readonly Panel _uiPola = new Panel();

@@ -264,6 +264,50 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
+		/// Subwencje / Lata / "Nowy rok": rok po ostatnim z jego subwencją, częścią i rezerwą (dane testowe, jak je przysyła MF),
+		/// z komunikatem kopiowania; drzewko pokazuje nowy rok.
+		/// </summary>
+		[Fact]
+		public void Nowy_rok_z_drzewka_Subwencje_kopiuje_rezerwy_ostatniego_roku()
+		{
+			Zaloguj(Licencja.TypJednostkiEnum.JST, "G", new JstFactory());
+			Guid rok = Guid.NewGuid(), sub = Guid.NewGuid(), czs = Guid.NewGuid(), rez = Guid.NewGuid();
+			TestServer.Sql(@"INSERT INTO sub_Rok (rok_ID, rok_Wartosc) VALUES (@rok, 2026)
+				INSERT INTO sub_SubwencjaDefinicja (sub_ID, sub_rok_ID) VALUES (@sub, @rok)
+				INSERT INTO sub_CzescSubwencjiDefinicja (czs_ID, czs_sub_ID) VALUES (@czs, @sub)
+				INSERT INTO sub_RezerwaDefinicja (rez_ID, rez_NazwaRezerwy, rez_rok_ID) VALUES (@rez, N'Rezerwa drogowa', @rok)
+				INSERT INTO sub_SubwencjaRezerwa (sre_ID, sre_rez_ID, sre_czs_ID) VALUES (NEWID(), @rez, @czs)",
+				"@rok", rok, "@sub", sub, "@czs", czs, "@rez", rez);
+			_okno.Nawigatory.Single(n => n.Caption == "Subwencje").Drzewko.StworzDrzewko();
+			List<string> komunikaty = Komunikaty();
+
+			TestServer.Kliknij(_okno, "Subwencje", "Nowy rok", "Lata");
+
+			Assert.Equal(new[] { "Tworzenie nowego roku zakończono powodzeniem." }, komunikaty);
+			TestServer.Wezel(_okno, "Subwencje", "Lata", "2027");
+			Assert.Equal(1, TestServer.Wartosc(@"SELECT COUNT(*) FROM sub_RezerwaDefinicja INNER JOIN sub_Rok ON rok_ID = rez_rok_ID INNER JOIN sub_SubwencjaRezerwa ON sre_rez_ID = rez_ID
+				INNER JOIN sub_CzescSubwencjiDefinicja ON czs_ID = sre_czs_ID INNER JOIN sub_SubwencjaDefinicja ON sub_ID = czs_sub_ID AND sub_rok_ID = rok_ID
+				WHERE rok_Wartosc = 2027 AND rez_NazwaRezerwy = N'Rezerwa drogowa'"));
+		}
+
+		/// <summary>Subwencje / Lata / rok / "Cele rezerwy drogowej": cele wpisane po jednym w wierszu, wczytane i zapisane w roku.</summary>
+		[Fact]
+		public void Cele_rezerwy_drogowej_wczytane_w_roku_z_drzewka_Subwencje_zapisuja_sie()
+		{
+			Zaloguj(Licencja.TypJednostkiEnum.JST, "G", new JstFactory());
+			Guid rok = Guid.NewGuid();
+			TestServer.Sql("INSERT INTO sub_Rok (rok_ID, rok_Wartosc) VALUES (@rok, 2026)", "@rok", rok);
+			_okno.Nawigatory.Single(n => n.Caption == "Subwencje").Drzewko.StworzDrzewko();
+			Control ekran = TestServer.Kliknij(_okno, "Subwencje", "Cele rezerwy drogowej", "Lata", "2026");
+
+			TestServer.Wpisz(ekran, "Cele do importu", "Przebudowa drogi gminnej\r\n\r\nRemont mostu\r\n");
+			Polecenie(ekran, "_uiImportujCele");
+			Kliknij(ekran, "uiOKButton");
+
+			Assert.Equal("Przebudowa drogi gminnej|Remont mostu", Wartosci("SELECT ced_Nazwa FROM sub_RezerwaCelDefinicja WHERE ced_rok_ID = @id ORDER BY ced_Nazwa", rok));
+		}
+
+		/// <summary>
 		/// Subwencje / Parametry: dwa parametry z listy; Algorytmy: nowy algorytm z oboma (Edycja > "Dodaj parametr", wybór z listy
 		/// parametrów) zapisany, jeden usunięty ("Usuń parametr", po pytaniu) i zapis daje nową wersję algorytmu z jednym; "Testuj" kodu,
 		/// który się nie kompiluje, podaje błąd z jego wierszem.

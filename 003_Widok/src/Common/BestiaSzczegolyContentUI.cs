@@ -99,6 +99,11 @@ namespace Widok.Common
 				"Numer decyzji zewnętrznej=NumerDecyzjiZewnetrznej", "Data decyzji zewnętrznej=DataDecyzjiZewnetrznej", "Data planowanej realizacji=DataPlanowanejRealizacji",
 				"Parametr=NazwaParametru", "+Wybierz parametr=PobierzListeParametrow", "#Realizacje=TableRezerwaRealizacja", "#Raty=TableRaty", "#Błędy=TableListaBledowExcel" } },
 			{ "Model.Subwencje.Pismo", new[] { "Numer", "Data wygenerowania=DataWygenerowania" } },
+			{ "Model.Subwencje.Algorytm", new[] { "Nazwa", "Grupa=Grupa_slo_ID:kod.grupyAlgorytmow", "Opis", "Rok testu=Rok_ID:TableLata:rok_Wartosc:rok_ID",
+				"Jednostka testu=JstConstID:ZaznaczoneJstView:jst_Nazwa:jst_ConstID", "Wartości parametrów z bazy=AutomatycznaAktualizacjaParametrow", "Kod",
+				"+Dodaj parametr=DodajParametr", "#Parametry=TableParametry" } },
+			{ "Model.Subwencje.ParametrDefinicja", new[] { "Nazwa", "Opis" } },
+			{ "Model.Subwencje.RezerwaImportCelow", new[] { "Rok", "Powielaj cele=CzyPowielacCele", "Cele do importu=CeleDoImportu" } },
 		};
 
 		private readonly Panel _uiPola = new Panel();

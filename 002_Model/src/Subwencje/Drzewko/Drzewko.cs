@@ -15,6 +15,7 @@ namespace Model.Subwencje.Drzewko
             : base("Subwencje")
         {
             RezerwaPodzial.DatabaseChanged += RezerwaPodzial_DatabaseChanged;
+            RokKopiowanie.CheckForNewYear += delegate { StworzDrzewko(); };
         }
 
         public override void StworzDrzewko()
@@ -22,6 +23,8 @@ namespace Model.Subwencje.Drzewko
             Wyczysc();
             DodajGalaz(new PozycjaCzesciSubwencji());
             DodajGalaz(new PozycjaLata());
+            DodajGalaz(new PozycjaPolecenia("Algorytmy", "Lista algorytmów", () => new ListaAlgorytmow()));
+            DodajGalaz(new PozycjaPolecenia("Parametry", "Lista parametrów", () => new ListaDefinicjiParametrow()));
             onDrzewkoChanged();
         }
 
@@ -54,7 +57,7 @@ namespace Model.Subwencje.Drzewko
     }
 
     /// <summary>
-    /// Lata subwencji (sub_Rok).
+    /// Lata subwencji (sub_Rok); "Nowy rok" kopiuje definicje ostatniego roku do następnego.
     /// </summary>
     public class PozycjaLata : AbstractPozycjaDrzewka
     {
@@ -64,13 +67,21 @@ namespace Model.Subwencje.Drzewko
             Key = Guid.Empty;
             Nazwa = "Lata";
             NazwaIkonki = "folder otwarty.ico";
+            MenuPozycji.Add(new ElementMenu("Nowy rok", "nowyRok"));
             foreach (DataRow rok in new DBWrapper.Subwencje.DBRok().GetRokPosortowany().Rows)
                 DodajDziecko(new PozycjaRok((Guid)rok["rok_ID"], rok["rok_Wartosc"].ToString()));
+        }
+
+        public override AbstractDomainClass WykonajMenu(ElementMenu elementMenu)
+        {
+            if (elementMenu != null && elementMenu.Key == "nowyRok")
+                new RokKopiowanie().KopiujRok();
+            return null;
         }
     }
 
     /// <summary>
-    /// Rok subwencji z jego rezerwami (sub_RezerwaDefinicja).
+    /// Rok subwencji z jego rezerwami (sub_RezerwaDefinicja) i celami rezerwy drogowej wczytywanymi do roku.
     /// </summary>
     public class PozycjaRok : AbstractPozycjaDrzewka
     {
@@ -80,11 +91,17 @@ namespace Model.Subwencje.Drzewko
             Key = ID = rok_ID;
             Nazwa = rok;
             NazwaIkonki = "folder otwarty.ico";
+            MenuPozycji.Add(new ElementMenu("Cele rezerwy drogowej", "cele"));
             SimpleParameterCollection parametry = new SimpleParameterCollection();
             parametry.Add("rok_ID", rok_ID);
             DataTable rezerwy = new DBWrapper.Subwencje.DBRezerwaDefinicja().GetExtendedTable(parametry, "ExtendedRezerwyDoKopiowania");
             foreach (DataRow rezerwa in rezerwy.Select("", "rez_NazwaRezerwy"))
                 DodajDziecko(new PozycjaRezerwy(rezerwa));
+        }
+
+        public override AbstractDomainClass WykonajMenu(ElementMenu elementMenu)
+        {
+            return elementMenu != null && elementMenu.Key == "cele" ? new RezerwaImportCelow(ID) : null;
         }
     }
 
@@ -153,6 +170,28 @@ namespace Model.Subwencje.Drzewko
             if (elementMenu != null && elementMenu.Key == "generuj")
                 return ((PozycjaRezerwy)Rodzic).Generator(ID);
             return null;
+        }
+    }
+
+    /// <summary>
+    /// Pozycja z jednym poleceniem menu, które daje obiekt do otwarcia (lista algorytmów, parametrów).
+    /// </summary>
+    public class PozycjaPolecenia : AbstractPozycjaDrzewka
+    {
+        private readonly Func<AbstractDomainClass> _polecenie;
+
+        public PozycjaPolecenia(string nazwa, string polecenie, Func<AbstractDomainClass> wykonanie)
+            : base(DBWrapper.ACL.Subwencje.Dostep)
+        {
+            Nazwa = nazwa;
+            NazwaIkonki = "folder otwarty.ico";
+            MenuPozycji.Add(new ElementMenu(polecenie, "polecenie", true));
+            _polecenie = wykonanie;
+        }
+
+        public override AbstractDomainClass WykonajMenu(ElementMenu elementMenu)
+        {
+            return elementMenu != null ? _polecenie() : null;
         }
     }
 }

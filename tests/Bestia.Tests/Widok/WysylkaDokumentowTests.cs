@@ -51,7 +51,7 @@ namespace Bestia.Tests.Widok
 		private void Baza(string nazwa, Guid gmina, Guid rio, Guid jednostka, Licencja.TypJednostkiEnum edycja, SubSystemFactory fabryka)
 		{
 			TestServer.CreateProgramDatabase(nazwa + "_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-			TestServer.Jednostka(gmina, "Gmina testowa", "JST");
+			TestServer.Jednostka(gmina, "Gmina testowa", "JST", atrybut: 28);
 			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
 			TestServer.Sql(@"INSERT INTO ad_JednostkaOdbiorca (jo_Jednostka_jst_ConstID, jo_Odbiorca_jst_ConstID) VALUES (@gmina, @rio);
 				INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2021);
@@ -193,6 +193,29 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("1 2020 60.0000 | 1.a 2020 60.0000 | 1.1 2020 60.0000", KreatoryDokumentowTests.Wiersze(@"SELECT wpfpw_Symbol, wppr_Rok, wppr_LimitWydatkow
 				FROM uch_WPFPrzedsiewzieciaPozycja INNER JOIN uch_WPFPozycjaWzorca ON wpfpw_ID = wppp_wpfpw_ID
 				INNER JOIN uch_WPFPrzedsiewzieciaPozycjaRok ON wppr_wppp_ID = wppp_ID WHERE wppr_LimitWydatkow <> 0 ORDER BY wpfpw_Kolejnosc"));
+		}
+
+		/// <summary>
+		/// RIO z gminą zaznaczoną w panelu jednostek dodaje z listy WPF roku bazowego ("Dodaj" > "WPF") dokument gminy: nowy
+		/// dokument ma pierwszy status RIO, "Roboczy", więc jego pola są dostępne; "Zapisz" bez numeru odmawia, z numerem zapisuje.
+		/// </summary>
+		[Fact]
+		public void RIO_dodaje_z_listy_WPF_gminy_w_statusie_Roboczy()
+		{
+			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
+			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
+			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020");
+			Control wpf = NowyWPF(wpfy, numer: "");
+			Assert.Equal("Nie wszystkie wymagane pola są wypełnione poprawnie.", _w._komunikaty.Last());
+			Control numer = TestServer.Kontrolka<Control>(wpf, "uiNumerTxt");
+			Assert.True(numer.Enabled);
+			numer.Text = "XII/1/2019";
+			Polecenie(wpf, "_uiZapisz");
+			Assert.Null(_blad);
+			Assert.Equal(new[] { "XII/1/2019" }, Numery(wpfy));
+			Assert.Equal("XII/1/2019 Roboczy Gmina testowa", KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, slo_Kod, jst_Nazwa FROM uch_Plan
+				INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID INNER JOIN ad_Jednostka ON jst_ID = pl_jst_ID"));
 		}
 
 		/// <summary>

@@ -250,7 +250,8 @@ namespace Widok.Common
 		}
 
 		/// <summary>
-		/// Polecenia paska nie biorą fokusu: komórki siatek w edycji zapisują się przed zapisem obiektu.
+		/// Komórki i nowe wiersze siatek w edycji zapisują się przed zapisem obiektu (polecenia paska nie biorą fokusu, a siatka,
+		/// którą opuszcza fokus, kończy tylko edycję komórki).
 		/// </summary>
 		private static void ZakonczEdycjeSiatek(Control control)
 		{
@@ -262,6 +263,7 @@ namespace Widok.Common
 
 		protected virtual void uiOKButton_Click(object sender, EventArgs e)
 		{
+			ZakonczEdycjeSiatek(this);
 			ZapisziZamknij();
 		}
 

@@ -39,6 +39,11 @@ namespace Widok.Sprawozdania
 			PowiazSiatke(_uiPozycjeGrid, 0);
 			PowiazSiatke(_uiNaleznosciAGrid, 1);
 			PowiazSiatke(_uiNaleznosciBGrid, 2);
+			// Dział i rozdział pozycji (listy wyboru) wybiera się w wierszu: ekran formularza (Rb27zzContent_4) zostawia poza kwotami
+			// edycję kolumnom o pustym Tag.
+			foreach (GridEXColumn kolumna in _uiPozycjeGrid.RootTable.Columns)
+				if (kolumna.DropDown != null)
+					kolumna.Tag = string.Empty;
 			SprawozdanieKlasyfikacjaBudzetowa sprawozdanie = elem as SprawozdanieKlasyfikacjaBudzetowa;
 			if (sprawozdanie != null && sprawozdanie.Rozdzialy != null && !string.IsNullOrEmpty(sprawozdanie.Rozdzialy.RowFilter))
 				_rozdzialViewString = "(" + sprawozdanie.Rozdzialy.RowFilter + ")";

@@ -398,6 +398,70 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
+		/// Rb-27ZZ gminy z uzupełnionego okresu, otwarte z listy: dwie pozycje (dział i rozdział z list, kwoty) i dwie należności A
+		/// dodane poleceniem "Dodaj wiersz" i zapisane przyciskiem "Zapisz i zamknij"; otwarte znów: pozycja i należność usunięte
+		/// klawiszem Delete, zapisane; otwarte trzeci raz pokazują to, co zostało w bazie.
+		/// </summary>
+		[Fact]
+		public void Pozycje_i_naleznosci_Rb27ZZ_dodane_i_usuniete_na_ekranie_zapisuja_sie()
+		{
+			Control lista = Uzupelnij("2024");
+			Guid id = (Guid)TestServer.Wartosc("SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_Jednostkowe = 1 AND spr_TypSprawozdania_slo_ID = @typ",
+				"@okres", _okres, "@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27zz"));
+			Control ekran = OtworzZListy(lista, id);
+			foreach (string[] wiersz in new[] { new[] { "750", "75023", "100", "5" }, new[] { "801", "80101", "200", "7" } })
+			{
+				Janus.Windows.GridEX.GridEX pozycje = Siatka(ekran, "_uiPozycjeGrid");
+				Polecenie(ekran, "_uiDodajWiersz");
+				for (int i = 0; i < 4; i++)
+					TestServer.Wpisz(pozycje, "rb27zz_" + new[] { "dz_ID", "roz_ID", "DJ", "DP" }[i], wiersz[i]);
+			}
+			foreach (string np in new[] { "11", "22" })
+			{
+				Janus.Windows.GridEX.GridEX naleznosci = Siatka(ekran, "_uiNaleznosciAGrid");
+				Polecenie(ekran, "_uiDodajWiersz");
+				TestServer.Wpisz(naleznosci, NameFactory.sb_Rb27zzna.NP, np);
+			}
+			ZapiszIZamknij(ekran);
+			Func<string, string[]> wiersze = sql => UchwalyUzycieTests.Wiersze(sql, "@id", id).Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))).ToArray();
+			Assert.Equal(new[] { "750 75023 100 5", "801 80101 200 7" }, wiersze(@"SELECT dz_Symbol, roz_Symbol, rb27zz_DJ, rb27zz_DP FROM sb_Rb27zz INNER JOIN ad_Dzial ON dz_ID = rb27zz_dz_ID
+				INNER JOIN ad_Rozdzial ON roz_ID = rb27zz_roz_ID WHERE rb27zz_spr_ID = @id ORDER BY dz_Symbol"));
+
+			ekran = OtworzZListy(lista, id);
+			foreach (string nazwa in new[] { "_uiPozycjeGrid", "_uiNaleznosciAGrid" })
+			{
+				Janus.Windows.GridEX.GridEX siatka = Siatka(ekran, nazwa);
+				siatka.MoveTo(0);
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Delete) });
+			}
+			ZapiszIZamknij(ekran);
+			Assert.Equal(new[] { "801 80101 200 7" }, wiersze("SELECT dz_Symbol, roz_Symbol, rb27zz_DJ, rb27zz_DP FROM sb_Rb27zz INNER JOIN ad_Dzial ON dz_ID = rb27zz_dz_ID INNER JOIN ad_Rozdzial ON roz_ID = rb27zz_roz_ID WHERE rb27zz_spr_ID = @id"));
+			Assert.Equal(new[] { "22" }, wiersze("SELECT rb27zzna_NP FROM sb_Rb27zzna WHERE rb27zzna_spr_ID = @id"));
+			ekran = OtworzZListy(lista, id);
+			Assert.Equal(new[] { "801 80101" }, Siatka(ekran, "_uiPozycjeGrid").GetRows().Select(w => w.Cells["rb27zz_dz_ID"].Text + " " + w.Cells["rb27zz_roz_ID"].Text));
+		}
+
+		/// <summary>"Zapisz i zamknij" kliknięte: przycisk bierze fokus (edycja komórki siatki się kończy), ekran się zapisuje i zamyka.</summary>
+		private static void ZapiszIZamknij(Control ekran)
+		{
+			Control przycisk = TestServer.Potomne(ekran).First(b => b is IButtonControl && b.Text == "Zapisz i zamknij");
+			przycisk.Focus();
+			Application.DoEvents();
+			((IButtonControl)przycisk).PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>Siatka ekranu w zakładce wybranej jak kliknięciem, z fokusem: polecenie "Dodaj wiersz" dodaje w niej.</summary>
+		private static Janus.Windows.GridEX.GridEX Siatka(Control ekran, string nazwa)
+		{
+			Janus.Windows.GridEX.GridEX siatka = TestServer.Kontrolka<Janus.Windows.GridEX.GridEX>(ekran, nazwa);
+			((Janus.Windows.UI.Tab.UITab)siatka.Parent.Parent).SelectedTab = (Janus.Windows.UI.Tab.UITabPage)siatka.Parent;
+			siatka.Focus();
+			Application.DoEvents();
+			return siatka;
+		}
+
+		/// <summary>
 		/// Certyfikat z kluczem wystawiony przez testowe CA (w zaufanych głównych, bez listy CRL), dodany do magazynu użytkownika
 		/// (CA i certyfikat usuwane po teście). Nazwy CA i podpisującego (OU) są jednego testu: magazyn użytkownika dzielą
 		/// wszystkie procesy testów, a okno wyboru i łańcuch bez identyfikatorów kluczy rozpoznają certyfikat po nazwie.

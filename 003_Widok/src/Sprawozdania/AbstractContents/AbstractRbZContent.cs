@@ -37,7 +37,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			InitializeComponent();
 			int numer = 0;
 			foreach (UITabPage strona in _uiTab.TabPages)
-				PowiazSiatke((Grid)strona.Controls[0], numer++);
+				PowiazSiatke((Grid)strona.Controls[0], numer++, false, strona.Key == "Jednostki" ? "SekcjaJednostkiMoznaEdytwowac" : null);
 			Load += delegate
 			{
 				_uiTab.TabPages["DaneUzupelniajace"].TabVisible = _DaneUzupelniajaceExplorerBarVisible;

@@ -531,27 +531,30 @@ namespace Widok.Sprawozdania.AbstractContents
 
 		/// <summary>
 		/// Wiąże siatkę z tabelą pozycji sprawozdania o podanym numerze (gdy sprawozdanie ją ma). Kolumny ID klasyfikacji
-		/// budżetowej to listy wyboru (ListaKlasyfikacji); wiersze tabeli o działach, rozdziałach i paragrafach dodaje polecenie
-		/// "Dodaj wiersz" menu Edycja w siatce, w której użytkownik był ostatnio; polecenie, jak siatki, jest dostępne, gdy status
-		/// pozwala edytować pozycje (ItemsAllowEdit).
+		/// budżetowej to listy wyboru (ListaKlasyfikacji). Wiersze dodaje polecenie "Dodaj wiersz" menu Edycja w siatce, w której
+		/// użytkownik był ostatnio, a usuwa klawisz Delete: w tabeli, której klucz model pozwala zostawić pusty (wiersz dodany
+		/// w siatce dostaje go w obsłudze zmiany wiersza), poza tabelą wierszy definicji ("Nowy"), gdy status pozwala edytować
+		/// pozycje (ItemsAllowEdit), albo gdy pozwala podana właściwość modelu. Wiersz uszczegóławiający tabeli wierszy definicji
+		/// dostaje wiersz nadrzędny z listy modelu "nadrzedne" (kolumna Uszczeg_sw_ID) i symbol następny pod nim; usuwa się tylko
+		/// wiersze uszczegóławiające.
 		/// </summary>
-		protected void PowiazSiatke(Grid siatka, int numerTabeli, bool wydatki = false)
+		protected void PowiazSiatke(Grid siatka, int numerTabeli, bool wydatki = false, string dodawanie = null, string nadrzedne = null)
 		{
 			if (_element == null || numerTabeli >= Sprawozdanie.DetailDataSourceList.Count)
 				return;
 			siatka.SetDataSource(siatka.Name, Sprawozdanie.DetailDataSourceList[numerTabeli].DetailDataView, true);
 			_powiazaneTabele.Add(numerTabeli);
-			List<string> klasyfikacja = new List<string>();
+			DataTable tabela = Sprawozdanie.DetailDataSourceList[numerTabeli].DetailDataTable;
 			string uwagaRIO = null;
-			// Klucze (poza pokazanymi ID klasyfikacji; grupę paragrafów pokazują ekrany formularzy), znacznik nowego wiersza
-			// i opis komórek definicji wiersza nie są kolumnami formularza.
+			// Klucze (poza pokazanymi ID klasyfikacji i wierszem nadrzędnym; grupę paragrafów pokazują ekrany formularzy), znacznik
+			// nowego wiersza i opis komórek definicji wiersza nie są kolumnami formularza.
 			foreach (Janus.Windows.GridEX.GridEXColumn kolumna in siatka.RootTable.Columns)
 			{
 				string lista = ListaKlasyfikacji(siatka, kolumna, wydatki);
-				if (lista != null)
-					klasyfikacja.Add(lista);
 				if (kolumna.Key.EndsWith("_UwagaRIO"))
 					uwagaRIO = kolumna.Key;
+				if (kolumna.Key == "Uszczeg_sw_ID" && nadrzedne != null)
+					continue;
 				if (kolumna.Key.EndsWith("ID") && (lista == null || lista == "gp_ID") || kolumna.Key == "Nowy" || kolumna.Key.StartsWith("sw_") && kolumna.Key != NameFactory.ad_SprawozdanieWiersz.Symbol && kolumna.Key != NameFactory.ad_SprawozdanieWiersz.Opis)
 					siatka.InvisibleColumns.Add(kolumna);
 			}
@@ -569,21 +572,81 @@ namespace Widok.Sprawozdania.AbstractContents
 					e.Cancel = e.Column.Key == uwagaRIO ? uwagiTylkoDoOdczytu() : !Sprawozdanie.ItemsAllowEdit;
 				};
 			}
-			if (!klasyfikacja.Contains("dz_ID") || !klasyfikacja.Contains("roz_ID") || !klasyfikacja.Contains("par_ID"))
+			DataColumn klucz = tabela.PrimaryKey.Length == 1 ? tabela.PrimaryKey[0] : null;
+			if (dodawanie == null && (klucz == null || !klucz.AllowDBNull || tabela.Columns.Contains("Nowy")))
 				return;
-			siatka.DataBindings.Add("AllowAddNewBoolean", Sprawozdanie, "ItemsAllowEdit");
-			siatka.Enter += delegate { _siatkaNowychWierszy = siatka; };
+			System.Reflection.PropertyInfo wlasciwosc = _element.GetType().GetProperty(dodawanie ?? "ItemsAllowEdit");
+			_dodawanieWierszy[siatka] = delegate { return (bool)wlasciwosc.GetValue(_element, null); };
+			siatka.DataBindings.Add("AllowAddNewBoolean", Sprawozdanie, wlasciwosc.Name);
+			siatka.DataBindings.Add("AllowDeleteBoolean", Sprawozdanie, wlasciwosc.Name);
+			if (nadrzedne != null)
+				PowiazUszczegolowienie(siatka, tabela, nadrzedne);
+			siatka.Enter += delegate
+			{
+				_siatkaNowychWierszy = siatka;
+				UstawDodajWiersz(null, null);
+			};
 			if (_siatkaNowychWierszy == null && !_element.ReadOnly)
 			{
-				UICommand dodajWiersz = PoleceniaEkranu.Dodaj(uiCommandManager, new UICommand("_uiDodajWiersz", "Dodaj wiersz"), null, _uiEdytuj.Commands);
-				EventHandler stan = delegate { dodajWiersz.IsEnabled = Sprawozdanie.ItemsAllowEdit; };
-				stan(null, null);
-				Sprawozdanie.PropertyChanged += stan;
+				_uiDodajWiersz = PoleceniaEkranu.Dodaj(uiCommandManager, new UICommand("_uiDodajWiersz", "Dodaj wiersz"), null, _uiEdytuj.Commands);
+				Sprawozdanie.PropertyChanged += UstawDodajWiersz;
 			}
 			_siatkaNowychWierszy = _siatkaNowychWierszy ?? siatka;
+			UstawDodajWiersz(null, null);
 		}
 
 		private Grid _siatkaNowychWierszy;
+		private UICommand _uiDodajWiersz;
+		private readonly Dictionary<Grid, Func<bool>> _dodawanieWierszy = new Dictionary<Grid, Func<bool>>();
+
+		private void UstawDodajWiersz(object sender, EventArgs e)
+		{
+			if (_uiDodajWiersz != null)
+				_uiDodajWiersz.IsEnabled = _dodawanieWierszy[_siatkaNowychWierszy]();
+		}
+
+		/// <summary>
+		/// Wiersz nadrzędny wiersza uszczegóławiającego wybierany po symbolu z listy modelu, tylko w wierszu nowym albo
+		/// uszczegóławiającym; wybrany daje wierszowi bez symbolu następny symbol pod nim. Usunąć można tylko taki wiersz.
+		/// </summary>
+		private void PowiazUszczegolowienie(Grid siatka, DataTable tabela, string nadrzedne)
+		{
+			string uszczeg = null, swID = null;
+			foreach (DataColumn kolumna in tabela.Columns)
+			{
+				if (kolumna.ColumnName.EndsWith("_Uszczeg"))
+					uszczeg = kolumna.ColumnName;
+				if (kolumna.ColumnName.EndsWith("_sw_ID") && kolumna.ColumnName != "Uszczeg_sw_ID")
+					swID = kolumna.ColumnName;
+			}
+			Janus.Windows.GridEX.GridEXColumn nadrzedny = siatka.RootTable.Columns["Uszczeg_sw_ID"];
+			Janus.Windows.GridEX.GridEXDropDown lista = new Janus.Windows.GridEX.GridEXDropDown(siatka.Name + ".Uszczeg_sw_ID");
+			lista.DataSource = _element.GetType().GetProperty(nadrzedne).GetValue(_element, null);
+			lista.ValueMember = swID;
+			lista.DisplayMember = NameFactory.ad_SprawozdanieWiersz.Symbol;
+			siatka.DropDowns.Add(lista);
+			nadrzedny.DropDown = lista;
+			nadrzedny.Caption = "Wiersz nadrzędny";
+			Func<DataRowView, bool> uszczegolawiajacy = delegate(DataRowView wiersz)
+			{
+				return wiersz != null && (wiersz.Row.RowState == DataRowState.Detached || true.Equals(wiersz[uszczeg]));
+			};
+			siatka.EditingCell += delegate(object s, Janus.Windows.GridEX.EditingCellEventArgs e)
+			{
+				if (e.Column == nadrzedny && !uszczegolawiajacy(siatka.GetRow().DataRow as DataRowView))
+					e.Cancel = true;
+			};
+			siatka.CellUpdated += delegate(object s, Janus.Windows.GridEX.ColumnActionEventArgs e)
+			{
+				DataRowView wiersz = siatka.GetRow().DataRow as DataRowView;
+				if (e.Column == nadrzedny && wiersz["Uszczeg_sw_ID"] is Guid && wiersz[NameFactory.ad_SprawozdanieWiersz.Symbol] == DBNull.Value)
+					wiersz[NameFactory.ad_SprawozdanieWiersz.Symbol] = Sprawozdanie.PodajNastepnyWierszUszczegolawiającySymbol(tabela, swID, uszczeg, (Guid)wiersz["Uszczeg_sw_ID"]);
+			};
+			siatka.DeletingRecord += delegate(object s, Janus.Windows.GridEX.RowActionCancelEventArgs e)
+			{
+				e.Cancel = !uszczegolawiajacy(e.Row.DataRow as DataRowView);
+			};
+		}
 
 		/// <summary>
 		/// Kolumna ID działu, rozdziału, paragrafu, źródła finansowania albo grupy paragrafów dostaje listę wyboru pozycji

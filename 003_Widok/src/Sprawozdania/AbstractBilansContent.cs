@@ -1,3 +1,4 @@
+using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI.Tab;
@@ -39,7 +40,14 @@ namespace Widok.Sprawozdania
 					continue;
 				Grid siatka = UtworzSiatke("_ui" + sekcja + "Grid");
 				UITabPage strona = DodajZakladke(_uiTab, sekcja, sekcja, siatka);
-				PowiazSiatke(siatka, numer);
+				// Aktywa (i pasywa bilansu) dostają wiersze uszczegóławiające pod wierszem, na który pozwala model.
+				string nadrzedne = new[] { "WierszeDoUszczegolowianiaAktywa", "WierszeDoUszczegolowianiaPasywa", "" }[System.Math.Min(numer, 2)];
+				if (elem.GetType().GetProperty(nadrzedne) == null)
+					PowiazSiatke(siatka, numer);
+				else
+					PowiazSiatke(siatka, numer, false, "DokumentAllowMoreParticulars", nadrzedne);
+				if (sekcja.EndsWith("_DaneUzupelniajace"))
+					PowiazSlownikUzupelnien(siatka);
 				if (sekcja.IndexOf("Uzupelnienie", System.StringComparison.OrdinalIgnoreCase) >= 0 && _uiInformacjeTabPage == null)
 					_uiInformacjeTabPage = strona;
 			}
@@ -55,6 +63,36 @@ namespace Widok.Sprawozdania
 			_uiDataLikwidacjiJednostkiCalendar = DodajDoNaglowka(new Calendar(), null, 720, 30);
 			_uiTab = new BestiaTab();
 			DodajGrupeCzesci("Pozycje", "Pozycje sprawozdania", _uiTab, 400);
+		}
+
+		/// <summary>
+		/// Symbol danej uzupełniającej wybiera się z pozycji słownika informacji uzupełniających (PozycjeSlownikaUzupelnien);
+		/// opis przychodzi z wybranej pozycji.
+		/// </summary>
+		private void PowiazSlownikUzupelnien(Grid siatka)
+		{
+			DataView pozycje = (DataView)_element.GetType().GetProperty("PozycjeSlownikaUzupelnien").GetValue(_element, null);
+			GridEXColumn symbol = null, opis = null;
+			foreach (GridEXColumn kolumna in siatka.RootTable.Columns)
+			{
+				if (kolumna.Key.EndsWith("_Symbol"))
+					symbol = kolumna;
+				if (kolumna.Key.EndsWith("_Opis"))
+					opis = kolumna;
+			}
+			GridEXDropDown lista = new GridEXDropDown(siatka.Name + "." + symbol.Key);
+			lista.DataSource = pozycje;
+			lista.ValueMember = lista.DisplayMember = DBWrapper.NameFactory.ad_SlownikUzupelnien.Symbol;
+			siatka.DropDowns.Add(lista);
+			symbol.DropDown = lista;
+			pozycje.Sort = lista.ValueMember;
+			siatka.CellUpdated += delegate(object s, ColumnActionEventArgs e)
+			{
+				DataRowView wiersz = (DataRowView)siatka.GetRow().DataRow;
+				int pozycja = e.Column == symbol ? pozycje.Find(wiersz[symbol.Key]) : -1;
+				if (pozycja >= 0)
+					wiersz[opis.Key] = pozycje[pozycja][DBWrapper.NameFactory.ad_SlownikUzupelnien.Opis];
+			};
 		}
 
 		/// <summary>

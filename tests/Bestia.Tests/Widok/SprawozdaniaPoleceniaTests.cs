@@ -441,6 +441,64 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(new[] { "801 80101" }, Siatka(ekran, "_uiPozycjeGrid").GetRows().Select(w => w.Cells["rb27zz_dz_ID"].Text + " " + w.Cells["rb27zz_roz_ID"].Text));
 		}
 
+		/// <summary>
+		/// Bilans z wykonania budżetu gminy (IV kwartał 2024) otwarty z listy: w aktywach trzy wiersze uszczegóławiające dodane
+		/// poleceniem "Dodaj wiersz" pod wierszami, na które pozwala definicja (wiersz nadrzędny wybrany z listy, symbol następny pod nim,
+		/// opis i kwoty wpisane), jeden usunięty klawiszem Delete; wiersz bez opisu model odrzuca przy zapisie; dwie dane uzupełniające
+		/// z symbolem wybranym ze słownika informacji uzupełniających (opis z pozycji słownika) i dane uzupełniające stałe wpisane;
+		/// po zapisie i zamknięciu otwarty znów pokazuje wiersze zapisane w sb_BilansAktywa, sb_BilansUzupelnienie i
+		/// sb_BilansUzupelnienieStale.
+		/// </summary>
+		[Fact]
+		public void Bilans_z_wierszami_uszczegolawiajacymi_i_danymi_uzupelniajacymi_dodanymi_na_ekranie_zapisuje_sie()
+		{
+			foreach (string[] wpis in new[] { new[] { "U1", "Zatrudnienie" }, new[] { "U2", "Liczba szkół" } })
+			{
+				PozycjaUzupelnien pozycja = new PozycjaUzupelnien(Guid.NewGuid()) { Symbol = wpis[0], Opis = wpis[1], JednostkaConstID = _gmina, JednostkaID = _gmina };
+				Assert.True(pozycja.ZapiszDane());
+			}
+			Control lista = Uzupelnij("2024");
+			Guid id = (Guid)TestServer.Wartosc("SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_Jednostkowe = 1 AND spr_TypSprawozdania_slo_ID = @typ",
+				"@okres", _okres, "@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "B-Wyk"));
+			Control ekran = OtworzZListy(lista, id);
+			Janus.Windows.GridEX.GridEX aktywa = Siatka(ekran, "_uiBilans_AktywaGrid");
+			foreach (string[] wiersz in new[] { new[] { "II.3", "Kaucje", "10", "20" }, new[] { "II.3", "Rozliczenia z ZUS", "1", "2" }, new[] { "III", "", "4", "5" } })
+			{
+				Polecenie(ekran, "_uiDodajWiersz");
+				for (int i = 0; i < 4; i++)
+					if (wiersz[i] != "")
+						TestServer.Wpisz(aktywa, new[] { "Uszczeg_sw_ID", NameFactory.ad_SprawozdanieWiersz.Opis, NameFactory.sb_BilansAktywa.P, NameFactory.sb_BilansAktywa.K }[i], wiersz[i]);
+			}
+			aktywa.MoveTo(aktywa.RowCount - 3);
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(aktywa, new object[] { new KeyEventArgs(Keys.Delete) });
+			Janus.Windows.GridEX.GridEX uzupelniajace = Siatka(ekran, "_uiBilans_DaneUzupelniajaceGrid");
+			foreach (string[] wiersz in new[] { new[] { "U1", "12" }, new[] { "U2", "3" } })
+			{
+				Polecenie(ekran, "_uiDodajWiersz");
+				TestServer.Wpisz(uzupelniajace, NameFactory.sb_BilansUzupelnienie.Symbol, wiersz[0]);
+				TestServer.Wpisz(uzupelniajace, NameFactory.sb_BilansUzupelnienie.Wartosc, wiersz[1]);
+			}
+			Janus.Windows.GridEX.GridEX stale = Siatka(ekran, "_uiBilans_DaneUzupelniajaceStaleGrid");
+			stale.MoveTo(1);
+			TestServer.Wpisz(stale, NameFactory.sb_BilansUzupelnienieStale.Wartosc, "7");
+			ZapiszIZamknij(ekran);
+			Assert.Equal("Nie można zapisać danych, ponieważ wystąpiły błędy", _komunikaty.Last());
+			DataRowView bezOpisu = (DataRowView)Siatka(ekran, "_uiBilans_AktywaGrid").GetRow(aktywa.RowCount - 1).DataRow;
+			Assert.Equal("wartość nie może być pusta", bezOpisu.Row.GetColumnError(NameFactory.ad_SprawozdanieWiersz.Opis));
+			aktywa.MoveTo(aktywa.RowCount - 1);
+			TestServer.Wpisz(aktywa, NameFactory.ad_SprawozdanieWiersz.Opis, "Inne aktywa");
+			ZapiszIZamknij(ekran);
+
+			Func<string, string[]> wiersze = sql => UchwalyUzycieTests.Wiersze(sql, "@id", id).Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))).ToArray();
+			Assert.Equal(new[] { "II.3 II.3.2 Rozliczenia z ZUS 1 2", "III III.1 Inne aktywa 4 5" }, wiersze(@"SELECT sw_Symbol, bakt_Symbol, bakt_Opis, bakt_P, bakt_K FROM sb_BilansAktywa
+				INNER JOIN ad_SprawozdanieWiersz ON sw_ID = bakt_sw_ID WHERE bakt_spr_ID = @id AND bakt_Uszczeg = 1 ORDER BY bakt_Symbol"));
+			Assert.Equal(new[] { "U1 Zatrudnienie 12", "U2 Liczba szkół 3" }, wiersze("SELECT bu_Symbol, bu_Opis, bu_Wartosc FROM sb_BilansUzupelnienie WHERE bu_spr_ID = @id ORDER BY bu_Symbol"));
+			Assert.Equal(new[] { "1 0", "2 7" }, wiersze("SELECT sw_Symbol, bus_Wartosc FROM sb_BilansUzupelnienieStale INNER JOIN ad_SprawozdanieWiersz ON sw_ID = bus_sw_ID WHERE bus_spr_ID = @id ORDER BY sw_Symbol"));
+			ekran = OtworzZListy(lista, id);
+			Assert.Equal(new[] { "II.3 Pozostałe należności i rozliczenia", "II.3.2 Rozliczenia z ZUS", "III Pozostałe aktywa", "III.1 Inne aktywa" },
+				Siatka(ekran, "_uiBilans_AktywaGrid").GetRows().Skip(9).Take(4).Select(w => w.Cells[NameFactory.ad_SprawozdanieWiersz.Symbol].Text + " " + w.Cells[NameFactory.ad_SprawozdanieWiersz.Opis].Text));
+		}
+
 		/// <summary>"Zapisz i zamknij" kliknięte: przycisk bierze fokus (edycja komórki siatki się kończy), ekran się zapisuje i zamyka.</summary>
 		private static void ZapiszIZamknij(Control ekran)
 		{
@@ -454,7 +512,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>Siatka ekranu w zakładce wybranej jak kliknięciem, z fokusem: polecenie "Dodaj wiersz" dodaje w niej.</summary>
 		private static Janus.Windows.GridEX.GridEX Siatka(Control ekran, string nazwa)
 		{
-			Janus.Windows.GridEX.GridEX siatka = TestServer.Kontrolka<Janus.Windows.GridEX.GridEX>(ekran, nazwa);
+			Janus.Windows.GridEX.GridEX siatka = (Janus.Windows.GridEX.GridEX)ekran.Controls.Find(nazwa, true)[0];
 			((Janus.Windows.UI.Tab.UITab)siatka.Parent.Parent).SelectedTab = (Janus.Windows.UI.Tab.UITabPage)siatka.Parent;
 			siatka.Focus();
 			Application.DoEvents();

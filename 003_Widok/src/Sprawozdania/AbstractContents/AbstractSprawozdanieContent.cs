@@ -619,6 +619,10 @@ namespace Widok.Sprawozdania.AbstractContents
 				if (kolumna.ColumnName.EndsWith("_sw_ID") && kolumna.ColumnName != "Uszczeg_sw_ID")
 					swID = kolumna.ColumnName;
 			}
+			// Symbol i opis wiersza pokazują kolumny definicji (wiersz uszczegóławiający ma je własne).
+			foreach (Janus.Windows.GridEX.GridEXColumn kolumna in siatka.RootTable.Columns)
+				if (kolumna.Key == uszczeg || kolumna.Key == "SymbolNadrzedny" || !kolumna.Key.StartsWith("sw_") && (kolumna.Key.EndsWith("_Symbol") || kolumna.Key.EndsWith("_Opis")))
+					siatka.InvisibleColumns.Add(kolumna);
 			Janus.Windows.GridEX.GridEXColumn nadrzedny = siatka.RootTable.Columns["Uszczeg_sw_ID"];
 			Janus.Windows.GridEX.GridEXDropDown lista = new Janus.Windows.GridEX.GridEXDropDown(siatka.Name + ".Uszczeg_sw_ID");
 			lista.DataSource = _element.GetType().GetProperty(nadrzedne).GetValue(_element, null);

@@ -290,10 +290,10 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>"Uzupełnij sprawozdania" z menu kwartału roku (Sprawozdania / Wszystko / rok): lista okresu otwarta w zakładce.</summary>
-		private Control Uzupelnij(string rok)
+		private Control Uzupelnij(string rok, string okres = null)
 		{
 			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Sprawozdania");
-			TreeNode kwartal = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == "Wszystko").Nodes.Cast<TreeNode>().Single(w => w.Text == rok).Nodes.Cast<TreeNode>().Single();
+			TreeNode kwartal = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == "Wszystko").Nodes.Cast<TreeNode>().Single(w => w.Text == rok).Nodes.Cast<TreeNode>().Single(w => okres == null || w.Text == okres);
 			nawigator.PodajMenu(nawigator.PodajPozycje(kwartal)).Items.Cast<ToolStripItem>().Single(p => p.Text == "Uzupełnij sprawozdania").PerformClick();
 			Application.DoEvents();
 			return Zakladki.SelectedTab.Controls[0];
@@ -497,6 +497,71 @@ namespace Bestia.Tests.Widok
 			ekran = OtworzZListy(lista, id);
 			Assert.Equal(new[] { "II.3 Pozostałe należności i rozliczenia", "II.3.2 Rozliczenia z ZUS", "III Pozostałe aktywa", "III.1 Inne aktywa" },
 				Siatka(ekran, "_uiBilans_AktywaGrid").GetRows().Skip(9).Take(4).Select(w => w.Cells[NameFactory.ad_SprawozdanieWiersz.Symbol].Text + " " + w.Cells[NameFactory.ad_SprawozdanieWiersz.Opis].Text));
+		}
+
+		/// <summary>
+		/// SP-1 gminy za pierwsze półrocze 2024 (P1, okres, w którym model pozwala uszczegóławiać), otwarte z listy okresu: wiersz 1
+		/// podatku od nieruchomości ze stawką zróżnicowaną dostaje trzy wiersze uszczegóławiające ("Dodaj wiersz", wiersz nadrzędny
+		/// wybrany, opis i stawka wpisane), pierwszy usunięty klawiszem Delete (pozostałe przenumerowane 1.1, 1.2); w uchwałach wiersz
+		/// pod uchwałą 1 i wiersz bez wiersza nadrzędnego, który model odrzuca przy zapisie, zapisany po wyborze uchwały 2. Po zapisie
+		/// i zamknięciu otwarty znów pokazuje wiersze zapisane w sb_SP1na i sb_SP1u; odznaczenie stawki zróżnicowanej wiersza 1 usuwa
+		/// po pytaniu jego wiersze uszczegóławiające.
+		/// </summary>
+		[Fact]
+		public void SP1_za_polrocze_z_wierszami_uszczegolawiajacymi_dodanymi_na_ekranie_zapisuje_sie()
+		{
+			Guid polrocze = Okres(2024, "P1");
+			Okno(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Control lista = Uzupelnij("2024", "P1");
+			Guid id = (Guid)TestServer.Wartosc("SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_Jednostkowe = 1 AND spr_TypSprawozdania_slo_ID = @typ",
+				"@okres", polrocze, "@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "SP-1"));
+			Control ekran = OtworzZListy(lista, id);
+			Janus.Windows.GridEX.GridEX nieruchomosci = Siatka(ekran, "_uiTabela0Grid");
+			Action stawkaZroznicowana = () =>
+			{
+				nieruchomosci.MoveTo(0);
+				nieruchomosci.CurrentColumn = nieruchomosci.RootTable.Columns[NameFactory.sb_SP1na.RoznaStawka];
+				Assert.True(nieruchomosci.BeginEdit());
+				Assert.True(nieruchomosci.UpdateData());
+			};
+			stawkaZroznicowana();
+			foreach (string[] wiersz in new[] { new[] { "mieszkalne", "1" }, new[] { "letniskowe", "9" }, new[] { "pozostałe", "3" } })
+			{
+				Polecenie(ekran, "_uiDodajWiersz");
+				TestServer.Wpisz(nieruchomosci, "Uszczeg_sw_ID", "1");
+				TestServer.Wpisz(nieruchomosci, NameFactory.ad_SprawozdanieWiersz.Opis, wiersz[0]);
+				TestServer.Wpisz(nieruchomosci, NameFactory.sb_SP1na.S, wiersz[1]);
+			}
+			nieruchomosci.MoveTo(nieruchomosci.RowCount - 3);
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(nieruchomosci, new object[] { new KeyEventArgs(Keys.Delete) });
+			Janus.Windows.GridEX.GridEX uchwaly = Siatka(ekran, "_uiTabela3Grid");
+			foreach (string[] wiersz in new[] { new[] { "1", "XII/1/2024" }, new[] { "", "XII/2/2024" } })
+			{
+				Polecenie(ekran, "_uiDodajWiersz");
+				if (wiersz[0] != "")
+					TestServer.Wpisz(uchwaly, "Uszczeg_sw_ID", wiersz[0]);
+				TestServer.Wpisz(uchwaly, NameFactory.sb_SP1u.NrUchwaly, wiersz[1]);
+			}
+			ZapiszIZamknij(ekran);
+			Assert.Equal("Nie można zapisać danych, ponieważ wystąpiły błędy", _komunikaty.Last());
+			Assert.Equal("wartość nie może być pusta", ((DataRowView)uchwaly.GetRow(uchwaly.RowCount - 1).DataRow).Row.GetColumnError("Uszczeg_sw_ID"));
+			uchwaly.MoveTo(uchwaly.RowCount - 1);
+			TestServer.Wpisz(uchwaly, "Uszczeg_sw_ID", "2");
+			ZapiszIZamknij(ekran);
+
+			Func<string, string[]> wiersze = sql => UchwalyUzycieTests.Wiersze(sql, "@id", id).Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))).ToArray();
+			Assert.Equal(new[] { "1 1.1 letniskowe 9", "1 1.2 pozostałe 3" }, wiersze(@"SELECT sw_Symbol, sp1na_Symbol, sp1na_Opis, sp1na_S FROM sb_SP1na INNER JOIN ad_SprawozdanieWiersz ON sw_ID = sp1na_sw_ID
+				WHERE sp1na_spr_ID = @id AND sp1na_Uszczeg = 1 ORDER BY sp1na_Symbol"));
+			Assert.Equal(new[] { "1 1.1 XII/1/2024", "2 2.1 XII/2/2024" }, wiersze(@"SELECT sw_Symbol, sp1u_Symbol, sp1u_NrUchwaly FROM sb_SP1u INNER JOIN ad_SprawozdanieWiersz ON sw_ID = sp1u_sw_ID
+				WHERE sp1u_spr_ID = @id AND sp1u_Uszczeg = 1 ORDER BY sp1u_Symbol"));
+			ekran = OtworzZListy(lista, id);
+			nieruchomosci = Siatka(ekran, "_uiTabela0Grid");
+			Assert.Equal(new[] { "1", "1.1", "1.2", "2", "3" }, nieruchomosci.GetRows().Select(w => w.Cells[NameFactory.ad_SprawozdanieWiersz.Symbol].Text));
+			_komunikaty.Clear();
+			stawkaZroznicowana();
+			Assert.Equal(new[] { "Czy usunąć pozycje uszczegóławiające wiersza 1?" }, _komunikaty);
+			ZapiszIZamknij(ekran);
+			Assert.Empty(wiersze("SELECT sp1na_ID FROM sb_SP1na WHERE sp1na_spr_ID = @id AND sp1na_Uszczeg = 1"));
 		}
 
 		/// <summary>"Zapisz i zamknij" kliknięte: przycisk bierze fokus (edycja komórki siatki się kończy), ekran się zapisuje i zamyka.</summary>

@@ -619,9 +619,9 @@ namespace Widok.Sprawozdania.AbstractContents
 				if (kolumna.ColumnName.EndsWith("_sw_ID") && kolumna.ColumnName != "Uszczeg_sw_ID")
 					swID = kolumna.ColumnName;
 			}
-			// Symbol i opis wiersza pokazują kolumny definicji (wiersz uszczegóławiający ma je własne).
+			// Symbol i opis wiersza pokazują kolumny definicji (wiersz uszczegóławiający ma je własne); kolejność symbolu jest do sortowania.
 			foreach (Janus.Windows.GridEX.GridEXColumn kolumna in siatka.RootTable.Columns)
-				if (kolumna.Key == uszczeg || kolumna.Key == "SymbolNadrzedny" || !kolumna.Key.StartsWith("sw_") && (kolumna.Key.EndsWith("_Symbol") || kolumna.Key.EndsWith("_Opis")))
+				if (kolumna.Key == uszczeg || kolumna.Key == "SymbolNadrzedny" || kolumna.Key == SP1.NAZWA_KOLUMNY_KOLEJNOSC2 || !kolumna.Key.StartsWith("sw_") && (kolumna.Key.EndsWith("_Symbol") || kolumna.Key.EndsWith("_Opis")))
 					siatka.InvisibleColumns.Add(kolumna);
 			Janus.Windows.GridEX.GridEXColumn nadrzedny = siatka.RootTable.Columns["Uszczeg_sw_ID"];
 			Janus.Windows.GridEX.GridEXDropDown lista = new Janus.Windows.GridEX.GridEXDropDown(siatka.Name + ".Uszczeg_sw_ID");
@@ -640,11 +640,11 @@ namespace Widok.Sprawozdania.AbstractContents
 				if (e.Column == nadrzedny && !uszczegolawiajacy(siatka.GetRow().DataRow as DataRowView))
 					e.Cancel = true;
 			};
-			siatka.CellUpdated += delegate(object s, Janus.Windows.GridEX.ColumnActionEventArgs e)
+			siatka.UpdatingCell += delegate(object s, Janus.Windows.GridEX.UpdatingCellEventArgs e)
 			{
 				DataRowView wiersz = siatka.GetRow().DataRow as DataRowView;
-				if (e.Column == nadrzedny && wiersz["Uszczeg_sw_ID"] is Guid && wiersz[NameFactory.ad_SprawozdanieWiersz.Symbol] == DBNull.Value)
-					wiersz[NameFactory.ad_SprawozdanieWiersz.Symbol] = Sprawozdanie.PodajNastepnyWierszUszczegolawiającySymbol(tabela, swID, uszczeg, (Guid)wiersz["Uszczeg_sw_ID"]);
+				if (e.Column == nadrzedny && e.Value is Guid && wiersz[NameFactory.ad_SprawozdanieWiersz.Symbol] == DBNull.Value)
+					wiersz[NameFactory.ad_SprawozdanieWiersz.Symbol] = Sprawozdanie.PodajNastepnyWierszUszczegolawiającySymbol(tabela, swID, uszczeg, (Guid)e.Value);
 			};
 			siatka.DeletingRecord += delegate(object s, Janus.Windows.GridEX.RowActionCancelEventArgs e)
 			{
@@ -699,9 +699,10 @@ namespace Widok.Sprawozdania.AbstractContents
 
 		/// <summary>
 		/// Zakładki z siatkami tabel sprawozdania od podanego numeru, których nie pokazuje żadna
-		/// inna siatka ekranu.
+		/// inna siatka ekranu; tabele o numerach z listy uszczegółowienia biorą wiersze uszczegóławiające (właściwość modelu, która
+		/// na nie pozwala, i lista wierszy nadrzędnych).
 		/// </summary>
-		protected void DodajPozostaleTabele(UITab zakladki, int odNumeru)
+		protected void DodajPozostaleTabele(UITab zakladki, int odNumeru, Dictionary<int, string[]> uszczegolowienie = null)
 		{
 			if (_element == null)
 				return;
@@ -712,7 +713,11 @@ namespace Widok.Sprawozdania.AbstractContents
 				Grid siatka = UtworzSiatke("_uiTabela" + numer + "Grid");
 				string tytul = Sprawozdanie.DetailDataSourceList[numer].DetailDataTable.TableName;
 				DodajZakladke(zakladki, "Tabela" + numer, tytul, siatka);
-				PowiazSiatke(siatka, numer);
+				string[] wiersze;
+				if (uszczegolowienie != null && uszczegolowienie.TryGetValue(numer, out wiersze))
+					PowiazSiatke(siatka, numer, false, wiersze[0], wiersze[1]);
+				else
+					PowiazSiatke(siatka, numer);
 			}
 		}
 

@@ -36,8 +36,10 @@ namespace Widok.Sprawozdania.AbstractContents
 		{
 			InitializeComponent();
 			int numer = 0;
+			// Jednostki (numery REGON) wypełnia kreator sprawozdania: nadaje im liczby porządkowe "1", "1.1", ..., a obsługa wiersza
+			// dodanego w siatce liczy następną jako liczbę całkowitą.
 			foreach (UITabPage strona in _uiTab.TabPages)
-				PowiazSiatke((Grid)strona.Controls[0], numer++, false, strona.Key == "Jednostki" ? "SekcjaJednostkiMoznaEdytwowac" : null);
+				PowiazSiatke((Grid)strona.Controls[0], numer++, false, strona.Key == "Jednostki" ? string.Empty : null);
 			Load += delegate
 			{
 				_uiTab.TabPages["DaneUzupelniajace"].TabVisible = _DaneUzupelniajaceExplorerBarVisible;

@@ -181,8 +181,8 @@ namespace Widok.Sprawozdania.AbstractContents
 						}
 						break;
 				}
-				if (e.Command.Key == "_uiDodajWiersz")
-					_siatkaNowychWierszy.MoveToNewRecord();
+				if (e.Command.Key == "_uiDodajWiersz" && SiatkaNowychWierszy.Key != null)
+					SiatkaNowychWierszy.Key.MoveToNewRecord();
 				if (e.Command.Key.StartsWith("_uiKreator,"))
 					BestiaObjectViewer.DisplayObject(Sprawozdanie.WykonajKreator(e.Command.Key.Substring("_uiKreator,".Length)), ParentContent);
 			}
@@ -534,7 +534,7 @@ namespace Widok.Sprawozdania.AbstractContents
 		/// budżetowej to listy wyboru (ListaKlasyfikacji). Wiersze dodaje polecenie "Dodaj wiersz" menu Edycja w siatce, w której
 		/// użytkownik był ostatnio, a usuwa klawisz Delete: w tabeli, której klucz model pozwala zostawić pusty (wiersz dodany
 		/// w siatce dostaje go w obsłudze zmiany wiersza), poza tabelą wierszy definicji ("Nowy"), gdy status pozwala edytować
-		/// pozycje (ItemsAllowEdit), albo gdy pozwala podana właściwość modelu. Wiersz uszczegóławiający tabeli wierszy definicji
+		/// pozycje (ItemsAllowEdit), albo gdy pozwala podana właściwość modelu (pusta nazwa: bez dodawania). Wiersz uszczegóławiający tabeli wierszy definicji
 		/// dostaje wiersz nadrzędny z listy modelu "nadrzedne" (kolumna Uszczeg_sw_ID) i symbol następny pod nim; usuwa się tylko
 		/// wiersze uszczegóławiające.
 		/// </summary>
@@ -573,10 +573,10 @@ namespace Widok.Sprawozdania.AbstractContents
 				};
 			}
 			DataColumn klucz = tabela.PrimaryKey.Length == 1 ? tabela.PrimaryKey[0] : null;
-			if (dodawanie == null && (klucz == null || !klucz.AllowDBNull || tabela.Columns.Contains("Nowy")))
+			if (dodawanie == string.Empty || dodawanie == null && (klucz == null || !klucz.AllowDBNull || tabela.Columns.Contains("Nowy")))
 				return;
 			System.Reflection.PropertyInfo wlasciwosc = _element.GetType().GetProperty(dodawanie ?? "ItemsAllowEdit");
-			_dodawanieWierszy[siatka] = delegate { return (bool)wlasciwosc.GetValue(_element, null); };
+			_dodawanieWierszy.Add(new KeyValuePair<Grid, Func<bool>>(siatka, delegate { return (bool)wlasciwosc.GetValue(_element, null); }));
 			siatka.DataBindings.Add("AllowAddNewBoolean", Sprawozdanie, wlasciwosc.Name);
 			siatka.DataBindings.Add("AllowDeleteBoolean", Sprawozdanie, wlasciwosc.Name);
 			if (nadrzedne != null)
@@ -586,23 +586,33 @@ namespace Widok.Sprawozdania.AbstractContents
 				_siatkaNowychWierszy = siatka;
 				UstawDodajWiersz(null, null);
 			};
-			if (_siatkaNowychWierszy == null && !_element.ReadOnly)
+			if (_uiDodajWiersz == null && !_element.ReadOnly)
 			{
 				_uiDodajWiersz = PoleceniaEkranu.Dodaj(uiCommandManager, new UICommand("_uiDodajWiersz", "Dodaj wiersz"), null, _uiEdytuj.Commands);
 				Sprawozdanie.PropertyChanged += UstawDodajWiersz;
+				Load += UstawDodajWiersz;
 			}
-			_siatkaNowychWierszy = _siatkaNowychWierszy ?? siatka;
-			UstawDodajWiersz(null, null);
 		}
 
 		private Grid _siatkaNowychWierszy;
 		private UICommand _uiDodajWiersz;
-		private readonly Dictionary<Grid, Func<bool>> _dodawanieWierszy = new Dictionary<Grid, Func<bool>>();
+		private readonly List<KeyValuePair<Grid, Func<bool>>> _dodawanieWierszy = new List<KeyValuePair<Grid, Func<bool>>>();
+
+		/// <summary>
+		/// Siatka, do której "Dodaj wiersz" dodaje: ostatnio używana albo pierwsza w zakładce, którą ekran formularza pokazuje.
+		/// </summary>
+		private KeyValuePair<Grid, Func<bool>> SiatkaNowychWierszy
+		{
+			get
+			{
+				return _dodawanieWierszy.Find(s => s.Key == _siatkaNowychWierszy || _siatkaNowychWierszy == null && (!(s.Key.Parent is UITabPage) || ((UITabPage)s.Key.Parent).TabVisible));
+			}
+		}
 
 		private void UstawDodajWiersz(object sender, EventArgs e)
 		{
 			if (_uiDodajWiersz != null)
-				_uiDodajWiersz.IsEnabled = _dodawanieWierszy[_siatkaNowychWierszy]();
+				_uiDodajWiersz.IsEnabled = SiatkaNowychWierszy.Key != null && SiatkaNowychWierszy.Value();
 		}
 
 		/// <summary>

@@ -290,10 +290,10 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>"Uzupełnij sprawozdania" z menu kwartału roku (Sprawozdania / Wszystko / rok): lista okresu otwarta w zakładce.</summary>
-		private Control Uzupelnij(string rok)
+		private Control Uzupelnij(string rok, string okres = null)
 		{
 			DrzewkoStaticNavigator nawigator = _okno.Nawigatory.Single(n => n.Caption == "Sprawozdania");
-			TreeNode kwartal = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == "Wszystko").Nodes.Cast<TreeNode>().Single(w => w.Text == rok).Nodes.Cast<TreeNode>().Single();
+			TreeNode kwartal = nawigator.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(w => w.Text == "Wszystko").Nodes.Cast<TreeNode>().Single(w => w.Text == rok).Nodes.Cast<TreeNode>().Single(w => okres == null || w.Text == okres);
 			nawigator.PodajMenu(nawigator.PodajPozycje(kwartal)).Items.Cast<ToolStripItem>().Single(p => p.Text == "Uzupełnij sprawozdania").PerformClick();
 			Application.DoEvents();
 			return Zakladki.SelectedTab.Controls[0];
@@ -395,6 +395,193 @@ namespace Bestia.Tests.Widok
 			cmd.Parameters.AddWithValue("@id", id);
 			new SqlDataAdapter(cmd).Fill(zapisane);
 			Assert.Equal(wiersze, zapisane.Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))));
+		}
+
+		/// <summary>
+		/// Rb-27ZZ gminy z uzupełnionego okresu, otwarte z listy: dwie pozycje (dział i rozdział z list, kwoty) i dwie należności A
+		/// dodane poleceniem "Dodaj wiersz" i zapisane przyciskiem "Zapisz i zamknij"; otwarte znów: pozycja i należność usunięte
+		/// klawiszem Delete, zapisane; otwarte trzeci raz pokazują to, co zostało w bazie.
+		/// </summary>
+		[Fact]
+		public void Pozycje_i_naleznosci_Rb27ZZ_dodane_i_usuniete_na_ekranie_zapisuja_sie()
+		{
+			Control lista = Uzupelnij("2024");
+			Guid id = (Guid)TestServer.Wartosc("SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_Jednostkowe = 1 AND spr_TypSprawozdania_slo_ID = @typ",
+				"@okres", _okres, "@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27zz"));
+			Control ekran = OtworzZListy(lista, id);
+			foreach (string[] wiersz in new[] { new[] { "750", "75023", "100", "5" }, new[] { "801", "80101", "200", "7" } })
+			{
+				Janus.Windows.GridEX.GridEX pozycje = Siatka(ekran, "_uiPozycjeGrid");
+				Polecenie(ekran, "_uiDodajWiersz");
+				for (int i = 0; i < 4; i++)
+					TestServer.Wpisz(pozycje, "rb27zz_" + new[] { "dz_ID", "roz_ID", "DJ", "DP" }[i], wiersz[i]);
+			}
+			foreach (string np in new[] { "11", "22" })
+			{
+				Janus.Windows.GridEX.GridEX naleznosci = Siatka(ekran, "_uiNaleznosciAGrid");
+				Polecenie(ekran, "_uiDodajWiersz");
+				TestServer.Wpisz(naleznosci, NameFactory.sb_Rb27zzna.NP, np);
+			}
+			ZapiszIZamknij(ekran);
+			Func<string, string[]> wiersze = sql => UchwalyUzycieTests.Wiersze(sql, "@id", id).Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))).ToArray();
+			Assert.Equal(new[] { "750 75023 100 5", "801 80101 200 7" }, wiersze(@"SELECT dz_Symbol, roz_Symbol, rb27zz_DJ, rb27zz_DP FROM sb_Rb27zz INNER JOIN ad_Dzial ON dz_ID = rb27zz_dz_ID
+				INNER JOIN ad_Rozdzial ON roz_ID = rb27zz_roz_ID WHERE rb27zz_spr_ID = @id ORDER BY dz_Symbol"));
+
+			ekran = OtworzZListy(lista, id);
+			foreach (string nazwa in new[] { "_uiPozycjeGrid", "_uiNaleznosciAGrid" })
+			{
+				Janus.Windows.GridEX.GridEX siatka = Siatka(ekran, nazwa);
+				siatka.MoveTo(0);
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(siatka, new object[] { new KeyEventArgs(Keys.Delete) });
+			}
+			ZapiszIZamknij(ekran);
+			Assert.Equal(new[] { "801 80101 200 7" }, wiersze("SELECT dz_Symbol, roz_Symbol, rb27zz_DJ, rb27zz_DP FROM sb_Rb27zz INNER JOIN ad_Dzial ON dz_ID = rb27zz_dz_ID INNER JOIN ad_Rozdzial ON roz_ID = rb27zz_roz_ID WHERE rb27zz_spr_ID = @id"));
+			Assert.Equal(new[] { "22" }, wiersze("SELECT rb27zzna_NP FROM sb_Rb27zzna WHERE rb27zzna_spr_ID = @id"));
+			ekran = OtworzZListy(lista, id);
+			Assert.Equal(new[] { "801 80101" }, Siatka(ekran, "_uiPozycjeGrid").GetRows().Select(w => w.Cells["rb27zz_dz_ID"].Text + " " + w.Cells["rb27zz_roz_ID"].Text));
+		}
+
+		/// <summary>
+		/// Bilans z wykonania budżetu gminy (IV kwartał 2024) otwarty z listy: w aktywach trzy wiersze uszczegóławiające dodane
+		/// poleceniem "Dodaj wiersz" pod wierszami, na które pozwala definicja (wiersz nadrzędny wybrany z listy, symbol następny pod nim,
+		/// opis i kwoty wpisane), jeden usunięty klawiszem Delete; wiersz bez opisu model odrzuca przy zapisie; dwie dane uzupełniające
+		/// z symbolem wybranym ze słownika informacji uzupełniających (opis z pozycji słownika) i dane uzupełniające stałe wpisane;
+		/// po zapisie i zamknięciu otwarty znów pokazuje wiersze zapisane w sb_BilansAktywa, sb_BilansUzupelnienie i
+		/// sb_BilansUzupelnienieStale.
+		/// </summary>
+		[Fact]
+		public void Bilans_z_wierszami_uszczegolawiajacymi_i_danymi_uzupelniajacymi_dodanymi_na_ekranie_zapisuje_sie()
+		{
+			foreach (string[] wpis in new[] { new[] { "U1", "Zatrudnienie" }, new[] { "U2", "Liczba szkół" } })
+			{
+				PozycjaUzupelnien pozycja = new PozycjaUzupelnien(Guid.NewGuid()) { Symbol = wpis[0], Opis = wpis[1], JednostkaConstID = _gmina, JednostkaID = _gmina };
+				Assert.True(pozycja.ZapiszDane());
+			}
+			Control lista = Uzupelnij("2024");
+			Guid id = (Guid)TestServer.Wartosc("SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_Jednostkowe = 1 AND spr_TypSprawozdania_slo_ID = @typ",
+				"@okres", _okres, "@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "B-Wyk"));
+			Control ekran = OtworzZListy(lista, id);
+			Janus.Windows.GridEX.GridEX aktywa = Siatka(ekran, "_uiBilans_AktywaGrid");
+			foreach (string[] wiersz in new[] { new[] { "II.3", "Kaucje", "10", "20" }, new[] { "II.3", "Rozliczenia z ZUS", "1", "2" }, new[] { "III", "", "4", "5" } })
+			{
+				Polecenie(ekran, "_uiDodajWiersz");
+				for (int i = 0; i < 4; i++)
+					if (wiersz[i] != "")
+						TestServer.Wpisz(aktywa, new[] { "Uszczeg_sw_ID", NameFactory.ad_SprawozdanieWiersz.Opis, NameFactory.sb_BilansAktywa.P, NameFactory.sb_BilansAktywa.K }[i], wiersz[i]);
+			}
+			aktywa.MoveTo(aktywa.RowCount - 3);
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(aktywa, new object[] { new KeyEventArgs(Keys.Delete) });
+			Janus.Windows.GridEX.GridEX uzupelniajace = Siatka(ekran, "_uiBilans_DaneUzupelniajaceGrid");
+			foreach (string[] wiersz in new[] { new[] { "U1", "12" }, new[] { "U2", "3" } })
+			{
+				Polecenie(ekran, "_uiDodajWiersz");
+				TestServer.Wpisz(uzupelniajace, NameFactory.sb_BilansUzupelnienie.Symbol, wiersz[0]);
+				TestServer.Wpisz(uzupelniajace, NameFactory.sb_BilansUzupelnienie.Wartosc, wiersz[1]);
+			}
+			Janus.Windows.GridEX.GridEX stale = Siatka(ekran, "_uiBilans_DaneUzupelniajaceStaleGrid");
+			stale.MoveTo(1);
+			TestServer.Wpisz(stale, NameFactory.sb_BilansUzupelnienieStale.Wartosc, "7");
+			ZapiszIZamknij(ekran);
+			Assert.Equal("Nie można zapisać danych, ponieważ wystąpiły błędy", _komunikaty.Last());
+			DataRowView bezOpisu = (DataRowView)Siatka(ekran, "_uiBilans_AktywaGrid").GetRow(aktywa.RowCount - 1).DataRow;
+			Assert.Equal("wartość nie może być pusta", bezOpisu.Row.GetColumnError(NameFactory.ad_SprawozdanieWiersz.Opis));
+			aktywa.MoveTo(aktywa.RowCount - 1);
+			TestServer.Wpisz(aktywa, NameFactory.ad_SprawozdanieWiersz.Opis, "Inne aktywa");
+			ZapiszIZamknij(ekran);
+
+			Func<string, string[]> wiersze = sql => UchwalyUzycieTests.Wiersze(sql, "@id", id).Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))).ToArray();
+			Assert.Equal(new[] { "II.3 II.3.2 Rozliczenia z ZUS 1 2", "III III.1 Inne aktywa 4 5" }, wiersze(@"SELECT sw_Symbol, bakt_Symbol, bakt_Opis, bakt_P, bakt_K FROM sb_BilansAktywa
+				INNER JOIN ad_SprawozdanieWiersz ON sw_ID = bakt_sw_ID WHERE bakt_spr_ID = @id AND bakt_Uszczeg = 1 ORDER BY bakt_Symbol"));
+			Assert.Equal(new[] { "U1 Zatrudnienie 12", "U2 Liczba szkół 3" }, wiersze("SELECT bu_Symbol, bu_Opis, bu_Wartosc FROM sb_BilansUzupelnienie WHERE bu_spr_ID = @id ORDER BY bu_Symbol"));
+			Assert.Equal(new[] { "1 0", "2 7" }, wiersze("SELECT sw_Symbol, bus_Wartosc FROM sb_BilansUzupelnienieStale INNER JOIN ad_SprawozdanieWiersz ON sw_ID = bus_sw_ID WHERE bus_spr_ID = @id ORDER BY sw_Symbol"));
+			ekran = OtworzZListy(lista, id);
+			Assert.Equal(new[] { "II.3 Pozostałe należności i rozliczenia", "II.3.2 Rozliczenia z ZUS", "III Pozostałe aktywa", "III.1 Inne aktywa" },
+				Siatka(ekran, "_uiBilans_AktywaGrid").GetRows().Skip(9).Take(4).Select(w => w.Cells[NameFactory.ad_SprawozdanieWiersz.Symbol].Text + " " + w.Cells[NameFactory.ad_SprawozdanieWiersz.Opis].Text));
+		}
+
+		/// <summary>
+		/// SP-1 gminy za pierwsze półrocze 2024 (P1, okres, w którym model pozwala uszczegóławiać), otwarte z listy okresu: wiersz 1
+		/// podatku od nieruchomości ze stawką zróżnicowaną dostaje trzy wiersze uszczegóławiające ("Dodaj wiersz", wiersz nadrzędny
+		/// wybrany, opis i stawka wpisane), pierwszy usunięty klawiszem Delete (pozostałe przenumerowane 1.1, 1.2); w uchwałach wiersz
+		/// pod uchwałą 1 i wiersz bez wiersza nadrzędnego, który model odrzuca przy zapisie, zapisany po wyborze uchwały 2. Po zapisie
+		/// i zamknięciu otwarty znów pokazuje wiersze zapisane w sb_SP1na i sb_SP1u; odznaczenie stawki zróżnicowanej wiersza 1 usuwa
+		/// po pytaniu jego wiersze uszczegóławiające.
+		/// </summary>
+		[Fact]
+		public void SP1_za_polrocze_z_wierszami_uszczegolawiajacymi_dodanymi_na_ekranie_zapisuje_sie()
+		{
+			Guid polrocze = Okres(2024, "P1");
+			Okno(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Control lista = Uzupelnij("2024", "P1");
+			Guid id = (Guid)TestServer.Wartosc("SELECT spr_ID FROM sb_Sprawozdanie WHERE spr_oks_ID = @okres AND spr_Jednostkowe = 1 AND spr_TypSprawozdania_slo_ID = @typ",
+				"@okres", polrocze, "@typ", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "SP-1"));
+			Control ekran = OtworzZListy(lista, id);
+			Janus.Windows.GridEX.GridEX nieruchomosci = Siatka(ekran, "_uiTabela0Grid");
+			Action stawkaZroznicowana = () =>
+			{
+				nieruchomosci.MoveTo(0);
+				nieruchomosci.CurrentColumn = nieruchomosci.RootTable.Columns[NameFactory.sb_SP1na.RoznaStawka];
+				Assert.True(nieruchomosci.BeginEdit());
+				Assert.True(nieruchomosci.UpdateData());
+			};
+			stawkaZroznicowana();
+			foreach (string[] wiersz in new[] { new[] { "mieszkalne", "1" }, new[] { "letniskowe", "9" }, new[] { "pozostałe", "3" } })
+			{
+				Polecenie(ekran, "_uiDodajWiersz");
+				TestServer.Wpisz(nieruchomosci, "Uszczeg_sw_ID", "1");
+				TestServer.Wpisz(nieruchomosci, NameFactory.ad_SprawozdanieWiersz.Opis, wiersz[0]);
+				TestServer.Wpisz(nieruchomosci, NameFactory.sb_SP1na.S, wiersz[1]);
+			}
+			nieruchomosci.MoveTo(nieruchomosci.RowCount - 3);
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(nieruchomosci, new object[] { new KeyEventArgs(Keys.Delete) });
+			Janus.Windows.GridEX.GridEX uchwaly = Siatka(ekran, "_uiTabela3Grid");
+			foreach (string[] wiersz in new[] { new[] { "1", "XII/1/2024" }, new[] { "", "XII/2/2024" } })
+			{
+				Polecenie(ekran, "_uiDodajWiersz");
+				if (wiersz[0] != "")
+					TestServer.Wpisz(uchwaly, "Uszczeg_sw_ID", wiersz[0]);
+				TestServer.Wpisz(uchwaly, NameFactory.sb_SP1u.NrUchwaly, wiersz[1]);
+			}
+			ZapiszIZamknij(ekran);
+			Assert.Equal("Nie można zapisać danych, ponieważ wystąpiły błędy", _komunikaty.Last());
+			Assert.Equal("wartość nie może być pusta", ((DataRowView)uchwaly.GetRow(uchwaly.RowCount - 1).DataRow).Row.GetColumnError("Uszczeg_sw_ID"));
+			uchwaly.MoveTo(uchwaly.RowCount - 1);
+			TestServer.Wpisz(uchwaly, "Uszczeg_sw_ID", "2");
+			ZapiszIZamknij(ekran);
+
+			Func<string, string[]> wiersze = sql => UchwalyUzycieTests.Wiersze(sql, "@id", id).Rows.Cast<DataRow>().Select(w => string.Join(" ", w.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v))).ToArray();
+			Assert.Equal(new[] { "1 1.1 letniskowe 9", "1 1.2 pozostałe 3" }, wiersze(@"SELECT sw_Symbol, sp1na_Symbol, sp1na_Opis, sp1na_S FROM sb_SP1na INNER JOIN ad_SprawozdanieWiersz ON sw_ID = sp1na_sw_ID
+				WHERE sp1na_spr_ID = @id AND sp1na_Uszczeg = 1 ORDER BY sp1na_Symbol"));
+			Assert.Equal(new[] { "1 1.1 XII/1/2024", "2 2.1 XII/2/2024" }, wiersze(@"SELECT sw_Symbol, sp1u_Symbol, sp1u_NrUchwaly FROM sb_SP1u INNER JOIN ad_SprawozdanieWiersz ON sw_ID = sp1u_sw_ID
+				WHERE sp1u_spr_ID = @id AND sp1u_Uszczeg = 1 ORDER BY sp1u_Symbol"));
+			ekran = OtworzZListy(lista, id);
+			nieruchomosci = Siatka(ekran, "_uiTabela0Grid");
+			Assert.Equal(new[] { "1", "1.1", "1.2", "2", "3" }, nieruchomosci.GetRows().Select(w => w.Cells[NameFactory.ad_SprawozdanieWiersz.Symbol].Text));
+			_komunikaty.Clear();
+			stawkaZroznicowana();
+			Assert.Equal(new[] { "Czy usunąć pozycje uszczegóławiające wiersza 1?" }, _komunikaty);
+			ZapiszIZamknij(ekran);
+			Assert.Empty(wiersze("SELECT sp1na_ID FROM sb_SP1na WHERE sp1na_spr_ID = @id AND sp1na_Uszczeg = 1"));
+		}
+
+		/// <summary>"Zapisz i zamknij" kliknięte: przycisk bierze fokus (edycja komórki siatki się kończy), ekran się zapisuje i zamyka.</summary>
+		private static void ZapiszIZamknij(Control ekran)
+		{
+			Control przycisk = TestServer.Potomne(ekran).First(b => b is IButtonControl && b.Text == "Zapisz i zamknij");
+			przycisk.Focus();
+			Application.DoEvents();
+			((IButtonControl)przycisk).PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>Siatka ekranu w zakładce wybranej jak kliknięciem, z fokusem: polecenie "Dodaj wiersz" dodaje w niej.</summary>
+		private static Janus.Windows.GridEX.GridEX Siatka(Control ekran, string nazwa)
+		{
+			Janus.Windows.GridEX.GridEX siatka = (Janus.Windows.GridEX.GridEX)ekran.Controls.Find(nazwa, true)[0];
+			((Janus.Windows.UI.Tab.UITab)siatka.Parent.Parent).SelectedTab = (Janus.Windows.UI.Tab.UITabPage)siatka.Parent;
+			siatka.Focus();
+			Application.DoEvents();
+			return siatka;
 		}
 
 		/// <summary>

@@ -1196,7 +1196,7 @@ namespace Model.Administracja
 			}
 		}
         public bool DataDoVisible { get { return Historia || Usuwanie; } }
-		public bool DataDoReadOnly { get { return !Usuwanie; } }
+		public bool DataDoReadOnly { get { return !Usuwanie && !Przywracanie; } }
 		public DateTime DataDo
 		{
 			get
@@ -1218,7 +1218,7 @@ namespace Model.Administracja
 
         public bool DataLikwidacjiVisible { get { return Historia || Usuwanie; } }
         public bool DataLikwidacji_OldRowVisible { get { return DataLikwidacjiVisible; } }
-        public bool DataLikwidacji_OldRowReadOnly { get { return DataDoReadOnly; } }
+        public bool DataLikwidacji_OldRowReadOnly { get { return !Usuwanie; } }
         
         public object DataLikwidacji_OldRow
         {
@@ -1268,7 +1268,7 @@ namespace Model.Administracja
         public bool ZapiszVisible { get { return !RIO || (EdycjaRIO && Licencja.Instance.ConstID == (Guid)Row[DBWrapper.NameFactory.ad_Jednostka.ConstID]); } }
 
 		public bool AktywnaVisible { get { return DataDoVisible; } }
-		public bool AktywnaReadOnly { get { return DataDoReadOnly; } }
+		public bool AktywnaReadOnly { get { return !Usuwanie; } }
 		public bool Aktywna
 		{
 			get { return Convert.ToBoolean(Row[DBWrapper.NameFactory.ad_Jednostka.Aktywna]); }
@@ -2542,8 +2542,8 @@ namespace Model.Administracja
                     ErrorList.Add(new Error("W trybie nadpisywania danych jednostki 'Data od' nie może zostać zmieniona na późniejszą.","DataOd"));
 			}
 			// Without overwrite, a new version has to start on a different date from the stored
-			// one.
-			if (!Dodawanie && EdycjaJO && !Nadpisz)
+			// one. Ending a unit makes no new version.
+			if (!Dodawanie && !Usuwanie && EdycjaJO && !Nadpisz)
 				if (DataOd == (DateTime)oldRow[NameFactory.ad_Jednostka.DataOd])
                     ErrorList.Add(new Error("Jeśli nie ma nastąpić nadpisanie danych jednostki należy zmienić datę w polu 'Data od'.","DataOd"));
 			// The attribute rules run only once the field checks pass. Each rule stops at the
@@ -2922,10 +2922,9 @@ namespace Model.Administracja
 
 			else if (Przywracanie)
 			{
-                // On restore, the new end date is mirrored onto oldRow, but Row itself is what
-                // gets written.
+                // On restore, only the stored row is updated, with the end date chosen in the form.
                 oldRow[NameFactory.ad_Jednostka.DataDo] = Row[NameFactory.ad_Jednostka.DataDo];
-				wynik = Convert.ToBoolean(dbWrapper.UpdateRow(Row));
+				wynik = Convert.ToBoolean(dbWrapper.UpdateRow(oldRow));
 				if (wynik)
 				{
 					OnDatabaseChanged(eventArgs);

@@ -433,6 +433,59 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("1 22 695 00 00", TestServer.Wartosc("SELECT CONVERT(nvarchar(2), jst_Wersja) + ' ' + jst_AdrTelefon FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_DataDo IS NULL", dysponenci.Keys.Last()));
 		}
 
+		/// <summary>
+		/// MF: dysponent (JO, JB) dodany na ekranie jednostek, "Usuń" z listy: "Data do" 31 grudnia 2025 i data likwidacji zapisane (MF
+		/// nie nadpisuje JO, a koniec jednostki nie jest jej nową wersją). Spod "NIEISTNIEJĄCE" Kreatory > "Przywróć jednostkę" otwiera
+		/// go z "Data do" do zmiany: 30 grudnia 2026 odmówiony, 31 grudnia 2026 zapisany w ad_Jednostka.
+		/// </summary>
+		[Fact]
+		public void MF_konczy_dysponenta_z_listy_a_przywrocony_ma_nowa_date_konca()
+		{
+			Guid ministerstwo = Guid.NewGuid();
+			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			TestServer.Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
+			_w.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			TestServer.Przycisk(lista, "uiDodajButton");
+			Control ekran = _w.Ekran;
+			Wybierz(ekran, "Typ odbiorcy", "JO");
+			Wybierz(ekran, "Typ", "JB");
+			foreach (string[] pole in new[] { new[] { "Nazwa", "Wojewoda Dolnośląski" }, new[] { "REGON", "000123464" }, new[] { "Adresat", "Wojewoda" }, new[] { "Kod pocztowy", "00-001" },
+				new[] { "Miejscowość", "Warszawa" }, new[] { "Adres", "ul. Testowa 1" }, new[] { "Kod województwa", "02" }, new[] { "Kod powiatu", "00" }, new[] { "Kod gminy", "00" },
+				new[] { "Typ gminy", "0" }, new[] { "Typ powiatu", "0" } })
+				TestServer.Wpisz(ekran, pole[0], pole[1]);
+			TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2024, 1, 1);
+			W.Polecenie(ekran, "_uiZapisz");
+			Guid wojewoda = ((JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element).ConstID;
+			W.Polecenie(ekran, "_uiZamknij");
+			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			W.Wybierz(TestServer.Siatka(lista), w => wojewoda.Equals(w["jst_ConstID"]));
+			TestServer.Przycisk(lista, "uiUsunButton");
+			ekran = _w.Ekran;
+			TestServer.Dostepne<DateTimePicker>(ekran, "Data do").Value = new DateTime(2025, 12, 31);
+			TestServer.Wpisz(ekran, "Data likwidacji", "2025-11-15");
+			W.Polecenie(ekran, "_uiZapisz");
+			Assert.Empty(Bledy(ekran));
+			Func<object> dataDo = () => TestServer.Wartosc("SELECT jst_DataDo FROM ad_Jednostka WHERE jst_ConstID = @id", wojewoda);
+			Assert.Equal(new DateTime(2025, 12, 31), dataDo());
+
+			_w._komunikaty.Clear();
+			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			GridEX siatka = TestServer.Siatka(lista);
+			siatka.GetRows().Single(w => Guid.Empty.Equals(((DataRowView)w.DataRow)["jst_ID"])).Expanded = true;
+			siatka.MoveTo(Enumerable.Range(0, siatka.RowCount).Single(i => wojewoda.Equals(((DataRowView)siatka.GetRow(i).DataRow)["jst_ConstID"])));
+			W.Polecenie(lista, "_uiKreator,Model.Administracja.Kreatory.PrzywrocJednostkeKreator");
+			Assert.Equal(new[] { "Czy na pewno przywrócić wybraną jednostkę?" }, _w._komunikaty);
+			ekran = _w.Ekran;
+			TestServer.Dostepne<DateTimePicker>(ekran, "Data do").Value = new DateTime(2026, 12, 30);
+			W.Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(new[] { "Jednostka może zostać zdezaktywowana tylko w dniu 31 grudnia." }, Bledy(ekran));
+			TestServer.Dostepne<DateTimePicker>(ekran, "Data do").Value = new DateTime(2026, 12, 31);
+			W.Polecenie(ekran, "_uiZapisz");
+			Assert.Empty(Bledy(ekran));
+			Assert.Equal(new DateTime(2026, 12, 31), dataDo());
+		}
+
 		/// <summary>Na liście jednostek "Dodaj": typ wybrany (lista w fokusie, jak myszą); zwraca ekran jednostki.</summary>
 		private Control NowaJednostka(Control jednostki, string typ)
 		{

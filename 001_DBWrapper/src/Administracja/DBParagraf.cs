@@ -89,12 +89,13 @@ namespace DBWrapper.Administracja
 				cmd.Parameters.Add("@gp_ID", SqlDbType.UniqueIdentifier);
 				this.setExtendedSelectCommand(PARAGRAFY_BEZ_GRUPY, cmd, NameFactory.ad_Paragraf.ID);
 
-				// A unit's group takes the paragraphs of the group it belongs under that none of the
-				// unit's other groups under it holds.
+				// A unit's group (or a group of no unit, from the regulation) takes the paragraphs of the group it
+				// belongs under that none of the unit's other groups under it holds.
 				cmd = new SqlCommand(@"SELECT p.* FROM ad_Paragraf p INNER JOIN ad_GpPar gpp ON gpp.gpp_par_ID = p.par_ID
 					WHERE gpp.gpp_gp_ID = @nadrzedna AND p.par_DataOd <= @stanNa AND (p.par_DataDo >= @stanNa OR p.par_DataDo IS NULL)
 						AND NOT EXISTS (SELECT * FROM ad_GpPar u INNER JOIN ad_GrupaParagrafow g ON u.gpp_gp_ID = g.gp_ID
-							WHERE u.gpp_par_ID = p.par_ID AND g.gp_gp_ID = @nadrzedna AND g.gp_jst_ConstID = @jstConstID AND g.gp_ID <> @gp_ID)
+							WHERE u.gpp_par_ID = p.par_ID AND g.gp_gp_ID = @nadrzedna AND g.gp_ID <> @gp_ID
+								AND (g.gp_jst_ConstID = @jstConstID OR @jstConstID IS NULL AND g.gp_jst_ConstID IS NULL))
 					ORDER BY p.par_Symbol");
 				cmd.Parameters.Add("@gp_ID", SqlDbType.UniqueIdentifier);
 				cmd.Parameters.Add("@nadrzedna", SqlDbType.UniqueIdentifier);
@@ -169,9 +170,9 @@ namespace DBWrapper.Administracja
 			return this.GetExtendedTable(Parametry("gp_ID", grupaParagrafowID), PARAGRAFY_BEZ_GRUPY);
 		}
 
-		public DataTable PodajListeParagrafowDostepnaDlaDanejGrupyUzytkownika(Guid grupaParagrafowID, Guid grupaNadrzednaID, Guid jstConstID, DateTime stanNa)
+		public DataTable PodajListeParagrafowDostepnaDlaDanejGrupyUzytkownika(Guid grupaParagrafowID, Guid grupaNadrzednaID, object jstConstID, DateTime stanNa)
 		{
-			return this.GetExtendedTable(Parametry("gp_ID", grupaParagrafowID, "nadrzedna", grupaNadrzednaID, "jstConstID", jstConstID, "stanNa", stanNa), DOSTEPNE_DLA_GRUPY_UZYTKOWNIKA);
+			return this.GetExtendedTable(Parametry("gp_ID", grupaParagrafowID, "nadrzedna", grupaNadrzednaID, "jstConstID", jstConstID ?? DBNull.Value, "stanNa", stanNa), DOSTEPNE_DLA_GRUPY_UZYTKOWNIKA);
 		}
 
 		/// <summary>

@@ -376,6 +376,27 @@ namespace Model.Administracja
             }
         }
 
+        /// <summary>
+        /// Grupy, pod którymi może być ta grupa (z rozporządzenia albo użytkownika): ustawowe jej typu.
+        /// </summary>
+        public DataView GrupyNadrzedne
+        {
+            get
+            {
+                return new DBGrupaParagrafow().PodajGrupyParagrafowZNajnowszaDataDlaTypuIRodzaju((Guid)TypGrupyID, GuidGrupySystemowejUstawa).DefaultView;
+            }
+        }
+
+        public bool GrupaParagrafowIDVisible
+        {
+            get { return CzyDostepnaGrupaNadrzedna; }
+        }
+
+        public bool JstConstIDVisible
+        {
+            get { return IsGrupaUzytkownika; }
+        }
+
         public DataTable Paragrafy
         {
             get
@@ -385,10 +406,16 @@ namespace Model.Administracja
         }
 
         /// <summary>
-        /// Przypisanie paragrafów do tej grupy (jej rodzaju, typu i jednostki).
+        /// Przypisanie paragrafów do tej grupy (jej rodzaju, typu i jednostki); grupa inna niż ustawowa bierze paragrafy
+        /// zapisanej grupy nadrzędnej, więc bez niej przypisania nie ma.
         /// </summary>
         public PrzypisanieParagrafowDoGrup PrzypisanieParagrafow()
         {
+            if (CzyDostepnaGrupaNadrzedna && !(new GrupaParagrafow(ID).GrupaParagrafowID is Guid))
+            {
+                onDomainDialog("Nie wybrano grupy nadrzędnej", Common.DomainDialog.MessageType.warning);
+                return null;
+            }
             return new PrzypisanieParagrafowDoGrup((Guid)TypGrupyID)
             {
                 RodzajGrupyID = (Guid)RodzajGrupyID,

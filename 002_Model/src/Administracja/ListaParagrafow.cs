@@ -200,7 +200,7 @@ namespace Model.Administracja
             GrupaParagrafow gp = new GrupaParagrafow(grupaParagrafowID);
             Guid rejestrGrupID = (Guid)new GrupaParagrafow(grupaParagrafowID).GrupaParagrafowID;
 
-            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowDostepnaDlaDanejGrupyUzytkownika(grupaParagrafowID, rejestrGrupID, (Guid)gp.JstConstID, stanNa));
+            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowDostepnaDlaDanejGrupyUzytkownika(grupaParagrafowID, rejestrGrupID, gp.JstConstID, stanNa));
         }
 
         public override void DatabaseChanged(object sender, DomainObjectChangedEventArgs e)

@@ -490,21 +490,95 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("400 Wydatki bieżące jednostek", TestServer.Wartosc("SELECT gp_Symbol + ' ' + gp_Tekst FROM ad_GrupaParagrafow WHERE gp_ID = @id AND gp_TypGrupy_slo_ID = @typ AND gp_RodzajGrupy_slo_ID = @rodzaj",
 				"@id", grupa.ID, "@typ", Paragraf.GuidTypuWydatkowego, "@rodzaj", GrupaParagrafow.GuidGrupySystemowejUstawa));
 
-			Polecenie(ekran, "_uiPolecenie,PrzypisanieParagrafow");
-			Control przypisanie = Ekran;
-			TestServer.Dostepne<DateTimePicker>(przypisanie, "Stan na").Value = new DateTime(2026, 3, 1);
+			Control przypisanie = Przypisanie(ekran);
 			foreach (string[] polecenie in new[] { new[] { "WybierzParagrafy", "2: 421-430", "421", "430" }, new[] { "WybierzPrzypisane", "1: 430-430", "421" } })
 			{
-				Polecenie(przypisanie, "_uiPolecenie," + polecenie[0]);
-				Janus.Windows.GridEX.GridEX paragrafy = TestServer.Siatka(Ekran);
-				foreach (Janus.Windows.GridEX.GridEXRow w in paragrafy.GetRows().Where(w => polecenie.Contains((string)w.Cells["par_Symbol"].Value)))
-					((DataRowView)w.DataRow).Row["WybierzWiersz"] = true;
-				((Button)Ekran.Controls.Find("_uiWybierzBtn", true)[0]).PerformClick();
-				Application.DoEvents();
-				Assert.Same(przypisanie, Ekran);
+				WybierzParagrafy(przypisanie, polecenie[0], polecenie);
 				Assert.Equal(polecenie[1], TestServer.Wartosc("SELECT CONVERT(nvarchar(10), COUNT(*)) + ': ' + MIN(par_Symbol) + '-' + MAX(par_Symbol) FROM ad_GpPar INNER JOIN ad_Paragraf ON par_ID = gpp_par_ID WHERE gpp_gp_ID = @id",
 					grupa.ID));
 			}
+		}
+
+		/// <summary>
+		/// Grupa paragrafów wydatkowych z rozporządzenia (Klasyfikacja) zapisana bez grupy nadrzędnej: "Przypisz paragrafy"
+		/// odpowiada "Nie wybrano grupy nadrzędnej"; pod grupą ustawową (401, 421, 430) na dzień ma do wyboru jej paragrafy,
+		/// dwa przypisane, jednemu usunięte; druga grupa z rozporządzenia pod tą samą nie dostaje do wyboru paragrafu pierwszej.
+		/// </summary>
+		[Fact]
+		public void Grupa_paragrafow_z_rozporzadzenia_bierze_paragrafy_grupy_nadrzednej_ktorych_inna_nie_ma()
+		{
+			RozporzadzenieWProjekcie();
+			Przypisanie(DodajGrupeParagrafow("wydatkowych (systemowe)", "400"));
+			WybierzParagrafy(Ekran, "WybierzParagrafy", "401", "421", "430");
+			Control ekran = DodajGrupeParagrafow("wydatkowych (z rozporządzenia)", "410");
+			Polecenie(ekran, "_uiPolecenie,PrzypisanieParagrafow");
+			Assert.Equal("Nie wybrano grupy nadrzędnej\n", _komunikaty);
+			Assert.Same(ekran, Ekran);
+			TestServer.Wybierz(ekran, "Grupa nadrzędna", "400");
+			Polecenie(ekran, "_uiZapisz");
+			Control przypisanie = Przypisanie(ekran);
+			Assert.Equal(new[] { "401", "421", "430" }, WybierzParagrafy(przypisanie, "WybierzParagrafy", "421", "430"));
+			WybierzParagrafy(przypisanie, "WybierzPrzypisane", "421");
+			Assert.Equal("430", TestServer.Wartosc("SELECT par_Symbol FROM ad_GpPar INNER JOIN ad_Paragraf ON par_ID = gpp_par_ID WHERE gpp_gp_ID = @id",
+				((BestiaSzczegolyContentUI)ekran).Element.ID));
+			Assert.Equal(new[] { "401", "421" }, WybierzParagrafy(Przypisanie(DodajGrupeParagrafow("wydatkowych (z rozporządzenia)", "420", "400")), "WybierzParagrafy", "401"));
+		}
+
+		/// <summary>
+		/// Grupa paragrafów dochodowych użytkownika (Klasyfikacja) pod grupą ustawową (001, 002, 031): bez jednostki nie
+		/// zapisuje się; z jednostką zaznaczoną w panelu dostaje na dzień paragrafy grupy nadrzędnej dla tej jednostki.
+		/// </summary>
+		[Fact]
+		public void Grupa_paragrafow_uzytkownika_jednostki_bierze_paragrafy_grupy_nadrzednej()
+		{
+			RozporzadzenieWProjekcie();
+			Przypisanie(DodajGrupeParagrafow("dochodowych (systemowe)", "010"));
+			WybierzParagrafy(Ekran, "WybierzParagrafy", "001", "002", "031");
+			Control ekran = DodajGrupeParagrafow("dochodowych (użytkownika)", "0101", "010");
+			Element grupa = ((BestiaSzczegolyContentUI)ekran).Element;
+			Assert.Equal(new[] { "Nie wybrano jednostki" }, Bledy(grupa));
+			TestServer.Wybierz(ekran, "Jednostka", "Gmina testowa");
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(new[] { "001", "002", "031" }, WybierzParagrafy(Przypisanie(ekran), "WybierzParagrafy", "001", "031"));
+			Assert.Equal("2: 001-031", TestServer.Wartosc("SELECT CONVERT(nvarchar(10), COUNT(*)) + ': ' + MIN(par_Symbol) + '-' + MAX(par_Symbol) FROM ad_GpPar INNER JOIN ad_Paragraf ON par_ID = gpp_par_ID INNER JOIN ad_GrupaParagrafow ON gp_ID = gpp_gp_ID WHERE gpp_gp_ID = @id AND gp_jst_ConstID = @jst",
+				"@id", grupa.ID, "@jst", _jst));
+		}
+
+		/// <summary>Grupa paragrafów dodana z listy "Grupy paragrafów [rodzaj]" (Klasyfikacja), zapisana.</summary>
+		private Control DodajGrupeParagrafow(string rodzaj, string symbol, string nadrzedna = null)
+		{
+			Control ekran = Dodaj(Otworz("Klasyfikacja/Grupy paragrafów " + rodzaj, "Grupy paragrafów " + rodzaj));
+			TestServer.Wybierz(ekran, "Rozporządzenie", "Dz.U. 2026 poz. 10");
+			TestServer.Wpisz(ekran, "Symbol", symbol);
+			TestServer.Wpisz(ekran, "Tekst", "Grupa " + symbol);
+			if (nadrzedna != null)
+				TestServer.Wybierz(ekran, "Grupa nadrzędna", nadrzedna);
+			Polecenie(ekran, "_uiZapisz");
+			return ekran;
+		}
+
+		/// <summary>"Przypisz paragrafy" grupy, na dzień 1 marca 2026.</summary>
+		private Control Przypisanie(Control grupa)
+		{
+			Polecenie(grupa, "_uiPolecenie,PrzypisanieParagrafow");
+			TestServer.Dostepne<DateTimePicker>(Ekran, "Stan na").Value = new DateTime(2026, 3, 1);
+			return Ekran;
+		}
+
+		/// <summary>
+		/// Polecenie przypisania (lista paragrafów do zaznaczenia): paragrafy o podanych symbolach zaznaczone, "Wybierz";
+		/// zwraca symbole, które lista podała.
+		/// </summary>
+		private string[] WybierzParagrafy(Control przypisanie, string polecenie, params string[] symbole)
+		{
+			Polecenie(przypisanie, "_uiPolecenie," + polecenie);
+			Janus.Windows.GridEX.GridEXRow[] wiersze = TestServer.Siatka(Ekran).GetRows();
+			foreach (Janus.Windows.GridEX.GridEXRow w in wiersze.Where(w => symbole.Contains((string)w.Cells["par_Symbol"].Value)))
+				((DataRowView)w.DataRow).Row["WybierzWiersz"] = true;
+			((Button)Ekran.Controls.Find("_uiWybierzBtn", true)[0]).PerformClick();
+			Application.DoEvents();
+			Assert.Same(przypisanie, Ekran);
+			return wiersze.Select(w => (string)w.Cells["par_Symbol"].Value).ToArray();
 		}
 
 		/// <summary>

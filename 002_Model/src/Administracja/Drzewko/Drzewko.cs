@@ -294,10 +294,12 @@ public class Drzewko : AbstractDrzewko
         //warunkowe dodawanie
         if (Licencja.Instance.TypJednostki != Licencja.TypJednostkiEnum.JO)
         {
-                // System paragraph groups from the statute are offered only outside JO. Groups
-                // from the regulation are added for every licence.
+                // System paragraph groups from the statute and the units' own groups are offered
+                // only outside JO. Groups from the regulation are added for every licence.
                 _klasyfikacja.DodajDziecko(StworzPozycjeGrupParagrafow(Paragraf.GuidTypuDochodowego, GrupaParagrafow.GuidGrupySystemowejUstawa, "Grupy paragrafów dochodowych (systemowe)"));
                 _klasyfikacja.DodajDziecko(StworzPozycjeGrupParagrafow(Paragraf.GuidTypuWydatkowego, GrupaParagrafow.GuidGrupySystemowejUstawa, "Grupy paragrafów wydatkowych (systemowe)"));
+                _klasyfikacja.DodajDziecko(StworzPozycjeGrupParagrafow(Paragraf.GuidTypuDochodowego, GrupaParagrafow.GuidGrupyUzytkownika, "Grupy paragrafów dochodowych (użytkownika)"));
+                _klasyfikacja.DodajDziecko(StworzPozycjeGrupParagrafow(Paragraf.GuidTypuWydatkowego, GrupaParagrafow.GuidGrupyUzytkownika, "Grupy paragrafów wydatkowych (użytkownika)"));
         }
 
             _klasyfikacja.DodajDziecko(StworzPozycjeGrupParagrafow(Paragraf.GuidTypuWydatkowego, GrupaParagrafow.GuidGrupySystemowejRozporzadzenie, "Grupy paragrafów wydatkowych (z rozporządzenia)"));

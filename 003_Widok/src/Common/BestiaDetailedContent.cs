@@ -244,8 +244,10 @@ namespace Widok.Common
 				return false;
 			object wObiekcie = wlasciwosc.GetValue(manager.Current);
 			object wKontrolce = TypeDescriptor.GetProperties(binding.Control).Find(binding.PropertyName, true).GetValue(binding.Control);
-			// Tekst pola nad właściwością innego typu (liczba, kolor opcji) porównany jako wartość tej właściwości.
-			if (wKontrolce is string && !Pusta(wKontrolce) && wlasciwosc.PropertyType != typeof(string) && wlasciwosc.Converter.CanConvertFrom(typeof(string)))
+			// Tekst pola nad właściwością innego typu obiektu bez wiersza (liczba, kolor opcji) porównany jako wartość tej właściwości;
+			// pole obiektu (Element) przepisuje swój tekst, a setter liczy na nowo to, co od niego zależy (data kwartału danej kontrolnej).
+			if (wKontrolce is string && !Pusta(wKontrolce) && !(binding.DataSource is Element) && wlasciwosc.PropertyType != typeof(string)
+				&& wlasciwosc.Converter.CanConvertFrom(typeof(string)))
 				try
 				{
 					wKontrolce = wlasciwosc.Converter.ConvertFromString((string)wKontrolce);

@@ -64,6 +64,11 @@ namespace Model.Administracja
             throw new NotImplementedException("Usuwanie nie zaimplementowane.");
         }
 
+        public override bool EnableDeleting
+        {
+            get { return false; }
+        }
+
         /// <summary>
         /// Asks once for the whole selection; if any selected feature has history, the transaction
         /// is rolled back and nothing is deleted.

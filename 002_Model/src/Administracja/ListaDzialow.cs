@@ -91,6 +91,11 @@ namespace Model.Administracja
             throw new NotImplementedException();
         }
 
+        public override bool EnableDeleting
+        {
+            get { return false; }
+        }
+
         public override Model.Common.Element Edytuj(Guid ID)
         {
             return new Dzial(ID);

@@ -46,6 +46,11 @@ namespace Model.Administracja
             throw new NotImplementedException();
         }
 
+        public override bool EnableDeleting
+        {
+            get { return false; }
+        }
+
 
         public override Element Edytuj(Guid ID)
         {

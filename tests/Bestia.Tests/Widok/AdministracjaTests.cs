@@ -470,13 +470,15 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// Grupa paragrafów wydatkowych (systemowa) dodana z listy (Klasyfikacja): bez symbolu nie zapisuje się, z nim
 		/// zapisana i poprawiona; jej "Przypisz paragrafy" na dzień: dwa paragrafy wydatkowe wybrane z listy przypisane,
-		/// jednemu "Usuń przypisanie" (wybrany z listy paragrafów grupy).
+		/// jednemu "Usuń przypisanie" (wybrany z listy paragrafów grupy). Lista nie oferuje "Usuń" (jej Usun nie jest zaimplementowane).
 		/// </summary>
 		[Fact]
 		public void Grupa_paragrafow_dodana_z_listy_dostaje_paragrafy_na_dzien_i_traci_jeden()
 		{
 			RozporzadzenieWProjekcie();
-			Control ekran = Dodaj(Otworz("Klasyfikacja/Grupy paragrafów wydatkowych (systemowe)", "Grupy paragrafów wydatkowych (systemowe)"));
+			Control lista = Otworz("Klasyfikacja/Grupy paragrafów wydatkowych (systemowe)", "Grupy paragrafów wydatkowych (systemowe)");
+			Assert.False(lista.Controls.Find("uiUsunButton", true)[0].Enabled);
+			Control ekran = Dodaj(lista);
 			GrupaParagrafow grupa = Assert.IsType<GrupaParagrafow>(((BestiaSzczegolyContentUI)ekran).Element);
 			TestServer.Wybierz(ekran, "Rozporządzenie", "Dz.U. 2026 poz. 10");
 			TestServer.Wpisz(ekran, "Tekst", "Wydatki bieżące");

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using DBWrapper.Sprawozdania;
 using Velletec.Library.DbWrapper;
 using Xunit;
@@ -41,16 +42,17 @@ namespace Bestia.Tests.DBWrapper
 			parametry.Add("spr_czesc", "Bil-UzS");
 
 			DBBilansUzupelnienieStale db = new DBBilansUzupelnienieStale();
+			// Beside the seed's own fixed lines of B-Jed.
 			DataTable linie = db.GetExtendedTable(parametry);
-			Assert.Single(linie.Rows);
-			Assert.Equal("K1", linie.Rows[0]["sw_Kod"]);
-			Assert.True((bool)linie.Rows[0]["Nowy"]);
-			linie.Rows[0]["bus_Wartosc"] = 125.5m;
+			DataRow linia = linie.Select("sw_Kod = 'K1'").Single();
+			Assert.True((bool)linia["Nowy"]);
+			linia["bus_Wartosc"] = 125.5m;
 			db.UpdateTable(linie);
 
 			linie = new DBBilansUzupelnienieStale().GetExtendedTable(parametry);
-			Assert.False((bool)linie.Rows[0]["Nowy"]);
-			linie.Rows[0]["bus_Wartosc"] = 130m;
+			linia = linie.Select("sw_Kod = 'K1'").Single();
+			Assert.False((bool)linia["Nowy"]);
+			linia["bus_Wartosc"] = 130m;
 			db.UpdateTable(linie);
 
 			cmd = new SqlCommand("SELECT COUNT(*), MAX(bus_Wartosc) FROM sb_BilansUzupelnienieStale WHERE bus_spr_ID = @spr AND bus_sw_ID = @wiersz", AbstractMSSQLWrapper.Connection);

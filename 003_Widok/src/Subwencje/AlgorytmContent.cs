@@ -23,41 +23,9 @@ namespace Widok.Subwencje
 			: base(element, parent)
 		{
 			_algorytm = (Algorytm)element;
-			Wielowierszowe(this, "Kod", 150);
+			PolaEkranu.Wielowierszowe(this, "Kod", 150);
 			DodajPolecenie(new UICommand("_uiUsunParametr", "Usuń parametr"), _uiEdytuj.Commands);
 			DodajPolecenie(new UICommand("_uiTestuj", "Testuj"), _uiEdytuj.Commands);
-		}
-
-		/// <summary>
-		/// Pole tekstowe właściwości (ostatnie pole ekranu) w kilku wierszach o podanej wysokości; tabela pod polami niżej.
-		/// </summary>
-		internal static void Wielowierszowe(Control ekran, string wlasciwosc, int wysokosc)
-		{
-			TextBox pole = Pole(ekran, wlasciwosc);
-			int wiecej = wysokosc - pole.Height;
-			pole.Multiline = pole.AcceptsReturn = true;
-			pole.ScrollBars = ScrollBars.Vertical;
-			pole.Height = wysokosc;
-			Control tabela = ekran.Controls["_uiTabela"];
-			if (tabela == null)
-				return;
-			pole.Parent.Height += wiecej;
-			tabela.Top += wiecej;
-			tabela.Height -= wiecej;
-		}
-
-		/// <summary>
-		/// Pole tekstowe ekranu powiązane z właściwością obiektu.
-		/// </summary>
-		internal static TextBox Pole(Control c, string wlasciwosc)
-		{
-			foreach (Control k in c.Controls)
-			{
-				TextBox pole = k is TextBox && k.DataBindings["Text"] != null && k.DataBindings["Text"].BindingMemberInfo.BindingField == wlasciwosc ? (TextBox)k : Pole(k, wlasciwosc);
-				if (pole != null)
-					return pole;
-			}
-			return null;
 		}
 
 		protected override void uiCommandManager_CommandClick(object sender, CommandEventArgs e)

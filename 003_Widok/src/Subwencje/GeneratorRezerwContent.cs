@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.UI.CommandBars;
 using Model.Common;
@@ -26,13 +25,7 @@ namespace Widok.Subwencje
 				new[] { "_uiDodajRate", "Dodaj ratę" }, new[] { "_uiGenerujZArkusza", "Generuj z arkusza" } })
 				DodajPolecenie(new UICommand(polecenie[0], polecenie[1]), _uiEdytuj.Commands);
 			// Data planowanej realizacji, póki jej nie wpisano, jest datą wybranego pisma.
-			Generator.NumerPismaChanged += delegate
-			{
-				foreach (Control pole in Controls.OfType<Panel>().First(p => p.AutoScroll).Controls)
-					foreach (Binding powiazanie in pole.DataBindings)
-						if (powiazanie.BindingMemberInfo.BindingField == "DataPlanowanejRealizacji")
-							powiazanie.ReadValue();
-			};
+			Generator.NumerPismaChanged += delegate { PolaEkranu.Pole(this, "DataPlanowanejRealizacji").DataBindings["Text"].ReadValue(); };
 		}
 
 		private GeneratorRezerw Generator

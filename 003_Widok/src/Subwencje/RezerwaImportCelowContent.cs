@@ -16,8 +16,8 @@ namespace Widok.Subwencje
 		public RezerwaImportCelowContent(Element element, AbstractContent parent)
 			: base(element, parent)
 		{
-			AlgorytmContent.Wielowierszowe(this, "CeleDoImportu", 300);
-			AlgorytmContent.Pole(this, "Rok").ReadOnly = true;
+			PolaEkranu.Wielowierszowe(this, "CeleDoImportu", 300);
+			PolaEkranu.Pole(this, "Rok").ReadOnly = true;
 			DodajPolecenie(new UICommand("_uiImportujCele", "Wczytaj cele"), _uiEdytuj.Commands);
 		}
 

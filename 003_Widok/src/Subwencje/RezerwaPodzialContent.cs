@@ -68,7 +68,8 @@ namespace Widok.Subwencje
 	}
 
 	/// <summary>
-	/// Pola ekranów szczegółów modułu dodane pod polami ekranu szczegółów (jego panelem pól), nad jego tabelą.
+	/// Pola ekranów szczegółów modułu: dodane pod polami ekranu szczegółów (jego panelem pól), nad jego tabelą, i pole tekstowe
+	/// właściwości, także w kilku wierszach.
 	/// </summary>
 	internal static class PolaEkranu
 	{
@@ -86,6 +87,38 @@ namespace Widok.Subwencje
 			pola.Height += przesuniecie;
 			foreach (Control c in ekran.Controls.Cast<Control>().Where(c => c is DataGridView || c is RadioButton))
 				c.SetBounds(c.Left, c.Top + przesuniecie, c.Width, c is DataGridView ? c.Height - przesuniecie : c.Height);
+		}
+
+		/// <summary>
+		/// Pole tekstowe właściwości (ostatnie pole ekranu) w kilku wierszach o podanej wysokości; tabela pod polami niżej.
+		/// </summary>
+		internal static void Wielowierszowe(Control ekran, string wlasciwosc, int wysokosc)
+		{
+			TextBox pole = Pole(ekran, wlasciwosc);
+			int wiecej = wysokosc - pole.Height;
+			pole.Multiline = pole.AcceptsReturn = true;
+			pole.ScrollBars = ScrollBars.Vertical;
+			pole.Height = wysokosc;
+			Control tabela = ekran.Controls["_uiTabela"];
+			if (tabela == null)
+				return;
+			pole.Parent.Height += wiecej;
+			tabela.Top += wiecej;
+			tabela.Height -= wiecej;
+		}
+
+		/// <summary>
+		/// Pole tekstowe ekranu powiązane z właściwością obiektu.
+		/// </summary>
+		internal static TextBox Pole(Control c, string wlasciwosc)
+		{
+			foreach (Control k in c.Controls)
+			{
+				TextBox pole = k is TextBox && k.DataBindings["Text"] != null && k.DataBindings["Text"].BindingMemberInfo.BindingField == wlasciwosc ? (TextBox)k : Pole(k, wlasciwosc);
+				if (pole != null)
+					return pole;
+			}
+			return null;
 		}
 	}
 }

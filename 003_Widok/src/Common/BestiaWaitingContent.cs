@@ -17,7 +17,7 @@ namespace Widok.Common
     public class BestiaWaitingContent : Form
     {
         DateTime _elapsedTime;
-        System.Threading.Timer _timer;
+        System.Windows.Forms.Timer _timer;
         BestiaExplorerBar _uiExplorerBar;
         ExplorerBarContainerControl _uiExplorerBarContainerControl;
         Label _uiElapsedTimeLabel;
@@ -40,8 +40,8 @@ namespace Widok.Common
             AbstractDomainClass.WaitingStop += new WaitingStopEventHandler(AbstractDomainClass_WaitingStop);
             AbstractDomainClass.WaitingChanged += new WaitingChangedEventHandler(AbstractDomainClass_WaitingChanged);
 
-            // This static setting lets the timer callback and the domain events, which arrive on
-            // other threads, set label text directly without an InvalidOperationException.
+            // This static setting lets the domain events, which may arrive on other threads, set
+            // label text directly without an InvalidOperationException.
             CheckForIllegalCrossThreadCalls = false;
             Text = "Proszę czekać...";
             _uiTitleLabel.Text = e.Title;
@@ -53,8 +53,13 @@ namespace Widok.Common
                 uiCancelButton.Visible = false;
             }
 
-            // Due time 0 fires the first tick at once, so the label reads 00:00:01 immediately.
-            _timer = new System.Threading.Timer(new TimerCallback(tickAction), null, 0, 1000);
+            // The first tick runs at once, so the label reads 00:00:01 immediately. The timer ticks on
+            // this window's thread: libgdiplus is not thread-safe, and a label measured and painted
+            // from a pool thread beside it corrupts the native heap.
+            _timer = new System.Windows.Forms.Timer { Interval = 1000 };
+            _timer.Tick += delegate { tickAction(null); };
+            tickAction(null);
+            _timer.Start();
             Application.DoEvents();
         }
 

@@ -392,6 +392,33 @@ namespace Bestia.Tests.Widok
 		}
 
 		/// <summary>
+		/// Pozycje klasyfikacji dodane z listy pod rozporządzeniem w projekcie: symbol (pierwszy napis pozycji), inny niż
+		/// poprawny (drugi), nie zapisuje się, z błędem; poprawiony zapisuje się. Zwraca ID zapisanych.
+		/// </summary>
+		private Guid[] DodajZSymbolem<T>(Control lista, string[][] pozycje, string blad, string symbolZBazy) where T : Element
+		{
+			Guid[] zapisane = new Guid[pozycje.Length];
+			for (int i = 0; i < pozycje.Length; i++)
+			{
+				Control ekran = Dodaj(lista);
+				T pozycja = Assert.IsType<T>(((BestiaSzczegolyContentUI)ekran).Element);
+				TestServer.Wybierz(ekran, "Rozporządzenie", "Dz.U. 2026 poz. 10");
+				TestServer.Wpisz(ekran, "Symbol", pozycje[i][0]);
+				TestServer.Wpisz(ekran, "Tekst", pozycje[i][2]);
+				Polecenie(ekran, "_uiZapisz");
+				if (pozycje[i][0] != pozycje[i][1])
+				{
+					Assert.Equal(new[] { blad }, Bledy(pozycja));
+					Assert.Null(TestServer.Wartosc(symbolZBazy, pozycja.ID));
+					TestServer.Wpisz(ekran, "Symbol", pozycje[i][1]);
+					Polecenie(ekran, "_uiZapisz");
+				}
+				zapisane[i] = pozycja.ID;
+			}
+			return zapisane;
+		}
+
+		/// <summary>
 		/// Paragrafy wydatkowe dodane z listy (Klasyfikacja) pod rozporządzeniem w projekcie, dodanym z listy
 		/// rozporządzeń: symbol nie z trzech znaków nie zapisuje się.
 		/// </summary>
@@ -400,25 +427,8 @@ namespace Bestia.Tests.Widok
 		{
 			RozporzadzenieWProjekcie();
 			Control lista = Otworz("Klasyfikacja/Paragrafy wydatkowe", "Paragrafy wydatkowe");
-			Guid[] zapisane = new Guid[2];
 			string[][] paragrafy = { new[] { "40", "401", "Wynagrodzenia osobowe pracowników" }, new[] { "411", "411", "Składki na ubezpieczenia społeczne" } };
-			for (int i = 0; i < 2; i++)
-			{
-				Control ekran = Dodaj(lista);
-				Paragraf paragraf = Assert.IsType<Paragraf>(((BestiaSzczegolyContentUI)ekran).Element);
-				TestServer.Wybierz(ekran, "Rozporządzenie", "Dz.U. 2026 poz. 10");
-				TestServer.Wpisz(ekran, "Symbol", paragrafy[i][0]);
-				TestServer.Wpisz(ekran, "Tekst", paragrafy[i][2]);
-				Polecenie(ekran, "_uiZapisz");
-				if (paragrafy[i][0] != paragrafy[i][1])
-				{
-					Assert.Equal(new[] { "Symbol powinien mieć 3 znaki" }, Bledy(paragraf));
-					Assert.Null(TestServer.Wartosc("SELECT par_Symbol FROM ad_Paragraf WHERE par_ID = @id", paragraf.ID));
-					TestServer.Wpisz(ekran, "Symbol", paragrafy[i][1]);
-					Polecenie(ekran, "_uiZapisz");
-				}
-				zapisane[i] = paragraf.ID;
-			}
+			Guid[] zapisane = DodajZSymbolem<Paragraf>(lista, paragrafy, "Symbol powinien mieć 3 znaki", "SELECT par_Symbol FROM ad_Paragraf WHERE par_ID = @id");
 			foreach (int i in new[] { 0, 1 })
 			{
 				Assert.Equal(paragrafy[i][1], TestServer.Wartosc("SELECT par_Symbol FROM ad_Paragraf WHERE par_ID = @id", zapisane[i]));
@@ -436,25 +446,9 @@ namespace Bestia.Tests.Widok
 		{
 			RozporzadzenieWProjekcie();
 			Control lista = Otworz("Klasyfikacja/Finasowanie paragrafów wydatkowych", "Finasowanie paragrafów wydatkowych");
-			Guid[] zapisane = new Guid[2];
 			string[][] finansowania = { new[] { "20", "2", "Współfinansowanie programów i projektów" }, new[] { "6", "6", "Wydatki z udziałem środków z Funduszu" } };
-			for (int i = 0; i < 2; i++)
-			{
-				Control ekran = Dodaj(lista);
-				FinansowanieParagrafu finansowanie = Assert.IsType<FinansowanieParagrafu>(((BestiaSzczegolyContentUI)ekran).Element);
-				TestServer.Wybierz(ekran, "Rozporządzenie", "Dz.U. 2026 poz. 10");
-				TestServer.Wpisz(ekran, "Symbol", finansowania[i][0]);
-				TestServer.Wpisz(ekran, "Tekst", finansowania[i][2]);
-				Polecenie(ekran, "_uiZapisz");
-				if (finansowania[i][0] != finansowania[i][1])
-				{
-					Assert.Equal(new[] { "Symbol powinien mieć 1 znak" }, Bledy(finansowanie));
-					Assert.Null(TestServer.Wartosc("SELECT fp_Symbol FROM ad_FinansowanieParagrafu WHERE fp_ID = @id", finansowanie.ID));
-					TestServer.Wpisz(ekran, "Symbol", finansowania[i][1]);
-					Polecenie(ekran, "_uiZapisz");
-				}
-				zapisane[i] = finansowanie.ID;
-			}
+			Guid[] zapisane = DodajZSymbolem<FinansowanieParagrafu>(lista, finansowania, "Symbol powinien mieć 1 znak",
+				"SELECT fp_Symbol FROM ad_FinansowanieParagrafu WHERE fp_ID = @id");
 			_zakladki.SelectedTab = (TabPage)lista.Parent;
 			Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
 			siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => zapisane[1].Equals(w.Cells["fp_ID"].Value)));

@@ -22,8 +22,7 @@ public partial class DBDbfImport : Velletec.Library.DbWrapper.AbstractMSSQLWrapp
                 ad_Jednostka.jst_Regon AS REGON, ad_Jednostka.jst_Nazwa AS NAZWAJST,
                 ad_Jednostka.jst_WK AS WK, ad_Jednostka.jst_PK AS PK, ad_Jednostka.jst_GK AS GK, ad_Jednostka.jst_GT AS GT, ad_Jednostka.jst_PT AS PT, ad_Jednostka.jst_KodMSWiA AS KODMSWIA,
                 mmm.ROK, okresyMF.slo_Kod AS KWARTAL, sb_Sprawozdanie.spr_DataSprawozdania AS DAT_SKW, sb_Sprawozdanie.spr_Wersja AS WERSJA, zk1.rbzzk_O AS OA,zk2.rbzzk_O AS OB
-                FROM sb_rbzzk
-                INNER JOIN sb_ListaSprawozdanWgDatyIPotw( 'Rb-Z', @rok , @kwartal , @stanNa , @tryb, @_zatwPrzezRIO ) ON sb_rbzzk.rbzzk_spr_ID = sb_ListaSprawozdanWgDatyIPotw.spr_ID
+                FROM sb_ListaSprawozdanWgDatyIPotw( 'Rb-Z', @rok , @kwartal , @stanNa , @tryb, @_zatwPrzezRIO )
                   INNER JOIN (SELECT ROK=@rokl)mmm ON 1=1 
                 INNER JOIN sb_Sprawozdanie ON sb_ListaSprawozdanWgDatyIPotw.spr_ID = sb_Sprawozdanie.spr_ID
                 INNER JOIN ad_Jednostka ON sb_ListaSprawozdanWgDatyIPotw.spr_jst_ID = ad_Jednostka.jst_ID

@@ -47,7 +47,7 @@ INNER JOIN sb_Sprawozdanie ON sb_Sprawozdanie.spr_ID = sb_ListaSprawozdanWgDatyI
 INNER JOIN ad_jednostka ON sb_ListaSprawozdanWgDatyIPotw.spr_jst_ID = ad_jednostka.jst_ID
  INNER JOIN ad_Slownik okresyMF
                             ON slo_ID=@kwartal
-LEFT JOIN vRbZ_KredytyPozyczki K ON K.rbzkp_spr_id = sb_ListaSprawozdanWgDatyIPotw.spr_id AND K.sw_Symbol = null
+LEFT JOIN vRbZ_KredytyPozyczki K ON K.rbzkp_spr_id = sb_ListaSprawozdanWgDatyIPotw.spr_id AND K.sw_Symbol IS NULL
 LEFT JOIN vRbZ_KredytyPozyczki K1 ON K1.rbzkp_spr_id = sb_ListaSprawozdanWgDatyIPotw.spr_id AND K1.sw_Symbol = '1'
 LEFT JOIN vRbZ_KredytyPozyczki K2 ON K2.rbzkp_spr_id = sb_ListaSprawozdanWgDatyIPotw.spr_id AND K2.sw_Symbol = '2'
 where  (@SprawozdaniaJOP is null OR (@SprawozdaniaJOP=0 and spr_SymbolJOP_slo_ID is  null) OR  (@SprawozdaniaJOP=1 and spr_SymbolJOP_slo_ID is not null))

@@ -38,7 +38,7 @@ namespace DBWrapper.Administracja
 			
 			// The newest version for the given regulation and symbol is the single row with the
 			// latest dz_DataOd.
-			tmpSelectString = "SELECT" + wystepujeWTypieJednostki + " TOP 1 * FROM ad_Dzial dz WHERE dz.dz_rozp_ID = @dz_rozp_ID AND dz.dz_Symbol = @dz_Symbol ORDER BY dz.dz_DataOd DESC";
+			tmpSelectString = "SELECT" + wystepujeWTypieJednostki + " TOP 1 * FROM ad_Dzial dz WHERE (dz.dz_rozp_ID = @dz_rozp_ID OR @dz_rozp_ID IS NULL) AND (dz.dz_Symbol = @dz_Symbol OR @dz_Symbol IS NULL) ORDER BY dz.dz_DataOd DESC";
 			this.setExtendedSelectCommand(DZIAL_O_PODANYM_SYMBOLU, new SqlCommand(tmpSelectString), DBWrapper.NameFactory.ad_Dzial.ID);
 			this.attachParametersToExtendedCommand(DZIAL_O_PODANYM_SYMBOLU, new SqlParameter("@dz_rozp_ID", System.Data.SqlDbType.UniqueIdentifier));
 			this.attachParametersToExtendedCommand(DZIAL_O_PODANYM_SYMBOLU, new SqlParameter("@dz_Symbol", System.Data.SqlDbType.NVarChar));
@@ -150,16 +150,12 @@ namespace DBWrapper.Administracja
 			base.attachParameterValueToCustomCommand(DODAJ_DZIAL, "@dz_Tekst", dr[DBWrapper.NameFactory.ad_Dzial.Tekst].ToString());
 			base.attachParameterValueToCustomCommand(DODAJ_DZIAL, "@dz_Uwagi", dr[DBWrapper.NameFactory.ad_Dzial.Uwagi].ToString());
 			base.attachParameterValueToCustomCommand(DODAJ_DZIAL, "@dz_Wersja", Convert.ToInt32(dr[DBWrapper.NameFactory.ad_Dzial.Wersja]));
-			// DataOd is read as text: characters 0-3 give the year, 5-6 the month and 8-9 the day,
-			// so the value must render as "yyyy?MM?dd...", e.g. "2015-03-01" gives 2015, 3, 1. A
-			// shorter string or a culture that formats dates otherwise throws here, and any time
-			// of day is dropped.
-			base.attachParameterValueToCustomCommand(DODAJ_DZIAL, "@dz_DataOd", new DateTime(int.Parse(dr[DBWrapper.NameFactory.ad_Dzial.DataOd].ToString().Substring(0, 4)), int.Parse(dr[DBWrapper.NameFactory.ad_Dzial.DataOd].ToString().Substring(5, 2)), int.Parse(dr[DBWrapper.NameFactory.ad_Dzial.DataOd].ToString().Substring(8, 2)) ));
+			base.attachParameterValueToCustomCommand(DODAJ_DZIAL, "@dz_DataOd", Convert.ToDateTime(dr[DBWrapper.NameFactory.ad_Dzial.DataOd]));
 			// An open-ended division has no end date, so DBNull is sent as SQL NULL instead of
 			// being parsed.
 			if (!(dr[DBWrapper.NameFactory.ad_Dzial.DataDo] is DBNull))
 			{
-				base.attachParameterValueToCustomCommand(DODAJ_DZIAL, "@dz_DataDo", new DateTime(int.Parse(dr[DBWrapper.NameFactory.ad_Dzial.DataDo].ToString().Substring(0, 4)), int.Parse(dr[DBWrapper.NameFactory.ad_Dzial.DataDo].ToString().Substring(5, 2)), int.Parse(dr[DBWrapper.NameFactory.ad_Dzial.DataDo].ToString().Substring(8, 2))));
+				base.attachParameterValueToCustomCommand(DODAJ_DZIAL, "@dz_DataDo", Convert.ToDateTime(dr[DBWrapper.NameFactory.ad_Dzial.DataDo]));
 			}
 			else
 			{

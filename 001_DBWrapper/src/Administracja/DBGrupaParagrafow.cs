@@ -21,7 +21,7 @@ namespace DBWrapper.Administracja
         private const String LISTA_GRUP_PARAGRAFOW_BEZ_NAJNOWSZEJ_DATY_DLA_TYPU_I_RODZAJU = "ListaGrupParagrafowBezNajnowszejDatyDlaTypuIRodzaju";
         private const String LISTA_GRUP_PARAGRAFOW_DANEGO_TYPU = "ListaGrupParagrafowDanegoTypu";
         private const String LISTA_GRUP_PARAGRAFOW_DANEGO_PARAGRAFU = "ListaGrupParagrafowDanegoParagrafu";
-        private const String LISTA_GRUP_PARAGRAFOW_SYSTEMOWE_DANEGO_PARAGRAFU = "ListaGrupParagrafowDanegoParagrafu";
+        private const String LISTA_GRUP_PARAGRAFOW_SYSTEMOWE_DANEGO_PARAGRAFU = "ListaGrupParagrafowSystemoweDanegoParagrafu";
         private const String LISTA_GRUP_PARAGRAFOW_UZYTKOWNIKA_DANEGO_PARAGRAFU = "ListaGrupParagrafowUzytkownikaDanegoParagrafu";
         private const String LISTA_GRUP_PARAGRAFOW_DANEGO_PARAGRAFU_WRAZ_Z_P4 = "ListaGrupParagrafowDanegoParagrafuWrazZP4";
         private const String LISTA_GRUP_PARAGRAFOW_DANEGO_GRUPOWANIA = "ListaGrupParagrafowDanegoGrupowania";
@@ -88,7 +88,7 @@ namespace DBWrapper.Administracja
             attachParameterToExtendedCommand("defaultExtendedAdapter", "@id", DBNull.Value);
 
             //Pobiera listę grup paragrafów o podanym symbolu.
-            sCommand = "SELECT" + tableName + " TOP 1 * FROM ad_GrupaParagrafow WHERE gp_rozp_ID = @gp_rozp_ID AND gp_Symbol = @gp_Symbol ORDER BY gp_DataOd DESC";
+            sCommand = "SELECT" + tableName + " TOP 1 * FROM ad_GrupaParagrafow WHERE (gp_rozp_ID = @gp_rozp_ID OR @gp_rozp_ID IS NULL) AND (gp_Symbol = @gp_Symbol OR @gp_Symbol IS NULL) ORDER BY gp_DataOd DESC";
             setExtendedSelectCommand(GRUPA_PARAGRAFOW_O_PODANYM_SYMBOLU,new SqlCommand(sCommand), NameFactory.ad_GrupaParagrafow.ID);
             attachParametersToExtendedCommand(GRUPA_PARAGRAFOW_O_PODANYM_SYMBOLU,
                 new SqlParameter("@gp_rozp_ID", SqlDbType.UniqueIdentifier));
@@ -171,8 +171,8 @@ INNER JOIN ad_Paragraf ON (gpp_par_ID = par_ID) WHERE par_ID = @par_ID
                     WHERE par_ID = @par_ID                  
                     and gp_jst_ConstID is null
 ";
-            setExtendedSelectCommand(LISTA_GRUP_PARAGRAFOW_DANEGO_PARAGRAFU, new SqlCommand(sCommand), NameFactory.ad_GrupaParagrafow.ID);
-            attachParametersToExtendedCommand(LISTA_GRUP_PARAGRAFOW_DANEGO_PARAGRAFU,
+            setExtendedSelectCommand(LISTA_GRUP_PARAGRAFOW_SYSTEMOWE_DANEGO_PARAGRAFU, new SqlCommand(sCommand), NameFactory.ad_GrupaParagrafow.ID);
+            attachParametersToExtendedCommand(LISTA_GRUP_PARAGRAFOW_SYSTEMOWE_DANEGO_PARAGRAFU,
                 new SqlParameter("@par_ID", SqlDbType.UniqueIdentifier));
 
             //Pobiera listę grup paragrafów (użytkownika) danego paragrafu
@@ -212,7 +212,7 @@ INNER JOIN ad_Paragraf ON (gpp_par_ID = par_ID) WHERE par_ID = @par_ID
                             FROM ad_GrupaParagrafow gp
                             INNER JOIN ad_Slownik s 
                             ON (gp_TypGrupy_slo_ID = slo_ID)
-                            WHERE (gp_TypGrupy_slo_ID = @typ OR @typ IS NULL) AND (gp_RodzajGrupy_slo_ID = @rodzaj OR @rodzaj IS NULL) ";
+                            WHERE (gp_TypGrupy_slo_ID = @typ OR @typ IS NULL) AND (gp_RodzajGrupy_slo_ID = @rodzaj OR @rodzaj IS NULL) AND gp_gp_ID IS NULL ";
 
             setExtendedSelectCommand(LISTA_GRUP_PARAGRAFOW_BEZ_PARENTA, new SqlCommand(sCommand), NameFactory.ad_GrupaParagrafow.ID);
             attachParametersToExtendedCommand(LISTA_GRUP_PARAGRAFOW_BEZ_PARENTA,
@@ -463,7 +463,7 @@ inner join ad_GrupaParagrafow on gpp_gp_ID=gp_ID
             SimpleParameterCollection parms = new SimpleParameterCollection();
             if (paragrafID != Guid.Empty)
                 parms.Add("par_ID", paragrafID);
-            return GetExtendedTable(parms, LISTA_GRUP_PARAGRAFOW_DANEGO_PARAGRAFU);
+            return GetExtendedTable(parms, LISTA_GRUP_PARAGRAFOW_SYSTEMOWE_DANEGO_PARAGRAFU);
 
         }
 
@@ -560,9 +560,9 @@ inner join ad_GrupaParagrafow on gpp_gp_ID=gp_ID
         {
             SimpleParameterCollection parms = new SimpleParameterCollection();
             if (rozporzadzenieID != Guid.Empty)
-                parms.Add("dz_rozp_ID", rozporzadzenieID);
+                parms.Add("gp_rozp_ID", rozporzadzenieID);
             if (symbol != null)
-                parms.Add("dz_Symbol", symbol);
+                parms.Add("gp_Symbol", symbol);
             return GetExtendedTable(parms, GRUPA_PARAGRAFOW_O_PODANYM_SYMBOLU);
         }
 
@@ -1052,13 +1052,10 @@ inner join ad_GrupaParagrafow on gpp_gp_ID=gp_ID
             attachParameterValueToCustomCommand(DODAJ_GRUPE, "@gp_Tekst", dr[DBWrapper.NameFactory.ad_GrupaParagrafow.Tekst].ToString());
             attachParameterValueToCustomCommand(DODAJ_GRUPE, "@gp_Uwagi", dr[DBWrapper.NameFactory.ad_GrupaParagrafow.Uwagi].ToString());
             attachParameterValueToCustomCommand(DODAJ_GRUPE, "@gp_Wersja",Convert.ToInt32(dr[DBWrapper.NameFactory.ad_GrupaParagrafow.Wersja]));
-            // The date is rebuilt from the value's text at fixed positions 0-3, 5-6 and 8-9. This
-            // requires a year-month-day layout in the string form, and it drops any time of day.
-            // Other layouts throw FormatException or ArgumentOutOfRangeException.
-            attachParameterValueToCustomCommand(DODAJ_GRUPE, "@gp_DataOd", new DateTime(int.Parse(dr[DBWrapper.NameFactory.ad_GrupaParagrafow.DataOd].ToString().Substring(0,4)), int.Parse(dr[DBWrapper.NameFactory.ad_GrupaParagrafow.DataOd].ToString().Substring(5,2)), int.Parse(dr[DBWrapper.NameFactory.ad_GrupaParagrafow.DataOd].ToString().Substring(8,2))));
+            attachParameterValueToCustomCommand(DODAJ_GRUPE, "@gp_DataOd", Convert.ToDateTime(dr[DBWrapper.NameFactory.ad_GrupaParagrafow.DataOd]));
             if (!(dr[DBWrapper.NameFactory.ad_GrupaParagrafow.DataDo] is DBNull))
             {
-                attachParameterValueToCustomCommand(DODAJ_GRUPE, "@gp_DataDo", new DateTime(int.Parse(dr[DBWrapper.NameFactory.ad_GrupaParagrafow.DataDo].ToString().Substring(0, 4)), int.Parse(dr[DBWrapper.NameFactory.ad_GrupaParagrafow.DataDo].ToString().Substring(5, 2)), int.Parse(dr[DBWrapper.NameFactory.ad_GrupaParagrafow.DataDo].ToString().Substring(8, 2))));
+                attachParameterValueToCustomCommand(DODAJ_GRUPE, "@gp_DataDo", Convert.ToDateTime(dr[DBWrapper.NameFactory.ad_GrupaParagrafow.DataDo]));
                 
             }
             else

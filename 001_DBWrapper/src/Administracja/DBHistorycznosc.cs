@@ -111,7 +111,7 @@ namespace DBWrapper.Administracja
                + tableJoins + 
                " WHERE " 
                  + ((typOperacji != "all") ? "hist_typ= '" + typOperacji.ToString().Replace("'", "''") + "' AND" : "")
-                 + " hist_data BETWEEN '" + dataOd.ToString("yyyy-MM-dd") + "' AND '" + DataDo.ToString("yyyy-MM-dd") + " 23:59:59.999' ORDER BY hist_data desc, hist_czas desc";
+                 + " hist_data BETWEEN '" + dataOd.ToString("yyyy-MM-dd") + "' AND '" + DataDo.ToString("yyyy-MM-dd") + " 23:59:59.999' ORDER BY hist_data desc" + ((fldList != "*") ? ", hist_czas desc" : "");
 
            
             // The text is passed as @cmd to sp_executesql.

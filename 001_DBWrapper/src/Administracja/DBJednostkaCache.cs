@@ -178,6 +178,10 @@ namespace DBWrapper.Administracja
 											)  ON [PRIMARY] 
 											CREATE  INDEX [ix2" + inds + @"] ON [dbo].[#dostepneJstPoziom]([jst_ConstID]) ON [PRIMARY]");
             sql.Connection = _connection;
+            if (_transaction != null)
+            {
+                sql.Transaction = _transaction;
+            }
             sql.ExecuteNonQuery();
         }
 
@@ -193,6 +197,10 @@ namespace DBWrapper.Administracja
                                                       
 													WHERE	(ad_Slownik.slo_Kod <> 'JO') ");
             sql.Connection = _connection;
+            if (_transaction != null)
+            {
+                sql.Transaction = _transaction;
+            }
 
             try
             {
@@ -246,6 +254,10 @@ namespace DBWrapper.Administracja
 											)  ON [PRIMARY] 
 											CREATE  INDEX [ix2" + inds + @"] ON [dbo].[#dostepneJst]([jst_ConstId]) ON [PRIMARY]");
             sql.Connection = _connection;
+            if (_transaction != null)
+            {
+                sql.Transaction = _transaction;
+            }
             sql.ExecuteNonQuery();
         }
 
@@ -259,6 +271,10 @@ namespace DBWrapper.Administracja
 																		ad_Slownik ON ad_Jednostka.jst_TypOdbiorcy_slo_ID = ad_Slownik.slo_ID 
 													WHERE	(ad_Slownik.slo_Kod <> 'JO') ");
             sql.Connection = _connection;
+            if (_transaction != null)
+            {
+                sql.Transaction = _transaction;
+            }
 
             try
             {
@@ -324,8 +340,8 @@ namespace DBWrapper.Administracja
             // the 30-second default.
             sqlCmd.CommandTimeout = 600;
 
-            // The procedure joins the wrapper's transaction when one is open. The fill INSERTs do
-            // not set a transaction and so run outside it.
+            // The procedure joins the wrapper's transaction when one is open. The fill INSERTs
+            // join it the same way.
             if (_transaction != null)
             {
                 sqlCmd.Transaction = _transaction;

@@ -35,7 +35,7 @@ namespace DBWrapper.Administracja
 
             // TOP 1 with ORDER BY fp_DataOd DESC picks the newest version of the symbol within the
             // regulation.
-            sql = "SELECT TOP 1 * FROM ad_FinansowanieParagrafu WHERE fp_rozp_ID = @fp_rozp_ID AND fp_Symbol = @fp_Symbol ORDER BY fp_DataOd DESC";
+            sql = "SELECT TOP 1 * FROM ad_FinansowanieParagrafu WHERE (fp_rozp_ID = @fp_rozp_ID OR @fp_rozp_ID IS NULL) AND (fp_Symbol = @fp_Symbol OR @fp_Symbol IS NULL) ORDER BY fp_DataOd DESC";
             setExtendedSelectCommand(PARAGRAF_O_PODANYM_SYMBOLU, new SqlCommand(sql), NameFactory.ad_FinansowanieParagrafu.ID);
             attachParametersToExtendedCommand(PARAGRAF_O_PODANYM_SYMBOLU, new SqlParameter("@fp_rozp_ID", SqlDbType.UniqueIdentifier));
                 attachParametersToExtendedCommand(PARAGRAF_O_PODANYM_SYMBOLU, new SqlParameter("@fp_Symbol", SqlDbType.NVarChar));
@@ -182,14 +182,11 @@ namespace DBWrapper.Administracja
             attachParameterValueToCustomCommand(DODAJ_FP, "@fp_Tekst", dr[NameFactory.ad_FinansowanieParagrafu.Tekst].ToString());
             attachParameterValueToCustomCommand(DODAJ_FP, "@fp_Uwagi", dr[NameFactory.ad_FinansowanieParagrafu.Uwagi].ToString());
             attachParameterValueToCustomCommand(DODAJ_FP, "@fp_Wersja", Convert.ToInt32(dr[NameFactory.ad_FinansowanieParagrafu.Wersja]));
-            // The date is parsed from fixed positions in its text form, so it must start
-            // "yyyy?MM?dd", e.g. "2015-03-01" gives year 2015, month 3, day 1; any time part is
-            // dropped.
-            attachParameterValueToCustomCommand(DODAJ_FP, "@fp_DataOd", new DateTime(int.Parse(dr[NameFactory.ad_FinansowanieParagrafu.DataOd].ToString().Substring(0, 4)), int.Parse(dr[NameFactory.ad_FinansowanieParagrafu.DataOd].ToString().Substring(5, 2)), int.Parse(dr[NameFactory.ad_FinansowanieParagrafu.DataOd].ToString().Substring(8, 2))));
+            attachParameterValueToCustomCommand(DODAJ_FP, "@fp_DataOd", Convert.ToDateTime(dr[NameFactory.ad_FinansowanieParagrafu.DataOd]));
             // A missing end date is stored as NULL, meaning the version has no end.
             if (!(dr[NameFactory.ad_FinansowanieParagrafu.DataDo] is DBNull))
             {
-                attachParameterValueToCustomCommand(DODAJ_FP, "@fp_DataDo", new DateTime(int.Parse(dr[NameFactory.ad_FinansowanieParagrafu.DataDo].ToString().Substring(0, 4)), int.Parse(dr[NameFactory.ad_FinansowanieParagrafu.DataDo].ToString().Substring(5, 2)), int.Parse(dr[NameFactory.ad_FinansowanieParagrafu.DataDo].ToString().Substring(8, 2))));
+                attachParameterValueToCustomCommand(DODAJ_FP, "@fp_DataDo", Convert.ToDateTime(dr[NameFactory.ad_FinansowanieParagrafu.DataDo]));
             }
             else
             {

@@ -38,7 +38,7 @@ namespace DBWrapper.Administracja
         private String getJednostki(SqlCommand cmd, Guid[] jednostki)
         {
             StringBuilder sb = new StringBuilder();
-            // An empty array gives "IN ()", which SQL Server rejects.
+            // An empty array gives "IN (NULL)", which matches no rows.
             for (int i = 0; i < jednostki.Length; i++)
             {
                 if (i > 0)
@@ -50,7 +50,7 @@ namespace DBWrapper.Administracja
                 cmd.Parameters.Add(nazwa, SqlDbType.UniqueIdentifier).Value = jednostki[i];
             }
 
-            return sb.ToString();
+            return sb.Length > 0 ? sb.ToString() : "NULL";
         }
         #endregion private
 

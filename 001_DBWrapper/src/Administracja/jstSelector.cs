@@ -157,8 +157,8 @@ namespace DBWrapper.Administracja
         public void UsunZTempGrupeJst(Guid grupa)
         {
             // Removal goes by group membership alone; availability and date are not checked.
-            var cmd = new SqlCommand(@"delete from #zaznaczoneJst where jst_ID in
-												(SELECT gjst_jst_ID
+            var cmd = new SqlCommand(@"delete from #zaznaczoneJst where jst_ConstId in
+												(SELECT gjst_jst_ConstID
 												FROM  ad_GrupaJst
 												WHERE (gjst_grp_ID = @gjst_grp_id))");
 			cmd.Parameters.Add(new SqlParameter("@gjst_grp_id", grupa));
@@ -220,6 +220,7 @@ namespace DBWrapper.Administracja
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -329,9 +330,10 @@ namespace DBWrapper.Administracja
             // replaced by the id of the active version, so a selection survives a date change when
             // the unit has a newer version.
             cmd.CommandText = @"UPDATE #zaznaczoneJST
-										SET jst_ID = (SELECT jst_ID FROM ad_Jednostka j
+										SET jst_ID = (SELECT TOP 1 jst_ID FROM ad_Jednostka j
 										WHERE j.jst_ConstID = #zaznaczoneJST.jst_ConstId AND 
-												" + wClause + @")
+												" + wClause + @"
+										ORDER BY j.jst_DataOd DESC)
 										WHERE jst_ID NOT IN
 										(SELECT jst_ID
 										FROM ad_Jednostka

@@ -41,7 +41,7 @@ namespace DBWrapper.Analiza
 				ON wsd_Grupa_slo_ID=sloGrupa.slo_ID
 				LEFT JOIN ad_GrupowanieJstDefinicja sloGrupowanie
 				ON wsd_Grupowanie_gjd_ID=sloGrupowanie.gjd_ID
-				WHERE wsd_ID=@id OR @id IS NULL
+				WHERE (wsd_ID=@id OR @id IS NULL)
 				AND wsd_RokDo IS NOT NULL
 				AND wsd_KwartalDo IS NOT NULL
 				AND wsd_ConstID IN (SELECT wsd_ConstID FROM ma_WskaznikDefinicja WHERE wsd_RokDo IS NULL AND wsd_KwartalDo IS NULL)
@@ -54,7 +54,7 @@ namespace DBWrapper.Analiza
 				ON wsd_Grupa_slo_ID=sloGrupa.slo_ID
 				LEFT JOIN ad_GrupowanieJstDefinicja sloGrupowanie
 				ON wsd_Grupowanie_gjd_ID=sloGrupowanie.gjd_ID
-				WHERE wsd_ID=@id OR @id IS NULL
+				WHERE (wsd_ID=@id OR @id IS NULL)
 				AND wsd_RokDo IS NOT NULL
 				AND wsd_KwartalDo IS NOT NULL
 				AND wsd_ConstID NOT IN (SELECT wsd_ConstID FROM ma_WskaznikDefinicja WHERE wsd_RokDo IS NULL AND wsd_KwartalDo IS NULL)");

@@ -56,8 +56,8 @@ namespace DBWrapper.Common {
 				ON #zaznaczoneJst.jst_ID = ad_Jednostka.jst_ID
 				INNER JOIN sub_ParametrWartoscMax
 				ON ad_Jednostka.jst_ID = pwa_jst_ID
-				WHERE (pwa_rok_ID = @rok_ID OR pwa_rok_ID IS NULL)
-				AND (pwa_sprm_ID = @sprm_ID OR pwa_sprm_ID IS NULL)");
+				WHERE pwa_rok_ID = @rok_ID
+				AND pwa_sprm_ID = @sprm_ID");
             command.Parameters.Add("@id", SqlDbType.UniqueIdentifier);
             this.setExtendedSelectCommand("subwencjeDane", command);
 

@@ -24,8 +24,8 @@ namespace DBWrapper.Common {
 
         public void CreateNewDataBase(string newDbName)
         {
-            // Doubling ' and ] escapes the name for use inside the [ ] brackets of the identifier.
-            string new_db_name = newDbName.Replace("'", "''").Replace("]", "]]");
+            // Doubling ] escapes the name for use inside the [ ] brackets of the identifier.
+            string new_db_name = newDbName.Replace("]", "]]");
             // Create New Database
             SqlCommand command = _connection.CreateCommand();
             // The collation is fixed at Polish_CI_AS so that Polish text sorts and compares

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Data.SqlTypes;
 using Velletec.Library.DbWrapper;
 
 namespace DBWrapper.Komunikacja
@@ -28,7 +29,7 @@ namespace DBWrapper.Komunikacja
                 setCustomCommand("PobierzCzasOstOdbioruPW", pobierzCzasOstOdbioruPW);
 
                 // Latest of the three receipt dates; UNION drops nulls only via MAX, so all three
-                // null gives null and the cast in the getter then fails.
+                // null gives null, which the getter turns into the earliest SQL date.
                 SqlCommand pobierzCzasOstSynchronizacji = new SqlCommand(@"select max(d) from ( select kon_DataOstOdbioru_PW as d from kom_Konfiguracja
                                                                                                         union
                                                                                                     select kon_DataOstOdbioru_SKB from kom_Konfiguracja
@@ -57,8 +58,8 @@ namespace DBWrapper.Komunikacja
         /// </summary>
         public DateTime PobierzCzasOstOdbioruSRK()
         {
-            // The cast throws if the column is null or the table is empty.
-            return (DateTime)executeScalar("PobierzCzasOstOdbioruSRK");
+            object wynik = executeScalar("PobierzCzasOstOdbioruSRK");
+            return wynik is DateTime ? (DateTime)wynik : SqlDateTime.MinValue.Value;
         }
 
         /// <summary>
@@ -66,7 +67,8 @@ namespace DBWrapper.Komunikacja
         /// </summary>
         public DateTime PobierzCzasOstOdbioruSKB()
         {
-            return (DateTime)executeScalar("PobierzCzasOstOdbioruSKB");
+            object wynik = executeScalar("PobierzCzasOstOdbioruSKB");
+            return wynik is DateTime ? (DateTime)wynik : SqlDateTime.MinValue.Value;
         }
 
         /// <summary>
@@ -74,7 +76,8 @@ namespace DBWrapper.Komunikacja
         /// </summary>
         public DateTime PobierzCzasOstOdbioruPW()
         {
-            return (DateTime)executeScalar("PobierzCzasOstOdbioruPW");
+            object wynik = executeScalar("PobierzCzasOstOdbioruPW");
+            return wynik is DateTime ? (DateTime)wynik : SqlDateTime.MinValue.Value;
         }
 
         /// <summary>
@@ -82,7 +85,8 @@ namespace DBWrapper.Komunikacja
         /// </summary>
         public DateTime PobierzCzasOstSynchronizacji()
         {
-            return (DateTime)executeScalar("PobierzCzasOstSynchronizacji");
+            object wynik = executeScalar("PobierzCzasOstSynchronizacji");
+            return wynik is DateTime ? (DateTime)wynik : SqlDateTime.MinValue.Value;
         }
 
         /// <summary>

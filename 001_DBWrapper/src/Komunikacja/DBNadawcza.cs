@@ -107,12 +107,18 @@ namespace DBWrapper.Komunikacja
 			attachParameterValueToCustomCommand("DaneWiadomosci", "@dn_ID", guidDanych);
 			SqlDataReader reader = executeReader("DaneWiadomosci");
 			byte[] result = null;
-			if ( reader.Read() )
+			try
 			{
-				// A missing row leaves the result null.
-				result = (byte[])reader.GetSqlBinary(0);
+				if ( reader.Read() )
+				{
+					// A missing row leaves the result null.
+					result = (byte[])reader.GetSqlBinary(0);
+				}
 			}
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 			return result;
 		}
 
@@ -145,7 +151,7 @@ namespace DBWrapper.Komunikacja
 			foreach (Guid guid in guidyWiadomosci)
 			{
 				attachParameterValueToCustomCommand("PobierzNazwe", "@dn_ID", guid);
-				string nazwa = (string) this.executeScalar("PobierzNazwe");
+				string nazwa = this.executeScalar("PobierzNazwe") as string;
 				nazwyWiadomosci.Add(nazwa);
 			}
 

@@ -27,13 +27,25 @@ namespace DBWrapper.Komunikacja
         public void BeginLock()
         {
             conn = new SqlConnection(ConnectionString);
-            conn.Open();
-            trans = conn.BeginTransaction();
-
-            using (SqlCommand comm = new SqlCommand(@"UPDATE [ad_Przetwarzanie] SET [prz_stacja] = @stacja", conn, trans))
+            try
             {
-                comm.Parameters.AddWithValue("@stacja", System.Environment.MachineName);
-                comm.ExecuteNonQuery();
+                conn.Open();
+                trans = conn.BeginTransaction();
+
+                using (SqlCommand comm = new SqlCommand(@"UPDATE [ad_Przetwarzanie] SET [prz_stacja] = @stacja", conn, trans))
+                {
+                    comm.Parameters.AddWithValue("@stacja", System.Environment.MachineName);
+                    comm.ExecuteNonQuery();
+                }
+            }
+            catch
+            {
+                if (trans != null)
+                    trans.Dispose();
+                conn.Dispose();
+                trans = null;
+                conn = null;
+                throw;
             }
 
             IsInLockeMode = true;

@@ -46,7 +46,7 @@ namespace DBWrapper.Komunikacja
 				attachParameterToCustomCommand("ZapiszDaneWiadomosci",  new SqlParameter("@dane", SqlDbType.Image));		
 
 				// Moving to the outbox sets status 0 and restamps the date with the server time.
-				expandedCommand = new SqlCommand("update kom_Dane set dn_Status = 0, dn_Data = GETDATE() where dn_ID=@dn_ID");
+				expandedCommand = new SqlCommand("update kom_Dane set dn_Status = 0, dn_Data = GETDATE() where dn_ID=@dn_ID and dn_Status = 6");
 				setCustomCommand("ZapiszDoNadawczej", expandedCommand);
 				attachParameterToCustomCommand("ZapiszDoNadawczej",  new SqlParameter("@dn_ID", SqlDbType.UniqueIdentifier));		
 
@@ -68,8 +68,8 @@ namespace DBWrapper.Komunikacja
 		{
 			object res = executeScalar("bilet");
 			// A NULL ticket becomes Guid.Empty; an empty table makes executeScalar return null,
-			// which reaches the Guid cast.
-			if ( res != System.DBNull.Value )
+			// which also becomes Guid.Empty.
+			if ( res != null && res != System.DBNull.Value )
 			{
 				return (Guid)res;
 			}
@@ -87,11 +87,17 @@ namespace DBWrapper.Komunikacja
 			attachParameterValueToCustomCommand("DaneWiadomosci", "@dn_ID", guidDanych);
 			SqlDataReader reader = executeReader("DaneWiadomosci");
 			byte[] result = null;
-			if ( reader.Read() )
+			try
 			{
-				result = (byte[])reader.GetSqlBinary(0);
+				if ( reader.Read() && !reader.IsDBNull(0) )
+				{
+					result = (byte[])reader.GetSqlBinary(0);
+				}
 			}
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 			return result;
 		}
 

@@ -35,13 +35,14 @@ namespace DBWrapper.Komunikacja.TransferDBWrappers
 
             this.selectCommand = new SqlCommand(sql);
 
-            // Unlike the select, this delete has no ordinance status filter. It removes links of
-            // both group kinds under every ordinance.
+            // Like the select, this delete removes links of both group kinds only under
+            // ordinances with the given status.
             sql = @"delete from ad_GpPar where  gpp_gp_ID IN (
 								SELECT ad_GrupaParagrafow.gp_ID
 								FROM  ad_GrupaParagrafow INNER JOIN
 								ad_Rozporzadzenie ON ad_GrupaParagrafow.gp_rozp_ID = ad_Rozporzadzenie.rozp_ID
-									WHERE (ad_GrupaParagrafow.gp_RodzajGrupy_slo_ID = '{ED114A04-92DF-4C6B-8DFD-5535097D5F8F}' OR ad_GrupaParagrafow.gp_RodzajGrupy_slo_ID = '{3D58F320-5B75-45F1-AF6D-C960A1B1A338}'))";
+									WHERE (ad_GrupaParagrafow.gp_RodzajGrupy_slo_ID = '{ED114A04-92DF-4C6B-8DFD-5535097D5F8F}' OR ad_GrupaParagrafow.gp_RodzajGrupy_slo_ID = '{3D58F320-5B75-45F1-AF6D-C960A1B1A338}') AND 
+									(ad_Rozporzadzenie.rozp_Status_slo_ID = '{36862EF9-D34A-497C-AA3C-7B4C2C8A8738}'))";
 
             // The delete is registered without parameters, so it affects all units.
             this.setCustomCommand(USUN_POZYCJE_ZWIAZANE, new SqlCommand(sql));

@@ -33,10 +33,10 @@ namespace DBWrapper.Uchwaly
             cmda.Parameters.Add("@id", SqlDbType.UniqueIdentifier);
             this.setCustomCommand(MA_WPF, cmda);
 
-            // The filter on jo dates sits in WHERE, so tasks with no matching executing unit are
-            // dropped despite the outer join. Only tasks linked to an undertaking are returned;
+            // The filter on jo dates sits in the join, so tasks with no matching executing unit are
+            // kept with a NULL unit name. Only tasks linked to an undertaking are returned;
             // NULL parameters mean "any".
-            cmd = "SELECT distinct z.*, \r\n                    j.jst_Nazwa as jst_Nazwa, jo.jst_Nazwa as JO_jst_Nazwa\r\n                FROM uch_Zadanie z\r\n\t\t\t\tJOIN ad_Jednostka j ON j.jst_ID = zad_jst_ID\r\n\t\t\t\tLEFT OUTER JOIN ad_Jednostka jo \r\n                    ON jo.jst_ConstID = zad_JO_jst_ConstID\r\n\t\t\t\tWHERE (zad_jst_ConstID = @jst_ConstID OR @jst_ConstID IS NULL)\r\n                    AND zad_pds_ID IS NOT NULL \r\n                    AND (zad_pds_ID = @pds_ID OR @pds_ID IS NULL)\r\n                    AND jo.jst_DataOd <=@StanNa AND (jo.jst_DataDo >=@StanNa OR jo.jst_DataDo IS NULL )\r\n                ORDER BY zad_pds_ID, zad_ID\r\n                ";
+            cmd = "SELECT distinct z.*, \r\n                    j.jst_Nazwa as jst_Nazwa, jo.jst_Nazwa as JO_jst_Nazwa\r\n                FROM uch_Zadanie z\r\n\t\t\t\tJOIN ad_Jednostka j ON j.jst_ID = zad_jst_ID\r\n\t\t\t\tLEFT OUTER JOIN ad_Jednostka jo \r\n                    ON jo.jst_ConstID = zad_JO_jst_ConstID\r\n                    AND jo.jst_DataOd <=@StanNa AND (jo.jst_DataDo >=@StanNa OR jo.jst_DataDo IS NULL )\r\n\t\t\t\tWHERE (zad_jst_ConstID = @jst_ConstID OR @jst_ConstID IS NULL)\r\n                    AND zad_pds_ID IS NOT NULL \r\n                    AND (zad_pds_ID = @pds_ID OR @pds_ID IS NULL)\r\n                ORDER BY zad_pds_ID, zad_ID\r\n                ";
             cmda = new SqlCommand(cmd);
             this.setExtendedSelectCommand(PODAJ_ZADANIA_DLA_PRZEDSIEWZIECIA, cmda, NameFactory.uch_Zadanie.ID);
             this.attachParametersToExtendedCommand(PODAJ_ZADANIA_DLA_PRZEDSIEWZIECIA, new SqlParameter("@StanNa", SqlDbType.DateTime));
@@ -83,7 +83,7 @@ namespace DBWrapper.Uchwaly
 				"ON jst.jst_ConstID = #zaznaczoneJst.jst_ConstID \t\t\t\t\r\n");
             sb.AppendLine("LEFT outer JOIN ad_Slownik SlownikPoziomu ON uch_Zadanie.zad_PoziomSystemu_slo_ID = SlownikPoziomu.slo_ID" );
             sb.AppendLine("LEFT outer JOIN  uch_Przedsiewziecie  ON uch_Zadanie.zad_pds_ID = uch_Przedsiewziecie.pds_ID    ");
-            sb.AppendLine("WHERE (zad_ID = @id OR @id IS NULL) AND ");
+            sb.Append("WHERE (zad_ID = @id OR @id IS NULL) AND ");
             // The OR chain is not bracketed, so AND binds only the first type test with the @id
             // filter.
             foreach (Guid id in typy)
@@ -100,15 +100,15 @@ namespace DBWrapper.Uchwaly
         }
 
         /// <summary>
-        /// The types list must not be empty: Substring(1) on an empty string throws. Each Wyst flag
-        /// set to false means no filter on that flag, and pominWystepowanie ignores all three.
+        /// An empty types list gives IN (NULL), which matches no task. Each Wyst flag set to false
+        /// means no filter on that flag, and pominWystepowanie ignores all three.
         /// </summary>
         public DataTable PodajZadania(Guid[] typy, Guid jstConstID, bool WystWPI, bool WystZI, bool WystZU, bool pominWystepowanie, int rok)
         {
             string types = string.Empty;
             foreach (Guid id in typy)
                 types += ",'" + id.ToString() + "'";
-            types = types.Substring(1);
+            types = types.Length > 0 ? types.Substring(1) : "NULL";
 
             string cmd = @"select zad_ID, zad_Nazwa, zad_Symbol, zad_WartoscCalkowita, zad_JO_jst_ConstID,
 							zad_dz_ID, zad_roz_ID, zad_par_ID, zad_fp_ID , zad_RokOd, zad_RokDo, zad_WystWPI, zad_WystZI, zad_WystZU, SlownikPoziomu.slo_Kod AS poziom

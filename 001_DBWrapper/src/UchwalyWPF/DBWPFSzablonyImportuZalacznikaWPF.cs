@@ -108,15 +108,19 @@ namespace DBWrapper.UchwalyWPF
             Hashtable ht = new Hashtable();
 
             SqlDataReader dr = executeReader("ListaSzablonow");
-            while (dr.Read())
+            try
             {
-                // Hashtable.Add throws on a duplicate key; keys are template IDs, which name the
-                // rows.
-                ht.Add(dr.GetGuid(0), dr.GetString(1));
+                while (dr.Read())
+                {
+                    // Hashtable.Add throws on a duplicate key; keys are template IDs, which name the
+                    // rows.
+                    ht.Add(dr.GetGuid(0), dr.GetString(1));
+                }
             }
-            // The reader is closed only when the loop finishes normally; an exception skips this
-            // line.
-            dr.Close();
+            finally
+            {
+                dr.Close();
+            }
 
             return ht;
         }

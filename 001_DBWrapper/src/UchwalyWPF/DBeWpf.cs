@@ -42,9 +42,12 @@ namespace DBWrapper.UchwalyWPF
                     (   select 1 as lp,rola.slo_Nazwa COLLATE Polish_CI_AS + ' ' + pxs_SubjectShort as InfoOPodpisie  from ad_PodpisXades inner join ad_Slownik  rola
                     on pxs_Role_slo_ID = rola.slo_ID
                     WHERE  pxs_Plan_pl_ID=@pl_ID  
-                    union 
+                    union all
                     select 2,'Kopia z dokumentu podpisanego elektronicznie wygenerowana dnia '+CONVERT(VARCHAR(10), GETDATE(), 102)
                     ) f 
+                    order by lp
+                    else
+                    select @result = @result +  'Niepodpisany elektronicznie (wydrukowano '+CONVERT(VARCHAR(10), GETDATE(), 102)+'-'+LEFT(CONVERT(VARCHAR(8),GETDATE(), 108), 5)+')' 
    
 
                 end

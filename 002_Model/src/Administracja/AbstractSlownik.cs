@@ -267,13 +267,13 @@ namespace Model.Administracja
         {
             // On Yes, the passed object gets DataDo one day before this object's DataOd, e.g.
             // DataOd 2020-03-01 gives DataDo 2020-02-29, and takes over this object's ConstID. The
-            // passed object is saved first and this one after, and only the second result is
-            // returned.
+            // passed object is saved first and this one only if that save succeeds.
             if (onDomainDialog(string.Format("Istnieje już {0} o podanym symbolu. Utworzenie nowego obiektu spowoduje ustawienie pola Data do istniejącego obiektu na datę o jeden dzień mniejszą niż dla nowego obiektu. Czy chcesz kontynuować?", NazwaObiektu), DomainDialog.MessageType.question) == DomainDialog.Result.Yes)
             {
                 obiekt.DataDo = DataOd.AddDays(-1);
                 obiekt.ConstID = ConstID;
-                obiekt.ZapiszDane();
+                if (!obiekt.ZapiszDane())
+                    return false;
                 return base.ZapiszDane();
             }
             else return false;

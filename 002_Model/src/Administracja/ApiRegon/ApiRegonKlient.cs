@@ -129,7 +129,10 @@ namespace Model.Administracja.ApiRegon
             finally
             {
                 // Runs even when logout fails, so the client is always closed after this call.
-                ApiKlient.Close();
+                if (ApiKlient.State == CommunicationState.Faulted)
+                    ApiKlient.Abort();
+                else
+                    ApiKlient.Close();
             }
         }
         
@@ -242,11 +245,11 @@ namespace Model.Administracja.ApiRegon
 
             // Error code "4" for a 14-character number triggers a retry as a local unit of a legal
             // entity. For example, a 14-digit REGON not found as a legal entity is looked up with
-            // the local-unit report. That retry is called with safeMode false, so its exceptions
-            // propagate even when this call is in safe mode.
+            // the local-unit report. That retry is called with this call's safeMode, so its
+            // errors are handled the same way.
             if (lubJednLokalnejOsPrawnej && !string.IsNullOrEmpty(ret.dane.ErrorCode) && ret.dane.ErrorCode.Equals("4") && regon.Trim().Length == 14)
             {
-                var info = PodajDaneJednLokalnejOsPrawnej(regon, out znaleziono, false, true);
+                var info = PodajDaneJednLokalnejOsPrawnej(regon, out znaleziono, safeMode, true);
                 if (znaleziono)
                 {
                     // The local unit's data is copied into the legal-entity shape, so callers

@@ -254,7 +254,10 @@ namespace Model.Administracja
                 }
 
                 //zapisz
-                base.ZapiszDoBazy();
+                if (!base.ZapiszDoBazy())
+                {
+                    return false;
+                }
                 //i teraz wpis o identyfikatorze idHistoryczny przekonwertuj na cechę historyczną
                 ((DBCecha)dbWrapper).UtworzWpisHist(idHistoryczne, (DateTime)DataOd);
                 return true;

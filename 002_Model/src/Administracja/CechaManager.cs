@@ -402,7 +402,7 @@ namespace Model.Administracja
 						DataView dv3 = new DataView(drw.Row.Table);
 						dv3.RowFilter = NameFactory.ad_Slownik.Kolejnosc + " < " + drw[NameFactory.ad_Slownik.Kolejnosc].ToString();
 						dv3.Sort = NameFactory.ad_Slownik.Kolejnosc + " DESC";
-						if (!(bool)dv3[0]["Zaznacz"])
+						if (dv3.Count > 0 && !(bool)dv3[0]["Zaznacz"])
 						{
 							DataRow _dr = _readOnlyRowsDV.FindRows(drw[NameFactory.ad_BitowaCechaRealizacja.ID])[0].Row;
 							_dr["readOnly"] = true;
@@ -443,27 +443,39 @@ namespace Model.Administracja
                 if ((bool)e.Row["Zaznacz"])
                 {
                     _cechyDT.RowChanged -= _cechyDT_RowChanged;
-                    e.Row[NameFactory.ad_BitowaCechaRealizacja.Uzytkownik] = _uzytkownik;
-                    e.Row[NameFactory.ad_BitowaCechaRealizacja.User_ID] = _userID;
-                    // An existing setting date is kept, so re-checking a row or writing a date
-                    // beforehand, as UstawODanymKodzie does, is not overwritten with today's date.
-                    if (e.Row[NameFactory.ad_BitowaCechaRealizacja.DataUstawienia] == DBNull.Value)
+                    try
                     {
-                        e.Row[NameFactory.ad_BitowaCechaRealizacja.DataUstawienia] = _aktualnaData;
+                        e.Row[NameFactory.ad_BitowaCechaRealizacja.Uzytkownik] = _uzytkownik;
+                        e.Row[NameFactory.ad_BitowaCechaRealizacja.User_ID] = _userID;
+                        // An existing setting date is kept, so re-checking a row or writing a date
+                        // beforehand, as UstawODanymKodzie does, is not overwritten with today's date.
+                        if (e.Row[NameFactory.ad_BitowaCechaRealizacja.DataUstawienia] == DBNull.Value)
+                        {
+                            e.Row[NameFactory.ad_BitowaCechaRealizacja.DataUstawienia] = _aktualnaData;
+                        }
+                        ustawReadOnly();
                     }
-                    ustawReadOnly();
-                    _cechyDT.RowChanged += _cechyDT_RowChanged;
+                    finally
+                    {
+                        _cechyDT.RowChanged += _cechyDT_RowChanged;
+                    }
                 }
                 else
                 {
                     _cechyDT.RowChanged -= _cechyDT_RowChanged;
-                    // Unchecking clears the audit fields and the note as well.
-                    e.Row[NameFactory.ad_BitowaCechaRealizacja.Uzytkownik] = DBNull.Value;
-                    e.Row[NameFactory.ad_BitowaCechaRealizacja.User_ID] = DBNull.Value;
-                    e.Row[NameFactory.ad_BitowaCechaRealizacja.DataUstawienia] = DBNull.Value;
-                    e.Row[NameFactory.ad_BitowaCechaRealizacja.Uwaga] = DBNull.Value;
-                    ustawReadOnly();
-                    _cechyDT.RowChanged += _cechyDT_RowChanged;
+                    try
+                    {
+                        // Unchecking clears the audit fields and the note as well.
+                        e.Row[NameFactory.ad_BitowaCechaRealizacja.Uzytkownik] = DBNull.Value;
+                        e.Row[NameFactory.ad_BitowaCechaRealizacja.User_ID] = DBNull.Value;
+                        e.Row[NameFactory.ad_BitowaCechaRealizacja.DataUstawienia] = DBNull.Value;
+                        e.Row[NameFactory.ad_BitowaCechaRealizacja.Uwaga] = DBNull.Value;
+                        ustawReadOnly();
+                    }
+                    finally
+                    {
+                        _cechyDT.RowChanged += _cechyDT_RowChanged;
+                    }
                 }
                 // A CechaChanged subscriber can still refuse the change after it has been applied.
                 // The row is then forced to unchecked, not restored to its earlier value.
@@ -472,6 +484,9 @@ namespace Model.Administracja
                 {
                     _cechyDT.RowChanged -= _cechyDT_RowChanged;
                     e.Row["zaznacz"] = false;
+                    DataRow _drMirror = _readOnlyRowsDV.FindRows(e.Row[NameFactory.ad_BitowaCechaRealizacja.ID])[0].Row;
+                    _drMirror["Zaznacz"] = false;
+                    _drMirror[NameFactory.ad_BitowaCechaRealizacja.Uwaga] = DBNull.Value;
                     e.Row[NameFactory.ad_BitowaCechaRealizacja.Uzytkownik] = DBNull.Value;
                     e.Row[NameFactory.ad_BitowaCechaRealizacja.User_ID] = DBNull.Value;
                     e.Row[NameFactory.ad_BitowaCechaRealizacja.DataUstawienia] = DBNull.Value;
@@ -517,7 +532,7 @@ namespace Model.Administracja
 						if ((string)drw.Row[NameFactory.ad_Slownik.Kod] == kodSlownika)
 						{
 							drw.Row["Zaznacz"] = zaznacz;
-							if (zaznacz)
+							if (zaznacz && (bool)drw.Row["Zaznacz"])
 							{
 								_cechyDT.Columns[NameFactory.ad_BitowaCechaRealizacja.DataUstawienia].ReadOnly = false;
 								// Detached so the requested date replaces the one just stamped
@@ -564,7 +579,7 @@ namespace Model.Administracja
 						if ((string)drw.Row[NameFactory.ad_Slownik.Kod] == kodSlownika)
 						{
 							drw.Row["Zaznacz"] = zaznacz;
-							if (!zaznacz)
+							if (!zaznacz && !(bool)drw.Row["Zaznacz"])
 							{
 								_cechyDT.Columns[NameFactory.ad_BitowaCechaRealizacja.DataUstawienia].ReadOnly = false;
 								_cechyDT.RowChanged -= _cechyDT_RowChanged;
@@ -612,7 +627,7 @@ namespace Model.Administracja
         }
 
 		/// <summary>
-		/// Acts on every unchecked row whose Atrybut shares a bit with the attribute's bit value,
+		/// Acts on every row not yet in the requested state whose Atrybut shares a bit with the attribute's bit value,
 		/// and bypasses the lock rules.
 		/// </summary>
 		public void UstawODanymAtrybucie(Guid atrybut, bool zaznacz, DateTime dataUstawienia)
@@ -622,7 +637,7 @@ namespace Model.Administracja
 				_wymusUstawienie = true;
                 long atrybutLong = SlownikHelper.GetInstance(_dataSlownika).PodajWartoscBitowaPozycjiSlownika(atrybut);
 				DataView dv = new DataView(_cechyDT);
-				dv.RowFilter = "Zaznacz = false";
+				dv.RowFilter = zaznacz ? "Zaznacz = false" : "Zaznacz = true";
 				if (dv.Count > 0)
 				{
 					foreach (DataRowView drw in dv)

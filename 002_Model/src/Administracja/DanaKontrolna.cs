@@ -345,7 +345,17 @@ namespace Model.Administracja
 
         public override void OdswiezDane()  
         {
+            DataTable poprzednia = pozycjeTable;
             pozycjeTable = dbPozycjaKontrolna.PodajPozycjeKontrolne(ID,_jstConstID);
+            if (poprzednia != null)
+            {
+                poprzednia.RowChanging -= new DataRowChangeEventHandler(pozycjeTable_RowChanging);
+                poprzednia.RowChanged -= new DataRowChangeEventHandler(pozycjeTable_RowChanged);
+                pozycjeTable.TableName = poprzednia.TableName;
+                pozycjeTable.Columns[NameFactory.ad_DanaKontrolnaPozycja.ID].AllowDBNull = true;
+                pozycjeTable.RowChanging += new DataRowChangeEventHandler(pozycjeTable_RowChanging);
+                pozycjeTable.RowChanged += new DataRowChangeEventHandler(pozycjeTable_RowChanged);
+            }
         }
 
         public override Boolean WeryfikujDane()
@@ -456,10 +466,16 @@ namespace Model.Administracja
             // generation.
             pozycjeTable.RowChanging -= new DataRowChangeEventHandler(pozycjeTable_RowChanging);
             pozycjeTable.RowChanged -= new DataRowChangeEventHandler(pozycjeTable_RowChanged);
-            generator.Generuj(pozycjeTable,ID);
-            pozycjeTable.RowChanged += new DataRowChangeEventHandler(pozycjeTable_RowChanged);
-            pozycjeTable.RowChanging += new DataRowChangeEventHandler(pozycjeTable_RowChanging);
-            pozycjeTable.EndLoadData();
+            try
+            {
+                generator.Generuj(pozycjeTable,ID);
+            }
+            finally
+            {
+                pozycjeTable.RowChanged += new DataRowChangeEventHandler(pozycjeTable_RowChanged);
+                pozycjeTable.RowChanging += new DataRowChangeEventHandler(pozycjeTable_RowChanging);
+                pozycjeTable.EndLoadData();
+            }
         }
 
         public override Boolean ZapiszDane()
@@ -474,10 +490,19 @@ namespace Model.Administracja
             pozycjeTable.RowChanged -= new DataRowChangeEventHandler(pozycjeTable_RowChanged);
             // The header is saved before the lines so the dk_ID that the lines refer to already
             // exists in the database.
-            base.ZapiszDane();
-            dbPozycjaKontrolna.UpdateTable(pozycjeTable);
-            pozycjeTable.RowChanged += new DataRowChangeEventHandler(pozycjeTable_RowChanged);
-            pozycjeTable.RowChanging += new DataRowChangeEventHandler(pozycjeTable_RowChanging);
+            try
+            {
+                if (!base.ZapiszDane())
+                {
+                    return false;
+                }
+                dbPozycjaKontrolna.UpdateTable(pozycjeTable);
+            }
+            finally
+            {
+                pozycjeTable.RowChanged += new DataRowChangeEventHandler(pozycjeTable_RowChanged);
+                pozycjeTable.RowChanging += new DataRowChangeEventHandler(pozycjeTable_RowChanging);
+            }
             return true;
         }
 
@@ -555,9 +580,12 @@ namespace Model.Administracja
             try
             {
                 
-                // Every change to a row, not only its first insert, assigns a fresh ID, so an
-                // edited row gets a new key here.
-                e.Row[NameFactory.ad_DanaKontrolnaPozycja.ID] = Guid.NewGuid();
+                // A fresh ID is assigned only to a row that has none yet, so an edited row keeps
+                // its key.
+                if (e.Row[NameFactory.ad_DanaKontrolnaPozycja.ID] == DBNull.Value)
+                {
+                    e.Row[NameFactory.ad_DanaKontrolnaPozycja.ID] = Guid.NewGuid();
+                }
                 // The cast assumes jst_ID is set; RowChanging has already thrown for an empty
                 // unit, so this line is reached only for rows that passed that check.
                 e.Row[NameFactory.ad_DanaKontrolnaPozycja.jst_ConstID] = new Jednostka((Guid)e.Row[NameFactory.ad_DanaKontrolnaPozycja.jst_ID]).ConstID;
@@ -660,6 +688,11 @@ namespace Model.Administracja
             parametry.Add("@SymbolDysponenta", DBNull.Value);
             parametry.Add("@dkp_UrzadSkarbowy", DBNull.Value);
 
+            if (this.CzyNowy && !this.ZapiszDane())
+            {
+                return false;
+            }
+
             onProgressStart("Agregowanie danych", tableDoAgregacji.Rows.Count);
             int i = 0;
             foreach (DataRow row in tableDoAgregacji.Rows)
@@ -685,8 +718,11 @@ namespace Model.Administracja
 
             onProgressStop();
             // The header is saved through ZapiszDane, which validates first; a validation failure
-            // is not reported, and true is still returned.
-            this.ZapiszDane();
+            // returns false.
+            if (!this.ZapiszDane())
+            {
+                return false;
+            }
             this.OdswiezDane();
             return true;
         }

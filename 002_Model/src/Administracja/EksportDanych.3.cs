@@ -68,8 +68,8 @@ namespace Model.Administracja
                 DodajInformacjeDoRaportu("Pobieram dane Rb-27S z bazy danych.");
                 // The sub-progress total is twice the row count: one tick per row while reading
                 // and one per row while writing. With both DBF and CSV chosen, the writes tick 2n
-                // times, so progress overshoots the announced total.
-                AbstractDomainClass.onSubProgressStart(query.Count() * 2);
+                // times, so the total is three times the row count.
+                AbstractDomainClass.onSubProgressStart(query.Count() * (FormatDBF && FormatCSV ? 3 : 2));
 
                 foreach (var result_dr in query)
                 {
@@ -175,7 +175,7 @@ namespace Model.Administracja
                             ).OrderBy(p => new {p.WK, p.PK, p.GK, p.GT, p.PT, p.KODMSWIA, p.DZIAL, p.ROZDZIAL, p.PAR, p.PAR4, p.GRUPA});
 
                 DodajInformacjeDoRaportu("Pobieram dane Rb-28S z bazy danych.");
-                AbstractDomainClass.onSubProgressStart(query.Count() * 2);
+                AbstractDomainClass.onSubProgressStart(query.Count() * (FormatDBF && FormatCSV ? 3 : 2));
 
                 foreach (var result_dr in query)
                 {

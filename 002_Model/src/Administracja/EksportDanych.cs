@@ -171,7 +171,7 @@ namespace Model.Administracja
                         item.W4_3_1 = (decimal)wpf.DetailDataTable.Rows[++num4][hashtable[i5].ToString()];
                         item.W4_4 = (decimal)wpf.DetailDataTable.Rows[++num4][hashtable[i5].ToString()];
                         item.W4_4_1 = (decimal)wpf.DetailDataTable.Rows[++num4][hashtable[i5].ToString()];
-                        item.W4_4 = (decimal)wpf.DetailDataTable.Rows[++num4][hashtable[i5].ToString()];
+                        item.W4_5 = (decimal)wpf.DetailDataTable.Rows[++num4][hashtable[i5].ToString()];
                         // Row 35 in this layout. Every later row number here depends on the exact
                         // count of statements above.
                         item.W4_5_1 = (decimal)wpf.DetailDataTable.Rows[++num4][hashtable[i5].ToString()];
@@ -331,7 +331,7 @@ namespace Model.Administracja
                         item.W4_4_1 = (decimal)wpf.DetailDataTable.Rows[++num5][hashtable[i8].ToString()];
                         // Row 33 in the WPF2020_1/2 layout. The rows that follow are numbered from
                         // this position.
-                        item.W4_4 = (decimal)wpf.DetailDataTable.Rows[++num5][hashtable[i8].ToString()];
+                        item.W4_5 = (decimal)wpf.DetailDataTable.Rows[++num5][hashtable[i8].ToString()];
                         item.W4_5_1 = (decimal)wpf.DetailDataTable.Rows[++num5][hashtable[i8].ToString()];
                         item.W5 = (decimal)wpf.DetailDataTable.Rows[++num5][hashtable[i8].ToString()];
                         item.W5_1 = (decimal)wpf.DetailDataTable.Rows[++num5][hashtable[i8].ToString()];

@@ -352,9 +352,9 @@ namespace Model.Administracja
         }
         private string nazwaPliku(int i)
         {
-            // The name depends on the current culture's date and time formats. Only '-' and ':'
-            // are removed, so other separators stay in the name.
-            return SprawozdanieSlownik[i] + "_" + DateTime.Now.ToShortDateString().Replace("-", string.Empty) + DateTime.Now.ToLongTimeString().Replace(":", string.Empty) + ".csv";
+            // The name depends on the current culture's date and time formats. Only '-', '/' and
+            // ':' are removed, so other separators stay in the name.
+            return SprawozdanieSlownik[i] + "_" + DateTime.Now.ToShortDateString().Replace("-", string.Empty).Replace("/", string.Empty) + DateTime.Now.ToLongTimeString().Replace(":", string.Empty) + ".csv";
         }
         private void objectToFile(StreamWriter file, object obj, bool newLine)
         {
@@ -396,7 +396,7 @@ namespace Model.Administracja
                 {
                     foreach (DataColumn column in dataTable.Columns)
                         objectToFile(file, row[column], column == lastColumn);
-                    if (++progress % progressMultiplier == 0)
+                    if (++progress % progressMultiplier == 0 && progress / progressMultiplier <= progressTotal)
                         AbstractDomainClass.onProgressChanged();
                 }
                 addRow(raport, fullName, "Wygenerowano.");

@@ -757,11 +757,11 @@ namespace Model.Administracja
         {
             foreach (DataRowView drv in this._daneCechyDV)
             {
-                Guid id = (Guid)drv[NameFactory.ad_CechaJst.jst_ID];
+                Guid id = (Guid)drv[NameFactory.ad_CechaJst.dce_ID];
                 if (id == idCechy)
                 {
                     DateTime dataOd = (DateTime)drv[NameFactory.ad_CechaJst.DataOd];
-                    if (dataOd >= StanNaDzien)
+                    if (dataOd <= StanNaDzien)
                     {
                         if (drv[NameFactory.ad_CechaJst.DataDo] == DBNull.Value)
                         {
@@ -777,7 +777,7 @@ namespace Model.Administracja
                         else
                         {
                             DateTime dataDo = (DateTime)drv[NameFactory.ad_CechaJst.DataDo];
-                            if (dataDo <= StanNaDzien)
+                            if (dataDo >= StanNaDzien)
                             {
                                 if ((string)SlownikHelper.GetInstance().PodajNazwePozycjiSlownika((Guid)drv[NameFactory.ad_CechaDefinicja.Typ_slo_ID]) == "Znakowe")
                                 {
@@ -930,7 +930,7 @@ namespace Model.Administracja
             {
                 // For example, GUS code "1234567" gives WK "12", PK "34" and GK "56". A DBNull
                 // code throws here, because PK and GK have no fallback.
-                return (KodGus.Length >= 3) ? KodGus.Substring(2, 2) : string.Empty;
+                return (KodGus.Length >= 4) ? KodGus.Substring(2, 2) : string.Empty;
             }
         }
         /// <summary>
@@ -940,7 +940,7 @@ namespace Model.Administracja
         {
             get
             {
-                return (KodGus.Length >= 5) ? KodGus.Substring(4, 2) : string.Empty;
+                return (KodGus.Length >= 6) ? KodGus.Substring(4, 2) : string.Empty;
             }
         }
         public string KodMSWiA

@@ -88,7 +88,7 @@ namespace Model.Administracja
         {
             if (Kategoria.DomianObjectChanged != null)
             {
-                Kategoria.DomianObjectChanged(this, new Common.DomainObjectChangedEventArgs());
+                Kategoria.DomianObjectChanged(this, dbargs);
             }
         }
 
@@ -126,16 +126,17 @@ namespace Model.Administracja
         {
             // Set before the base save so the timestamp is written with the row.
             DataOstAktualizacji = DateTime.Now;
-            // Items are written before the category row and before the log entry, so they are
-            // stored even when the base save then returns false.
-            dki.UpdateTable(_items);
             // IsNew is read before the base save, so the log reports an insert or an update
             // correctly.
             string operacja = (IsNew ? "dodał" : "zmodyfikował");
-            EventLog.Instance.LogEvent("Użytkownik " + Acl.LoggedUser.Name + " " + operacja + " Kategorię - Symbol: '" + Symbol + "' Nazwa: '" + Nazwa + "' ID: '" + ID.ToString() + "' ", EventDomain.Analiza, EventType.Normal);
          
+            // Items and the log entry are written only after the category row is stored.
             if (base.ZapiszDane())
+            {
+                dki.UpdateTable(_items);
+                EventLog.Instance.LogEvent("Użytkownik " + Acl.LoggedUser.Name + " " + operacja + " Kategorię - Symbol: '" + Symbol + "' Nazwa: '" + Nazwa + "' ID: '" + ID.ToString() + "' ", EventDomain.Analiza, EventType.Normal);
                 onPropertyChanged();
+            }
             else
                 return false;
 

@@ -83,21 +83,30 @@ namespace Model.Administracja
             // The transaction opens even when the user answers No, so the commit below also runs
             // for that path.
             dbWrapper.BeginTransaction();
-            if (dialogArgs.DomainDialog.DialogResult == DomainDialog.Result.Yes)
+            try
             {
-                foreach (Guid ID in IDs)
+                if (dialogArgs.DomainDialog.DialogResult == DomainDialog.Result.Yes)
                 {
-                    if (((DBWrapper.Administracja.DBCecha)dbWrapper).CzyMaHistorie(ID) == true)
+                    foreach (Guid ID in IDs)
                     {
-                        onDomainDialog(this, new DomainDialogEventArgs("Nie mozna usunąć wybranych cech poniważ zawieracją one dane historyczne.\nUsuń najpierw dane historyczne.", DomainDialog.MessageType.error));
-                        try { dbWrapper.RollbackTransaction(new Exception()); }
-                        catch { }
-                        return;
-                    }
+                        if (((DBWrapper.Administracja.DBCecha)dbWrapper).CzyMaHistorie(ID) == true)
+                        {
+                            onDomainDialog(this, new DomainDialogEventArgs("Nie mozna usunąć wybranych cech poniważ zawieracją one dane historyczne.\nUsuń najpierw dane historyczne.", DomainDialog.MessageType.error));
+                            try { dbWrapper.RollbackTransaction(new Exception()); }
+                            catch { }
+                            return;
+                        }
 
-                    ((DBWrapper.Administracja.DBCecha)dbWrapper).Usun(ID);
+                        ((DBWrapper.Administracja.DBCecha)dbWrapper).Usun(ID);
+                    }
+                    OdswiezDane();
                 }
-                OdswiezDane();
+            }
+            catch (Exception ex)
+            {
+                try { dbWrapper.RollbackTransaction(ex); }
+                catch { }
+                throw;
             }
             dbWrapper.CommitTransaction();
         }
@@ -117,7 +126,7 @@ namespace Model.Administracja
             Tabela.Rows.Clear();
             dbWrapper.FillExtendedTable(_parameters, Tabela);
 
-            dbWrapper.FillExtendedTable(Tabela.DataSet.Relations["historiaJednostek"].ChildTable, "historia");
+            dbWrapper.FillExtendedTable(_parameters, Tabela.DataSet.Relations["historiaJednostek"].ChildTable, "historia");
             // Accepting changes makes the reloaded rows count as unmodified.
             Tabela.DataSet.AcceptChanges();
         }

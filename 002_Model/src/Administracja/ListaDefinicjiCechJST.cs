@@ -66,9 +66,9 @@ namespace Model.Administracja
 
         private void DefinicjaCechyJST_DomainObjectChanged(object sender, DomainObjectChangedEventArgs e)
         {
-            // The refresh replaces the table with GetTable, while the constructor used
-            // GetExtendedTable, so the columns may differ after a change.
-            Tabela = _dbDef.GetTable();
+            // The refresh reloads the table with GetExtendedTable, as the constructor does,
+            // so the columns stay the same after a change.
+            Tabela = _dbDef.GetExtendedTable();
         }
     }
 

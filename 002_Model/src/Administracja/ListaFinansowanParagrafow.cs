@@ -26,6 +26,8 @@ namespace Model.Administracja
         }
 
 
+        private bool _pelnaLista;
+
         private void Inicjuj()
         {
             FinansowanieParagrafu.DomainObjectChanged += new DomainObjectChangedEventHandler(DatabaseChanged);
@@ -44,6 +46,7 @@ namespace Model.Administracja
             : base(ACL.Administracja_KlasyfikacjaSystemowa.Domain)
         {
             Inicjuj();
+            _pelnaLista = true;
             Tabela = new DBWrapper.Administracja.DBFinansowanieParagrafu().GetTable();
         }
 
@@ -64,12 +67,14 @@ namespace Model.Administracja
         }
 
         /// <summary>
-        /// This overload does not store either id, so Dodaj will not preset them here.
+        /// This overload stores both ids, so Dodaj presets them here.
         /// </summary>
         public ListaFinansowanParagrafow(Guid rozporzadzenieID, Guid typSlownikaID)
             : base(ACL.Administracja_KlasyfikacjaSystemowa.Domain)
         {
             Inicjuj();
+            _rozporzadzenieID = rozporzadzenieID;
+            _typSlownikaID = typSlownikaID;
             Tabela = ((DBWrapper.Administracja.DBFinansowanieParagrafu)dbWrapper).PodajListeFinansowanParagrafowDanegoRozporzadzenia(rozporzadzenieID, typSlownikaID);
         }
 
@@ -110,12 +115,20 @@ namespace Model.Administracja
         }
 
         /// <summary>
-        /// Reloads the hierarchy by TypSlownikaID; lists built by other constructors may leave it
-        /// empty.
+        /// Reloads the list the way it was built: by regulation and type, by regulation, in full,
+        /// or as the hierarchy by TypSlownikaID.
         /// </summary>
         public override void DatabaseChanged(object sender, DomainObjectChangedEventArgs e)
         {
-            this.Tabela = new DBFinansowanieParagrafu().PodajParagrafyHierarchicznie(TypSlownikaID);
+            DBFinansowanieParagrafu db = new DBFinansowanieParagrafu();
+            if (!_rozporzadzenieID.Equals(Guid.Empty) && !_typSlownikaID.Equals(Guid.Empty))
+                this.Tabela = db.PodajListeFinansowanParagrafowDanegoRozporzadzenia(_rozporzadzenieID, _typSlownikaID);
+            else if (!_rozporzadzenieID.Equals(Guid.Empty))
+                this.Tabela = db.PodajListeFinansowanParagrafowDanegoRozporzadzenia(_rozporzadzenieID);
+            else if (_pelnaLista)
+                this.Tabela = db.GetTable();
+            else
+                this.Tabela = db.PodajParagrafyHierarchicznie(TypSlownikaID);
         }
 
         /// <summary>

@@ -18,6 +18,8 @@ namespace Model.Administracja
         Guid _rozporzadzenieID = Guid.Empty;
         Guid _typ;
         Guid _rodzaj;
+        private delegate DataTable Wczytywanie();
+        Wczytywanie _wczytaj;
 
         /// <summary>
         /// Zwraca GUID typu dla wczytanego drzewa grup paragrafow.
@@ -155,7 +157,7 @@ namespace Model.Administracja
         /// <returns>Lista unikalnych grup</returns>
         public static ListaGrupParagrafow PodajListeGrupParagrafowHierarchicznie()
         {
-            return new ListaGrupParagrafow(new DBGrupaParagrafow().PodajGrupyParagrafowHierarchicznie());
+            return Utworz(delegate { return new DBGrupaParagrafow().PodajGrupyParagrafowHierarchicznie(); });
         }
 
         /// <summary>
@@ -209,7 +211,7 @@ namespace Model.Administracja
         /// <param name="typGrupyID">TYP Grupy paragrafow</param>
         public static ListaGrupParagrafow PodajListeGrupParagrafowDanegoTypu(Guid typGrupyID, Guid rozporzadzenieID)
         {
-            return new ListaGrupParagrafow(new DBGrupaParagrafow().PodajGrupyParagrafowDanegoTypu(typGrupyID, rozporzadzenieID));
+            return Utworz(delegate { return new DBGrupaParagrafow().PodajGrupyParagrafowDanegoTypu(typGrupyID, rozporzadzenieID); });
         }
 
 
@@ -218,24 +220,31 @@ namespace Model.Administracja
         /// </summary>
         public static ListaGrupParagrafow PodajListeGrupParagrafowDanegoGrupowania(Guid grupowanieID)
         {
-            return new ListaGrupParagrafow(new DBGrupaParagrafow().PodajGrupyParagrafowDanegoGrupowania(grupowanieID));
+            return Utworz(delegate { return new DBGrupaParagrafow().PodajGrupyParagrafowDanegoGrupowania(grupowanieID); });
         }
 
         public static ListaGrupParagrafow PodajListeGrupParagrafowHierarchicznieWzgledemParenta(Guid typ, Guid rodzaj)
         {
-            return new ListaGrupParagrafow(new DBGrupaParagrafow().PodajListeGrupParagrafowHierarchicznieWzgledemParenta(typ, rodzaj));
+            return Utworz(delegate { return new DBGrupaParagrafow().PodajListeGrupParagrafowHierarchicznieWzgledemParenta(typ, rodzaj); });
         }
 
         public static ListaGrupParagrafow PodajListeParagrafowDostepnaDlaDanejGrupyUzytkownika(Guid grupaParagrafowID, Guid grupaNadrzednaID, DateTime stanNa)
         {
             GrupaParagrafow grupaParagrafow = new GrupaParagrafow(grupaParagrafowID);            
             // Throws if the group's JstConstID is null, since it is cast to Guid.
-            return new ListaGrupParagrafow(new DBParagraf().PodajListeParagrafowDostepnaDlaDanejGrupyUzytkownika(grupaParagrafowID, grupaNadrzednaID, (Guid)grupaParagrafow.JstConstID, stanNa));
+            return Utworz(delegate { return new DBParagraf().PodajListeParagrafowDostepnaDlaDanejGrupyUzytkownika(grupaParagrafowID, grupaNadrzednaID, (Guid)grupaParagrafow.JstConstID, stanNa); });
         }
 
         public static ListaGrupParagrafow PodajListeGrupParagrafowZParagrafami(DateTime stanNa)
         {
-            return new ListaGrupParagrafow(new DBGrupaParagrafow().PodajListeGrupParagrafowZParagrafami(stanNa));
+            return Utworz(delegate { return new DBGrupaParagrafow().PodajListeGrupParagrafowZParagrafami(stanNa); });
+        }
+
+        private static ListaGrupParagrafow Utworz(Wczytywanie wczytaj)
+        {
+            ListaGrupParagrafow lista = new ListaGrupParagrafow(wczytaj());
+            lista._wczytaj = wczytaj;
+            return lista;
         }
 
         
@@ -246,9 +255,12 @@ namespace Model.Administracja
         /// </summary>
         public override void DatabaseChanged(object sender, DomainObjectChangedEventArgs e)
         {
-            // Always reloads with the type and kind filter, even for a list built from another
-            // query, so after a change its rows may come from a different source.
-            Tabela = new DBGrupaParagrafow().PodajGrupyParagrafowHierarchicznieDlaTypuIRodzaju(_typ, _rodzaj);
+            // A list built by a static factory reloads with its own query; otherwise it reloads
+            // with the type and kind filter.
+            if (_wczytaj != null)
+                Tabela = _wczytaj();
+            else
+                Tabela = new DBGrupaParagrafow().PodajGrupyParagrafowHierarchicznieDlaTypuIRodzaju(_typ, _rodzaj);
         }
     }
 }

@@ -68,7 +68,7 @@ namespace Model.Administracja
             using (Entities entities = new Entities(Entities.ConnectionString))
             {
                 var odbiorcyRIO = entities.Jednostki.AsNoTracking().Where(p => p.TypOdbiorcy.Kod == "RIO").OrderBy(p=>p.WK).ToList();
-                if (odbiorcyRIO == null)
+                if (odbiorcyRIO.Count == 0)
                 {
                     throw new Exception("Nie znaleziono żadnego odbiorcy");
                 }

@@ -49,9 +49,12 @@ namespace Model.Administracja
         {
             dbWrapper = new DBKategoria();
             PobierzDane();
-            // This static event is never unsubscribed, so every list instance stays reachable and
-            // refreshes on each category change.
             Kategoria.DomianObjectChanged += new DomainObjectChangedEventHandler(Kategoria_DomianObjectChanged);
+        }
+        public override void Close()
+        {
+            Kategoria.DomianObjectChanged -= new DomainObjectChangedEventHandler(Kategoria_DomianObjectChanged);
+            base.Close();
         }
         private void Kategoria_DomianObjectChanged(object sender, DomainObjectChangedEventArgs e)
         {

@@ -11,6 +11,9 @@ namespace Model.Administracja
 {
     public class ListaMetaSlownikow : Lista
     {
+        private Guid? typSlownikaId;
+        private bool tabelaPrzekazana;
+
         public ListaMetaSlownikow() : base(DBWrapper.ACL.Administracja_PozycjaSlownikaSystemowego.Domain)
         {
             MetaSlownik.StaticMetaSlownikChanged += new DomainObjectChangedEventHandler(MetaSlownikChanged_DomianObjectChanged);
@@ -24,7 +27,14 @@ namespace Model.Administracja
             MetaSlownik.StaticMetaSlownikChanged += new DomainObjectChangedEventHandler(MetaSlownikChanged_DomianObjectChanged);
             dbWrapper = new DBMetaSlownik();
             // Loads only the meta-dictionaries of the given dictionary type.
+            typSlownikaId = mslo_TypSlownika_slo_ID;
             Tabela = new DBMetaSlownik().PodajMetaSlownikiDanegoTypu(mslo_TypSlownika_slo_ID);
+        }
+
+        public override void Close()
+        {
+            MetaSlownik.StaticMetaSlownikChanged -= new DomainObjectChangedEventHandler(MetaSlownikChanged_DomianObjectChanged);
+            base.Close();
         }
 
         /// <summary>
@@ -34,6 +44,7 @@ namespace Model.Administracja
         public ListaMetaSlownikow(DataTable tabela) : base(DBWrapper.ACL.Administracja_PozycjaSlownikaSystemowego.Domain)
         {
             dbWrapper = new DBMetaSlownik();
+            tabelaPrzekazana = true;
             Tabela = tabela;
         }
 
@@ -89,9 +100,11 @@ namespace Model.Administracja
             if (!RozpocznijOdswiezanieDanych()) return;
             UsunSelectora();
 
-            // Always reloads the unfiltered table, so a list built for one type shows every type
-            // after its first refresh.
-            Tabela = ((AbstractMSSQLWrapper)new DBMetaSlownik()).GetTable();
+            // Reloads with the same filter the list was built with; a passed table is kept as is.
+            if (typSlownikaId.HasValue)
+                Tabela = new DBMetaSlownik().PodajMetaSlownikiDanegoTypu(typSlownikaId.Value);
+            else if (!tabelaPrzekazana)
+                Tabela = ((AbstractMSSQLWrapper)new DBMetaSlownik()).GetTable();
 
             UstawSelectora();
         }

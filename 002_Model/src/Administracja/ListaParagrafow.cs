@@ -14,6 +14,7 @@ namespace Model.Administracja
     {
         private Guid _rozporzadzenieID;
         private Guid _typSlownikaID;
+        private Func<DataTable> _odswiez;
         public Guid RozporzadzenieID
         {
             get { return _rozporzadzenieID; }
@@ -42,6 +43,7 @@ namespace Model.Administracja
         {
             Inicjuj();
             Tabela = dbWrapper.GetTable();
+            _odswiez = () => dbWrapper.GetTable();
         }
 
         public ListaParagrafow(Guid rozporzadzenieID) : base(DBWrapper.ACL.Administracja_KlasyfikacjaSystemowa.Domain)
@@ -50,6 +52,7 @@ namespace Model.Administracja
             _rozporzadzenieID = rozporzadzenieID;
             // Keeps the regulation ID so that Dodaj can preset it on new paragraphs.
             Tabela = ((DBParagraf)dbWrapper).PodajParagrafyDanegoRozporzadzenia(rozporzadzenieID);
+            _odswiez = () => ((DBParagraf)dbWrapper).PodajParagrafyDanegoRozporzadzenia(rozporzadzenieID);
         }
 
         public ListaParagrafow(DataTable tabela) : base(DBWrapper.ACL.Administracja_KlasyfikacjaSystemowa.Domain)
@@ -64,6 +67,7 @@ namespace Model.Administracja
             _rozporzadzenieID = rozporzadzenieID;
             _typSlownikaID = typSlownikaID;
             Tabela = ((DBParagraf)dbWrapper).PodajParagrafyDanegoRozporzadzenia(rozporzadzenieID, typSlownikaID);
+            _odswiez = () => ((DBParagraf)dbWrapper).PodajParagrafyDanegoRozporzadzenia(rozporzadzenieID, typSlownikaID);
         }
 
         public static ListaParagrafow PodajListeParagrafowDochodowych()
@@ -121,7 +125,8 @@ namespace Model.Administracja
             return new ListaParagrafow(new DBParagraf().PodajParagrafyDanegoRozporzadzenia(rozporzadzenieID, typSlownikaId))
             {
                 RozporzadzenieID = rozporzadzenieID,
-                TypSlownikaID = typSlownikaId
+                TypSlownikaID = typSlownikaId,
+                _odswiez = () => new DBParagraf().PodajParagrafyDanegoRozporzadzenia(rozporzadzenieID, typSlownikaId)
             };
         }
 
@@ -185,15 +190,24 @@ namespace Model.Administracja
 
         public static ListaParagrafow PodajListeParagrafowNiePrzypisanychDoZadnejGrupySystemowej(DateTime stanNa, Guid rodzajID)
         {
-            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowNiePrzypisanychDoZadnejGrupySystemowej(stanNa, rodzajID));
+            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowNiePrzypisanychDoZadnejGrupySystemowej(stanNa, rodzajID))
+            {
+                _odswiez = () => new DBParagraf().PodajListeParagrafowNiePrzypisanychDoZadnejGrupySystemowej(stanNa, rodzajID)
+            };
         }
         public static ListaParagrafow PodajListeParagrafowDanejGrupy(Guid grupaParagrafowID)
         {
-            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowDanejGrupy(grupaParagrafowID));
+            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowDanejGrupy(grupaParagrafowID))
+            {
+                _odswiez = () => new DBParagraf().PodajListeParagrafowDanejGrupy(grupaParagrafowID)
+            };
         }
         public static ListaParagrafow PodajListeParagrafowBezDanejGrupy(Guid grupaParagrafowID)
         {
-            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowBezDanejGrupy(grupaParagrafowID));
+            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowBezDanejGrupy(grupaParagrafowID))
+            {
+                _odswiez = () => new DBParagraf().PodajListeParagrafowBezDanejGrupy(grupaParagrafowID)
+            };
         }
 
         public static ListaParagrafow PodajListeParagrafowDostepnychDlaDanejGrupyUzytkownika(Guid grupaParagrafowID, DateTime stanNa)
@@ -205,14 +219,20 @@ namespace Model.Administracja
             GrupaParagrafow gp = new GrupaParagrafow(grupaParagrafowID);
             Guid rejestrGrupID = (Guid)new GrupaParagrafow(grupaParagrafowID).GrupaParagrafowID;
 
-            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowDostepnaDlaDanejGrupyUzytkownika(grupaParagrafowID, rejestrGrupID, gp.JstConstID, stanNa));
+            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowDostepnaDlaDanejGrupyUzytkownika(grupaParagrafowID, rejestrGrupID, gp.JstConstID, stanNa))
+            {
+                _odswiez = () => new DBParagraf().PodajListeParagrafowDostepnaDlaDanejGrupyUzytkownika(grupaParagrafowID, rejestrGrupID, gp.JstConstID, stanNa)
+            };
         }
 
         public override void DatabaseChanged(object sender, DomainObjectChangedEventArgs e)
         {
-            // Every change reloads the hierarchical view for the stored type, whatever filter this
-            // list was built with.
-            Tabela = new DBParagraf().PodajParagrafyHierarchicznie(_typSlownikaID);
+            // Every change reloads the list with the query it was built with, or otherwise the
+            // hierarchical view for the stored type; a passed table without a type is kept.
+            if (_odswiez != null)
+                Tabela = _odswiez();
+            else if (!_typSlownikaID.Equals(Guid.Empty))
+                Tabela = new DBParagraf().PodajParagrafyHierarchicznie(_typSlownikaID);
         }
     }
 }

@@ -19,11 +19,17 @@ namespace Model.Administracja
         private void Inicjuj()
         {
             dbWrapper = new DBGrupaSystemowaPowiazaniaTransfer();
+            GrupaParagrafow.DomainObjectChanged += new DomainObjectChangedEventHandler(GrupaParagrafowChanged);
+        }
+
+        private void GrupaParagrafowChanged(object sender, DomainObjectChangedEventArgs e)
+        {
+            OdswiezDane();
         }
 
         public override void Close()
         {
-            GrupaParagrafow.DomainObjectChanged -= new DomainObjectChangedEventHandler(base.DatabaseChanged);
+            GrupaParagrafow.DomainObjectChanged -= new DomainObjectChangedEventHandler(GrupaParagrafowChanged);
             base.Close();
         }
 

@@ -124,9 +124,9 @@ namespace Model.Administracja
             ps.Nazwa = pozycjaZrodlowa.Nazwa; 
             ps.PozycjaNadrzednaID = pozycjaZrodlowa.PozycjaNadrzednaID;
             ps.WartoscBitowa = pozycjaZrodlowa.WartoscBitowa;
-            ps.Kolejnosc = pozycjaZrodlowa.Kolejnosc;
+            ps.Kolejnosc = PodajNastepnaKolejnosc();
 
-            // The copy first takes the source's order number, then moves up until it sits directly
+            // The copy first takes the next free order number, then moves up until it sits directly
             // after the source.
             Tabela.Rows.Add(ps.Wiersz);
             

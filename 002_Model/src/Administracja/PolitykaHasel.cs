@@ -114,10 +114,7 @@ namespace Model.Administracja
 
         public bool CzyGrupaHistorii
         {
-            // This has no DBNull check, unlike its neighbours. A new row with a null column makes
-            // Convert.ToBoolean return false here, but the column must not hold a non-boolean
-            // value.
-            get { return Convert.ToBoolean(_row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyGrupaHistorii]); }
+            get { return _row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyGrupaHistorii] != System.DBNull.Value && Convert.ToBoolean(_row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyGrupaHistorii]); }
             set { _row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyGrupaHistorii] = value; }
         }
 
@@ -167,7 +164,7 @@ namespace Model.Administracja
 
         public bool CzyGrupaZlozonosci
         {
-            get { return Convert.ToBoolean(_row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyGrupaZlozonosci]); }
+            get { return _row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyGrupaZlozonosci] != System.DBNull.Value && Convert.ToBoolean(_row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyGrupaZlozonosci]); }
             set { _row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyGrupaZlozonosci] = value; }
         }
 
@@ -239,7 +236,7 @@ namespace Model.Administracja
 
         public bool CzyGrupaBlokady
         {
-            get { return Convert.ToBoolean(_row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyGrupaBlokady]); }
+            get { return _row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyGrupaBlokady] != System.DBNull.Value && Convert.ToBoolean(_row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyGrupaBlokady]); }
             set { _row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyGrupaBlokady] = value; }
         }
 
@@ -299,7 +296,7 @@ namespace Model.Administracja
 
         public bool CzyAktywna_LiczbaDniOstrzPrzedWygasnieciem
         {
-            get { return Convert.ToBoolean(_row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyAktywna_LiczbaDniOstrzPrzedWygasnieciem]); }
+            get { return _row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyAktywna_LiczbaDniOstrzPrzedWygasnieciem] != System.DBNull.Value && Convert.ToBoolean(_row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyAktywna_LiczbaDniOstrzPrzedWygasnieciem]); }
             set { _row[DBWrapper.NameFactory.ad_PolitykaHasel.CzyAktywna_LiczbaDniOstrzPrzedWygasnieciem] = value; }
         }
 

@@ -67,6 +67,8 @@ namespace Model.Administracja
                 
             }
             // The group list is reloaded after each change so views reflect the database.
+            if (_grupyParagrafow != null)
+                _grupyParagrafow.Close();
             _grupyParagrafow = ListaGrupParagrafow.PodajListeGrupParagrafowZParagrafami(StanNa);
         }
         public void UsunPrzypisanie(Guid grupaParagrafowID, Guid[] paragrafyID)
@@ -74,6 +76,8 @@ namespace Model.Administracja
             if (grupaParagrafowID == Guid.Empty || paragrafyID == null || paragrafyID.Length == 0)
                 return;
             new DBWrapper.Administracja.DBGrupaParagrafow().UsunPrzypisanieParagrafowDoGrupParagrafow(grupaParagrafowID, paragrafyID);
+            if (_grupyParagrafow != null)
+                _grupyParagrafow.Close();
             _grupyParagrafow = ListaGrupParagrafow.PodajListeGrupParagrafowZParagrafami(StanNa);
         }
         /// <summary>
@@ -106,6 +110,8 @@ namespace Model.Administracja
 
         public void OdswiezListeGrupParagrafowZParagrafami()
         {
+            if (_grupyParagrafow != null)
+                _grupyParagrafow.Close();
             _grupyParagrafow = ListaGrupParagrafow.PodajListeGrupParagrafowZParagrafami(StanNa);
         }
         #endregion

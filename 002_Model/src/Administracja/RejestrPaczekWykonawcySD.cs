@@ -122,8 +122,11 @@ namespace Model.Administracja
                 if (dv.Find(g) == -1)
                 {
                     if (Convert.ToInt16(r["dan_Wersja"]) > 2)
+                    {
+                        Model.Common.AbstractDomainClass.onProgressStop();
                         throw new Exception("Odebrana paczka została utworzona w nowszej wersji oprogramowania dlatego nie może zostać zaimportowana." +
                             "\nWymagane jest zaktualizowanie oprogramowania.");
+                    }
                     byte[] paczkaSkompresowana = service.PobierzPaczkeWykonawcy(naglowek, g);
 
                     MemoryStream ms = Komunikacja.KomunikacjaSD.Instance.Kompresja.sDekompresuj(paczkaSkompresowana);

@@ -197,10 +197,10 @@ namespace Model.Administracja
                 // Refresh first so the duplicate check sees roles added by other sessions since
                 // this object was built.
                 Manager.Acl.Refresh();
-                // The name check is skipped for an existing role whose name is unchanged,
-                // otherwise it would always clash with itself. Comparison ignores case, so "Admin"
-                // and "admin" collide.
-                if (guid == Guid.Empty || name != AktualnaRola.Name)
+                // The name check is skipped for an existing role whose name is unchanged but for
+                // case, otherwise it would always clash with itself. Comparison ignores case, so
+                // "Admin" and "admin" collide.
+                if (guid == Guid.Empty || name.ToLower() != AktualnaRola.Name.ToLower())
                     foreach (AclRole role in Manager.Acl.Roles)
                     {
                         if (role.Name.ToLower() == name.ToLower())
@@ -235,8 +235,8 @@ namespace Model.Administracja
                 catch (Exception ex)
                 {
                     onDomainDialog(ex.Message, Common.DomainDialog.MessageType.warning);
+                    return false;
                 }
-                // The event is raised even when creation threw and the warning dialog was shown.
                 if (DomainObjectAdded != null)
                     DomainObjectAdded(this, new EventArgs());
             }

@@ -87,7 +87,7 @@ namespace Model.Administracja
         {
             get
             {
-                return (string)Row[NameFactory.ad_Rozdzial.Uwagi];
+                return Row[NameFactory.ad_Rozdzial.Uwagi];
             }
             set
             {
@@ -276,8 +276,6 @@ namespace Model.Administracja
                 if (DataOd > (DateTime)DataDo)
                     ErrorList.Add(new Error("Data do musi być większa od daty od", "DataDo"));
             }
-            if ((Symbol.Length >= 3) && (Symbol.Substring(0, 3) != SymbolDzialu))
-                ErrorList.Add(new Model.Common.Error("Pierwsze trzy cyfry symbolu rodziału muszą być takie same jak symbol działu", "Symbol"));
 
             // Start date may not fall inside an earlier version's range; the message quotes the
             // latest end date among earlier versions, formatted dd.MM.yyyy.

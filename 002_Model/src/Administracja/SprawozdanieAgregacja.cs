@@ -93,8 +93,8 @@ namespace Model.Administracja
             DomainObjectChangedEventArgs arg = new DomainObjectChangedEventArgs();
             arg.ID = id;
             arg.Type = DomainObjectChangedEventArgs.ActionType.deleted;
-            // Raised without a null check, so it throws when there are no subscribers.
-            SprawozdanieAgregacjaChanged(null, arg);
+            if (SprawozdanieAgregacjaChanged != null)
+                SprawozdanieAgregacjaChanged(null, arg);
         }
         #endregion
     }

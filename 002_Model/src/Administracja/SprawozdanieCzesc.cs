@@ -155,8 +155,9 @@ namespace Model.Administracja
             DomainObjectChangedEventArgs arg = new DomainObjectChangedEventArgs();
             arg.ID = id;
             arg.Type = DomainObjectChangedEventArgs.ActionType.deleted;
-            // Raised with a null sender and no null check; deleting with no subscriber throws.
-            SprawozdanieCzescChanged(null, arg);
+            // Raised with a null sender.
+            if (SprawozdanieCzescChanged != null)
+                SprawozdanieCzescChanged(null, arg);
         }
 
 

@@ -152,8 +152,8 @@ namespace Model.Administracja
             DomainObjectChangedEventArgs arg = new DomainObjectChangedEventArgs();
             arg.ID = id;
             arg.Type = DomainObjectChangedEventArgs.ActionType.deleted;
-            // Invoked without a null check, so it throws when no one has subscribed.
-            SprawozdanieRokChanged(null, arg);
+            if (SprawozdanieRokChanged != null)
+                SprawozdanieRokChanged(null, arg);
         }
 
 

@@ -5,6 +5,7 @@ using System.IO;
 using DBWrapper.Administracja;
 using Model.Common;
 using System.Text;
+using System.Text.RegularExpressions;
 using Velletec.Library.DbWrapper;
 using System.Data.OleDb;
 using System.Collections;
@@ -346,7 +347,7 @@ namespace Model.Administracja
         {
             string query = Query;
             if(preveiw)
-                query = query.Replace("select", "select top 500 ");
+                query = new Regex(@"\bselect\b", RegexOptions.IgnoreCase).Replace(query, "select top 500 ", 1);
             OleDbConnection con = new OleDbConnection(ConnectionString);
             OleDbDataAdapter da = new OleDbDataAdapter(new OleDbCommand(query, con));
             try
@@ -376,7 +377,7 @@ namespace Model.Administracja
                 DatabaseChanged(this, new DomainObjectChangedEventArgs());
             // The transaction opened by Importuj is committed only here, so imported attribute
             // values become permanent only when the template is saved.
-            if (_openedTrans)
+            if (result && _openedTrans)
             {
                 _dbSzablony.CommitTransaction();
                 _openedTrans = false;
@@ -429,12 +430,13 @@ namespace Model.Administracja
             string kodJ = KodJednostki;
             string wart = Wartosc;
 
-            // Missing columns are only recorded as errors and the import carries on. Reading those
-            // columns in the loop will then throw.
+            // Missing columns are recorded as errors and the import stops before reading any row.
             if (!_importedData.Columns.Contains(kodJ))
                 dodajBlad("W źródle danych nie znaleziono kolumny z kodem jednostki.");
             if (!_importedData.Columns.Contains(wart))
                 dodajBlad("W źródle danych nie znaleziono kolumny z wartością cechy.");
+            if (_bledy.Rows.Count > 0)
+                return false;
 
             _pozycja = 0;
             if (zapisujImportowaneDane)

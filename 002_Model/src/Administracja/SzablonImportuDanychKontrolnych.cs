@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Data;
 using Model.Common;
 using Velletec.Library.DbWrapper;
@@ -448,12 +449,11 @@ namespace Model.Administracja
         public DataTable GetSourceDataTable(bool preveiw)
         {
             string tempQuerry = Query;
-            // Preview is limited by inserting "top 500" after the first lowercase "select". A
-            // query written in uppercase is not limited, and every occurrence of "select",
-            // including subqueries, is changed.
+            // Preview is limited by inserting "top 500" after the first "select" keyword, in any
+            // letter case. Later occurrences, including subqueries, are not changed.
             if (preveiw)
             {
-                tempQuerry = tempQuerry.Replace("select", "select top 500 ");
+                tempQuerry = new Regex(@"\bselect\b", RegexOptions.IgnoreCase).Replace(tempQuerry, "select top 500 ", 1);
             }
 
             OleDbConnection myConnection = new System.Data.OleDb.OleDbConnection(ConnectionString);
@@ -490,7 +490,7 @@ namespace Model.Administracja
             {
                  DatabaseChanged(this, new DomainObjectChangedEventArgs());
             }
-            if (_openedTrans)
+            if (result && _openedTrans)
             {
                 _dbSzablony.CommitTransaction();
                 _openedTrans = false;
@@ -577,14 +577,6 @@ namespace Model.Administracja
             {
                 onDomainDialog("Wybrana grupa danych kontrolnych jest zatwierdzona.\n Import zostanie przerwany.", DomainDialog.MessageType.error);
                 return false;
-            }
-
-            // Existing rows of the group are deleted before the source is read and outside the
-            // import transaction. If reading the source or the column check fails afterwards,
-            // those rows are already gone.
-            if (usunIstniejace)
-            {
-                new DBPozycjaKontrolna().UsunDanaKontrolna(daKon.ID);
             }
 
             _importedData = GetSourceDataTable(false);
@@ -683,9 +675,20 @@ namespace Model.Administracja
                     if (!_importedData.Columns.Contains(tempInput))
                     {
                         onDomainDialog("W źródle danych nie znaleziono kolumny: '" + tempInput + "'.", DomainDialog.MessageType.error);
+                        FiltrDzialy.RowFilter = string.Empty;
+                        FiltrRozdzialy.RowFilter = string.Empty;
+                        FiltrParagrafy.RowFilter = string.Empty;
+                        FiltrFinansowania.RowFilter = string.Empty;
                         return false;
                     }
                 }
+            }
+
+            // Existing rows of the group are deleted outside the import transaction, only after
+            // the source has been read and every mapped column has been found.
+            if (usunIstniejace)
+            {
+                new DBPozycjaKontrolna().UsunDanaKontrolna(daKon.ID);
             }
 
             // spc is reused for every row and the code never resets it. Values set by an earlier
@@ -907,8 +910,7 @@ namespace Model.Administracja
             }
 
             // The Zaznacz=true filters set before the loop are cleared here, so the filter grids
-            // show every row again. This line is not reached on the early return for a missing
-            // column.
+            // show every row again. The early return for a missing column clears them as well.
             FiltrDzialy.RowFilter = string.Empty;
             FiltrRozdzialy.RowFilter = string.Empty;
             FiltrParagrafy.RowFilter = string.Empty;
@@ -1099,6 +1101,8 @@ namespace Model.Administracja
 
             DataView importedDataView = new DataView(_importedData);
             importedDataView.Sort = "Dzial, Rozdzial, Paragraf, 4P, WK, PK, GK, GT";
+            DataView importedDataBezGTView = new DataView(_importedData);
+            importedDataBezGTView.Sort = "Dzial, Rozdzial, Paragraf, 4P, WK, PK, GK";
             var dataTableTmpDataView = new DataView(_importedData.Clone());
             dataTableTmpDataView.Sort = "Dzial, Rozdzial, Paragraf, 4P, WK, PK, GK, GT";
            
@@ -1118,9 +1122,8 @@ namespace Model.Administracja
                 //poprawienie dodatku
                 int pkInt;
                 // When PK is above 60 and GK is "01", GK and GT are reset to "00" and "0". This
-                // happens only for the key of the grouped row. The lookup in the second pass uses
-                // this modified key against the unmodified source rows, so such groups may not
-                // find their originals to sum.
+                // happens only for the key of the grouped row. The second pass adds the source
+                // rows with GK "01" back when summing such groups.
                 if (Int32.TryParse(pk, out pkInt) && gk == "01" && pkInt > 60)
                 {
                     gk = "00";
@@ -1175,6 +1178,11 @@ namespace Model.Administracja
                 gk = dataRow["GK"].ToString();
                 gt = dataRow["GT"].ToString();
                 var rowsFound = importedDataView.FindRows(new[] { dzial, rozdzial, paragraf, fp, wk, pk, gk, gt});
+                int pkInt;
+                if (Int32.TryParse(pk, out pkInt) && gk == "00" && gt == "0" && pkInt > 60)
+                {
+                    rowsFound = rowsFound.Concat(importedDataBezGTView.FindRows(new[] { dzial, rozdzial, paragraf, fp, wk, pk, "01" })).ToArray();
+                }
                 if (rowsFound.Length > 1)
                 {
                     planDoubleSum = 0;

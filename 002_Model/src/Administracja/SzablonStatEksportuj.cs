@@ -101,6 +101,8 @@ namespace Model.Administracja
                 return;
             }
             
+            try
+            {
             DataTable wynik = _dbEksport.pobierzWynikScheme();
 
             // The total is one step per template plus one for writing the file.
@@ -175,8 +177,12 @@ namespace Model.Administracja
                 stream.WriteLine();
             }
 
-            stream.Close();
-            AbstractDomainClass.onProgressStop();
+            }
+            finally
+            {
+                stream.Close();
+                AbstractDomainClass.onProgressStop();
+            }
         }
 
         /// <summary>

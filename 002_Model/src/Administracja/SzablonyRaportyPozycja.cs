@@ -69,7 +69,7 @@ namespace Model.Administracja
         public override void OnDatabaseChanged(DomainObjectChangedEventArgs dbargs)
         {
             if (DomianObjectChanged != null)
-                DomianObjectChanged(this, new DomainObjectChangedEventArgs());
+                DomianObjectChanged(this, dbargs);
         }
         #endregion
 

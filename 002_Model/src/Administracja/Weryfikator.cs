@@ -172,6 +172,8 @@ namespace Model.Administracja {
 
         bool performingVerification = false;
 
+        private readonly object _blokadaWeryfikacji = new object();
+
         /// <summary>
         /// Określa czy weryfikacja jest w tej chwili wykonywana.
         /// </summary>
@@ -192,12 +194,15 @@ namespace Model.Administracja {
                 // A run already in progress is not interrupted. The request is retried one second
                 // later through the object timer, so overlapping calls collapse into one more
                 // pass.
-                if(performingVerification)
+                lock (_blokadaWeryfikacji)
                 {
-                    BeginWeryfikuj(1000);
-                    return;
+                    if(performingVerification)
+                    {
+                        BeginWeryfikuj(1000);
+                        return;
+                    }
+                    performingVerification = true;
                 }
-                performingVerification = true;
                 // The progress maximum is Rows.Count - 1, while rule rows are numbered from 1.
                 // With 10 rules the range is 0 to 9 and the last rule reports 10.
                 OnVerifying(RegulyDlaObiektu.Rows.Count - 1, 0, 0, "Przygotowanie obiektów do weryfikacji", "Weryfikacja dokumentu");
@@ -240,9 +245,11 @@ namespace Model.Administracja {
             catch (Exception ex)
             {
                 performingVerification = false;
+                TabelaBledow.EndLoadData();
                 OnPoWeryfikacji();
                 OnVerifying(RegulyDlaObiektu.Rows.Count - 1, 0, RegulyDlaObiektu.Rows.Count - 1, "Kończenie weryfikacji", "Weryfikacja dokumentu");
                 onDomainDialog("Wystąpił błąd podczas weryfikacji danych", DomainDialog.MessageType.error);
+                return;
             }
             performingVerification = false;
             TabelaBledow.EndLoadData();
@@ -274,11 +281,10 @@ namespace Model.Administracja {
         /// <param name="miejscewystapienia">miejsce wystąpienia w tabeli błędów</param>
         public void WyczyscTabeleBledowDlaMiejsaWystapienia(string miejscewystapienia)
         {
-            // After RejectChanges, Delete only marks rows, so removing matches during the loop
+            // The loop runs over a snapshot of the rows, so removing matches during the loop
             // does not change the collection being enumerated. Rows already marked Deleted are
             // skipped because reading their values would throw.
-            _sourceDataTable.RejectChanges();
-            foreach (DataRow dr in _sourceDataTable.Rows)
+            foreach (DataRow dr in _sourceDataTable.Select())
             {
                 if (dr.RowState != DataRowState.Deleted && dr[ad_WynikWeryfikacji.MiejsceWystapienia].ToString() == miejscewystapienia)
                     dr.Delete();
@@ -906,6 +912,7 @@ namespace Model.Administracja {
                 Environment.CurrentDirectory = System.Windows.Forms.Application.StartupPath;
 
             CompilerResults cr = compiler.CompileAssemblyFromSource(cp, zrodlo);
+            compiler.Dispose();
             // The errors are kept even after a successful build, so warnings remain available to
             // callers.
             this.CompilingErrors = cr.Errors;
@@ -1017,12 +1024,15 @@ namespace Model.Administracja {
         {
             // As in the full run, a request that arrives while a verification is in progress is
             // postponed by one second instead of overlapping.
-            if (performingVerification)
+            lock (_blokadaWeryfikacji)
             {
-                BeginWeryfikujDlaTabeli(table, 1000);
-                return;
+                if (performingVerification)
+                {
+                    BeginWeryfikujDlaTabeli(table, 1000);
+                    return;
+                }
+                performingVerification = true;
             }
-            performingVerification = true;
             if (triggerVerifyingEvent)
             {
                 OnVerifying(RegulyDlaObiektu.Rows.Count - 1, 0, 0, "Przygotowanie obiektów do weryfikacji", "Weryfikacja dokumentu");
@@ -1100,6 +1110,8 @@ namespace Model.Administracja {
                 {
                     OnVerifying(RegulyDlaObiektu.Rows.Count - 1, 0, RegulyDlaObiektu.Rows.Count - 1, "Kończenie weryfikacji", "Weryfikacja dokumentu");
                 }
+                onDomainDialog("Wystąpił błąd podczas weryfikacji danych", DomainDialog.MessageType.error);
+                return;
             }
             TabelaBledow.EndLoadData();
             performingVerification = false;

@@ -190,7 +190,7 @@ namespace Model.Administracja
          get { return (int)Row[NameFactory.ad_WidokObiektu.Kolejnosc]; }
          set
          {
-            ErrorList.ClearErrorForProperty("Nazwa");
+            ErrorList.ClearErrorForProperty("Kolejnosc");
             Row[NameFactory.ad_WidokObiektu.Kolejnosc] = value;
          }
       }

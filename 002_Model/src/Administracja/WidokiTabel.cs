@@ -1,6 +1,8 @@
 #region
 
+using System;
 using System.IO;
+using System.Linq;
 using static DBWrapper.ACL.Manager;
 using Velletec.Library.UserAccess.AclElements;
 using System.Windows.Forms;
@@ -50,6 +52,11 @@ namespace Model.Administracja
             string sciezkaDoPlikuZWidokiem = string.Format("Widok*_{0}.sgcsettings", _nazwauzytkownika);
             foreach (string s in Directory.GetFiles(Application.StartupPath, sciezkaDoPlikuZWidokiem))
             {
+                // The wildcard also matches layouts of a user whose name ends with "_" and this name.
+                if (Acl.Users.Cast<AclUser>().Any(u => u.Name.Length > _nazwauzytkownika.Length && s.EndsWith("_" + u.Name + ".sgcsettings", StringComparison.OrdinalIgnoreCase)))
+                {
+                    continue;
+                }
                 File.Delete(s);
             }
         }

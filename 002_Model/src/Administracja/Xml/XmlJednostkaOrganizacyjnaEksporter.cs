@@ -65,10 +65,13 @@ namespace Model.Administracja.Xml
             }
             catch (XmlJednostkaOrganizacyjnaException e)
             {
-                // Only schema-validation failures reach this path; the logger is not finished here
-                // even when this method started it.
+                // Only schema-validation failures reach this path.
                 Logger.LogEvent( LogEventType.criticalError, e.Message );
                 Logger.LogEvent( LogEventType.criticalError, "Operacja zakończyła się nieprawidłowo." );
+                if( !OuterLogger )
+                {
+                    Logger.FinishLogging();
+                }
                 return false;
             }
 

@@ -43,6 +43,7 @@ namespace Model.Administracja.Xml
          {      
              Logger.LogEvent(LogEventType.criticalError, ex.Message);
              Logger.LogEvent(LogEventType.criticalError, "Operacja zakończyła się nieprawidłowo.");
+             if (!OuterLogger) Logger.FinishLogging();
              return false;
          } 
          Logger.LogEvent(LogEventType.success, "Operacja zakończyła się prawidłowo.");

@@ -22,7 +22,7 @@ namespace Model.Administracja.Xml
         public bool EksportujNaSD()
         {
             // When OuterLogger is set the caller supplies Logger and finishes it; otherwise a
-            // logger is started here and finished only on success.
+            // logger is started and finished here.
             if (!OuterLogger)
             {
                 Logger = ListaRegulKontrolnych.UruchomLoggera();
@@ -39,7 +39,10 @@ namespace Model.Administracja.Xml
             {
                 Logger.LogEvent(LogEventType.criticalError, ex.Message);
                 Logger.LogEvent(LogEventType.criticalError, "Operacja zakończyła się nieprawidłowo.");
-                // On failure FinishLogging is not called.
+                if (!OuterLogger)
+                {
+                    Logger.FinishLogging();
+                }
                 return false;
             }
 
@@ -63,13 +66,14 @@ namespace Model.Administracja.Xml
             {
 
 
-                // A false answer only logs an error and returns, so EksportujNaSD still reports
-                // success; only exceptions from this check become failures.
                 if (!proxy.SprawdzStanUslugi(info))
                 {
-                    Logger.LogEvent(LogEventType.error, "Usługa nie jest dostępna. Eksport słownika został przerwany.");
-                    return;
+                    throw new XmlPaczkaRegulKontrolnychException("Usługa nie jest dostępna. Eksport słownika został przerwany.");
                 }
+            }
+            catch (XmlPaczkaRegulKontrolnychException)
+            {
+                throw;
             }
             catch (Exception ex)
             {
@@ -82,8 +86,7 @@ namespace Model.Administracja.Xml
             Logger.LogEvent(LogEventType.info, "Przygotowanie danych do eksportu.");
             XmlPaczkaRegulKontrolnychDokument dokumentXML = new XmlPaczkaRegulKontrolnychDokument();
             XmlPaczkaRegulKontrolnych2 root = new XmlPaczkaRegulKontrolnych2(dokumentXML, string.Empty, string.Empty, "PaczkaRegulKontrolnych");
-            // TimeOfDay is used, so a run that crosses midnight yields a negative duration.
-            TimeSpan czasJednostkiOd = DateTime.Now.TimeOfDay;
+            DateTime czasJednostkiOd = DateTime.Now;
 
             EksportujAtrybuty(root);
             EksportujRegulyKontrolne(root);
@@ -104,7 +107,7 @@ namespace Model.Administracja.Xml
             proxy.WyslijSlownik(info, dataKompStream.ToArray(), WersjaPaczki, true);
             EventLog.Instance.LogEvent("Wysłano na SD słownik reguł kontrolnych.", EventDomain.Komunikacja, EventType.Normal);
 
-            TimeSpan czasJednostkiDo = DateTime.Now.TimeOfDay;
+            DateTime czasJednostkiDo = DateTime.Now;
             Logger.LogEvent(LogEventType.info, "Czas operacji: " + (czasJednostkiDo - czasJednostkiOd).ToString());
         }
 
@@ -123,6 +126,10 @@ namespace Model.Administracja.Xml
             {
                 Logger.LogEvent(LogEventType.criticalError, ex.Message);
                 Logger.LogEvent(LogEventType.criticalError, "Operacja zakończyła się nieprawidłowo.");
+                if (!OuterLogger)
+                {
+                    Logger.FinishLogging();
+                }
                 return false;
             }
 
@@ -137,7 +144,7 @@ namespace Model.Administracja.Xml
         {
             XmlPaczkaRegulKontrolnychDokument dokumentXML = new XmlPaczkaRegulKontrolnychDokument();
             XmlPaczkaRegulKontrolnych2 root = new XmlPaczkaRegulKontrolnych2(dokumentXML, string.Empty, string.Empty, "PaczkaRegulKontrolnych");
-            TimeSpan czasJednostkiOd = DateTime.Now.TimeOfDay;
+            DateTime czasJednostkiOd = DateTime.Now;
 
             EksportujAtrybuty(root);
             EksportujRegulyKontrolne(root);
@@ -148,7 +155,7 @@ namespace Model.Administracja.Xml
             Logger.LogEvent(LogEventType.info, "Zapis do pliku eksportowanych danych.");
             dokumentXML.Save(nazwaPliku, root);
 
-            TimeSpan czasJednostkiDo = DateTime.Now.TimeOfDay;
+            DateTime czasJednostkiDo = DateTime.Now;
             Logger.LogEvent(LogEventType.info, "Czas operacji: " + (czasJednostkiDo - czasJednostkiOd).ToString());
 
         }

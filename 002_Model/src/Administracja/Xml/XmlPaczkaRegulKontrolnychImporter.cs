@@ -88,6 +88,10 @@ namespace Model.Administracja.Xml
                 {
                     onDomainDialog(ex.Message, DomainDialog.MessageType.error);
                 }
+                if (!OuterLogger && (Logger != null))
+                {
+                    Logger.FinishLogging();
+                }
                 return false;
             }
 
@@ -126,6 +130,10 @@ namespace Model.Administracja.Xml
                 // and skips FinishLogging.
                 Logger.LogEvent(LogEventType.criticalError, ex.Message);
                 Logger.LogEvent(LogEventType.criticalError, "Operacja zakończyła się nieprawidłowo.");
+                if (!OuterLogger)
+                {
+                    Logger.FinishLogging();
+                }
                 return false;
             }
 
@@ -172,12 +180,11 @@ namespace Model.Administracja.Xml
             }
             else
             {
-                onDomainDialog(this, new DomainDialogEventArgs(
-                    Model.Komunikacja.KomunikacjaSD.Instance.OpisBladuKomunikacji(e), DomainDialog.MessageType.error));
-                return;
+                throw new XmlPaczkaRegulKontrolnychException(
+                    Model.Komunikacja.KomunikacjaSD.Instance.OpisBladuKomunikacji(e));
             }
 
-            TimeSpan startTime = DateTime.Now.TimeOfDay;
+            DateTime startTime = DateTime.Now;
 
             // ladujemy plik XML dzanego slownikow i walidujemy go wzgledem schematu XSD
             XmlPaczkaRegulKontrolnychDokument dokumentXML = new XmlPaczkaRegulKontrolnychDokument();
@@ -230,8 +237,7 @@ namespace Model.Administracja.Xml
             service.ZatwierdzPobranie(token);
             KomunikacjaSD.Instance.UstawOstCzasOdbioru(XmlPaczkaRegulKontrolnychBase.TypSlownika, DateTime.Now);
 
-            // TimeOfDay wraps at midnight, so a run that crosses it shows a negative duration.
-            TimeSpan stopTime = DateTime.Now.TimeOfDay;
+            DateTime stopTime = DateTime.Now;
             if (!bezloggera)
             {
                 Logger.LogEvent(LogEventType.info, "Zakończonych powodzeniem: " + powodzenie.ToString() + " Zakończonych niepowodzeniem:" + niepowodzenie.ToString());
@@ -242,7 +248,7 @@ namespace Model.Administracja.Xml
 
         private void ImortujDane(string nazwaPliku)
         {
-            TimeSpan startTime = DateTime.Now.TimeOfDay;
+            DateTime startTime = DateTime.Now;
 
             // ladujemy plik XML dzanego slownikow i walidujemy go wzgledem schematu XSD
             XmlPaczkaRegulKontrolnychDokument dokumentXML = new XmlPaczkaRegulKontrolnychDokument();
@@ -252,7 +258,7 @@ namespace Model.Administracja.Xml
             
             ImportujReguly(root);
             
-            TimeSpan stopTime = DateTime.Now.TimeOfDay;
+            DateTime stopTime = DateTime.Now;
             Logger.LogEvent(LogEventType.info, "Zakończonych powodzeniem: " + powodzenie.ToString() + " Zakończonych niepowodzeniem:" + niepowodzenie.ToString());
             Logger.LogEvent(LogEventType.info, "Czas wykonania operacji: " + (stopTime - startTime).ToString());
         }

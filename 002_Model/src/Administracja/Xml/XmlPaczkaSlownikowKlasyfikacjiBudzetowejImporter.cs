@@ -33,10 +33,6 @@ namespace Model.Administracja.Xml
         private DataTable finansowanieParagrafuTable;
         private DataTable grupaParagrafowTable;
         private DataTable paragrafyWGrupachTable;
-        /// <summary>
-        /// The counters are never reset, so a second import on the same instance reports totals
-        /// that include the first run.
-        /// </summary>
         private uint powodzenie = 0;
         private uint niepowodzenie = 0;
 
@@ -160,7 +156,8 @@ namespace Model.Administracja.Xml
                 	this.onDomainDialog(ex.Message, Common.DomainDialog.MessageType.error);
                 }
                 
-                // On failure the logger started here is not finished before returning.
+                if(!this.OuterLogger && null != this.Logger)
+                    this.Logger.FinishLogging();
                 return false;
             }
             
@@ -191,7 +188,15 @@ namespace Model.Administracja.Xml
             {
                 this.Logger.LogEvent(LogEventType.criticalError, ex.Message);
                 this.Logger.LogEvent(LogEventType.criticalError, "Operacja zakończyła się nieprawidłowo.");
+                if(!this.OuterLogger)
+                    this.Logger.FinishLogging();
                 return false;
+            }
+            catch(Exception)
+            {
+                if(!this.OuterLogger)
+                    this.Logger.FinishLogging();
+                throw;
             }
             this.Logger.LogEvent(LogEventType.success, "Operacja zakończyła się prawidłowo.");
             if(!this.OuterLogger)
@@ -233,16 +238,11 @@ namespace Model.Administracja.Xml
 	        }
 	        else
 	        {
-	            // This dialog is shown even when logging is on, because an error here stops the
-	            // import before any logging of it.
-	            this.onDomainDialog(this, new DomainDialogEventArgs(Komunikacja.KomunikacjaSD.Instance.OpisBladuKomunikacji(err), Common.DomainDialog.MessageType.error));
-				return;
+	            throw new XmlPaczkaSlownikowKlasyfikacjiBudzetowejException(Komunikacja.KomunikacjaSD.Instance.OpisBladuKomunikacji(err));
 	        }
 			
 
-			// Only the time of day is taken, so a run that crosses midnight yields a negative
-			// duration.
-			var czas_start = System.DateTime.Now.TimeOfDay;
+			var czas_start = System.DateTime.Now;
 			XmlPaczkaSlownikowKlasyfikacjiBudzetowejDokument doc = new XmlPaczkaSlownikowKlasyfikacjiBudzetowejDokument();
             var registry_id = new System.Guid();
             long wersja;
@@ -286,7 +286,7 @@ namespace Model.Administracja.Xml
             service.ZatwierdzPobranie(registry_id);
             Komunikacja.KomunikacjaSD.Instance.UstawOstCzasOdbioru(TypSlownika, System.DateTime.Now);
             
-            var czas_stop = System.DateTime.Now.TimeOfDay;
+            var czas_stop = System.DateTime.Now;
 
             if(!bezloggera)
             {
@@ -299,14 +299,14 @@ namespace Model.Administracja.Xml
 
         private void ImportujDane(string nazwaPliku)
         {
-            var czas_start = System.DateTime.Now.TimeOfDay;
+            var czas_start = System.DateTime.Now;
 
             XmlPaczkaSlownikowKlasyfikacjiBudzetowejDokument doc = new XmlPaczkaSlownikowKlasyfikacjiBudzetowejDokument();
             var root = WczytajPlik(doc, nazwaPliku);
             SprawdzZgodnoscZeSchematem(doc);
             SprawdzZgodnoscWersji(root);
             Importuj(root);
-            var czas_stop = System.DateTime.Now.TimeOfDay;
+            var czas_stop = System.DateTime.Now;
 
             Logger.LogEvent(LogEventType.info, "Zakończonych powodzeniem: " + powodzenie.ToString() + " Zakończonych niepowodzeniem:" + niepowodzenie.ToString());
             Logger.LogEvent(LogEventType.info, "Czas wykonania operacji: " + (czas_stop - czas_start).ToString());
@@ -336,6 +336,8 @@ namespace Model.Administracja.Xml
         {
             Model.Common.AbstractDomainClass.onProgressStart("Import słownika klasyfikacji budżetowej...", 7, true);
             int licznik = 0;
+            powodzenie = 0;
+            niepowodzenie = 0;
 
 		    Model.Common.AbstractDomainClass.onProgressChanged(licznik++, "Działy");
             // Regulations are imported under the "Działy" progress step and are not shown as a
@@ -404,7 +406,8 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania działu: " + nowyDzial.Symbol + " Szczegóły: " + ex.Message);
+                        if(null != this.Logger)
+                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania działu: " + nowyDzial.Symbol + " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     dzialTable.Clear();
@@ -443,7 +446,8 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania rozdziału: " + nowyRozdzial.Symbol + " Szczegóły: " + ex.Message);
+                        if(null != this.Logger)
+                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania rozdziału: " + nowyRozdzial.Symbol + " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     rozdzialTable.Clear();
@@ -475,7 +479,8 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania rozporządzenia: " + nowyRozporzadzenie.DziennikUstaw + " Szczegóły: " + ex.Message);
+                        if(null != this.Logger)
+                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania rozporządzenia: " + nowyRozporzadzenie.DziennikUstaw + " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     rozporzadzenieTable.Clear();
@@ -514,7 +519,8 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania paragrafu: " + nowyParagraf.Symbol + " Szczegóły: " + ex.Message);
+                        if(null != this.Logger)
+                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania paragrafu: " + nowyParagraf.Symbol + " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     paragrafTable.Clear();
@@ -542,10 +548,8 @@ namespace Model.Administracja.Xml
                     {
                         dataDo = nowaFinansowanieParagrafu.DataDo;
                     }
-                    // Uwagi is read directly here instead of through the local uwagi, unlike the
-                    // other dictionaries.
                     finansowanieParagrafuTable.Rows.Add(new object[] { nowaFinansowanieParagrafu.ID, nowaFinansowanieParagrafu.ConstID, 
-                        nowaFinansowanieParagrafu.Symbol, nowaFinansowanieParagrafu.Tekst, nowaFinansowanieParagrafu.Uwagi,
+                        nowaFinansowanieParagrafu.Symbol, nowaFinansowanieParagrafu.Tekst, uwagi,
                         nowaFinansowanieParagrafu.Wersja, nowaFinansowanieParagrafu.DataOd, dataDo, nowaFinansowanieParagrafu.Atrybut,
                         nowaFinansowanieParagrafu.RozporzadzenieID, nowaFinansowanieParagrafu.TypID,
                         nowaFinansowanieParagrafu.AtrybutWystepujeWTypieJednostki, nowaFinansowanieParagrafu.WartoscBitowa});
@@ -557,7 +561,8 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania finansowania paragrafu: " + nowaFinansowanieParagrafu.Tekst + " Szczegóły: " + ex.Message);
+                        if(null != this.Logger)
+                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania finansowania paragrafu: " + nowaFinansowanieParagrafu.Tekst + " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     finansowanieParagrafuTable.Clear();
@@ -601,7 +606,8 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania grupy paragrafu: " + nowaGrupaParagrafow.Symbol + " Szczegóły: " + ex.Message);
+                        if(null != this.Logger)
+                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania grupy paragrafu: " + nowaGrupaParagrafow.Symbol + " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     grupaParagrafowTable.Clear();
@@ -631,8 +637,9 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania powiązania paragrafu z grupą paragrafów." +
-                            " Szczegóły: " + ex.Message);
+                        if(null != this.Logger)
+                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania powiązania paragrafu z grupą paragrafów." +
+                                " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     paragrafyWGrupachTable.Clear();
@@ -655,7 +662,8 @@ namespace Model.Administracja.Xml
             }
             catch (Exception)
             {
-                this.Logger.LogEvent(Model.Common.LogEventType.error, "Wystąpił błąd w procedurze sprawdzenia istniejących danych korzystających ze słownika klasyfikacji budżetowej");
+                if(null != this.Logger)
+                    this.Logger.LogEvent(Model.Common.LogEventType.error, "Wystąpił błąd w procedurze sprawdzenia istniejących danych korzystających ze słownika klasyfikacji budżetowej");
                 niepowodzenie++;
             }
         }

@@ -58,8 +58,7 @@ namespace Model.Administracja.Xml
         #region schematy
 
         /// <summary>
-        /// A schema error only shows a message box and is not passed on; callers continue after it
-        /// as if the file were valid.
+        /// A schema error shows a message box and is then passed on to the caller.
         /// </summary>
         protected void SprawdzZgodnoscZeSchematem(XmlSprawozdanieWierszPomoc_2_Dokument dokumentXML)
         {
@@ -72,6 +71,7 @@ namespace Model.Administracja.Xml
             catch (XmlSprawozdanieWierszPomocException)
             {
                 MessageBox.Show("Plik pomocy nie jest zgodna ze schematem XSD.");
+                throw;
             }
         }
         #endregion

@@ -33,18 +33,10 @@ namespace Model.Administracja.Xml
         private void ImportujDane(string xml)
         {
             XSWP.XmlSprawozdanieWierszPomoc_2_Dokument dokument = new XSWP.XmlSprawozdanieWierszPomoc_2_Dokument();
-            // Parsing runs outside the inner catch, so malformed XML fails here rather than being
-            // silenced with the cell errors below.
             XSWP.XmlSprawozdanieWierszPomoc root = new XSWP.XmlSprawozdanieWierszPomoc(dokument.LoadFromString(xml));
 
-            try
-            {
-                //wczytuję komórki i ich zawartość
-                ImportujKomorki(root);
-            }
-            catch
-            {
-            }
+            //wczytuję komórki i ich zawartość
+            ImportujKomorki(root);
         }
 
         private XSWP.XmlSprawozdanieWierszPomoc WczytajPlik(XSWP.XmlSprawozdanieWierszPomoc_2_Dokument dokument, MemoryStream xmlStream)

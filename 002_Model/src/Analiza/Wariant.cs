@@ -160,7 +160,7 @@ namespace Model.Analiza {
                 .getZaznaczoneJednostki();
             
             // Progress is reported in at most 100 steps; iteration is the number of units per
-            // step, e.g. 250 units gives step 100 and iteration 2.
+            // step, rounded up, e.g. 250 units gives step 100 and iteration 3.
             int step = 100;
             if (i.Rows.Count < step)
             {
@@ -168,11 +168,16 @@ namespace Model.Analiza {
             }
             int iteration;
             if (step > 0)
-                iteration = i.Rows.Count / step;
+                iteration = (i.Rows.Count + step - 1) / step;
             else iteration = 1;
             AbstractDomainClass.onProgressStart("Symuluje", step, true);
 
             var alg = algorytm.Kompiluj();
+            if (alg == null) {
+                ErrorList.Add(new Error("Popraw błędy w algorytmie", "Algorytm"));
+                AbstractDomainClass.onProgressStop();
+                return;
+            }
             alg.pobierzDane(ID);
             int n = 0;
             foreach (DataRow row in i.Rows) {

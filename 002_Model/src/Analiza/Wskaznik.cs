@@ -274,7 +274,7 @@ namespace Model.Analiza {
                 ErrorList.Add(new Error("Kod jest zarezerwowany dla innego wskaźnika", "Kod"));
             if (Grupowanie == DBNull.Value)
                 ErrorList.Add(new Error("Podaj grupowanie", "Grupowanie"));
-            if (Grupa == null)
+            if (Grupa == null || Grupa == DBNull.Value)
                 ErrorList.Add(new Error("Podaj grupę", "Grupa"));
 
             if (algorytm.Kompiluj() == null)

@@ -158,7 +158,7 @@ namespace Model.Analiza {
                 ErrorList.Add(new Error("Podaj nazwę", "Nazwa"));
             if (Status == DBNull.Value)
                 ErrorList.Add(new Error("Podaj status", "Status"));
-            if (wyniki.Rows.Count == 0)
+            if (wyniki.Rows.Cast<DataRow>().Count(r => r.RowState != DataRowState.Deleted) == 0)
                 ErrorList.Add(new Error("Wylicz wartości wskaźnika", "Wskaznik"));
             return ErrorList.Count == 0;
         }
@@ -189,7 +189,7 @@ namespace Model.Analiza {
             }
             int iteration;
             if (step > 0)
-                iteration = jednostki.Rows.Count / step;
+                iteration = (jednostki.Rows.Count + step - 1) / step;
             else iteration = 1;
             AbstractDomainClass.onProgressStart("Obliczanie wskaźników", step, true);
             // The view is detached while rows are deleted and added so bound controls do not

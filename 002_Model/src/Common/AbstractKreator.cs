@@ -1090,6 +1090,9 @@ namespace Model.Common
 										}// END if (indeks != -1)
 									}// END foreach (DataRow drv in zr.DetailDataTable.Rows)
 								}
+
+								docZalacznik.ObslugaZdarzenDataTable(true);
+								docZalacznik.DetailDataTable.ResumeEvents();
 							}
 						}
 
@@ -1111,7 +1114,7 @@ namespace Model.Common
 
 							onProgressChanged("Przenoszenie danych z załącznika:" + zr.Kod);
 
-							docZalacznik.DetailPrzDataTable.SuspendEvents();
+							docZalacznik.DetailWPFDataTable.SuspendEvents();
 							docZalacznik.DetailBazowyWPFDataTable.SuspendEvents();
 							docZalacznik.ObslugaZdarzenWPFDataTable(false);
 
@@ -1184,7 +1187,7 @@ namespace Model.Common
 							dataViewWPFDestination.Sort = NameFactory.uch_WPFPozycjaWzorca.Symbol;
 							onProgressChanged("Przenoszenie danych z załącznika:" + zr.Kod);
 
-							docZalacznik.DetailPrzDataTable.SuspendEvents();
+							docZalacznik.DetailWPFDataTable.SuspendEvents();
 							docZalacznik.ObslugaZdarzenWPFDataTable(false);
 
 							foreach (DataRow drv in ((WPF)zr).DetailDataTable.Rows)
@@ -1316,6 +1319,9 @@ namespace Model.Common
 
 								}// END foreach (DataRow drv2 in drv.GetChildRows(docZalacznik.NazwaRelacjiDoPrzedsiewziec))
 							}
+
+							docZalacznik.ObslugaZdarzenPrzDataTable(true);
+							docZalacznik.DetailPrzDataTable.ResumeEvents();
 						}
 
 						if ((zr is WPFPrzedsiewziecia) && dokumentDocelowy.CzyNadkategoriaSymulacjaWPF 
@@ -1383,6 +1389,9 @@ namespace Model.Common
 									#endregion
 								}
 							}// END foreach (DataRow drv in zr.DetailDataTable.Rows)
+
+							docZalacznik.ObslugaZdarzenPrzDataTable(true);
+							docZalacznik.DetailPrzDataTable.ResumeEvents();
 						}
 
 						if (dokumentZrodlowy.CzyNadkategoriaSymulacjaWPF && dokumentDocelowy.CzyNadkategoriaWPF)
@@ -1611,6 +1620,9 @@ namespace Model.Common
 										}
 									}
 								}
+
+								docZalacznik.ObslugaZdarzenDataTable(true);
+								docZalacznik.DetailDataTable.ResumeEvents();
 
 								// The last limit year comes from the simulation, and the debt
 								// forecast period is stretched to cover it so the forecast never

@@ -100,32 +100,35 @@ namespace Model.Common
         public bool CzyZainstalowanyFramework45()
         {
             bool czyZainstalowany = false;
-            using (RegistryKey rk = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "")
+            using (RegistryKey baseKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, ""))
+            using (RegistryKey rk = baseKey
                 .OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\"))
             {
                 foreach (string skeyName in rk.GetSubKeyNames())
                 {
                     if (skeyName.StartsWith("v"))
                     {
-                        RegistryKey key = rk.OpenSubKey(skeyName);
-                        string version = (string)key.GetValue("Version", "");
-
-                        // Keys that carry a Version value directly are skipped; only keys whose
-                        // version is held in subkeys are examined further.
-                        if (!string.IsNullOrEmpty(version))
-                            continue;
-
-                        foreach (string subKeyName in key.GetSubKeyNames())
+                        using (RegistryKey key = rk.OpenSubKey(skeyName))
                         {
-                            // Only the first three characters are parsed, so "4.5.51209" becomes
-                            // 4.5; a Version shorter than three characters makes Substring throw.
-                            if (subKeyName == "Full" &&
-                                Double.Parse(((string)key.OpenSubKey(subKeyName).GetValue("Version", ""))
-                                    .Substring(0, 3),
-                                    CultureInfo.InvariantCulture) >= 4.5)
+                            string version = (string)key.GetValue("Version", "");
+
+                            // Keys that carry a Version value directly are skipped; only keys whose
+                            // version is held in subkeys are examined further.
+                            if (!string.IsNullOrEmpty(version))
+                                continue;
+
+                            foreach (string subKeyName in key.GetSubKeyNames())
                             {
-                                czyZainstalowany = true;
-                                break;
+                                // Only the first three characters are parsed, so "4.5.51209" becomes
+                                // 4.5; a Version shorter than three characters makes Substring throw.
+                                if (subKeyName == "Full" &&
+                                    Double.Parse(((string)OdczytajWartosc(key, subKeyName, "Version", ""))
+                                        .Substring(0, 3),
+                                        CultureInfo.InvariantCulture) >= 4.5)
+                                {
+                                    czyZainstalowany = true;
+                                    break;
+                                }
                             }
                         }
                     }
@@ -141,29 +144,33 @@ namespace Model.Common
         public bool CzyZainstalowanyFramework472()
         {
             bool czyZainstalowany = false;
-            using (RegistryKey rk = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "")
+            using (RegistryKey baseKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, ""))
+            using (RegistryKey rk = baseKey
                 .OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\"))
             {
                 foreach (string skeyName in rk.GetSubKeyNames())
                 {
                     if (skeyName.StartsWith("v"))
                     {
-                        RegistryKey key = rk.OpenSubKey(skeyName);
-                        string version = (string)key.GetValue("Version", "");
-
-                        if (!string.IsNullOrEmpty(version))
-                            continue;
-
-                        foreach (string subKeyName in key.GetSubKeyNames())
+                        using (RegistryKey key = rk.OpenSubKey(skeyName))
                         {
-                            // Same three-character cut as above: "4.7.03190" parses as 4.7, so any
-                            // 4.7.x passes this check, not only 4.7.2.
-                            if (subKeyName == "Full" &&
-                                Double.Parse(((string)key.OpenSubKey(subKeyName).GetValue("Version", ""))
-                                    .Substring(0, 3),CultureInfo.InvariantCulture) >= 4.7)
+                            string version = (string)key.GetValue("Version", "");
+
+                            if (!string.IsNullOrEmpty(version))
+                                continue;
+
+                            foreach (string subKeyName in key.GetSubKeyNames())
                             {
-                                czyZainstalowany = true;
-                                break;
+                                // Same three-character cut as above: "4.7.03190" parses as 4.7, so the
+                                // Release value is also required to reach the 4.7.2 release number.
+                                if (subKeyName == "Full" &&
+                                    Double.Parse(((string)OdczytajWartosc(key, subKeyName, "Version", ""))
+                                        .Substring(0, 3),CultureInfo.InvariantCulture) >= 4.7 &&
+                                    Convert.ToInt32(OdczytajWartosc(key, subKeyName, "Release", 0)) >= 461808)
+                                {
+                                    czyZainstalowany = true;
+                                    break;
+                                }
                             }
                         }
                     }
@@ -184,9 +191,9 @@ namespace Model.Common
             // yields false.
             using (RegistryKey ndpKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full\"))
             {
-                // Release is compared as a raw number with the threshold 460798; a Release that is
+                // Release is compared as a raw number with the threshold 461808; a Release that is
                 // not stored as a DWORD fails the int cast.
-                if (ndpKey != null && ndpKey.GetValue("Release") != null && (int)ndpKey.GetValue("Release") >= 460798)
+                if (ndpKey != null && ndpKey.GetValue("Release") != null && (int)ndpKey.GetValue("Release") >= 461808)
                 {
                     CzyZainstalowany = true;
                 }
@@ -238,6 +245,14 @@ namespace Model.Common
             finally
             {
                 if (cn != null) cn.Close();
+            }
+        }
+
+        private static object OdczytajWartosc(RegistryKey key, string subKeyName, string nazwa, object domyslna)
+        {
+            using (RegistryKey subKey = key.OpenSubKey(subKeyName))
+            {
+                return subKey.GetValue(nazwa, domyslna);
             }
         }
     }

@@ -301,24 +301,25 @@ namespace Model.Common
             // The layout is built before the dialog, so it is created even when the user cancels.
             UkladKonfiguracjiPlanowFinansowych u = new UkladKonfiguracjiPlanowFinansowych(jstConstID);
 
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
-
-            openFileDialog1.Title = "Wybierz plik ";
-            openFileDialog1.DefaultExt = ".xml";
-            openFileDialog1.Filter = "Pliki xml|*.xml";
-
-            // Cancel ends the method without importing.
-            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            using (OpenFileDialog openFileDialog1 = new OpenFileDialog())
             {
-                return;
-            }
-            if (openFileDialog1.FileName != string.Empty)
-            {
-                // Lets the window repaint after the dialog closes, before the import, which may
-                // take a while.
-                Application.DoEvents();
+                openFileDialog1.Title = "Wybierz plik ";
+                openFileDialog1.DefaultExt = ".xml";
+                openFileDialog1.Filter = "Pliki xml|*.xml";
 
-                u.ImportXML(openFileDialog1.FileName);
+                // Cancel ends the method without importing.
+                if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                if (openFileDialog1.FileName != string.Empty)
+                {
+                    // Lets the window repaint after the dialog closes, before the import, which may
+                    // take a while.
+                    Application.DoEvents();
+
+                    u.ImportXML(openFileDialog1.FileName);
+                }
             }
         }
 

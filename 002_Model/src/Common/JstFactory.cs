@@ -310,27 +310,29 @@ namespace Model.Common
             if(!u.Weryfikuj())
                 return;
 
-            SaveFileDialog saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Title = "Zapisz jako";
-            saveFileDialog.OverwritePrompt = true;
-
-            saveFileDialog.DefaultExt = ".xml";
-            saveFileDialog.Filter = "Pliki xml|*.xml";
-
-            // The file name suggested is the layout's name.
-            saveFileDialog.FileName = u.Nazwa;
-
-            // Cancel ends the method without writing a file.
-            if (saveFileDialog.ShowDialog() != DialogResult.OK)
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
-                return;
-            }
-            if (saveFileDialog.FileName != string.Empty)
-            {
-                // Lets the window repaint before writing the file.
-                Application.DoEvents();
+                saveFileDialog.Title = "Zapisz jako";
+                saveFileDialog.OverwritePrompt = true;
 
-                u.EksportXML(saveFileDialog.FileName);
+                saveFileDialog.DefaultExt = ".xml";
+                saveFileDialog.Filter = "Pliki xml|*.xml";
+
+                // The file name suggested is the layout's name.
+                saveFileDialog.FileName = u.Nazwa;
+
+                // Cancel ends the method without writing a file.
+                if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                if (saveFileDialog.FileName != string.Empty)
+                {
+                    // Lets the window repaint before writing the file.
+                    Application.DoEvents();
+
+                    u.EksportXML(saveFileDialog.FileName);
+                }
             }
         }
 

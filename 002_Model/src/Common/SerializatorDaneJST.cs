@@ -39,16 +39,17 @@ namespace Model.Common
         /// </summary>
         public void PobierzZJST(Model.Administracja.Jednostka jst)
         {
-            if (jst.KodGus.Length >= 1)
+            if (jst.KodGus.Length >= 2)
                 WK = jst.KodGus.Substring(0, 2); 
 
-            if (jst.KodGus.Length >= 5)
+            if (jst.KodGus.Length >= 6)
                 GK = jst.KodGus.Substring(4, 2); 
             
             if (jst.KodGus.Length >= 7)
                 GT = jst.KodGus.Substring(6, 1);
 
-            PK = jst.KodGus.Substring(2, 2); 
+            if (jst.KodGus.Length >= 4)
+                PK = jst.KodGus.Substring(2, 2); 
             PT = "zaimplementowac"; 
 
 

@@ -90,8 +90,8 @@ namespace Model.Common
 
         /// <summary>
         /// Builds one package per unit and WPF flag, puts each in the working outbox and returns
-        /// them. At least one document is expected, because the closing steps use dokumenty[0] and
-        /// the last package.
+        /// them. At least one document is expected, because the closing steps use the last document
+        /// and the last package.
         /// </summary>
         public override PaczkaKomunikacyjna[] PrzygotujDokumentPlanistycznyDoWysylki(Dokument[] dokumenty)
         {
@@ -149,6 +149,7 @@ namespace Model.Common
                     // group on.
                     if (JSTID != Guid.Empty )// Jeżeli nie jest to pierwsza paczka o zapisać starą
                     {
+                        Paczka.DodajSkladnik(new JednostkaInformacje(dokumenty[licznik - 1].Jednostka));
                         Paczki.Add(Paczka);
                     }
                     Paczka = new PaczkaKomunikacyjna("Dokumenty planistyczne" + (dok.CzyNadkategoriaWPF ? " (WPF)" : ""), true, false, true);
@@ -172,7 +173,7 @@ namespace Model.Common
                 onProgressChanged(dok.PobierzNazwe());
                 licznik++;
             }
-            Paczka.DodajSkladnik(new JednostkaInformacje(dokumenty[0].Jednostka));
+            Paczka.DodajSkladnik(new JednostkaInformacje(dokumenty[dokumenty.Length - 1].Jednostka));
             Paczki.Add(Paczka); //Dodawanie stanu ostatniej paczki
             onProgressStop(); //Koniec przygotowania danych do wysłania
 
@@ -264,10 +265,10 @@ namespace Model.Common
             ArrayList Paczki = new ArrayList();
             PaczkaKomunikacyjna Paczka = null;
 
+            string jstOpis = String.Empty;
             //dla kazdego elementu zwroconego
             foreach (DataRow row in result.Rows)
             {
-                string jstOpis = String.Empty;
                 Sprawozdanie spr = Sprawozdanie.PodajKonkretneSprawozdanie(Dzien, (Guid)row[DBWrapper.NameFactory.sb_Sprawozdanie.ID], (Guid)row[DBWrapper.NameFactory.sb_Sprawozdanie.TypSprawozdania_slo_ID]);
                 spr.WykonajPrzedZserializowaniem();
 
@@ -312,7 +313,10 @@ namespace Model.Common
 
                 onProgressChanged(++licznik, jstOpis + "  -  " + (string)SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)spr.TypSpr).Kod);
             }
-            Paczki.Add(Paczka);
+            if (Paczka != null)
+            {
+                Paczki.Add(Paczka);
+            }
 
             // Wysłanie paczek do klastra MF
             ArrayList typyOdbiorcow = new ArrayList();

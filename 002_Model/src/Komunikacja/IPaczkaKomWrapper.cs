@@ -14,6 +14,7 @@ namespace Model.Komunikacja
         private List<PaczkaKomunikacyjnaTrezor> _paczkaTrezor;
         private List<PaczkaKomunikacyjnaGus> _paczkaGus;
         private bool _niePobranyXml = true;
+        private static IPaczkaKomWrapper _ostatniZapisanyXml;
 
         public IPaczkaKomWrapper(PaczkaKomunikacyjna paczka)
         {
@@ -210,13 +211,14 @@ namespace Model.Komunikacja
         {
             string ss = System.Environment.CurrentDirectory + "\\tmpXml.xml";
 
-            if (_niePobranyXml)
+            if (_niePobranyXml || _ostatniZapisanyXml != this)
             {
                 System.IO.FileStream fs = new System.IO.FileStream(ss, System.IO.FileMode.Create);
                 _paczka.PobierzXml().WriteTo(fs);
                 fs.Close();
 
                 _niePobranyXml = false;
+                _ostatniZapisanyXml = this;
             }
 
             return ss;

@@ -678,17 +678,20 @@ namespace Model.Komunikacja
         {
             try
             {
-                TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider();
-                MD5CryptoServiceProvider hashMD5 = new MD5CryptoServiceProvider();
-                byte[] byteHash, byteBuff;
-                string strTempKey = strKey;
+                using (TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider())
+                using (MD5CryptoServiceProvider hashMD5 = new MD5CryptoServiceProvider())
+                {
+                    byte[] byteHash, byteBuff;
+                    string strTempKey = strKey;
 
-                byteHash = hashMD5.ComputeHash(ASCIIEncoding.ASCII.GetBytes(strTempKey));
-                des.Key = byteHash;
-                des.Mode = CipherMode.ECB;
-                byteBuff = ASCIIEncoding.ASCII.GetBytes(strToEncrypt);
-                return Convert.ToBase64String(des.CreateEncryptor().
-                    TransformFinalBlock(byteBuff, 0, byteBuff.Length));
+                    byteHash = hashMD5.ComputeHash(ASCIIEncoding.ASCII.GetBytes(strTempKey));
+                    des.Key = byteHash;
+                    des.Mode = CipherMode.ECB;
+                    byteBuff = Encoding.UTF8.GetBytes(strToEncrypt);
+                    using (ICryptoTransform encryptor = des.CreateEncryptor())
+                        return Convert.ToBase64String(encryptor.
+                            TransformFinalBlock(byteBuff, 0, byteBuff.Length));
+                }
             }
             catch (Exception Ex)
             {
@@ -706,18 +709,23 @@ namespace Model.Komunikacja
                 string strTempKey = strKey;
 
                 byteHash = hashMD5.ComputeHash(ASCIIEncoding.ASCII.GetBytes(strTempKey));
+                hashMD5.Clear();
                 des.Key = byteHash;
                 des.Mode = CipherMode.ECB;
 
                 byteBuff = Convert.FromBase64String(strEncrypted);
-                string strDecrypted = ASCIIEncoding.ASCII.GetString
-                (des.CreateDecryptor().TransformFinalBlock(byteBuff, 0, byteBuff.Length));
+                string strDecrypted;
+                using (ICryptoTransform decryptor = des.CreateDecryptor())
+                    strDecrypted = Encoding.UTF8.GetString
+                    (decryptor.TransformFinalBlock(byteBuff, 0, byteBuff.Length));
+                des.Clear();
                 des = null;
                 return strDecrypted;
             }
             catch (Exception Ex)
             {
-                return ("Błąd podczas deszyfrowania " + Ex.Message);
+                Model.Administracja.EventLog.Instance.LogEvent("Błąd podczas deszyfrowania " + Ex.Message, Administracja.EventDomain.Komunikacja);
+                return string.Empty;
             }
         }
         #endregion

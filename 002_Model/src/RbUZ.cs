@@ -1106,7 +1106,7 @@ namespace Model
                     return true;
                 }
 
-                if (!base.WeryfikujStatusy(true))
+                if (!base.WeryfikujStatusy(showDialog))
                 {
                     return false;
                 }

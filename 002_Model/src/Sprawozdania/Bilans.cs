@@ -289,10 +289,9 @@ namespace Model.Sprawozdania
             foreach (DataRowView rowView in sprawozdanie.DetailDataSourceList[DDSL_AKTYWA].DetailDataView)
             {
                 // Rows are matched on both Symbol and Opis, because detail rows can share a symbol
-                // pattern with other rows. A value containing an apostrophe breaks the filter
-                // expression and throws.
-                DataRow[] selectedDataRows = daneAktywowBiezacy.Select(NameFactory.ad_SprawozdanieWiersz.Symbol + " = '" + rowView[NameFactory.ad_SprawozdanieWiersz.Symbol].ToString()
-                    + "'  and " + NameFactory.ad_SprawozdanieWiersz.Opis + " = '" + rowView[NameFactory.ad_SprawozdanieWiersz.Opis].ToString() + "'");
+                // pattern with other rows.
+                DataRow[] selectedDataRows = daneAktywowBiezacy.Select(NameFactory.ad_SprawozdanieWiersz.Symbol + " = '" + rowView[NameFactory.ad_SprawozdanieWiersz.Symbol].ToString().Replace("'", "''")
+                    + "'  and " + NameFactory.ad_SprawozdanieWiersz.Opis + " = '" + rowView[NameFactory.ad_SprawozdanieWiersz.Opis].ToString().Replace("'", "''") + "'");
 
                 // Last year's closing value K becomes this year's opening value P. Only the first
                 // matching row is updated. Rows with no match keep their current P, as the final
@@ -309,8 +308,8 @@ namespace Model.Sprawozdania
 
             foreach (DataRowView rowView in sprawozdanie.DetailDataSourceList[DDSL_PASYWA].DetailDataView)
             {
-                DataRow[] selectedDataRows = daneBilansPasywaBiezacy.Select(NameFactory.ad_SprawozdanieWiersz.Symbol + " = '" + rowView[NameFactory.ad_SprawozdanieWiersz.Symbol].ToString()
-                    + "'  and " + NameFactory.ad_SprawozdanieWiersz.Opis + " = '" + rowView[NameFactory.ad_SprawozdanieWiersz.Opis].ToString() + "'");
+                DataRow[] selectedDataRows = daneBilansPasywaBiezacy.Select(NameFactory.ad_SprawozdanieWiersz.Symbol + " = '" + rowView[NameFactory.ad_SprawozdanieWiersz.Symbol].ToString().Replace("'", "''")
+                    + "'  and " + NameFactory.ad_SprawozdanieWiersz.Opis + " = '" + rowView[NameFactory.ad_SprawozdanieWiersz.Opis].ToString().Replace("'", "''") + "'");
 
                 if (selectedDataRows.Length > 0)
                     selectedDataRows[0][NameFactory.sb_BilansPasywa.P] = (decimal)rowView[NameFactory.sb_BilansPasywa.K];
@@ -365,22 +364,21 @@ namespace Model.Sprawozdania
             // Recalculation is switched off while rows are zeroed or deleted and switched back on
             // at the end. An exception here would leave it off.
             AutoPrzeliczenieWierszy = false;
-            foreach (DataRow row in DetailDataSourceList[DDSL_AKTYWA].DetailDataTable.Rows)
+            foreach (DataRow row in DetailDataSourceList[DDSL_AKTYWA].DetailDataTable.Rows.Cast<DataRow>().ToArray())
                 if (row.RowState != DataRowState.Deleted)
                 {
                     row[NameFactory.sb_BilansAktywa.P] = 0;
                     row[NameFactory.sb_BilansAktywa.K] = 0;
-                    // Detail rows are deleted, not just zeroed. Deleting inside the foreach is
-                    // allowed because Delete only marks a row that was loaded from the database,
-                    // so the collection does not change. A row added since loading is removed at
-                    // once, and removing it during this foreach throws.
+                    // Detail rows are deleted, not just zeroed. The foreach runs over a copy of
+                    // the rows, because Delete removes a row added since loading from the
+                    // collection at once.
                     if ((bool)row[NameFactory.sb_BilansAktywa.Uszczeg])
                     {
                         row.Delete();
                     }
                 }
 
-            foreach (DataRow row in DetailDataSourceList[DDSL_PASYWA].DetailDataTable.Rows)
+            foreach (DataRow row in DetailDataSourceList[DDSL_PASYWA].DetailDataTable.Rows.Cast<DataRow>().ToArray())
                 if (row.RowState != DataRowState.Deleted)
                 {
                     row[NameFactory.sb_BilansPasywa.P] = 0;
@@ -583,9 +581,8 @@ namespace Model.Sprawozdania
             if (WeakValidation)
                 return true;
 
-            // The base check always runs with its dialog shown, whatever showDialog is.
             // defErrCount is taken after that check, and nothing is added to ErrorList in between.
-            if (!base.WeryfikujStatusy(true))
+            if (!base.WeryfikujStatusy(showDialog))
                 return false;
             int defErrCount = ErrorList.Count;
 
@@ -1016,13 +1013,15 @@ namespace Model.Sprawozdania
                 xml.WriteEndElement();
             }
 
-            // Every supplementary row is written, whatever its value, including rows marked
-            // deleted. Reading a deleted row's columns throws.
+            // Every supplementary row is written, whatever its value, except rows marked
+            // deleted.
             if (DetailDataSourceList[DDSL_DANE_UZUPELNIAJACE].DetailDataTable.Rows.Count > 0)
             {
                 xml.WriteStartElement("Uzupelnienie");
                 foreach (DataRow row in DetailDataSourceList[DDSL_DANE_UZUPELNIAJACE].DetailDataTable.Rows)
                 {
+                    if (row.RowState == DataRowState.Deleted)
+                        continue;
                     xml.WriteStartElement("Pozycja");
                     EksportXMLElementuTypuString(ref xml, row[NameFactory.sb_BilansUzupelnienie.Symbol], "Symbol", false);
                     EksportXMLElementuTypuString(ref xml, row[NameFactory.sb_BilansUzupelnienie.Opis], "Opis", false);

@@ -398,7 +398,7 @@ namespace Model.Sprawozdania
             if (base.ImportXMLCzyPrawidloweSprawozdanie(node, ref info, logger))
             {
                 // A file without BilansLacznyDla is rejected even if the base checks pass.
-                if (node["Naglowek"]["BilansLacznyDla"] == null)
+                if (node["Naglowek"]["BilansLacznyDla"] == null || node["Naglowek"]["BilansLacznyDla"].FirstChild == null)
                 {
                     logger.LogEvent(Common.LogEventType.error, "Plik nie posiada elementu 'BilansLacznyDla' w nagłówku sprawozdania.");
                     result = false;
@@ -409,7 +409,7 @@ namespace Model.Sprawozdania
                 info = info + string.Format(", Bilans dla: {0}", node["Naglowek"]["BilansLacznyDla"].FirstChild.Value);
 
                 // Sprawdzamy poprawność jednostki
-                if (SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)this.AgrJednostkiID).Kod.Equals(node["Naglowek"]["BilansLacznyDla"].FirstChild.Value))
+                if (this.AgrJednostkiID is Guid && SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)this.AgrJednostkiID).Kod.Equals(node["Naglowek"]["BilansLacznyDla"].FirstChild.Value))
                 {
                     info = info + string.Format(" {0}", node["Naglowek"]["BilansLacznyDla"].FirstChild.Value);
                     result = true;

@@ -481,11 +481,11 @@ namespace Model.Sprawozdania
           return false;
         }
 
-        info = info + String.Format(", Dysponent: {0}", node["Naglowek"]["DysponentDotacji"].FirstChild.Value);
+        info = info + String.Format(", Dysponent: {0}", node["Naglowek"]["DysponentDotacji"].InnerText);
         Jednostka j = new Jednostka((Guid)DysponentDotacjiID);
         // The import is accepted only when the file's DysponentDotacji matches the budget section
         // of this report's grant-giving unit.
-        if (j.CzescBudzetowa == node["Naglowek"]["DysponentDotacji"].FirstChild.Value)
+        if (j.CzescBudzetowa == node["Naglowek"]["DysponentDotacji"].InnerText)
         {
           info = info + String.Format(" {0}", j.Nazwa);
           return true;

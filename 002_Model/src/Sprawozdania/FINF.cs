@@ -324,8 +324,11 @@ namespace Model.Sprawozdania {
             base.WykonajPrzedZserializowaniem();
             // Serialization must include the PDF, so its bytes are loaded before saving the data
             // set.
-            _uwzgledniajDane = true;
-            PobierzDaneSzczegolow();
+            if (!_uwzgledniajDane)
+            {
+                _uwzgledniajDane = true;
+                PobierzDaneSzczegolow();
+            }
         }
 
 
@@ -505,8 +508,7 @@ namespace Model.Sprawozdania {
             }
 
 
-            // The base check always runs with dialogs on, even when showDialog is false.
-            if (!base.WeryfikujStatusy(true))
+            if (!base.WeryfikujStatusy(showDialog))
             {
                 return false;
             }

@@ -328,7 +328,7 @@ namespace Model.Sprawozdania
             {
                 // A header without 'BilansLacznyDla' is logged as an error and rejected, even when
                 // the base checks passed.
-                if (node["Naglowek"]["BilansLacznyDla"] == null)
+                if (node["Naglowek"]["BilansLacznyDla"] == null || node["Naglowek"]["BilansLacznyDla"].FirstChild == null)
                 {
                     logger.LogEvent(
                         LogEventType.error,
@@ -341,9 +341,8 @@ namespace Model.Sprawozdania
                 info = info + string.Format(", Bilans dla: {0}", node["Naglowek"]["BilansLacznyDla"].FirstChild.Value);
 
                 // The import is accepted only when the code of the unit type on this report equals
-                // the text of 'BilansLacznyDla' in the file header. The cast assumes
-                // AgrJednostkiID already holds a Guid at this point.
-                if (SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid) AgrJednostkiID).Kod.Equals(
+                // the text of 'BilansLacznyDla' in the file header.
+                if (AgrJednostkiID is Guid && SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid) AgrJednostkiID).Kod.Equals(
                     node["Naglowek"]["BilansLacznyDla"].FirstChild.Value))
                 {
                     info = info + string.Format(" {0}", node["Naglowek"]["BilansLacznyDla"].FirstChild.Value);

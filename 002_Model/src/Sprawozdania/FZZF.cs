@@ -302,14 +302,14 @@ namespace Model.Sprawozdania
                 // Statuses are configured in batch mode, without events, before the events are
                 // restored.
                 KonfiguracjaStatusow(new SprawozdanieParameters(false)); //wsadowo robi konfiguracje bez zdarzen 
-                // If loading throws, this line is never reached and the table events stay
-                // detached.
-                PodepnijZdarzeniaTabel();
-
             }
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                PodepnijZdarzeniaTabel();
             }
         }
 
@@ -360,7 +360,7 @@ namespace Model.Sprawozdania
         {
             if (base.ImportXMLCzyPrawidloweSprawozdanie(node, ref info, logger))
             {
-                if (node["Naglowek"]["BilansLacznyDla"] == null)
+                if (node["Naglowek"]["BilansLacznyDla"] == null || node["Naglowek"]["BilansLacznyDla"].FirstChild == null)
                 {
                     logger.LogEvent(LogEventType.error, "Plik nie posiada elementu 'BilansLacznyDla' w nagłówku sprawozdania.");
                     return false;
@@ -369,8 +369,7 @@ namespace Model.Sprawozdania
                 {
                     info += string.Format(", Bilans dla: {0}",
                         node["Naglowek"]["BilansLacznyDla"].FirstChild.Value);
-                    // Casting AgrJednostkiID to Guid throws when the type is DBNull.
-                    if (SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)AgrJednostkiID).Kod.Equals(node["Naglowek"]["BilansLacznyDla"].FirstChild.Value))
+                    if (AgrJednostkiID is Guid && SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)AgrJednostkiID).Kod.Equals(node["Naglowek"]["BilansLacznyDla"].FirstChild.Value))
                     {
                         info += string.Format(" {0}", node["Naglowek"]["BilansLacznyDla"].FirstChild.Value); // Jest dodawane po to żeby wyswieltic w okienku na który okres i bilans jest wczytywany plik
                         return true;

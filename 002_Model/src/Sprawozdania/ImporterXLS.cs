@@ -110,7 +110,7 @@ namespace Model.Sprawozdania
                     }
 
                     // Add throws on a duplicate template code; that exception lands in the catch
-                    // below, which still returns true.
+                    // below, which returns false.
                     _zaimportowane.Add(kodImportu, dv);
                     licznik++;
                 }
@@ -124,6 +124,7 @@ namespace Model.Sprawozdania
                     message += ex.InnerException.ToString();
                 }
                 onDomainDialog(message, DomainDialog.MessageType.error);
+                return false;
             }
             finally
             {

@@ -471,9 +471,7 @@ namespace Model.Sprawozdania
                 DomainObjectChangedEventArgs dbargs = new DomainObjectChangedEventArgs();
                 dbargs.ID = id;
                 dbargs.Type = DomainObjectChangedEventArgs.ActionType.deleted;
-                // OkresChanged is called without a null check, so deleting a period needs at least
-                // one subscriber.
-                OkresChanged(null, dbargs);
+                OnOkresChanged(null, dbargs);
                 Notifier.Instance.Notify(NotifyChannels.SprawozdaniaOdswiezDrzewko);
             }
             return result;
@@ -537,7 +535,7 @@ namespace Model.Sprawozdania
                     DomainObjectChangedEventArgs dbargs = new DomainObjectChangedEventArgs();
                     dbargs.ID = id;
                     dbargs.Type = DomainObjectChangedEventArgs.ActionType.deleted;
-                    OkresChanged(null, dbargs);
+                    OnOkresChanged(null, dbargs);
                     Notifier.Instance.Notify(NotifyChannels.SprawozdaniaOdswiezDrzewko);
                 }
                 else
@@ -552,7 +550,7 @@ namespace Model.Sprawozdania
                     DomainObjectChangedEventArgs dbargs = new DomainObjectChangedEventArgs();
                     dbargs.ID = id;
                     dbargs.Type = DomainObjectChangedEventArgs.ActionType.deleted;
-                    OkresChanged(null, dbargs);
+                    OnOkresChanged(null, dbargs);
                     Notifier.Instance.Notify(NotifyChannels.SprawozdaniaOdswiezDrzewko);
                 }
             }

@@ -673,7 +673,7 @@ namespace Model.Sprawozdania
                 return true;
 
             // sprawdź statusy
-            if (!base.WeryfikujStatusy(true))
+            if (!base.WeryfikujStatusy(showDialog))
                 return false;
 
             int ileBlednychStatusow = ErrorList.Count;
@@ -783,9 +783,7 @@ namespace Model.Sprawozdania
 
                     if (rozszerzoneRaportowanie)
                     {
-                        // The detailed log assumes all four symbol elements are present and
-                        // non-empty. A missing one throws here, outside the per-element try.
-                        logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1} {2} {3}.", xmlNodePozycja["Dzial"].FirstChild.Value, xmlNodePozycja["Rozdzial"].FirstChild.Value, xmlNodePozycja["Paragraf"].FirstChild.Value, xmlNodePozycja["P4"].FirstChild.Value));
+                        logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1} {2} {3}.", _podajWartoscWezla(xmlNodePozycja, "Dzial"), _podajWartoscWezla(xmlNodePozycja, "Rozdzial"), _podajWartoscWezla(xmlNodePozycja, "Paragraf"), _podajWartoscWezla(xmlNodePozycja, "P4")));
                     }
                     object dz_ID = this.xmlPodajGuidDzialu(xmlNodePozycja, logger);
                     object roz_ID = this.xmlPodajGuidRozdzialu(xmlNodePozycja, logger);
@@ -920,7 +918,7 @@ namespace Model.Sprawozdania
                         }
                         catch (Exception e)
                         {
-                            logger.LogEvent(LogEventType.error, String.Format("Błąd podczas importu wiersza {0} {1} {2} {3}. {4}{5}", xmlNodePozycja["Dzial"].HasChildNodes ? xmlNodePozycja["Dzial"].FirstChild.Value : String.Empty, xmlNodePozycja["Rozdzial"].HasChildNodes ? xmlNodePozycja["Rozdzial"].FirstChild.Value : String.Empty, xmlNodePozycja["Paragraf"].HasChildNodes ? xmlNodePozycja["Paragraf"].FirstChild.Value : String.Empty, xmlNodePozycja["P4"].HasChildNodes ? xmlNodePozycja["P4"].FirstChild.Value : String.Empty, Environment.NewLine, e.Message));
+                            logger.LogEvent(LogEventType.error, String.Format("Błąd podczas importu wiersza {0} {1} {2} {3}. {4}{5}", _podajWartoscWezla(xmlNodePozycja, "Dzial"), _podajWartoscWezla(xmlNodePozycja, "Rozdzial"), _podajWartoscWezla(xmlNodePozycja, "Paragraf"), _podajWartoscWezla(xmlNodePozycja, "P4"), Environment.NewLine, e.Message));
                             bladWczytywania = true;
                             // A bad element is logged and skipped. The rest of the position still
                             // imports, and the overall result is reported as a warning.
@@ -952,7 +950,7 @@ namespace Model.Sprawozdania
 
                     if (rozszerzoneRaportowanie)
                     {
-                        logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} {2} {3} zaimportowany.", xmlNodePozycja["Dzial"].FirstChild.Value, xmlNodePozycja["Rozdzial"].FirstChild.Value, xmlNodePozycja["Paragraf"].FirstChild.Value, xmlNodePozycja["P4"].FirstChild.Value));
+                        logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} {2} {3} zaimportowany.", _podajWartoscWezla(xmlNodePozycja, "Dzial"), _podajWartoscWezla(xmlNodePozycja, "Rozdzial"), _podajWartoscWezla(xmlNodePozycja, "Paragraf"), _podajWartoscWezla(xmlNodePozycja, "P4")));
                     }
                 }
                 if (bladWczytywania)
@@ -990,6 +988,12 @@ namespace Model.Sprawozdania
                     break;
             }
             return ret;
+        }
+
+        private static string _podajWartoscWezla(XmlNode wezel, string nazwa)
+        {
+            XmlNode element = wezel[nazwa];
+            return (element != null && element.FirstChild != null) ? element.FirstChild.Value : String.Empty;
         }
 
         /// <summary>
@@ -1334,10 +1338,8 @@ namespace Model.Sprawozdania
             }
 
             /// <summary>
-            /// Orders by year, then section, chapter, paragraph, financing symbol, then column
-            /// symbol. The quarter is not compared, so two keys that differ only in quarter count
-            /// as equal. A value cached for one quarter is returned for another, and the state date
-            /// and StanWedlugRb27s mode are not part of the key either.
+            /// Orders by year, quarter, then section, chapter, paragraph, financing symbol, then
+            /// column symbol. The state date and StanWedlugRb27s mode are not part of the key.
             /// </summary>
             public int Compare(object x, object y)
             {
@@ -1352,6 +1354,14 @@ namespace Model.Sprawozdania
                 }
                 // x < y ?
                 if (((_cacheListObject)x)._rok < ((_cacheListObject)y)._rok)
+                {
+                    return -1;
+                }
+                if (((_cacheListObject)x)._kwartal > ((_cacheListObject)y)._kwartal)
+                {
+                    return 1;
+                }
+                if (((_cacheListObject)x)._kwartal < ((_cacheListObject)y)._kwartal)
                 {
                     return -1;
                 }

@@ -525,8 +525,7 @@ namespace Model.Sprawozdania
             if (WeakValidation)
                 return true;
 
-            // The dialog flag is always true here, whatever showDialog is.
-            if (!base.WeryfikujStatusy(true)) return false;
+            if (!base.WeryfikujStatusy(showDialog)) return false;
 
             // No check runs between taking the count and comparing it, so the comparison below is
             // never true.
@@ -657,13 +656,12 @@ namespace Model.Sprawozdania
                 {
                     foreach (XmlNode istniejacePozycje in xml["Pozycje"].ChildNodes)
                     {
-                        // Empty Pozycja nodes are skipped. With extended reporting on, a position
-                        // missing Dzial or Rozdzial throws a NullReferenceException here.
+                        // Empty Pozycja nodes are skipped.
                         if (istniejacePozycje.FirstChild != null)
                         {
                             if (rozszerzoneRaportowanie)
                             {
-                                logger.LogEvent(Common.LogEventType.info, string.Format("Import wiersza {0} {1} {2} {3} {4}.", istniejacePozycje["Dzial"].FirstChild.Value, istniejacePozycje["Rozdzial"].FirstChild.Value, istniejacePozycje["Paragraf"] != null && istniejacePozycje["Paragraf"].FirstChild != null ? istniejacePozycje["Paragraf"].FirstChild.Value : "", istniejacePozycje["P4"] != null && istniejacePozycje["P4"].FirstChild != null ? istniejacePozycje["P4"].FirstChild.Value : "", istniejacePozycje["Grupa"]!=null && istniejacePozycje["Grupa"].FirstChild != null ? istniejacePozycje["Grupa"].FirstChild.Value : ""));
+                                logger.LogEvent(Common.LogEventType.info, string.Format("Import wiersza {0} {1} {2} {3} {4}.", istniejacePozycje["Dzial"] != null && istniejacePozycje["Dzial"].FirstChild != null ? istniejacePozycje["Dzial"].FirstChild.Value : "", istniejacePozycje["Rozdzial"] != null && istniejacePozycje["Rozdzial"].FirstChild != null ? istniejacePozycje["Rozdzial"].FirstChild.Value : "", istniejacePozycje["Paragraf"] != null && istniejacePozycje["Paragraf"].FirstChild != null ? istniejacePozycje["Paragraf"].FirstChild.Value : "", istniejacePozycje["P4"] != null && istniejacePozycje["P4"].FirstChild != null ? istniejacePozycje["P4"].FirstChild.Value : "", istniejacePozycje["Grupa"]!=null && istniejacePozycje["Grupa"].FirstChild != null ? istniejacePozycje["Grupa"].FirstChild.Value : ""));
                             }
                             DataRow dr = DetailDataSourceList[0].DetailDataTable.NewRow();
                             DataRow drGrupa = null;
@@ -777,7 +775,7 @@ namespace Model.Sprawozdania
                             }
                             if (rozszerzoneRaportowanie)
                             {
-                                logger.LogEvent(Common.LogEventType.success, string.Format("Wiersz {0} {1} {2} {3} zaimportowany.", istniejacePozycje["Dzial"].FirstChild.Value, istniejacePozycje["Rozdzial"].FirstChild.Value, istniejacePozycje["Paragraf"] != null && istniejacePozycje["Paragraf"].FirstChild != null ? istniejacePozycje["Paragraf"].FirstChild.Value : "", istniejacePozycje["P4"] != null && istniejacePozycje["P4"].FirstChild != null ? istniejacePozycje["P4"].FirstChild.Value : "", istniejacePozycje["Grupa"] != null && istniejacePozycje["Grupa"].FirstChild != null ? istniejacePozycje["Grupa"].FirstChild.Value : ""));
+                                logger.LogEvent(Common.LogEventType.success, string.Format("Wiersz {0} {1} {2} {3} zaimportowany.", istniejacePozycje["Dzial"] != null && istniejacePozycje["Dzial"].FirstChild != null ? istniejacePozycje["Dzial"].FirstChild.Value : "", istniejacePozycje["Rozdzial"] != null && istniejacePozycje["Rozdzial"].FirstChild != null ? istniejacePozycje["Rozdzial"].FirstChild.Value : "", istniejacePozycje["Paragraf"] != null && istniejacePozycje["Paragraf"].FirstChild != null ? istniejacePozycje["Paragraf"].FirstChild.Value : "", istniejacePozycje["P4"] != null && istniejacePozycje["P4"].FirstChild != null ? istniejacePozycje["P4"].FirstChild.Value : "", istniejacePozycje["Grupa"] != null && istniejacePozycje["Grupa"].FirstChild != null ? istniejacePozycje["Grupa"].FirstChild.Value : ""));
                             }
                         }
                     }

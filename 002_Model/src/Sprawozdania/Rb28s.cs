@@ -839,7 +839,7 @@ namespace Model.Sprawozdania
                 return true;
             }
 
-            if (!base.WeryfikujStatusy(true))
+            if (!base.WeryfikujStatusy(showDialog))
                 return false;
 
 
@@ -1023,11 +1023,9 @@ namespace Model.Sprawozdania
                         alreadyImported = false;
                         if (rozszerzoneRaportowanie)
                         {
-                            // Dzial and Rozdzial are required here. A position without them throws
-                            // when extended reporting is on.
                             String _text = String.Format("Import wiersza {0} {1} {2} {3} {4}.",
-                            _pozycja["Dzial"].FirstChild.Value,
-                            _pozycja["Rozdzial"].FirstChild.Value,
+                            _pozycja["Dzial"].InnerText,
+                            _pozycja["Rozdzial"].InnerText,
                             (_pozycja["Paragraf"] != null && _pozycja["Paragraf"].FirstChild != null ? _pozycja["Paragraf"].FirstChild.Value : ""),
                             (_pozycja["P4"] != null && _pozycja["P4"].FirstChild != null ? _pozycja["P4"].FirstChild.Value : ""),
                             (_pozycja["Grupa"] != null && _pozycja["Grupa"].FirstChild != null ? _pozycja["Grupa"].FirstChild.Value : ""));
@@ -1192,8 +1190,8 @@ namespace Model.Sprawozdania
                         if (rozszerzoneRaportowanie)
                         {
                             String _text = String.Format("Wiersz {0} {1} {2} {3} zaimportowany.",
-                            _pozycja["Dzial"].FirstChild.Value,
-                            _pozycja["Rozdzial"].FirstChild.Value,
+                            _pozycja["Dzial"].InnerText,
+                            _pozycja["Rozdzial"].InnerText,
                             (_pozycja["Paragraf"] != null && _pozycja["Paragraf"].FirstChild != null ? _pozycja["Paragraf"].FirstChild.Value : ""),
                             (_pozycja["P4"] != null && _pozycja["P4"].FirstChild != null ? _pozycja["P4"].FirstChild.Value : ""),
                             (_pozycja["Grupa"] != null && _pozycja["Grupa"].FirstChild != null ? _pozycja["Grupa"].FirstChild.Value : ""));
@@ -1396,7 +1394,7 @@ namespace Model.Sprawozdania
             }
 
             /// <summary>
-            /// Entries are ordered by year, then dział, rozdział, paragraf and finpar as
+            /// Entries are ordered by year and quarter, then dział, rozdział, paragraf and finpar as
             /// ordinal-style string comparisons, then by the numeric value of sk. Compare must
             /// match for every entry it is used on, since both Sort and BinarySearch rely on it.
             /// </summary>
@@ -1408,6 +1406,10 @@ namespace Model.Sprawozdania
                 if (((_cacheListObject)x)._rok > ((_cacheListObject)y)._rok)
                     return 1;
                 else if (((_cacheListObject)x)._rok < ((_cacheListObject)y)._rok)
+                    return -1;
+                else if ((int)((_cacheListObject)x)._kwartal > (int)((_cacheListObject)y)._kwartal)
+                    return 1;
+                else if ((int)((_cacheListObject)x)._kwartal < (int)((_cacheListObject)y)._kwartal)
                     return -1;
                 else if (((_cacheListObject)x)._sdz != ((_cacheListObject)y)._sdz)
                     return ((_cacheListObject)x)._sdz.CompareTo(((_cacheListObject)y)._sdz);

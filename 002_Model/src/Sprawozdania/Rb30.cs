@@ -1101,7 +1101,7 @@ namespace Model.Sprawozdania
                             {
                                 // A second lookup with the same arguments is only reached when the
                                 // first one returned null.
-                                dr[NameFactory.sb_Rb30a1.fp_ID] = fp_id = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(r["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.dochodow);
+                                fp_id = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(r["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.dochodow);
                             }
                             if (fp_id == null)
                             {
@@ -1119,7 +1119,7 @@ namespace Model.Sprawozdania
                         // Adding the row raises RowChanged, which assigns the ID, fills the
                         // symbols and recalculates the revenue summary on every imported item.
                         dtDest.Rows.Add(dr);
-                        onProgressChanged(i++);
+                        onProgressChanged(i);
                     }
 
                     //Przychody - podsumowanie
@@ -1190,7 +1190,7 @@ namespace Model.Sprawozdania
                             object fp_id = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(r["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
                             if (fp_id == null)
                             {
-                                dr[NameFactory.sb_Rb30b1.fp_ID] = fp_id = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(r["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
+                                fp_id = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(r["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
                             }
                             if (fp_id == null)
                             {
@@ -1206,7 +1206,7 @@ namespace Model.Sprawozdania
                         dr[NameFactory.sb_Rb30b1.W] = this._convertToDecimal(r["R4"]);
                         dr[NameFactory.sb_Rb30b1.Z] = this._convertToDecimal(r["R5"]);
                         dtDest2.Rows.Add(dr);
-                        onProgressChanged(i++);
+                        onProgressChanged(i);
                     }
 
                     //Koszty - podsumowanie
@@ -1470,8 +1470,8 @@ namespace Model.Sprawozdania
                         }
                     }
 
-                    // The counter also moves on in the G and M branches, so the progress value can
-                    // run past the count given to onProgressStart.
+                    // The counter moves on once per source row, so the progress value stays within
+                    // the count given to onProgressStart.
                     onProgressChanged(++i);
                 }
 
@@ -1543,6 +1543,7 @@ namespace Model.Sprawozdania
                 xml.WriteStartElement("PrzychodyPozycje");
                 foreach (DataRow r in this.DetailDataSourceList[DDSL_PRZYCHODY_POZYCJE].DetailDataTable.Rows)
                 {
+                    if (r.RowState == DataRowState.Deleted) continue;
                     xml.WriteStartElement("Pozycja");
                     this.EksportXMLElementuTypuString(ref xml, r[NameFactory.sb_Rb30a1.Paragraf], "Paragraf", true);
                     this.EksportXMLElementuTypuString(ref xml, r[NameFactory.sb_Rb30a1.FinPar], "P4", true);
@@ -1584,6 +1585,7 @@ namespace Model.Sprawozdania
                 xml.WriteStartElement("KosztyPozycje");
                 foreach (DataRow r in this.DetailDataSourceList[DDSL_KOSZTY_POZYCJE].DetailDataTable.Rows)
                 {
+                    if (r.RowState == DataRowState.Deleted) continue;
                     xml.WriteStartElement("Pozycja");
                     this.EksportXMLElementuTypuString(ref xml, r[NameFactory.sb_Rb30b1.Paragraf], "Paragraf", true);
                     this.EksportXMLElementuTypuString(ref xml, r[NameFactory.sb_Rb30b1.FinPar], "P4", true);
@@ -1708,14 +1710,12 @@ namespace Model.Sprawozdania
                     logger.LogEvent(LogEventType.info, "Import sekcji przychody pozycje.");
                     foreach (XmlNode r in xml["PrzychodyPozycje"].ChildNodes)
                     {
-                        // Skips empty elements. A row without a Paragraf or P4 child makes the
-                        // detailed logging throw a NullReferenceException, which is reported as an
-                        // import failure.
+                        // Skips empty elements.
                         if (r.FirstChild != null)
                         {
                             if (rozszerzoneRaportowanie)
                             {
-                                logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1}.", r["Paragraf"].FirstChild.Value, r["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1}.", r["Paragraf"].InnerText, r["P4"].InnerText));
                             }
                             DataRow dr = this.DetailDataSourceList[DDSL_PRZYCHODY_POZYCJE].DetailDataTable.NewRow();
                             foreach (XmlNode c in r.ChildNodes)
@@ -1776,7 +1776,7 @@ namespace Model.Sprawozdania
                             this.DetailDataSourceList[DDSL_PRZYCHODY_POZYCJE].DetailDataTable.Rows.Add(dr);
                             if (rozszerzoneRaportowanie)
                             {
-                                logger.LogEvent(LogEventType.success, string.Format("Wiersz {0} {1} zaimportowany.", r["Paragraf"].FirstChild.Value, r["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.success, string.Format("Wiersz {0} {1} zaimportowany.", r["Paragraf"].InnerText, r["P4"].InnerText));
                             }
                         }
                     }
@@ -1885,7 +1885,7 @@ namespace Model.Sprawozdania
                         {
                             if (rozszerzoneRaportowanie)
                             {
-                                logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1}.", r["Paragraf"].FirstChild.Value, r["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1}.", r["Paragraf"].InnerText, r["P4"].InnerText));
                             }
                             DataRow dr = this.DetailDataSourceList[DDSL_KOSZTY_POZYCJE].DetailDataTable.NewRow();
                             foreach (XmlNode c in r.ChildNodes)
@@ -1941,7 +1941,7 @@ namespace Model.Sprawozdania
                             this.DetailDataSourceList[DDSL_KOSZTY_POZYCJE].DetailDataTable.Rows.Add(dr);
                             if (rozszerzoneRaportowanie)
                             {
-                                logger.LogEvent(LogEventType.success, string.Format("Wiersz {0} {1} zaimportowany.", r["Paragraf"].FirstChild.Value, r["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.success, string.Format("Wiersz {0} {1} zaimportowany.", r["Paragraf"].InnerText, r["P4"].InnerText));
                             }
                         }
                     }

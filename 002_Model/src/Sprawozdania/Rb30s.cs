@@ -1137,7 +1137,7 @@ namespace Model.Sprawozdania
                    ID = Sprawozdanie.PodajIDSprawozdania(this.StanSlownikaNaDzien, (Guid)this.JstConstId, "Rb-30s", this.Okres.PodajIVKwartalPoprzedniegoRoku(), JednostkaSprawozdawcza: this.Jednostkowe);
                 if (ID is Guid)
                 {
-                    Rb30 rrb = new Rb30((Guid)ID);
+                    Rb30s rrb = new Rb30s((Guid)ID);
                     foreach (DBWrapper.Sprawozdania.DetailDataSource ds in rrb.DetailDataSourceList)
                     {
                         // The _PR suffix keeps previous-year tables apart from the current-period
@@ -1347,12 +1347,9 @@ namespace Model.Sprawozdania
                     {
                         if (nodePozycja.FirstChild != null)
                         {
-                            // This label needs Paragraf and P4 to be present with text. If either
-                            // is missing, a NullReferenceException ends the import through the
-                            // catch below.
                             string pozycja = (nodePozycja["Dzial"] != null ? nodePozycja["Dzial"].FirstChild.Value : string.Empty) + " " +
                                 (nodePozycja["Rozdzial"] != null ? nodePozycja["Rozdzial"].FirstChild.Value : string.Empty) + " " +
-                                nodePozycja["Paragraf"].FirstChild.Value + " " + nodePozycja["P4"].FirstChild.Value;
+                                nodePozycja["Paragraf"].InnerText + " " + nodePozycja["P4"].InnerText;
                             if (rozszerzoneRaportowanie)
                                 logger.LogEvent(LogEventType.info, "Import wiersza " + pozycja + ".");
                             // Rows.Add fires RowChanged, so each imported position gets its ID and
@@ -1503,7 +1500,7 @@ namespace Model.Sprawozdania
                         {
                             string pozycja = (nodePozycja["Dzial"] != null ? nodePozycja["Dzial"].FirstChild.Value : string.Empty) + " " +
                                 (nodePozycja["Rozdzial"] != null ? nodePozycja["Rozdzial"].FirstChild.Value : string.Empty) + " " +
-                                nodePozycja["Paragraf"].FirstChild.Value + " " + nodePozycja["P4"].FirstChild.Value;
+                                nodePozycja["Paragraf"].InnerText + " " + nodePozycja["P4"].InnerText;
                             if (rozszerzoneRaportowanie)
                                 logger.LogEvent(LogEventType.info, "Import wiersza " + pozycja + ".");
                             DataRow dr = this.DetailDataSourceList[2].DetailDataTable.NewRow();

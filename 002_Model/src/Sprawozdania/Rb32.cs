@@ -591,6 +591,8 @@ namespace Model.Sprawozdania
             bool a = PowtarzajKlasyfikacje;
             PowtarzajKlasyfikacje = false;
 
+            try
+            {
             foreach (DataRowView dr in dtSource)
             {
                 dtTarget = DetailDataSourceList[DDSL_PRZYCHODY_POZYCJE].DetailDataTable;
@@ -630,7 +632,7 @@ namespace Model.Sprawozdania
                         if (oFin == null)
                         {
                             //jesli nie odnaleziono identyfikatora finansowanie dokchodowego to sproboj odnalezc finansowania wydatkowego
-                            oFin = drTarget[NameFactory.sb_Rb32a1.fp_ID] = Klasyfikacja.GetInstance(this.StanSlownikaNaDzien).PodajGuidFinansowania(dr["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
+                            oFin = Klasyfikacja.GetInstance(this.StanSlownikaNaDzien).PodajGuidFinansowania(dr["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
                         }
                         if (oFin == null)
                         {
@@ -647,7 +649,7 @@ namespace Model.Sprawozdania
                     drTarget[NameFactory.sb_Rb32a1.P] = _convertToDecimal(dr["R1"]);
                     drTarget[NameFactory.sb_Rb32a1.W] = _convertToDecimal(dr["R4"]);
                     dtTarget.Rows.Add(drTarget);
-                    AbstractDomainClass.onProgressChanged(i++);
+                    AbstractDomainClass.onProgressChanged(i);
                 }
                 #endregion
                 #region PRZYCHODY PODSUMOWANIE
@@ -724,7 +726,7 @@ namespace Model.Sprawozdania
                         if (oFin == null)
                         {
                             //jesli nie odnaleziono identyfikatora finansowanie wydatkowego to sproboj odnalezc finansowania dochodowego
-                            oFin = drTarget[NameFactory.sb_Rb32b1.fp_ID] = Klasyfikacja.GetInstance(this.StanSlownikaNaDzien).PodajGuidFinansowania(dr["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.dochodow);
+                            oFin = Klasyfikacja.GetInstance(this.StanSlownikaNaDzien).PodajGuidFinansowania(dr["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.dochodow);
                         }
 
                         if (oFin == null)
@@ -740,7 +742,7 @@ namespace Model.Sprawozdania
                     drTarget[NameFactory.sb_Rb32b1.P] = _convertToDecimal(dr["R1"]);
                     drTarget[NameFactory.sb_Rb32b1.W] = _convertToDecimal(dr["R4"]);
                     dtTarget.Rows.Add(drTarget);
-                    AbstractDomainClass.onProgressChanged(i++);
+                    AbstractDomainClass.onProgressChanged(i);
                 }
                 #endregion
 
@@ -799,11 +801,15 @@ namespace Model.Sprawozdania
 
                 AbstractDomainClass.onProgressChanged(++i);
             }
+            }
+            finally
+            {
             // The saved flag is restored after the loop so the import leaves the setting as it
             // found it.
             PowtarzajKlasyfikacje = a;
 
             AbstractDomainClass.onProgressStop();
+            }
         }
 
         /// <summary>

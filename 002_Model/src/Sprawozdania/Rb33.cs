@@ -1338,6 +1338,7 @@ namespace Model.Sprawozdania
             PowtarzajKlasyfikacje = false;
             foreach (DataRowView drv in dv)
             {
+                localTable = DetailDataSourceList[0].DetailDataTable;
                 DataRow drEdited = localTable.NewRow();
                 // KOD G is a revenue position. The first three characters of PAR are the paragraph
                 // and the fourth is the financing digit. For example, "0970" gives paragraph "097"
@@ -1359,7 +1360,7 @@ namespace Model.Sprawozdania
                         localTable = DetailDataSourceList[0].DetailDataTable;
                         Object emptinessCheck = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.dochodow);
                         if (emptinessCheck == null)
-                            emptinessCheck = drEdited[NameFactory.sb_Rb33a1.fp_ID] = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.dochodow);
+                            emptinessCheck = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.dochodow);
                         if (emptinessCheck == null)
                             drEdited[NameFactory.sb_Rb33a1.fp_ID] = DBNull.Value;
                         else
@@ -1374,7 +1375,7 @@ namespace Model.Sprawozdania
                     drEdited[NameFactory.sb_Rb33a1.N] = _convertToDecimal(drv["R5"]);
                     localTable.Rows.Add(drEdited);
 
-                    Model.Common.AbstractDomainClass.onProgressChanged(i++);
+                    Model.Common.AbstractDomainClass.onProgressChanged(i);
                 }
 
                 // Summary rows are found with Select(...)[0], so each Kod/Symbol combination read
@@ -1442,7 +1443,7 @@ namespace Model.Sprawozdania
                         localTable = DetailDataSourceList[2].DetailDataTable;
                         Object emptinessCheck = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
                         if (emptinessCheck == null)
-                            emptinessCheck = drEdited[NameFactory.sb_Rb33b1.fp_ID] = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
+                            emptinessCheck = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
                         if (emptinessCheck == null)
                             drEdited[NameFactory.sb_Rb33b1.fp_ID] = DBNull.Value;
                         else
@@ -1454,7 +1455,7 @@ namespace Model.Sprawozdania
                     drEdited[NameFactory.sb_Rb33b1.Z] = _convertToDecimal(drv["R5"]);
                     localTable.Rows.Add(drEdited);
 
-                    Model.Common.AbstractDomainClass.onProgressChanged(i++);
+                    Model.Common.AbstractDomainClass.onProgressChanged(i);
                 }
 
                 localTable = DetailDataSourceList[3].DetailDataTable;
@@ -1584,7 +1585,7 @@ namespace Model.Sprawozdania
                     drEdited[NameFactory.sb_Rb33d11.K] = _convertToDecimal(drv["R4"]);
                     localTable.Rows.Add(drEdited);
 
-                    Model.Common.AbstractDomainClass.onProgressChanged(i++);
+                    Model.Common.AbstractDomainClass.onProgressChanged(i);
                 }
 
                 localTable = DetailDataSourceList[6].DetailDataTable;
@@ -1626,7 +1627,7 @@ namespace Model.Sprawozdania
                         localTable = DetailDataSourceList[7].DetailDataTable;
                         Object emptinessCheck = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
                         if (emptinessCheck == null)
-                            emptinessCheck = drEdited[NameFactory.sb_Rb33d21.fp_ID] = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
+                            emptinessCheck = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
                         if (emptinessCheck == null)
                             drEdited[NameFactory.sb_Rb33d21.fp_ID] = DBNull.Value;
                         else
@@ -1637,7 +1638,7 @@ namespace Model.Sprawozdania
                     drEdited[NameFactory.sb_Rb33d21.K] = _convertToDecimal(drv["R4"]);
                     localTable.Rows.Add(drEdited);
 
-                    Model.Common.AbstractDomainClass.onProgressChanged(i++);
+                    Model.Common.AbstractDomainClass.onProgressChanged(i);
                 }
 
                 localTable = DetailDataSourceList[8].DetailDataTable;
@@ -1656,8 +1657,7 @@ namespace Model.Sprawozdania
                 }
 
 
-                // The progress counter is advanced once per DBF row, in addition to the advances
-                // for each position row added.
+                // The progress counter is advanced once per DBF row.
                 Model.Common.AbstractDomainClass.onProgressChanged(++i);
             }
 
@@ -2063,7 +2063,7 @@ namespace Model.Sprawozdania
                         if (rowNode.FirstChild != null)
                         {
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1}.", rowNode["Paragraf"].FirstChild.Value, rowNode["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1}.", rowNode["Paragraf"].InnerText, rowNode["P4"].InnerText));
 
                             DataRow emptyRow = DetailDataSourceList[Rb33.DDSL_PRZYCHODY_POZYCJE].DetailDataTable.NewRow();
                             foreach (XmlNode cellNode in rowNode.ChildNodes)
@@ -2120,7 +2120,7 @@ namespace Model.Sprawozdania
                             DetailDataSourceList[Rb33.DDSL_PRZYCHODY_POZYCJE].DetailDataTable.Rows.Add(emptyRow);
 
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.success, string.Format("Wiersz {0} {1} zaimportowany.", rowNode["Paragraf"].FirstChild.Value, rowNode["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.success, string.Format("Wiersz {0} {1} zaimportowany.", rowNode["Paragraf"].InnerText, rowNode["P4"].InnerText));
                         }
                     }
 
@@ -2224,7 +2224,7 @@ namespace Model.Sprawozdania
                         if (rowNode.FirstChild != null)
                         {
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1}.", rowNode["Paragraf"].FirstChild.Value, rowNode["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1}.", rowNode["Paragraf"].InnerText, rowNode["P4"].InnerText));
 
                             DataRow emptyRow = DetailDataSourceList[Rb33.DDSL_KOSZTY_POZYCJE].DetailDataTable.NewRow();
                             foreach (XmlNode cellNode in rowNode.ChildNodes)
@@ -2273,7 +2273,7 @@ namespace Model.Sprawozdania
                             DetailDataSourceList[Rb33.DDSL_KOSZTY_POZYCJE].DetailDataTable.Rows.Add(emptyRow);
 
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.success, string.Format("Wiersz {0} {1} zaimportowany.", rowNode["Paragraf"].FirstChild.Value, rowNode["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.success, string.Format("Wiersz {0} {1} zaimportowany.", rowNode["Paragraf"].InnerText, rowNode["P4"].InnerText));
                         }
                     }
 
@@ -2426,7 +2426,7 @@ namespace Model.Sprawozdania
                         if (rowNode.FirstChild != null)
                         {
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1}.", rowNode["Paragraf"].FirstChild.Value, rowNode["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1}.", rowNode["Paragraf"].InnerText, rowNode["P4"].InnerText));
 
                             DataRow emptyRow = DetailDataSourceList[Rb33.DDSL_NALEZNOSCI_POZYCJE].DetailDataTable.NewRow();
                             foreach (XmlNode cellNode in rowNode.ChildNodes)
@@ -2472,7 +2472,7 @@ namespace Model.Sprawozdania
                             DetailDataSourceList[Rb33.DDSL_NALEZNOSCI_POZYCJE].DetailDataTable.Rows.Add(emptyRow);
 
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.success, string.Format("Wiersz {0} {1} zaimportowany.", rowNode["Paragraf"].FirstChild.Value, rowNode["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.success, string.Format("Wiersz {0} {1} zaimportowany.", rowNode["Paragraf"].InnerText, rowNode["P4"].InnerText));
                         }
                     }
 
@@ -2567,7 +2567,7 @@ namespace Model.Sprawozdania
                         if (rowNode.FirstChild != null)
                         {
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1}.", rowNode["Paragraf"].FirstChild.Value, rowNode["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0} {1}.", rowNode["Paragraf"].InnerText, rowNode["P4"].InnerText));
 
                             DataRow emptyRow = DetailDataSourceList[Rb33.DDSL_ZOBOWIAZANIA_POZYCJE].DetailDataTable.NewRow();
                             foreach (XmlNode cellNode in rowNode.ChildNodes)
@@ -2613,7 +2613,7 @@ namespace Model.Sprawozdania
                             DetailDataSourceList[Rb33.DDSL_ZOBOWIAZANIA_POZYCJE].DetailDataTable.Rows.Add(emptyRow);
 
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.success, string.Format("Wiersz {0} {1} zaimportowany.", rowNode["Paragraf"].FirstChild.Value, rowNode["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.success, string.Format("Wiersz {0} {1} zaimportowany.", rowNode["Paragraf"].InnerText, rowNode["P4"].InnerText));
                         }
                     }
 

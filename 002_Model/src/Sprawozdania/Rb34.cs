@@ -646,7 +646,7 @@ namespace Model.Sprawozdania
                         _dataTablePrzychodyPozycje = this.DetailDataSourceList[DDSL_PRZYCHODY_POZYCJE].DetailDataTable;
                         object lObj = Klasyfikacja.GetInstance(this.StanSlownikaNaDzien).PodajGuidFinansowania(row["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.dochodow);
                         if (lObj == null)
-                            lObj = dataRow[NameFactory.sb_Rb34a1.fp_ID] = Klasyfikacja.GetInstance(this.StanSlownikaNaDzien).PodajGuidFinansowania(row["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.dochodow);
+                            lObj = Klasyfikacja.GetInstance(this.StanSlownikaNaDzien).PodajGuidFinansowania(row["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.dochodow);
                         if (lObj == null)
                             dataRow[NameFactory.sb_Rb34a1.fp_ID] = DBNull.Value;
                         else
@@ -721,7 +721,7 @@ namespace Model.Sprawozdania
                         _dataTableKosztyPozycje = this.DetailDataSourceList[DDSL_KOSZTY_POZYCJE].DetailDataTable;
                         object lObj = Klasyfikacja.GetInstance(this.StanSlownikaNaDzien).PodajGuidFinansowania(row["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
                         if (lObj == null)
-                            lObj = dataRow[NameFactory.sb_Rb34b1.fp_ID] = Klasyfikacja.GetInstance(this.StanSlownikaNaDzien).PodajGuidFinansowania(row["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
+                            lObj = Klasyfikacja.GetInstance(this.StanSlownikaNaDzien).PodajGuidFinansowania(row["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
                         if (lObj == null)
                             dataRow[NameFactory.sb_Rb34b1.fp_ID] = DBNull.Value;
                         else
@@ -943,7 +943,7 @@ namespace Model.Sprawozdania
                         if (node.FirstChild != null)
                         {
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0} {1}.", node["Paragraf"].FirstChild.Value, node["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0} {1}.", node["Paragraf"].InnerText, node["P4"].InnerText));
 
                             DataRow dataRow = DetailDataSourceList[DDSL_PRZYCHODY_POZYCJE].DetailDataTable.NewRow();
                             // Only children with content are read. Unknown element names are
@@ -1004,7 +1004,7 @@ namespace Model.Sprawozdania
                             DetailDataSourceList[DDSL_PRZYCHODY_POZYCJE].DetailDataTable.Rows.Add(dataRow);
 
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} zaimportowany.", node["Paragraf"].FirstChild.Value, node["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} zaimportowany.", node["Paragraf"].InnerText, node["P4"].InnerText));
                         }
                     }
                     logger.LogEvent(LogEventType.success, "Sekcja przychody pozycje zaimportowana.");
@@ -1093,7 +1093,7 @@ namespace Model.Sprawozdania
                         if (node.FirstChild != null)
                         {
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0} {1}.", node["Paragraf"].FirstChild.Value, node["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0} {1}.", node["Paragraf"].InnerText, node["P4"].InnerText));
 
                             DataRow dataRow = DetailDataSourceList[DDSL_KOSZTY_POZYCJE].DetailDataTable.NewRow();
                             foreach (XmlNode childNode in node.ChildNodes)
@@ -1145,7 +1145,7 @@ namespace Model.Sprawozdania
                             DetailDataSourceList[DDSL_KOSZTY_POZYCJE].DetailDataTable.Rows.Add(dataRow);
 
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} zaimportowany.", node["Paragraf"].FirstChild.Value, node["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} zaimportowany.", node["Paragraf"].InnerText, node["P4"].InnerText));
                         }
                     }
                     logger.LogEvent(LogEventType.success, "Sekcja koszty pozycje zaimportowana.");

@@ -149,7 +149,7 @@ namespace Model.Sprawozdania
             {
                 return true;
             }
-            if (!base.WeryfikujStatusy(true))
+            if (!base.WeryfikujStatusy(showDialog))
                 return false;
 
             // Errors added after this point mark a failure of this report's own checks; no check
@@ -261,17 +261,17 @@ namespace Model.Sprawozdania
 
                 // Each missing element stops the import at once and is logged; the values are only
                 // read after all three have been found.
-                if (node["Naglowek"]["SymbolPozabudzetowy"] == null)
+                if (node["Naglowek"]["SymbolPozabudzetowy"] == null || node["Naglowek"]["SymbolPozabudzetowy"].FirstChild == null)
                 {
                     logger.LogEvent(LogEventType.error, "Plik nie posiada elementu 'SymbolPozabudzetowy' w nagłówku sprawozdania.");
                     return false;
                 }
-                if (node["Naglowek"]["Dzial"] == null)
+                if (node["Naglowek"]["Dzial"] == null || node["Naglowek"]["Dzial"].FirstChild == null)
                 {
                     logger.LogEvent(LogEventType.error, "Plik nie posiada elementu 'Dzial' w nagłówku sprawozdania.");
                     return false;
                 }
-                if (node["Naglowek"]["Rozdzial"] == null)
+                if (node["Naglowek"]["Rozdzial"] == null || node["Naglowek"]["Rozdzial"].FirstChild == null)
                 {
                     logger.LogEvent(LogEventType.error, "Plik nie posiada elementu 'Rozdzial' w nagłówku sprawozdania.");
                     return false;

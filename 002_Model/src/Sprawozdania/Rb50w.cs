@@ -998,6 +998,16 @@ namespace Model.Sprawozdania
         }
         
         /// <summary>
+        /// Builds a row filter condition for one id column. A missing id matches an empty column.
+        /// </summary>
+        private static string WarunekFiltra(string kolumna, object wartosc)
+        {
+            if (wartosc == null || wartosc == DBNull.Value)
+                return kolumna + " is null";
+            return kolumna + "='" + wartosc + "'";
+        }
+
+        /// <summary>
         /// Imports the positions, part A and part B. In adding mode, rows whose classification
         /// matches an existing row are summed into it instead of added.
         /// </summary>
@@ -1099,13 +1109,13 @@ namespace Model.Sprawozdania
                         if (trybDodawania)
                         {
                             //wyszukanie wiersza o podanych kluczach w tabeli danych
-                            string rowFilter = string.Format("{0}='{1}' and {2}='{3}' and {4}='{5}'"
-                                + "  and {6}='{7}' and {8}='{9}'"
+                            string rowFilter = string.Format("{0}='{1}' and {2}='{3}' and {4}"
+                                + "  and {5} and {6}"
                                 , DBWrapper.NameFactory.sb_Rb50.dz_ID, dz_id
                                 , DBWrapper.NameFactory.sb_Rb50.roz_ID, roz_id
-                                , DBWrapper.NameFactory.sb_Rb50.gp_ID, gp_id
-                                , DBWrapper.NameFactory.sb_Rb50.par_ID, par_id
-                                , DBWrapper.NameFactory.sb_Rb50.fp_ID, fp_id
+                                , WarunekFiltra(DBWrapper.NameFactory.sb_Rb50.gp_ID, gp_id)
+                                , WarunekFiltra(DBWrapper.NameFactory.sb_Rb50.par_ID, par_id)
+                                , WarunekFiltra(DBWrapper.NameFactory.sb_Rb50.fp_ID, fp_id)
                                 );
                             DataRow[] drs = DetailDataSourceList[DDSL_DZIALY].DetailDataTable.Select(rowFilter);
 
@@ -1208,7 +1218,7 @@ namespace Model.Sprawozdania
 
             #region WydatkiA
 
-            // Part A import. Paragraf and P4 are assumed present in every item for logging.
+            // Part A import.
             if (xml["WydatkiA"] != null)
             {
                 logger.LogEvent(Common.LogEventType.info, "Import sekcji wydatki część A.");
@@ -1223,8 +1233,8 @@ namespace Model.Sprawozdania
                             logger.LogEvent(Common.LogEventType.info, "Import wiersza " +
                                 parentChild["Dzial"].FirstChild.Value + " " +
                                 parentChild["Rozdzial"].FirstChild.Value + " " +
-                                parentChild["Paragraf"].FirstChild.Value + " " +
-                                parentChild["P4"].FirstChild.Value + ".");
+                                parentChild["Paragraf"].InnerText + " " +
+                                parentChild["P4"].InnerText + ".");
 
                         object dz_id = xmlPodajGuidDzialu(parentChild, logger);
                         object roz_id = xmlPodajGuidRozdzialu(parentChild, logger);
@@ -1232,25 +1242,23 @@ namespace Model.Sprawozdania
                             Administracja.Klasyfikacja.TypParagrafu.wydatkowy,
                             Administracja.Klasyfikacja.TypParagrafu.rozchodowy);
                         object fp_id = xmlPodajGuidFinansowania(parentChild, logger, Administracja.Klasyfikacja.Finansowanie.wydatkow);
-                        // Ids are written as returned, with no DBNull substitution as in the
-                        // positions section.
                         DataRow dr_spr_wa = DetailDataSourceList[DDSL_WYDATKI_CZESC_A].DetailDataTable.NewRow();
 
                         dr_spr_wa[DBWrapper.NameFactory.sb_Rb50wa.dz_ID] = dz_id;
                         dr_spr_wa[DBWrapper.NameFactory.sb_Rb50wa.roz_ID] = roz_id;
-                        dr_spr_wa[DBWrapper.NameFactory.sb_Rb50wa.par_ID] = par_id;
-                        dr_spr_wa[DBWrapper.NameFactory.sb_Rb50wa.fp_ID] = fp_id;
+                        dr_spr_wa[DBWrapper.NameFactory.sb_Rb50wa.par_ID] = par_id ?? (object)DBNull.Value;
+                        dr_spr_wa[DBWrapper.NameFactory.sb_Rb50wa.fp_ID] = fp_id ?? (object)DBNull.Value;
 
                         // In adding mode, a row with the same four ids takes the amounts, and no
                         // new row is created.
                         if (trybDodawania)
                         {
                             //wyszukanie wiersza o podanych kluczach w tabeli danych
-                            string rowFilter = string.Format("{0}='{1}' and {2}='{3}' and {4}='{5}' and {6}='{7}'"
+                            string rowFilter = string.Format("{0}='{1}' and {2}='{3}' and {4} and {5}"
                                 , DBWrapper.NameFactory.sb_Rb50wa.dz_ID, dz_id
                                 , DBWrapper.NameFactory.sb_Rb50wa.roz_ID, roz_id
-                                , DBWrapper.NameFactory.sb_Rb50wa.par_ID, par_id
-                                , DBWrapper.NameFactory.sb_Rb50wa.fp_ID, fp_id
+                                , WarunekFiltra(DBWrapper.NameFactory.sb_Rb50wa.par_ID, par_id)
+                                , WarunekFiltra(DBWrapper.NameFactory.sb_Rb50wa.fp_ID, fp_id)
                                 );
                             DataRow[] drs = DetailDataSourceList[DDSL_WYDATKI_CZESC_A].DetailDataTable.Select(rowFilter);
                             if (drs.Length > 0)
@@ -1297,8 +1305,8 @@ namespace Model.Sprawozdania
                             logger.LogEvent(Common.LogEventType.success, "Wiersz " +
                                 parentChild["Dzial"].FirstChild.Value + " " +
                                 parentChild["Rozdzial"].FirstChild.Value + " " +
-                                parentChild["Paragraf"].FirstChild.Value + " " +
-                                parentChild["P4"].FirstChild.Value + " zaimportowany.");
+                                parentChild["Paragraf"].InnerText + " " +
+                                parentChild["P4"].InnerText + " zaimportowany.");
                     }
                 }
 
@@ -1324,8 +1332,8 @@ namespace Model.Sprawozdania
                             logger.LogEvent(Common.LogEventType.info, "Import wiersza " +
                                 parentChild["Dzial"].FirstChild.Value + " " +
                                 parentChild["Rozdzial"].FirstChild.Value + " " +
-                                parentChild["Paragraf"].FirstChild.Value + " " +
-                                parentChild["P4"].FirstChild.Value + ".");
+                                parentChild["Paragraf"].InnerText + " " +
+                                parentChild["P4"].InnerText + ".");
 
                         object dz_id = xmlPodajGuidDzialu(parentChild, logger);
                         object roz_id = xmlPodajGuidRozdzialu(parentChild, logger);
@@ -1337,18 +1345,18 @@ namespace Model.Sprawozdania
 
                         dr_spr_wb[DBWrapper.NameFactory.sb_Rb50wb.dz_ID] = dz_id;
                         dr_spr_wb[DBWrapper.NameFactory.sb_Rb50wb.roz_ID] = roz_id;
-                        dr_spr_wb[DBWrapper.NameFactory.sb_Rb50wb.par_ID] = par_id;
-                        dr_spr_wb[DBWrapper.NameFactory.sb_Rb50wb.fp_ID] = fp_id;
+                        dr_spr_wb[DBWrapper.NameFactory.sb_Rb50wb.par_ID] = par_id ?? (object)DBNull.Value;
+                        dr_spr_wb[DBWrapper.NameFactory.sb_Rb50wb.fp_ID] = fp_id ?? (object)DBNull.Value;
 
                         // In adding mode, rows matching on the four ids are merged.
                         if (trybDodawania)
                         {
                             //wyszukanie wiersza o podanych kluczach w tabeli danych
-                            string rowFilter = string.Format("{0}='{1}' and {2}='{3}' and {4}='{5}' and {6}='{7}'"
+                            string rowFilter = string.Format("{0}='{1}' and {2}='{3}' and {4} and {5}"
                                 , DBWrapper.NameFactory.sb_Rb50wb.dz_ID, dz_id
                                 , DBWrapper.NameFactory.sb_Rb50wb.roz_ID, roz_id
-                                , DBWrapper.NameFactory.sb_Rb50wb.par_ID, par_id
-                                , DBWrapper.NameFactory.sb_Rb50wb.fp_ID, fp_id
+                                , WarunekFiltra(DBWrapper.NameFactory.sb_Rb50wb.par_ID, par_id)
+                                , WarunekFiltra(DBWrapper.NameFactory.sb_Rb50wb.fp_ID, fp_id)
                                 );
                             DataRow[] drs = DetailDataSourceList[DDSL_WYDATKI_CZESC_B].DetailDataTable.Select(rowFilter);
                             if (drs.Length > 0)
@@ -1394,8 +1402,8 @@ namespace Model.Sprawozdania
                             logger.LogEvent(Common.LogEventType.success, "Wiersz " +
                                 parentChild["Dzial"].FirstChild.Value + " " +
                                 parentChild["Rozdzial"].FirstChild.Value + " " +
-                                parentChild["Paragraf"].FirstChild.Value + " " +
-                                parentChild["P4"].FirstChild.Value + " zaimportowany.");
+                                parentChild["Paragraf"].InnerText + " " +
+                                parentChild["P4"].InnerText + " zaimportowany.");
                     }
                 }
 

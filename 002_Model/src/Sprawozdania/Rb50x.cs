@@ -274,7 +274,7 @@ namespace Model.Sprawozdania
 					{
 						JstId = drJednostka[NameFactory.ad_Jednostka.ID];
 						DysponentDotacjiID = sp.DysponentDotacji_jst_ID;
-						RodzajZadaniaID = sp.RodzajZadania_slo_ID;
+						RodzajZadaniaID = sp.RodzajZadania_slo_ID ?? DBNull.Value;
 						WeakValidation = true;
 						PropagujSzczegolowoscPrzyZapisie = false;
 						ZapiszDane();
@@ -551,7 +551,7 @@ namespace Model.Sprawozdania
 			if (WeakValidation)
 				return true;
 
-			if (!base.WeryfikujStatusy(true))
+			if (!base.WeryfikujStatusy(showDialog))
 				return false;
 
 			// The count is taken right before it is compared, so this branch never fires after the
@@ -609,9 +609,15 @@ namespace Model.Sprawozdania
 				// Table events are detached during the load, so the RowChanged handler does not
 				// fill defaults, regenerate IDs or start verification on imported rows.
 				UsunZdarzeniaTabel();
-				SerializatorRb50x.ZaladujObiektZXmla(this, xml);
-				KonfiguracjaStatusow(new SprawozdanieParameters(false));
-				PodepnijZdarzeniaTabel();
+				try
+				{
+					SerializatorRb50x.ZaladujObiektZXmla(this, xml);
+					KonfiguracjaStatusow(new SprawozdanieParameters(false));
+				}
+				finally
+				{
+					PodepnijZdarzeniaTabel();
+				}
 			}
 			catch (Exception ex)
 			{

@@ -1249,9 +1249,7 @@ namespace Model.Sprawozdania
             {
                 return true;
             }
-            // The base is asked to check without its own dialog, and a base failure ends the check
-            // at once.
-            if (!base.WeryfikujStatusy(true))//nie robic dialogu!
+            if (!base.WeryfikujStatusy(showDialog))
             {
                 return false;
             }
@@ -1359,6 +1357,10 @@ namespace Model.Sprawozdania
             if (!dt.Columns.Contains("NZZ"))
             {
                 bledy = "NZZ";
+            }
+            if (!dt.Columns.Contains("NZF"))
+            {
+                bledy = "NZF";
             }
 
             if (!dt.Columns.Contains("N1"))
@@ -1491,6 +1493,10 @@ namespace Model.Sprawozdania
             {
                 bledy = "N2KC";
             }
+            if (!dt.Columns.Contains("N2KK"))
+            {
+                bledy = "N2KK";
+            }
             if (!dt.Columns.Contains("N2ZO"))
             {
                 bledy = "N2ZO";
@@ -1535,6 +1541,10 @@ namespace Model.Sprawozdania
             if (!dt.Columns.Contains("N21KC"))
             {
                 bledy = "N21KC";
+            }
+            if (!dt.Columns.Contains("N21KK"))
+            {
+                bledy = "N21KK";
             }
             if (!dt.Columns.Contains("N21ZO"))
             {
@@ -1581,6 +1591,10 @@ namespace Model.Sprawozdania
             {
                 bledy = "N3KC";
             }
+            if (!dt.Columns.Contains("N3KK"))
+            {
+                bledy = "N3KK";
+            }
             if (!dt.Columns.Contains("N3ZO"))
             {
                 bledy = "N3ZO";
@@ -1626,6 +1640,10 @@ namespace Model.Sprawozdania
             {
                 bledy = "N4KC";
             }
+            if (!dt.Columns.Contains("N4KK"))
+            {
+                bledy = "N4KK";
+            }
             if (!dt.Columns.Contains("N4ZO"))
             {
                 bledy = "N4ZO";
@@ -1670,6 +1688,10 @@ namespace Model.Sprawozdania
             if (!dt.Columns.Contains("N41KC"))
             {
                 bledy = "N41KC";
+            }
+            if (!dt.Columns.Contains("N41KK"))
+            {
+                bledy = "N41KK";
             }
             if (!dt.Columns.Contains("N41ZO"))
             {

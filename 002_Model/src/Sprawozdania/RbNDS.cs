@@ -928,7 +928,7 @@ namespace Model.Sprawozdania
             // counts as valid.
             if (WeakValidation) return true;
 
-            if (!base.WeryfikujStatusy(true)) return false;
+            if (!base.WeryfikujStatusy(showDialog)) return false;
 
             int iloscBledow = ErrorList.Count;
 

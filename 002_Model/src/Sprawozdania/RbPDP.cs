@@ -502,7 +502,7 @@ namespace Model.Sprawozdania
             if (WeakValidation)
                 return true;
 
-            if (!base.WeryfikujStatusy(true))
+            if (!base.WeryfikujStatusy(showDialog))
                 return false;
 
             int errors = ErrorList.Count;

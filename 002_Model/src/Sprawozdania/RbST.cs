@@ -315,7 +315,7 @@ namespace Model.Sprawozdania
             if(this.WeakValidation)
                 return true;
 
-            if (!base.WeryfikujStatusy(true))
+            if (!base.WeryfikujStatusy(showDialog))
                 return false;
 
             int ErrorListCount=this.ErrorList.Count;

@@ -344,8 +344,7 @@ namespace Model.Sprawozdania
             // With weak validation enabled, status checks are skipped entirely and always pass.
             if (WeakValidation) { return true; }
 
-            // The base check always runs with its dialog enabled, whatever showDialog says.
-            bool valid = base.WeryfikujStatusy(true);
+            bool valid = base.WeryfikujStatusy(showDialog);
 
             if (!valid) { return false; }
 
@@ -469,7 +468,9 @@ namespace Model.Sprawozdania
                         {
                             logger.LogEvent(LogEventType.info, string.Format("Import wiersza {0}.", ""));
                         }
-                        DataRow row = DetailDataSourceList[0].DetailDataTable.Select("sw_Symbol is null").FirstOrDefault();
+                        DataRow row = DetailDataSourceList[0].DetailDataTable.Select(pozycja["Symbol"] != null && pozycja["Symbol"].InnerText != string.Empty
+                            ? string.Format("sw_Symbol = '{0}'", pozycja["Symbol"].InnerText.Replace("'", "''"))
+                            : "sw_Symbol is null").FirstOrDefault();
                         if (row != null)
                         {
                             foreach (XmlNode pole in pozycja.ChildNodes)

@@ -296,11 +296,12 @@ namespace Model.Sprawozdania
                     drv[NameFactory.sb_RbZjo.LP] = "9.999";
             }
 
-            // The sort is on the LP text, so the current order is kept as far as the string order
-            // of the numbers allows.
+            // The rows are ordered by the numeric parts of LP, so the current order is kept.
             dataViewOr.Sort = NameFactory.sb_RbZjo.LP;
 
-            foreach (DataRowView drv in dataViewOr)
+            foreach (DataRowView drv in dataViewOr.Cast<DataRowView>()
+                .OrderBy(r => KluczLp(r[NameFactory.sb_RbZjo.LP], 0))
+                .ThenBy(r => KluczLp(r[NameFactory.sb_RbZjo.LP], 1)))
             {
                 // The first row becomes "1" and the rest become "1.1", "1.2" and so on. For
                 // example, four rows get "1", "1.1", "1.2", "1.3".
@@ -314,6 +315,13 @@ namespace Model.Sprawozdania
 
                 i++;
             }
+        }
+
+        private static int KluczLp(object lp, int czesc)
+        {
+            string[] czesci = lp.ToString().Split('.');
+            int wartosc;
+            return czesci.Length > czesc && int.TryParse(czesci[czesc], out wartosc) ? wartosc : -1;
         }
 
         /// <summary>

@@ -355,6 +355,7 @@ namespace Model.Sprawozdania
                 dr[DBWrapper.NameFactory.sb_RbZNna.ZSE] = 0;
                 dr[DBWrapper.NameFactory.sb_RbZNna.ZPZ] = 0;
             }
+            PodepnijZdarzeniaTabel();
         }
 
         public override string PodajInfoDoPaczki()
@@ -1148,8 +1149,7 @@ SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)RodzajZadaniaID).Nazwa;
             // Automatic creation sets WeakValidation, and in that mode status checks always pass.
             if (WeakValidation)
                 return true;
-            // The base check runs with its dialog enabled regardless of showDialog.
-            if (!base.WeryfikujStatusy(true))
+            if (!base.WeryfikujStatusy(showDialog))
                 return false;
 
             int errorListCount = this.ErrorList.Count;
@@ -1167,7 +1167,7 @@ SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)RodzajZadaniaID).Nazwa;
         public static void Usun(Guid id)
         {
             DomainObjectChangedEventArgs args = new DomainObjectChangedEventArgs();
-            args.ModifiedObject = new RbZ(id);
+            args.ModifiedObject = new RbZN(id);
             args.ID = id;
             args.Type = DomainObjectChangedEventArgs.ActionType.deleted;
             //===============================================================

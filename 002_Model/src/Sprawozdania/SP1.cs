@@ -851,7 +851,7 @@ namespace Model.Sprawozdania
         /// </summary>
         public override void WyzerujDaneSprawozdania()
         {
-            foreach (DataRow row in DetailDataSourceList[0].DetailDataTable.Rows)
+            foreach (DataRow row in DetailDataSourceList[0].DetailDataTable.Rows.Cast<DataRow>().ToList())
             {
                 if (row.RowState != System.Data.DataRowState.Deleted)
                 {
@@ -886,7 +886,7 @@ namespace Model.Sprawozdania
                     row[DBWrapper.NameFactory.sb_SP1la.Z] = 0;
                 }
             }
-            foreach (DataRow row in DetailDataSourceList[3].DetailDataTable.Rows)
+            foreach (DataRow row in DetailDataSourceList[3].DetailDataTable.Rows.Cast<DataRow>().ToList())
             {
                 if (row.RowState != System.Data.DataRowState.Deleted)
                 {
@@ -944,7 +944,7 @@ namespace Model.Sprawozdania
         /// </summary>
         public void WyzerujDaneSprawozdaniaWCzesciA()
         {
-            foreach (DataRow row in DetailDataSourceList[0].DetailDataTable.Rows)
+            foreach (DataRow row in DetailDataSourceList[0].DetailDataTable.Rows.Cast<DataRow>().ToList())
             {
                 if (row.RowState != System.Data.DataRowState.Deleted)
                 {
@@ -971,7 +971,7 @@ namespace Model.Sprawozdania
                     row[DBWrapper.NameFactory.sb_SP1la.S] = 0;
                 }
             }
-            foreach (DataRow row in DetailDataSourceList[3].DetailDataTable.Rows)
+            foreach (DataRow row in DetailDataSourceList[3].DetailDataTable.Rows.Cast<DataRow>().ToList())
             {
                 if (row.RowState != System.Data.DataRowState.Deleted)
                 {
@@ -1173,7 +1173,7 @@ namespace Model.Sprawozdania
             }
             else
             {
-                if (!base.WeryfikujStatusy(true))
+                if (!base.WeryfikujStatusy(showDialog))
                 {
                     return false;
                 }
@@ -1201,7 +1201,7 @@ namespace Model.Sprawozdania
         static public void Usun(Guid id)
         {
             DomainObjectChangedEventArgs obj = new DomainObjectChangedEventArgs();
-            obj.ModifiedObject = new RbST(id);
+            obj.ModifiedObject = new SP1(id);
             obj.ID = id;
             obj.Type = DomainObjectChangedEventArgs.ActionType.deleted;
 

@@ -64,12 +64,12 @@ namespace Model.Sprawozdania.Serializacja
             SerializatorRb3x s = (SerializatorRb3x)se.Deserialize(xml);
             SerializatorSprawozdanie.ZaladujObiektZXmla(spr, xml, s);
             // Reading depends on the receiving report's own flag, not on what the package holds.
-            // If the flag is set but the fields are absent, new Guid(null) throws.
+            // If the flag is set but the fields are absent, the ids are left unset.
             if (((Rb3x)spr).CzyObslugaDzialRozdzialSymbol)
             {
-                ((Rb3x)spr).SymbolID = new Guid(s.SymbolJednostkiPozabud);
-                ((Rb3x)spr).DzialID = new Guid(s.Dzial);
-                ((Rb3x)spr).RozdzialID = new Guid(s.Rozdzial);
+                if (!string.IsNullOrEmpty(s.SymbolJednostkiPozabud)) ((Rb3x)spr).SymbolID = new Guid(s.SymbolJednostkiPozabud);
+                if (!string.IsNullOrEmpty(s.Dzial)) ((Rb3x)spr).DzialID = new Guid(s.Dzial);
+                if (!string.IsNullOrEmpty(s.Rozdzial)) ((Rb3x)spr).RozdzialID = new Guid(s.Rozdzial);
             }
             // Steps past the report's end tag before the optional sections. This reader expects no
             // refusals section.

@@ -162,6 +162,10 @@ namespace Model.Sprawozdania.Serializacja
             s.OkresSprawozdawczy = new SerializatorOkres { ID = s.Okres, TypOkresu_slo_ID = spr.Okres.TypOkresu.ToString(), oks_Rok = (int)spr.Okres.Rok,
                 Okres_slo_ID = spr.Okres.OkresSpr.ToString() };
             s.DataSprawozdania = (DateTime)spr.DataSprawozdania;
+            if (spr.PodpisaneElektronicznie is bool)
+            {
+                s.PodpisaneElektronicznie = (bool)spr.PodpisaneElektronicznie;
+            }
 
             // DBNull marks a missing note. In that case the field stays null and no UwagaJST value
             // is serialized.

@@ -353,9 +353,16 @@ namespace Model.Sprawozdania
                         // OkreslAdresata declines, the XAdES signature above stays saved but no
                         // PDF is produced.
                         if (!OkreslAdresata())
+                        {
+                            AbstractDomainClass.onProgressStop();
                             return;
-                        if (reportEngine.GenerateReportToPdf(raportId, parameters, sciezkaRaportu))
-                            pdfSign.LoadPDFDocument(sciezkaRaportu);
+                        }
+                        if (!reportEngine.GenerateReportToPdf(raportId, parameters, sciezkaRaportu))
+                        {
+                            AbstractDomainClass.onProgressStop();
+                            return;
+                        }
+                        pdfSign.LoadPDFDocument(sciezkaRaportu);
                         byte[] podpisanyPdf = pdfSign.ApplyDigitalSignature();
                         ((DBSprawozdanie)dbWrapper).ZapiszPodpisanyPdf(ID, podpisanyPdf);
                     }
@@ -663,7 +670,7 @@ namespace Model.Sprawozdania
             }
             stream.Seek(0L, SeekOrigin.Begin);
             // Colons in the timestamp are replaced because Windows file names cannot contain them.
-            znacznikCzasu = DateTime.Now.ToString().Replace(':', '.');
+            znacznikCzasu = DateTime.Now.ToString().Replace(':', '.').Replace('/', '.');
             fileStream = new FileStream("c:\\temp\\" + znacznikCzasu + IDForXml + "_" + Licencja.Instance.TypJednostki.ToString() + ".xml", FileMode.Create);
             Utils.CopyStream(stream, fileStream);
             fileStream.Close();
@@ -675,7 +682,7 @@ namespace Model.Sprawozdania
             {
                 MemoryStream stream = new MemoryStream(WyeksportowanyXml);
                 stream.Seek(0L, SeekOrigin.Begin);
-                string znacznikCzasu = DateTime.Now.ToString().Replace(':', '.');
+                string znacznikCzasu = DateTime.Now.ToString().Replace(':', '.').Replace('/', '.');
                 FileStream fileStream = new FileStream("c:\\temp\\" + znacznikCzasu + IDForXml + "_" + Licencja.Instance.TypJednostki.ToString() + "_wyeksportowanyxml.xml", FileMode.Create);
                 Utils.CopyStream(stream, fileStream);
                 fileStream.Close();

@@ -68,7 +68,7 @@ namespace Model.Sprawozdania
         var source = new MemoryStream(xx.Data);
         source.Seek(0, SeekOrigin.Begin);
 
-        string dataZnacznika = System.DateTime.Now.ToString().Replace(':', '.');
+        string dataZnacznika = System.DateTime.Now.ToString().Replace(':', '.').Replace('/', '.');
 
         // Each signature goes to a separate file under c:\temp, named from the current time
         // (colons replaced by dots), IDForXml and the unit type. Two signatures written within the
@@ -190,7 +190,7 @@ namespace Model.Sprawozdania
     {
       DataView dv = new DataView(_helpCache);
       dv.RowFilter = "spr_TypSprawozdania_slo_ID = '" +
-        spr_TypSprawozdania_slo_ID.ToString() + "' and czescSprawozdania = '" +
+        spr_TypSprawozdania_slo_ID.ToString() + "' and ISNULL(czescSprawozdania, '') = '" +
         (czescSprawozdania ?? String.Empty).Replace("'", "''") + "' and sw_ID = '" + sw_ID.ToString() + "'";
       if (dv.Count > 0)
       {

@@ -516,9 +516,9 @@ namespace Model.Sprawozdania
                         var konfRok = db.KonfiguracjeSprawozdanieRok.Where(konf => konf.RokOd <= rok && (konf.RokDo == null || konf.RokDo >= rok) && konf.TypSprawozdania.Kod == this.TypSprKod).FirstOrDefault();
                         if (konfRok != null)
                         {
-                            // WylacznieAgregacja is nullable, and .Value throws when a matching
-                            // configuration row holds null.
-                            return konfRok.WylacznieAgregacja.Value;
+                            // WylacznieAgregacja is nullable, and a matching configuration row
+                            // that holds null counts as false.
+                            return konfRok.WylacznieAgregacja == true;
                         }
                         return false;
                     }
@@ -532,7 +532,7 @@ namespace Model.Sprawozdania
                         {
                             // Only an explicit false turns aggregation-only entry off. A missing
                             // row or a true value leaves it on.
-                            if (!konf.WylacznieAgregacja.Value)
+                            if (konf.WylacznieAgregacja == false)
                                 return false;
                         }
                         return true;
@@ -957,6 +957,8 @@ namespace Model.Sprawozdania
                         {
                             dd.DetailDataTable.Columns.Add("ikona", typeof(int));
                         }
+                        if (dr.RowState != DataRowState.Deleted && dr["ikona"] != DBNull.Value)
+                            dr["ikona"] = DBNull.Value;
                         foreach (DataRow dr2 in tabelaBledow.Rows)
                         {
                             if (dr2.RowState != DataRowState.Deleted)

@@ -357,7 +357,7 @@ namespace Model.Sprawozdania
                 // previous value.
                 if (DataSprawozdania != null && DataSprawozdania != DBNull.Value &&
                     DataSprawozdaniaOld != null && DataSprawozdaniaOld != DBNull.Value &&
-                    DataSprawozdania != DataSprawozdaniaOld
+                    !DataSprawozdania.Equals(DataSprawozdaniaOld)
                     )
                 {
                     // The report date may not fall before the last day of the reporting period,

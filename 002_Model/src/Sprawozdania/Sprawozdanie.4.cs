@@ -151,8 +151,7 @@ namespace Model.Sprawozdania {
                 }
             }
             // For an RIO licence, a report that has signatures but no "legally binding signature"
-            // choice is cancelled. The code does not return here, so the later checks still run,
-            // and a later branch can set e.Cancel back to false.
+            // choice is cancelled, and the method returns so the later checks do not run.
             if (Model.Common.Licencja.Instance.TypJednostki == Model.Common.Licencja.TypJednostkiEnum.RIO && e.Zaznaczanie && _statusManager.SprawdzAtrybut("UmozliwiaWyslanieSprawozdania", e.CechaUstawiana)
                 && PodpisWiazacyPrawnie == DBNull.Value && PodajLiczbePodpisow() != 0)
             {
@@ -160,6 +159,7 @@ namespace Model.Sprawozdania {
                 PoinformujUzytkownika("Zanim będzie można przekazać to sprawozdanie do wysyłki musisz sprawdzić podpisy elektroniczne" +
                    Environment.NewLine + "do tego sprawozdania i ustawić odpowiedni stan opcji 'Podpis wiążący prawnie'.",
                    DomainDialog.MessageType.warning);
+                return;
             }
 
             // From 2019, when an Rb28s report is first given an irreversible status in a year in
@@ -312,11 +312,10 @@ namespace Model.Sprawozdania {
                         Weryfikuj(false);
                         e.Cancel = Weryfikator.PosiadaBlokujaceBledy;
                     }
-                    // When the very quiet mode leaves e.Cancel as it was set by an earlier check,
-                    // this message can still appear.
                     if (e.Cancel)
                     {
                         PoinformujUzytkownika("Sprawozdanie posiada błędy, które nie pozwalają na ustawienie tego statusu", DomainDialog.MessageType.warning);
+                        return;
 
                     }
 

@@ -385,7 +385,7 @@ namespace Model.Sprawozdania
 								{
 									string idAgregacji = nodeAgregacja["Regon"].HasChildNodes ? nodeAgregacja["Regon"].FirstChild.Value : "";
 									string identyfikatorSprawozdania = nodeAgregacja["Wersja"].HasChildNodes ? nodeAgregacja["Wersja"].FirstChild.Value : "";
-									logger.LogEvent(LogEventType.error, String.Format("Błąd podczas importu wiersza '{0}' '{1}'", idAgregacji, this.Wersja));
+									logger.LogEvent(LogEventType.error, String.Format("Błąd podczas importu wiersza '{0}' '{1}'", idAgregacji, identyfikatorSprawozdania));
 									bladWImporcie = true;
 								}
 							}

@@ -49,8 +49,8 @@ namespace Model.Sprawozdania
                 }
 
                 // Hashtable.Add throws when the same element name appears twice. An element with
-                // no child node throws on FirstChild.Value.
-                hashTable.Add(node.Name, node.FirstChild.Value);
+                // no child node is stored as an empty string.
+                hashTable.Add(node.Name, node.InnerText);
             }
             // The description is built before the check, so missing keys show up as empty slots in
             // the log rather than failing here.
@@ -61,7 +61,7 @@ namespace Model.Sprawozdania
             // NullReferenceException on ToString instead of failing the check.
             if (
                 (!hashTable.ContainsKey("Nazwa") || hashTable.ContainsKey("Nazwa") && hashTable["Nazwa"].ToString().Equals(Jednostka.Nazwa)) &&
-                (hashTable["Typ"].ToString().Equals(Jednostka.Typ.Kod)) &&
+                (hashTable["Typ"].ToString().Equals(CzySprawozdanieOrganu ? "ORG" : Jednostka.Typ.Kod.ToString())) &&
                 (!hashTable.ContainsKey("Symbol") || hashTable.ContainsKey("Symbol") && hashTable["Symbol"].ToString().Equals(Jednostka.PodTyp.Kod)) &&
                 (hashTable["Regon"].ToString().Equals(Jednostka.Regon)) &&
                 (hashTable["WK"].ToString().Equals(Jednostka.WK)) &&
@@ -199,12 +199,13 @@ namespace Model.Sprawozdania
             ZapiszDane();
             OdswiezPozycje();
 
-            // The intermediate files are created under bare names, which resolve against the
-            // process's current directory and not against the target path's folder.
-            string pathXml = Path.GetFileNameWithoutExtension(path) + ".xml";
-            string pathXsd = "PaczkaSprawozdan.xsd";
-            string pathXsdDSig = "xmldsig-core-schema.xsd";
-            string pathXslt = "PaczkaSprawozdan.xslt";
+            // The intermediate files are created in a new folder under the temporary directory.
+            string katalogTymczasowy = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(katalogTymczasowy);
+            string pathXml = Path.Combine(katalogTymczasowy, Path.GetFileNameWithoutExtension(path) + ".xml");
+            string pathXsd = Path.Combine(katalogTymczasowy, "PaczkaSprawozdan.xsd");
+            string pathXsdDSig = Path.Combine(katalogTymczasowy, "xmldsig-core-schema.xsd");
+            string pathXslt = Path.Combine(katalogTymczasowy, "PaczkaSprawozdan.xslt");
 
             using (Stream myfs = new FileStream(pathXml, System.IO.FileMode.Create, FileAccess.ReadWrite))
             {
@@ -273,6 +274,7 @@ namespace Model.Sprawozdania
                 {
                     if (File.Exists(file)) File.Delete(file);
                 }
+                if (Directory.Exists(katalogTymczasowy)) Directory.Delete(katalogTymczasowy);
             }
             onDomainDialog(MSG_OPERACJA_ZAKONCZONA, DomainDialog.MessageType.information);
         }
@@ -475,12 +477,10 @@ namespace Model.Sprawozdania
                 )
             {
                 string temp = System.Xml.XmlConvert.ToString((decimal)obiektDoEksportu);
-                // When there are more than two decimal places, the last two characters are cut
-                // off. For example, "12.3456" becomes "12.34", while "1.234" becomes "1.2", so
-                // this does not always leave two places.
+                // When there are more than two decimal places, the value is rounded to two places.
                 if (temp.IndexOf('.') > -1 && temp.Substring(temp.IndexOf('.') + 1).Length > 2)
                 {
-                    temp = temp.Substring(0, temp.Length - 2);
+                    temp = System.Xml.XmlConvert.ToString(Utils.Zaokraglij((decimal)obiektDoEksportu, 2));
                 }
                 xml.WriteElementString(nazwaElementu, temp);
             }
@@ -596,8 +596,8 @@ namespace Model.Sprawozdania
                             xml.WriteElementString("Nazwa", ((Jednostka)ob).Nazwa);
                             string typJednostki = ((Jednostka)ob).Typ.Kod.ToString();
                             // Reports of an organ are exported with unit type "ORG" instead of the
-                            // unit's own type code, and the import check compares Typ against the
-                            // unit's own code.
+                            // unit's own type code, and the import check expects "ORG" for such
+                            // reports.
                             if (spr != null && spr.CzySprawozdanieOrganu)
                             {
                                 typJednostki = "ORG";

@@ -209,9 +209,9 @@ namespace Model.Sprawozdania
 					return false;
 				using (var entity = new Model.EF.Entities(Model.EF.Entities.ConnectionString))
 				{
-					// The newest configured year for this period type is the lower bound. If it is
-					// 2021, a 2020 report is rejected.
-					var konfiguracja = entity.OkresySprawozdawcze.Where(okres => okres.Okres.ID == (Guid)this.Okres.OkresSpr).OrderByDescending(okres => okres.Rok).FirstOrDefault();
+					// The newest configured year for this period type that is not later than the
+					// report year is used. If only 2021 exists, a 2020 report is rejected.
+					var konfiguracja = entity.OkresySprawozdawcze.Where(okres => okres.Okres.ID == (Guid)this.Okres.OkresSpr && okres.Rok <= (int)this.Okres.Rok).OrderByDescending(okres => okres.Rok).FirstOrDefault();
 					if (konfiguracja == null)
 						return false;
 					if ((int)this.Okres.Rok < konfiguracja.Rok)
@@ -1063,12 +1063,12 @@ namespace Model.Sprawozdania
 			// here.
 			if (value == DBNull.Value || value == null || (bool)value == false)
 			{
-				if (Row.RowState != DataRowState.Detached && Row.HasErrors)
+				if (Row.HasVersion(DataRowVersion.Original))
 				{
-					// The original and current versions are compared only when the row is attached
-					// and has errors. Otherwise the previous PodpisyWSystemieZmienono value is
+					// The original and current versions are compared only when the row has an
+					// original version. Otherwise the previous PodpisyWSystemieZmienono value is
 					// used.
-					this.PodpisyWSystemieZmienono = !(Row[NameFactory.sb_Sprawozdanie.PodpisyWSystemie, DataRowVersion.Original] == Row[NameFactory.sb_Sprawozdanie.PodpisyWSystemie, DataRowVersion.Current]);
+					this.PodpisyWSystemieZmienono = !object.Equals(Row[NameFactory.sb_Sprawozdanie.PodpisyWSystemie, DataRowVersion.Original], Row[NameFactory.sb_Sprawozdanie.PodpisyWSystemie, DataRowVersion.Current]);
 				}
 				// When a change was detected, the user and date are recorded and listeners are
 				// notified.

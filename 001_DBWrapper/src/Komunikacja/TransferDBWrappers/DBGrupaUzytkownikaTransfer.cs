@@ -43,8 +43,8 @@ namespace DBWrapper.Komunikacja.TransferDBWrappers
 			{
 				sIDs+="OR gp_jst_ConstID = '"+jst.ToString()+"' ";
 			}
-			// Removes the leading "OR ". An empty array throws here.
-			sIDs=sIDs.Substring(3);
+			// Removes the leading "OR "; an empty array gives a condition that matches no unit.
+			sIDs=sIDs.Length>0 ? sIDs.Substring(3) : "1 = 0";
 			sIDs="("+sIDs+")";
 
             string sql = @"select * from ad_GrupaParagrafow

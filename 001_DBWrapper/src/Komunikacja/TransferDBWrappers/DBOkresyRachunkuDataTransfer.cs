@@ -44,8 +44,8 @@ namespace DBWrapper.Komunikacja.TransferDBWrappers
                 sIDs += ", '" + jst.ToString() + "' ";
             }
 
-            // Removes the leading ", ". An empty array throws ArgumentOutOfRangeException.
-            sIDs = sIDs.Substring(2);
+            // Removes the leading ", "; an empty array gives IN (NULL), which matches no unit.
+            sIDs = sIDs.Length > 0 ? sIDs.Substring(2) : "NULL";
             sIDs = "jst_JednostkaNadrzedna_jst_ID IN (" + sIDs + ")";
             // For parents g1 and g2, this returns the periods of every unit whose
             // jst_JednostkaNadrzedna_jst_ID is g1 or g2. It does not return the parents' own

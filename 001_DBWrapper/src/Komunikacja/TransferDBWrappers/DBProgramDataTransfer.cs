@@ -33,8 +33,8 @@ namespace DBWrapper.Komunikacja.TransferDBWrappers
                 sIDs += ", '" + jst.ToString() + "' ";
             }
 
-            // Removes the leading ", ". An empty array makes Substring throw.
-            sIDs = sIDs.Substring(2);
+            // Removes the leading ", "; an empty array gives IN (NULL), which matches no unit.
+            sIDs = sIDs.Length > 0 ? sIDs.Substring(2) : "NULL";
             // The column name comes from uch_Program. The table name below is written in lower
             // case.
             sIDs = uch_Program.jst_ConstID + " IN (" + sIDs + ")";

@@ -34,9 +34,8 @@ namespace DBWrapper.Komunikacja.TransferDBWrappers
                 sIDs += ", '" + jst.ToString() + "' ";
             }
 
-            // An empty jstConstIDs array leaves sIDs empty, and Substring(2) then throws
-            // ArgumentOutOfRangeException.
-            sIDs = sIDs.Substring(2);
+            // An empty jstConstIDs array gives IN (NULL), which matches no unit.
+            sIDs = sIDs.Length > 0 ? sIDs.Substring(2) : "NULL";
             // For two units this gives "<column> IN ('g1' , 'g2' )". The column name comes from
             // uch_Przedsiewziecie.
             sIDs = uch_Przedsiewziecie.jst_ConstID + " IN (" + sIDs + ")";

@@ -38,8 +38,8 @@ namespace DBWrapper.Komunikacja.TransferDBWrappers
 				sIDs+=", '"+jst.ToString()+"' ";
 			}
 
-			// Removes the leading ", ". An empty array makes Substring throw.
-			sIDs=sIDs.Substring(2);
+			// Removes the leading ", "; an empty array gives IN (NULL), which matches no unit.
+			sIDs=sIDs.Length>0 ? sIDs.Substring(2) : "NULL";
 			sIDs="jst_JednostkaNadrzedna_jst_ID IN ("+sIDs+")";
 			string sql=@"SELECT * FROM ad_Jednostka where "+sIDs;
 			this.selectCommand=new SqlCommand(sql);

@@ -33,9 +33,9 @@ namespace DBWrapper.Komunikacja.TransferDBWrappers
                 sIDs += ", '" + jst.ToString() + "' ";
             }
 
-            // Removes the leading ", ". An empty jstConstIDs array throws
-            // ArgumentOutOfRangeException.
-            sIDs = sIDs.Substring(2);
+            // Removes the leading ", "; an empty jstConstIDs array gives IN (NULL), which matches
+            // no unit.
+            sIDs = sIDs.Length > 0 ? sIDs.Substring(2) : "NULL";
             // The column name comes from uch_Zadanie.
             sIDs = uch_Zadanie.jst_ConstID + " IN (" + sIDs + ")";
 

@@ -43,8 +43,8 @@ namespace DBWrapper.Komunikacja.TransferDBWrappers
 			{
 				sIDs+="OR zfi_jst_ConstID = '"+jst.ToString()+"' ";
 			}
-			// An empty array makes Substring(3) throw ArgumentOutOfRangeException.
-			sIDs=sIDs.Substring(3);
+			// An empty array gives a condition that matches no unit.
+			sIDs=sIDs.Length>0 ? sIDs.Substring(3) : "1 = 0";
 			sIDs="("+sIDs+")";
 
             string sql = @"select * from uch_ZrodlaFinInwest

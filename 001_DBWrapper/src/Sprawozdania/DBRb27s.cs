@@ -38,14 +38,14 @@ namespace DBWrapper.Sprawozdania
 		/// </summary>
 		public DataTable PodajListeWartosciPola(string kolumna, string dzial, string rozdzial, string paragraf, string finpar, int rok, Guid kwartal, bool wgDatyStatusu, bool wgDatyWyslaniaPrzezJST, DateTime stanNa)
 		{
-			SqlCommand cmd = WartosciPola.Polecenie("sb_Rb27s", "rb27s", "Rb-27s", kolumna,
+			SqlCommand cmd = WartosciPola.Polecenie("sb_Rb27s", "rb27s", kolumna,
 				"(p.rb27s_Dzial = @dzial OR @dzial IS NULL) AND (p.rb27s_Rozdzial = @rozdzial OR @rozdzial IS NULL) AND (p.rb27s_Paragraf = @paragraf OR @paragraf IS NULL) AND (p.rb27s_FinPar = @finpar OR @finpar IS NULL)");
 			cmd.Parameters.Add("@dzial", SqlDbType.NVarChar, 255);
 			cmd.Parameters.Add("@rozdzial", SqlDbType.NVarChar, 255);
 			cmd.Parameters.Add("@paragraf", SqlDbType.NVarChar, 255);
 			cmd.Parameters.Add("@finpar", SqlDbType.NVarChar, 255);
 			this.setExtendedSelectCommand("ListaWartosciPola", cmd, null);
-			SimpleParameterCollection pc = WartosciPola.Parametry(rok, kwartal, wgDatyStatusu, wgDatyWyslaniaPrzezJST, stanNa);
+			SimpleParameterCollection pc = WartosciPola.Parametry("Rb-27s", rok, kwartal, wgDatyStatusu, wgDatyWyslaniaPrzezJST, stanNa);
 			pc.Add("dzial", (object)dzial ?? DBNull.Value);
 			pc.Add("rozdzial", (object)rozdzial ?? DBNull.Value);
 			pc.Add("paragraf", (object)paragraf ?? DBNull.Value);

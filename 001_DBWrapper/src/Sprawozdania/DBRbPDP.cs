@@ -73,10 +73,10 @@ namespace DBWrapper.Sprawozdania
 		/// </summary>
 		public DataTable PodajListeWartosciPola(string kolumna, Guid wiersz, int rok, Guid kwartal, bool wgDatyStatusu, bool wgDatyWyslaniaPrzezJST, DateTime stanNa)
 		{
-			SqlCommand cmd = WartosciPola.Polecenie("sb_RbPDP", "rbpdp", "Rb-PDP", kolumna, "p.rbpdp_sw_ID = @sw_ID");
+			SqlCommand cmd = WartosciPola.Polecenie("sb_RbPDP", "rbpdp", kolumna, "p.rbpdp_sw_ID = @sw_ID");
 			cmd.Parameters.Add("@sw_ID", SqlDbType.UniqueIdentifier);
 			this.setExtendedSelectCommand("ListaWartosciPola", cmd, null);
-			SimpleParameterCollection pc = WartosciPola.Parametry(rok, kwartal, wgDatyStatusu, wgDatyWyslaniaPrzezJST, stanNa);
+			SimpleParameterCollection pc = WartosciPola.Parametry("Rb-PDP", rok, kwartal, wgDatyStatusu, wgDatyWyslaniaPrzezJST, stanNa);
 			pc.Add("sw_ID", wiersz);
 			return this.GetExtendedTable(pc, "ListaWartosciPola");
 		}

@@ -13,7 +13,7 @@ namespace DBWrapper.Sprawozdania
 	internal static class WartosciPola
 	{
 		/// <param name="warunki">Further conditions on the lines (alias p), AND-ed.</param>
-		public static SqlCommand Polecenie(string tabela, string prefiks, string typSprawozdania, string kolumna, string warunki)
+		public static SqlCommand Polecenie(string tabela, string prefiks, string kolumna, string warunki)
 		{
 			if (!Regex.IsMatch(kolumna ?? string.Empty, @"^\w+$"))
 				throw new ArgumentException("Niepoprawna nazwa kolumny: " + kolumna);
@@ -23,7 +23,7 @@ namespace DBWrapper.Sprawozdania
 					INNER JOIN sb_Sprawozdanie s ON s.spr_ID = l.spr_ID
 				WHERE ISNULL(s.spr_Jednostkowe, 0) = 0 AND s.spr_SymbolJOP_slo_ID IS NULL" + (string.IsNullOrEmpty(warunki) ? "" : " AND " + warunki) + @"
 				GROUP BY s.spr_jst_ConstID, s.spr_ID");
-			cmd.Parameters.Add("@typSpr", SqlDbType.NVarChar, 50).Value = typSprawozdania;
+			cmd.Parameters.Add("@typSpr", SqlDbType.NVarChar, 50);
 			cmd.Parameters.Add("@rok", SqlDbType.Int);
 			cmd.Parameters.Add("@kwartal", SqlDbType.UniqueIdentifier);
 			cmd.Parameters.Add("@stanNa", SqlDbType.DateTime);
@@ -32,9 +32,10 @@ namespace DBWrapper.Sprawozdania
 			return cmd;
 		}
 
-		public static SimpleParameterCollection Parametry(int rok, Guid kwartal, bool wgDatyStatusu, bool wgDatyWyslaniaPrzezJST, DateTime stanNa)
+		public static SimpleParameterCollection Parametry(string typSprawozdania, int rok, Guid kwartal, bool wgDatyStatusu, bool wgDatyWyslaniaPrzezJST, DateTime stanNa)
 		{
 			SimpleParameterCollection pc = new SimpleParameterCollection();
+			pc.Add("typSpr", typSprawozdania);
 			pc.Add("rok", rok);
 			pc.Add("kwartal", kwartal);
 			pc.Add("stanNa", stanNa);

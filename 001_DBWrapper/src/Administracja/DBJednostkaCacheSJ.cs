@@ -16,14 +16,14 @@ namespace DBWrapper.Administracja
 		protected override void _fillTempTableDostepneJstPoziom(Guid JstId)
 		{
 			new SqlCommand(@"INSERT #dostepneJstPoziom SELECT jst_ID, jst_ConstID FROM ad_Jednostka WITH (NOLOCK)
-				INNER JOIN ad_Slownik ON ad_Jednostka.jst_TypOdbiorcy_slo_ID = ad_Slownik.slo_ID", _connection).ExecuteNonQuery();
+				INNER JOIN ad_Slownik ON ad_Jednostka.jst_TypOdbiorcy_slo_ID = ad_Slownik.slo_ID", _connection, _transaction).ExecuteNonQuery();
 		}
 
 		protected override void _fillTempTableDostepneJst(Guid JstId)
 		{
 			new SqlCommand(@"INSERT #dostepneJst SELECT jst_ID, jst_ConstID FROM ad_Jednostka
 				INNER JOIN #access ON ad_Jednostka.jst_ConstID = #access._ID AND #access.[Dostęp] = 1
-				INNER JOIN ad_Slownik ON ad_Jednostka.jst_TypOdbiorcy_slo_ID = ad_Slownik.slo_ID", _connection).ExecuteNonQuery();
+				INNER JOIN ad_Slownik ON ad_Jednostka.jst_TypOdbiorcy_slo_ID = ad_Slownik.slo_ID", _connection, _transaction).ExecuteNonQuery();
 		}
 	}
 }

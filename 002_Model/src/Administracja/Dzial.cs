@@ -53,9 +53,7 @@ namespace Model.Administracja
 		{
 			get
 			{
-				// Casting to string throws if the column holds DBNull. New rows start with "" to
-				// avoid this.
-				return (string)Row[DBWrapper.NameFactory.ad_Dzial.Uwagi];
+				return Row[DBWrapper.NameFactory.ad_Dzial.Uwagi];
 			}
 			set
 			{

@@ -62,7 +62,7 @@ namespace Model.Administracja
 
 		public override object Uwagi
 		{
-			get { return (string)Row[DBWrapper.NameFactory.ad_FinansowanieParagrafu.Uwagi]; }
+			get { return Row[DBWrapper.NameFactory.ad_FinansowanieParagrafu.Uwagi]; }
 			set { Row[DBWrapper.NameFactory.ad_FinansowanieParagrafu.Uwagi] = value; }
 		}
 

@@ -18,6 +18,12 @@ namespace Model.Administracja
             KombinacjaKlasyfikacji.DatabaseChanged += new DomainObjectChangedEventHandler(base.DatabaseChanged);
         }
 
+        public override void Close()
+        {
+            KombinacjaKlasyfikacji.DatabaseChanged -= new DomainObjectChangedEventHandler(base.DatabaseChanged);
+            base.Close();
+        }
+
         public override Element Dodaj()
         {
             return new KombinacjaKlasyfikacji(Guid.Empty);

@@ -44,6 +44,12 @@ namespace Model.Administracja
             NazwaListy = "Lista reguł kontrolnych";
         }
 
+        public override void Close()
+        {
+            RegulaKontrolna.Changed -= new DomainObjectChangedEventHandler(DatabaseChanged);
+            base.Close();
+        }
+
         public override Element Dodaj()
         {
             // Unlike the other lists, a new rule gets a real ID straight away.

@@ -14,6 +14,12 @@ namespace Model.Uchwaly
             UkladDokumentowPlanistycznych.Changed += new Common.DomainObjectChangedEventHandler(DatabaseChanged);
         }
 
+        public override void Close()
+        {
+            UkladDokumentowPlanistycznych.Changed -= new Common.DomainObjectChangedEventHandler(DatabaseChanged);
+            base.Close();
+        }
+
         /// <summary>
         /// Adding is not offered from this list; null means no element is opened.
         /// </summary>

@@ -19,8 +19,7 @@ namespace Model.Administracja.Xml
 
       /// <summary>
       /// Returns false only on XmlPaczkaInformacjeUzupelniajaceException; an empty list still
-      /// returns true with no file written. Other exceptions pass on, and on the false path an own
-      /// logger is not finished.
+      /// returns true with no file written. Other exceptions pass on.
       /// </summary>
       public bool Eksportuj(string nazwaPliku, out int ile)
       {
@@ -34,6 +33,7 @@ namespace Model.Administracja.Xml
          {
             Logger.LogEvent(LogEventType.criticalError, ex.Message);
             Logger.LogEvent(LogEventType.criticalError, "Operacja zakończyła się nieprawidłowo.");
+            if (!OuterLogger) Logger.FinishLogging();
             return false;
          }
          if (ile > 0)

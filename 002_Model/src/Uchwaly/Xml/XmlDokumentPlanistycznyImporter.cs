@@ -49,6 +49,10 @@ namespace Model.Uchwaly.Xml
             {
                 Logger.LogEvent(LogEventType.criticalError, ex.Message);
                 Logger.LogEvent(LogEventType.criticalError, "Operacja zakończyła się nieprawidłowo.");
+                if (!OuterLogger)
+                {
+                    Logger.FinishLogging();
+                }
                 return false;
             }
 

@@ -35,7 +35,7 @@ namespace Model.Administracja
         public override void OnDatabaseChanged(DomainObjectChangedEventArgs dbargs)
         {
             if (DomianObjectChanged != null)
-                DomianObjectChanged(this, new DomainObjectChangedEventArgs());
+                DomianObjectChanged(this, dbargs);
         }
 
 

@@ -699,14 +699,13 @@ namespace Model.Administracja
 
             DataView zaznoczoneWierszePrzedGrupa = new DataView(this._jst);
             zaznoczoneWierszePrzedGrupa.RowFilter = this._jstDV.RowFilter;
-            zaznoczoneWierszePrzedGrupa.Sort = DBWrapper.NameFactory.ad_Jednostka.ID;
+            zaznoczoneWierszePrzedGrupa.Sort = DBWrapper.NameFactory.ad_Jednostka.ConstID;
             foreach (DataRow dRow in jstWGrupie.Rows)
             {
-                DataRowView[] drv = zaznoczoneWierszePrzedGrupa.FindRows(dRow[DBWrapper.NameFactory.ad_GrupaJst.jst_ID]);
-                if (drv.Length != 0)
+                foreach (DataRowView drv in zaznoczoneWierszePrzedGrupa.FindRows(dRow[DBWrapper.NameFactory.ad_GrupaJst.jst_ConstID]))
                 {
-                    drv[0].BeginEdit();
-                    drv[0]["Zaznacz"] = false;
+                    drv.BeginEdit();
+                    drv["Zaznacz"] = false;
                 }
 
             }

@@ -152,9 +152,7 @@ namespace Model.Sprawozdania
             // #782 wyłacz weryfikacje statusow bez zakomentowywania
             if (WeakValidation) return true;
 
-            // The base check always runs with a dialog, whatever showDialog says. If it fails,
-            // this method returns false right away.
-            if (!base.WeryfikujStatusy(true))
+            if (!base.WeryfikujStatusy(showDialog))
                 return false;
             int startErrorListCount = ErrorList.Count;
 

@@ -176,11 +176,9 @@ namespace Model.Sprawozdania
             DataTable stanyNaNowyRok = DetailDataSourceList[0].DetailDataTable;
             foreach (DataRowView drwOld in sprZPoprzedniegoRoku.DetailDataSourceList[0].DetailDataView)
             {
-                // Symbol and Opis go straight into the filter text between single quotes, so a
-                // value containing an apostrophe breaks the expression. Only the first match is
-                // updated if several rows agree.
-                DataRow[] dr = stanyNaNowyRok.Select(NameFactory.ad_SprawozdanieWiersz.Symbol + " = '" + drwOld[NameFactory.ad_SprawozdanieWiersz.Symbol].ToString() + "'  and " +
-                                                                                                 NameFactory.ad_SprawozdanieWiersz.Opis + " = '" + drwOld[NameFactory.ad_SprawozdanieWiersz.Opis].ToString() + "'");
+                // Only the first match is updated if several rows agree.
+                DataRow[] dr = stanyNaNowyRok.Select(NameFactory.ad_SprawozdanieWiersz.Symbol + " = '" + drwOld[NameFactory.ad_SprawozdanieWiersz.Symbol].ToString().Replace("'", "''") + "'  and " +
+                                                                                                 NameFactory.ad_SprawozdanieWiersz.Opis + " = '" + drwOld[NameFactory.ad_SprawozdanieWiersz.Opis].ToString().Replace("'", "''") + "'");
                 if (dr.Length > 0)
                 {
                     // The cast assumes B in last year's row is a non-null decimal; a DBNull there
@@ -329,7 +327,7 @@ namespace Model.Sprawozdania
         public override void WyzerujDaneSprawozdania()
         {
             AutoPrzeliczenieWierszy = false;
-            foreach (DataRow dr in DetailDataSourceList[DDSL_STANY].DetailDataTable.Rows)
+            foreach (DataRow dr in DetailDataSourceList[DDSL_STANY].DetailDataTable.Rows.Cast<DataRow>().ToArray())
             {
                 if (dr.RowState != DataRowState.Deleted)
                 {
@@ -458,14 +456,13 @@ namespace Model.Sprawozdania
             return WeryfikujStatusy(true);
         }
         /// <summary>
-        /// WeakValidation skips all status checks. The base check always runs with its dialog on,
-        /// whatever showDialog says.
+        /// WeakValidation skips all status checks.
         /// </summary>
         public override bool WeryfikujStatusy(bool showDialog)
         {
             if (this.WeakValidation)
                 return true;
-            if (!base.WeryfikujStatusy(true))
+            if (!base.WeryfikujStatusy(showDialog))
                 return false;
 
             var oldCount = ErrorList.Count;

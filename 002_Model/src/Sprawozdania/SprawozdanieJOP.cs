@@ -98,8 +98,7 @@ namespace Model.Sprawozdania
             // Weak validation skips all status checks, including the base ones.
             if(WeakValidation) return true;
 
-            // The base check always runs with dialogs shown, whatever showDialog is.
-            if (!base.WeryfikujStatusy(true))
+            if (!base.WeryfikujStatusy(showDialog))
                 return false;
 
             return true;

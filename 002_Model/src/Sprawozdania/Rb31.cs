@@ -1147,6 +1147,7 @@ namespace Model.Sprawozdania
             PowtarzajKlasyfikacje = false;
             foreach (DataRowView drv2 in drv)
             {
+                tempTable = DetailDataSourceList[DDSL_PRZYCHODY_POZYCJE].DetailDataTable;
                 // A new row is created for every input row, but it is added only when KOD is "G".
                 DataRow dr = tempTable.NewRow();
 
@@ -1166,7 +1167,7 @@ namespace Model.Sprawozdania
                     {
                         tempTable = DetailDataSourceList[DDSL_PRZYCHODY_POZYCJE].DetailDataTable;
                         Object fin = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv2["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.dochodow);
-                        if (fin == null) fin = dr[NameFactory.sb_Rb31a1.fp_ID] = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv2["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.dochodow);
+                        if (fin == null) fin = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv2["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.dochodow);
                         if (fin == null) dr[NameFactory.sb_Rb31a1.fp_ID] = DBNull.Value;
                         else dr[NameFactory.sb_Rb31a1.fp_ID] = fin;
                     }
@@ -1235,7 +1236,7 @@ namespace Model.Sprawozdania
                     {
                         tempTable = DetailDataSourceList[DDSL_KOSZTY_POZYCJE].DetailDataTable;
                         Object fin = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv2["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
-                        if (fin == null) fin = dr[NameFactory.sb_Rb31b1.fp_ID] = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv2["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
+                        if (fin == null) fin = Klasyfikacja.GetInstance(StanSlownikaNaDzien).PodajGuidFinansowania(drv2["PAR"].ToString()[3].ToString(), Klasyfikacja.Finansowanie.wydatkow);
                         if (fin == null) dr[NameFactory.sb_Rb31b1.fp_ID] = DBNull.Value;
                         else dr[NameFactory.sb_Rb31b1.fp_ID] = fin;
                     }
@@ -1771,9 +1772,7 @@ namespace Model.Sprawozdania
                         // Empty Pozycja elements are skipped.
                         if (positionNode.FirstChild != null)
                         {
-                            // Extended logging reads Paragraf and P4 directly, so a position
-                            // without either element throws and aborts the whole import.
-                            if (rozszerzoneRaportowanie) logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0} {1}.", positionNode["Paragraf"].FirstChild.Value, positionNode["P4"].FirstChild.Value));
+                            if (rozszerzoneRaportowanie) logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0} {1}.", positionNode["Paragraf"].InnerText, positionNode["P4"].InnerText));
 
                             DataRow row = DetailDataSourceList[DDSL_PRZYCHODY_POZYCJE].DetailDataTable.NewRow();
                             foreach (XmlNode childNode in positionNode.ChildNodes)
@@ -1818,7 +1817,7 @@ namespace Model.Sprawozdania
                             // Adding the row fires the position handler, which assigns the ID and
                             // refreshes the H total.
                             DetailDataSourceList[DDSL_PRZYCHODY_POZYCJE].DetailDataTable.Rows.Add(row);
-                            if (rozszerzoneRaportowanie) logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} zaimportowany.", positionNode["Paragraf"].FirstChild.Value, positionNode["P4"].FirstChild.Value));
+                            if (rozszerzoneRaportowanie) logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} zaimportowany.", positionNode["Paragraf"].InnerText, positionNode["P4"].InnerText));
                         }
                     }
                     logger.LogEvent(LogEventType.success, "Sekcja przychody pozycje zaimportowana.");
@@ -1908,7 +1907,7 @@ namespace Model.Sprawozdania
                     {
                         if (positionNode.FirstChild != null)
                         {
-                            if (rozszerzoneRaportowanie) logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0} {1}.", positionNode["Paragraf"].FirstChild.Value, positionNode["P4"].FirstChild.Value));
+                            if (rozszerzoneRaportowanie) logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0} {1}.", positionNode["Paragraf"].InnerText, positionNode["P4"].InnerText));
 
                             DataRow row = DetailDataSourceList[DDSL_KOSZTY_POZYCJE].DetailDataTable.NewRow();
                             foreach (XmlNode childNode in positionNode.ChildNodes)
@@ -1948,7 +1947,7 @@ namespace Model.Sprawozdania
                             // Adding the row fires the cost handler, which assigns the ID and
                             // refreshes the N total.
                             DetailDataSourceList[DDSL_KOSZTY_POZYCJE].DetailDataTable.Rows.Add(row);
-                            if (rozszerzoneRaportowanie) logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} zaimportowany.", positionNode["Paragraf"].FirstChild.Value, positionNode["P4"].FirstChild.Value));
+                            if (rozszerzoneRaportowanie) logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} zaimportowany.", positionNode["Paragraf"].InnerText, positionNode["P4"].InnerText));
                         }
                     }
                     logger.LogEvent(LogEventType.success, "Sekcja koszty pozycje zaimportowana.");

@@ -1139,7 +1139,7 @@ namespace Model.Sprawozdania
                         if (node.FirstChild != null)
                         {
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0} {1}.", node["Paragraf"].FirstChild.Value, node["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0} {1}.", node["Paragraf"].InnerText, node["P4"].InnerText));
 
                             DataRow row = DetailDataSourceList[0].DetailDataTable.NewRow();
 
@@ -1205,7 +1205,7 @@ namespace Model.Sprawozdania
 
                             DetailDataSourceList[0].DetailDataTable.Rows.Add(row);
                             if (rozszerzoneRaportowanie)
-                                logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} zaimportowany.", node["Paragraf"].FirstChild.Value, node["P4"].FirstChild.Value));
+                                logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} zaimportowany.", node["Paragraf"].InnerText, node["P4"].InnerText));
                         }
                     }
                     logger.LogEvent(LogEventType.success, "Sekcja dochody pozycje zaimportowana.");
@@ -1316,8 +1316,8 @@ namespace Model.Sprawozdania
                         {
                             if (rozszerzoneRaportowanie)
                                 logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0} {1} {2} {3} {4}.",
-                                    node["Dzial"].FirstChild.Value,
-                                    node["Rozdzial"].FirstChild.Value,
+                                    node["Dzial"].InnerText,
+                                    node["Rozdzial"].InnerText,
                                     (node["Paragraf"] != null && node["Paragraf"].FirstChild != null) ? node["Paragraf"].FirstChild.Value : "",
                                     (node["P4"] != null && node["P4"].FirstChild != null) ? node["P4"].FirstChild.Value : "",
                                     (node["Grupa"] != null && node["Grupa"].FirstChild != null) ? node["Grupa"].FirstChild.Value : ""));
@@ -1479,8 +1479,8 @@ namespace Model.Sprawozdania
                             }
                             if (rozszerzoneRaportowanie)
                                 logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} {2} {3} zaimportowany.", 
-                                    node["Dzial"].FirstChild.Value,
-                                    node["Rozdzial"].FirstChild.Value, 
+                                    node["Dzial"].InnerText,
+                                    node["Rozdzial"].InnerText, 
                                     (node["Paragraf"] != null && node["Paragraf"].FirstChild != null) ? node["Paragraf"].FirstChild.Value : "",
                                     (node["P4"] != null && node["P4"].FirstChild != null) ? node["P4"].FirstChild.Value : "",
                                     (node["Grupa"] != null && node["Grupa"].FirstChild != null) ? node["Grupa"].FirstChild.Value : ""));

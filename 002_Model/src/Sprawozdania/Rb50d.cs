@@ -146,9 +146,9 @@ namespace Model.Sprawozdania
 
                         if (rozszerzoneRaportowanie)
                         {
-                            // Extended logging reads Dzial, Rozdzial, Paragraf and P4 directly and
-                            // expects each to exist with a value.
-                            logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0} {1} {2} {3}.", node["Dzial"].FirstChild.Value, node["Rozdzial"].FirstChild.Value, node["Paragraf"].FirstChild.Value, node["P4"].FirstChild.Value));
+                            // Extended logging reads Dzial and Rozdzial directly and expects each
+                            // to exist with a value.
+                            logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0} {1} {2} {3}.", node["Dzial"].FirstChild.Value, node["Rozdzial"].FirstChild.Value, node["Paragraf"]?.InnerText, node["P4"]?.InnerText));
                         }
 
                         object dzialId = xmlPodajGuidDzialu(node, logger);
@@ -159,8 +159,8 @@ namespace Model.Sprawozdania
                         DataRow dr = this.DetailDataSourceList[0].DetailDataTable.NewRow();
                         dr[NameFactory.sb_Rb50.dz_ID] = dzialId;
                         dr[NameFactory.sb_Rb50.roz_ID] = rozdzialId;
-                        dr[NameFactory.sb_Rb50.par_ID] = paragrafId;
-                        dr[NameFactory.sb_Rb50.fp_ID] = finansId;
+                        dr[NameFactory.sb_Rb50.par_ID] = paragrafId ?? (object)DBNull.Value;
+                        dr[NameFactory.sb_Rb50.fp_ID] = finansId ?? (object)DBNull.Value;
 
                         if (trybDodawania)
                         {
@@ -217,7 +217,7 @@ namespace Model.Sprawozdania
                         
                         if (rozszerzoneRaportowanie)
                         {
-                            logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} {2} {3} zaimportowany.", node["Dzial"].FirstChild.Value, node["Rozdzial"].FirstChild.Value, node["Paragraf"].FirstChild.Value, node["P4"].FirstChild.Value));
+                            logger.LogEvent(LogEventType.success, String.Format("Wiersz {0} {1} {2} {3} zaimportowany.", node["Dzial"].FirstChild.Value, node["Rozdzial"].FirstChild.Value, node["Paragraf"]?.InnerText, node["P4"]?.InnerText));
                         }
                     }
                 }

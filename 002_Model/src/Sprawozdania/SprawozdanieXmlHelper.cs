@@ -1729,14 +1729,14 @@ namespace Model.Sprawozdania
                                         row[NN_SprawozdanieRodzajZadania].ToString() == SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)(_sprawozdanie as Rb50x).RodzajZadaniaID).Nazwa.ToString()))
                                     {
                                         if (row[NN_SprawozdanieBilansLacznyDla] == DBNull.Value ||
-                                            ((_sprawozdanie is BilansJednostkowy) && (row[NN_SprawozdanieBilansLacznyDla].ToString() == SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)(_sprawozdanie as BilansJednostkowy).AgrJednostkiID).Kod.ToString())) ||
-                                            ((_sprawozdanie is FRZS) && (row[NN_SprawozdanieBilansLacznyDla].ToString() == SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)(_sprawozdanie as FRZS).AgrJednostkiID).Kod.ToString())))
+                                            ((_sprawozdanie is BilansJednostkowy) && ((_sprawozdanie as BilansJednostkowy).AgrJednostkiID is Guid) && (row[NN_SprawozdanieBilansLacznyDla].ToString() == SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)(_sprawozdanie as BilansJednostkowy).AgrJednostkiID).Kod.ToString())) ||
+                                            ((_sprawozdanie is FRZS) && ((_sprawozdanie as FRZS).AgrJednostkiID is Guid) && (row[NN_SprawozdanieBilansLacznyDla].ToString() == SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)(_sprawozdanie as FRZS).AgrJednostkiID).Kod.ToString())))
                                         {
                                             result = true;
                                         }
                                         else if (_sprawozdanie is FZZF)
                                         {
-                                            result = (row[NN_SprawozdanieBilansLacznyDla].ToString() == SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)(_sprawozdanie as FZZF).AgrJednostkiID).Kod.ToString());
+                                            result = ((_sprawozdanie as FZZF).AgrJednostkiID is Guid) && (row[NN_SprawozdanieBilansLacznyDla].ToString() == SlownikHelper.GetInstance().PodajPozycjeSlownika((Guid)(_sprawozdanie as FZZF).AgrJednostkiID).Kod.ToString());
                                         }
                                         else
                                             result = false;

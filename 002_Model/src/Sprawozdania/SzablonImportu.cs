@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using Model.Sprawozdania;
 using DBWrapper.Sprawozdania;
@@ -292,7 +293,7 @@ namespace Model.Sprawozdania
         {
             string q = Query;
             if (preveiw)
-                q = q.Replace("select", "select top 500 ");
+                q = new Regex(@"\bselect\b", RegexOptions.IgnoreCase).Replace(q, "select top 500 ", 1);
             OleDbConnection con = new OleDbConnection(this.ConnectionString);
             OleDbDataAdapter adap = new OleDbDataAdapter(new OleDbCommand(q, con));
             try

@@ -389,7 +389,7 @@ namespace Model.UchwalyWPF
         {
             string query = this.Query;
             if (preveiw)
-                query = query.Replace("select", "select top 500 ");
+                query = new Regex(@"\bselect\b", RegexOptions.IgnoreCase).Replace(query, "select top 500 ", 1);
             OleDbConnection myOleDbConnection = new OleDbConnection(this.ConnectionString);
             OleDbDataAdapter dad = new OleDbDataAdapter(new OleDbCommand(query, myOleDbConnection));
             try

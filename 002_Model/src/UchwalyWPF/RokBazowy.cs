@@ -131,9 +131,8 @@ namespace Model.UchwalyWPF
                 DomainObjectChangedEventArgs args = new DomainObjectChangedEventArgs();
                 args.ID = id;
                 args.Type = DomainObjectChangedEventArgs.ActionType.deleted;
-                // Invoked without a null check, so at least one subscriber must be attached when a
-                // delete succeeds.
-                Changed(null, args);
+                if (Changed != null)
+                    Changed(null, args);
             }
             return result;
         }

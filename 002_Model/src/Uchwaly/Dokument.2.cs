@@ -134,7 +134,7 @@ namespace Model.Uchwaly {
             if (WyeksportowanyXml != null) {
                 var data = new MemoryStream(WyeksportowanyXml);
                 data.Seek(0, SeekOrigin.Begin);
-                string czas = System.DateTime.Now.ToString().Replace(':', '.');
+                string czas = System.DateTime.Now.ToString().Replace(':', '.').Replace('/', '.');
                 // The file name starts with the current time, with colons replaced because they
                 // are not allowed in Windows file names; the folder must already exist.
                 var file = new FileStream(@"c:\temp\" + czas + IDForXml + "_" + Model.Common.Licencja.Instance.TypJednostki.ToString() + "_wyeksportowanyxml.xml", FileMode.Create);
@@ -152,7 +152,7 @@ namespace Model.Uchwaly {
                 PobierzXmlDoPodpisania(xmlWriter);
             }
             memory.Seek(0, SeekOrigin.Begin);
-            string czas = System.DateTime.Now.ToString().Replace(':', '.');
+            string czas = System.DateTime.Now.ToString().Replace(':', '.').Replace('/', '.');
             var file = new FileStream(@"c:\temp\" + czas + IDForXml + "_" + Model.Common.Licencja.Instance.TypJednostki.ToString() + ".xml", FileMode.Create);
             Utils.CopyStream(memory, file);
             file.Close();
@@ -163,7 +163,7 @@ namespace Model.Uchwaly {
                 var test = new PodpisXades(podpis);
                 var data = new MemoryStream(test.Data);
                 data.Seek(0, SeekOrigin.Begin);
-                string czas = System.DateTime.Now.ToString().Replace(':', '.');
+                string czas = System.DateTime.Now.ToString().Replace(':', '.').Replace('/', '.');
                 var file = new FileStream(@"c:\temp\" + czas + IDForXml + "_" + Model.Common.Licencja.Instance.TypJednostki.ToString() + "_podpisy.xml", FileMode.Create);
                 Utils.CopyStream(data, file);
                 file.Close();

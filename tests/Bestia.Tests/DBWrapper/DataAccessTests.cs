@@ -4,6 +4,8 @@ using System.Data;
 using System.Data.SqlClient;
 using DBWrapper.Administracja;
 using DBWrapper.Komunikacja;
+using DBWrapper.Komunikacja.TransferDBWrappers;
+using DBWrapper.Uchwaly;
 using Velletec.Library.DbWrapper;
 using Xunit;
 
@@ -60,7 +62,8 @@ namespace Bestia.Tests.DBWrapper
 			DBDzial dzial = new DBDzial();
 
 			Assert.Equal(1, dzial.PodajDzial(Rozporzadzenie, "020").Rows.Count);
-			Assert.Equal(0, dzial.PodajDzial(Guid.Empty, "020").Rows.Count);
+			Assert.Equal(0, dzial.PodajDzial(Guid.NewGuid(), "020").Rows.Count);
+			Assert.Equal(1, dzial.PodajDzial(Guid.Empty, "020").Rows.Count);
 		}
 
 		[Fact]
@@ -104,6 +107,48 @@ namespace Bestia.Tests.DBWrapper
 
 			Assert.Equal("b", Scalar("SELECT dn_Nazwa FROM kom_Dane"));
 			Assert.Equal(1, (int)Scalar("SELECT COUNT(*) FROM kom_Dane"));
+		}
+
+		/// <summary>
+		/// A classification package replaces at its receiver the system groups' paragraphs under the approved ordinances,
+		/// the only ones it carries; those under the receiver's other ordinances stay. A package for no unit reads no rows.
+		/// </summary>
+		[Fact]
+		public void Transfer_replaces_the_group_paragraphs_of_approved_ordinances_only_and_reads_none_for_no_unit()
+		{
+			Guid zatwierdzone = Guid.NewGuid(), robocze = Guid.NewGuid(), grupa = Guid.NewGuid(), grupaRobocza = Guid.NewGuid();
+			Execute(string.Format(@"CREATE TABLE ad_Rozporzadzenie (rozp_ID uniqueidentifier NOT NULL PRIMARY KEY, rozp_Status_slo_ID uniqueidentifier)
+				CREATE TABLE ad_GrupaParagrafow (gp_ID uniqueidentifier NOT NULL PRIMARY KEY, gp_rozp_ID uniqueidentifier, gp_RodzajGrupy_slo_ID uniqueidentifier, gp_jst_ConstID uniqueidentifier)
+				CREATE TABLE ad_GpPar (gpp_ID uniqueidentifier NOT NULL PRIMARY KEY, gpp_gp_ID uniqueidentifier)
+				INSERT INTO ad_Rozporzadzenie VALUES ('{0}', '36862EF9-D34A-497C-AA3C-7B4C2C8A8738'), ('{1}', NEWID())
+				INSERT INTO ad_GrupaParagrafow VALUES ('{2}', '{0}', 'ED114A04-92DF-4C6B-8DFD-5535097D5F8F', NULL), ('{3}', '{1}', 'ED114A04-92DF-4C6B-8DFD-5535097D5F8F', NULL)
+				INSERT INTO ad_GpPar VALUES (NEWID(), '{2}'), (NEWID(), '{3}')", zatwierdzone, robocze, grupa, grupaRobocza));
+
+			new DBGrupaSystemowaPowiazaniaTransfer().WykonajPrzedPrzetworzeniem(Guid.Empty);
+
+			Assert.Equal(grupaRobocza, Scalar("SELECT gpp_gp_ID FROM ad_GpPar"));
+			Assert.Equal(1, (int)Scalar("SELECT COUNT(*) FROM ad_GpPar"));
+			Assert.Empty(new DBGrupaUzytkownikaTransfer(new Guid[0]).PobierzDane().Rows);
+			Assert.Empty(new DBGrupaUzytkownikaPowiazaniaTransfer(new Guid[0]).PobierzDane().Rows);
+		}
+
+		/// <summary>
+		/// An undertaking lists its tasks, also one without an executing unit.
+		/// </summary>
+		[Fact]
+		public void Undertaking_lists_its_task_without_an_executing_unit()
+		{
+			Guid jst = Guid.NewGuid(), pds = Guid.NewGuid(), zadanie = Guid.NewGuid();
+			Execute(string.Format(@"CREATE TABLE ad_Jednostka (jst_ID uniqueidentifier NOT NULL PRIMARY KEY, jst_ConstID uniqueidentifier, jst_Nazwa nvarchar(255), jst_DataOd datetime, jst_DataDo datetime)
+				CREATE TABLE uch_Zadanie (zad_ID uniqueidentifier NOT NULL PRIMARY KEY, zad_Nazwa nvarchar(255), zad_jst_ID uniqueidentifier, zad_jst_ConstID uniqueidentifier,
+					zad_JO_jst_ConstID uniqueidentifier, zad_pds_ID uniqueidentifier)
+				INSERT INTO ad_Jednostka VALUES ('{0}', '{0}', N'Gmina', '20000101', NULL)
+				INSERT INTO uch_Zadanie VALUES ('{2}', N'Budowa drogi', '{0}', '{0}', NULL, '{1}')", jst, pds, zadanie));
+
+			DataTable zadania = new DBZadanie().PodajZadaniaDlaPrzedsiewziecia(new DateTime(2024, 1, 1), null, pds);
+
+			Assert.Single(zadania.Rows);
+			Assert.Equal(zadanie, zadania.Rows[0]["zad_ID"]);
 		}
 	}
 }

@@ -200,14 +200,21 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(gmina, TestServer.Wartosc("SELECT pro_jst_ConstID FROM uch_Program WHERE pro_ID = @id", program.ID));
 		}
 
+		/// <summary>
+		/// Definicja cechy zapisana, gdy lista definicji jest otwarta: lista pokazuje ją z typem. Cecha numeryczna z wartością
+		/// nie liczbową nie zapisuje się, z liczbową wraca z bazy.
+		/// </summary>
 		[Fact]
 		public void Cecha_numeryczna_z_wartoscia_nie_liczbowa_nie_zapisuje_sie_a_z_liczbowa_wraca_z_bazy()
 		{
+			Control definicje = Otworz("Cechy Jednostek", "Lista definicji cech jednostek");
 			DefinicjaCechyJST definicja = new DefinicjaCechyJST(Guid.Empty);
 			definicja.Nazwa = "Liczba mieszkańców";
 			definicja.Kod = "LM";
 			definicja.SloTypId = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.SLOWNIK_TYP_CECHY, "numeryczna");
 			Assert.True(definicja.ZapiszDane());
+			Assert.Equal(TestServer.Wartosc("SELECT slo_Nazwa FROM ad_Slownik WHERE slo_ID = @id", (Guid)definicja.SloTypId),
+				TestServer.Siatka(definicje).GetRows().Single(w => "LM".Equals(w.Cells["ced_Kod"].Value)).Cells["slo_Nazwa"].Value);
 			Guid gmina = Gmina("Gmina sąsiednia");
 			BestiaListContentUI lista = Assert.IsType<BestiaListContentUI>(Otworz("Cechy Jednostek", "Lista cech jednostek"));
 			((Button)lista.Controls.Find("uiDodajButton", true)[0]).PerformClick();
@@ -306,6 +313,12 @@ namespace Bestia.Tests.Widok
 				new SqlDataAdapter(new SqlCommand("SELECT dkp_Paragraf, dkp_Plan FROM ad_DanaKontrolnaPozycja WHERE dkp_dk_ID = @id AND dkp_par_ID IS NOT NULL AND dkp_fp_ID IS NOT NULL ORDER BY dkp_Paragraf",
 					AbstractMSSQLWrapper.Connection) { Parameters = { new SqlParameter("@id", ekran.Element.ID) } }).Fill(wiersze);
 				Assert.Equal(new[] { "001 45000", "002 12300.5" }, wiersze.Rows.Cast<System.Data.DataRow>().Select(w => w[0] + " " + ((decimal)w[1]).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)));
+
+				// A saved line changed and saved again keeps its key.
+				Guid klucz = (Guid)TestServer.Wartosc("SELECT dkp_ID FROM ad_DanaKontrolnaPozycja WHERE dkp_dk_ID = @id AND dkp_Paragraf = '001'", ekran.Element.ID);
+				TestServer.Wpisz(tabela, 0, "dkp_Plan", "46 000");
+				Zapisz(ekran);
+				Assert.Equal(46000m, TestServer.Wartosc("SELECT dkp_Plan FROM ad_DanaKontrolnaPozycja WHERE dkp_ID = @id", klucz));
 			}
 		}
 

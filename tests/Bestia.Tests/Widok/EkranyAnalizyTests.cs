@@ -91,7 +91,8 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// Wzór wskaźnika liczy dziesięciokrotność kwartału; przedział „Wysoki” (od 20) grupy obu jednostek ma kolor zielony.
 		/// Nowe wyliczenie bez nazwy nie zapisuje się, Wylicz liczy obie zaznaczone jednostki w kwartale z ekranu, wyliczenie
-		/// z nazwą zapisuje się z wynikami i wraca z bazy z ich przedziałem.
+		/// z nazwą zapisuje się z wynikami i wraca z bazy z ich przedziałem. Wyliczone ponownie wzorem, który dla każdej jednostki
+		/// rzuca wyjątek, nie zapisuje się i zostawia zapisane wyniki.
 		/// </summary>
 		[Fact]
 		public void Wyliczenie_wskaznika_wypelnione_na_ekranie_z_drzewka_wylicza_sie_i_zapisuje()
@@ -136,6 +137,13 @@ namespace Bestia.Tests.Widok
 			Assert.Equal(wsd, zBazy.Wskaznik);
 			Assert.Equal(3, zBazy.Kwartal);
 			Assert.Equal(new[] { "30,Wysoki", "30,Wysoki" }, zBazy.Wyniki.Cast<DataRowView>().Select(w => Convert.ToDecimal(w["wwp_Wartosc"]).ToString("0") + "," + w["pwd_Nazwa"]));
+
+			TestServer.Sql("UPDATE ma_WskaznikDefinicja SET wsd_Algorytm = N'return 10m / (Kwartal - 3);' WHERE wsd_ID = @wsd", "@wsd", wsd);
+			Polecenie(ekran, "_uiWylicz");
+			Assert.Empty(wyniki.Rows);
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Equal(new[] { "Wylicz wartości wskaźnika" }, wyliczenie.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
+			Assert.Equal(2, TestServer.Wartosc("SELECT COUNT(*) FROM ma_WskaznikWyliczeniePozycja WHERE wwp_wsw_ID = @id", wyliczenie.ID));
 		}
 
 		/// <summary>

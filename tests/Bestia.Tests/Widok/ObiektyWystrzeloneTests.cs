@@ -154,6 +154,21 @@ namespace Bestia.Tests.Widok
 			TestServer.Kontrolka<Button>(dziennik, "_uiZamknijButton").PerformClick();
 			Application.DoEvents();
 			Assert.Equal(3, Zakladki.TabCount);
+
+			// Usługa wyłączona na serwerze dystrybucyjnym: dziennik i okno programu podają błąd.
+			Exception blad;
+			Assert.True(global::Model.Komunikacja.KomunikacjaSD.Instance.ZamienStan(false, out blad));
+			try
+			{
+				_komunikaty.Clear();
+				dziennik = Polecenie(lista, "_uiEksportNaSD");
+				Assert.Equal(new[] { "Operacja zakończyła się nieprawidłowo." }, _komunikaty.ToArray());
+				Assert.Equal("criticalError: Operacja zakończyła się nieprawidłowo.", Wpisy(dziennik).Last());
+			}
+			finally
+			{
+				global::Model.Komunikacja.KomunikacjaSD.Instance.ZamienStan(true, out blad);
+			}
 			Assert.Null(_blad);
 		}
 

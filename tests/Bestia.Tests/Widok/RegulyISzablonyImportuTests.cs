@@ -297,6 +297,10 @@ namespace Bestia.Tests.Widok
 				NotImplementedException oleDb = Assert.Throws<NotImplementedException>(() => Polecenie(ekran, "_uiImportujDo," + dane));
 				Assert.Equal("OleDb is not implemented.", oleDb.Message);
 			}
+			// Import z usunięciem istniejących: źródło nieodczytane, dane kontrolne grupy zostają.
+			TestServer.Sql("INSERT INTO ad_DanaKontrolnaPozycja (dkp_dk_ID) VALUES (@id)", "@id", dane);
+			Assert.Throws<NotImplementedException>(() => ((SzablonImportuDanychKontrolnych)((BestiaDetailedContent)ekran).Element).Importuj(false, true, false));
+			Assert.Equal(1, Convert.ToInt32(TestServer.Wartosc("SELECT COUNT(*) FROM ad_DanaKontrolnaPozycja WHERE dkp_dk_ID = @id", dane)));
 			Directory.Delete(katalog, true);
 		}
 

@@ -9,7 +9,7 @@ namespace Bestia.Tests.Model.Administracja
 {
 	/// <summary>
 	/// Divisions of the budget classification (ListaDzialow behind the tree's "Lista działów"):
-	/// added under a regulation and listed, then the next version of a division.
+	/// added under a regulation and listed, then the next version of a division and of a chapter.
 	/// </summary>
 	[Collection("Database")]
 	public class DzialTests
@@ -67,6 +67,22 @@ namespace Bestia.Tests.Model.Administracja
 
 			wersja.DataOd = new DateTime(2021, 1, 1);
 			Assert.True(wersja.WeryfikujDane());
+		}
+
+		/// <summary>A chapter saved without remarks (as a classification package imports one) gives its next version.</summary>
+		[Fact]
+		public void Rozdzial_bez_uwag_daje_nowa_wersje()
+		{
+			Rozdzial rozdzial = (Rozdzial)new ListaRozdzialow().Dodaj();
+			rozdzial.RozporzadzenieID = Rozporzadzenie();
+			rozdzial.SymbolDzialu = "753";
+			rozdzial.Symbol = "75301";
+			rozdzial.Tekst = "Rozdział 75301";
+			rozdzial.Uwagi = DBNull.Value;
+			Assert.True(rozdzial.ZapiszDane());
+
+			Rozdzial wersja = new ListaRozdzialow().Kopiuj(new Rozdzial(rozdzial.ID));
+			Assert.Equal(DBNull.Value, wersja.Uwagi);
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using Model.Administracja;
 using Velletec.Library.DbWrapper;
 using Xunit;
@@ -10,8 +11,8 @@ namespace Bestia.Tests.Model.Administracja
 	/// <summary>
 	/// Document locks the planning-document screens check before editing (ListaBlokadDokumentowPl),
 	/// supplementary-information entries kept once per symbol (PozycjaUzupelnien) and the XSLT of
-	/// the report package in force on a day (ListaXslt), on the SQL Server stand-in with the
-	/// program's schema.
+	/// the report package in force on a day (ListaXslt) and unit feature lists (ListaCech), on the
+	/// SQL Server stand-in with the program's schema.
 	/// </summary>
 	[Collection("Database")]
 	public class ListyAdministracjiTests
@@ -82,6 +83,36 @@ namespace Bestia.Tests.Model.Administracja
 			Assert.Equal("PaczkaSprawozdan2090.xslt", lista.NazwaPliku(new DateTime(2090, 6, 30)));
 		}
 
+		/// <summary>A unit feature list of one definition, refreshed (as after a feature is saved) while the list of all features is open, keeps the history of its definition alone.</summary>
+		[Fact]
+		public void Lista_cech_jednej_definicji_odswiezona_ma_historie_tylko_tej_definicji()
+		{
+			Guid jst = Guid.NewGuid(), mieszkancy = Guid.NewGuid(), powierzchnia = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_DataOd) VALUES (@jst, @jst, N'Gmina Cechowa', '20000101');
+				INSERT INTO ad_CechaDefinicja (ced_ID, ced_Nazwa, ced_Kod, ced_Typ_slo_ID) SELECT @m, N'Mieszkańcy', 'HLM', slo_ID FROM ad_Slownik WHERE slo_Kod = N'numeryczna'
+					UNION ALL SELECT @p, N'Powierzchnia', 'HPW', slo_ID FROM ad_Slownik WHERE slo_Kod = N'numeryczna';
+				INSERT INTO ad_CechaJst (cjst_ID, cjst_dce_ID, cjst_jst_ID, cjst_jst_ConstID, cjst_WartoscNumeryczna, cjst_DataOd, cjst_DataDo)
+					SELECT NEWID(), ced_ID, @jst, @jst, 100, '20200101', '20231231' FROM ad_CechaDefinicja WHERE ced_ID IN (@m, @p)
+					UNION ALL SELECT NEWID(), ced_ID, @jst, @jst, 200, '20240101', NULL FROM ad_CechaDefinicja WHERE ced_ID IN (@m, @p);", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@jst", jst);
+			cmd.Parameters.AddWithValue("@m", mieszkancy);
+			cmd.Parameters.AddWithValue("@p", powierzchnia);
+			cmd.ExecuteNonQuery();
+
+			ListaCech lista = new ListaCech(mieszkancy), wszystkie = new ListaCech(Guid.Empty);
+			try
+			{
+				lista.OdswiezDane();
+				DataRow historia = Assert.Single(lista.Tabela.DataSet.Relations["historiaJednostek"].ChildTable.Rows.Cast<DataRow>());
+				Assert.Equal(mieszkancy, historia[global::DBWrapper.NameFactory.ad_CechaJst.dce_ID]);
+			}
+			finally
+			{
+				lista.Close();
+				wszystkie.Close();
+			}
+		}
+
 		/// <summary>"Zaznacz wszystkie" and "Odznacz wszystkie" of the unit panel fill and empty the session's unit selection.</summary>
 		[Fact]
 		public void Panel_jednostek_zaznacza_i_odznacza_wszystkie()
@@ -90,6 +121,7 @@ namespace Bestia.Tests.Model.Administracja
 			global::Model.Common.SubSystemFactory poprzednia = LicencjaTestowa.UstawFabryke(new global::Model.Common.JstFactory());
 			try
 			{
+				global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
 				LicencjaTestowa.WybierzJednostkiSesji();
 				jstSelector panel = jstSelector.GetInstance();
 				panel.ZaznaczWszystkie();
@@ -101,6 +133,27 @@ namespace Bestia.Tests.Model.Administracja
 			{
 				LicencjaTestowa.UstawFabryke(poprzednia);
 			}
+		}
+
+		/// <summary>A group unticked after a date change has moved the ticks of its units to their newer versions leaves none of them ticked.</summary>
+		[Fact]
+		public void Panel_jednostek_odznacza_grupe_po_zmianie_daty()
+		{
+			Guid stara = Guid.NewGuid(), nowa = Guid.NewGuid(), grupa = Guid.NewGuid();
+			global::DBWrapper.Administracja.jstSelectorDB panel = new global::DBWrapper.Administracja.jstSelectorDB(new DateTime(2019, 6, 1));
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_DataOd, jst_DataDo) VALUES (@stara, @stara, N'Gmina Grupowa', '20000101', '20191231'), (@nowa, @stara, N'Gmina Grupowa', '20200101', NULL);
+				INSERT INTO ad_GrupaJst (gjst_jst_ID, gjst_jst_ConstID, gjst_grp_ID) VALUES (@stara, @stara, @grupa);
+				INSERT INTO #zaznaczoneJst (jst_ID, jst_ConstId) VALUES (@stara, @stara);", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@stara", stara);
+			cmd.Parameters.AddWithValue("@nowa", nowa);
+			cmd.Parameters.AddWithValue("@grupa", grupa);
+			cmd.ExecuteNonQuery();
+
+			panel.DataSlownika = new DateTime(2020, 6, 1);
+			Assert.Equal(nowa, new SqlCommand("SELECT jst_ID FROM #zaznaczoneJst", AbstractMSSQLWrapper.Connection).ExecuteScalar());
+			panel.UsunZTempGrupeJst(grupa);
+
+			Assert.Equal(0, new SqlCommand("SELECT COUNT(*) FROM #zaznaczoneJst", AbstractMSSQLWrapper.Connection).ExecuteScalar());
 		}
 	}
 }

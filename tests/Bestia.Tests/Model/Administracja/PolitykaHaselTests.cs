@@ -52,5 +52,24 @@ namespace Bestia.Tests.Model.Administracja
 			Assert.Equal(new[] { "MinDlugosc" },
 				polityka.ErrorList.Cast<Error>().Select(b => b.Properties[0]).ToArray());
 		}
+
+		/// <summary>Without the policy's row in the database the policy is checked with its defaults: enforced, it needs a group.</summary>
+		[Fact]
+		public void Polityka_bez_wiersza_w_bazie_sprawdza_sie_z_wartosciami_domyslnymi()
+		{
+			TestServer.Sql("UPDATE ad_PolitykaHasel SET ph_Typ = 9 WHERE ph_Typ = 0");
+			try
+			{
+				PolitykaHasel polityka = new PolitykaHasel();
+				Assert.True(polityka.WeryfikujDane());
+				polityka.Wymuszaj = true;
+				Assert.False(polityka.WeryfikujDane());
+				Assert.Equal(new[] { "CzyGrupaHistorii" }, polityka.ErrorList.Cast<Error>().Select(b => b.Properties[0]).ToArray());
+			}
+			finally
+			{
+				TestServer.Sql("UPDATE ad_PolitykaHasel SET ph_Typ = 0 WHERE ph_Typ = 9");
+			}
+		}
 	}
 }

@@ -30,6 +30,8 @@ namespace Bestia.Tests.Model.Administracja
 			rola.Nazwa = "Prawa " + Guid.NewGuid().ToString("N");
 			rola.Opis = string.Empty;
 			Assert.True(rola.ZapiszDane());
+			rola.Nazwa = rola.Nazwa.ToUpper();
+			Assert.True(rola.ZapiszDane());
 			rola.AktualnaRola.SetInheritedPrivilege(global::DBWrapper.ACL.JednostkaOrganizacyjna.Dostep, AclPrivilege.Allow, nadana);
 
 			DataTable jednostki = new PrawaJednostki(rola.AktualnaRola.Id).Jednostki;

@@ -121,6 +121,13 @@ namespace Bestia.Tests.Model.Sprawozdania
 			Assert.Equal("4", xml.SelectSingleNode("/PaczkaSprawozdan/Okres/Okres").InnerText);
 			Assert.Equal("02", xml.SelectSingleNode("/PaczkaSprawozdan/Jednostki/Jednostka/WK").InnerText);
 			Assert.Equal("250.75", xml.SelectSingleNode("/PaczkaSprawozdan/Jednostki/Jednostka/Sprawozdania/Rb-27s/Pozycje/Pozycja/DW").InnerText);
+
+			// The position's symbols go to the file as empty elements; it is imported back.
+			string plik = Path.Combine(Path.GetTempPath(), "spr_" + Guid.NewGuid().ToString("N") + ".xml");
+			xml.Save(plik);
+			Rb27s nowe = Assert.IsType<Rb27s>(Nowe(typ));
+			nowe.ImportXML(plik);
+			Assert.Equal(250.75m, Assert.Single(nowe.DetailDataSourceList[Rb27s.DDSL_POZYCJE].DetailDataTable.Rows.Cast<DataRow>())[NameFactory.sb_Rb27s.DW]);
 		}
 
 		[Fact]
@@ -143,6 +150,82 @@ namespace Bestia.Tests.Model.Sprawozdania
 			DataTable wczytane = Sprawozdanie.PodajKonkretneSprawozdanie(new DateTime(2024, 12, 31), nowe.ID, typ).DetailDataSourceList[Rb27zz.DDSL_POZYCJE].DetailDataTable;
 			Assert.Single(wczytane.Rows);
 			Assert.Equal(77.7m, wczytane.Rows[0][NameFactory.sb_Rb27zz.DP]);
+		}
+
+		/// <summary>A value of the unit's consolidated Rb-27s for the quarter, as an indicator's formula reads it; another quarter has none.</summary>
+		[Fact]
+		public void Rb27s_field_value_of_a_consolidated_report_is_read_by_quarter()
+		{
+			Guid typ = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s");
+			SprawozdanieParameters sp = new SprawozdanieParameters { Okres_ID = _okres, Jst_ID = _jst, CzySprawozdanieJednostkowe = false };
+			Rb27s rb = Assert.IsType<Rb27s>(Sprawozdanie.DzialajNaSprawozdaniu(new DateTime(2024, 12, 31), Guid.NewGuid(), sp, typ, Sprawozdanie.rodzajAkcji.Podaj));
+			DataTable pozycje = rb.DetailDataSourceList[Rb27s.DDSL_POZYCJE].DetailDataTable;
+			DataRow wiersz = pozycje.NewRow();
+			Klasyfikacja k = Klasyfikacja.GetInstance(new DateTime(2024, 12, 31));
+			wiersz[NameFactory.sb_Rb27s.dz_ID] = k.PodajGuidDzialu("756");
+			wiersz[NameFactory.sb_Rb27s.roz_ID] = k.PodajGuidRozdzialu("75621");
+			wiersz[NameFactory.sb_Rb27s.par_ID] = k.PodajGuidParagrafu("001", Klasyfikacja.TypParagrafu.dochodowy);
+			wiersz[NameFactory.sb_Rb27s.DW] = 480.5m;
+			pozycje.Rows.Add(wiersz);
+			Assert.True(rb.ZapiszDane());
+
+			Guid spr = Guid.Empty;
+			DateTime stanNa = DateTime.Today.AddDays(1);
+			Rb27s.UsunCacheDlaPola();
+			Assert.Null(Rb27s.PodajWartoscPola(_jst, 2024, KwartalRb27s.III, StanWedlugRb27s.DATY_SPRAWOZDANIA, stanNa.Year, stanNa.Month, stanNa.Day, "756", "75621", "001", null, SymbolKolumnyRb27s.WYK, ref spr));
+			Assert.Equal(480.5m, Rb27s.PodajWartoscPola(_jst, 2024, KwartalRb27s.IV, StanWedlugRb27s.DATY_SPRAWOZDANIA, stanNa.Year, stanNa.Month, stanNa.Day, "756", "75621", "001", null, SymbolKolumnyRb27s.WYK, ref spr));
+			Assert.Equal(rb.ID, spr);
+		}
+
+		/// <summary>
+		/// A unit balance sheet with no unit type set (allowed from 2011 on) refuses a file made for a unit type.
+		/// </summary>
+		[Fact]
+		public void A_unit_balance_sheet_without_unit_type_refuses_a_file_for_a_unit_type()
+		{
+			Guid typ = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "B-Jed");
+			BilansJednostkowy zTypem = Assert.IsType<BilansJednostkowy>(Nowe(typ));
+			zTypem.AgrJednostkiID = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyJst, "JB");
+			string plik = Path.Combine(Path.GetTempPath(), "spr_" + Guid.NewGuid().ToString("N") + ".xml");
+			zTypem.EksportXML(plik);
+
+			BilansJednostkowy bezTypu = Assert.IsType<BilansJednostkowy>(Nowe(typ));
+			Assert.Equal(DBNull.Value, bezTypu.AgrJednostkiID);
+			string komunikat = null;
+			bezTypu.DomainDlg += (o, e) => komunikat = e.DomainDialog.Message;
+			bezTypu.ImportXML(plik);
+			Assert.Contains("Brak prawidłowych sprawozdań", komunikat);
+		}
+
+		/// <summary>
+		/// Zeroing a balance sheet or a financial statement (as an import over it does first) deletes its detail rows,
+		/// also one added since the report was loaded.
+		/// </summary>
+		[Fact]
+		public void Zeroing_a_balance_sheet_deletes_a_detail_row_added_since_loading()
+		{
+			foreach (var (kod, uszczeg) in new[] { ("B-Wyk", NameFactory.sb_BilansAktywa.Uszczeg), ("F-Rzs", NameFactory.sb_SprawozdanieFinansowe.Uszczeg) })
+			{
+				Sprawozdanie sprawozdanie = Nowe(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, kod));
+				DataTable stany = sprawozdanie.DetailDataSourceList[0].DetailDataTable;
+				DataRow wiersz = stany.NewRow();
+				wiersz[uszczeg] = true;
+				stany.Rows.Add(wiersz);
+				sprawozdanie.WyzerujDaneSprawozdania();
+				Assert.DoesNotContain(stany.Rows.Cast<DataRow>(), w => w.RowState != DataRowState.Deleted && (bool)w[uszczeg]);
+			}
+		}
+
+		/// <summary>A RIO sending a package of a period that has no reports to send gets no package, not an error.</summary>
+		[Fact]
+		public void RIO_prepares_no_package_for_a_period_without_reports_to_send()
+		{
+			Guid paczka = Guid.NewGuid();
+			SqlCommand cmd = new SqlCommand("INSERT INTO ad_Paczka (pa_ID, pa_Nazwa, pa_WartoscBitowa) VALUES (@id, N'Sprawozdania budżetowe', 1)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", paczka);
+			cmd.ExecuteNonQuery();
+
+			Assert.Empty(new WysylkaHelperRIO().PrzygotujSprawozdaniaDoWysylki(_okres, paczka, "Sprawozdania budżetowe", true));
 		}
 
 		/// <summary>
@@ -233,6 +316,51 @@ namespace Bestia.Tests.Model.Sprawozdania
 		}
 
 		/// <summary>
+		/// Zeroing a report (as an import over it does first) removes the breakdown row that the user added and
+		/// has not saved yet, and zeroes the rest.
+		/// </summary>
+		[Fact]
+		public void A_report_is_zeroed_with_an_unsaved_breakdown_row()
+		{
+			SP1 sp1 = Assert.IsType<SP1>(Nowe(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "SP-1")));
+			DataTable nieruchomosci = sp1.DetailDataSourceList[SP1.DDSL_NIERUCHOMOSCI].DetailDataTable;
+			int wiersze = nieruchomosci.Rows.Count;
+			Assert.NotEqual(0, wiersze);
+			nieruchomosci.Rows[0][NameFactory.sb_SP1na.S] = 2m;
+			DataRow uszczegolawiajacy = nieruchomosci.NewRow();
+			uszczegolawiajacy["Uszczeg_sw_ID"] = nieruchomosci.Rows[0][NameFactory.sb_SP1na.sw_ID];
+			uszczegolawiajacy[NameFactory.sb_SP1na.S] = 1m;
+			nieruchomosci.Rows.Add(uszczegolawiajacy);
+			sp1.WyzerujDaneSprawozdania();
+			Assert.Equal(wiersze, nieruchomosci.Rows.Count);
+			Assert.Equal(0m, Convert.ToDecimal(nieruchomosci.Rows[0][NameFactory.sb_SP1na.S]));
+
+			FZZF fzzf = Assert.IsType<FZZF>(Nowe(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "F-Zzf")));
+			DataTable stany = fzzf.DetailDataSourceList[SprawozdanieFinansowe.DDSL_STANY].DetailDataTable;
+			wiersze = stany.Rows.Count;
+			DataRow wiersz = stany.NewRow();
+			wiersz[NameFactory.sb_SprawozdanieFinansowe.sw_ID] = stany.Rows[0][NameFactory.sb_SprawozdanieFinansowe.sw_ID];
+			wiersz[NameFactory.sb_SprawozdanieFinansowe.Uszczeg] = true;
+			stany.Rows.Add(wiersz);
+			fzzf.WyzerujDaneSprawozdania();
+			Assert.Equal(wiersze, stany.Rows.Count);
+		}
+
+		/// <summary>An electronically signed report is still signed when read from a communication package.</summary>
+		[Fact]
+		public void A_signed_report_stays_signed_in_a_communication_package()
+		{
+			Rb27s rb = Assert.IsType<Rb27s>(Nowe(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s")));
+			rb.PodpisaneElektronicznie = true;
+			Assert.True(rb.ZapiszDane());
+			global::Model.Komunikacja.PaczkaKomunikacyjna paczka = new global::Model.Komunikacja.PaczkaKomunikacyjna("Sprawozdania", true, true, true);
+			paczka.DodajSkladnik(rb);
+
+			global::Model.Komunikacja.PaczkaKomunikacyjna odczytana = global::Model.Komunikacja.PaczkaKomunikacyjna.Wczytaj(paczka.PobierzXml());
+			Assert.Equal(true, Assert.IsType<Rb27s>(Assert.Single(odczytana.Skladniki)).PodpisaneElektronicznie);
+		}
+
+		/// <summary>
 		/// Every form of the report factory opens as a new report of the unit, with its parts loaded.
 		/// </summary>
 		[Fact]
@@ -250,6 +378,83 @@ namespace Bestia.Tests.Model.Sprawozdania
 				Assert.IsType((Type)formy[i + 1], nowe);
 				Assert.True(nowe.IsNew);
 				Assert.NotEmpty(nowe.DetailDataSourceList);
+			}
+		}
+
+		/// <summary>
+		/// An Rb-30S position without financing is exported with an empty P4 element and imported back from that file.
+		/// </summary>
+		[Fact]
+		public void Rb30s_position_without_financing_is_imported_back_from_its_export()
+		{
+			Guid typ = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-30s");
+			Rb30s rb = Assert.IsType<Rb30s>(Nowe(typ));
+			DataTable pozycje = rb.DetailDataSourceList[0].DetailDataTable;
+			DataRow pozycja = pozycje.NewRow();
+			pozycja[NameFactory.sb_Rb30sa1.dz_ID] = Klasyfikacja.GetInstance().PodajGuidDzialu("756");
+			pozycja[NameFactory.sb_Rb30sa1.roz_ID] = Klasyfikacja.GetInstance().PodajGuidRozdzialu("75621");
+			pozycja[NameFactory.sb_Rb30sa1.par_ID] = Klasyfikacja.GetInstance().PodajGuidParagrafu("001", Klasyfikacja.TypParagrafu.dochodowy);
+			pozycja[NameFactory.sb_Rb30sa1.P] = 321m;
+			pozycje.Rows.Add(pozycja);
+			string plik = Path.Combine(Path.GetTempPath(), "spr_" + Guid.NewGuid().ToString("N") + ".xml");
+			rb.EksportXML(plik);
+			XmlDocument xml = new XmlDocument();
+			xml.Load(plik);
+			Assert.Equal("", xml.SelectSingleNode("//Rb-30s/PrzychodyPozycje/Pozycja/P4").InnerText);
+
+			Rb30s nowe = Assert.IsType<Rb30s>(Nowe(typ));
+			nowe.ImportXML(plik);
+			Assert.Equal(321m, Assert.Single(nowe.DetailDataSourceList[0].DetailDataTable.Rows.Cast<DataRow>())[NameFactory.sb_Rb30sa1.P]);
+		}
+
+		/// <summary>
+		/// An Rb-33 DBF file with two revenue positions (KOD G) of the report's chapter: both become positions.
+		/// </summary>
+		[Fact]
+		public void Rb33_DBF_import_takes_every_revenue_position()
+		{
+			Rb33 rb = Assert.IsType<Rb33>(Nowe(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-33")));
+			rb.DzialID = Klasyfikacja.GetInstance().PodajGuidDzialu("801");
+			rb.RozdzialID = Klasyfikacja.GetInstance().PodajGuidRozdzialu("80101");
+			DataTable dbf = new DataTable();
+			foreach (string kolumna in new[] { "DZIAL", "ROZDZIAL", "KOD", "PAR" })
+				dbf.Columns.Add(kolumna, typeof(string));
+			foreach (string kolumna in new[] { "R1", "R4", "R5" })
+				dbf.Columns.Add(kolumna, typeof(decimal));
+			dbf.Rows.Add("801", "80101", "G", "0830", 100m, 90m, 0m);
+			dbf.Rows.Add("801", "80101", "G", "0970", 200m, 150m, 0m);
+			rb.ImportujSprawozdanieDBF(dbf, "R0201011.dbf", Path.GetTempPath());
+			Assert.Equal(new[] { 100m, 200m }, rb.DetailDataSourceList[0].DetailDataTable.Rows.Cast<DataRow>().Select(w => (decimal)w[NameFactory.sb_Rb33a1.P]).OrderBy(p => p));
+		}
+
+		/// <summary>
+		/// A report whose status needs a complete document but has no date: its save (WeryfikujDane, which checks the
+		/// statuses without a dialog) is refused with the save's message only; the status check run with a dialog (as on a
+		/// status change) shows "Dokument nie jest kompletny!".
+		/// </summary>
+		[Fact]
+		public void An_incomplete_report_is_refused_on_save_without_the_status_dialog()
+		{
+			foreach (string forma in new[] { "Rb-N", "Rb-28s" })
+			{
+				Sprawozdanie rb = Nowe(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, forma));
+				rb.StatusManager.ZaznaczODanymAtrybucie("DokumentKompletny");
+				rb.DataSprawozdania = DBNull.Value;
+				var komunikaty = new System.Collections.Generic.List<string>();
+				DomainDialogEventHandler zapisz = (o, e) => komunikaty.Add(forma + ": " + e.DomainDialog.Message);
+				AbstractDomainClass.DomainDialogE += zapisz;
+				try
+				{
+					Assert.False(rb.WeryfikujDane());
+					Assert.Contains(forma + ": Nie można zapisać danych, ponieważ wystąpiły błędy", komunikaty);
+					Assert.DoesNotContain(forma + ": Dokument nie jest kompletny!", komunikaty);
+					Assert.False(rb.WeryfikujStatusy());
+					Assert.Contains(forma + ": Dokument nie jest kompletny!", komunikaty);
+				}
+				finally
+				{
+					AbstractDomainClass.DomainDialogE -= zapisz;
+				}
 			}
 		}
 	}

@@ -122,12 +122,18 @@ namespace Model.Administracja
         {
             // The properties are set after construction so that Dodaj presets them on new
             // paragraphs.
-            return new ListaParagrafow(new DBParagraf().PodajParagrafyDanegoRozporzadzenia(rozporzadzenieID, typSlownikaId))
-            {
-                RozporzadzenieID = rozporzadzenieID,
-                TypSlownikaID = typSlownikaId,
-                _odswiez = () => new DBParagraf().PodajParagrafyDanegoRozporzadzenia(rozporzadzenieID, typSlownikaId)
-            };
+            ListaParagrafow lista = ListaZZapytania(() => new DBParagraf().PodajParagrafyDanegoRozporzadzenia(rozporzadzenieID, typSlownikaId));
+            lista.RozporzadzenieID = rozporzadzenieID;
+            lista.TypSlownikaID = typSlownikaId;
+            return lista;
+        }
+
+        /// <summary>
+        /// A list read with the given query, which DatabaseChanged runs again.
+        /// </summary>
+        private static ListaParagrafow ListaZZapytania(Func<DataTable> zapytanie)
+        {
+            return new ListaParagrafow(zapytanie()) { _odswiez = zapytanie };
         }
 
         public override Element Dodaj()
@@ -190,24 +196,15 @@ namespace Model.Administracja
 
         public static ListaParagrafow PodajListeParagrafowNiePrzypisanychDoZadnejGrupySystemowej(DateTime stanNa, Guid rodzajID)
         {
-            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowNiePrzypisanychDoZadnejGrupySystemowej(stanNa, rodzajID))
-            {
-                _odswiez = () => new DBParagraf().PodajListeParagrafowNiePrzypisanychDoZadnejGrupySystemowej(stanNa, rodzajID)
-            };
+            return ListaZZapytania(() => new DBParagraf().PodajListeParagrafowNiePrzypisanychDoZadnejGrupySystemowej(stanNa, rodzajID));
         }
         public static ListaParagrafow PodajListeParagrafowDanejGrupy(Guid grupaParagrafowID)
         {
-            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowDanejGrupy(grupaParagrafowID))
-            {
-                _odswiez = () => new DBParagraf().PodajListeParagrafowDanejGrupy(grupaParagrafowID)
-            };
+            return ListaZZapytania(() => new DBParagraf().PodajListeParagrafowDanejGrupy(grupaParagrafowID));
         }
         public static ListaParagrafow PodajListeParagrafowBezDanejGrupy(Guid grupaParagrafowID)
         {
-            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowBezDanejGrupy(grupaParagrafowID))
-            {
-                _odswiez = () => new DBParagraf().PodajListeParagrafowBezDanejGrupy(grupaParagrafowID)
-            };
+            return ListaZZapytania(() => new DBParagraf().PodajListeParagrafowBezDanejGrupy(grupaParagrafowID));
         }
 
         public static ListaParagrafow PodajListeParagrafowDostepnychDlaDanejGrupyUzytkownika(Guid grupaParagrafowID, DateTime stanNa)
@@ -219,10 +216,7 @@ namespace Model.Administracja
             GrupaParagrafow gp = new GrupaParagrafow(grupaParagrafowID);
             Guid rejestrGrupID = (Guid)new GrupaParagrafow(grupaParagrafowID).GrupaParagrafowID;
 
-            return new ListaParagrafow(new DBParagraf().PodajListeParagrafowDostepnaDlaDanejGrupyUzytkownika(grupaParagrafowID, rejestrGrupID, gp.JstConstID, stanNa))
-            {
-                _odswiez = () => new DBParagraf().PodajListeParagrafowDostepnaDlaDanejGrupyUzytkownika(grupaParagrafowID, rejestrGrupID, gp.JstConstID, stanNa)
-            };
+            return ListaZZapytania(() => new DBParagraf().PodajListeParagrafowDostepnaDlaDanejGrupyUzytkownika(grupaParagrafowID, rejestrGrupID, gp.JstConstID, stanNa));
         }
 
         public override void DatabaseChanged(object sender, DomainObjectChangedEventArgs e)

@@ -324,14 +324,6 @@ namespace Model.Administracja
             _jstConstID = jstConstID;
             StanSlownikaNaDzien = Data;
             OdswiezDane();
-            pozycjeTable.TableName = "DaneKontrolne_Pozycje";
-            // ID is allowed to be null so new lines can be added in the grid before RowChanged
-            // assigns them a GUID.
-            pozycjeTable.Columns[NameFactory.ad_DanaKontrolnaPozycja.ID].AllowDBNull = true;
-            // Handlers are attached only after OdswiezDane has loaded the table, so the loaded
-            // lines are not validated or re-keyed.
-            pozycjeTable.RowChanging += new DataRowChangeEventHandler(pozycjeTable_RowChanging);
-            pozycjeTable.RowChanged += new DataRowChangeEventHandler(pozycjeTable_RowChanged);
 
             // dodanie kreatorów do DanaKontrolna
             AgregujZInformacjCITpodatkachWgUS aggregator = new AgregujZInformacjCITpodatkachWgUS(this) { Uprawnienie = this.EdytowanieVerb };
@@ -345,17 +337,20 @@ namespace Model.Administracja
 
         public override void OdswiezDane()  
         {
-            DataTable poprzednia = pozycjeTable;
-            pozycjeTable = dbPozycjaKontrolna.PodajPozycjeKontrolne(ID,_jstConstID);
-            if (poprzednia != null)
+            if (pozycjeTable != null)
             {
-                poprzednia.RowChanging -= new DataRowChangeEventHandler(pozycjeTable_RowChanging);
-                poprzednia.RowChanged -= new DataRowChangeEventHandler(pozycjeTable_RowChanged);
-                pozycjeTable.TableName = poprzednia.TableName;
-                pozycjeTable.Columns[NameFactory.ad_DanaKontrolnaPozycja.ID].AllowDBNull = true;
-                pozycjeTable.RowChanging += new DataRowChangeEventHandler(pozycjeTable_RowChanging);
-                pozycjeTable.RowChanged += new DataRowChangeEventHandler(pozycjeTable_RowChanged);
+                pozycjeTable.RowChanging -= new DataRowChangeEventHandler(pozycjeTable_RowChanging);
+                pozycjeTable.RowChanged -= new DataRowChangeEventHandler(pozycjeTable_RowChanged);
             }
+            pozycjeTable = dbPozycjaKontrolna.PodajPozycjeKontrolne(ID,_jstConstID);
+            pozycjeTable.TableName = "DaneKontrolne_Pozycje";
+            // ID is allowed to be null so new lines can be added in the grid before RowChanged
+            // assigns them a GUID.
+            pozycjeTable.Columns[NameFactory.ad_DanaKontrolnaPozycja.ID].AllowDBNull = true;
+            // Handlers are attached only after the table is loaded, so the loaded lines are not
+            // validated or re-keyed.
+            pozycjeTable.RowChanging += new DataRowChangeEventHandler(pozycjeTable_RowChanging);
+            pozycjeTable.RowChanged += new DataRowChangeEventHandler(pozycjeTable_RowChanged);
         }
 
         public override Boolean WeryfikujDane()

@@ -58,8 +58,7 @@ namespace DBWrapper.Komunikacja
         /// </summary>
         public DateTime PobierzCzasOstOdbioruSRK()
         {
-            object wynik = executeScalar("PobierzCzasOstOdbioruSRK");
-            return wynik is DateTime ? (DateTime)wynik : SqlDateTime.MinValue.Value;
+            return PodajCzas("PobierzCzasOstOdbioruSRK");
         }
 
         /// <summary>
@@ -67,8 +66,7 @@ namespace DBWrapper.Komunikacja
         /// </summary>
         public DateTime PobierzCzasOstOdbioruSKB()
         {
-            object wynik = executeScalar("PobierzCzasOstOdbioruSKB");
-            return wynik is DateTime ? (DateTime)wynik : SqlDateTime.MinValue.Value;
+            return PodajCzas("PobierzCzasOstOdbioruSKB");
         }
 
         /// <summary>
@@ -76,8 +74,7 @@ namespace DBWrapper.Komunikacja
         /// </summary>
         public DateTime PobierzCzasOstOdbioruPW()
         {
-            object wynik = executeScalar("PobierzCzasOstOdbioruPW");
-            return wynik is DateTime ? (DateTime)wynik : SqlDateTime.MinValue.Value;
+            return PodajCzas("PobierzCzasOstOdbioruPW");
         }
 
         /// <summary>
@@ -85,7 +82,15 @@ namespace DBWrapper.Komunikacja
         /// </summary>
         public DateTime PobierzCzasOstSynchronizacji()
         {
-            object wynik = executeScalar("PobierzCzasOstSynchronizacji");
+            return PodajCzas("PobierzCzasOstSynchronizacji");
+        }
+
+        /// <summary>
+        /// A date not stored yet (NULL, or no configuration row) is the earliest SQL date.
+        /// </summary>
+        private DateTime PodajCzas(string polecenie)
+        {
+            object wynik = executeScalar(polecenie);
             return wynik is DateTime ? (DateTime)wynik : SqlDateTime.MinValue.Value;
         }
 

@@ -675,10 +675,7 @@ namespace Model.Administracja
                     if (!_importedData.Columns.Contains(tempInput))
                     {
                         onDomainDialog("W źródle danych nie znaleziono kolumny: '" + tempInput + "'.", DomainDialog.MessageType.error);
-                        FiltrDzialy.RowFilter = string.Empty;
-                        FiltrRozdzialy.RowFilter = string.Empty;
-                        FiltrParagrafy.RowFilter = string.Empty;
-                        FiltrFinansowania.RowFilter = string.Empty;
+                        WyczyscFiltry();
                         return false;
                     }
                 }
@@ -911,10 +908,7 @@ namespace Model.Administracja
 
             // The Zaznacz=true filters set before the loop are cleared here, so the filter grids
             // show every row again. The early return for a missing column clears them as well.
-            FiltrDzialy.RowFilter = string.Empty;
-            FiltrRozdzialy.RowFilter = string.Empty;
-            FiltrParagrafy.RowFilter = string.Empty;
-            FiltrFinansowania.RowFilter = string.Empty;
+            WyczyscFiltry();
 
             message = "Ilość wczytanych pozycji: " + po.ToString() + "\n(błedów: " + el.ToString() + ")";
 
@@ -922,6 +916,14 @@ namespace Model.Administracja
             // The method returns true even after an exception inside the loop. false is returned
             // only for the validation failures before the transaction starts.
             return true;
+        }
+
+        private void WyczyscFiltry()
+        {
+            FiltrDzialy.RowFilter = string.Empty;
+            FiltrRozdzialy.RowFilter = string.Empty;
+            FiltrParagrafy.RowFilter = string.Empty;
+            FiltrFinansowania.RowFilter = string.Empty;
         }
 
         /// <summary>

@@ -406,8 +406,7 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        if(null != this.Logger)
-                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania działu: " + nowyDzial.Symbol + " Szczegóły: " + ex.Message);
+                        ZalogujBlad("Błąd dodawania działu: " + nowyDzial.Symbol + " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     dzialTable.Clear();
@@ -446,8 +445,7 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        if(null != this.Logger)
-                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania rozdziału: " + nowyRozdzial.Symbol + " Szczegóły: " + ex.Message);
+                        ZalogujBlad("Błąd dodawania rozdziału: " + nowyRozdzial.Symbol + " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     rozdzialTable.Clear();
@@ -479,8 +477,7 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        if(null != this.Logger)
-                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania rozporządzenia: " + nowyRozporzadzenie.DziennikUstaw + " Szczegóły: " + ex.Message);
+                        ZalogujBlad("Błąd dodawania rozporządzenia: " + nowyRozporzadzenie.DziennikUstaw + " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     rozporzadzenieTable.Clear();
@@ -519,8 +516,7 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        if(null != this.Logger)
-                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania paragrafu: " + nowyParagraf.Symbol + " Szczegóły: " + ex.Message);
+                        ZalogujBlad("Błąd dodawania paragrafu: " + nowyParagraf.Symbol + " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     paragrafTable.Clear();
@@ -561,8 +557,7 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        if(null != this.Logger)
-                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania finansowania paragrafu: " + nowaFinansowanieParagrafu.Tekst + " Szczegóły: " + ex.Message);
+                        ZalogujBlad("Błąd dodawania finansowania paragrafu: " + nowaFinansowanieParagrafu.Tekst + " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     finansowanieParagrafuTable.Clear();
@@ -606,8 +601,7 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        if(null != this.Logger)
-                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania grupy paragrafu: " + nowaGrupaParagrafow.Symbol + " Szczegóły: " + ex.Message);
+                        ZalogujBlad("Błąd dodawania grupy paragrafu: " + nowaGrupaParagrafow.Symbol + " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     grupaParagrafowTable.Clear();
@@ -637,9 +631,8 @@ namespace Model.Administracja.Xml
                     }
                     catch(Exception ex)
                     {
-                        if(null != this.Logger)
-                            this.Logger.LogEvent(Model.Common.LogEventType.error, "Błąd dodawania powiązania paragrafu z grupą paragrafów." +
-                                " Szczegóły: " + ex.Message);
+                        ZalogujBlad("Błąd dodawania powiązania paragrafu z grupą paragrafów." +
+                            " Szczegóły: " + ex.Message);
                         niepowodzenie++;
                     }
                     paragrafyWGrupachTable.Clear();
@@ -662,10 +655,18 @@ namespace Model.Administracja.Xml
             }
             catch (Exception)
             {
-                if(null != this.Logger)
-                    this.Logger.LogEvent(Model.Common.LogEventType.error, "Wystąpił błąd w procedurze sprawdzenia istniejących danych korzystających ze słownika klasyfikacji budżetowej");
+                ZalogujBlad("Wystąpił błąd w procedurze sprawdzenia istniejących danych korzystających ze słownika klasyfikacji budżetowej");
                 niepowodzenie++;
             }
+        }
+
+        /// <summary>
+        /// An import started without a logger (ImportujZSD with bezloggera) only counts the failure.
+        /// </summary>
+        private void ZalogujBlad(string komunikat)
+        {
+            if(null != this.Logger)
+                this.Logger.LogEvent(Model.Common.LogEventType.error, komunikat);
         }
 	}
 }

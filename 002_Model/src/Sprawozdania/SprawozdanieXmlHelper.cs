@@ -915,6 +915,7 @@ namespace Model.Sprawozdania
 
         public void ZapiszPodpisy(List<PodpisXades> podpisySprawozdania, Guid oldId, Guid newId)
         {
+            var niezapisane = new List<PodpisXades>();
             foreach (PodpisXades podpis in podpisySprawozdania)
             {
                 ZarejestrujZdarzenie(LogEventType.info, "Import podpisu sprawozdania.");
@@ -929,8 +930,11 @@ namespace Model.Sprawozdania
                 catch
                 {
                     ZarejestrujZdarzenie(LogEventType.warning, "Nie zaimportowano " + (podpis.Rejection ? "odmowę podpisu" : "podpis") + " sprawozdania.");
+                    niezapisane.Add(podpis);
                 }
             }
+            // Signatures that were not saved are taken off the list, so its count reflects the stored ones.
+            podpisySprawozdania.RemoveAll(niezapisane.Contains);
         }
 
 

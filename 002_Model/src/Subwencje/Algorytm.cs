@@ -446,7 +446,7 @@ namespace Model.Subwencje
         public bool StworzHistorie()
         {
 
-            if (this.Row.RowState != DataRowState.Added || this.Row.RowState != DataRowState.Detached)
+            if (this.Row.RowState != DataRowState.Added && this.Row.RowState != DataRowState.Detached)
             {
                 this.OldID = this.ID;
                 DataTable newAlgDef = this._sourceDataTable.Copy();

@@ -706,8 +706,8 @@ namespace Model.Subwencje
             
             // An entry can't be built without a division, a granting letter and a parameter. The
             // properties keep DBNull.Value as their "not set" marker, so the check compares
-            // against it.
-            if (this.Rep_ID == DBNull.Value || this.Psm_ID == DBNull.Value || this.Prm_ID == DBNull.Value)
+            // against it. The letter may still be null before any choice, so CzyPodanoPismo is used.
+            if (this.Rep_ID == DBNull.Value || !this.CzyPodanoPismo || this.Prm_ID == DBNull.Value)
             {
                 DomainDialogEventArgs args = new DomainDialogEventArgs("Błąd! Przed rozpoczęciem generowania musisz określić podział rezerwy, pismo oraz parametr.");
                 args.DomainDialog.DialogInput = DomainDialog.PossibleInput.OK;
@@ -1141,13 +1141,13 @@ namespace Model.Subwencje
         {
             // The reserve row is read again so the letter type follows its current flags. A plain
             // reserve lists reserve-granting letters. A compensating part or additional education
-            // funds list the other type. Both flags must be non-null, or the conversion throws.
+            // funds list the other type. A null flag counts as false.
             _tableRezerwa = new DBWrapper.Subwencje.DBRezerwaDefinicja().GetItem(ID);
             _rowRezerwa = _tableRezerwa.Rows[0];
 
             ListaPism lista = null;
 
-            if (!Convert.ToBoolean(_rowRezerwa["rez_CzyCzescRekompensujaca"]) && !Convert.ToBoolean(_rowRezerwa["rez_CzyDodatkoweSrodkiOswiata"]))
+            if (!Convert.ToBoolean(this.CzyCzescRekompensujaca) && !this.CzyDodatkoweSrodkiOswiata)
             {
                 lista = new ListaPism(DBNull.Value, _rowRezerwa[DBWrapper.NameFactory.sub_RezerwaDefinicja.rok_ID], DBNull.Value, Subwencje.Pismo.PrzyznanieRezerwy);
             }

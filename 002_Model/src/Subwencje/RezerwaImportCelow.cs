@@ -93,7 +93,7 @@ namespace Model.Subwencje
                             _parametry.Add("ced_Nazwa", _nazwaCelu);
                             _tableWszystkieCele = db.GetExtendedTable(_parametry, "IstniejaceCele");
 
-                            if (_tableWszystkieCele.Rows.Count == 0)
+                            if (_tableWszystkieCele.Rows.Count == 0 && !CzyCelWKolejce(_nazwaCelu))
                             {
                                 _rowCel = _tableCele.NewRow();
                                 _rowCel["ced_ID"] = Guid.NewGuid();
@@ -121,6 +121,14 @@ namespace Model.Subwencje
                 onDomainDialog("Lista jest pusta. Skopiuj do tego pola cele które mają zostać wczytane do systemu.", Common.DomainDialog.MessageType.error);
                 return _tableCele;
             }
+        }
+
+        private bool CzyCelWKolejce(string nazwa)
+        {
+            foreach (DataRow r in _tableCele.Rows)
+                if (nazwa.Equals(r["ced_Nazwa"]))
+                    return true;
+            return false;
         }
 
         public string CeleDoImportu

@@ -278,6 +278,7 @@ namespace Model.Subwencje
                     DzialSymbol = DBNull.Value;
                 
                 onDzialSymbolChanged();
+                onDzialIDChanged();
             }
         }
         public event EventHandler DzialIDChanged;
@@ -461,6 +462,7 @@ namespace Model.Subwencje
             set
             {
                 Row["rep_Kryterium"] = value;
+                onKryteriumChanged();
             }
         }
 
@@ -523,7 +525,10 @@ namespace Model.Subwencje
                 if (db.UpdateAll(this.Row, this._tableDodane))
                     onDomainDialog("Dane zostay zapisane do bazy. Na drzewku w gałęzi rezerwy dodano nową pozycję.", Common.DomainDialog.MessageType.information);
                 else
+                {
                     onDomainDialog("Błąd! Nie udało się zapisać danych do bazy. Sprawdź czy na drzewku istnieje podział o tej samej nazwie", Common.DomainDialog.MessageType.error);
+                    return false;
+                }
 
                 return true;
             }

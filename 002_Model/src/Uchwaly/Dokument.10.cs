@@ -610,6 +610,12 @@ namespace Model.Uchwaly
                 }
 
             }
+            else
+            {
+                string message = "Nie znaleziono elementu Dokument w importowanym pliku.";
+                logger.LogEvent(LogEventType.criticalError, message);
+                throw new ImportException(message);
+            }
             // A document with no ConstId in the file is treated as a first version, and its own ID
             // is used as its ConstID.
             if (this.ConstID == DBNull.Value)

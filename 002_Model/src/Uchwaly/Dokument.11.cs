@@ -77,9 +77,12 @@ namespace Model.Uchwaly
         public void TestValidation()
         {
             string o = @"c:\temp.xml";
-            XmlTextReader str = new XmlTextReader(new FileStream(o, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
-            str.XmlResolver = null;
-            Importuj(str);
+            using (FileStream fs = new FileStream(o, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (XmlTextReader str = new XmlTextReader(fs))
+            {
+                str.XmlResolver = null;
+                Importuj(str);
+            }
         }
 
         public String TestEksport()

@@ -255,6 +255,12 @@ namespace Model.Uchwaly
 					case "PrzedsiewzieciaWPF":
 						this.WPFPrzedsiewziecia = null;
 						break;
+					case "SymulacjaWPF":
+						this.SymulacjaWPF = null;
+						break;
+					case "SymulacjaAnalizaWPF":
+						this.SymulacjaAnalizaWPF = null;
+						break;
 				}
 		}
 

@@ -314,10 +314,15 @@ namespace Model.Uchwaly
                             // The attachment is loaded first so that PodajZalacznik returns an
                             // instance whose KasujDane can remove its stored rows.
                             ZaladujZalacznik(idsloZalaczniki);
-                            PodajZalacznik(idsloZalaczniki).KasujDane(); //wewnątrz załącznik sam kasuje dane i ich rekordy
+                            // A new document the user chose not to save yet gives no attachment and
+                            // has no stored data to delete.
+                            Zalacznik zalacznik = PodajZalacznik(idsloZalaczniki);
+                            if (zalacznik != null)
+                                zalacznik.KasujDane(); //wewnątrz załącznik sam kasuje dane i ich rekordy
                         }
                         catch(Exception)
                         {
+                            throw;
                         }
 
                     }
@@ -586,7 +591,8 @@ namespace Model.Uchwaly
                 if (Row.RowState != DataRowState.Detached)
                     oldValue = Row[NameFactory.uch_Plan.PodstawaPrawnaProcNaprawczejWPF, DataRowVersion.Original];
 
-                SprawdzPodstawaPrawnaProcNaprawczejWPF(oldValue, (Guid)value);
+                if (value is Guid)
+                    SprawdzPodstawaPrawnaProcNaprawczejWPF(oldValue, (Guid)value);
             }
         }
 

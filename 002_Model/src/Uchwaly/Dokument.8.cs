@@ -110,7 +110,8 @@ namespace Model.Uchwaly
             }
             //Możliwość zmiany statusu na "Udzielono zgody na sprostowanie" tylko od RokBudzetowy>=2017
             if (CzyNadkategoriaWPF
-                && _statusManager.AktualnyCecha == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(Common.SubSystemFactory.Concrete.MakeKodSlownikaStatusowDokumentuWPF(), "UdzielonoZgodyNaSprostowanie")
+                && e.Zaznaczanie
+                && e.CechaUstawiana == SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajGuidPozycjiSlownika(Common.SubSystemFactory.Concrete.MakeKodSlownikaStatusowDokumentuWPF(), "UdzielonoZgodyNaSprostowanie")
                 && RokBudzetowy <= 2016)
             {
                 onDomainDialog("Ustawienie tego statusu jest możliwe tylko dla dokumentów od roku 2017.", DomainDialog.MessageType.error);
@@ -323,9 +324,9 @@ namespace Model.Uchwaly
             // The handler is detached while the post-send status is set. This keeps the save
             // prompts and consent package in CechaChanged from firing for an automatic change. It
             // is reattached right after.
-            doc.StatusManager.CechaChanged -= _statusManager_CechaChanged;
+            doc.StatusManager.CechaChanged -= doc._statusManager_CechaChanged;
             doc.StatusManager.ZaznaczODanymAtrybucie("StatusUstwianyPoWysylce", data);
-            doc.StatusManager.CechaChanged += _statusManager_CechaChanged;
+            doc.StatusManager.CechaChanged += doc._statusManager_CechaChanged;
             // The post-send save skips verification, so a sent document is stored even if it would
             // not pass checks now.
             doc.ZapisBezWeryfikacji = true;

@@ -560,14 +560,26 @@ namespace Model.Uchwaly
         public void Eksportuj(string path)
         {
             // FileMode.Create overwrites an existing file. The writer is flushed before the
-            // stream, and both are closed only on success; an exception leaves the file open.
+            // stream, and both are closed even when the export throws.
             FileStream ostream = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
             XmlWriter xml = new XmlTextWriter(ostream, Encoding.UTF8);
-            Eksportuj(xml);
-            xml.Flush();
-            ostream.Flush();
-            xml.Close();
-            ostream.Close();
+            try
+            {
+                Eksportuj(xml);
+                xml.Flush();
+                ostream.Flush();
+            }
+            finally
+            {
+                try
+                {
+                    xml.Close();
+                }
+                finally
+                {
+                    ostream.Close();
+                }
+            }
         }
 
         public void Importuj(string path)
@@ -795,7 +807,7 @@ namespace Model.Uchwaly
                     ZapiszDane();
                     // Attachments run their post-import steps after the first save and may change
                     // data, so the document is saved a second time. The flag must be reset
-                    // afterwards; otherwise later saves would skip verification. It is not reset
+                    // afterwards; otherwise later saves would skip verification. It is also reset
                     // if a save throws.
                     foreach (Zalacznik zal in KolekcjaZalacznikow)
                     {
@@ -806,6 +818,7 @@ namespace Model.Uchwaly
                 }
                 catch (Exception ex)
                 {
+                    _zapisbezweryfikacji = false;
                     logger.LogEvent(LogEventType.criticalError, "Wystąpił błąd podczas zapisywania dokumentu: " + ex.Message);
                     throw;
                 }

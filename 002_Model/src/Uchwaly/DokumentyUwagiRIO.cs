@@ -85,9 +85,10 @@ namespace Model.Uchwaly
             // Pl_Id travels as a string; the reader rebuilds it with new Guid, so it must be in a
             // format that constructor parses.
             s.Pl_Id = ur.Pl_Id.ToString ( );
-            // Throws if PodpisaneElektronicznie is null or DBNull, because the cast to bool is
-            // unconditional here, unlike the checks on the fields below.
-            s.PodpisaneElektronicznie = ( bool ) ur.PodpisaneElektronicznie;            
+            // A null or DBNull PodpisaneElektronicznie leaves the field false, as with the checks
+            // on the fields below.
+            if ( ur.PodpisaneElektronicznie!=DBNull.Value && ur.PodpisaneElektronicznie!=null )
+                s.PodpisaneElektronicznie = ( bool ) ur.PodpisaneElektronicznie;            
             // A null or DBNull value leaves the Specified flag false, so XmlSerializer omits the
             // element and the receiver keeps its own value.
             if ( ur.PodpisWiazacyPrawnie!=DBNull.Value && ur.PodpisWiazacyPrawnie!=null )
@@ -111,6 +112,26 @@ namespace Model.Uchwaly
                 s.DataWyslaniaJSTSpecified = true;
                 s.DataWyslaniaJST = ( DateTime ) ur.DataWyslaniaJST;
             }
+            if( ur.DataRozstrzygniecia!=DBNull.Value && ur.DataRozstrzygniecia!=null)
+            {
+                s.DataRozstrzygnieciaSpecified = true;
+                s.DataRozstrzygniecia = ( DateTime ) ur.DataRozstrzygniecia;
+            }
+            if( ur.DataPrzekKolegiantowi!=DBNull.Value && ur.DataPrzekKolegiantowi!=null)
+            {
+                s.DataPrzekKolegiantowiSpecified = true;
+                s.DataPrzekKolegiantowi = ( DateTime ) ur.DataPrzekKolegiantowi;
+            }
+            if( ur.DataWszczeciaPostepowania!=DBNull.Value && ur.DataWszczeciaPostepowania!=null)
+            {
+                s.DataWszczeciaPostepowaniaSpecified = true;
+                s.DataWszczeciaPostepowania = ( DateTime ) ur.DataWszczeciaPostepowania;
+            }
+            s.NumerRozstrzygniecia = ur.NumerRozstrzygniecia as string;
+            s.WSprawie = ur.WSprawie as string;
+            s.NumerKolejnyZRej = ur.NumerKolejnyZRej as string;
+            s.NumerUchwalyKolegium = ur.NumerUchwalyKolegium as string;
+            s.KolegiantPodpisujacyOcene = ur.KolegiantPodpisujacyOcene as string;
 
             //Serializacja DataTable do osobnego dokumentu XML.
             MemoryStream ms = new MemoryStream();

@@ -47,7 +47,7 @@ namespace Model.Uchwaly.Kreatory
 
         void lista_AfterSelected(object sender, EventArgs e)
         {
-            ((Lista)sender).AfterSelected += new EventHandler(lista_AfterSelected);
+            ((Lista)sender).AfterSelected -= new EventHandler(lista_AfterSelected);
             // A null selection means the user cancelled and nothing is copied.
             if (((DataRow[])((Lista)sender).ChosenRows) == null)
             {

@@ -38,7 +38,7 @@ namespace Model.Uchwaly.Kreatory
 
         void lista_AfterSelected(object sender, EventArgs e)
         {
-            ((Lista)sender).AfterSelected += new EventHandler(lista_AfterSelected);
+            ((Lista)sender).AfterSelected -= new EventHandler(lista_AfterSelected);
             // A null selection means the dialog was cancelled; the document is left untouched.
             if (((DataRow[])((Lista)sender).ChosenRows) == null)
             {

@@ -37,7 +37,7 @@ namespace Model.Uchwaly.Kreatory
 
         void lista_AfterSelected(object sender, EventArgs e)
         {
-            ((Lista)sender).AfterSelected += new EventHandler(lista_AfterSelected);
+            ((Lista)sender).AfterSelected -= new EventHandler(lista_AfterSelected);
             // A cancelled selection leaves the element set and copies nothing.
             if (((DataRow[])((Lista)sender).ChosenRows) == null)
             {

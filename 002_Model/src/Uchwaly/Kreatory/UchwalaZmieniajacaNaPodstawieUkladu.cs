@@ -36,7 +36,7 @@ namespace Model.Uchwaly.Kreatory
 
         void lista_AfterSelected(object sender, EventArgs e)
         {
-            ((Lista)sender).AfterSelected += new EventHandler(lista_AfterSelected);
+            ((Lista)sender).AfterSelected -= new EventHandler(lista_AfterSelected);
             if (((DataRow[])((Lista)sender).ChosenRows) == null)
             {
                 return;

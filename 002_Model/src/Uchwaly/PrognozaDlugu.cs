@@ -327,7 +327,8 @@ namespace Model.Uchwaly
 			Row[NameFactory.uch_PrognozaDluguNaglowek.RokBazowy] = Dokument.RokBudzetowy;
 			Row[NameFactory.uch_PrognozaDluguNaglowek.RokMinimum] = Dokument.RokBudzetowy - 2;
 			Row[NameFactory.uch_PrognozaDluguNaglowek.RokMaksimum] = Dokument.RokBudzetowy + 3;
-			Row[NameFactory.uch_PrognozaDluguNaglowek.AutoPrzelczanie] = true;
+			AutoPrzelczanie = true;
+			_detailDataTable.AutoVerify = true;
 			Row[NameFactory.uch_PrognozaDluguNaglowek.TylkoWymagalne] = false;
 			Row[NameFactory.uch_PrognozaDluguNaglowek.Opis] = "";
 		}
@@ -436,10 +437,10 @@ namespace Model.Uchwaly
 			{
                 //tworzymy nowy dokument
                 PrognozaDlugu elem = new PrognozaDlugu(Dokument);
-                // ItemArray returns a copy, so this CopyTo writes into a temporary array and
-                // elem.Row keeps its own values.
-                Row.ItemArray.CopyTo(elem.Row.ItemArray,0);
+                // ItemArray returns a copy, so the values are assigned to elem.Row as a whole.
+                elem.Row.ItemArray = Row.ItemArray;
                 elem.ZapiszDaneBase();
+                Dokument.PrognozaDlugu = this;
 
 			}
 			else

@@ -224,7 +224,7 @@ namespace Model.Uchwaly
                 return;
             using (var entities = new Model.EF.Entities(Model.EF.Entities.ConnectionString))
             {
-                var ukladProjektowEF = pobierzUklad_EF(poziomSystemuDocelowy, jstConstID, rok, typDokumentuProjekt);
+                var ukladProjektowEF = pobierzUklad_EF(poziomSystemuZrodlowy, jstConstID, rok, typDokumentuProjekt);
 
                 var ukladUchwalEF = pobierzUklad_EF(poziomSystemuDocelowy, jstConstID, rok, typDokumentuUchwala);
                 // A new configuration is created only when the projects layout exists and the
@@ -440,6 +440,7 @@ namespace Model.Uchwaly
                         // Every category and attachment pair in the source must exist in this
                         // layout's table. On the first missing pair this throws, and rows updated
                         // before it keep their new values.
+                        _trwaKopiowanie = false;
                         throw new Exception("Nie znaleziono pozycji układu szczegółowości");
                     }
 
@@ -1216,7 +1217,7 @@ namespace Model.Uchwaly
                     long rowPar = (long)row1[0][NameFactory.ad_Slownik.WartoscBitowa];
                     long rowGp = (long)row2[0][NameFactory.ad_Slownik.WartoscBitowa];
 
-                    if ((rowPar & dostepneKolumny) > 0 && (rowPar & dostepneKolumny) > 0 &&//porownaj czy ona w ogole moze byc zaznaczona
+                    if (((rowPar & dostepneKolumny) > 0 || (rowGp & dostepneKolumny) > 0) &&//porownaj czy ona w ogole moze byc zaznaczona
                         ((rowPar & zaznaczoneKolumny) <= 0 && ((rowGp) & zaznaczoneKolumny) <= 0))//porownaj czy uzytkownik ja zaznaczyl
                     {
                         string kom = "Musi zostać zaznaczony przynajmniej jeden z zestawów kolumn: 'Paragraf' i 'Czwarta cyfra paragrafu(4P)' lub 'Grupa paragrafów'";
@@ -1532,7 +1533,7 @@ namespace Model.Uchwaly
                     && (paragrafBit & dostepneKolumny) > 0 && (paragrafBit & zaznaczoneKolumny) > 0)
                 {
                     CzyJestZarzadzenieParagraf = true;
-                    rowUchwalyParagraf = row;
+                    rowZarzadzenia = row;
                 }
 
                 long rozdzial = (long)co_ID.FindRows(NameFactory.uch_Pozycja.roz_ID)[0][NameFactory.ad_Slownik.WartoscBitowa];
@@ -2138,6 +2139,7 @@ namespace Model.Uchwaly
                 // While SkopiujUklad runs, this guard stops the setter from resetting
                 // GrupyWPlanachFinansowych. That keeps the value taken from the source layout,
                 // which SkopiujUklad assigns right after UchwalyPelnaSzczegolowosc.
+                var grupyPrzedZmiana = this.GrupyWPlanachFinansowych;
                 if (!_trwaKopiowanie)
                 {
                     // Full detail, or a year before 2019, forces plan groups to false. Otherwise
@@ -2175,6 +2177,7 @@ namespace Model.Uchwaly
                         }
                         else
                         {
+                            this.GrupyWPlanachFinansowych = grupyPrzedZmiana;
                             return;
                         }
 

@@ -139,7 +139,7 @@ namespace Model.Uchwaly
             }
             // An empty end date means the entry has no end; otherwise it must not fall before the
             // start date.
-            if (DataDo != null && DataDo != DBNull.Value && ((DateTime)DataDo) < ((DateTime)DataOd))
+            if (DataDo != null && DataDo != DBNull.Value && DataOd is DateTime && ((DateTime)DataDo) < ((DateTime)DataOd))
             {
                 ErrorList.Add(new Error("Zły zakres dat", "DataDo"));
             }

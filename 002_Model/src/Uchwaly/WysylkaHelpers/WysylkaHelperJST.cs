@@ -321,9 +321,9 @@ namespace Model.Uchwaly
 
             StanSlownikaNaDzien = Okres.PodajDateOstatniegoDniaOkresuSprawozdawczego(oks_ID);
 
-            // Progress runs over Rows.Count, but the two passes below each advance it, so the
-            // counter reaches twice the row count.
-            AbstractDomainClass.onProgressStart("Weryfikacja", Tabela.Rows.Count);
+            // Progress runs over twice Rows.Count, because the two passes below each advance it, so
+            // the counter reaches twice the row count.
+            AbstractDomainClass.onProgressStart("Weryfikacja", Tabela.Rows.Count * 2);
 
             int l_i = 0;
 
@@ -367,6 +367,7 @@ namespace Model.Uchwaly
                 wiadomosc += "Sprawdź wyniki weryfikacji na liście błędów i ostrzeżeń konkretnego sprawozdania.";
 
                 onDomainDialog(wiadomosc, DomainDialog.MessageType.error);
+                AbstractDomainClass.onProgressStop();
                 // Returning null, not an empty array, signals that the send was cancelled; callers
                 // must handle null.
                 return null;
@@ -410,6 +411,7 @@ namespace Model.Uchwaly
                 wiadomosc += "Czy na pewno chcesz je wysłać w takim stanie i podpisywać odręcznie wersje papierową?";
                 if (onDomainDialog(wiadomosc, DomainDialog.MessageType.question) == DomainDialog.Result.No)
                 {
+                    AbstractDomainClass.onProgressStop();
                     return null;
                 }
             }

@@ -55,9 +55,18 @@ namespace Model.Uchwaly.Xml
         {
             // The XML digital signature schema is added next to the document schema, which allows
             // signed files to pass validation.
-            XmlSchema schema = XmlSchema.Read(Resources.ResourceManager.GetResource("XML.Uchwaly.DokumentPlanistyczny.xsd"), null);
+            XmlSchema schema;
+            using (var strumienSchematu = Resources.ResourceManager.GetResource("XML.Uchwaly.DokumentPlanistyczny.xsd"))
+            {
+                schema = XmlSchema.Read(strumienSchematu, null);
+            }
             dokumentXML.GetDomDocument().Schemas.Add(schema);
-            dokumentXML.GetDomDocument().Schemas.Add(XmlSchema.Read(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("Model.Resources.xmldsig-core-schema.xsd"), null));
+            XmlSchema schemaPodpisu;
+            using (var strumienPodpisu = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("Model.Resources.xmldsig-core-schema.xsd"))
+            {
+                schemaPodpisu = XmlSchema.Read(strumienPodpisu, null);
+            }
+            dokumentXML.GetDomDocument().Schemas.Add(schemaPodpisu);
 
             try
             {

@@ -902,9 +902,9 @@ namespace Model.Uchwaly
 		{
 			ErrorList.Clear();
 
-			// This fills in the unit id from the constant id. The check counts SlownikJednostek,
-			// but the value is read from SlownikJO.
-			if (JOConstID != DBNull.Value && Row[NameFactory.uch_Zadanie.JO_jst_ID] == DBNull.Value && SlownikJednostek.Count == 1)
+			// This fills in the unit id from the constant id. The check counts SlownikJO,
+			// and the value is read from SlownikJO.
+			if (JOConstID != DBNull.Value && Row[NameFactory.uch_Zadanie.JO_jst_ID] == DBNull.Value && SlownikJO.Count == 1)
 				JOID = SlownikJO[0][NameFactory.ad_Jednostka.ID];
         
 			if (Nazwa == string.Empty)

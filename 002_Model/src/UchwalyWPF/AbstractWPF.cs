@@ -74,6 +74,7 @@ namespace Model.UchwalyWPF
             // and not the new value. SkipRecomputeSpecialRow always ends equal to the new value.
             set
             {
+                bool poprzedniaWartosc = _PokazWierszeTechniczne;
                 _PokazWierszeTechniczne = value;
                 if (value)
                 {
@@ -82,7 +83,7 @@ namespace Model.UchwalyWPF
                 else
                 {
                     UstalFiltrowanie();
-                    if (_PokazWierszeTechniczne != value && AutoPrzeliczanie)
+                    if (poprzedniaWartosc != value && AutoPrzeliczanie)
                     {
                         _detailWPFDataTable.SkipRecomputeSpecialRow = value;
                         _detailWPFDataTable.Recompute();
@@ -100,6 +101,7 @@ namespace Model.UchwalyWPF
             // SkipRecomputeSpecialRow ends equal to the new value.
             set
             {
+                bool poprzedniaWartosc = _PokazPozycjeEmisjiObligacjiPrzychodowych;
                 _PokazPozycjeEmisjiObligacjiPrzychodowych = value;
 
                 if (value)
@@ -109,7 +111,7 @@ namespace Model.UchwalyWPF
                 else
                 {
                     UstalFiltrowanie();
-                    if (_PokazPozycjeEmisjiObligacjiPrzychodowych != value && AutoPrzeliczanie)
+                    if (poprzedniaWartosc != value && AutoPrzeliczanie)
                     {
                         _detailWPFDataTable.SkipRecomputeSpecialRow = value;
                         _detailWPFDataTable.Recompute();
@@ -1503,17 +1505,15 @@ namespace Model.UchwalyWPF
 
                         decimal kwota12_32 = 0;
                         kwota12_32 = (Convert.ToDecimal(kwota8_3[nazwaKolumny]) - Convert.ToDecimal(kwota8_1[nazwaKolumny]));
-                        // 12.2 is written only when the difference is negative. When it is zero or
-                        // positive the cell keeps whatever value it held before.
-                        if (kwota12_32 < 0)
-                            kwota12_2[nazwaKolumny] = (kwota12_32 < 0) ? kwota12_32 : 0;
+                        // 12.2 takes the difference when it is negative. When it is zero or
+                        // positive the cell is set to 0.
+                        kwota12_2[nazwaKolumny] = (kwota12_32 < 0) ? kwota12_32 : 0;
 
                         decimal kwota12_33 = 0;
                         kwota12_33 = (Convert.ToDecimal(kwota8_3_1[nazwaKolumny]) - Convert.ToDecimal(kwota8_1[nazwaKolumny]));
                         // 12.3 follows the same rule against 8.3.1, so a non-negative difference
-                        // leaves the earlier value in place.
-                        if (kwota12_33 < 0)
-                            kwota12_3[nazwaKolumny] = (kwota12_33 < 0) ? kwota12_33 : 0;
+                        // stores 0.
+                        kwota12_3[nazwaKolumny] = (kwota12_33 < 0) ? kwota12_33 : 0;
 
 
                     }

@@ -111,8 +111,7 @@ namespace Model.UchwalyWPF.Kreatory
                     kolumna++;
                 }
             }
-            catch (Exception ex) { throw ex; }
-            onProgressStop();
+            finally { onProgressStop(); }
             return null;
         }
     }
@@ -178,8 +177,7 @@ namespace Model.UchwalyWPF.Kreatory
                     kolumna++;
                 }
             }
-            catch (Exception ex) { throw ex; }
-            onProgressStop();
+            finally { onProgressStop(); }
             return null;
         }
     }
@@ -338,7 +336,7 @@ namespace Model.UchwalyWPF.Kreatory
 
         private void lista_AfterSelected(object sender, EventArgs e)
         {
-            ((Lista)sender).AfterSelected += new EventHandler(lista_AfterSelected);
+            ((Lista)sender).AfterSelected -= new EventHandler(lista_AfterSelected);
             // A null selection means the user cancelled, so the new document stays unfilled.
             if (((Lista)sender).ChosenRows == null) return;
             /*---------------------------------*/
@@ -404,7 +402,7 @@ namespace Model.UchwalyWPF.Kreatory
 
         private void lista_AfterSelected(object sender, EventArgs e)
         {
-            ((Lista)sender).AfterSelected += new EventHandler(lista_AfterSelected);
+            ((Lista)sender).AfterSelected -= new EventHandler(lista_AfterSelected);
             if (((Lista)sender).ChosenRows == null) return;
             //---------------------------------
             this.PrzeniesDaneZDokumentow((DataRow[])((Lista)sender).ChosenRows, (Dokument)_element);

@@ -271,8 +271,9 @@ namespace Model.UchwalyWPF.Kreatory
                 }
             }
 
-            // parametry still holds the keys from the category query and these are added to it;
+            // parametry is cleared of the keys from the category query and filled again;
             // the copy then uses the last 'ProjektWPF' type row, and is skipped when none exists.
+            parametry.Clear();
             parametry.Add("rok", dok.RokBudzetowy);
             parametry.Add("jstConstID", dok.jstConstId);
             parametry.Add("typ", slh.PodajPozycjeSlownika(SlownikHelper.Kod.typyDokumentowPlanistycznych, "ProjektWPF").ID);

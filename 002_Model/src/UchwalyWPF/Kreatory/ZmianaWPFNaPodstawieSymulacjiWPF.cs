@@ -56,7 +56,7 @@ namespace Model.UchwalyWPF.Kreatory
 
         private void lista_AfterSelected(object sender, EventArgs e)
         {
-            ((Lista)sender).AfterSelected += new EventHandler(lista_AfterSelected);
+            ((Lista)sender).AfterSelected -= new EventHandler(lista_AfterSelected);
             // When the user makes no choice, the target document is neither filled nor returned to
             // the host.
             if (((Lista)sender).ChosenRows == null) return;

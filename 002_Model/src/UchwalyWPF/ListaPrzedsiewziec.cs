@@ -67,7 +67,7 @@ namespace Model.UchwalyWPF
 				}
 				else
 				{
-					logger.LogEvent(LogEventType.error, String.Format("Nie można zmienić roku zamknięcia w przedsięwzięciu '" + nazwa +"'.", string.Empty));
+					logger.LogEvent(LogEventType.error, String.Format("Nie można zmienić roku zamknięcia w przedsięwzięciu '{0}'.", nazwa));
 					continue;
 				}
 				przedsiewziecie.ZapiszDane();
@@ -84,7 +84,7 @@ namespace Model.UchwalyWPF
 				}
 				else
 				{
-					logger.LogEvent(LogEventType.success, String.Format("Ustawiono rok zamknięcia w przedsięwzięciu '" + nazwa + "' na " + rok.ToString(), string.Empty));
+					logger.LogEvent(LogEventType.success, String.Format("Ustawiono rok zamknięcia w przedsięwzięciu '{0}' na {1}", nazwa, rok.ToString()));
 				}
 				onProgressChanged(++i, nazwa);
 			}
@@ -233,9 +233,9 @@ namespace Model.UchwalyWPF
                 throw new ImportException(exc.Message);
             }
 
-            // This assumes the declaration is node 0 and the root is node 1. The planning document
-            // is taken as the first child of the root.
-            XmlNode xmlDokPlan = xmlDoc.ChildNodes[1].ChildNodes[0];
+            // The planning document is taken as the first child of the root element.
+            XmlNode xmlDokPlan = xmlDoc.DocumentElement.ChildNodes[0];
+            bool zaimportowano = false;
             foreach (XmlNode nodeZal in xmlDokPlan.ChildNodes)
             {
                 if (nodeZal.NodeType == XmlNodeType.Element)
@@ -261,12 +261,14 @@ namespace Model.UchwalyWPF
                                     ms.Position = 0;
                                     XmlReader xr = new XmlTextReader(ms);
                                     Importuj(xr, logger);
+                                    zaimportowano |= CzyDostepnyImport;
                                 }
                             }
                         }
                     }
             }
-            logger.LogEvent(LogEventType.success, "Słownik przedsięwzięć został wczytany do bazy");
+            if (zaimportowano)
+                logger.LogEvent(LogEventType.success, "Słownik przedsięwzięć został wczytany do bazy");
             xValidator.Close();
             return true;
         }
@@ -347,10 +349,12 @@ namespace Model.UchwalyWPF
                             // The category search uses the KategoriaPodrzednych value of the
                             // template position, matched against WartoscBitowa, which is the sort
                             // key of dvKategorie. If the lookup does not give exactly one row,
-                            // WPFKat stays unchanged.
+                            // WPFKat is cleared to Guid.Empty.
                             DataRowView[] drv = dvKategorie.FindRows(wpfPozRow[NameFactory.uch_WPFPozycjaWzorca.KategoriaPodrzednych]);
                             if (drv.Length == 1)
                                 WPFKat = new Guid(drv[0][NameFactory.ad_Slownik.ID].ToString());
+                            else
+                                WPFKat = Guid.Empty;
                         }
                         else
                         {
@@ -428,11 +432,10 @@ namespace Model.UchwalyWPF
                                         li.NazwaCel = xml.ReadString();
                                     if (xml.Name == "JednostkaOdpowiedzialna")
                                     {
-                                        // The text is read before the ID attribute. The reader
-                                        // then stays on the element, so GetAttribute still reads
-                                        // the JednostkaOdpowiedzialna attributes.
-                                        li.JednostkaOdpowiedzialnaNazwa = xml.ReadString();
+                                        // The ID attribute is read before the text, because
+                                        // ReadString moves the reader to the end tag.
                                         li.JednostkaOdpowiedzialnaID = xml.GetAttribute("ID");
+                                        li.JednostkaOdpowiedzialnaNazwa = xml.ReadString();
                                         // With no ID attribute, the unit is looked up by name.
                                         // Subordinate units are tried first, then the selected
                                         // parent units. A parent-unit match only ends the warning.

@@ -286,7 +286,7 @@ namespace Model.UchwalyWPF
             {
                 pds.Cel = Cel;
             }
-            if (pds.Limit != DBNull.Value && Limit != Convert.ToDecimal(pds.Limit))
+            if (pds.Limit == DBNull.Value || Limit != Convert.ToDecimal(pds.Limit))
             {
                 pds.Limit = Limit;
             }

@@ -41,6 +41,7 @@ namespace Model.UchwalyWPF
             {
                 Row = _sourceDataTable.NewRow();
                 ID = Guid.NewGuid();
+                Row[NameFactory.uch_RokBazowyWPF.Rok] = rok;
             }
             else
                 Row = _sourceDataTable.Rows[0];
@@ -155,9 +156,9 @@ namespace Model.UchwalyWPF
         {
             get
             {
-                // A detached row has no stored year yet, so the latest stored year is returned
-                // instead.
-                if (Row.RowState != DataRowState.Detached)
+                // A detached row with no year set has no stored year yet, so the latest stored year
+                // is returned instead.
+                if (Row.RowState != DataRowState.Detached || !Row.IsNull(NameFactory.uch_RokBazowyWPF.Rok))
                     return (int)Row[NameFactory.uch_RokBazowyWPF.Rok];
                 DBRokBazowy dbw = new DBRokBazowy();
                 return dbw.PodajOstatniRok();

@@ -618,6 +618,7 @@ namespace Model.UchwalyWPF
                 if (_detailAnalizaWPFDataView == null)
                 {
                     _detailAnalizaWPFDataView = new DataView(_detailWPFDataTable);
+                    ustalFiltrowanieAnalizySymulacji();
                 }
                 return _detailAnalizaWPFDataView;
             }
@@ -954,9 +955,8 @@ namespace Model.UchwalyWPF
                 cdt.ComputedColumns = KolumnyWPFWartosci;
             }
             OstRokPrognozyDlugu = Dokument.OstRokPrognozyDluguWPF;
-            // The limit range is set to the debt-forecast range here, not to the document's own
-            // limit range.
-            OstRokLimituWydatkowWPF = Dokument.OstRokPrognozyDluguWPF;
+            // The limit range is set to the document's own limit range.
+            OstRokLimituWydatkowWPF = Dokument.OstRokLimituWydatkowWPF;
             _OstRokTabeliWPF = Dokument.OstRokPrognozyDluguWPF;
 
             utworzWPFTabeleRoznicowe();
@@ -1847,6 +1847,7 @@ namespace Model.UchwalyWPF
 
             OstRokLimituWydatkowPrz = Dokument.OstRokLimituWydatkowWPF;
             _detailPrzDataView = null;
+            _detailPrzCaloscDataView = null;
             ObslugaZdarzenPrzDataTable(false);
             PobierzPozycjePrz();
             ObslugaZdarzenPrzDataTable(true);
@@ -2304,6 +2305,7 @@ namespace Model.UchwalyWPF
                 DBWPFPozycja dbWPFPozycja = new DBWPFPozycja();
                 DBWPFPozycjaRok dbWPFPozycjaRok = new DBWPFPozycjaRok();
 
+                bool usunac = DoUsuniecia;
                 foreach (ComputableDataTable dt in new[] { _detailBazowyWPFDataTable, _detailWPFDataTable, _detailSymulacjaOgolnaDataTable, _detailSymulacjaPrzedsiewziecDataTable })
                 {
                     Guid wpf_ID;
@@ -2322,7 +2324,7 @@ namespace Model.UchwalyWPF
                     wpf_ID = (Guid)dt.Rows[0][NameFactory.uch_WPFPozycja.wpf_ID];
                     DataTable dtRoki;
                     DataRow drRoki;
-                    if (DoUsuniecia)
+                    if (usunac)
                     {
                         Row[NameFactory.uch_WPF.Opis] = "";
                         foreach (var row in dt.Rows)
@@ -2394,7 +2396,7 @@ namespace Model.UchwalyWPF
                 }
                 if (_wpfPrzedsiewziecia.DoUsuniecia)
                 {
-                    Row[NameFactory.uch_WPFPrzedsiewziecia.Opis] = "";
+                    _wpfPrzedsiewziecia.Row[NameFactory.uch_WPFPrzedsiewziecia.Opis] = "";
                     foreach (var row in _detailPrzDataTable.Rows)
                     {
                         Utils.MakeRowZeroed((DataRow)row, KolumnyPrzWartosci);
@@ -3328,7 +3330,7 @@ namespace Model.UchwalyWPF
                 {
                     // Each simulation position must belong to exactly one project row. If none
                     // matches, dr2 is null and the next line throws.
-                    DataRow dr2 = _pozycjaPrzedsiewziecieTable.AsEnumerable().SingleOrDefault(r => r.Field<Guid>(NameFactory.uch_WPFPrzedsiewziecieWPF.ID) == new Guid(drv[NameFactory.uch_WPFPozycjaSymulacji.wpppw_ID].ToString()));
+                    DataRow dr2 = _pozycjaPrzedsiewziecieTable.AsEnumerable().SingleOrDefault(r => r.RowState != DataRowState.Deleted && r.Field<Guid>(NameFactory.uch_WPFPrzedsiewziecieWPF.ID) == new Guid(drv[NameFactory.uch_WPFPozycjaSymulacji.wpppw_ID].ToString()));
                     bool nowePrz = (bool)dr2[NAZWA_KOLUMNY_NOWEPRZ];
                     bool ujeteWSymulacji = (bool)dr2[NameFactory.uch_WPFPrzedsiewziecieWPF.UjeteWSymulacji];
                     for (int i = minRok; i >= Dokument.RokBudzetowy; i--)

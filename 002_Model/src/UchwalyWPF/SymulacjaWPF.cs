@@ -597,9 +597,8 @@ namespace Model.UchwalyWPF
                 }
             }
             OstRokPrognozyDlugu = Dokument.OstRokPrognozyDluguWPF;
-            // The expenditure limit year of the WPF part is set to the debt forecast year here,
-            // not to the document's limit year.
-            OstRokLimituWydatkowWPF = Dokument.OstRokPrognozyDluguWPF;
+            // The expenditure limit year of the WPF part is set to the document's limit year here.
+            OstRokLimituWydatkowWPF = Dokument.OstRokLimituWydatkowWPF;
             _OstRokTabeliWPF = Dokument.OstRokPrognozyDluguWPF;
             // ComputedColumns must follow the new year columns, or the computation would refer to
             // removed or missing columns.
@@ -782,7 +781,7 @@ namespace Model.UchwalyWPF
         {
             _sourceDataTable.RejectChanges();
             _detailWPFDataTable.RejectChanges();
-            _sourceDataTable.RejectChanges();
+            _detailPrzDataTable.DataSet.RejectChanges();
         }
 
         #region ISaveData Members
@@ -1985,16 +1984,16 @@ namespace Model.UchwalyWPF
                 // updates below remove them before the whole attachment is dropped.
                 if (this._wpfPrzedsiewziecia.DoUsuniecia)
                 {
-                    Row[NameFactory.uch_WPFPrzedsiewziecia.Opis] = "";
+                    _wpfPrzedsiewziecia.Row[NameFactory.uch_WPFPrzedsiewziecia.Opis] = "";
                     foreach (DataRow dr in _detailPrzDataTable.Rows)
                     {
                         Utils.MakeRowZeroed(dr, KolumnyPrzWartosci);
                     }
-                    foreach (DataRow dr in _pozycjaPrzedsiewziecieTable.Rows)
+                    foreach (DataRow dr in _pozycjaPrzedsiewziecieTable.Select())
                     {
                         dr.Delete();
                     }
-                    foreach (DataRow dr in _pozycjaSymulacjiTable.Rows)
+                    foreach (DataRow dr in _pozycjaSymulacjiTable.Select())
                     {
                         dr.Delete();
                     }
@@ -2493,20 +2492,14 @@ namespace Model.UchwalyWPF
                             throw new ConstraintException("Brak pozycji 16.2 lub 16.3 we wzorcu załącznika WPF", er);
                         }
 
-                        // 16.2 and 16.3 are written only when their difference is negative.
-                        // Otherwise they keep their earlier value.
+                        // 16.2 and 16.3 take their difference when it is negative.
+                        // Otherwise they are set to 0.
                         if (CzyWidocznaSekcjaStopniaNiezachowaniaRelacji && this.Tag == Wzorzec.WPF2014_1)
                         {
                             var delta = Convert.ToDecimal(r_9_6[kolumnaPrognoza]) - Convert.ToDecimal(r_9_4[kolumnaPrognoza]);
-                            if (delta < 0)
-                            {
-                                r[kolumnaPrognoza] = delta < 0 ? delta : 0;
-                            }
+                            r[kolumnaPrognoza] = delta < 0 ? delta : 0;
                             delta = Convert.ToDecimal(r_9_6_1[kolumnaPrognoza]) - Convert.ToDecimal(r_9_4[kolumnaPrognoza]);
-                            if (delta < 0)
-                            {
-                                R[kolumnaPrognoza] = delta < 0 ? delta : 0;
-                            }
+                            R[kolumnaPrognoza] = delta < 0 ? delta : 0;
                         }
                         else
                         {
@@ -2545,10 +2538,10 @@ namespace Model.UchwalyWPF
                     throw new ConstraintException("Brak pozycji 4.3, 5.1, 6, 14.2, 14.4 we wzorcu załącznika Symulacja WPF", er);
                 }
 
-                // Columns are assigned from the last year backward. For year RokBudzetowy+1 the
+                // Columns are assigned from the budget year forward. For year RokBudzetowy+1 the
                 // code writes the Wykonanie02 column rather than that year's forecast, and for +2
                 // it writes Plan3Kwartal01 and PrzewidywaneWykonanie01.
-                for (int rok = OstRokPrognozyDlugu; rok >= Dokument.RokBudzetowy; rok--)
+                for (int rok = Dokument.RokBudzetowy; rok <= OstRokPrognozyDlugu; rok++)
                 {
                     string kolumnaPrognoza = NazwaKolumnyPrognoza(rok);
                     r_6.SetColumnError(kolumnaPrognoza, "");

@@ -194,6 +194,7 @@ namespace Model.UchwalyWPF
                 if (drs.Length == 0)
                 {
                     if (logger != null) logger.LogEvent(LogEventType.error, "Nie znaleziono w załaczniku WPF wiersza o symbolu: " + symbolpozycji);
+                    DetailDataTable.ResumeEvents();
                     return false;
                 }
 
@@ -232,7 +233,10 @@ namespace Model.UchwalyWPF
                         // With no consent to repair, the first differing value ends the
                         // comparison.
                         if (autonaprawa == false)
+                        {
+                            DetailDataTable.ResumeEvents();
                             return false;
+                        }
                     }
                 }
             }
@@ -246,9 +250,15 @@ namespace Model.UchwalyWPF
                 // ordinary saves keep both checks.
                 PozwolZapisacPoprawioneDane = true;
                 Dokument.ZapisBezWeryfikacji = true;
-                ZapiszDane();
-                PozwolZapisacPoprawioneDane = false;
-                Dokument.ZapisBezWeryfikacji = false;
+                try
+                {
+                    ZapiszDane();
+                }
+                finally
+                {
+                    PozwolZapisacPoprawioneDane = false;
+                    Dokument.ZapisBezWeryfikacji = false;
+                }
                 if (logger != null)
                     logger.LogEvent(LogEventType.info, "Zapisano poprawiony załącznik WPF");
             }
@@ -281,7 +291,11 @@ namespace Model.UchwalyWPF
                 DataRow[] rows = DetailDataTable.Select(DBWrapper.NameFactory.uch_WPFPozycjaWzorca.Symbol + "='" + symbolpozycji + "'");
                 // A symbol that is missing here stops the copy with false. Rows already copied
                 // keep the new values.
-                if (rows.Length == 0) return false;
+                if (rows.Length == 0)
+                {
+                    DetailDataTable.ResumeEvents();
+                    return false;
+                }
 
                 drcurrentZ = rows[0];
                 drcurrentZ.BeginEdit();
@@ -317,14 +331,14 @@ namespace Model.UchwalyWPF
 
             // The expenditure creator is available only from budget year 2020 on, and the sum
             // creator only for the two named 2020 templates.
-            if (Dokument.RokBudzetowy >= 2020)
+            if (Dokument.RokBudzetowy >= 2020 && !kreatory.OfType<Kreatory.PobierzWydatkiNaPrzedsiewziecia>().Any())
             {
                 kreatory.Add(new Kreatory.PobierzWydatkiNaPrzedsiewziecia(this));
             }
 
             if (Dokument.RokBudzetowy == 2020)
             {
-                if (Tag == "WPF2020_1" || Tag == "WPF2020_2")
+                if ((Tag == "WPF2020_1" || Tag == "WPF2020_2") && !kreatory.OfType<Kreatory.SumujLacznaKwoteWylaczeniDoPoz511>().Any())
                 {
                     kreatory.Add(new Kreatory.SumujLacznaKwoteWylaczeniDoPoz511(this));
                 }
@@ -1493,13 +1507,11 @@ namespace Model.UchwalyWPF
                                 {
                                     decimal roznica = Convert.ToDecimal(drP96[slupek]) - Convert.ToDecimal(drP94[slupek]);
                                     // Only a negative difference is written. Otherwise the cell
-                                    // keeps its current value.
-                                    if (roznica < 0)
-                                        drP162[slupek] = roznica;
+                                    // is set to 0.
+                                    drP162[slupek] = roznica < 0 ? roznica : 0m;
 
                                     decimal roznicaPrzewidywana = Convert.ToDecimal(drP961[slupek]) - Convert.ToDecimal(drP94[slupek]);
-                                    if (roznicaPrzewidywana < 0)
-                                        drP163[slupek] = roznicaPrzewidywana;
+                                    drP163[slupek] = roznicaPrzewidywana < 0 ? roznicaPrzewidywana : 0m;
                                 }
                                 else
                                 {

@@ -593,133 +593,144 @@ namespace Model.UchwalyWPF
             DataView dvPozycjePrzed = new DataView(((WPFPrzedsiewziecia)wzorz).PozycjaPrzedsiewziecieTable);
 
             DetailDataTable.SuspendEvents();
-
-            int p1 = DetailDataTable.Rows.Count;
-            int p2 = ((WPFPrzedsiewziecia)wzorz).DetailDataTable.Rows.Count;
-
-            // Different row counts cannot be repaired. The method returns at once, and events stay
-            // suspended on this path.
-            if (p1 != p2)
+            try
             {
-                if (logger != null)
-                    logger.LogEvent(LogEventType.error, "Liczba pozycji dokumentu w załaczniku 'Przedsięwzięcia WPF' jest inna niż w dokumencie wzorcowym.");
-                return false;
-            }
 
-            p1 = PozycjaPrzedsiewziecieTable.Rows.Count;
-            p2 = ((WPFPrzedsiewziecia)wzorz).PozycjaPrzedsiewziecieTable.Rows.Count;
+                int p1 = DetailDataTable.Rows.Count;
+                int p2 = ((WPFPrzedsiewziecia)wzorz).DetailDataTable.Rows.Count;
 
-            if (p1 != p2)
-            {
-                if (logger != null)
-                    logger.LogEvent(LogEventType.error, "Liczba pozycji przedsięwzięć dokumentu w załaczniku 'Przedsięwzięcia WPF' jest inna niż w dokumencie wzorcowym.");
-                return false;
-            }
-
-            string[] columns = ((WPFPrzedsiewziecia)wzorz).KolumnyWartosci.Split(',');
-            foreach (DataRow drPoz in ((WPFPrzedsiewziecia)wzorz).DetailDataTable.Rows)
-            {
-                string fSym = drPoz[DBWrapper.NameFactory.uch_WPFPozycjaWzorca.Symbol].ToString();
-                DataRow[] drF = DetailDataTable.Select(DBWrapper.NameFactory.uch_WPFPozycjaWzorca.Symbol + "='" + fSym + "'");
-                if (drF.Length == 0)
+                // Different row counts cannot be repaired, so the method returns at once.
+                if (p1 != p2)
                 {
                     if (logger != null)
-                        logger.LogEvent(LogEventType.error, "Nie znaleziono w załaczniku 'Przedsięwzięcia WPF' wiersza o symbolu: " + fSym);
-
+                        logger.LogEvent(LogEventType.error, "Liczba pozycji dokumentu w załaczniku 'Przedsięwzięcia WPF' jest inna niż w dokumencie wzorcowym.");
                     return false;
                 }
 
-                DataRow drFc = drF[0];
-                foreach (string column in columns)
+                p1 = PozycjaPrzedsiewziecieTable.Rows.Count;
+                p2 = ((WPFPrzedsiewziecia)wzorz).PozycjaPrzedsiewziecieTable.Rows.Count;
+
+                if (p1 != p2)
                 {
-                    if (Utils.ConvertObjectToDecimal(drPoz[column]) != Utils.ConvertObjectToDecimal(drFc[column]))
-                    {
-                        string msg;
-                        msg = "Wykryto różnice w danych w załaczniku 'Przedsięwzięcia WPF' w wierszu o symbolu: " + fSym;
-                        if (logger != null)
-                            logger.LogEvent(LogEventType.error, msg);
-                        if (naprawiaj)
-                        {
-                            // autonaprawa is ref, so one yes answer also applies to later
-                            // attachments handled by the caller.
-                            if (autonaprawa || onDomainDialog(msg + Environment.NewLine + "Czy naprawić dane w tym załączniku ?", DomainDialog.MessageType.question) == DomainDialog.Result.Yes)
-                            {
-                                autonaprawa = true;
-                                drFc.BeginEdit();
-                                drFc[column] = drPoz[column];
-                                drFc.EndEdit();
-                                if (logger != null)
-                                    logger.LogEvent(LogEventType.info, "Poprawiono dane w załączniku 'Przedsięwzięcia WPF' w wierszu o symbolu: " + fSym);
-                            }
-                        }
-                        if (!autonaprawa)
-                            return false;
-                    }
+                    if (logger != null)
+                        logger.LogEvent(LogEventType.error, "Liczba pozycji przedsięwzięć dokumentu w załaczniku 'Przedsięwzięcia WPF' jest inna niż w dokumencie wzorcowym.");
+                    return false;
                 }
 
-                string[] columnsPrz = ((WPFPrzedsiewziecia)wzorz).KolumnyWartosciPrzedsiewziecie.Split(',');
-                dvPozycjePrzed.RowFilter = DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.wppp_ID + " = '" + drPoz[DBWrapper.NameFactory.uch_WPFPrzedsiewzieciaPozycja.ID] + "'";
-
-                foreach (DataRowView drv in dvPozycjePrzed)
+                string[] columns = ((WPFPrzedsiewziecia)wzorz).KolumnyWartosci.Split(',');
+                foreach (DataRow drPoz in ((WPFPrzedsiewziecia)wzorz).DetailDataTable.Rows)
                 {
-                    string IdFc = drFc[DBWrapper.NameFactory.uch_WPFPrzedsiewzieciaPozycja.ID].ToString();
-                    string IdSkl = drv[DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.pds_ID].ToString();
-                    DataRow[] drFPrzed = PozycjaPrzedsiewziecieTable.Select(DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.pds_ID + "='" + IdSkl + "' and " + DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.wppp_ID + "='" + IdFc + "'");
-
-                    if (drFPrzed.Length > 1)
+                    string fSym = drPoz[DBWrapper.NameFactory.uch_WPFPozycjaWzorca.Symbol].ToString();
+                    DataRow[] drF = DetailDataTable.Select(DBWrapper.NameFactory.uch_WPFPozycjaWzorca.Symbol + "='" + fSym + "'");
+                    if (drF.Length == 0)
                     {
                         if (logger != null)
-                            logger.LogEvent(LogEventType.error, "Wykryto niejednoznaczną identyfikację wiersza przedsięwzięć WPF");
-                        return false;
-                    }
-                    if (drFPrzed.Length == 0)
-                    {
-                        if (logger != null)
-                            logger.LogEvent(LogEventType.error, "Nie znaleziono w załaczniku 'Przedsięwzięcia WPF' wiersza o symbolu: " + IdFc);
-                        return false;
-                    }
-                    DataRow drFPrzedFc = drFPrzed[0];
+                            logger.LogEvent(LogEventType.error, "Nie znaleziono w załaczniku 'Przedsięwzięcia WPF' wiersza o symbolu: " + fSym);
 
-                    foreach (string column in columnsPrz)
+                        return false;
+                    }
+
+                    DataRow drFc = drF[0];
+                    foreach (string column in columns)
                     {
-                        if (Utils.ConvertObjectToDecimal(drv[column]) != Utils.ConvertObjectToDecimal(drFPrzedFc[column]))
+                        if (Utils.ConvertObjectToDecimal(drPoz[column]) != Utils.ConvertObjectToDecimal(drFc[column]))
                         {
                             string msg;
-                            msg = "Wykryto różnice w danych w załaczniku 'Przedsięwzięcia WPF' w wierszu o symbolu: " + IdFc;
+                            msg = "Wykryto różnice w danych w załaczniku 'Przedsięwzięcia WPF' w wierszu o symbolu: " + fSym;
                             if (logger != null)
                                 logger.LogEvent(LogEventType.error, msg);
                             if (naprawiaj)
                             {
+                                // autonaprawa is ref, so one yes answer also applies to later
+                                // attachments handled by the caller.
                                 if (autonaprawa || onDomainDialog(msg + Environment.NewLine + "Czy naprawić dane w tym załączniku ?", DomainDialog.MessageType.question) == DomainDialog.Result.Yes)
                                 {
                                     autonaprawa = true;
-                                    drFPrzedFc.BeginEdit();
-                                    drFPrzedFc[column] = drv[column];
-                                    drFPrzedFc.EndEdit();
+                                    drFc.BeginEdit();
+                                    drFc[column] = drPoz[column];
+                                    drFc.EndEdit();
                                     if (logger != null)
-                                        logger.LogEvent(LogEventType.info, "Poprawiono dane w załączniku 'Przedsięwzięcia WPF' w wierszu o symbolu: " + IdFc);
+                                        logger.LogEvent(LogEventType.info, "Poprawiono dane w załączniku 'Przedsięwzięcia WPF' w wierszu o symbolu: " + fSym);
                                 }
                             }
                             if (!autonaprawa)
                                 return false;
                         }
                     }
+
+                    string[] columnsPrz = ((WPFPrzedsiewziecia)wzorz).KolumnyWartosciPrzedsiewziecie.Split(',');
+                    dvPozycjePrzed.RowFilter = DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.wppp_ID + " = '" + drPoz[DBWrapper.NameFactory.uch_WPFPrzedsiewzieciaPozycja.ID] + "'";
+
+                    foreach (DataRowView drv in dvPozycjePrzed)
+                    {
+                        string IdFc = drFc[DBWrapper.NameFactory.uch_WPFPrzedsiewzieciaPozycja.ID].ToString();
+                        string IdSkl = drv[DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.pds_ID].ToString();
+                        DataRow[] drFPrzed = PozycjaPrzedsiewziecieTable.Select(DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.pds_ID + "='" + IdSkl + "' and " + DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.wppp_ID + "='" + IdFc + "'");
+
+                        if (drFPrzed.Length > 1)
+                        {
+                            if (logger != null)
+                                logger.LogEvent(LogEventType.error, "Wykryto niejednoznaczną identyfikację wiersza przedsięwzięć WPF");
+                            return false;
+                        }
+                        if (drFPrzed.Length == 0)
+                        {
+                            if (logger != null)
+                                logger.LogEvent(LogEventType.error, "Nie znaleziono w załaczniku 'Przedsięwzięcia WPF' wiersza o symbolu: " + IdFc);
+                            return false;
+                        }
+                        DataRow drFPrzedFc = drFPrzed[0];
+
+                        foreach (string column in columnsPrz)
+                        {
+                            if (Utils.ConvertObjectToDecimal(drv[column]) != Utils.ConvertObjectToDecimal(drFPrzedFc[column]))
+                            {
+                                string msg;
+                                msg = "Wykryto różnice w danych w załaczniku 'Przedsięwzięcia WPF' w wierszu o symbolu: " + IdFc;
+                                if (logger != null)
+                                    logger.LogEvent(LogEventType.error, msg);
+                                if (naprawiaj)
+                                {
+                                    if (autonaprawa || onDomainDialog(msg + Environment.NewLine + "Czy naprawić dane w tym załączniku ?", DomainDialog.MessageType.question) == DomainDialog.Result.Yes)
+                                    {
+                                        autonaprawa = true;
+                                        drFPrzedFc.BeginEdit();
+                                        drFPrzedFc[column] = drv[column];
+                                        drFPrzedFc.EndEdit();
+                                        if (logger != null)
+                                            logger.LogEvent(LogEventType.info, "Poprawiono dane w załączniku 'Przedsięwzięcia WPF' w wierszu o symbolu: " + IdFc);
+                                    }
+                                }
+                                if (!autonaprawa)
+                                    return false;
+                            }
+                        }
+                    }
                 }
+                if (autonaprawa)
+                {
+                    // Both flags are turned on only around this save, so that later saves are checked
+                    // normally.
+                    this.PozwolZapisacPoprawioneDane = true;
+                    Dokument.ZapisBezWeryfikacji = true;
+                    try
+                    {
+                        ZapiszDane();
+                    }
+                    finally
+                    {
+                        this.PozwolZapisacPoprawioneDane = false;
+                        Dokument.ZapisBezWeryfikacji = false;
+                    }
+                    if (logger != null)
+                        logger.LogEvent(LogEventType.info, "Zapisano poprawiony załącznik 'Przedsięwzięcia WPF'");
+                }
+                return true;
             }
-            if (autonaprawa)
+            finally
             {
-                // Both flags are turned on only around this save, so that later saves are checked
-                // normally.
-                this.PozwolZapisacPoprawioneDane = true;
-                Dokument.ZapisBezWeryfikacji = true;
-                ZapiszDane();
-                this.PozwolZapisacPoprawioneDane = false;
-                Dokument.ZapisBezWeryfikacji = false;
-                if (logger != null)
-                    logger.LogEvent(LogEventType.info, "Zapisano poprawiony załącznik 'Przedsięwzięcia WPF'");
+                DetailDataTable.ResumeEvents();
             }
-            DetailDataTable.ResumeEvents();
-            return true;
         }
         #endregion
 
@@ -734,47 +745,53 @@ namespace Model.UchwalyWPF
         {
             DataView dvPozycjePrzed = new DataView(((WPFPrzedsiewziecia)poprzedni).PozycjaPrzedsiewziecieTable);
             DetailDataTable.SuspendEvents();
-            string[] columns = ((WPFPrzedsiewziecia)poprzedni).KolumnyWartosci.Split(',');
-            string[] columnsPrev = ((WPFPrzedsiewziecia)poprzedni).KolumnyPoprzWartosci.Split(',');
-            foreach (DataRow drPoz in ((WPFPrzedsiewziecia)poprzedni).DetailDataTable.Rows)
+            try
             {
-                string fSym = drPoz[DBWrapper.NameFactory.uch_WPFPozycjaWzorca.Symbol].ToString();
-                DataRow[] drF = DetailDataTable.Select(DBWrapper.NameFactory.uch_WPFPozycjaWzorca.Symbol + "='" + fSym + "'");
-                if (drF.Length == 0)
-                    return false;
-                DataRow drFc = drF[0];
-                drFc.BeginEdit();
-                foreach (string column in columns)
-                    drFc[column] = drPoz[column];
-                foreach (string column in columnsPrev)
-                    drFc[column] = drPoz[column];
-                drFc.EndEdit();
-
-                string[] columnsPrz = ((WPFPrzedsiewziecia)poprzedni).KolumnyWartosciPrzedsiewziecie.Split(',');
-                string[] columnsPrzPrev = ((WPFPrzedsiewziecia)poprzedni).KolumnyPoprzWartosciPrzedsiewziecie.Split(',');
-                dvPozycjePrzed.RowFilter = DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.wppp_ID + " = '" + drPoz[DBWrapper.NameFactory.uch_WPFPrzedsiewzieciaPozycja.ID] + "'";
-
-                foreach (DataRowView drv in dvPozycjePrzed)
+                string[] columns = ((WPFPrzedsiewziecia)poprzedni).KolumnyWartosci.Split(',');
+                string[] columnsPrev = ((WPFPrzedsiewziecia)poprzedni).KolumnyPoprzWartosci.Split(',');
+                foreach (DataRow drPoz in ((WPFPrzedsiewziecia)poprzedni).DetailDataTable.Rows)
                 {
-                    string IdFc = drFc[DBWrapper.NameFactory.uch_WPFPrzedsiewzieciaPozycja.ID].ToString();
-                    string IdSkl = drv[DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.pds_ID].ToString();
-                    DataRow[] drFPrzed = PozycjaPrzedsiewziecieTable.Select(DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.pds_ID + "='" + IdSkl + "' and " + DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.wppp_ID + "='" + IdFc + "'");
-                    if (drFPrzed.Length > 1)
+                    string fSym = drPoz[DBWrapper.NameFactory.uch_WPFPozycjaWzorca.Symbol].ToString();
+                    DataRow[] drF = DetailDataTable.Select(DBWrapper.NameFactory.uch_WPFPozycjaWzorca.Symbol + "='" + fSym + "'");
+                    if (drF.Length == 0)
                         return false;
-                    if (drFPrzed.Length == 0)
-                        return false;
-                    DataRow drFPrzedFc = drFPrzed[0];
-                    drFPrzedFc.BeginEdit();
+                    DataRow drFc = drF[0];
+                    drFc.BeginEdit();
+                    foreach (string column in columns)
+                        drFc[column] = drPoz[column];
+                    foreach (string column in columnsPrev)
+                        drFc[column] = drPoz[column];
+                    drFc.EndEdit();
 
-                    foreach (string column in columnsPrz)
-                        drFPrzedFc[column] = drv[column];
-                    foreach (string column in columnsPrzPrev)
-                        drFPrzedFc[column] = drv[column];
-                    drFPrzedFc.EndEdit();
+                    string[] columnsPrz = ((WPFPrzedsiewziecia)poprzedni).KolumnyWartosciPrzedsiewziecie.Split(',');
+                    string[] columnsPrzPrev = ((WPFPrzedsiewziecia)poprzedni).KolumnyPoprzWartosciPrzedsiewziecie.Split(',');
+                    dvPozycjePrzed.RowFilter = DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.wppp_ID + " = '" + drPoz[DBWrapper.NameFactory.uch_WPFPrzedsiewzieciaPozycja.ID] + "'";
+
+                    foreach (DataRowView drv in dvPozycjePrzed)
+                    {
+                        string IdFc = drFc[DBWrapper.NameFactory.uch_WPFPrzedsiewzieciaPozycja.ID].ToString();
+                        string IdSkl = drv[DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.pds_ID].ToString();
+                        DataRow[] drFPrzed = PozycjaPrzedsiewziecieTable.Select(DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.pds_ID + "='" + IdSkl + "' and " + DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.wppp_ID + "='" + IdFc + "'");
+                        if (drFPrzed.Length > 1)
+                            return false;
+                        if (drFPrzed.Length == 0)
+                            return false;
+                        DataRow drFPrzedFc = drFPrzed[0];
+                        drFPrzedFc.BeginEdit();
+
+                        foreach (string column in columnsPrz)
+                            drFPrzedFc[column] = drv[column];
+                        foreach (string column in columnsPrzPrev)
+                            drFPrzedFc[column] = drv[column];
+                        drFPrzedFc.EndEdit();
+                    }
                 }
+                return true;
             }
-            DetailDataTable.ResumeEvents();
-            return true;
+            finally
+            {
+                DetailDataTable.ResumeEvents();
+            }
         }
         #endregion
 
@@ -1213,11 +1230,15 @@ namespace Model.UchwalyWPF
                         _detailDataTable.Columns.Remove(nazwaKolumny);
                     if (_pozycjaPrzedsiewziecieTable.Columns.Contains(nazwaKolumny))
                         _pozycjaPrzedsiewziecieTable.Columns.Remove(nazwaKolumny);
+                    if (_pozycjaZadanieTable.Columns.Contains(nazwaKolumny))
+                        _pozycjaZadanieTable.Columns.Remove(nazwaKolumny);
                     nazwaKolumny = this.NazwaKolumnyPoprzLimit(rok);
                     if (_detailDataTable.Columns.Contains(nazwaKolumny))
                         _detailDataTable.Columns.Remove(nazwaKolumny);
                     if (_pozycjaPrzedsiewziecieTable.Columns.Contains(nazwaKolumny))
                         _pozycjaPrzedsiewziecieTable.Columns.Remove(nazwaKolumny);
+                    if (_pozycjaZadanieTable.Columns.Contains(nazwaKolumny))
+                        _pozycjaZadanieTable.Columns.Remove(nazwaKolumny);
                 }
             }
             else
@@ -1243,6 +1264,17 @@ namespace Model.UchwalyWPF
                     dc = new DataColumn(nazwaKolumny, typeof(decimal));
                     dc.DefaultValue = 0;
                     _pozycjaPrzedsiewziecieTable.Columns.Add(dc);
+
+                    nazwaKolumny = this.NazwaKolumnyLimit(rok);
+                    dc = new DataColumn(nazwaKolumny, typeof(decimal));
+                    dc.DefaultValue = 0;
+                    _pozycjaZadanieTable.Columns.Add(dc);
+                    for (int iPoz = 0; iPoz < _pozycjaZadanieTable.Rows.Count; iPoz++)
+                        _pozycjaZadanieTable.Rows[iPoz][nazwaKolumny] = 0;
+                    nazwaKolumny = this.NazwaKolumnyPoprzLimit(rok);
+                    dc = new DataColumn(nazwaKolumny, typeof(decimal));
+                    dc.DefaultValue = 0;
+                    _pozycjaZadanieTable.Columns.Add(dc);
                 }
             }
             OstRokLimituWydatkow = Dokument.OstRokLimituWydatkowWPF;
@@ -1452,7 +1484,7 @@ namespace Model.UchwalyWPF
                 {
                     // In an amendment project, undertakings that ended before the budget year are
                     // not carried over.
-                    if (Convert.ToInt16(drPoz[DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.RokDo]) < Dokument.RokBudzetowy && Dokument.CzyProjektZmianyWPF)
+                    if (drPoz[DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.RokDo] != DBNull.Value && Convert.ToInt16(drPoz[DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.RokDo]) < Dokument.RokBudzetowy && Dokument.CzyProjektZmianyWPF)
                         continue;
 
                     else if (!inicjujZalacznik && Utils.IsRowZeroed(drPoz, columns))
@@ -1547,9 +1579,9 @@ namespace Model.UchwalyWPF
             {
                 if ((rowNo = dvPrzedsPoprz.Find(new object[] { pozNadrzIDPoprz, drPrzeds2[DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.pds_ID] })) < 0)
                 {
-                    // In check mode this returns only once an earlier change is known. Otherwise
-                    // it goes on to mark a change and edit the rows.
-                    if (tylkoSprawdz & wykonanoZmiany)
+                    // In check mode this returns at once. Otherwise it goes on to mark a change
+                    // and edit the rows.
+                    if (tylkoSprawdz)
                         return true;
                     wykonanoZmiany = true;
                     if (ObslugaZadan)
@@ -1648,7 +1680,7 @@ namespace Model.UchwalyWPF
             {
                 if ((rowNo = dvZadaniePoprz.Find(new object[] { pozNadrzIDPoprz, drZadanie2[DBWrapper.NameFactory.uch_WPFZadanie.zad_ID], drZadanie2[DBWrapper.NameFactory.uch_WPFZadanie.roz_ID] })) < 0)
                 {
-                    if (tylkoSprawdz & wykonanoZmiany)
+                    if (tylkoSprawdz)
                         return true;
                     wykonanoZmiany = true;
                     if (Utils.IsRowZeroed(drZadanie2, KolumnyWartosciZadanie))
@@ -1999,7 +2031,7 @@ namespace Model.UchwalyWPF
             DomainDialogEventArgs args;
             if (dr.Table == _pozycjaPrzedsiewziecieTable)
             {
-                if (!Dokument.CzyProjektZmianyWPF || Convert.ToInt16(dr[DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.RokDo]) >= Dokument.RokBudzetowy)
+                if (!Dokument.CzyProjektZmianyWPF || dr[DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.RokDo] == DBNull.Value || Convert.ToInt16(dr[DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.RokDo]) >= Dokument.RokBudzetowy)
                     if (Convert.ToBoolean(dr[DBWrapper.NameFactory.uch_WPFPrzedsiewziecieWPF.JestPoprzWersja]))
                     {
                         decimal suma1 = 0;
@@ -2214,9 +2246,9 @@ namespace Model.UchwalyWPF
                     Row[DBWrapper.NameFactory.uch_WPFPrzedsiewziecia.Opis] = "";
                     foreach (DataRow drPoz in _detailDataTable.Rows)
                         Utils.MakeRowZeroed(drPoz, KolumnyWartosci);
-                    foreach (DataRow drPrz in _pozycjaPrzedsiewziecieTable.Rows)
+                    foreach (DataRow drPrz in _pozycjaPrzedsiewziecieTable.Select())
                         drPrz.Delete();
-                    foreach (DataRow drZad in _pozycjaZadanieTable.Rows)
+                    foreach (DataRow drZad in _pozycjaZadanieTable.Select())
                         drZad.Delete();
 
                     dbZadRok.UsunLataDlaWPF(ID);
@@ -3154,7 +3186,7 @@ namespace Model.UchwalyWPF
                     }
                 }
             }
-            ObslugaZdarzenDataTable(false);
+            ObslugaZdarzenDataTable(true);
             DetailDataTable.ResumeEvents();            
             // Formulas and sums are rebuilt from the imported values, because events were off
             // during loading.

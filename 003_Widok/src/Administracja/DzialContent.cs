@@ -81,6 +81,8 @@ namespace Widok.Administracja
 			this.uiWersjaEditBox.DataBindings.Add("ReadOnly", dzial, "ReadOnly");
 			this.uiDataOdCal.DataBindings.Add("ReadOnly", dzial, "ReadOnly");
 			this.uiDataDoCal.DataBindings.Add("ReadOnly", dzial, "ReadOnly");
+			this.uiTekstEditBox.DataBindings.Add("ReadOnly", dzial, "ReadOnly");
+			this.uiUwagiEditBox.DataBindings.Add("ReadOnly", dzial, "ReadOnly");
 			
 			this.attributeViewerControl1.Dictionary = dzial.DostepneAtrybuty;
 			// The value is assigned before binding so the viewer shows the current attribute mask
@@ -657,6 +659,7 @@ namespace Widok.Administracja
 			}
 			else
 				e.Cancel = true;
+			dfrm.Dispose();
 			// The handler detaches itself after answering, so each click of the close button
 			// subscribes it for exactly one ZamkniecieSlownika request; if the event is never
 			// raised, the subscription stays until the next click adds another.

@@ -230,39 +230,40 @@ namespace Widok.Administracja {
         /// <summary>
         /// Runs the export. This path is reached both from the button and from the "_uiEksport"
         /// command. The wait cursor is set on this screen and on the main form, and both are reset
-        /// at the end on every path that returns normally. An exception from WeryfikujDane or
-        /// Eksportuj skips the reset, because there is no try/finally.
+        /// at the end on every path, including when WeryfikujDane or Eksportuj throws.
         /// </summary>
         private void uiButtonEksport_Click(object sender, EventArgs e) {
             this.Cursor = Cursors.WaitCursor;
             PelveVia.Ui.AbstractMainForm.MainForm.Cursor = Cursors.WaitCursor;
-            // The previous results are collapsed before the new run, so a failed or rejected
-            // export does not leave old results expanded.
-            this.explorerBar.Groups["RaportGroup"].Expanded = false;
-            // Katalog and Format are only assigned after validation passes, so WeryfikujDane sees
-            // the values currently held by the model, not the latest text typed in the folder box.
-            if (_element.WeryfikujDane()) {
+            try {
+                // The previous results are collapsed before the new run, so a failed or rejected
+                // export does not leave old results expanded.
+                this.explorerBar.Groups["RaportGroup"].Expanded = false;
+                // Katalog and Format are assigned before validation, so WeryfikujDane sees the
+                // latest text typed in the folder box and the selected format.
                 ((EksportDanych)this._element).Katalog = this.editBoxKatalog.Text;
                 ((EksportDanych)this._element).Format = this.uiDBFRadioButton.Checked
                                            ? EksportDanychFormat.FormatDBF
                                            : EksportDanychFormat.FormatCSV;
-                // A false result leaves the results group in its earlier state. It is hidden on
-                // the first run and collapsed after any later run.
-                var eksportZakonczony = ((EksportDanych)this._element).Eksportuj();
-                if (eksportZakonczony) {
-                    this.explorerBar.GroupShow("RaportGroup");
-                    var tb = ((EksportDanych)this._element).Raport;
-                    // "id" is passed to the grid together with the table. The group is shown even
-                    // for an empty table, but it is expanded only when there is at least one row.
-                    this.uiRaportGrid.SetDataSource("id", tb);
-                    if (tb.Rows.Count > 0) {
-                        this.explorerBar.Groups["RaportGroup"].Expanded = true;
+                if (_element.WeryfikujDane()) {
+                    // A false result leaves the results group in its earlier state. It is hidden on
+                    // the first run and collapsed after any later run.
+                    var eksportZakonczony = ((EksportDanych)this._element).Eksportuj();
+                    if (eksportZakonczony) {
+                        this.explorerBar.GroupShow("RaportGroup");
+                        var tb = ((EksportDanych)this._element).Raport;
+                        // "id" is passed to the grid together with the table. The group is shown even
+                        // for an empty table, but it is expanded only when there is at least one row.
+                        this.uiRaportGrid.SetDataSource("id", tb);
+                        if (tb.Rows.Count > 0) {
+                            this.explorerBar.Groups["RaportGroup"].Expanded = true;
+                        }
                     }
                 }
+            } finally {
+                PelveVia.Ui.AbstractMainForm.MainForm.Cursor = Cursors.Default;
+                this.Cursor = Cursors.Default;
             }
-
-            PelveVia.Ui.AbstractMainForm.MainForm.Cursor = Cursors.Default;
-            this.Cursor = Cursors.Default;
         }
 
         protected override void Dispose(bool disposing) {

@@ -142,6 +142,10 @@ namespace Widok.Administracja
         {
             if (disposing)
             {
+                if (_eventLog != null)
+                {
+                    _eventLog.DataSourceChanged -= new EventHandler(OnDataSourceChanged);
+                }
                 if (components != null)
                 {
                     components.Dispose();

@@ -21,6 +21,7 @@ namespace Widok.Administracja {
     private Janus.Windows.ExplorerBar.ExplorerBarContainerControl explorerBarContainerControl1;
     protected BestiaUIButton uiKopiujButton;
     private System.ComponentModel.IContainer components;
+    private Dictionary<Dzial, Guid> oryginalyKopii = new Dictionary<Dzial, Guid>();
 
     #region Konstruktory
 
@@ -345,6 +346,7 @@ namespace Widok.Administracja {
 
         if (!Guid.Empty.Equals(uiGrid.SelectedRowsPrimaryKeys[0])) {
           Dzial dzial = ((Model.Administracja.ListaDzialow)_lista).Kopiuj(new Dzial(uiGrid.SelectedRowsPrimaryKeys[0]));
+          oryginalyKopii[dzial] = uiGrid.SelectedRowsPrimaryKeys[0];
           dzial.ZapisanoDoBazy += new EventHandler(dzial_ZapisanoDoBazy);
           Widok.Common.BestiaObjectViewer.DisplayObject(dzial);
         }
@@ -352,12 +354,11 @@ namespace Widok.Administracja {
     }
 
     /// <summary>
-    /// Runs after the new version is saved. Reads the original again from the grid's current
-    /// selection, so the selection must still be on the copied row. If the user changes the
-    /// selection before saving, a different row is closed.
+    /// Runs after the new version is saved. Reads the original whose ID was recorded when the copy
+    /// was made, so the grid's current selection does not matter.
     /// </summary>
     private void dzial_ZapisanoDoBazy(object sender, EventArgs e) {
-      Dzial oryginal = new Dzial(uiGrid.SelectedRowsPrimaryKeys[0]);
+      Dzial oryginal = new Dzial(oryginalyKopii[(Dzial)sender]);
       // Only an open-ended original, with no end date, is closed. An end date the original already
       // has is kept.
       if (oryginal.DataDo == DBNull.Value) {

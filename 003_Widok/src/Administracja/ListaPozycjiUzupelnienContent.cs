@@ -241,8 +241,9 @@ namespace Widok.Administracja
                         {
                             ((ListaPozycjiUzupelnien) this._lista).ImportXML(dialog2.FileName);
                         }
-                        catch (Exception)
+                        catch (Exception exception)
                         {
+                            MessageBox.Show(exception.Message, "Import z pliku XML", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }

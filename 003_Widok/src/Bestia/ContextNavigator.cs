@@ -499,7 +499,8 @@ namespace Bestia
 
 		private void ContextNavigator_Disposed(object sender, System.EventArgs e)
 		{
-
+			this._jstSelector.DataSlownikaChanged -= new System.EventHandler(this._jstSelector_DataSlownikaChanged);
+			this._jstSelector.GrupowaniaChanged -= new EventHandler(_jstSelector_GrupowaniaChanged);
 		}
 
 		#region Obsługa linków

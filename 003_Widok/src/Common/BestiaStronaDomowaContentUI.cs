@@ -21,6 +21,7 @@ namespace Widok.Common
         static Dictionary<string, string> _aktualnosci = new Dictionary<string, string>();
         static Dictionary<string, XmlDocument> _aktualnosciXml = new Dictionary<string, XmlDocument>();
         static object lockThis = new object();
+        private SynchronizationContext _kontekstUI;
 
         private GroupBox groupBox1;
         private BestiaUIButton _uiZamknij;
@@ -73,7 +74,10 @@ namespace Widok.Common
         public void PokazNewsy()
         {
             KontrolujNewsy(true);
-            _aktualnosci.Clear();
+            lock (lockThis)
+            {
+                _aktualnosci.Clear();
+            }
             RSSLink = "http://news.example/feed/";
             Czytaj();
         }
@@ -350,7 +354,9 @@ namespace Widok.Common
 
         public void Czytaj()
         {
+            _kontekstUI = SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext();
             Thread t = new Thread(CzytajRSS);
+            t.IsBackground = true;
             t.Start();
         }
 
@@ -399,20 +405,30 @@ body {font-family:""Segoe UI"", ""Trebuchet MS"", Arial, Helvetica, sans-serif;f
 
         private void CzytajRSS()
         {
+			SynchronizationContext kontekst = _kontekstUI;
 			try
 			{
-				webBrowser1.Navigating -= new WebBrowserNavigatingEventHandler(webBrowser1_Navigating);
-				UstawWczytywanieStrony();
+				kontekst.Send(delegate
+				{
+					webBrowser1.Navigating -= new WebBrowserNavigatingEventHandler(webBrowser1_Navigating);
+					UstawWczytywanieStrony();
+				}, null);
 				WczytajLink(RSSLink);
-				webBrowser1.DocumentText = (string)_aktualnosci[RSSLink];
+				string tekst;
+				lock (lockThis)
+				{
+					tekst = (string)_aktualnosci[RSSLink];
+				}
+				kontekst.Send(delegate { webBrowser1.DocumentText = tekst; }, null);
 			}
 			catch (Exception )
 			{
-				UstaBrakDostepuDoStrony();
+				try { kontekst.Send(delegate { UstaBrakDostepuDoStrony(); }, null); }
+				catch (Exception) { }
 			}
 			finally
 			{
-				try { webBrowser1.Navigating += new WebBrowserNavigatingEventHandler(webBrowser1_Navigating); }
+				try { kontekst.Send(delegate { webBrowser1.Navigating += new WebBrowserNavigatingEventHandler(webBrowser1_Navigating); }, null); }
 				catch (Exception) { }
 			}
         }
@@ -505,7 +521,7 @@ p {margin:0;padding:0 20px 20px 20px}
                             sb.Append("'>");
                             sb.Append(HttpUtility.HtmlEncode(title));
                             sb.Append("</a></span> <br/>");
-                            sb.Append(desc);
+                            sb.Append(HttpUtility.HtmlEncode(desc));
                             sb.Append("<br/><span class=\"data\">data utworzenia: " + HttpUtility.HtmlEncode(ParseDateTimeToString(pubDate)) + "</span>");
                             sb.Append("</p>");
                         }

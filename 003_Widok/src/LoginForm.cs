@@ -420,17 +420,19 @@ namespace Widok
                     }
                     catch (Velletec.Library.UserAccess.HaveToChangePasswordException)
                     {
-                        ZmianaHaslaForm loginForm = new ZmianaHaslaForm(_uiPasswordTextBox.Text);
-                        if (loginForm.ShowDialog() == DialogResult.OK)
+                        using (ZmianaHaslaForm loginForm = new ZmianaHaslaForm(_uiPasswordTextBox.Text))
                         {
-                            _uiPasswordTextBox.Text = loginForm.ZmienioneHaslo;
-                            DBWrapper.ACL.Manager.Acl.LoggedUser.ChangePassword(loginForm.ZmienioneHaslo);
-                            loggedOk = DBWrapper.ACL.Manager.LoginUser(_uiLoginTextBox.Text, loginForm.ZmienioneHaslo);
-                        }
-                        else
-                        {
-                            _uiOkButton.Enabled = true;
-                            return;
+                            if (loginForm.ShowDialog() == DialogResult.OK)
+                            {
+                                _uiPasswordTextBox.Text = loginForm.ZmienioneHaslo;
+                                DBWrapper.ACL.Manager.Acl.LoggedUser.ChangePassword(loginForm.ZmienioneHaslo);
+                                loggedOk = DBWrapper.ACL.Manager.LoginUser(_uiLoginTextBox.Text, loginForm.ZmienioneHaslo);
+                            }
+                            else
+                            {
+                                _uiOkButton.Enabled = true;
+                                return;
+                            }
                         }
                     }
 
@@ -474,6 +476,7 @@ namespace Widok
                 {
                     MessageBox.Show("Połączenie z bazą danych jest w tej chwili nie dostępne.\r\nPrawdopodobnie przyczyną tego może być brak połączenia sieciowego lub\r\nprowadzone w tym momencie prace administracyjne nad bazą danych.\r\nSpróbuj później, lub skontaktuj się z administratorem.", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     Application.Exit();
+                    return;
                 }
             }
 
@@ -502,7 +505,8 @@ namespace Widok
                 }
                 // sprawdzenie aktualności bazy danych – odpytanie serwera wymiany plików.
                 _initializer.CheckIfDataBaseIsCurrent(showUpdateForm);
-                if (_uiLoginTextBox.Text != "sysadmin" && dbv.CurrentDbVersion >= 112)
+                if (_uiLoginTextBox.Text != "sysadmin" && dbv.CurrentDbVersion >= 112
+                    && !(dbv.CurrentDbVersion >= 395 && (Uzytkownik.CzyCzasowoZablokowany(_uiLoginTextBox.Text) || Uzytkownik.CzyNaStaleZablokowany(_uiLoginTextBox.Text))))
                 {
                     // dodanie blokady loggowania
                     Model.Administracja.ListaBlokad.DodajBlokadeLogowania();

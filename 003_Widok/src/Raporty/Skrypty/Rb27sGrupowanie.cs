@@ -220,7 +220,7 @@ namespace Widok.Raporty.Skrypty
             var liczbaGrupWZestawie = this.PodajLiczbeGrupWZestawie();
 
             //pętla od 1 ponieważ laczymy jakby grupy (mamy jedną zmienna luźno połączna z grupami)
-            for (int numerGrupy = 1; numerGrupy < 4; numerGrupy++)
+            for (int numerGrupy = 1; numerGrupy < 5; numerGrupy++)
             {
                 // Maps the loop's group number to its position in the configured group set, so
                 // fields follow the grouping order the user chose rather than the fixed slot

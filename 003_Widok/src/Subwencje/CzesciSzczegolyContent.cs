@@ -1382,6 +1382,9 @@ namespace Widok.Subwencje {
     private void _uibtnEdytuj_Click(object sender, System.EventArgs e) {
       // Opens the amount editor for the grid's current row. The editor works on the object
       // returned by EdytujKwoteSubwencji.
+      if (_uigridListaKwot.GetRow() == null || _uigridListaKwot.GetRow().DataRow == null) {
+        return;
+      }
       KwotySzczegolyContent subWindow = new KwotySzczegolyContent(_czescSubwencji.EdytujKwoteSubwencji(((DataRowView)_uigridListaKwot.GetRow().DataRow).Row), this);
       subWindow.Show();
 

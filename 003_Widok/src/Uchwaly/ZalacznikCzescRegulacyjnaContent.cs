@@ -107,6 +107,12 @@ namespace Widok.Uchwaly
 				{
 					components.Dispose();
 				}
+				if (_element != null)
+				{
+					((Zalacznik)(ZalacznikCzescRegulacyjna)_element).Dokument.WeryfikatorLoaded -= new EventHandler(Dokument_WeryfikatorLoaded);
+					if (((Zalacznik)((ZalacznikCzescRegulacyjna)_element)).Dokument.WeryfikatorZaladowany)
+						((Zalacznik)((ZalacznikCzescRegulacyjna)_element)).Dokument.Weryfikator.PoWeryfikacji -= new EventHandler(Weryfikator_PoWeryfikacji);
+				}
 			}
 			base.Dispose(disposing);
 		}
@@ -551,6 +557,8 @@ namespace Widok.Uchwaly
                 this.Cursor = Cursors.Default;
                 Close();
             }
+            else
+                this.Cursor = Cursors.Default;
         }
 
         private void _uiUsunPozycje_Click(object sender, EventArgs e)

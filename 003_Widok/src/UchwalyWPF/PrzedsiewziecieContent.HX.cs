@@ -713,6 +713,7 @@ namespace Widok.UchwalyWPF
 		private void PrzedsiewziecieContent_Closed(object sender, PelveVia.Ui.CloseContentEventArgs e) {
 			// The handler detaches itself, so it runs at most once per subscription.
 			Closed -= new  PelveVia.Ui.CloseContentEventHandler(PrzedsiewziecieContent_Closed);
+			Zadanie.DatabaseChanged -= Zadanie_DatabaseChanged;
 			}
 
 		private void Zadanie_DatabaseChanged(object sender, Model.Common.DomainObjectChangedEventArgs e) 

@@ -84,6 +84,7 @@ namespace Widok.UchwalyWPF
                 // ListaNazwParametrow; the value box is then loaded for that first parameter.
                 _uiNazwaParametru.SelectedIndex = 0;
                 _uiWartoscParametru.Text = _szablonImportu.PobierzWartoscParametru(0);
+                _uiNazwaParametru.SelectedIndexChanged += new System.EventHandler(this._uiNazwaParametru_SelectedIndexChanged);
             }
             else
             {
@@ -859,6 +860,11 @@ namespace Widok.UchwalyWPF
             // programmatically, as the constructor and the file button do, also passes through
             // here.
             _szablonImportu.UstawWartoscParametru(_uiNazwaParametru.SelectedIndex, _uiWartoscParametru.Text);
+        }
+
+        private void _uiNazwaParametru_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            _uiWartoscParametru.Text = _szablonImportu.PobierzWartoscParametru(_uiNazwaParametru.SelectedIndex);
         }
 
         /// <summary>

@@ -593,67 +593,78 @@ namespace Velletec.Utils.ReportTool
             // Two passes: the first only reads the root element name to pick the concrete type,
             // the second deserializes from a fresh stream.
             var fileStream = new System.IO.FileStream(path, System.IO.FileMode.Open);
-
-            System.Xml.XmlReader xmlReader = System.Xml.XmlReader.Create(fileStream);
-            xmlReader.Read();
-            var document = new System.Xml.XmlDocument();
-            document.Load(xmlReader);
-
-            // Matched exactly against the class names below; a root with any other name returns
-            // null.
-            string typeName = document.DocumentElement.Name;
-
-            fileStream.Close();
-
-            var myFileStream = new System.IO.FileStream(path, System.IO.FileMode.Open);
-
-            System.Xml.XmlReader myXmlReader = System.Xml.XmlReader.Create(myFileStream);
-
-            AbstractControl result = null;
-
-            System.Xml.Serialization.XmlSerializer serializer = null;
-
-
-            switch (typeName)
+            string typeName;
+            try
             {
-                case "MultiListControl":
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(MultiListControl));
 
-                    result = (serializer.Deserialize(myXmlReader) as MultiListControl);
-                    break;
-                case "RadioButtonControl":
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(RadioButtonControl));
+                System.Xml.XmlReader xmlReader = System.Xml.XmlReader.Create(fileStream);
+                xmlReader.Read();
+                var document = new System.Xml.XmlDocument();
+                document.Load(xmlReader);
 
-                    result = (serializer.Deserialize(myXmlReader) as RadioButtonControl);
-                    break;
-                case "CalendarControl":
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(CalendarControl));
-
-                    result = (serializer.Deserialize(myXmlReader) as CalendarControl);
-                    break;
-                case "CheckBoxControl":
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(CheckBoxControl));
-
-                    result = (serializer.Deserialize(myXmlReader) as CheckBoxControl);
-                    break;
-                case "TextBoxControl":
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(TextBoxControl));
-
-                    result = (serializer.Deserialize(myXmlReader) as TextBoxControl);
-                    break;
-                case "ComboBoxControl":
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(ComboBoxControl));
-
-                    result = (serializer.Deserialize(myXmlReader) as ComboBoxControl);
-                    break;
-                case "NumericBoxControl":
-                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(NumericBoxControl));
-
-                    result = (serializer.Deserialize(myXmlReader) as NumericBoxControl);
-                    break;
+                // Matched exactly against the class names below; a root with any other name returns
+                // null.
+                typeName = document.DocumentElement.Name;
+            }
+            finally
+            {
+                fileStream.Close();
             }
 
-            myFileStream.Close();
+            var myFileStream = new System.IO.FileStream(path, System.IO.FileMode.Open);
+            AbstractControl result = null;
+            try
+            {
+
+                System.Xml.XmlReader myXmlReader = System.Xml.XmlReader.Create(myFileStream);
+
+                System.Xml.Serialization.XmlSerializer serializer = null;
+
+
+                switch (typeName)
+                {
+                    case "MultiListControl":
+                        serializer = new System.Xml.Serialization.XmlSerializer(typeof(MultiListControl));
+
+                        result = (serializer.Deserialize(myXmlReader) as MultiListControl);
+                        break;
+                    case "RadioButtonControl":
+                        serializer = new System.Xml.Serialization.XmlSerializer(typeof(RadioButtonControl));
+
+                        result = (serializer.Deserialize(myXmlReader) as RadioButtonControl);
+                        break;
+                    case "CalendarControl":
+                        serializer = new System.Xml.Serialization.XmlSerializer(typeof(CalendarControl));
+
+                        result = (serializer.Deserialize(myXmlReader) as CalendarControl);
+                        break;
+                    case "CheckBoxControl":
+                        serializer = new System.Xml.Serialization.XmlSerializer(typeof(CheckBoxControl));
+
+                        result = (serializer.Deserialize(myXmlReader) as CheckBoxControl);
+                        break;
+                    case "TextBoxControl":
+                        serializer = new System.Xml.Serialization.XmlSerializer(typeof(TextBoxControl));
+
+                        result = (serializer.Deserialize(myXmlReader) as TextBoxControl);
+                        break;
+                    case "ComboBoxControl":
+                        serializer = new System.Xml.Serialization.XmlSerializer(typeof(ComboBoxControl));
+
+                        result = (serializer.Deserialize(myXmlReader) as ComboBoxControl);
+                        break;
+                    case "NumericBoxControl":
+                        serializer = new System.Xml.Serialization.XmlSerializer(typeof(NumericBoxControl));
+
+                        result = (serializer.Deserialize(myXmlReader) as NumericBoxControl);
+                        break;
+                }
+
+            }
+            finally
+            {
+                myFileStream.Close();
+            }
             return result;
         }
 

@@ -30,7 +30,8 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MSSQLWrapper
                 base.setCustomCommand(Commands.UpdateAutoComplete, addFilterCommand);
 
                 // delete
-                SqlCommand deleteFilterCommand = new SqlCommand(@"DELETE FROM rt_autocomplete WHERE rac_control = @control AND rac_text = @text", base._connection);
+                SqlCommand deleteFilterCommand = new SqlCommand(@"DELETE FROM rt_autocomplete WHERE rac_report_rp_ID = @reportId AND rac_control = @control AND rac_text = @text", base._connection);
+                deleteFilterCommand.Parameters.Add("@reportId", SqlDbType.UniqueIdentifier);
                 deleteFilterCommand.Parameters.Add("@control", SqlDbType.NVarChar, 255);
                 deleteFilterCommand.Parameters.Add("@text", SqlDbType.NVarChar, 4000);
                 base.setCustomCommand(Commands.DeleteAutoComplete, deleteFilterCommand);

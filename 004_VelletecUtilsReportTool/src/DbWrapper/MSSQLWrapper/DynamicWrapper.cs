@@ -88,7 +88,7 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MSSQLWrapper
                 if (_tableStructure.Columns[i].MaxLength > 0)
                 {
                     columnDefinition.Append("(");
-                    columnDefinition.Append(_tableStructure.Columns[i].MaxLength);
+                    columnDefinition.Append(_tableStructure.Columns[i].MaxLength > 4000 ? "max" : _tableStructure.Columns[i].MaxLength.ToString());
                     columnDefinition.Append(")");
                 }
 
@@ -118,7 +118,7 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MSSQLWrapper
                 case "Int64":
                     return SqlDbType.BigInt;
                 case "Byte":
-                    return SqlDbType.Binary;
+                    return SqlDbType.TinyInt;
                 case "Boolean":
                     return SqlDbType.Bit;
                 case "String":

@@ -58,7 +58,10 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MSSQLWrapper
             SimpleParameterCollection parameters = new SimpleParameterCollection();
             parameters.Add("id", groupId);
 
-            return (System.Guid)this.executeScalar("GetParent", parameters);
+            object parentId = this.executeScalar("GetParent", parameters);
+            if (parentId == System.DBNull.Value)
+                return System.Guid.Empty;
+            return (System.Guid)parentId;
         }
     }
 }

@@ -51,8 +51,11 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MySQLWrapper
 		{
 			SimpleParameterCollection parameters = new SimpleParameterCollection();
 			parameters.Add("id", groupId);
-			// A root group has a NULL parent, and its empty string form does not parse as a Guid.
-			return new Guid(ExecuteScalar("GetParent", parameters).ToString());
+			// A root group has a NULL parent, for which Guid.Empty is returned.
+			object parentId = ExecuteScalar("GetParent", parameters);
+			if (parentId == null || parentId == DBNull.Value)
+				return Guid.Empty;
+			return new Guid(parentId.ToString());
 		}
 	}
 }

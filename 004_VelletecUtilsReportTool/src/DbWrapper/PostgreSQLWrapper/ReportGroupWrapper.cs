@@ -51,13 +51,14 @@ namespace Velletec.Utils.ReportTool.DbWrapper.PostgreSQLWrapper{
 		#region IReportGroupWrapper Members
 
 		/// <summary>
-		/// A root group has a NULL parent, which turns into an empty string and makes new Guid
-		/// throw.
+		/// A root group has a NULL parent, for which Guid.Empty is returned.
 		/// </summary>
 		public Guid GetParentId(Guid groupId) {
 			SimpleParameterCollection pc = new SimpleParameterCollection();
 			pc.Add("id",groupId);
-			return new Guid(base.ExecuteScalar("GetParent", pc).ToString());
+			object parent = base.ExecuteScalar("GetParent", pc);
+			if (parent == null || parent == DBNull.Value) return Guid.Empty;
+			return new Guid(parent.ToString());
 		}
 
 		#endregion

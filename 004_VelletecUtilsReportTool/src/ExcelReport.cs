@@ -95,70 +95,75 @@ namespace Velletec.Utils.ReportTool
                 wrapper = new DynamicWrapper(sb.ToString());
                 wrapper.Execute();
                 #endregion
-                #region Podnosi dane z procedury tymczasowej do tymczasowej tabeli
-                // Drops any table left from an earlier run in the same session; an error when no
-                // table exists is ignored.
                 try
                 {
-                    sb = new StringBuilder();
-                    sb.Append("DROP TABLE ");
-                    sb.Append(_tempTablePrefix);
-                    sb.Append(sourceName);
-                    
-                    wrapper = new DynamicWrapper(sb.ToString());
-                    wrapper.Execute();                    
-                }
-                catch
-                {
-                }
-
-                sb = new StringBuilder();
-                sb.Append("CREATE TABLE ");
-                sb.Append(_tempTablePrefix);
-                sb.Append(sourceName);
-                sb.Append(" (");
-                sb.Append(string.Join(", ", columnsDefinition));
-                sb.Append(")");
-                sb.Append(Environment.NewLine);
-                sb.Append("INSERT INTO ");
-                sb.Append(_tempTablePrefix);
-                sb.Append(sourceName);
-                sb.Append(" EXEC ");
-                sb.Append(procedureName);
-
-                wrapper = new DynamicWrapper(sb.ToString());
-                wrapper.Execute();
-                #endregion
-                #region Tworzy indeksy
-                // An index is tried on every column, and a failure for a column is ignored, so the
-                // table is filled even when some indexes cannot be built.
-                foreach (string column in columns)
-                {
+                    #region Podnosi dane z procedury tymczasowej do tymczasowej tabeli
+                    // Drops any table left from an earlier run in the same session; an error when no
+                    // table exists is ignored.
                     try
                     {
                         sb = new StringBuilder();
-                        sb.Append("CREATE INDEX RT_index_");
-                        sb.Append(sourceName);
-                        sb.Append("_");
-                        sb.Append(column);
-                        sb.Append(" ON [");
+                        sb.Append("DROP TABLE ");
                         sb.Append(_tempTablePrefix);
                         sb.Append(sourceName);
-                        sb.Append("] (");
-                        sb.Append(column);
-                        sb.Append(")");
-
+                    
                         wrapper = new DynamicWrapper(sb.ToString());
-                        wrapper.Execute();
+                        wrapper.Execute();                    
                     }
-                    catch (Exception ex)
+                    catch
                     {
-                        // Ignorujemy
                     }
+
+                    sb = new StringBuilder();
+                    sb.Append("CREATE TABLE ");
+                    sb.Append(_tempTablePrefix);
+                    sb.Append(sourceName);
+                    sb.Append(" (");
+                    sb.Append(string.Join(", ", columnsDefinition));
+                    sb.Append(")");
+                    sb.Append(Environment.NewLine);
+                    sb.Append("INSERT INTO ");
+                    sb.Append(_tempTablePrefix);
+                    sb.Append(sourceName);
+                    sb.Append(" EXEC ");
+                    sb.Append(procedureName);
+
+                    wrapper = new DynamicWrapper(sb.ToString());
+                    wrapper.Execute();
+                    #endregion
+                    #region Tworzy indeksy
+                    // An index is tried on every column, and a failure for a column is ignored, so the
+                    // table is filled even when some indexes cannot be built.
+                    foreach (string column in columns)
+                    {
+                        try
+                        {
+                            sb = new StringBuilder();
+                            sb.Append("CREATE INDEX RT_index_");
+                            sb.Append(sourceName);
+                            sb.Append("_");
+                            sb.Append(column);
+                            sb.Append(" ON [");
+                            sb.Append(_tempTablePrefix);
+                            sb.Append(sourceName);
+                            sb.Append("] (");
+                            sb.Append(column);
+                            sb.Append(")");
+
+                            wrapper = new DynamicWrapper(sb.ToString());
+                            wrapper.Execute();
+                        }
+                        catch (Exception ex)
+                        {
+                            // Ignorujemy
+                        }
+                    }
+                    #endregion
                 }
-                #endregion
+                finally
+                {
                 #region Kasuje procedurę tymczasową
-                // If an earlier step throws, this drop is not reached and the procedure stays in
+                // The drop runs even when an earlier step throws, so the procedure does not stay in
                 // the database.
                 sb = new StringBuilder();
                 sb.Append("DROP PROCEDURE ");
@@ -167,6 +172,7 @@ namespace Velletec.Utils.ReportTool
                 wrapper = new DynamicWrapper(sb.ToString());
                 wrapper.Execute();                
                 #endregion
+                }
             }
         }
 
@@ -210,26 +216,20 @@ namespace Velletec.Utils.ReportTool
                         if (f is ExcelScalarFunction)
                         {
                             ExcelScalarFunction func = (f as ExcelScalarFunction);
-                            string sql = string.Format
-                                (
-                                    func.Sql(_tempTablePrefix, (string[])_tableColumns[func.TableName]));
+                            string sql = func.Sql(_tempTablePrefix, (string[])_tableColumns[func.TableName]);
                             container.AddSql(sql, f.Id);
                         }
                         else if (f is ExcelTableFunction)
                         {
                             ExcelTableFunction func = (f as ExcelTableFunction);
-                            string sql = string.Format
-                                (
-                                    func.Sql(_tempTablePrefix, null));
+                            string sql = func.Sql(_tempTablePrefix, null);
                             DynamicWrapper w = new DynamicWrapper(sql);
                             func.Table = w.GetTable();
                         }
                         else if(f is ExcelParameterFunction)
                         {
                             ExcelParameterFunction func = (f as ExcelParameterFunction);
-                            string sql = string.Format
-                                (
-                                    func.Sql(_tempTablePrefix, null));
+                            string sql = func.Sql(_tempTablePrefix, null);
                             container.AddSql(sql, f.Id);
                         }
                     }

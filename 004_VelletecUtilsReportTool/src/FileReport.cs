@@ -105,6 +105,7 @@ namespace Velletec.Utils.ReportTool
             fileName = fileName.Replace('<', '_');
             fileName = fileName.Replace('>', '_');
             fileName = fileName.Replace('|', '_');
+            fileName = fileName.Replace('"', '_');
             return fileName;
         }
         /// <summary>

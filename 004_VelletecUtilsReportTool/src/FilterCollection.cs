@@ -94,6 +94,7 @@ namespace Velletec.Utils.ReportTool
             if (spc != null)
             {
                 DbWrapper.IFilterWrapper dw = (DbWrapper.IFilterWrapper)WrapperFactory.Instance.GetWrapper("FilterWrapper");
+                Exception fillError = null;
 
                 foreach (SimpleParameter s in spc)
                 {
@@ -106,19 +107,23 @@ namespace Velletec.Utils.ReportTool
                     {
                         if (addIfNull || (s.Value != DBNull.Value))
                         {
-                            // Errors while adding a value are ignored, so one failed parameter
+                            // Errors while adding a value are held until the end, so one failed parameter
                             // does not stop the rest.
                             try
                             {
                                 string selectClause = sqlFilterDefinition.Value;
                                 dw.AddValueToFilter(s.Name, selectClause, s.Value);
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                if (fillError == null)
+                                    fillError = ex;
                             }
                         }
                     }
                 }
+                if (fillError != null)
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(fillError).Throw();
             }
 
         }

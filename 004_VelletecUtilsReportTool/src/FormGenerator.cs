@@ -251,9 +251,9 @@ namespace Velletec.Utils.ReportTool
                foreach (XmlNode controlNode in formElement.ChildNodes)
                {
                   Type type = TypeProvider.GetControlType(controlNode.Name);
-                  // Row span defaults to one control height, but a rowspan attribute is later
-                  // multiplied by that height again.
-                  int controlRows = _controlHeight;
+                  // Row span defaults to one row; the span is later multiplied by the control
+                  // height.
+                  int controlRows = 1;
                   int controlColumns = 1;
                   int colNo = 1;
                   int row2 = 0;

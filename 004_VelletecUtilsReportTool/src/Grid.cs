@@ -297,13 +297,13 @@ namespace Velletec.Utils.ReportTool
 					{
 						if(!temoCollumn.Contains(((GridColumn)_columns[i]).Name))
 						{
+							rebuild=true;
 							_columns.RemoveAt(i);
 						}
 					}
 				}
 				
-				// Rebuilds only when columns were added; if columns were only removed, the mirror
-				// table keeps stale rows.
+				// Rebuilds only when columns were added or removed.
 				if(rebuild)
 					rebuildTable();
 				Cursor.Current=Cursors.Default;
@@ -470,6 +470,7 @@ namespace Velletec.Utils.ReportTool
 			set
 			{
 				_selectedColumn.FormatString=value;
+				onSelectedColumnFormatStringChanged();
 			}
 		}
 		/// <summary>

@@ -320,7 +320,7 @@ namespace Velletec.Utils.ReportTool {
 		[XmlIgnore]
 		public bool ShowJSTBool {
 			get {
-				if(_showJST == "0" || _showJST == "") {
+				if(_showJST == null || _showJST == "0" || _showJST == "") {
 					return false;
 				} else {
 					return true;
@@ -514,7 +514,7 @@ namespace Velletec.Utils.ReportTool {
 				StringBuilder jstColors = new StringBuilder();
 				StringBuilder jstNames = new StringBuilder();
 				// Start at the opposite extremes so the first non-null value sets both; if no row
-				// has a value they stay at MaxValue and MinValue.
+				// has a value both are set to zero below.
 				decimal min = Decimal.MaxValue, max = Decimal.MinValue;
 				foreach(DataRowView r in _table.DefaultView) {
 					// Rows with a null value are skipped in every list, keeping all the lists the
@@ -549,6 +549,10 @@ namespace Velletec.Utils.ReportTool {
 				}
 				// Min and max must be stored before the colour pass, since getGradientColor and
 				// buildLegend read these fields.
+				if(min > max) {
+					min = 0;
+					max = 0;
+				}
 				this._min = min;
 				this._max = max;
 				// Kopiujemy tak by tablice JST odpowiadały tablicom wartości!!!
@@ -636,9 +640,9 @@ namespace Velletec.Utils.ReportTool {
 					}
 					sb.Append(getGradientColor(value));
 					sb.Append(",");
-					// A format of '#' digits only prints nothing for zero, so a zero stop has an
-					// empty label.
-					sb.Append(value.ToString("##########.##").Replace(",", "."));
+					// The last integer digit is '0', so a zero stop is labelled "0" rather than
+					// left empty.
+					sb.Append(value.ToString("#########0.##").Replace(",", "."));
 				}
 			}
 			return sb.ToString();

@@ -118,10 +118,11 @@ namespace Velletec.Utils.ReportTool.Model.ExcelReader
             {
                 if (parameter.IndexOf(',') > parameter.IndexOf('('))
                 {
-                    while (parameter.IndexOf('(') > 0)
+                    while (parameter.IndexOf('(') > 0 && (parameter.IndexOf(',') < 0 || parameter.IndexOf('(') < parameter.IndexOf(',')))
                     {
-                        indexOfBrackets += _findEndIndex(parameter);
-                        parameter = parameter.Substring(indexOfBrackets + 1);
+                        int endIndex = _findEndIndex(parameter);
+                        indexOfBrackets = arguments.Length - parameter.Length + endIndex;
+                        parameter = parameter.Substring(endIndex);
                     }
                 }
 
@@ -274,7 +275,7 @@ namespace Velletec.Utils.ReportTool.Model.ExcelReader
                                 if (likes.Length > 0)
                                 {
                                     int index = likes.Length - 1;
-                                    while ((likes[index] == null || likes[index] == "" || likes[index] == " "))
+                                    while (index > 0 && (likes[index] == null || likes[index] == "" || likes[index] == " "))
                                         index--;
                                     nameColumn = likes[index];
                                 }

@@ -44,7 +44,7 @@ namespace Velletec.Utils.ReportTool.Model.ExcelReader
         {
             get
             {
-                string parameter = _functionName.Replace("RT_", "");
+                string parameter = _functionName.StartsWith("RT_", StringComparison.Ordinal) ? _functionName.Substring(3) : _functionName;
                 parameter = parameter.Substring(parameter.IndexOf("_") + 1);
 
                 return parameter;

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using Velletec.Library.DbWrapper;
 
 namespace Velletec.Utils.ReportTool.Model
@@ -30,6 +31,7 @@ namespace Velletec.Utils.ReportTool.Model
 		/// <param name="whereCondtions">WHERE condition</param>
 		public void GenerateTableScript (string tableName, string whereCondtions)
 		{
+			if (_conn.State != ConnectionState.Open) _conn.Open ();
 			string sql = "select * from " + tableName + " " + whereCondtions;
 			SqlDataAdapter adapter = new SqlDataAdapter (sql, _conn);
 
@@ -42,6 +44,7 @@ namespace Velletec.Utils.ReportTool.Model
 			SqlCommandBuilder builder = new SqlCommandBuilder (adapter);
 			SqlCommand command1 = builder.GetUpdateCommand ();
 			SqlCommand command2 = builder.GetInsertCommand ();
+			_conn.Close ();
 
 			string tableDest = table.TableName;
 
@@ -138,7 +141,7 @@ namespace Velletec.Utils.ReportTool.Model
 						}
 						else if (param.SqlDbType == SqlDbType.Text)
 						{
-							binaryData = System.Text.Encoding.ASCII.GetBytes ((string) row[columnIndex]);
+							binaryData = System.Text.Encoding.Default.GetBytes ((string) row[columnIndex]);
 						}
 						else
 						{
@@ -241,11 +244,12 @@ namespace Velletec.Utils.ReportTool.Model
 			}
 			else if (param.SqlDbType == SqlDbType.Int || param.SqlDbType == SqlDbType.Float)
 			{
-				result += Convert.ToString (value);
+				result += Convert.ToString (value, CultureInfo.InvariantCulture);
 			}
 			else
 			{
-				result = Convert.ToString (value);
+				if (value is DateTime) result = ((DateTime) value).ToString ("yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fff", CultureInfo.InvariantCulture);
+				else result = Convert.ToString (value, CultureInfo.InvariantCulture);
 				result = result.Replace ("'", "''");
 				result = "N'" + result + "'";
 			}

@@ -260,11 +260,15 @@ namespace Velletec.Utils.ReportTool
 
 				_presentationId = db2NetGuid(rv["rv_presentation_prs_ID"]);
 
-				// No presentation table is loaded when the version has no presentation, and
-				// _rtPresentationRow stays null.
+				// When the version has no presentation, an empty presentation table is loaded
+				// instead.
 				if (_presentationId != Guid.Empty)
 				{
 					_rtPresentationRow = _presentationWrapper.GetItem(_presentationId);
+				}
+				else
+				{
+					_rtPresentationRow = _presentationWrapper.GetEmptyTable();
 				}
 			}
 		}
@@ -505,6 +509,11 @@ namespace Velletec.Utils.ReportTool
                 // only after it succeeds.
                 _reportWrapper.Update(_rtReportRow, _rtPresentationRow, _rtReportVersionRow);
 
+                _versionId = db2NetGuid(rvRow["rv_ID"]);
+                _presentationId = db2NetGuid(pRow["prs_ID"]);
+                _createDate = db2NetDate(rvRow["rv_create_date"]);
+                _newReport = false;
+
                 RightsManager.SetReportRights(this, Status);
 
                 if (mustRefresh)
@@ -622,7 +631,7 @@ namespace Velletec.Utils.ReportTool
 			    if (rv["rv_presentation_prs_ID"] != DBNull.Value)
 				{
 					DataRow presentationRow = _rtPresentationRow.Rows.Find(_presentationId);
-					_presentationData = (byte[]) presentationRow["prs_data"];
+					_presentationData = presentationRow["prs_data"] as byte[];
 				}
 			}
 			catch (Exception exc)

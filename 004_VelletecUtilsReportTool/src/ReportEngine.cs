@@ -173,7 +173,8 @@ namespace Velletec.Utils.ReportTool
             UiReportForm ret = LoadReport(report);
             // The handler is attached only in this method, so only reports loaded here export to
             // PDF on close.
-            ret.BeforeClose += new EventHandler(ReportUi_BeforeClose);
+            if (ret != null)
+                ret.BeforeClose += new EventHandler(ReportUi_BeforeClose);
             _reportId = reportId;
 
             return ret;
@@ -638,6 +639,7 @@ namespace Velletec.Utils.ReportTool
                 Report report = new Report(reportVer);
                 // This method only prepares the parameter form, so it never prints directly.
                 report.PrintOnly = false;
+                reportName = report.ReportName;
 
                 ReportForm originalFormData = ReportForm.ReadXml(report.Filter);
                 FilterCollection originalFilters = new FilterCollection(originalFormData);
@@ -775,7 +777,7 @@ namespace Velletec.Utils.ReportTool
             // If start parameters exist, the filters of the latest stored version are cleared and
             // then refilled with them. This keeps repeated use of the same window from carrying
             // over earlier values.
-            if (_parametryStartowe.Count > 0)
+            if (_parametryStartowe != null && _parametryStartowe.Count > 0)
             {
                 #region ponowne ustawianie parametrów startowych
                 Guid reportVer = Guid.Empty;
@@ -810,6 +812,7 @@ namespace Velletec.Utils.ReportTool
                 dictionary.Add(ctrl.Name, ctrl.Value);
             }
 
+            if (_parametryStartowe != null)
             foreach (SimpleParameter item in _parametryStartowe)
             {
                 dictionary.Add(item.Name, item.Value);

@@ -230,8 +230,7 @@ namespace Velletec.Utils.ReportTool
         }
 
         /// <summary>
-        /// Returns the id of the deleted report or group. On failure it still returns that id, so a
-        /// non-empty result does not prove the delete happened.
+        /// Returns the id of the deleted report or group. On failure it returns Guid.Empty.
         /// </summary>
         public Guid DeleteElement(AbstractTreeElement element)
         {
@@ -274,7 +273,7 @@ namespace Velletec.Utils.ReportTool
             }
             catch (Exception)
             {
-                return ret;
+                return Guid.Empty;
             }
         }
 
@@ -502,6 +501,7 @@ namespace Velletec.Utils.ReportTool
             }
             catch (Exception)
             {
+                _rtGroup.RejectChanges();
             }
 
         }

@@ -87,7 +87,11 @@ namespace Velletec.Utils.ReportTool
             }
             set
             {
+                if (_treeElement != null)
+                    _treeElement.NameChange -= new AbstractTreeElementNameEventHandler(_treeElement_NameChange);
                 _treeElement = value;
+                if (_treeElement != null)
+                    _treeElement.NameChange += new AbstractTreeElementNameEventHandler(_treeElement_NameChange);
             }
         }
         /// <summary>

@@ -34,22 +34,23 @@ namespace Velletec.Utils.ReportTool
                     {
                         try
                         {
-                            UiSqlEditor form = new UiSqlEditor();
-
-                            // Expects the property value to be a SqlString; a null or other type
-                            // throws and falls into the catch below.
-                            form.Sql = ((SqlString)value).Value.ToString();
-
-                            if (editorService.ShowDialog(form) == DialogResult.OK)
+                            using (UiSqlEditor form = new UiSqlEditor())
                             {
-                                value = new SqlString(form.Sql);
+                                // Expects the property value to be a SqlString; a null or other type
+                                // throws and falls into the catch below.
+                                form.Sql = ((SqlString)value).Value.ToString();
+
+                                if (editorService.ShowDialog(form) == DialogResult.OK)
+                                {
+                                    value = new SqlString(form.Sql);
+                                }
                             }
                         }
                         catch (Exception ex)
                         {
-                            // When the dialog itself fails, the property is reset to an empty
-                            // SqlString rather than kept.
-                            return new SqlString("");
+                            // When the dialog itself fails, the property keeps its incoming
+                            // value.
+                            return value;
                         }
                     }
                 }

@@ -127,7 +127,7 @@ namespace Velletec.Utils.ReportTool
                 return TxOLAPFieldType.xoft_Smallint;
             if (type.FullName == "System.String")
                 return TxOLAPFieldType.xoft_String;
-            if (type.FullName == "System.UInt32")
+            if (type.FullName == "System.UInt16")
                 return TxOLAPFieldType.xoft_Word;
             return TxOLAPFieldType.xoft_None;
         }

@@ -121,6 +121,7 @@ namespace Velletec.Utils.ReportTool
 				RightsManager.RefreshAllRights();
 				setDataBindings();
 				_reportList.Refresh += new EventHandler(_reportList_Refresh);
+				uiLinksMenu1.MenuClicked -= new LinksMenuClickedEventHandler(uiLinksMenu1_MenuClicked);
 				uiLinksMenu1.MenuClicked += new LinksMenuClickedEventHandler(uiLinksMenu1_MenuClicked);
 
 				ctReportMenu = new Janus.Windows.UI.CommandBars.UIContextMenu();
@@ -580,9 +581,9 @@ namespace Velletec.Utils.ReportTool
 			try
 			{
 				Report r = _reportList.AddReport(groupNode.TreeElement.Id);
-				r.Status		= ElementStatuses.New;
 				if(r != null)
 				{
+					r.Status		= ElementStatuses.New;
 					onShowReportDesignerRequest(r);
 				}
 			}
@@ -787,7 +788,7 @@ namespace Velletec.Utils.ReportTool
 				_reportList.LoadAllForBoost();
 				if(uiList.Nodes.Count == 0)
 				{
-					newElements = _reportList.GetElementChildren(Guid.Empty);
+					newElements = _reportList.GetElementChildren(_rootGuid);
 					this.TreeSynchronizeCompare(uiList.Nodes, newElements);
 					return;
 				}
@@ -1513,9 +1514,9 @@ namespace Velletec.Utils.ReportTool
 				case "copy":
 					Report orginalReport = new Report((Guid)e.Command.Tag);
 					Report newReport = _reportList.CloneReport(orginalReport);
-					newReport.Status = ElementStatuses.New;
 					if(newReport != null)
 					{
+						newReport.Status = ElementStatuses.New;
 						onCopyReportRequest(orginalReport, newReport);
 						onShowReportDesignerRequest(newReport);
 					}
@@ -1575,9 +1576,9 @@ namespace Velletec.Utils.ReportTool
 					break;
 				case "sql":
 				case "sqlAllVersions":
+					string format_zero = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
 					try
 					{
-						string format_zero = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
 						if ( !System.Text.RegularExpressions.Regex.IsMatch(format_zero, "^yyyy.MM.dd$") 
 							&& System.Environment.MachineName != "DEV-WORKSTATION"
 							&& MessageBox.Show(string.Format("Aktualny format daty to '{0}'. Użyć standardowego YMD?", format_zero), "Określ format daty", MessageBoxButtons.YesNo) == DialogResult.Yes )
@@ -1610,6 +1611,10 @@ namespace Velletec.Utils.ReportTool
 					}
 					catch(Exception exc)
 					{
+						if ( format_zero != System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern && System.Environment.MachineName != "DEV-WORKSTATION" )
+						{
+							System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern = format_zero;
+						}
 						System.Windows.Forms.MessageBox.Show(string.Format("Raport nie został zapisany do pliku.\n{0}", exc.Message), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					}
 					break;

@@ -140,8 +140,10 @@ namespace Velletec.Utils.ReportTool
                     table = DynamicControlHelper.GetFillTable(_fillSql, ref _fillValueMember,
                                                               ref _fillDisplayMember);
                 }
-                catch
+                catch (Exception exc)
                 {
+                    ErrorHelper.Save(exc);
+                    ErrorHelper.ShowError(exc);
                     
                 }              
             }
@@ -266,8 +268,10 @@ namespace Velletec.Utils.ReportTool
                                 table = DynamicControlHelper.GetFillTable(sqlQuery, ref _fillValueMember,
                                                                           ref _fillDisplayMember);
                             }
-                            catch
+                            catch (Exception exc)
                             {
+                                ErrorHelper.Save(exc);
+                                ErrorHelper.ShowError(exc);
                             }
                         }
                         if (_nullValue)

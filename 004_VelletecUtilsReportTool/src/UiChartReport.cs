@@ -38,6 +38,9 @@ namespace Velletec.Utils.ReportTool
 				}
 				catch (Exception)
 				{
+					this.Controls.Add(_chart);
+					_chart.Dock = DockStyle.Fill;
+					_chart.BringToFront();
 				}
 			}
 		}

@@ -167,8 +167,11 @@ namespace Velletec.Utils.ReportTool
                 }
                 catch (Exception ex)
                 {
+                    ErrorHelper.Save(ex);
+                    ErrorHelper.ShowError(ex);
                 }
             }
+            g.Dispose();
         }
 
         private void setDefauldCheckedBox()
@@ -201,6 +204,8 @@ namespace Velletec.Utils.ReportTool
                 }
                 catch (Exception ex)
                 {
+                    ErrorHelper.Save(ex);
+                    ErrorHelper.ShowError(ex);
                 }
             }
         }
@@ -404,9 +409,8 @@ namespace Velletec.Utils.ReportTool
             {
                 if (filtry != null && filtry.Any())
                 {
-                    // A non-null first value checks every box and sets each box's value to that
-                    // single value; the box values from the fill query are overwritten. Only the
-                    // first filter is used.
+                    // A non-null first value checks the boxes whose values appear among the
+                    // filters and unchecks the rest; the box values from the fill query are kept.
                     if (filtry.First().Value != null)
                     {
                         foreach (Control c in this.Controls)
@@ -414,8 +418,7 @@ namespace Velletec.Utils.ReportTool
                             if (c is Janus.Windows.EditControls.UICheckBox)
                             {
                                 var check = (Janus.Windows.EditControls.UICheckBox)c;
-                                check.Checked = true;
-                                check.CheckedValue = filtry.First().Value;
+                                check.Checked = filtry.Any(f => f.Value != null && Convert.ToString(f.Value) == Convert.ToString(check.CheckedValue));
                             }
                         }
                     }

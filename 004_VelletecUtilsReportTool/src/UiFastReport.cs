@@ -54,8 +54,8 @@ namespace Velletec.Utils.ReportTool
 		/// </summary>
 		public UiFastReport()
 		{
-			// The instance is registered on construction and removed in the finalizer, so the
-			// counter tracks live controls until they are collected.
+			// The instance is registered on construction and removed on dispose or in the finalizer,
+			// so the counter tracks live controls until they are disposed or collected.
 			InstanceCounter.Add(this);
 			
 			//pobranie tekstu źródłowego pliku ze strnami jezykowymi we wsadzie
@@ -771,6 +771,8 @@ namespace Velletec.Utils.ReportTool
 				// If the export fails, the method returns null.
 				Result = File.ReadAllBytes(FilePath);
 			}
+			if (File.Exists(FilePath))
+				File.Delete(FilePath);
 			
 			return Result;
 		}
@@ -1033,7 +1035,7 @@ namespace Velletec.Utils.ReportTool
 							}
 						}
 						#region "Add Patch Excel - custom button"
-						if (Config.ExportButtonsVisible.XlsExcelVisible)
+						if (Config.ExportButtonsVisible.XlsExcelVisible && !this._uiPreviewControl.ToolBar.Items[i1].SubItems.Contains("Excel2003"))
 						{
 							ButtonItem btnatchExcel2003= new ButtonItem("Excel2003", "Microsoft Excel *.xls");
 							// The .xls item is inserted at the index that was captured for the
@@ -1044,7 +1046,7 @@ namespace Velletec.Utils.ReportTool
 						}
 						#endregion
 						#region "Add Patch Word - custom button"
-						if (Config.ExportButtonsVisible.DocWorldVisible)
+						if (Config.ExportButtonsVisible.DocWorldVisible && !this._uiPreviewControl.ToolBar.Items[i1].SubItems.Contains("Wordl2003"))
 						{
 							ButtonItem btnatchWord2003= new ButtonItem("Wordl2003", "Microsoft Word *.doc");
 							// The .doc item's position is also computed from x_index, not from
@@ -1201,7 +1203,7 @@ namespace Velletec.Utils.ReportTool
 					{
 						if (c is DataBand)
 						{
-							if (((DataBand)c).DataSource.Alias == ds.Name)
+							if (((DataBand)c).DataSource != null && ((DataBand)c).DataSource.Alias == ds.Name)
 							{
 								((DataBand)c).DataSource = this._uiReport.GetDataSource(ds.Name);
 							}
@@ -1216,6 +1218,7 @@ namespace Velletec.Utils.ReportTool
 			}
 			catch (Exception ex)
 			{
+				UiProgress.Instance.Hide();
 				String exMessage = "";
 				exMessage += String.Format("Nie można wygenerować dokumentu\n{0}", ex.Message);
 				if (ex.InnerException != null)
@@ -1247,7 +1250,7 @@ namespace Velletec.Utils.ReportTool
 				Excel2007Export _excelExport = new Excel2007Export();
 				String sFilePath = System.Environment.ExpandEnvironmentVariables("%temp%");
 				// A backslash is added only when the temp path does not already end with one.
-				sFilePath = sFilePath + (sFilePath.Substring(sFilePath.Length - 1, 1) == "\\" ? "" : "\\") + Guid.NewGuid().ToString() + ".xslx";
+				sFilePath = sFilePath + (sFilePath.Substring(sFilePath.Length - 1, 1) == "\\" ? "" : "\\") + Guid.NewGuid().ToString() + ".xlsx";
 				if (_excelExport.ShowDialog())
 				{
 					if (_excelExport.OpenAfterExport)
@@ -1267,22 +1270,29 @@ namespace Velletec.Utils.ReportTool
 				{
 					object missing = System.Type.Missing;
 					Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
-					Microsoft.Office.Interop.Excel.Workbook xlsWrkBook = excelApp.Workbooks.Open(sFilePath, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
 					SaveFileDialog sfdialogSave = new SaveFileDialog();
-					sfdialogSave.Title = "Zapisz plik";
-					sfdialogSave.Filter = "Excel Documents (*.xls)|*.xls";
-
-					if (sfdialogSave.ShowDialog() != DialogResult.Cancel)
+					try
 					{
-						// xlExcel8 is the Excel 97-2003 .xls binary format.
-						xlsWrkBook.SaveAs(sfdialogSave.FileName,
-							Microsoft.Office.Interop.Excel.XlFileFormat.xlExcel8,
-							missing, missing, missing, missing,
-							Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive,
-							missing, missing, missing, missing, missing);
+						Microsoft.Office.Interop.Excel.Workbook xlsWrkBook = excelApp.Workbooks.Open(sFilePath, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
+						sfdialogSave.Title = "Zapisz plik";
+						sfdialogSave.Filter = "Excel Documents (*.xls)|*.xls";
+
+						if (sfdialogSave.ShowDialog() != DialogResult.Cancel)
+						{
+							// xlExcel8 is the Excel 97-2003 .xls binary format.
+							xlsWrkBook.SaveAs(sfdialogSave.FileName,
+								Microsoft.Office.Interop.Excel.XlFileFormat.xlExcel8,
+								missing, missing, missing, missing,
+								Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive,
+								missing, missing, missing, missing, missing);
+						}
 					}
-					// Excel is closed whether or not the user saved.
-					excelApp.Quit();
+					finally
+					{
+						// Excel is closed whether or not the user saved.
+						excelApp.Quit();
+						File.Delete(sFilePath);
+					}
 					// FileName stays empty when the dialog was cancelled, so nothing is opened in
 					// that case.
 					if (openit && !String.IsNullOrEmpty(sfdialogSave.FileName))
@@ -1329,39 +1339,46 @@ namespace Velletec.Utils.ReportTool
 				{
 					object missing = System.Type.Missing;
 					Microsoft.Office.Interop.Word.Application wordApp = new Microsoft.Office.Interop.Word.Application();
-					Microsoft.Office.Interop.Word.Documents xlsWrkBooks = wordApp.Documents;
-					object fileToOpen = sFilePath;
-					Microsoft.Office.Interop.Word.Document wrkbook = xlsWrkBooks.Open(
-						ref fileToOpen, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
 					SaveFileDialog sfdialogSave = new SaveFileDialog();
-					sfdialogSave.Title = "Zapisz plik";
-					sfdialogSave.Filter = "Word Documents (*.doc)|*.doc";
-
-					if (sfdialogSave.ShowDialog() != DialogResult.Cancel)
-					{
-						object fileName = sfdialogSave.FileName;
-						object custom = missing;
-						object addToRecentFiles = missing;
-						object x = missing;
-						object passwordDocument = missing;
-						object passwordTemplate = missing;
-						object readOnlyRecommended = missing;
-						object encoding = missing;
-						object insertLineBreaks = missing;
-						object allowSubstitutions = missing;
-						object lineEnding = missing;
-						object compatibilityMode = missing;
-						// wdFormatDocument is the Word 97-2003 .doc format.
-						object fileFormat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatDocument;
-						wrkbook.SaveAs2(
-							ref fileName, ref fileFormat, ref lineEnding, ref compatibilityMode, ref passwordDocument, ref passwordTemplate, ref addToRecentFiles, ref readOnlyRecommended, ref encoding, ref insertLineBreaks, ref allowSubstitutions, ref custom, ref x, ref x, ref x, ref x);
-
-					}
 					object doNotSaveChanges = missing;
 					object originalFormat = missing;
 					object routeDocument = missing;
-					// Word is closed whether or not the user saved.
-					wordApp.Quit(ref doNotSaveChanges, ref originalFormat, ref routeDocument);
+					try
+					{
+						Microsoft.Office.Interop.Word.Documents xlsWrkBooks = wordApp.Documents;
+						object fileToOpen = sFilePath;
+						Microsoft.Office.Interop.Word.Document wrkbook = xlsWrkBooks.Open(
+							ref fileToOpen, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
+						sfdialogSave.Title = "Zapisz plik";
+						sfdialogSave.Filter = "Word Documents (*.doc)|*.doc";
+
+						if (sfdialogSave.ShowDialog() != DialogResult.Cancel)
+						{
+							object fileName = sfdialogSave.FileName;
+							object custom = missing;
+							object addToRecentFiles = missing;
+							object x = missing;
+							object passwordDocument = missing;
+							object passwordTemplate = missing;
+							object readOnlyRecommended = missing;
+							object encoding = missing;
+							object insertLineBreaks = missing;
+							object allowSubstitutions = missing;
+							object lineEnding = missing;
+							object compatibilityMode = missing;
+							// wdFormatDocument is the Word 97-2003 .doc format.
+							object fileFormat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatDocument;
+							wrkbook.SaveAs2(
+								ref fileName, ref fileFormat, ref lineEnding, ref compatibilityMode, ref passwordDocument, ref passwordTemplate, ref addToRecentFiles, ref readOnlyRecommended, ref encoding, ref insertLineBreaks, ref allowSubstitutions, ref custom, ref x, ref x, ref x, ref x);
+
+						}
+					}
+					finally
+					{
+						// Word is closed whether or not the user saved.
+						wordApp.Quit(ref doNotSaveChanges, ref originalFormat, ref routeDocument);
+						File.Delete(sFilePath);
+					}
 					if (openit && !String.IsNullOrEmpty(sfdialogSave.FileName))
 					{
 						System.Diagnostics.Process.Start(sfdialogSave.FileName);
@@ -1437,6 +1454,9 @@ namespace Velletec.Utils.ReportTool
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+				InstanceCounter.Delete(this);
+
 			if(_uiReport != null)
 			{
 				// The preview is detached before the report is disposed, so the report no longer
@@ -1685,18 +1705,28 @@ namespace Velletec.Utils.ReportTool
 				string TypeDeclarationCode = "public class " + TypeName;
 				TypeDeclarationCode += " :Velletec.Utils.ReportTool.FastReportIEnumRowObjectBase ";
 				TypeDeclarationCode += " { ";
+				Hashtable usedNames = new Hashtable();
+				CSharpCodeProvider nameChecker = new CSharpCodeProvider();
 				for (int i = 0; i < reader.FieldCount; i++)
 				{
 					string columnName = reader.GetName(i);
-					// A column name that is not a valid identifier is replaced by Expression__
-					// plus its index, and so is a blank name. For example, columns "Id", "" and
-					// "Net value" become Id, Expression__1 and Expression__2.
-					if (!string.IsNullOrWhiteSpace(columnName) && !CodeGenerator.IsValidLanguageIndependentIdentifier(columnName))
+					// A column name that is not a valid identifier or repeats an earlier one is
+					// replaced by Expression__ plus its index, and so is a blank name; a keyword
+					// gets "@". For example, columns "Id", "" and "Net value" become Id,
+					// Expression__1 and Expression__2.
+					if (!string.IsNullOrWhiteSpace(columnName) && (!CodeGenerator.IsValidLanguageIndependentIdentifier(columnName) || usedNames.ContainsKey(columnName)))
 						columnName = null;
+					else if (!string.IsNullOrWhiteSpace(columnName))
+					{
+						usedNames[columnName] = true;
+						if (!nameChecker.IsValidIdentifier(columnName))
+							columnName = "@" + columnName;
+					}
 					// Each generated property just returns Items[i]. Column order in the query
 					// therefore decides which value a property shows.
 					TypeDeclarationCode += "public object " + (string.IsNullOrWhiteSpace(columnName) ? "Expression__" + i.ToString() : columnName) + " { get { return Items[" + i.ToString() + "]; } } ";
 				}
+				nameChecker.Dispose();
 				TypeDeclarationCode += " }";
 
 				using (CSharpCodeProvider provider = new CSharpCodeProvider())

@@ -82,7 +82,7 @@ namespace Velletec.Utils.ReportTool
                     base.Text = DefaultValue;
                     // Validation is run by hand so the default value is also written into the
                     // filter, not only shown.
-                    base.OnValidated(null);
+                    this.OnValidated(null);
                 }
                 // Connected controls are notified only after the default is in place, so their
                 // enablement sees the starting value.

@@ -81,11 +81,11 @@ namespace Velletec.Utils.ReportTool
                         // change.
                         if (DefaultValue != 0)
                         {
-                            // The first button is unchecked before the default is checked; an
+                            // The default is checked before the first button is unchecked; an
                             // out-of-range DefaultValue throws and the empty catch leaves the
                             // first button checked.
-                            _radioButtonList[0].Checked = false;
                             _radioButtonList[DefaultValue].Checked = true;
+                            _radioButtonList[0].Checked = false;
                         }
                     }
                     catch { }
@@ -119,6 +119,7 @@ namespace Velletec.Utils.ReportTool
                 if (_canGrow)
                     Height = 23 * ((dtbl.Rows.Count / _maxItems) + 1);
                 System.Drawing.Graphics graphics = CreateGraphics();
+                graphics.Dispose();
                 Controls.Clear();
                 int i = 0;
                 int cnt=0;

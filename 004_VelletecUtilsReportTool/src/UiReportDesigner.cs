@@ -1142,7 +1142,7 @@ namespace Velletec.Utils.ReportTool
                     // Next and Save stay disabled until the Excel designer reports a ready
                     // presentation. PresentationReadyChanged turns them back on.
                     _uiNext.Enabled = _uiExcelDesigner.PresentationReady;
-                    _uiSave.Enabled = _uiExcelDesigner.PresentationReady;
+                    _uiSave.Enabled = _uiExcelDesigner.PresentationReady && !_isNewReport;
                     break;
                 case TypeProvider.PresentationType.ExcelXlsm:
                     _excelFormat = ExcelFormat.xlsm;
@@ -1150,7 +1150,7 @@ namespace Velletec.Utils.ReportTool
                     _uiExcelDesigner.BindDataSource(_form.GetEmptyDataSource());
                     _uiTabs.SelectedIndex = 9;
                     _uiNext.Enabled = _uiExcelDesigner.PresentationReady;
-                    _uiSave.Enabled = _uiExcelDesigner.PresentationReady;
+                    _uiSave.Enabled = _uiExcelDesigner.PresentationReady && !_isNewReport;
                     break;
                 case TypeProvider.PresentationType.File:
                     _uiFileDesigner.Init();
@@ -1506,8 +1506,8 @@ namespace Velletec.Utils.ReportTool
                     int countReportWithVersion = ((IReportWrapper)WrapperFactory.Instance.GetWrapper("ReportWrapper")).GetReportVersionCountWithNumber(_report.ReportId, _report.VersionId, _uiReportVersion.Text);
                     if (countReportWithVersion > 0)
                     {
-                        // The version error is put on the name field, not on the version field.
-                        _uiErrorProvider.SetError(_uiReportName, "Istnieje już wersja raportu o wskazanym numerze");
+                        // The version error is put on the version field.
+                        _uiErrorProvider.SetError(_uiReportVersion, "Istnieje już wersja raportu o wskazanym numerze");
                         errorValidation = true;
                     }
                 }
@@ -2152,6 +2152,8 @@ namespace Velletec.Utils.ReportTool
 
                 // A fresh menu is built on every right-click. _context keeps the last one so that
                 // handlers can close it before opening a dialog.
+                if (_context != null)
+                    _context.Dispose();
                 _context = new UIContextMenu();
                 UICommand menuItem;
 
@@ -2212,11 +2214,13 @@ namespace Velletec.Utils.ReportTool
         private void edit_Click(object sender, CommandEventArgs e)
         {
             _context.Close();
-            DataSourceNameDialog dlg = new DataSourceNameDialog(this._form, (ReportDataSource)((UITabPage)e.Command.Tag).Tag);
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (DataSourceNameDialog dlg = new DataSourceNameDialog(this._form, (ReportDataSource)((UITabPage)e.Command.Tag).Tag))
             {
-                ((UITabPage)e.Command.Tag).Text = dlg.DataSourceName;
-                ((ReportDataSource)((UITabPage)e.Command.Tag).Tag).Name = dlg.DataSourceName;
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    ((UITabPage)e.Command.Tag).Text = dlg.DataSourceName;
+                    ((ReportDataSource)((UITabPage)e.Command.Tag).Tag).Name = dlg.DataSourceName;
+                }
             }
         }
 
@@ -2236,12 +2240,14 @@ namespace Velletec.Utils.ReportTool
             // The editor's SQL is saved first so that the relation dialog sees the current query
             // of the selected source.
             saveCurrentDataSource();
-            DataSourceRelationDialog dlg = new DataSourceRelationDialog();
-            dlg.DataSource = _form.GetDataSource(false);
-            dlg.Relations = _form.DataRelations;
-            if (dlg.ShowDialog() == DialogResult.OK)
+            using (DataSourceRelationDialog dlg = new DataSourceRelationDialog())
             {
-                _form.DataRelations = dlg.Relations;
+                dlg.DataSource = _form.GetDataSource(false);
+                dlg.Relations = _form.DataRelations;
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    _form.DataRelations = dlg.Relations;
+                }
             }
         }
 

@@ -419,8 +419,8 @@ namespace Velletec.Utils.ReportTool
             System.Collections.Generic.List<System.Windows.Forms.Control> filterControlList = new System.Collections.Generic.List<System.Windows.Forms.Control>();
             System.Collections.Generic.List<Filter> filterList = new System.Collections.Generic.List<Filter>();
             // Filter controls are searched only one level inside the explorer bar containers of
-            // the panel's first child. Indexing throws if the panel has no children.
-            if (this.FormPanel.Controls[0] != null)
+            // the panel's first child. A panel with no children yields no filters.
+            if (this.FormPanel.Controls.Count > 0 && this.FormPanel.Controls[0] != null)
             {
                 foreach (System.Windows.Forms.Control con in this.FormPanel.Controls[0].Controls)
                 {
@@ -446,7 +446,7 @@ namespace Velletec.Utils.ReportTool
         {
             System.Collections.Generic.List<System.Windows.Forms.Control> filterControlList = new System.Collections.Generic.List<System.Windows.Forms.Control>();
             System.Collections.Generic.List<Filter> filterList = new System.Collections.Generic.List<Filter>();
-            if (this.FormPanel.Controls[0] != null)
+            if (this.FormPanel.Controls.Count > 0 && this.FormPanel.Controls[0] != null)
             {
                 foreach (System.Windows.Forms.Control con in this.FormPanel.Controls[0].Controls)
                 {
@@ -473,7 +473,7 @@ namespace Velletec.Utils.ReportTool
         {
             if (parameters != null && parameters.Count > 0)
             {
-                if (this.FormPanel.Controls[0] != null)
+                if (this.FormPanel.Controls.Count > 0 && this.FormPanel.Controls[0] != null)
                 {
                     foreach (System.Windows.Forms.Control con in this.FormPanel.Controls[0].Controls)
                     {

@@ -50,6 +50,8 @@ namespace Velletec.Utils.ReportTool
 
 		private bool _mustChangeVisible = true;
 
+		private bool _dataSourceAdded;
+
 		/// <summary>
 		/// Konstruktor
 		/// </summary>
@@ -161,6 +163,11 @@ namespace Velletec.Utils.ReportTool
 
 				// Fields are cleared so the viewer, generator and document can be collected even
 				// if this control stays referenced.
+				IDisposable generator = _generator as IDisposable;
+				if (generator != null)
+					generator.Dispose();
+				if (_viewer != null)
+					_viewer.Dispose();
 				_generator = null;
 				_viewer = null;
 				_document = null;
@@ -284,9 +291,10 @@ namespace Velletec.Utils.ReportTool
 			try
 			{
                 //Assigns the data from the source to the report parameter
-                if (_viewer.Source == null)
+                if (!_dataSourceAdded)
                 {
                     _generator.DataSources.Add("Dane", data);
+                    _dataSourceAdded = true;
                 }
                 else
                 {

@@ -43,6 +43,7 @@ namespace Velletec.Utils.ReportTool
 
         private Document _document = null;
         private byte[] _viewData = null;
+        private bool _daneAdded = false;
         #endregion
 
         #region Initializers/Finalizers
@@ -72,8 +73,8 @@ namespace Velletec.Utils.ReportTool
             CreateAboutInfoButton();
 
             VisibleChanged+=new EventHandler(UiSharpShutterReportVisibleChanged);
-            // Registered here and removed in the finalizer, so the counter tracks instances until
-            // they are collected, not until they are disposed.
+            // Registered here and removed on dispose or in the finalizer, so the counter tracks
+            // instances until they are disposed or collected.
             InstanceCounter.Add(this);
         }
 
@@ -127,6 +128,7 @@ namespace Velletec.Utils.ReportTool
                 // Removing with a new delegate instance works because delegate equality compares
                 // target and method.
                 VisibleChanged -= new EventHandler(UiSharpShutterReportVisibleChanged);
+                InstanceCounter.Delete(this);
 
                 _generator = null;
                 _viewer = null;
@@ -293,11 +295,12 @@ namespace Velletec.Utils.ReportTool
         {
             try
             {
-                // A null Source means nothing has been rendered yet, so the source is added;
-                // afterwards the existing entry is replaced.
-                if (_viewer.Source == null)
+                // The source is added on the first call; afterwards the existing entry is
+                // replaced.
+                if (!_daneAdded)
                 {
                     _generator.DataSources.Add("Dane", data);
+                    _daneAdded = true;
                 }
                 else
                 {
@@ -308,8 +311,7 @@ namespace Velletec.Utils.ReportTool
                 _generator.OwnerForm = this.ParentForm;
                 _generator.RenderDocument();
 
-                // Source is set only after rendering succeeds, so the add-or-replace check above
-                // stays in line with the generator's state.
+                // Source is set only after rendering succeeds.
                 _viewer.Source = _generator;
 
                 HandleIfNecessaryReturnValuesAfterRenderDocument(GetInformationAboutReportInstanceFromDataSet(data));

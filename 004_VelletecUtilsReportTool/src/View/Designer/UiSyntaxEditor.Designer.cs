@@ -162,11 +162,12 @@ namespace Velletec.Utils.ReportTool.View.Designer {
 		}
 
 		private string showSql( string str ) {
-			UiSqlEditor frmShowSql = new UiSqlEditor();
-			frmShowSql.Sql = str;
-			if ( frmShowSql.ShowDialog() == System.Windows.Forms.DialogResult.OK ) {
-				string ret = frmShowSql.Sql;
-				return ret;
+			using ( UiSqlEditor frmShowSql = new UiSqlEditor() ) {
+				frmShowSql.Sql = str;
+				if ( frmShowSql.ShowDialog() == System.Windows.Forms.DialogResult.OK ) {
+					string ret = frmShowSql.Sql;
+					return ret;
+				}
 			}
 			return null;
 		}

@@ -391,7 +391,7 @@ namespace PelveVia.Ui
 
             // The placeholder goes into Text, so until the user edits it, it is what later reads
             // of the server box return.
-            if (_uiServersComboBox.Items.Count == 0)
+            if (_uiServersComboBox.Items.Count == 0 && _uiServersComboBox.Text.Length == 0)
                 _uiServersComboBox.Text = "<Brak dostępnych serwerów SQL>";
         }
 
@@ -530,6 +530,7 @@ namespace PelveVia.Ui
                 SqlCommand sqlCommand = new SqlCommand("print 'testing connection ...'", connection);
 
                 sqlCommand.ExecuteNonQuery();
+                connection.Close();
                 return 1;
             }
             catch (SqlException sqlException)
@@ -589,8 +590,8 @@ namespace PelveVia.Ui
 
                         // For a severity 20 error, a DNS lookup tells an unreachable host apart
                         // from a missing instance. For "HOST\INST": HOST resolves gives -6, and no
-                        // HOST gives -5. For "HOST": resolves gives -4, and otherwise -5. A failed
-                        // lookup gives -3.
+                        // HOST gives -5. For "HOST": resolves gives -4, and otherwise -5. Any other
+                        // lookup error gives -3.
                         if (sqlError.Class == 20)
                         {
                             // step 2 in diagnostics - try to connect to computer by TCP/IP
@@ -673,7 +674,15 @@ namespace PelveVia.Ui
         /// <returns>c true - komputer istnieje</returns>
         private bool SprawdzCzyIstniejeKomputer(string server)
         {
-            IPHostEntry hostInfo = Dns.GetHostByName(server);
+            IPHostEntry hostInfo;
+            try
+            {
+                hostInfo = Dns.GetHostByName(server);
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
+                return false;
+            }
             IPAddress[] IPaddr = hostInfo.AddressList;
             if (IPaddr.Length != 0)
                 return true;

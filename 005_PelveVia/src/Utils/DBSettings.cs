@@ -197,13 +197,21 @@ namespace PelveVia.Utils
         {
             get
             {
-                // Values are concatenated unescaped, so a ';' in a login, server or database name
-                // changes the string's meaning. Timeout is 5 seconds.
-                string cs = "trusted_connection=false;workstation id=" + Environment.MachineName + ";User Id=" + _login + ";data source=" + _server + ";persist security info=True;initial catalog=" + _database + ";Connect Timeout=5;";
+                // Values are set through the builder, so they are quoted as needed; the keys keep
+                // their spelling, as LoginForm finds "workstation id=" in the string. Timeout is 5 seconds.
+                System.Data.Common.DbConnectionStringBuilder csb = new System.Data.Common.DbConnectionStringBuilder();
+                csb["trusted_connection"] = "false";
+                csb["workstation id"] = Environment.MachineName;
+                csb["User Id"] = _login;
+                csb["data source"] = _server;
+                csb["persist security info"] = "True";
+                csb["initial catalog"] = _database;
+                csb["Connect Timeout"] = "5";
                 // The password key is added only when it holds non-blank text, so an all-space
                 // password is left out.
                 if (_password.Trim() != "")
-                    cs += "password=" + _password;
+                    csb["password"] = _password;
+                string cs = csb.ConnectionString;
                 return cs;
             }
         }
@@ -215,12 +223,13 @@ namespace PelveVia.Utils
                 if (ConnectionString != null && ConnectionString != "")
                 {
                     // A new SqlConnection replaces the cached one whenever any setting changed,
-                    // e.g. after setting Server. The old one is not closed or disposed here.
+                    // e.g. after setting Server. The old one is disposed first.
                     if (_connection == null)
                         _connection = new SqlConnection(ConnectionString);
                     else if (_connection.ConnectionString != ConnectionString)
                     {
                         //ConnectionString zmienil wartosc, tworzymy nowe polaczenie
+                        _connection.Dispose();
                         _connection = null;
                         _connection = new SqlConnection(ConnectionString);
                     }

@@ -653,19 +653,20 @@ namespace Model.Sprawozdania
                                     this.StatusAtrybut = this.StatusManager.AtrybutAktualnejCechy;
                                     this.PodpisyWSystemie = null;
                                 }
-                                if (this.CzyUmiejscowieniePodpisowWSystemieWymagane && CzyWystarczajacaLiczbaPodpisowWSystemie(podpisy.Count))
-                                {
-                                    this.PodpisyWSystemie = true;
-                                    this.ZmUmiejscPodpisowUzytkownik = null;
-                                    this.DataZmUmiejscPodpisow = null;
-                                    onPropertyChanged();
-                                }
                                 this.ZapiszBezWeryfikacji();
                                 this.BardzoCichaZmianaStatusuIBrakWeryfikacjiPrzyImporcieSprawozdaniaZPodpisem = false;
                                 if (podpisy.Count > 0)
                                 {
                                     _helper.ZapiszPodpisy(podpisy, Guid.Empty, this.ID);
                                     _logger.LogEvent(LogEventType.success, "Podpisy zaimportowane. Zmieniono status oraz zapisano sprawozdanie).");
+                                }
+                                if (this.CzyUmiejscowieniePodpisowWSystemieWymagane && CzyWystarczajacaLiczbaPodpisowWSystemie(podpisy.Count))
+                                {
+                                    this.PodpisyWSystemie = true;
+                                    this.ZmUmiejscPodpisowUzytkownik = null;
+                                    this.DataZmUmiejscPodpisow = null;
+                                    onPropertyChanged();
+                                    this.ZapiszBezWeryfikacji();
                                 }
                             }
                             else

@@ -634,6 +634,8 @@ namespace Model.Sprawozdania
                 xml.WriteStartElement("Pozycje");
                 foreach (DataRow dr in DetailDataSourceList[DDSL_STANY].DetailDataTable.Rows)
                 {
+                    if (dr.RowState == DataRowState.Deleted)
+                        continue;
                     if (//elementy zerowe usuwam z xml'a - na żądanie
                         ObjectIsDecimalAndNotZero(dr[NameFactory.sb_SprawozdanieFinansowe.P])
                         || ObjectIsDecimalAndNotZero(dr[NameFactory.sb_SprawozdanieFinansowe.B])
@@ -681,6 +683,8 @@ namespace Model.Sprawozdania
                 xml.WriteStartElement("Uzupelnienie");
                 foreach (DataRow dr in DetailDataSourceList[DDSL_DANE_UZUPELNIAJACE].DetailDataTable.Rows)
                 {
+                    if (dr.RowState == DataRowState.Deleted)
+                        continue;
                     xml.WriteStartElement("Pozycja");
                     EksportXMLElementuTypuString(ref xml, dr[NameFactory.sb_SprawozdanieFinansoweUzupelnienie.Symbol], "Symbol", false);
                     EksportXMLElementuTypuString(ref xml, dr[NameFactory.sb_SprawozdanieFinansoweUzupelnienie.Opis], "Opis", false);
@@ -728,8 +732,8 @@ namespace Model.Sprawozdania
                                         drPozycja = this.DetailDataSourceList[DDSL_STANY].DetailDataTable.Select(string.Format("{0}='{1}'", NameFactory.ad_SprawozdanieWiersz.Kod, pozycja.FirstChild.FirstChild.Value))[0];
                                 }
                                 catch (Exception) { }
-                                if (drPozycja == null && this.DetailDataSourceList[DDSL_STANY].DetailDataTable.Select(string.Format("{0}='{1}'", NameFactory.ad_SprawozdanieWiersz.Symbol, pozycja.FirstChild.FirstChild.Value)).Length > 0)
-                                    drPozycja = this.DetailDataSourceList[DDSL_STANY].DetailDataTable.Select(string.Format("{0}='{1}'", NameFactory.ad_SprawozdanieWiersz.Symbol, pozycja.FirstChild.FirstChild.Value))[0];
+                                if (drPozycja == null && this.DetailDataSourceList[DDSL_STANY].DetailDataTable.Select(string.Format("{0}='{1}'", NameFactory.ad_SprawozdanieWiersz.Symbol, pozycja.FirstChild.FirstChild.Value.Replace("'", "''"))).Length > 0)
+                                    drPozycja = this.DetailDataSourceList[DDSL_STANY].DetailDataTable.Select(string.Format("{0}='{1}'", NameFactory.ad_SprawozdanieWiersz.Symbol, pozycja.FirstChild.FirstChild.Value.Replace("'", "''")))[0];
                             }      
                         }
                         else if (mozeUszczegolawiac)
@@ -737,7 +741,7 @@ namespace Model.Sprawozdania
                             DataRow drNadrzedny = null;
                             try
                             {
-                                drNadrzedny = this.DetailDataSourceList[DDSL_STANY].DetailDataTable.Select(string.Format("{0}='{1}'", NameFactory.ad_SprawozdanieWiersz.Symbol, pozycja.FirstChild.FirstChild.Value))[0];
+                                drNadrzedny = this.DetailDataSourceList[DDSL_STANY].DetailDataTable.Select(string.Format("{0}='{1}'", NameFactory.ad_SprawozdanieWiersz.Symbol, pozycja.FirstChild.FirstChild.Value.Replace("'", "''")))[0];
                             }
                             catch { }
                             if (drNadrzedny != null)
@@ -752,7 +756,7 @@ namespace Model.Sprawozdania
                             }
                             else
                             {
-                                logger.LogEvent(LogEventType.error, String.Format("Wiersz nie został zaimportowany. Nieprawidłowy symbol wiersza nadrzędnego {0}.", pozycja.FirstChild.FirstChild.Value));
+                                logger.LogEvent(LogEventType.error, String.Format("Wiersz nie został zaimportowany. Nieprawidłowy symbol wiersza nadrzędnego {0}.", pozycja.FirstChild.InnerText));
                             }
                         }
                         if (drPozycja != null)
@@ -798,7 +802,7 @@ namespace Model.Sprawozdania
                         }
                         else
                         {
-                            logger.LogEvent(LogEventType.error, String.Format("Wiersz nie został zaimportowany. Nieprawidłowy symbol wiersza {0}.", pozycja.FirstChild.FirstChild.Value));
+                            logger.LogEvent(LogEventType.error, String.Format("Wiersz nie został zaimportowany. Nieprawidłowy symbol wiersza {0}.", pozycja.FirstChild.InnerText));
                         }
                     }
                 }
@@ -820,7 +824,7 @@ namespace Model.Sprawozdania
                         if (position["Symbol"].InnerText != string.Empty)
                         {
                             if (rozszerzoneRaportowanie) logger.LogEvent(LogEventType.info, String.Format("Import wiersza {0}.", position["Symbol"].FirstChild.Value));
-                            drPosition = this.DetailDataSourceList[DDSL_DANE_UZUPELNIAJACE_STALE].DetailDataTable.Select(string.Format("{0}='{1}'", NameFactory.ad_SprawozdanieWiersz.Symbol, position["Symbol"].FirstChild.Value)).FirstOrDefault();
+                            drPosition = this.DetailDataSourceList[DDSL_DANE_UZUPELNIAJACE_STALE].DetailDataTable.Select(string.Format("{0}='{1}'", NameFactory.ad_SprawozdanieWiersz.Symbol, position["Symbol"].FirstChild.Value.Replace("'", "''"))).FirstOrDefault();
                         }
 
                         if (drPosition != null)

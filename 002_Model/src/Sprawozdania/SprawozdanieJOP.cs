@@ -125,13 +125,16 @@ namespace Model.Sprawozdania
 
                 SerializatorSprawozdanieJOP.ZaladujObiektZXmla(this, xml);
                 KonfiguracjaStatusow(new SprawozdanieParameters(false));
-                PodepnijZdarzeniaTabel();
 
 
             }
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                PodepnijZdarzeniaTabel();
             }
         }
 

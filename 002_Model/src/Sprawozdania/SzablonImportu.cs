@@ -125,9 +125,7 @@ namespace Model.Sprawozdania
         public string Code
         {
             get { return (string)Row[DBWrapper.NameFactory.sb_SzablonImportu.Kod]; }
-            // Setting the code also overwrites ImportSettings.Name, the same field the Name setter
-            // writes.
-            set { Row[DBWrapper.NameFactory.sb_SzablonImportu.Kod] = _importSettings.Name = value; }
+            set { Row[DBWrapper.NameFactory.sb_SzablonImportu.Kod] = value; }
         }
         public string Name
         {

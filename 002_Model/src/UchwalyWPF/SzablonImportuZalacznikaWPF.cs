@@ -520,7 +520,7 @@ namespace Model.UchwalyWPF
             }
             _pozycja = 0;
 
-            if (zapisujImportowaneDane)
+            if (zapisujImportowaneDane || _zaimportowaneDane == null)
             {
                 _zaimportowaneDane = new DataTable();
                 _zaimportowaneDane.Columns.Add("L.p.");
@@ -634,13 +634,14 @@ namespace Model.UchwalyWPF
                 if (e.InnerException != null)
                     msg += e.InnerException.ToString();
                 onDomainDialog(msg, DomainDialog.MessageType.error);
+                return false;
             }
             finally
             {
                 onProgressStop();
             }
 
-            // The summary is shown and true is returned even if an exception was reported above.
+            // The summary is shown and true is returned only when no exception was reported above.
             msg = "Ilość wczytanych pozycji: " + lWpisow.ToString() + "\n(błedów: " + lBlednych.ToString() + ")";
             onDomainDialog(msg, DomainDialog.MessageType.information);
             return true;

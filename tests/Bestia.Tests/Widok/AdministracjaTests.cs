@@ -887,6 +887,53 @@ namespace Bestia.Tests.Widok
 				"{0}|{1}|{2:0.##}|{3:0.##}|{4}|{5:0.##}|{6:yyyy-MM-dd}", w.ItemArray)));
 		}
 
+		/// <summary>
+		/// Generator realizacji rezerwy z podziałem i parametrem, bez wybranego pisma: „Generuj z parametru” prosi o pismo.
+		/// </summary>
+		[Fact]
+		public void Generator_realizacji_rezerwy_bez_pisma_prosi_o_pismo()
+		{
+			RezerwaCzesci(Guid.NewGuid());
+			TestServer.Sql(@"INSERT INTO sub_RezerwaPodzial (rep_ID, rep_rez_ID, rep_Tytul, rep_Kwota) SELECT NEWID(), rez_ID, N'Dodatek gmin', 1000 FROM sub_RezerwaDefinicja");
+			Control generator = Otworz("Lata/2026/Rezerwa części oświatowej", "Generuj realizacje rezerwy", "Subwencje");
+			TestServer.Wybierz(generator, "Podział rezerwy", "Dodatek gmin");
+			Polecenie(generator, "Wybierz parametr");
+			Wybierz(Ekran, "sprm_Nazwa", "Uczniowie");
+			TestServer.Wpisz(generator, "Numer decyzji zewnętrznej", "MF-1");
+			Polecenie(generator, "Generuj z parametru");
+			Assert.Contains("Błąd! Przed rozpoczęciem generowania musisz określić podział rezerwy, pismo oraz parametr.", _komunikaty);
+		}
+
+		/// <summary>
+		/// Nowy podział rezerwy z tytułem podziału, który rezerwa już ma: „Zapisz i zamknij” podaje błąd zapisu, a ekran zostaje otwarty.
+		/// </summary>
+		[Fact]
+		public void Podzial_rezerwy_o_zajetym_tytule_zostaje_otwarty_po_nieudanym_zapisie()
+		{
+			RezerwaCzesci(Guid.NewGuid());
+			TestServer.Sql(@"INSERT INTO sub_RezerwaPodzial (rep_ID, rep_rez_ID, rep_Tytul) SELECT NEWID(), rez_ID, N'Dodatek gmin' FROM sub_RezerwaDefinicja");
+			Control ekran = Otworz("Lata/2026/Rezerwa części oświatowej", "Nowy podział: Powiaty", "Subwencje");
+			TestServer.Wpisz(ekran, "Tytuł", "Dodatek gmin");
+			Polecenie(ekran, "_uiZapisziZamknij");
+
+			Assert.Contains("Błąd! Nie udało się zapisać danych do bazy.", _komunikaty);
+			Assert.Contains(ekran, _zakladki.TabPages.Cast<TabPage>().SelectMany(z => z.Controls.Cast<Control>()));
+		}
+
+		/// <summary>
+		/// Cele rezerwy drogowej roku („Cele rezerwy drogowej”) bez powielania celów: nowy cel wpisany dwa razy wczytany raz.
+		/// </summary>
+		[Fact]
+		public void Cele_rezerwy_bez_powielania_wczytuja_powtorzony_cel_raz()
+		{
+			RezerwaCzesci(Guid.NewGuid());
+			Control ekran = Otworz("Lata/2026", "Cele rezerwy drogowej", "Subwencje");
+			TestServer.Dostepne<CheckBox>(ekran, "Powielaj cele").Checked = false;
+			TestServer.Wpisz(ekran, "Cele do importu", "Droga 1\r\nDroga 1");
+			Polecenie(ekran, "Wczytaj cele");
+			Assert.Contains("Zaimportowano 1 pozycji.", _komunikaty);
+		}
+
 		/// <summary>Ekran nowej roli (Role > „Dodaj rolę”) z wpisaną nazwą, opuszczoną jak przez użytkownika.</summary>
 		private Control NowaRola(string nazwa)
 		{

@@ -67,13 +67,13 @@ namespace Model.Uchwaly.Drzewko
                 {
                     return new ListaZadan((ArrayList)Key);
                 }
-                // Any other menu key is taken as a subtype Guid. A key that is not a Guid, or a
-                // failed create, yields null instead of an exception.
+                // Any other menu key is taken as a subtype Guid. A key that is not a Guid
+                // yields null instead of an exception.
                 try
                 {
                     domainClass = SubSystemFactory.Concrete.MakeZadanie(Guid.Empty, new Guid(elementMenu.Key));
                 }
-                catch
+                catch (FormatException)
                 {
                     domainClass = null;
                 }

@@ -69,8 +69,7 @@ namespace Model.Uchwaly.Drzewko
 		}
 
 		/// <summary>
-		/// Treats any other menu key as a task-type GUID; a key that fails to parse, or a failed
-		/// creation, gives null.
+		/// Treats any other menu key as a task-type GUID; a key that fails to parse gives null.
 		/// </summary>
 		private AbstractDomainClass wykonajMenu(ElementMenu elementMenu)
 		{
@@ -80,7 +79,7 @@ namespace Model.Uchwaly.Drzewko
 			{
 				adcRoot = (AbstractDomainClass) SubSystemFactory.Concrete.MakeZadanie(Guid.Empty, new Guid(elementMenu.Key));
 			}
-			catch
+			catch (FormatException)
 			{
 				adcRoot =null;
 			}

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
+using System.Xml;
 using DBWrapper.ACL;
 using global::Model.Administracja;
 using global::Model.Common;
@@ -94,6 +96,41 @@ namespace Bestia.Tests.Model.Uchwaly
 			Assert.Equal("XII/12/2023", odczytany.Numer);
 			Assert.Equal(new DateTime(2024, 1, 1), Convert.ToDateTime(odczytany.DataWejscia));
 			Assert.Equal("{\\rtf1 Uchwała budżetowa}", ((Tekst)odczytany.PodajZalacznik("Tekst")).SformatowanyTekst);
+		}
+
+		/// <summary>
+		/// The RIO's remarks on a resolution (its supervisory decision: number, date, subject, register number, number of
+		/// the collegium's resolution), written to the package and processed by the receiver: its stored copy takes them.
+		/// </summary>
+		[Fact]
+		public void Uwagi_RIO_przetworzone_u_odbiorcy_niosa_dane_rozstrzygniecia()
+		{
+			Dokument dokument = new Dokument(Guid.Empty);
+			dokument.RokBudzetowy = 2024;
+			dokument.Typ = Pozycja(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala");
+			dokument.Kategoria = Pozycja(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaBudzetowa");
+			dokument.UstawDomyslneWartosciDlaNowego();
+			dokument.Numer = "XII/13/2023";
+			dokument.JstID = _jst;
+			Assert.True(dokument.ZapiszDane(), Bledy(dokument));
+
+			Dokument uRIO = new Dokument(dokument.ID);
+			uRIO.NumerRozstrzygniecia = "KI-411/5/2024";
+			uRIO.DataRozstrzygniecia = new DateTime(2024, 2, 14);
+			uRIO.WSprawie = "uchwały budżetowej";
+			uRIO.NumerKolejnyZRej = "17";
+			uRIO.NumerUchwalyKolegium = "5/2024";
+			StringWriter paczka = new StringWriter();
+			using (XmlWriter xml = XmlWriter.Create(paczka))
+				new DokumentUwagiRIO(uRIO).PobierzXml(xml);
+
+			DokumentUwagiRIO odebrane = new DokumentUwagiRIO();
+			odebrane.WczytajZXml(XmlReader.Create(new StringReader(paczka.ToString())), 0);
+			odebrane.Przetworz(new PrzetworzInfo(null, null, DateTime.Now, new DateTime(2024, 2, 20), null, Guid.Empty, false));
+
+			Dokument odczytany = new Dokument(dokument.ID);
+			Assert.Equal("KI-411/5/2024 2024-02-14 uchwały budżetowej 17 5/2024", string.Join(" ", odczytany.NumerRozstrzygniecia,
+				Convert.ToDateTime(odczytany.DataRozstrzygniecia).ToString("yyyy-MM-dd"), odczytany.WSprawie, odczytany.NumerKolejnyZRej, odczytany.NumerUchwalyKolegium));
 		}
 
 		/// <summary>

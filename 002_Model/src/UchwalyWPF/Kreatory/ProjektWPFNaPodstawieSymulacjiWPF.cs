@@ -55,7 +55,7 @@ namespace Model.UchwalyWPF.Kreatory
 
         private void lista_AfterSelected(object sender, EventArgs e)
         {
-            ((Lista)sender).AfterSelected += new EventHandler(lista_AfterSelected);
+            ((Lista)sender).AfterSelected -= new EventHandler(lista_AfterSelected);
             // A null ChosenRows means the selection was cancelled, so the draft is left empty.
             if (((Lista)sender).ChosenRows == null) return;
             /*---------------------------------*/

@@ -49,7 +49,7 @@ namespace Model.UchwalyWPF.Kreatory
 
         private void lista_AfterSelected(object sender, EventArgs e)
         {
-            ((Lista)sender).AfterSelected += new EventHandler(lista_AfterSelected);
+            ((Lista)sender).AfterSelected -= new EventHandler(lista_AfterSelected);
             if (((Lista)sender).ChosenRows == null) return;
 
             //---------------------------------

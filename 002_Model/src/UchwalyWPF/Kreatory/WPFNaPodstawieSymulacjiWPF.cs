@@ -55,7 +55,7 @@ namespace Model.UchwalyWPF.Kreatory
         void lista_AfterSelected(object sender, EventArgs e)
         {
             var lista = sender as ListaDokumentowWPF;
-            lista.AfterSelected += lista_AfterSelected;
+            lista.AfterSelected -= lista_AfterSelected;
 
             // ChosenRows is null when the user closed the picker without choosing; then nothing is
             // created. Only the first chosen row is used.

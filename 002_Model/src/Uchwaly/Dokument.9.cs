@@ -685,7 +685,11 @@ namespace Model.Uchwaly
         public bool Importuj(XmlReader xml)
         {
             // The planning schema is read before the file is loaded.
-            System.Xml.Schema.XmlSchema xmlSchema = System.Xml.Schema.XmlSchema.Read(Resources.ResourceManager.GetResource("XML.Uchwaly.DokumentPlanistyczny.xsd"), null);
+            System.Xml.Schema.XmlSchema xmlSchema;
+            using (var strumienSchematu = Resources.ResourceManager.GetResource("XML.Uchwaly.DokumentPlanistyczny.xsd"))
+            {
+                xmlSchema = System.Xml.Schema.XmlSchema.Read(strumienSchematu, null);
+            }
             Logger logger = new Logger();
             OnObiektWystrzelony(logger);
             XmlDocument doc = new XmlDocument();

@@ -177,7 +177,11 @@ namespace Model.UchwalyWPF
 		public bool Importuj(XmlReader xml)
         {
             //Walidacja wzkazanego pliku
-            XmlSchema xSchema = XmlSchema.Read(Resources.ResourceManager.GetResource("XML.Uchwaly.DokumentPlanistyczny.xsd"), null);
+            XmlSchema xSchema;
+            using (var strumienSchematu = Resources.ResourceManager.GetResource("XML.Uchwaly.DokumentPlanistyczny.xsd"))
+            {
+                xSchema = XmlSchema.Read(strumienSchematu, null);
+            }
             Logger logger = new Logger();
 
             // The logger is handed out before any work starts, so the events added below are

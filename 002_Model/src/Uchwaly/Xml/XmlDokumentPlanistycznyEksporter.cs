@@ -109,8 +109,8 @@ namespace Model.Uchwaly.Xml
             wezelJednostka.Typ_Dodaj(new XmlTyp(Dokument.Jednostka.Typ.Kod.ToString()));
 
             // REGON is cut to 9 characters, or left empty when shorter; the length check uses the
-            // untrimmed value.
-            string regon = Dokument.Jednostka.Regon.Length >=9 ? Dokument.Jednostka.Regon.Trim().Substring(0,9) : "";
+            // trimmed value.
+            string regon = Dokument.Jednostka.Regon.Trim().Length >=9 ? Dokument.Jednostka.Regon.Trim().Substring(0,9) : "";
             wezelJednostka.Regon_Dodaj(new Model.Common.Altova.SchemaString(regon));
 
             wezelJednostka.WK_Dodaj(new XmlWK(Dokument.Jednostka.WK));

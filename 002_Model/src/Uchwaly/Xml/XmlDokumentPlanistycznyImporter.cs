@@ -43,7 +43,14 @@ namespace Model.Uchwaly.Xml
                 SprawdzUklad(true);
                 // A false result means the user was sent to define the attachment layout or
                 // declined to do so; nothing is logged and nothing is saved.
-                if (!ImportujDane(nazwaPliku)) return false;
+                if (!ImportujDane(nazwaPliku))
+                {
+                    if (!OuterLogger)
+                    {
+                        Logger.FinishLogging();
+                    }
+                    return false;
+                }
             }
             catch (XmlDokumentPlanistycznyException ex)
             {
@@ -190,8 +197,8 @@ namespace Model.Uchwaly.Xml
                 // The type code from the file is looked up in the dictionary as of
                 // StanSlownikaNaDzien, and its ID is compared with Dokument.Typ.
                 var idTypuZGlownegoWidoku = SlownikHelper.GetInstance(StanSlownikaNaDzien)
-                    .PodajPozycjeSlownika(SlownikHelper.Kod.typyDokumentowPlanistycznych,
-                        root.Naglowek.Typ.myValue).ID;
+                    .PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDokumentowPlanistycznych,
+                        root.Naglowek.Typ.myValue);
 
                 if (idTypuZGlownegoWidoku != Dokument.Typ)
                 {
@@ -203,8 +210,8 @@ namespace Model.Uchwaly.Xml
 
 
             var idKategoriiFormularza = SlownikHelper.GetInstance(StanSlownikaNaDzien)
-                .PodajPozycjeSlownika(SlownikHelper.Kod.kategorieDokumentowPlanistycznych,
-                    root.Naglowek.Kategoria.myValue).ID;
+                .PodajGuidPozycjiSlownika(SlownikHelper.Kod.kategorieDokumentowPlanistycznych,
+                    root.Naglowek.Kategoria.myValue);
 
             // The category must be one of the categories available for this document, so the
             // lookup searches SloKategorie sorted by the dictionary ID.

@@ -662,6 +662,20 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Szkoły", TestServer.Wartosc("SELECT czr_Wartosc FROM uch_czRegulacyjna WHERE czr_pl_ID = @id", dokument.ID));
 		}
 
+		/// <summary>Upoważnienie w słowniku upoważnień z datą końca, a bez daty początku, zapisuje się.</summary>
+		[Fact]
+		public void Upowaznienie_z_data_do_bez_daty_od_zapisuje_sie()
+		{
+			Control ekran = Dodaj(Otworz("Słowniki/Słownik upoważnień", "Lista pozycji ", "Uchwały"));
+			global::Model.Uchwaly.Upowaznienie upowaznienie = Assert.IsType<global::Model.Uchwaly.Upowaznienie>(((BestiaSzczegolyContentUI)ekran).Element);
+			TestServer.Wpisz(ekran, "Nazwa", "Limit zobowiązań");
+			TestServer.Wybierz(ekran, "Typ danych", "Liczba");
+			TestServer.Wpisz(ekran, "Data do", "2026-12-31");
+			Polecenie(ekran, "_uiZapisz");
+			Assert.Empty(Bledy(upowaznienie));
+			Assert.Equal(new DateTime(2026, 12, 31), TestServer.Wartosc("SELECT crs_DataDo FROM uch_czRegulacyjnaSlownik WHERE crs_ID = @id", upowaznienie.ID));
+		}
+
 		/// <summary>Fokus przechodzi przez pola ekranu, jak przy ich przeglądaniu (każde opuszczone pole przechodzi walidację).</summary>
 		private static void PrzejdzPrzezPola(Control ekran)
 		{

@@ -1681,11 +1681,10 @@ namespace Model.Common
 						}
 					}
 				}
-				catch (Exception ex)
+				finally
 				{
-					throw ex;
+					onProgressStop();
 				}
-				onProgressStop();
 			}
 
 		}

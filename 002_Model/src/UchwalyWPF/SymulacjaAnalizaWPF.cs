@@ -1134,7 +1134,7 @@ namespace Model.UchwalyWPF
         {
             _sourceDataTable.RejectChanges();
             _detailWPFDataTable.RejectChanges();
-            _sourceDataTable.RejectChanges();
+            _detailPrzDataTable.DataSet.RejectChanges();
         }
 
         public override void KasujDane()
@@ -2401,11 +2401,11 @@ namespace Model.UchwalyWPF
                     {
                         Utils.MakeRowZeroed((DataRow)row, KolumnyPrzWartosci);
                     }
-                    foreach (var row in _pozycjaPrzedsiewziecieTable.Rows)
+                    foreach (var row in _pozycjaPrzedsiewziecieTable.Select())
                     {
                         ((DataRow)row).Delete();
                     }
-                    foreach (var row in _pozycjaSymulacjiTable.Rows)
+                    foreach (var row in _pozycjaSymulacjiTable.Select())
                     {
                         ((DataRow)row).Delete();
                     }

@@ -135,7 +135,7 @@ namespace Model.Uchwaly
                     zad.RokZamkniecia = rok;
                 else
                 {
-                    logger.LogEvent(Common.LogEventType.error, string.Format("Nie można zmienić roku zamknięcia w zadaniu '"+ nazwaZadania + "'.", ""));
+                    logger.LogEvent(Common.LogEventType.error, string.Format("Nie można zmienić roku zamknięcia w zadaniu '{0}'.", nazwaZadania));
                     continue;
                 }
 
@@ -150,7 +150,7 @@ namespace Model.Uchwaly
                 }
                 else
                 {
-                    logger.LogEvent(Common.LogEventType.success, string.Format("Ustawiono rok zamknięcia w zadaniu '" + nazwaZadania + "' na "+rok.ToString(), ""));
+                    logger.LogEvent(Common.LogEventType.success, string.Format("Ustawiono rok zamknięcia w zadaniu '{0}' na {1}", nazwaZadania, rok.ToString()));
                 }
                 Common.AbstractDomainClass.onProgressChanged(++i, nazwaZadania);
             }

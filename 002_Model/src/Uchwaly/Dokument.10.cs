@@ -31,7 +31,7 @@ namespace Model.Uchwaly
             if (x.ChildNodes[0].Name != "Dokument")
             {
                 /// Jeżeli istnieje element nadrzędny - to wybierz element nadrzędny jako element pierwszy
-                firstNode = x.ChildNodes[1].ChildNodes[0];
+                firstNode = x.DocumentElement.ChildNodes[0];
             }
             else
             {
@@ -39,11 +39,11 @@ namespace Model.Uchwaly
                 firstNode = x.ChildNodes[0];
             }
 
-            // When the root is not "Dokument", the first child of the second top-level node may be
+            // When the root is not "Dokument", the first child of the root element may be
             // whitespace text, so the element after it is taken instead. A file with fewer nodes
             // than this expects throws here rather than being rejected with a message.
             if (firstNode.NodeType == XmlNodeType.Text)
-                firstNode = x.ChildNodes[1].ChildNodes[1];
+                firstNode = x.DocumentElement.ChildNodes[1];
 
             /// Sprawdzamy, czy faktycznie udało się wybrać właściwy element dokumentu
             if (firstNode.NodeType == XmlNodeType.Element && firstNode.Name == "Dokument")

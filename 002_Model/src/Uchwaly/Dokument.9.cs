@@ -753,15 +753,14 @@ namespace Model.Uchwaly
                 throw new ImportException(ex.Message);
             }
 
-            // The root element is taken from ChildNodes[1] because ChildNodes[0] is the XML
-            // declaration saved by doc.Save. Its first child can be whitespace text, in which case
+            // Under the root element, the first child can be whitespace text, in which case
             // the real Dokument element is the second child. The outer XML of this node is later
             // used to check the signatures, so the node picked here must be exactly the signed
             // element.
-            XmlNode docNode = doc.ChildNodes[1].ChildNodes[0];
+            XmlNode docNode = doc.DocumentElement.ChildNodes[0];
 
             if (docNode.NodeType == XmlNodeType.Text){
-                docNode = doc.ChildNodes[1].ChildNodes[1];
+                docNode = doc.DocumentElement.ChildNodes[1];
             }
 
             XmlAttribute idPodpisObiektWersji = null;
@@ -849,7 +848,7 @@ namespace Model.Uchwaly
 
             // Signatures are read only when verification passed and the root has more than one
             // child, that is, the Dokument element plus a Podpisy group or whitespace.
-            if (czyWeryfikacjaDokumentuOk && doc.ChildNodes[1].ChildNodes.Count > 1)
+            if (czyWeryfikacjaDokumentuOk && doc.DocumentElement.ChildNodes.Count > 1)
             {
                 Dictionary<string, Guid> mapowaniePodpisuNaObiekt = new Dictionary<string, Guid>();
                 if (idPodpisObiektWersji != null)
@@ -859,7 +858,7 @@ namespace Model.Uchwaly
                 // Podpisy is expected as the second element under the root. When the first child
                 // was whitespace text, the children shift by one, so the third child is used
                 // instead. The cast throws if neither position holds an element.
-                XmlElement grupaPodpisow = doc.ChildNodes[1].ChildNodes[1].Name == "Podpisy" ? (XmlElement)doc.ChildNodes[1].ChildNodes[1] : (XmlElement)doc.ChildNodes[1].ChildNodes[2];
+                XmlElement grupaPodpisow = doc.DocumentElement.ChildNodes[1].Name == "Podpisy" ? (XmlElement)doc.DocumentElement.ChildNodes[1] : (XmlElement)doc.DocumentElement.ChildNodes[2];
                 WczytajPodpisy(grupaPodpisow, mapowaniePodpisuNaObiekt);
 
                 // If any signature fails the check, every signature is dropped rather than keeping

@@ -211,9 +211,7 @@ namespace Widok.Raporty.Skrypty
             Styl stylRaportu = PodajStylRaportu();
             int liczbaGrupWZestawie = PodajLiczbeGrupWZestawie();
 
-            // Only groups 1 to 3 are initialised here, although controls for group 4 were
-            // collected above.
-            for (int index = 1; index < 4; index++)
+            for (int index = 1; index < 5; index++)
             {
                 // Display position index maps to the group number actually chosen in the set,
                 // which is passed on along with the style and group count.

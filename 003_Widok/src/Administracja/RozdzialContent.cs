@@ -82,12 +82,14 @@ namespace Widok.Administracja
             uiRozporzadzenieComboBox.DataBindings.Add("SelectedValue", rozdzial, "RozporzadzenieID");
             
             // Only these fields and the second attribute viewer follow the model's ReadOnly flag.
-            // Text, notes and the first attribute viewer stay editable.
+            // The first attribute viewer stays editable.
             uiRozporzadzenieComboBox.DataBindings.Add("ReadOnly", rozdzial, "ReadOnly");
             uiSymbolEditBox.DataBindings.Add("ReadOnly", rozdzial, "ReadOnly");
             uiWersjaEditBox.DataBindings.Add("ReadOnly", rozdzial, "ReadOnly");
             uiDataOdCal.DataBindings.Add("ReadOnly", rozdzial, "ReadOnly");
             uiDataDoCal.DataBindings.Add("ReadOnly", rozdzial, "ReadOnly");
+            uiTekstEditBox.DataBindings.Add("ReadOnly", rozdzial, "ReadOnly");
+            uiUwagiEditBox.DataBindings.Add("ReadOnly", rozdzial, "ReadOnly");
 
             ListaDzialow lista = new ListaDzialow();
             uiSymbolDzialuComboBox.DataSource = lista.Tabela;

@@ -190,6 +190,17 @@ namespace Widok.Uchwaly
             PrzypiszKlawiszF1(this);
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _element != null)
+            {
+                ((Zalacznik)_element).Dokument.WeryfikatorLoaded -= new EventHandler(Dokument_WeryfikatorLoaded);
+                if (((Zalacznik)_element).Dokument.WeryfikatorZaladowany)
+                    ((Zalacznik)_element).Dokument.Weryfikator.PoWeryfikacji -= new EventHandler(Weryfikator_PoWeryfikacji);
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this._uiWeryfikuj = new Janus.Windows.UI.CommandBars.UICommand("_uiWeryfikuj");

@@ -97,6 +97,52 @@ namespace Bestia.Tests.Widok
 			}
 		}
 
+		/// <summary>
+		/// Przy opcji "Blokowanie logowań" i jednostce POZ użytkownik czasowo zablokowany (próg polityki haseł) z dobrym hasłem
+		/// nie wchodzi ("Ten użytkownik został czasowo zablokowany."), a po upływie blokady loguje się.
+		/// </summary>
+		[Fact]
+		public void Czasowo_zablokowany_z_dobrym_haslem_nie_wchodzi_a_po_blokadzie_loguje_sie()
+		{
+			TestServer.CreateProgramDatabase("bestia_logowanie_zablokowany");
+			Guid jst = LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
+			_poprzedniaFabryka = LicencjaTestowa.UstawFabryke(new JstFactory());
+			Assert.True(Manager.LoginUser("sysadmin", "Bestia2026!"));
+			Manager.OpcjeSystemowe.BlokowanieLogowan = true;
+			LicencjaTestowa.Ustaw(jst, Licencja.TypJednostkiEnum.POZ);
+			Wykonaj("UPDATE ad_PolitykaHasel SET ph_Wymuszaj = 1, ph_CzyGrupaBlokady = 1, ph_BlokadaCzasowa = 1, ph_ProgBlokadyKonta = 3, ph_LiczbaMinutBlokadyKonta = 15 WHERE ph_Typ = 0");
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO AppUser (usr_ID, usr_Login, usr_Password, usr_Blocked, usr_IsBlocked, usr_EnforceChangingPassword, usr_PasswordChangedDate,
+					usr_NumberOfFailedLoginAttemptsBlock, usr_DateOfLastUnsuccessfulLoginBlock) VALUES (@id, N'ksiegowa', @haslo, 0, 0, 0, GETDATE(), 3, GETDATE());
+				INSERT INTO AppRoleTree2 (rotr_ID, rotr_Child_rol_ID, rotr_Parent_rol_ID, rotr_IsHidden) SELECT NEWID(), @id, rol_ID, 0 FROM AppRole WHERE rol_Name = N'Administratorzy'",
+				AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", Guid.NewGuid());
+			cmd.Parameters.AddWithValue("@haslo", AclManager.HashPassword("Haslo1Ksiegowej"));
+			cmd.ExecuteNonQuery();
+
+			System.Collections.Generic.List<string> komunikaty = new System.Collections.Generic.List<string>();
+			using (Timer zegar = new Timer { Interval = 200 })
+			using (LoginForm okno = new LoginForm())
+			{
+				zegar.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					{
+						FieldInfo tekst = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+						komunikaty.Add(tekst == null ? f.Text : (string)tekst.GetValue(f));
+						f.DialogResult = DialogResult.OK;
+					}
+				};
+				zegar.Start();
+				Zaloguj(okno, "ksiegowa", "Haslo1Ksiegowej");
+				Assert.NotEqual(DialogResult.OK, okno.DialogResult);
+				Assert.Equal(new[] { "Ten użytkownik został czasowo zablokowany." }, komunikaty);
+
+				Wykonaj("UPDATE AppUser SET usr_DateOfLastUnsuccessfulLoginBlock = @data WHERE usr_Login = N'ksiegowa'", DateTime.Now.AddHours(-1));
+				Zaloguj(okno, "ksiegowa", "Haslo1Ksiegowej");
+				Assert.Equal(DialogResult.OK, okno.DialogResult);
+			}
+		}
+
 		[Fact]
 		public void Haslo_wygasajace_w_dniach_ostrzezenia_przypomina_sie_a_Zmien_haslo_otwiera_zmiane_hasla()
 		{

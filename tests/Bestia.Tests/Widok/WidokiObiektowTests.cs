@@ -91,5 +91,41 @@ namespace Bestia.Tests.Widok
 				Assert.Equal(2, zakladki.TabCount);
 			}
 		}
+
+		/// <summary>
+		/// "Kopiuj" listy działów: kopia działu 010 zapisana pod nowym rozporządzeniem, gdy na liście wybrany jest już
+		/// inny dział, zamyka dzień przed swoją "Data od" dział 010, a wybrany zostaje otwarty.
+		/// </summary>
+		[Fact]
+		public void Kopia_dzialu_zapisana_po_wyborze_innego_dzialu_na_liscie_zamyka_dzial_skopiowany()
+		{
+			ZalogujAdministratora("bestia_widoki_kopia_dzialu");
+			object oryginal, wybrany;
+			TestServer.Sql("INSERT INTO ad_Rozporzadzenie (rozp_ID, rozp_DziennikUstaw, rozp_DataWejscia, rozp_Status_slo_ID) VALUES (NEWID(), N'Dz.U. 2030 poz. 1', '20300101', @status)",
+				"@status", SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.statusyRozporzadzen, "Projekt"));
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				okno.Show();
+				TabControl zakladki = (TabControl)okno.Controls[0];
+				BestiaObjectViewer.DisplayObject(ListaDzialow.PodajListeDzialowHierarchicznie());
+				Application.DoEvents();
+				ListaDzialowContent lista = Assert.IsType<ListaDzialowContent>(zakladki.SelectedTab.Controls[0]);
+				Janus.Windows.GridEX.GridEX siatka = TestServer.Siatka(lista);
+				siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => "010".Equals(w.Cells["dz_Symbol"].Value)));
+				oryginal = ((DataRowView)siatka.GetRow().DataRow)["dz_ID"];
+				TestServer.Przycisk(lista, "uiKopiujButton");
+				DzialContent kopia = Assert.IsType<DzialContent>(zakladki.SelectedTab.Controls[0]);
+				ComboBox rozporzadzenie = TestServer.Kontrolka<ComboBox>(kopia, "uiRozporzadzenieComboBox");
+				rozporzadzenie.SelectedIndex = rozporzadzenie.FindStringExact("Dz.U. 2030 poz. 1");
+
+				zakladki.SelectedTab = (TabPage)lista.Parent;
+				siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => !"010".Equals(w.Cells["dz_Symbol"].Value)));
+				wybrany = ((DataRowView)siatka.GetRow().DataRow)["dz_ID"];
+				zakladki.SelectedTab = (TabPage)kopia.Parent;
+				TestServer.Przycisk(kopia, "uiOKButton");
+			}
+			Assert.Equal(DateTime.Today.AddDays(-1), TestServer.Wartosc("SELECT dz_DataDo FROM ad_Dzial WHERE dz_ID = @id", "@id", oryginal));
+			Assert.Equal(DBNull.Value, TestServer.Wartosc("SELECT dz_DataDo FROM ad_Dzial WHERE dz_ID = @id", "@id", wybrany));
+		}
 	}
 }

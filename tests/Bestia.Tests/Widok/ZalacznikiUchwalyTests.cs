@@ -330,6 +330,23 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("250000", zapisany[NameFactory.uch_czRegulacyjna.Wartosc]);
 		}
 
+		/// <summary>Weryfikacja uchwały z jej załącznika Wydatki po zamknięciu załącznika Dochody: zamknięty ekran nie dostaje jej wyniku.</summary>
+		[Fact]
+		public void Weryfikacja_z_zalacznika_po_zamknieciu_innego_zalacznika_dokumentu_przechodzi()
+		{
+			Baza("bestia_zalaczniki_zamkniety", Guid.NewGuid());
+			Dokument dokument = Uchwala("Dochody", "Wydatki");
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				okno.Show();
+				Dokument otwarty = new Dokument(dokument.ID);
+				Polecenie(Otworz(okno, otwarty, "Dochody"), "_uiZamknij");
+				Control wydatki = Otworz(okno, otwarty, "Wydatki");
+				Polecenie(wydatki, "_uiWeryfikuj");
+				Assert.Same(wydatki, ((TabControl)okno.Controls[0]).SelectedTab.Controls[0]);
+			}
+		}
+
 		[Fact]
 		public void Eksport_XML_uchwaly_niesie_jej_pozycje_a_import_do_innej_bazy_je_odtwarza()
 		{

@@ -710,6 +710,7 @@ namespace Widok.Administracja
             }
             else
                 e.Cancel = true;
+            dateDialog.Dispose();
 
             // The handler removes itself after one dialog, so each click of the close button asks
             // for the date once, even though every click subscribes again.

@@ -117,19 +117,25 @@ namespace Widok.Administracja
         {
             this.Cursor = Cursors.WaitCursor;
             AbstractMainForm.MainForm.Cursor = Cursors.WaitCursor;
-            // Pending edits in the bound controls are pushed to the model first, so that
-            // validation and export see what is currently on screen.
-            commitBinding(this);
-            // When validation fails nothing is exported and the report panel keeps its current
-            // state.
-            if (_element.WeryfikujDane())
+            try
             {
-                // Index 5 is the "Raport" group, the last one in the AddRange order. It is
-                // expanded only when Eksportuj returns true, and collapsed otherwise.
-                explorerBar.Groups[5].Expanded = ((EksportDanychStatistica)_element).Eksportuj();
+                // Pending edits in the bound controls are pushed to the model first, so that
+                // validation and export see what is currently on screen.
+                commitBinding(this);
+                // When validation fails nothing is exported and the report panel keeps its current
+                // state.
+                if (_element.WeryfikujDane())
+                {
+                    // Index 5 is the "Raport" group, the last one in the AddRange order. It is
+                    // expanded only when Eksportuj returns true, and collapsed otherwise.
+                    explorerBar.Groups[5].Expanded = ((EksportDanychStatistica)_element).Eksportuj();
+                }
             }
-            AbstractMainForm.MainForm.Cursor = Cursors.Default;
-            this.Cursor = Cursors.Default;
+            finally
+            {
+                AbstractMainForm.MainForm.Cursor = Cursors.Default;
+                this.Cursor = Cursors.Default;
+            }
         }
     }
 }

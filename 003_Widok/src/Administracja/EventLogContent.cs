@@ -608,8 +608,8 @@ namespace Widok.Administracja
             // 
             // RightRebar4
             // 
-            this.RightRebar4.CommandManager = null;
-            this.RightRebar4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.RightRebar4.CommandManager = this.uiCommandManager;
+            this.RightRebar4.Dock = System.Windows.Forms.DockStyle.Right;
             this.RightRebar4.Location = new System.Drawing.Point(0, 0);
             this.RightRebar4.Name = "RightRebar4";
             this.RightRebar4.Size = new System.Drawing.Size(0, 0);

@@ -200,8 +200,8 @@ namespace Widok.Common
             // 
             // RightRebar1
             // 
-            this.RightRebar1.CommandManager = null;
-            this.RightRebar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.RightRebar1.CommandManager = this.uiCommandManager;
+            this.RightRebar1.Dock = System.Windows.Forms.DockStyle.Right;
             this.RightRebar1.Location = new System.Drawing.Point(0, 0);
             this.RightRebar1.Name = "RightRebar1";
             this.RightRebar1.Size = new System.Drawing.Size(0, 0);

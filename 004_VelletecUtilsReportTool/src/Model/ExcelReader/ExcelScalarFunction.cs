@@ -88,7 +88,7 @@ namespace Velletec.Utils.ReportTool.Model.ExcelReader
         {
             get
             {
-                string tableName = _functionName.Replace("RT_", "");
+                string tableName = _functionName.StartsWith("RT_", StringComparison.Ordinal) ? _functionName.Substring(3) : _functionName;
                 tableName = tableName.Substring(0, tableName.LastIndexOf("_"));
                 return tableName;
             }

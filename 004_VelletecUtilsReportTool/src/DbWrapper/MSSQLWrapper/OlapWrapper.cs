@@ -74,60 +74,65 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MSSQLWrapper
             wrap = new DynamicWrapper(command.ToString());
             wrap.Execute(1800);
 
-            // tworzenie tabeli
             try
             {
-                command = new StringBuilder();
-
-                command.Append("DROP TABLE ");
-                command.Append(temporaryTableName);
-
-                wrap = new DynamicWrapper(command.ToString());
-                wrap.Execute();
-            }
-            catch
-            {
-
-            }
-
-            command = new StringBuilder();
-            command.Append("CREATE TABLE ");
-            command.Append(temporaryTableName);
-            command.Append(" (");
-            command.Append(string.Join(", ", columnsMetaData));
-            command.Append(")");
-            command.Append(Environment.NewLine);
-            command.Append("INSERT INTO ");
-            command.Append(temporaryTableName);
-            command.Append(" EXEC ");
-            command.Append(procedureName);
-
-            wrap = new DynamicWrapper(command.ToString());
-            wrap.Execute(1800);
-
-            // indeksy do tabelki
-            foreach (string column in columns)
-            {
+                // tworzenie tabeli
                 try
                 {
                     command = new StringBuilder();
-                    command.Append("CREATE INDEX RT_index_");
-                    command.Append(column);
-                    command.Append(Guid.NewGuid().ToString().Replace("-", ""));
-                    command.Append(" ON ");
+
+                    command.Append("DROP TABLE ");
                     command.Append(temporaryTableName);
-                    command.Append(" (");
-                    command.Append(column);
-                    command.Append(")");
 
                     wrap = new DynamicWrapper(command.ToString());
                     wrap.Execute();
                 }
-                catch (Exception)
+                catch
                 {
-                }
-            }
 
+                }
+
+                command = new StringBuilder();
+                command.Append("CREATE TABLE ");
+                command.Append(temporaryTableName);
+                command.Append(" (");
+                command.Append(string.Join(", ", columnsMetaData));
+                command.Append(")");
+                command.Append(Environment.NewLine);
+                command.Append("INSERT INTO ");
+                command.Append(temporaryTableName);
+                command.Append(" EXEC ");
+                command.Append(procedureName);
+
+                wrap = new DynamicWrapper(command.ToString());
+                wrap.Execute(1800);
+
+                // indeksy do tabelki
+                foreach (string column in columns)
+                {
+                    try
+                    {
+                        command = new StringBuilder();
+                        command.Append("CREATE INDEX RT_index_");
+                        command.Append(column);
+                        command.Append(Guid.NewGuid().ToString().Replace("-", ""));
+                        command.Append(" ON ");
+                        command.Append(temporaryTableName);
+                        command.Append(" (");
+                        command.Append(column);
+                        command.Append(")");
+
+                        wrap = new DynamicWrapper(command.ToString());
+                        wrap.Execute();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+
+            }
+            finally
+            {
             // usuwanie procedury
             command = new StringBuilder();
             command.Append("DROP PROCEDURE ");
@@ -135,6 +140,7 @@ namespace Velletec.Utils.ReportTool.DbWrapper.MSSQLWrapper
 
             wrap = new DynamicWrapper(command.ToString());
             wrap.Execute();
+            }
         }
 
         /// <summary>

@@ -122,6 +122,26 @@ namespace Bestia.Tests.ReportTool
 		}
 
 		/// <summary>
+		/// A stored version that points to no presentation row, approved and saved in place (as the list's state commands do):
+		/// it is saved and still opens.
+		/// </summary>
+		[Fact]
+		public void WersjaBezPrezentacjiZapisujeSieIOtwieraPonownie()
+		{
+			BazaProgramu();
+			Guid reportId = SaveReport(SaveGroup(), "Kwoty wg roku", "[#Rok]");
+			IReportWrapper reports = (IReportWrapper)WrapperFactory.Instance.GetWrapper("ReportWrapper");
+			SqlCommand cmd = new SqlCommand("UPDATE rt_report_version SET rv_presentation_prs_ID = NULL WHERE rv_report_rp_ID = @id", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", reportId);
+			cmd.ExecuteNonQuery();
+
+			Report stored = new Report(reports.GetLastVersion(reportId));
+			stored.State = ElementStates.Approved;
+			stored.SaveReport(false);
+			Assert.Equal(ElementStates.Approved, new Report(reports.GetLastVersion(reportId)).State);
+		}
+
+		/// <summary>
 		/// The report's filter form in a tab of the main window: the value typed in the text filter, the fields left, OK;
 		/// the rendered report takes the form's place. An unknown report ends in a message.
 		/// </summary>

@@ -75,7 +75,7 @@ namespace Velletec.Utils.ReportTool
 
 			CreateAboutInfoButton();
 			VisibleChanged += new EventHandler(UiSharpShutterReportVisibleChanged);
-			// Paired with the finalizer, which removes this instance from the counter.
+			// Paired with Dispose and the finalizer, which remove this instance from the counter.
 			InstanceCounter.Add(this);
 		}
 
@@ -160,6 +160,7 @@ namespace Velletec.Utils.ReportTool
 			if (disposing)
 			{
 				this.VisibleChanged -= new EventHandler(UiSharpShutterReportVisibleChanged);
+				InstanceCounter.Delete(this);
 
 				// Fields are cleared so the viewer, generator and document can be collected even
 				// if this control stays referenced.

@@ -130,7 +130,7 @@ namespace Velletec.Utils.ReportTool.View.Designer
 				case TxOLAPFieldType.xoft_Word:
 					return true;
 				case TxOLAPFieldType.xoft_None:
-					return type == typeof(double) || type == typeof(float) || type == typeof(long);
+					return type == typeof(double) || type == typeof(float) || type == typeof(long) || type == typeof(uint);
 				default:
 					return false;
 			}

@@ -48,14 +48,15 @@ namespace Bestia.Tests.ReportTool
 		}
 
 		/// <summary>
-		/// A form with the text filter Rok and the data source Tabela reading the filter's table.
+		/// A form with the filter Rok (a text filter unless given) and the data source Tabela reading the filter's table.
 		/// </summary>
-		private static string FilterForm(string tabelaFiltra)
+		private static string FilterForm(string tabelaFiltra, AbstractControl rok = null)
 		{
 			ReportForm form = new ReportForm();
 			((ReportDataSource)form.DataSources[0]).Sql = "SELECT rok, kwota FROM test_kwoty WHERE rok IN (SELECT CAST(wartosc AS int) FROM " + tabelaFiltra + ") ORDER BY kwota";
 			GroupGrid group = new GroupGrid { ReportForm = form };
-			TextBoxControl rok = new TextBoxControl { Grid = group };
+			rok = rok ?? new TextBoxControl();
+			rok.Grid = group;
 			rok.Row = 1;
 			rok.FilterName = "Rok";
 			group.ContainedControls.Add(rok);
@@ -73,11 +74,11 @@ namespace Bestia.Tests.ReportTool
 			return groupId;
 		}
 
-		private static Guid SaveReport(Guid groupId, string name, string tabelaFiltra)
+		private static Guid SaveReport(Guid groupId, string name, string tabelaFiltra, AbstractControl rok = null)
 		{
 			Report report = new Report(groupId, true);
 			report.ReportName = name;
-			report.Filter = FilterForm(tabelaFiltra);
+			report.Filter = FilterForm(tabelaFiltra, rok);
 			report.PresentationType = TypeProvider.PresentationType.Report2;
 			report.PresentationDataAsString = Template;
 			report.SaveReport(false);
@@ -187,6 +188,33 @@ namespace Bestia.Tests.ReportTool
 				BestiaObjectViewer.DisplayReport(null, nieznany, new SimpleParameterCollection());
 				Assert.Contains(komunikaty, k => k != null && k.Contains("Raport o ID = " + nieznany + " nie istnieje."));
 				Assert.Equal(1, zakladki.TabCount);
+			}
+		}
+
+		/// <summary>
+		/// A number filter with its initial value, left as it is: OK gives the rows of that value.
+		/// </summary>
+		[Fact]
+		public void OkFormatkiZWartosciaPoczatkowaPolaLiczbowegoDajeJejWiersze()
+		{
+			BazaProgramu();
+			NumericBoxControl pole = new NumericBoxControl { DefaultValue = "2024", SerializedUseDefaultValue = true };
+			Guid reportId = SaveReport(SaveGroup(), "Kwoty wg roku", "[#Rok]", pole);
+			using (AbstractMainForm okno = new AbstractMainForm())
+			{
+				okno.Show();
+				TabControl zakladki = (TabControl)okno.Controls[0];
+				BestiaObjectViewer.DisplayReport(null, reportId, new SimpleParameterCollection());
+				Application.DoEvents();
+				UiReportForm formatka = (UiReportForm)zakladki.SelectedTab.Controls[0].Controls[0];
+				UiNumericBoxControl rok = TestServer.Potomne(formatka).OfType<UiNumericBoxControl>().Single();
+				Assert.Equal("2024", rok.Text);
+				TestServer.Potomne(formatka).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+				Application.DoEvents();
+
+				UiAbstractReport raport = (UiAbstractReport)zakladki.SelectedTab.Controls[0].Controls[0];
+				DataGridView siatka = TestServer.Potomne(raport).OfType<DataGridView>().First();
+				Assert.Equal(new[] { 4.75m, 20.25m }, ((DataTable)siatka.DataSource).Rows.Cast<DataRow>().Select(r => (decimal)r["kwota"]));
 			}
 		}
 

@@ -29,10 +29,9 @@ namespace Bestia.Tests.Model.Uchwaly
 			return SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(slownik, kod);
 		}
 
-		[Fact]
-		public void Uklad_uchwal_powstaje_z_ukladu_projektow_z_jego_zalacznikami_i_tylko_raz()
+		/// <summary>A unit's projects layout at the JST level, with one attachment row (expenditure, columns 7).</summary>
+		private static void DodajUkladProjektow(Guid uklad, Guid jst)
 		{
-			Guid jst = Guid.NewGuid(), uklad = Guid.NewGuid();
 			SqlCommand cmd = new SqlCommand(@"INSERT INTO uch_UkladDokumentowPlanistycznych (udp_ID, udp_UchwalyPelnaSzczegolowosc, udp_jst_ID, udp_jst_ConstID, udp_DataOd, udp_PoziomSystemu_slo_ID, udp_TypUkladuDokPlanistycznych_slo_ID, udp_GrupyWPlanachFinansowych)
 				VALUES (@udp, 1, @jst, @jst, '2024-01-01', @poziom, @typ, 0);
 				INSERT INTO uch_SzczegolowoscZalacznikow (sz_ID, sz_Nadkategoria_slo_ID, sz_Zalacznik_slo_ID, sz_WypelnianeKolumny, sz_udp_ID) VALUES (NEWID(), @nadkategoria, @zalacznik, 7, @udp)", AbstractMSSQLWrapper.Connection);
@@ -43,6 +42,13 @@ namespace Bestia.Tests.Model.Uchwaly
 			cmd.Parameters.AddWithValue("@nadkategoria", Pozycja(SlownikHelper.Kod.nadkategorieDokumentuPlanistycznego, "uchwaly"));
 			cmd.Parameters.AddWithValue("@zalacznik", Pozycja(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "Wydatki"));
 			cmd.ExecuteNonQuery();
+		}
+
+		[Fact]
+		public void Uklad_uchwal_powstaje_z_ukladu_projektow_z_jego_zalacznikami_i_tylko_raz()
+		{
+			Guid jst = Guid.NewGuid(), uklad = Guid.NewGuid();
+			DodajUkladProjektow(uklad, jst);
 			Guid uchwala = Pozycja(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala");
 
 			for (int i = 0; i < 2; i++)
@@ -67,16 +73,7 @@ namespace Bestia.Tests.Model.Uchwaly
 		public void Uklad_uchwal_RIO_powstaje_z_ukladu_projektow_jednostki_z_poziomu_JST()
 		{
 			Guid jst = Guid.NewGuid(), uklad = Guid.NewGuid(), rio = new Guid("BAA6230A-D5D2-4139-BF5F-DA3085CEBE13");
-			SqlCommand cmd = new SqlCommand(@"INSERT INTO uch_UkladDokumentowPlanistycznych (udp_ID, udp_UchwalyPelnaSzczegolowosc, udp_jst_ID, udp_jst_ConstID, udp_DataOd, udp_PoziomSystemu_slo_ID, udp_TypUkladuDokPlanistycznych_slo_ID, udp_GrupyWPlanachFinansowych)
-				VALUES (@udp, 1, @jst, @jst, '2024-01-01', @poziom, @typ, 0);
-				INSERT INTO uch_SzczegolowoscZalacznikow (sz_ID, sz_Nadkategoria_slo_ID, sz_Zalacznik_slo_ID, sz_WypelnianeKolumny, sz_udp_ID) VALUES (NEWID(), @nadkategoria, @zalacznik, 7, @udp)", AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@udp", uklad);
-			cmd.Parameters.AddWithValue("@jst", jst);
-			cmd.Parameters.AddWithValue("@poziom", Poziom);
-			cmd.Parameters.AddWithValue("@typ", Pozycja(SlownikHelper.Kod.typyUkladowDokumentowPlanistycznych, "Projekty"));
-			cmd.Parameters.AddWithValue("@nadkategoria", Pozycja(SlownikHelper.Kod.nadkategorieDokumentuPlanistycznego, "uchwaly"));
-			cmd.Parameters.AddWithValue("@zalacznik", Pozycja(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "Wydatki"));
-			cmd.ExecuteNonQuery();
+			DodajUkladProjektow(uklad, jst);
 
 			global::Model.Uchwaly.UkladDokumentowPlanistycznych.SkopiujUkladZProjektowDoUchwal(Poziom, rio, jst, 2024, Pozycja(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala"));
 

@@ -211,8 +211,7 @@ namespace PelveVia.Utils
                 // password is left out.
                 if (_password.Trim() != "")
                     csb["password"] = _password;
-                string cs = csb.ConnectionString;
-                return cs;
+                return csb.ConnectionString;
             }
         }
 

@@ -65,7 +65,7 @@ namespace Model.Administracja.Xml.PaczkaInformacjeUzupelniajace
 		}
 		public XmlJednostkaMacierzysta JednostkaMacierzysta_StworzNowyObiekt()
 		{
-			return new XmlJednostkaMacierzysta((XmlNode)domNode.OwnerDocument.CreateElement("JednostkaMacierzysta", ""));
+			return new XmlJednostkaMacierzysta(domNode.OwnerDocument.CreateElement("JednostkaMacierzysta", ""));
 		}
 		public void JednostkaMacierzysta_Dodaj(XmlJednostkaMacierzysta nowaWartosc)
 		{
@@ -101,7 +101,7 @@ namespace Model.Administracja.Xml.PaczkaInformacjeUzupelniajace
 		}
 		public XmlPozycja Pozycja_StworzNowyObiekt()
 		{
-			return new XmlPozycja((XmlNode)domNode.OwnerDocument.CreateElement("Pozycja", ""));
+			return new XmlPozycja(domNode.OwnerDocument.CreateElement("Pozycja", ""));
 		}
 		public void Pozycja_Dodaj(XmlPozycja nowaWartosc)
 		{

@@ -74,7 +74,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlRozporzadzenia Rozporzadzenia_StworzNowyObiekt()
 		{
-			return new XmlRozporzadzenia((XmlNode)domNode.OwnerDocument.CreateElement("Rozporzadzenia", ""));
+			return new XmlRozporzadzenia(domNode.OwnerDocument.CreateElement("Rozporzadzenia", ""));
 		}
 		public void Rozporzadzenia_Dodaj(XmlRozporzadzenia nowaWartosc)
 		{
@@ -110,7 +110,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlDzialy Dzialy_StworzNowyObiekt()
 		{
-			return new XmlDzialy((XmlNode)domNode.OwnerDocument.CreateElement("Dzialy", ""));
+			return new XmlDzialy(domNode.OwnerDocument.CreateElement("Dzialy", ""));
 		}
 		public void Dzialy_Dodaj(XmlDzialy nowaWartosc)
 		{
@@ -146,7 +146,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlRozdzialy Rozdzialy_StworzNowyObiekt()
 		{
-			return new XmlRozdzialy((XmlNode)domNode.OwnerDocument.CreateElement("Rozdzialy", ""));
+			return new XmlRozdzialy(domNode.OwnerDocument.CreateElement("Rozdzialy", ""));
 		}
 		public void Rozdzialy_Dodaj(XmlRozdzialy nowaWartosc)
 		{
@@ -182,7 +182,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlParagrafy Paragrafy_StworzNowyObiekt()
 		{
-			return new XmlParagrafy((XmlNode)domNode.OwnerDocument.CreateElement("Paragrafy", ""));
+			return new XmlParagrafy(domNode.OwnerDocument.CreateElement("Paragrafy", ""));
 		}
 		public void Paragrafy_Dodaj(XmlParagrafy nowaWartosc)
 		{
@@ -218,7 +218,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlFinansowaniaParagrafow FinansowaniaParagrafow_StworzNowyObiekt()
 		{
-			return new XmlFinansowaniaParagrafow((XmlNode)domNode.OwnerDocument.CreateElement("FinansowaniaParagrafow", ""));
+			return new XmlFinansowaniaParagrafow(domNode.OwnerDocument.CreateElement("FinansowaniaParagrafow", ""));
 		}
 		public void FinansowaniaParagrafow_Dodaj(XmlFinansowaniaParagrafow nowaWartosc)
 		{
@@ -254,7 +254,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlGrupyParagrafow GrupyParagrafow_StworzNowyObiekt()
 		{
-			return new XmlGrupyParagrafow((XmlNode)domNode.OwnerDocument.CreateElement("GrupyParagrafow", ""));
+			return new XmlGrupyParagrafow(domNode.OwnerDocument.CreateElement("GrupyParagrafow", ""));
 		}
 		public void GrupyParagrafow_Dodaj(XmlGrupyParagrafow nowaWartosc)
 		{
@@ -290,7 +290,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlParagrafyWGrupach ParagrafyWGrupach_StworzNowyObiekt()
 		{
-			return new XmlParagrafyWGrupach((XmlNode)domNode.OwnerDocument.CreateElement("ParagrafyWGrupach", ""));
+			return new XmlParagrafyWGrupach(domNode.OwnerDocument.CreateElement("ParagrafyWGrupach", ""));
 		}
 		public void ParagrafyWGrupach_Dodaj(XmlParagrafyWGrupach nowaWartosc)
 		{
@@ -337,7 +337,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlDzia_ Dzia__StworzNowyObiekt()
 		{
-			return new XmlDzia_((XmlNode)domNode.OwnerDocument.CreateElement("Dział", ""));
+			return new XmlDzia_(domNode.OwnerDocument.CreateElement("Dział", ""));
 		}
 		public void Dzia__Dodaj(XmlDzia_ nowaWartosc)
 		{
@@ -384,7 +384,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlRozdzial Rozdzial_StworzNowyObiekt()
 		{
-			return new XmlRozdzial((XmlNode)domNode.OwnerDocument.CreateElement("Rozdzial", ""));
+			return new XmlRozdzial(domNode.OwnerDocument.CreateElement("Rozdzial", ""));
 		}
 		public void Rozdzial_Dodaj(XmlRozdzial nowaWartosc)
 		{
@@ -431,7 +431,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlRozporzadzenie Rozporzadzenie_StworzNowyObiekt()
 		{
-			return new XmlRozporzadzenie((XmlNode)domNode.OwnerDocument.CreateElement("Rozporzadzenie", ""));
+			return new XmlRozporzadzenie(domNode.OwnerDocument.CreateElement("Rozporzadzenie", ""));
 		}
 		public void Rozporzadzenie_Dodaj(XmlRozporzadzenie nowaWartosc)
 		{
@@ -478,7 +478,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlParagraf Paragraf_StworzNowyObiekt()
 		{
-			return new XmlParagraf((XmlNode)domNode.OwnerDocument.CreateElement("Paragraf", ""));
+			return new XmlParagraf(domNode.OwnerDocument.CreateElement("Paragraf", ""));
 		}
 		public void Paragraf_Dodaj(XmlParagraf nowaWartosc)
 		{
@@ -525,7 +525,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlFinansowanieParagrafu FinansowanieParagrafu_StworzNowyObiekt()
 		{
-			return new XmlFinansowanieParagrafu((XmlNode)domNode.OwnerDocument.CreateElement("FinansowanieParagrafu", ""));
+			return new XmlFinansowanieParagrafu(domNode.OwnerDocument.CreateElement("FinansowanieParagrafu", ""));
 		}
 		public void FinansowanieParagrafu_Dodaj(XmlFinansowanieParagrafu nowaWartosc)
 		{
@@ -572,7 +572,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlGrupaParagrafu GrupaParagrafu_StworzNowyObiekt()
 		{
-			return new XmlGrupaParagrafu((XmlNode)domNode.OwnerDocument.CreateElement("GrupaParagrafu", ""));
+			return new XmlGrupaParagrafu(domNode.OwnerDocument.CreateElement("GrupaParagrafu", ""));
 		}
 		public void GrupaParagrafu_Dodaj(XmlGrupaParagrafu nowaWartosc)
 		{
@@ -619,7 +619,7 @@ namespace Model.Administracja.Xml.PaczkaSlownikowKlasyfikacjiBudzetowej
 		}
 		public XmlParagrafWGrupie ParagrafWGrupie_StworzNowyObiekt()
 		{
-			return new XmlParagrafWGrupie((XmlNode)domNode.OwnerDocument.CreateElement("ParagrafWGrupie", ""));
+			return new XmlParagrafWGrupie(domNode.OwnerDocument.CreateElement("ParagrafWGrupie", ""));
 		}
 		public void ParagrafWGrupie_Dodaj(XmlParagrafWGrupie nowaWartosc)
 		{

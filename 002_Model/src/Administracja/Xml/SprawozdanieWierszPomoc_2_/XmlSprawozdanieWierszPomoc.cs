@@ -32,7 +32,7 @@ namespace Model.Administracja.Xml.SprawozdanieWierszPomoc_2_
 		}
 		public XmlKomorki Komorki_StworzNowyObiekt()
 		{
-			return new XmlKomorki((XmlNode)domNode.OwnerDocument.CreateElement("Komorki", ""));
+			return new XmlKomorki(domNode.OwnerDocument.CreateElement("Komorki", ""));
 		}
 		public void Komorki_Dodaj(XmlKomorki nowaWartosc)
 		{
@@ -79,7 +79,7 @@ namespace Model.Administracja.Xml.SprawozdanieWierszPomoc_2_
 		}
 		public XmlKomorka Komorka_StworzNowyObiekt()
 		{
-			return new XmlKomorka((XmlNode)domNode.OwnerDocument.CreateElement("Komorka", ""));
+			return new XmlKomorka(domNode.OwnerDocument.CreateElement("Komorka", ""));
 		}
 		public void Komorka_Dodaj(XmlKomorka nowaWartosc)
 		{

@@ -159,8 +159,8 @@ namespace Model.Sprawozdania
                         DataRow dr = this.DetailDataSourceList[0].DetailDataTable.NewRow();
                         dr[NameFactory.sb_Rb50.dz_ID] = dzialId;
                         dr[NameFactory.sb_Rb50.roz_ID] = rozdzialId;
-                        dr[NameFactory.sb_Rb50.par_ID] = paragrafId ?? (object)DBNull.Value;
-                        dr[NameFactory.sb_Rb50.fp_ID] = finansId ?? (object)DBNull.Value;
+                        dr[NameFactory.sb_Rb50.par_ID] = paragrafId ?? DBNull.Value;
+                        dr[NameFactory.sb_Rb50.fp_ID] = finansId ?? DBNull.Value;
 
                         if (trybDodawania)
                         {

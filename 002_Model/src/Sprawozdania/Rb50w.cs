@@ -1246,8 +1246,8 @@ namespace Model.Sprawozdania
 
                         dr_spr_wa[DBWrapper.NameFactory.sb_Rb50wa.dz_ID] = dz_id;
                         dr_spr_wa[DBWrapper.NameFactory.sb_Rb50wa.roz_ID] = roz_id;
-                        dr_spr_wa[DBWrapper.NameFactory.sb_Rb50wa.par_ID] = par_id ?? (object)DBNull.Value;
-                        dr_spr_wa[DBWrapper.NameFactory.sb_Rb50wa.fp_ID] = fp_id ?? (object)DBNull.Value;
+                        dr_spr_wa[DBWrapper.NameFactory.sb_Rb50wa.par_ID] = par_id ?? DBNull.Value;
+                        dr_spr_wa[DBWrapper.NameFactory.sb_Rb50wa.fp_ID] = fp_id ?? DBNull.Value;
 
                         // In adding mode, a row with the same four ids takes the amounts, and no
                         // new row is created.
@@ -1345,8 +1345,8 @@ namespace Model.Sprawozdania
 
                         dr_spr_wb[DBWrapper.NameFactory.sb_Rb50wb.dz_ID] = dz_id;
                         dr_spr_wb[DBWrapper.NameFactory.sb_Rb50wb.roz_ID] = roz_id;
-                        dr_spr_wb[DBWrapper.NameFactory.sb_Rb50wb.par_ID] = par_id ?? (object)DBNull.Value;
-                        dr_spr_wb[DBWrapper.NameFactory.sb_Rb50wb.fp_ID] = fp_id ?? (object)DBNull.Value;
+                        dr_spr_wb[DBWrapper.NameFactory.sb_Rb50wb.par_ID] = par_id ?? DBNull.Value;
+                        dr_spr_wb[DBWrapper.NameFactory.sb_Rb50wb.fp_ID] = fp_id ?? DBNull.Value;
 
                         // In adding mode, rows matching on the four ids are merged.
                         if (trybDodawania)

@@ -157,7 +157,7 @@ namespace Model.Uchwaly
             if (new DBWrapper.Uchwaly.DBUkladDokumentowPlanistycznych().GetItem(uklad.ID).Rows.Count > 0)
                 return new UkladDokumentowPlanistycznych(uklad.ID, true);
             Guid poziom = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOdbiorcow, wezel["PoziomSystemu"].InnerText);
-            uklad = new UkladDokumentowPlanistycznych((Guid)dokument.jstConstId, dokument.RokBudzetowy, poziom, (Guid)dokument.Typ);
+            uklad = new UkladDokumentowPlanistycznych((Guid)dokument.jstConstId, dokument.RokBudzetowy, poziom, dokument.Typ);
             if (uklad.IsNew)
                 uklad.WczytajZXml(new XmlNodeReader(wezel));
             return uklad;

@@ -417,7 +417,7 @@ body {font-family:""Segoe UI"", ""Trebuchet MS"", Arial, Helvetica, sans-serif;f
 				string tekst;
 				lock (lockThis)
 				{
-					tekst = (string)_aktualnosci[RSSLink];
+					tekst = _aktualnosci[RSSLink];
 				}
 				kontekst.Send(delegate { webBrowser1.DocumentText = tekst; }, null);
 			}

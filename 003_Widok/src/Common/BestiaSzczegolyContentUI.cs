@@ -333,7 +333,7 @@ namespace Widok.Common
 				powiazanie.Parse += delegate(object s, ConvertEventArgs e)
 				{
 					if ("".Equals(e.Value) && typ != typeof(string))
-						e.Value = typ == typeof(object) ? (object)DBNull.Value : null;
+						e.Value = typ == typeof(object) ? DBNull.Value : null;
 				};
 			}
 			kontrolka.DataBindings.Add(powiazanie);

@@ -185,10 +185,9 @@ namespace Widok.Common
 			foreach (Binding binding in control.DataBindings)
 				if (binding.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation)
 				{
-					Binding b = binding;
-					b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
-					if (CzyPowiazanieWartosci(b))
-						control.Leave += delegate { b.DataSourceUpdateMode = CzyZmieniona(b) ? DataSourceUpdateMode.OnValidation : DataSourceUpdateMode.Never; };
+					binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+					if (CzyPowiazanieWartosci(binding))
+						control.Leave += delegate { binding.DataSourceUpdateMode = CzyZmieniona(binding) ? DataSourceUpdateMode.OnValidation : DataSourceUpdateMode.Never; };
 				}
 			foreach (Control c in control.Controls)
 				PrzenosZmienionePrzyWalidacji(c);

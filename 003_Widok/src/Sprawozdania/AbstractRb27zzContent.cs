@@ -36,9 +36,9 @@ namespace Widok.Sprawozdania
 			: base(elem, parentContent)
 		{
 			InitializeComponent();
-			PowiazSiatke(_uiPozycjeGrid, 0);
-			PowiazSiatke(_uiNaleznosciAGrid, 1);
-			PowiazSiatke(_uiNaleznosciBGrid, 2);
+			PowiazSiatke(_uiPozycjeGrid, Rb27zz.DDSL_POZYCJE);
+			PowiazSiatke(_uiNaleznosciAGrid, Rb27zz.DDSL_NALEZNOSCI_A);
+			PowiazSiatke(_uiNaleznosciBGrid, Rb27zz.DDSL_NALEZNOSCI_B);
 			// Dział i rozdział pozycji (listy wyboru) wybiera się w wierszu: ekran formularza (Rb27zzContent_4) zostawia poza kwotami
 			// edycję kolumnom o pustym Tag.
 			foreach (GridEXColumn kolumna in _uiPozycjeGrid.RootTable.Columns)

@@ -33,11 +33,11 @@ namespace Widok.Sprawozdania
 			: base(elem, parentContent)
 		{
 			InitializeComponent();
-			PowiazSiatke(_uiPozycjeGrid, 0);
-			PowiazSiatke(_uiFinansowanieDeficytuGrid, 1);
-			PowiazSiatke(_uiDaneUzupelniajaceGrid, 2);
-			PowiazSiatke(_uiPrzychodyGrid, 3);
-			PowiazSiatke(_uiInformacjaOKwotachZobowGrid, 4);
+			PowiazSiatke(_uiPozycjeGrid, RbNDS.DDSL_POZYCJE);
+			PowiazSiatke(_uiFinansowanieDeficytuGrid, RbNDS.DDSL_FINANSOWANIE_DEFICYTU);
+			PowiazSiatke(_uiDaneUzupelniajaceGrid, RbNDS.DDSL_DANE_UZUPELNIAJACE);
+			PowiazSiatke(_uiPrzychodyGrid, RbNDS.DDSL_PRZYCHODY_I_ROZCHODY);
+			PowiazSiatke(_uiInformacjaOKwotachZobowGrid, RbNDS.DDSL_INF_O_KWOTACH_ZOBOW_ZW);
 			PolecenieImportuDBF.Dodaj(this, uiCommandManager, _uiEdytuj, Sprawozdanie);
 		}
 

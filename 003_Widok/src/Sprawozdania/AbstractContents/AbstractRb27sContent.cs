@@ -25,7 +25,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			: base(elem, parentContent)
 		{
 			InitializeComponent();
-			PowiazSiatke(_uiPozycjeGrid, 0);
+			PowiazSiatke(_uiPozycjeGrid, Rb27s.DDSL_POZYCJE);
 		}
 
 		private void InitializeComponent()

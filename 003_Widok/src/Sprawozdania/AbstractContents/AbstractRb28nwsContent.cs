@@ -25,7 +25,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			: base(elem, parentContent)
 		{
 			InitializeComponent();
-			PowiazSiatke(_uiPozycjeGrid, 0, true);
+			PowiazSiatke(_uiPozycjeGrid, Rb28nws.DDSL_POZYCJE, true);
 		}
 
 		private void InitializeComponent()

@@ -28,8 +28,8 @@ namespace Widok.Sprawozdania.AbstractContents
 			: base(elem, parentContent)
 		{
 			InitializeComponent();
-			PowiazSiatke(_uiPozycjeGrid, 0, true);
-			PowiazSiatke(_uiDotacjeGrid, 1);
+			PowiazSiatke(_uiPozycjeGrid, Rb28s.DDSL_POZYCJE, true);
+			PowiazSiatke(_uiDotacjeGrid, Rb28s.DDSL_DOTACJE_ROZWOJOWE);
 		}
 
 		private void InitializeComponent()

@@ -29,8 +29,8 @@ namespace Widok.Sprawozdania.AbstractContents
 			: base(elem, parentContent)
 		{
 			InitializeComponent();
-			PowiazSiatke(_uiPozycjeGrid, 0);
-			PowiazSiatke(_uiPoreczeniaGwarancjeGrid, 1);
+			PowiazSiatke(_uiPozycjeGrid, RbN.DDSL_POZYCJE);
+			PowiazSiatke(_uiPoreczeniaGwarancjeGrid, RbN.DDSL_PORECZENIA_GWARANCJE);
 			PolecenieImportuDBF.Dodaj(this, uiCommandManager, _uiEdytuj, Sprawozdanie);
 		}
 

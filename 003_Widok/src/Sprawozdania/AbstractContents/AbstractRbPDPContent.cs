@@ -25,7 +25,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			: base(elem, parentContent)
 		{
 			InitializeComponent();
-			PowiazSiatke(_uiPozycjeGrid, 0);
+			PowiazSiatke(_uiPozycjeGrid, RbPDP.DDSL_POZYCJE);
 			PolecenieImportuDBF.Dodaj(this, uiCommandManager, _uiEdytuj, Sprawozdanie);
 		}
 

@@ -282,7 +282,7 @@ namespace Widok
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Bestia:  logowanie";
-            this.Shown += new System.EventHandler(this.LoginForm_Activated);
+            this.Shown += new System.EventHandler(this.LoginForm_Shown);
             this._uiPanel1.ResumeLayout(false);
             this._uiPanel1.PerformLayout();
             this.ResumeLayout(false);
@@ -577,7 +577,7 @@ namespace Widok
             _uiOkButton.Enabled = true;
         }
 
-        private void LoginForm_Activated(object sender, System.EventArgs e)
+        private void LoginForm_Shown(object sender, System.EventArgs e)
         {
             Application.DoEvents();
             if (_firstRun)

@@ -1,5 +1,5 @@
 // Replaces MyControls.GUIForms (a forms library the report tool imports): the namespace, no member is used.
 namespace MyControls.GUIForms
 {
-	internal static class Namespace { }
+	internal static class NamespaceMarker { }
 }

@@ -159,5 +159,5 @@ namespace NineRays.Reporting.Export.Html
 
 namespace NineRays.Reporting.Export.Rich
 {
-	internal static class Namespace { }
+	internal static class NamespaceMarker { }
 }

@@ -87,30 +87,30 @@ namespace NineRays.Reporting.Components
 
 namespace NineRays.Reporting.NObjects
 {
-	internal static class Namespace { }
+	internal static class NamespaceMarker { }
 }
 
 namespace NineRays.Reporting.ReportExpressions
 {
-	internal static class Namespace { }
+	internal static class NamespaceMarker { }
 }
 
 namespace NineRays.Reporting.Core
 {
-	internal static class Namespace { }
+	internal static class NamespaceMarker { }
 }
 
 namespace NineRays.Reporting.Rendering.Preview
 {
-	internal static class Namespace { }
+	internal static class NamespaceMarker { }
 }
 
 namespace NineRays.Reporting.Exporting
 {
-	internal static class Namespace { }
+	internal static class NamespaceMarker { }
 }
 
 namespace NineRays.Reporting.Data.XmlData
 {
-	internal static class Namespace { }
+	internal static class NamespaceMarker { }
 }

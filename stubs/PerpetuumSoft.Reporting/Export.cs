@@ -159,5 +159,5 @@ namespace PerpetuumSoft.Reporting.Export.Html
 
 namespace PerpetuumSoft.Reporting.Export.Html.Drawing
 {
-	internal static class Namespace { }
+	internal static class NamespaceMarker { }
 }

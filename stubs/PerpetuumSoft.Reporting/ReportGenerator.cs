@@ -56,10 +56,10 @@ namespace PerpetuumSoft.Reporting.Components
 
 namespace PerpetuumSoft.Reporting
 {
-	internal static class Namespace { }
+	internal static class NamespaceMarker { }
 }
 
 namespace PerpetuumSoft.Reporting.Designer
 {
-	internal static class Namespace { }
+	internal static class NamespaceMarker { }
 }

@@ -500,7 +500,7 @@ namespace Janus.Windows.GridEX
 		static object ItemKey(object item)
 		{
 			var drv = item as DataRowView;
-			return drv != null ? (object)drv.Row : item;
+			return drv != null ? drv.Row : item;
 		}
 
 		static object MakeKey(GridEXTable table, object item, GridEXRow parent)

@@ -52,7 +52,7 @@ namespace ReportStandIn
 					foreach (var p in props)
 						table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
 				}
-				table.Rows.Add(props.Select(p => p.GetValue(item, null) ?? (object)DBNull.Value).ToArray());
+				table.Rows.Add(props.Select(p => p.GetValue(item, null) ?? DBNull.Value).ToArray());
 			}
 			return table;
 		}

@@ -22,8 +22,8 @@ public sealed partial class Session
 					{
 						var ty = c.SqlType;
 						return new object[] { Database, "dbo", t.Name, c.Name, (long)(i + 1), c.Default == null ? null : "(" + c.Default + ")", c.Nullable ? "YES" : "NO", ty.Name,
-							ty.IsString || ty.IsBinary ? (object)(long)ty.Length : null, ty.IsNumeric ? (object)(long)(ty.Precision == 0 ? NumPrec(ty) : ty.Precision) : null,
-							ty.IsExactNumeric ? (object)(long)ty.Scale : null, ty.IsDate ? (object)3L : null };
+							ty.IsString || ty.IsBinary ? (long)ty.Length : null, ty.IsNumeric ? (long)(ty.Precision == 0 ? NumPrec(ty) : ty.Precision) : null,
+							ty.IsExactNumeric ? (long)ty.Scale : null, ty.IsDate ? 3L : null };
 					}))),
 				"routines" => Sys("is_routines", "ROUTINE_CATALOG sysname,ROUTINE_SCHEMA sysname,ROUTINE_NAME sysname,ROUTINE_TYPE nvarchar(20),ROUTINE_DEFINITION nvarchar(4000)",
 					Catalog.Routines.Values.Where(r => r.Kind != "V").Select(r => new object[] { Database, "dbo", r.Name, r.Kind == "P" ? "PROCEDURE" : "FUNCTION", r.Text.Length > 4000 ? r.Text.Substring(0, 4000) : r.Text })),

@@ -258,7 +258,7 @@ public sealed partial class Session
 					string q = tr.Query(ss.Select, null, out var qc, true);
 					if (qc.Count != cols.Count) throw new SqlError(120, 15, "The select list for the INSERT statement contains " + (qc.Count < cols.Count ? "fewer" : "more") + " items than the insert list. The number of SELECT values must match the number of INSERT columns.");
 					var sel = new List<string>();
-					for (int i = 0; i < cols.Count; i++) sel.Add(tr.Coerced(new X("\"__s\"." + Translator.Q(qc[i].SqlAlias), qc[i].Type), cols[i].SqlType));
+					for (int i = 0; i < cols.Count; i++) sel.Add(tr.Coerced(new TypedSql("\"__s\"." + Translator.Q(qc[i].SqlAlias), qc[i].Type), cols[i].SqlType));
 					sel.AddRange(extra.Select(x => x.sql));
 					sql = ctes + head + "SELECT " + string.Join(", ", sel) + " FROM (" + q + ") AS \"__s\"";
 					ctes = "";
@@ -277,7 +277,7 @@ public sealed partial class Session
 						{
 							var ps = new List<object>();
 							var vals = new List<string>();
-							for (int i = 0; i < cols.Count; i++) { ps.Add(Values.ToStored(i < row.Length ? row[i] : null)); vals.Add(tr.Coerced(new X("@p" + i, rs.Columns[Math.Min(i, rs.Columns.Count - 1)].Type), cols[i].SqlType)); }
+							for (int i = 0; i < cols.Count; i++) { ps.Add(Values.ToStored(i < row.Length ? row[i] : null)); vals.Add(tr.Coerced(new TypedSql("@p" + i, rs.Columns[Math.Min(i, rs.Columns.Count - 1)].Type), cols[i].SqlType)); }
 							vals.AddRange(extra.Select(x => x.sql));
 							using var c = Command(head + "VALUES (" + string.Join(", ", vals) + ")", ps.Concat(tr.Params.Skip(ps.Count)).ToList());
 							total += c.ExecuteNonQuery();
@@ -386,7 +386,7 @@ public sealed partial class Session
 				{
 					string cur = Translator.Q(alias) + "." + Translator.Q(cd.Name);
 					string op = a.AssignmentKind switch { AssignmentKind.AddEquals => cd.SqlType.IsString ? "||" : "+", AssignmentKind.SubtractEquals => "-", AssignmentKind.MultiplyEquals => "*", AssignmentKind.DivideEquals => "/", _ => "%" };
-					x = new X($"({cur} {op} {x.Sql})", cd.SqlType);
+					x = new TypedSql($"({cur} {op} {x.Sql})", cd.SqlType);
 				}
 				val = tr.Coerced(x, cd.SqlType);
 			}

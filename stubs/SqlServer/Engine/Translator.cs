@@ -30,7 +30,7 @@ public sealed class Scope
 	public Scope(Scope parent) { Parent = parent; }
 }
 
-public readonly record struct X(string Sql, SqlType Type);
+public readonly record struct TypedSql(string Sql, SqlType Type);
 
 public sealed partial class Translator
 {
@@ -38,7 +38,7 @@ public sealed partial class Translator
 	readonly Frame F;
 	public readonly List<object> Params = new();
 	readonly Dictionary<string, string> varParams = new(StringComparer.OrdinalIgnoreCase);
-	readonly List<Dictionary<string, X>> subst = new();
+	readonly List<Dictionary<string, TypedSql>> subst = new();
 	int aliasN;
 	public readonly Dictionary<string, List<ColInfo>> Ctes = new(StringComparer.OrdinalIgnoreCase);
 
@@ -406,29 +406,29 @@ public sealed partial class Translator
 		finally { subst.RemoveAt(subst.Count - 1); }
 	}
 
-	object EvalConst(X x)
+	object EvalConst(TypedSql x)
 	{
 		// arguments of a multi-statement function: evaluated once, before the statement
 		return S.EvalSql("SELECT " + x.Sql, Params);
 	}
 
-	Dictionary<string, X> BindArgs(IList<ProcedureParameter> ps, IList<ScalarExpression> args, Scope scope, string fname)
+	Dictionary<string, TypedSql> BindArgs(IList<ProcedureParameter> ps, IList<ScalarExpression> args, Scope scope, string fname)
 	{
-		var map = new Dictionary<string, X>(StringComparer.OrdinalIgnoreCase);
+		var map = new Dictionary<string, TypedSql>(StringComparer.OrdinalIgnoreCase);
 		for (int i = 0; i < ps.Count; i++)
 		{
 			var pt = SqlType.From(ps[i].DataType);
-			X x;
+			TypedSql x;
 			if (i < args.Count && args[i] is not DefaultLiteral) x = Expr(args[i], scope, out _);
 			else if (ps[i].Value != null) x = Expr(ps[i].Value, scope, out _);
 			else throw new SqlError(313, 16, $"An insufficient number of arguments were supplied for the procedure or function {fname}.");
-			map[ps[i].VariableName.Value] = new X(Coerced(x, pt), pt);
+			map[ps[i].VariableName.Value] = new TypedSql(Coerced(x, pt), pt);
 		}
 		if (args.Count > ps.Count) throw new SqlError(8144, 16, $"Procedure or function {fname} has too many arguments specified.");
 		return map;
 	}
 
-	public string Coerced(X x, SqlType t)
+	public string Coerced(TypedSql x, SqlType t)
 	{
 		if (x.Type != null && x.Type.ToString() == t.ToString()) return x.Sql;
 		return $"tsql_coerce({Lit(t.ToString())}, {x.Sql}, -1, {Lit(x.Type?.ToString())})";
@@ -469,9 +469,9 @@ public sealed partial class Translator
 
 	// ---------------- scalar expressions ----------------
 
-	public X Expr(ScalarExpression e, Scope scope) => Expr(e, scope, out _);
+	public TypedSql Expr(ScalarExpression e, Scope scope) => Expr(e, scope, out _);
 
-	public X Expr(ScalarExpression e, Scope scope, out ColInfo origin)
+	public TypedSql Expr(ScalarExpression e, Scope scope, out ColInfo origin)
 	{
 		origin = null;
 		switch (e)
@@ -481,37 +481,37 @@ public sealed partial class Translator
 					if (cr.ColumnType != ColumnType.Regular || cr.MultiPartIdentifier == null) throw Unsupported(cr);
 					var c = ResolveColumn(cr, scope, out var sql);
 					origin = c;
-					return new X(sql, c.Type);
+					return new TypedSql(sql, c.Type);
 				}
 			case IntegerLiteral il:
 				{
 					long v = long.Parse(il.Value, Values.Inv);
-					return new X(il.Value, v > int.MaxValue ? SqlType.BigInt : SqlType.Int);
+					return new TypedSql(il.Value, v > int.MaxValue ? SqlType.BigInt : SqlType.Int);
 				}
 			case NumericLiteral nl:
 				{
 					string v = nl.Value; int dot = v.IndexOf('.');
 					int scale = dot < 0 ? 0 : v.Length - dot - 1;
 					int prec = Math.Max(1, v.Replace(".", "").TrimStart('0').Length);
-					return new X(v.StartsWith('.') ? "0" + v : v, new SqlType("numeric", 0, (byte)Math.Max(prec, scale), (byte)scale));
+					return new TypedSql(v.StartsWith('.') ? "0" + v : v, new SqlType("numeric", 0, (byte)Math.Max(prec, scale), (byte)scale));
 				}
-			case RealLiteral rl: return new X(rl.Value, SqlType.Float);
-			case MoneyLiteral ml: return new X(ml.Value.TrimStart('$'), SqlType.Money);
-			case StringLiteral sl: return new X(Lit(sl.Value), new SqlType(sl.IsNational ? "nvarchar" : "varchar", Math.Max(1, sl.Value.Length)));
-			case NullLiteral: return new X("NULL", null);
-			case BinaryLiteral bl: return new X("X'" + bl.Value.Substring(2) + "'", new SqlType("varbinary", Math.Max(1, (bl.Value.Length - 2) / 2)));
+			case RealLiteral rl: return new TypedSql(rl.Value, SqlType.Float);
+			case MoneyLiteral ml: return new TypedSql(ml.Value.TrimStart('$'), SqlType.Money);
+			case StringLiteral sl: return new TypedSql(Lit(sl.Value), new SqlType(sl.IsNational ? "nvarchar" : "varchar", Math.Max(1, sl.Value.Length)));
+			case NullLiteral: return new TypedSql("NULL", null);
+			case BinaryLiteral bl: return new TypedSql("X'" + bl.Value.Substring(2) + "'", new SqlType("varbinary", Math.Max(1, (bl.Value.Length - 2) / 2)));
 			case DefaultLiteral: throw new SqlError(102, 15, "Incorrect syntax near the keyword 'DEFAULT'.");
 			case VariableReference vr: return Variable(vr.Name);
 			case GlobalVariableExpression gv: return Global(gv.Name);
-			case ParenthesisExpression pe: { var x = Expr(pe.Expression, scope, out origin); return new X("(" + x.Sql + ")", x.Type); }
+			case ParenthesisExpression pe: { var x = Expr(pe.Expression, scope, out origin); return new TypedSql("(" + x.Sql + ")", x.Type); }
 			case UnaryExpression ue:
 				{
 					var x = Expr(ue.Expression, scope);
 					return ue.UnaryExpressionType switch
 					{
-						UnaryExpressionType.Negative => new X("(-" + x.Sql + ")", x.Type),
+						UnaryExpressionType.Negative => new TypedSql("(-" + x.Sql + ")", x.Type),
 						UnaryExpressionType.Positive => x,
-						_ => new X("(~" + x.Sql + ")", x.Type)
+						_ => new TypedSql("(~" + x.Sql + ")", x.Type)
 					};
 				}
 			case BinaryExpression be: return Binary(be, scope);
@@ -523,17 +523,17 @@ public sealed partial class Translator
 				{
 					var xs = co.Expressions.Select(x => Expr(x, scope)).ToList();
 					SqlType t = null; foreach (var x in xs) t = SqlType.Higher(t, x.Type);
-					return new X("coalesce(" + string.Join(", ", xs.Select(x => x.Sql)) + ")", t);
+					return new TypedSql("coalesce(" + string.Join(", ", xs.Select(x => x.Sql)) + ")", t);
 				}
 			case NullIfExpression ni:
 				{
 					var a = Expr(ni.FirstExpression, scope); var b = Expr(ni.SecondExpression, scope);
-					return new X($"(CASE WHEN {a.Sql} = {b.Sql} COLLATE TSQL THEN NULL ELSE {a.Sql} END)", a.Type);
+					return new TypedSql($"(CASE WHEN {a.Sql} = {b.Sql} COLLATE TSQL THEN NULL ELSE {a.Sql} END)", a.Type);
 				}
 			case IIfCall iif:
 				{
 					var a = Expr(iif.ThenExpression, scope); var b = Expr(iif.ElseExpression, scope);
-					return new X($"(CASE WHEN {Bool(iif.Predicate, scope)} THEN {a.Sql} ELSE {b.Sql} END)", SqlType.Higher(a.Type, b.Type));
+					return new TypedSql($"(CASE WHEN {Bool(iif.Predicate, scope)} THEN {a.Sql} ELSE {b.Sql} END)", SqlType.Higher(a.Type, b.Type));
 				}
 			case SearchedCaseExpression sc:
 				{
@@ -544,7 +544,7 @@ public sealed partial class Translator
 						sb.Append(" WHEN ").Append(Bool(w.WhenExpression, scope)).Append(" THEN ").Append(th.Sql);
 					}
 					if (sc.ElseExpression != null) { var el = Expr(sc.ElseExpression, scope); t = SqlType.Higher(t, el.Type); sb.Append(" ELSE ").Append(el.Sql); }
-					return new X(sb.Append(" END)").ToString(), t);
+					return new TypedSql(sb.Append(" END)").ToString(), t);
 				}
 			case SimpleCaseExpression sc:
 				{
@@ -556,19 +556,19 @@ public sealed partial class Translator
 						sb.Append(" WHEN ").Append(input.Sql).Append(" = ").Append(Expr(w.WhenExpression, scope).Sql).Append(" COLLATE TSQL THEN ").Append(th.Sql);
 					}
 					if (sc.ElseExpression != null) { var el = Expr(sc.ElseExpression, scope); t = SqlType.Higher(t, el.Type); sb.Append(" ELSE ").Append(el.Sql); }
-					return new X(sb.Append(" END)").ToString(), t);
+					return new TypedSql(sb.Append(" END)").ToString(), t);
 				}
 			case ScalarSubquery sq: return Subquery(sq.QueryExpression, scope);
 			case LeftFunctionCall lf:
-				return new X($"tsql_left({Expr(lf.Parameters[0], scope).Sql}, {Expr(lf.Parameters[1], scope).Sql})", StrType(Expr(lf.Parameters[0], scope).Type));
+				return new TypedSql($"tsql_left({Expr(lf.Parameters[0], scope).Sql}, {Expr(lf.Parameters[1], scope).Sql})", StrType(Expr(lf.Parameters[0], scope).Type));
 			case RightFunctionCall rf:
-				return new X($"tsql_right({Expr(rf.Parameters[0], scope).Sql}, {Expr(rf.Parameters[1], scope).Sql})", StrType(Expr(rf.Parameters[0], scope).Type));
+				return new TypedSql($"tsql_right({Expr(rf.Parameters[0], scope).Sql}, {Expr(rf.Parameters[1], scope).Sql})", StrType(Expr(rf.Parameters[0], scope).Type));
 			case ParameterlessCall pc:
 				return pc.ParameterlessCallType switch
 				{
-					ParameterlessCallType.CurrentTimestamp => new X("tsql_getdate()", SqlType.DateTime),
-					ParameterlessCallType.SystemUser or ParameterlessCallType.SessionUser => new X(Lit(S.Login), SqlType.SysName),
-					_ => new X(Lit("dbo"), SqlType.SysName)
+					ParameterlessCallType.CurrentTimestamp => new TypedSql("tsql_getdate()", SqlType.DateTime),
+					ParameterlessCallType.SystemUser or ParameterlessCallType.SessionUser => new TypedSql(Lit(S.Login), SqlType.SysName),
+					_ => new TypedSql(Lit("dbo"), SqlType.SysName)
 				};
 			case FunctionCall fc: return Function(fc, scope);
 			case ExtractFromExpression: throw Unsupported(e);
@@ -578,16 +578,16 @@ public sealed partial class Translator
 
 	static SqlType StrType(SqlType t) => t != null && t.IsString ? (t.IsMax ? (t.IsUnicode ? SqlType.NVarCharMax : SqlType.VarCharMax) : t) : SqlType.NVarChar4000;
 
-	X Subquery(QueryExpression q, Scope scope)
+	TypedSql Subquery(QueryExpression q, Scope scope)
 	{
 		var spec = q as QuerySpecification ?? (q as QueryParenthesisExpression)?.QueryExpression as QuerySpecification;
 		if (spec?.ForClause is XmlForClause xml) return ForXmlPath(spec, xml, scope);
 		string sql = Query(q, scope, out var cols);
 		if (cols.Count != 1) throw new SqlError(116, 16, "Only one expression can be specified in the select list when the subquery is not introduced with EXISTS.");
-		return new X("(" + sql + ")", cols[0].Type);
+		return new TypedSql("(" + sql + ")", cols[0].Type);
 	}
 
-	X ForXmlPath(QuerySpecification spec, XmlForClause xml, Scope scope)
+	TypedSql ForXmlPath(QuerySpecification spec, XmlForClause xml, Scope scope)
 	{
 		// FOR XML PATH('') over one unnamed column: the values concatenated, XML-escaped
 		var opt = xml.Options.FirstOrDefault(o => o.OptionKind == XmlForClauseOptions.Path);
@@ -596,50 +596,50 @@ public sealed partial class Translator
 		try
 		{
 			string sql = Query(spec, scope, out var cols);
-			return new X($"(SELECT group_concat(tsql_xmlescape(\"{cols[0].SqlAlias.Replace("\"", "\"\"")}\"), '') FROM ({sql}))", SqlType.NVarCharMax);
+			return new TypedSql($"(SELECT group_concat(tsql_xmlescape(\"{cols[0].SqlAlias.Replace("\"", "\"\"")}\"), '') FROM ({sql}))", SqlType.NVarCharMax);
 		}
 		finally { spec.ForClause = saved; }
 	}
 
-	X Variable(string name)
+	TypedSql Variable(string name)
 	{
 		foreach (var m in Enumerable.Reverse(subst))
-			if (m.TryGetValue(name, out var x)) return new X("(" + x.Sql + ")", x.Type);
+			if (m.TryGetValue(name, out var x)) return new TypedSql("(" + x.Sql + ")", x.Type);
 		var v = F.Lookup(name) ?? throw new SqlError(137, 15, $"Must declare the scalar variable \"{name}\".");
 		if (!varParams.TryGetValue(name, out var p)) { p = Param(v.Value); varParams[name] = p; }
-		return new X(p, v.Type);
+		return new TypedSql(p, v.Type);
 	}
 
-	X Global(string name)
+	TypedSql Global(string name)
 	{
 		switch (name.ToUpperInvariant())
 		{
-			case "@@IDENTITY": return new X(S.LastIdentity.HasValue ? S.LastIdentity.Value.ToString(Values.Inv) : "NULL", SqlType.Decimal380);
-			case "@@ROWCOUNT": return new X(S.RowCount.ToString(Values.Inv), SqlType.Int);
-			case "@@ERROR": return new X(S.LastError.ToString(Values.Inv), SqlType.Int);
-			case "@@TRANCOUNT": return new X(S.TranCount.ToString(Values.Inv), SqlType.Int);
-			case "@@SPID": return new X(S.Spid.ToString(Values.Inv), SqlType.SmallInt);
-			case "@@VERSION": return new X(Lit(Server.VersionText), SqlType.NVarChar4000);
-			case "@@SERVERNAME": return new X(Lit(Server.ServerName), SqlType.SysName);
-			case "@@SERVICENAME": return new X(Lit("MSSQLSERVER"), SqlType.SysName);
-			case "@@LANGUAGE": return new X(Lit("us_english"), SqlType.SysName);
-			case "@@DATEFIRST": return new X(S.DateFirst.ToString(Values.Inv), SqlType.TinyInt);
-			case "@@FETCH_STATUS": return new X("-1", SqlType.Int);
-			case "@@MAX_PRECISION": return new X("38", SqlType.TinyInt);
-			case "@@NESTLEVEL": return new X(F.Depth.ToString(Values.Inv), SqlType.Int);
-			case "@@OPTIONS": return new X("5496", SqlType.Int);
-			case "@@PROCID": return new X("0", SqlType.Int);
+			case "@@IDENTITY": return new TypedSql(S.LastIdentity.HasValue ? S.LastIdentity.Value.ToString(Values.Inv) : "NULL", SqlType.Decimal380);
+			case "@@ROWCOUNT": return new TypedSql(S.RowCount.ToString(Values.Inv), SqlType.Int);
+			case "@@ERROR": return new TypedSql(S.LastError.ToString(Values.Inv), SqlType.Int);
+			case "@@TRANCOUNT": return new TypedSql(S.TranCount.ToString(Values.Inv), SqlType.Int);
+			case "@@SPID": return new TypedSql(S.Spid.ToString(Values.Inv), SqlType.SmallInt);
+			case "@@VERSION": return new TypedSql(Lit(Server.VersionText), SqlType.NVarChar4000);
+			case "@@SERVERNAME": return new TypedSql(Lit(Server.ServerName), SqlType.SysName);
+			case "@@SERVICENAME": return new TypedSql(Lit("MSSQLSERVER"), SqlType.SysName);
+			case "@@LANGUAGE": return new TypedSql(Lit("us_english"), SqlType.SysName);
+			case "@@DATEFIRST": return new TypedSql(S.DateFirst.ToString(Values.Inv), SqlType.TinyInt);
+			case "@@FETCH_STATUS": return new TypedSql("-1", SqlType.Int);
+			case "@@MAX_PRECISION": return new TypedSql("38", SqlType.TinyInt);
+			case "@@NESTLEVEL": return new TypedSql(F.Depth.ToString(Values.Inv), SqlType.Int);
+			case "@@OPTIONS": return new TypedSql("5496", SqlType.Int);
+			case "@@PROCID": return new TypedSql("0", SqlType.Int);
 			default: throw new SqlError(137, 15, $"Must declare the scalar variable \"{name}\".");
 		}
 	}
 
-	X Convert(SqlType t, X v, X? style, bool tryConv)
+	TypedSql Convert(SqlType t, TypedSql v, TypedSql? style, bool tryConv)
 	{
 		string st = style?.Sql ?? "-1";
-		return new X($"tsql_coerce({Lit(t.ToString())}, {v.Sql}, {st}, {Lit(v.Type?.ToString())}{(tryConv ? ", 1" : "")})", t);
+		return new TypedSql($"tsql_coerce({Lit(t.ToString())}, {v.Sql}, {st}, {Lit(v.Type?.ToString())}{(tryConv ? ", 1" : "")})", t);
 	}
 
-	X Binary(BinaryExpression be, Scope scope)
+	TypedSql Binary(BinaryExpression be, Scope scope)
 	{
 		var a = Expr(be.FirstExpression, scope); var b = Expr(be.SecondExpression, scope);
 		switch (be.BinaryExpressionType)
@@ -650,30 +650,30 @@ public sealed partial class Translator
 					if ((aStr && (bStr || b.Type == null)) || (bStr && a.Type == null))
 					{
 						var t = SqlType.Higher(a.Type, b.Type);
-						return new X($"({a.Sql} || {b.Sql})", t);
+						return new TypedSql($"({a.Sql} || {b.Sql})", t);
 					}
 					if (a.Type?.IsDate == true && b.Type != null && !b.Type.IsDate)
-						return new X($"tsql_dateadd('day', {b.Sql}, {a.Sql})", a.Type);
+						return new TypedSql($"tsql_dateadd('day', {b.Sql}, {a.Sql})", a.Type);
 					if (b.Type?.IsDate == true && a.Type != null && !a.Type.IsDate)
-						return new X($"tsql_dateadd('day', {a.Sql}, {b.Sql})", b.Type);
-					if (a.Type != null && b.Type != null && !aStr && !bStr) return new X($"({a.Sql} + {b.Sql})", ArithType(a.Type, b.Type));
-					return new X($"tsql_add({a.Sql}, {b.Sql})", aStr || bStr ? (aStr && bStr ? SqlType.Higher(a.Type, b.Type) : aStr ? b.Type : a.Type) : SqlType.Higher(a.Type, b.Type));
+						return new TypedSql($"tsql_dateadd('day', {a.Sql}, {b.Sql})", b.Type);
+					if (a.Type != null && b.Type != null && !aStr && !bStr) return new TypedSql($"({a.Sql} + {b.Sql})", ArithType(a.Type, b.Type));
+					return new TypedSql($"tsql_add({a.Sql}, {b.Sql})", aStr || bStr ? (aStr && bStr ? SqlType.Higher(a.Type, b.Type) : aStr ? b.Type : a.Type) : SqlType.Higher(a.Type, b.Type));
 				}
 			case BinaryExpressionType.Subtract:
-				if (a.Type?.IsDate == true && b.Type != null && !b.Type.IsDate) return new X($"tsql_dateadd('day', -({b.Sql}), {a.Sql})", a.Type);
-				return new X($"({a.Sql} - {b.Sql})", ArithType(a.Type, b.Type));
-			case BinaryExpressionType.Multiply: return new X($"({a.Sql} * {b.Sql})", ArithType(a.Type, b.Type));
+				if (a.Type?.IsDate == true && b.Type != null && !b.Type.IsDate) return new TypedSql($"tsql_dateadd('day', -({b.Sql}), {a.Sql})", a.Type);
+				return new TypedSql($"({a.Sql} - {b.Sql})", ArithType(a.Type, b.Type));
+			case BinaryExpressionType.Multiply: return new TypedSql($"({a.Sql} * {b.Sql})", ArithType(a.Type, b.Type));
 			case BinaryExpressionType.Divide:
 				{
 					var t = ArithType(a.Type, b.Type);
 					if (t != null && (t.Name is "decimal" or "numeric" or "money"))
-						return new X($"tsql_div({a.Sql}, {b.Sql})", new SqlType("numeric", 0, 38, (byte)Math.Max(6, (int)t.Scale)));
-					return new X($"tsql_div({a.Sql}, {b.Sql})", t);
+						return new TypedSql($"tsql_div({a.Sql}, {b.Sql})", new SqlType("numeric", 0, 38, (byte)Math.Max(6, (int)t.Scale)));
+					return new TypedSql($"tsql_div({a.Sql}, {b.Sql})", t);
 				}
-			case BinaryExpressionType.Modulo: return new X($"({a.Sql} % {b.Sql})", ArithType(a.Type, b.Type));
-			case BinaryExpressionType.BitwiseAnd: return new X($"({a.Sql} & {b.Sql})", SqlType.Higher(a.Type, b.Type));
-			case BinaryExpressionType.BitwiseOr: return new X($"({a.Sql} | {b.Sql})", SqlType.Higher(a.Type, b.Type));
-			case BinaryExpressionType.BitwiseXor: return new X($"(({a.Sql} | {b.Sql}) - ({a.Sql} & {b.Sql}))", SqlType.Higher(a.Type, b.Type));
+			case BinaryExpressionType.Modulo: return new TypedSql($"({a.Sql} % {b.Sql})", ArithType(a.Type, b.Type));
+			case BinaryExpressionType.BitwiseAnd: return new TypedSql($"({a.Sql} & {b.Sql})", SqlType.Higher(a.Type, b.Type));
+			case BinaryExpressionType.BitwiseOr: return new TypedSql($"({a.Sql} | {b.Sql})", SqlType.Higher(a.Type, b.Type));
+			case BinaryExpressionType.BitwiseXor: return new TypedSql($"(({a.Sql} | {b.Sql}) - ({a.Sql} & {b.Sql}))", SqlType.Higher(a.Type, b.Type));
 			default: throw Unsupported(be);
 		}
 	}
@@ -754,7 +754,7 @@ public sealed partial class Translator
 
 	static bool NeedsCollation(SqlType t) => t == null || t.IsString || t.IsDate || t.Name == "uniqueidentifier";
 
-	static string CompareOperand(X a, X c) => NeedsCollation(a.Type) || NeedsCollation(c.Type) ? c.Sql + " COLLATE TSQL" : c.Sql;
+	static string CompareOperand(TypedSql a, TypedSql c) => NeedsCollation(a.Type) || NeedsCollation(c.Type) ? c.Sql + " COLLATE TSQL" : c.Sql;
 
 	public static SqlError Unsupported(TSqlFragment f)
 	{

@@ -29,96 +29,96 @@ public sealed partial class Translator
 		}
 	}
 
-	X Function(FunctionCall fc, Scope scope)
+	TypedSql Function(FunctionCall fc, Scope scope)
 	{
 		string name = fc.FunctionName.Value.ToUpperInvariant();
 		var ps = fc.Parameters;
 		bool qualified = fc.CallTarget != null;
-		X A(int i) => Expr(ps[i], scope);
+		TypedSql A(int i) => Expr(ps[i], scope);
 		string Args(int from = 0) => string.Join(", ", ps.Skip(from).Select(p => Expr(p, scope).Sql));
 		if (!qualified)
 		{
 			switch (name)
 			{
-				case "ISNULL": { var a = A(0); var b = A(1); return new X($"coalesce({a.Sql}, {b.Sql})", a.Type ?? b.Type); }
-				case "COALESCE": { var xs = ps.Select(p => Expr(p, scope)).ToList(); SqlType t = null; foreach (var x in xs) t = SqlType.Higher(t, x.Type); return new X($"coalesce({string.Join(", ", xs.Select(x => x.Sql))})", t); }
-				case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP": return new X("tsql_getdate()", SqlType.DateTime);
-				case "GETUTCDATE": case "SYSUTCDATETIME": return new X("tsql_getutcdate()", SqlType.DateTime);
-				case "NEWID": case "NEWSEQUENTIALID": return new X("tsql_newid()", SqlType.Guid);
-				case "DATEADD": { var d = A(2); return new X($"tsql_dateadd({DatePart(ps[0])}, {A(1).Sql}, {d.Sql})", d.Type != null && d.Type.IsDate ? d.Type : SqlType.DateTime); }
-				case "DATEDIFF": case "DATEDIFF_BIG": return new X($"tsql_datediff({DatePart(ps[0])}, {A(1).Sql}, {A(2).Sql})", name == "DATEDIFF" ? SqlType.Int : SqlType.BigInt);
-				case "DATEPART": return new X($"tsql_datepart({DatePart(ps[0])}, {A(1).Sql}, {S.DateFirst})", SqlType.Int);
-				case "DATENAME": return new X($"tsql_datename({DatePart(ps[0])}, {A(1).Sql})", SqlType.NVarChar4000);
-				case "YEAR": case "MONTH": case "DAY": return new X($"tsql_datepart({Lit(name.ToLowerInvariant())}, {A(0).Sql}, 7)", SqlType.Int);
-				case "EOMONTH": return new X($"tsql_eomonth({Args()})", SqlType.Date);
-				case "DATEFROMPARTS": return new X($"tsql_datefromparts({Args()})", SqlType.Date);
-				case "ISDATE": return new X($"tsql_isdate({A(0).Sql})", SqlType.Int);
-				case "ISNUMERIC": return new X($"tsql_isnumeric({A(0).Sql})", SqlType.Int);
-				case "LEN": return new X($"tsql_len({A(0).Sql})", SqlType.Int);
-				case "DATALENGTH": { var a = A(0); return new X($"tsql_datalength({a.Sql}, {(a.Type != null && a.Type.IsUnicode ? 1 : 0)})", a.Type != null && a.Type.Length == -1 && a.Type.Name is "varchar" or "nvarchar" or "varbinary" ? SqlType.BigInt : SqlType.Int); }
-				case "SUBSTRING": { var a = A(0); return new X($"tsql_substring({a.Sql}, {A(1).Sql}, {A(2).Sql})", StrType(a.Type)); }
-				case "CHARINDEX": return new X($"tsql_charindex({Args()})", SqlType.Int);
-				case "PATINDEX": return new X($"tsql_patindex({Args()})", SqlType.Int);
-				case "REPLACE": { var a = A(0); return new X($"tsql_replace({a.Sql}, {A(1).Sql}, {A(2).Sql})", StrType(a.Type)); }
-				case "STUFF": { var a = A(0); return new X($"tsql_stuff({Args()})", StrType(a.Type)); }
-				case "LTRIM": { var a = A(0); return new X($"ltrim({a.Sql}, ' ')", StrType(a.Type)); }
-				case "RTRIM": { var a = A(0); return new X($"rtrim({a.Sql}, ' ')", StrType(a.Type)); }
-				case "TRIM": { var a = A(0); return new X($"trim({a.Sql}, ' ')", StrType(a.Type)); }
-				case "UPPER": { var a = A(0); return new X($"tsql_upper({a.Sql})", StrType(a.Type)); }
-				case "LOWER": { var a = A(0); return new X($"tsql_lower({a.Sql})", StrType(a.Type)); }
-				case "REVERSE": { var a = A(0); return new X($"tsql_reverse({a.Sql})", StrType(a.Type)); }
-				case "REPLICATE": { var a = A(0); return new X($"tsql_replicate({a.Sql}, {A(1).Sql})", StrType(a.Type)); }
-				case "SPACE": return new X($"tsql_replicate(' ', {A(0).Sql})", SqlType.VarCharMax);
-				case "CHAR": case "NCHAR": return new X($"char({A(0).Sql})", new SqlType(name == "CHAR" ? "char" : "nchar", 1));
-				case "ASCII": case "UNICODE": return new X($"unicode({A(0).Sql})", SqlType.Int);
-				case "STR": return new X($"tsql_str({Args()})", new SqlType("varchar", 10));
-				case "CONCAT": return new X($"({string.Join(" || ", ps.Select(p => "coalesce(tsql_coerce('nvarchar(max)', " + Expr(p, scope).Sql + ", -1, " + Lit(Expr(p, scope).Type?.ToString()) + "), '')"))})", SqlType.NVarCharMax);
-				case "CONCAT_WS": return new X($"tsql_concat_ws({Args()})", SqlType.NVarCharMax);
-				case "ROUND": { var a = A(0); return new X($"tsql_round({Args()})", a.Type); }
-				case "FLOOR": case "CEILING": { var a = A(0); return new X($"tsql_{name.ToLowerInvariant()}({a.Sql})", a.Type); }
-				case "ABS": { var a = A(0); return new X($"abs({a.Sql})", a.Type); }
-				case "SIGN": { var a = A(0); return new X($"tsql_sign({a.Sql})", a.Type); }
-				case "POWER": { var a = A(0); return new X($"tsql_power({a.Sql}, {A(1).Sql})", a.Type); }
-				case "SQRT": case "EXP": case "LOG": case "LOG10": return new X($"tsql_math({Lit(name)}, {A(0).Sql})", SqlType.Float);
-				case "PI": return new X("3.14159265358979", SqlType.Float);
-				case "RAND": return new X("tsql_rand()", SqlType.Float);
-				case "NULLIF": { var a = A(0); var b = A(1); return new X($"(CASE WHEN {a.Sql} = {b.Sql} COLLATE TSQL THEN NULL ELSE {a.Sql} END)", a.Type); }
+				case "ISNULL": { var a = A(0); var b = A(1); return new TypedSql($"coalesce({a.Sql}, {b.Sql})", a.Type ?? b.Type); }
+				case "COALESCE": { var xs = ps.Select(p => Expr(p, scope)).ToList(); SqlType t = null; foreach (var x in xs) t = SqlType.Higher(t, x.Type); return new TypedSql($"coalesce({string.Join(", ", xs.Select(x => x.Sql))})", t); }
+				case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP": return new TypedSql("tsql_getdate()", SqlType.DateTime);
+				case "GETUTCDATE": case "SYSUTCDATETIME": return new TypedSql("tsql_getutcdate()", SqlType.DateTime);
+				case "NEWID": case "NEWSEQUENTIALID": return new TypedSql("tsql_newid()", SqlType.Guid);
+				case "DATEADD": { var d = A(2); return new TypedSql($"tsql_dateadd({DatePart(ps[0])}, {A(1).Sql}, {d.Sql})", d.Type != null && d.Type.IsDate ? d.Type : SqlType.DateTime); }
+				case "DATEDIFF": case "DATEDIFF_BIG": return new TypedSql($"tsql_datediff({DatePart(ps[0])}, {A(1).Sql}, {A(2).Sql})", name == "DATEDIFF" ? SqlType.Int : SqlType.BigInt);
+				case "DATEPART": return new TypedSql($"tsql_datepart({DatePart(ps[0])}, {A(1).Sql}, {S.DateFirst})", SqlType.Int);
+				case "DATENAME": return new TypedSql($"tsql_datename({DatePart(ps[0])}, {A(1).Sql})", SqlType.NVarChar4000);
+				case "YEAR": case "MONTH": case "DAY": return new TypedSql($"tsql_datepart({Lit(name.ToLowerInvariant())}, {A(0).Sql}, 7)", SqlType.Int);
+				case "EOMONTH": return new TypedSql($"tsql_eomonth({Args()})", SqlType.Date);
+				case "DATEFROMPARTS": return new TypedSql($"tsql_datefromparts({Args()})", SqlType.Date);
+				case "ISDATE": return new TypedSql($"tsql_isdate({A(0).Sql})", SqlType.Int);
+				case "ISNUMERIC": return new TypedSql($"tsql_isnumeric({A(0).Sql})", SqlType.Int);
+				case "LEN": return new TypedSql($"tsql_len({A(0).Sql})", SqlType.Int);
+				case "DATALENGTH": { var a = A(0); return new TypedSql($"tsql_datalength({a.Sql}, {(a.Type != null && a.Type.IsUnicode ? 1 : 0)})", a.Type != null && a.Type.Length == -1 && a.Type.Name is "varchar" or "nvarchar" or "varbinary" ? SqlType.BigInt : SqlType.Int); }
+				case "SUBSTRING": { var a = A(0); return new TypedSql($"tsql_substring({a.Sql}, {A(1).Sql}, {A(2).Sql})", StrType(a.Type)); }
+				case "CHARINDEX": return new TypedSql($"tsql_charindex({Args()})", SqlType.Int);
+				case "PATINDEX": return new TypedSql($"tsql_patindex({Args()})", SqlType.Int);
+				case "REPLACE": { var a = A(0); return new TypedSql($"tsql_replace({a.Sql}, {A(1).Sql}, {A(2).Sql})", StrType(a.Type)); }
+				case "STUFF": { var a = A(0); return new TypedSql($"tsql_stuff({Args()})", StrType(a.Type)); }
+				case "LTRIM": { var a = A(0); return new TypedSql($"ltrim({a.Sql}, ' ')", StrType(a.Type)); }
+				case "RTRIM": { var a = A(0); return new TypedSql($"rtrim({a.Sql}, ' ')", StrType(a.Type)); }
+				case "TRIM": { var a = A(0); return new TypedSql($"trim({a.Sql}, ' ')", StrType(a.Type)); }
+				case "UPPER": { var a = A(0); return new TypedSql($"tsql_upper({a.Sql})", StrType(a.Type)); }
+				case "LOWER": { var a = A(0); return new TypedSql($"tsql_lower({a.Sql})", StrType(a.Type)); }
+				case "REVERSE": { var a = A(0); return new TypedSql($"tsql_reverse({a.Sql})", StrType(a.Type)); }
+				case "REPLICATE": { var a = A(0); return new TypedSql($"tsql_replicate({a.Sql}, {A(1).Sql})", StrType(a.Type)); }
+				case "SPACE": return new TypedSql($"tsql_replicate(' ', {A(0).Sql})", SqlType.VarCharMax);
+				case "CHAR": case "NCHAR": return new TypedSql($"char({A(0).Sql})", new SqlType(name == "CHAR" ? "char" : "nchar", 1));
+				case "ASCII": case "UNICODE": return new TypedSql($"unicode({A(0).Sql})", SqlType.Int);
+				case "STR": return new TypedSql($"tsql_str({Args()})", new SqlType("varchar", 10));
+				case "CONCAT": return new TypedSql($"({string.Join(" || ", ps.Select(p => "coalesce(tsql_coerce('nvarchar(max)', " + Expr(p, scope).Sql + ", -1, " + Lit(Expr(p, scope).Type?.ToString()) + "), '')"))})", SqlType.NVarCharMax);
+				case "CONCAT_WS": return new TypedSql($"tsql_concat_ws({Args()})", SqlType.NVarCharMax);
+				case "ROUND": { var a = A(0); return new TypedSql($"tsql_round({Args()})", a.Type); }
+				case "FLOOR": case "CEILING": { var a = A(0); return new TypedSql($"tsql_{name.ToLowerInvariant()}({a.Sql})", a.Type); }
+				case "ABS": { var a = A(0); return new TypedSql($"abs({a.Sql})", a.Type); }
+				case "SIGN": { var a = A(0); return new TypedSql($"tsql_sign({a.Sql})", a.Type); }
+				case "POWER": { var a = A(0); return new TypedSql($"tsql_power({a.Sql}, {A(1).Sql})", a.Type); }
+				case "SQRT": case "EXP": case "LOG": case "LOG10": return new TypedSql($"tsql_math({Lit(name)}, {A(0).Sql})", SqlType.Float);
+				case "PI": return new TypedSql("3.14159265358979", SqlType.Float);
+				case "RAND": return new TypedSql("tsql_rand()", SqlType.Float);
+				case "NULLIF": { var a = A(0); var b = A(1); return new TypedSql($"(CASE WHEN {a.Sql} = {b.Sql} COLLATE TSQL THEN NULL ELSE {a.Sql} END)", a.Type); }
 				case "IIF": throw Unsupported(fc);
-				case "CHOOSE": { var i = A(0); var xs = ps.Skip(1).Select(p => Expr(p, scope)).ToList(); return new X("(CASE " + i.Sql + string.Concat(xs.Select((x, k) => $" WHEN {k + 1} THEN {x.Sql}")) + " END)", xs[0].Type); }
-				case "DB_NAME": return new X(Lit(ps.Count == 0 ? S.Database : S.DatabaseNameOf(ConstString(ps[0], name))), SqlType.SysName);
-				case "DB_ID": return new X(S.DatabaseIdOf(ps.Count == 0 ? S.Database : ConstString(ps[0], name))?.ToString() ?? "NULL", SqlType.SmallInt);
-				case "HOST_NAME": return new X(Lit(S.Host), SqlType.NVarChar4000);
-				case "APP_NAME": return new X(Lit(S.App), SqlType.NVarChar4000);
-				case "SUSER_SNAME": case "SUSER_NAME": case "ORIGINAL_LOGIN": return new X(Lit(S.Login), SqlType.SysName);
-				case "SCHEMA_NAME": return new X(ps.Count == 0 ? Lit("dbo") : $"(CASE {A(0).Sql} WHEN 1 THEN 'dbo' WHEN 3 THEN 'INFORMATION_SCHEMA' WHEN 4 THEN 'sys' END)", SqlType.SysName);
-				case "USER_NAME": case "CURRENT_USER": return new X(Lit("dbo"), SqlType.SysName);
-				case "USER_ID": case "SUSER_ID": return new X("1", SqlType.Int);
-				case "IS_MEMBER": case "IS_SRVROLEMEMBER": return new X("1", SqlType.Int);
-				case "SERVERPROPERTY": return new X(Lit(Server.Property(ConstString(ps[0], name))), new SqlType("nvarchar", 128));
-				case "DATABASEPROPERTYEX": return new X(Lit(Server.DatabaseProperty(ConstString(ps[1], name))), new SqlType("nvarchar", 128));
+				case "CHOOSE": { var i = A(0); var xs = ps.Skip(1).Select(p => Expr(p, scope)).ToList(); return new TypedSql("(CASE " + i.Sql + string.Concat(xs.Select((x, k) => $" WHEN {k + 1} THEN {x.Sql}")) + " END)", xs[0].Type); }
+				case "DB_NAME": return new TypedSql(Lit(ps.Count == 0 ? S.Database : S.DatabaseNameOf(ConstString(ps[0], name))), SqlType.SysName);
+				case "DB_ID": return new TypedSql(S.DatabaseIdOf(ps.Count == 0 ? S.Database : ConstString(ps[0], name))?.ToString() ?? "NULL", SqlType.SmallInt);
+				case "HOST_NAME": return new TypedSql(Lit(S.Host), SqlType.NVarChar4000);
+				case "APP_NAME": return new TypedSql(Lit(S.App), SqlType.NVarChar4000);
+				case "SUSER_SNAME": case "SUSER_NAME": case "ORIGINAL_LOGIN": return new TypedSql(Lit(S.Login), SqlType.SysName);
+				case "SCHEMA_NAME": return new TypedSql(ps.Count == 0 ? Lit("dbo") : $"(CASE {A(0).Sql} WHEN 1 THEN 'dbo' WHEN 3 THEN 'INFORMATION_SCHEMA' WHEN 4 THEN 'sys' END)", SqlType.SysName);
+				case "USER_NAME": case "CURRENT_USER": return new TypedSql(Lit("dbo"), SqlType.SysName);
+				case "USER_ID": case "SUSER_ID": return new TypedSql("1", SqlType.Int);
+				case "IS_MEMBER": case "IS_SRVROLEMEMBER": return new TypedSql("1", SqlType.Int);
+				case "SERVERPROPERTY": return new TypedSql(Lit(Server.Property(ConstString(ps[0], name))), new SqlType("nvarchar", 128));
+				case "DATABASEPROPERTYEX": return new TypedSql(Lit(Server.DatabaseProperty(ConstString(ps[1], name))), new SqlType("nvarchar", 128));
 				case "OBJECT_ID":
 					{
 						var id = S.ObjectId(ConstString(ps[0], name), ps.Count > 1 ? ConstString(ps[1], name) : null);
-						return new X(id?.ToString() ?? "NULL", SqlType.Int);
+						return new TypedSql(id?.ToString() ?? "NULL", SqlType.Int);
 					}
- 				case "OBJECTPROPERTY": case "OBJECTPROPERTYEX": return new X($"tsql_objectproperty({A(0).Sql}, {A(1).Sql})", SqlType.Int);
-				case "OBJECT_NAME": return new X($"tsql_object_name({A(0).Sql})", SqlType.SysName);
-				case "COL_LENGTH": { var l = S.ColLength(ConstString(ps[0], name), ConstString(ps[1], name)); return new X(l?.ToString() ?? "NULL", SqlType.SmallInt); }
-				case "IDENT_CURRENT": { var v = S.IdentCurrent(ConstString(ps[0], name)); return new X(v?.ToString() ?? "NULL", SqlType.Decimal380); }
-				case "SCOPE_IDENTITY": return new X(F.ScopeIdentity.HasValue ? F.ScopeIdentity.Value.ToString(Values.Inv) : "NULL", SqlType.Decimal380);
+ 				case "OBJECTPROPERTY": case "OBJECTPROPERTYEX": return new TypedSql($"tsql_objectproperty({A(0).Sql}, {A(1).Sql})", SqlType.Int);
+				case "OBJECT_NAME": return new TypedSql($"tsql_object_name({A(0).Sql})", SqlType.SysName);
+				case "COL_LENGTH": { var l = S.ColLength(ConstString(ps[0], name), ConstString(ps[1], name)); return new TypedSql(l?.ToString() ?? "NULL", SqlType.SmallInt); }
+				case "IDENT_CURRENT": { var v = S.IdentCurrent(ConstString(ps[0], name)); return new TypedSql(v?.ToString() ?? "NULL", SqlType.Decimal380); }
+				case "SCOPE_IDENTITY": return new TypedSql(F.ScopeIdentity.HasValue ? F.ScopeIdentity.Value.ToString(Values.Inv) : "NULL", SqlType.Decimal380);
 				case "@@IDENTITY": return Global("@@IDENTITY");
-				case "ERROR_MESSAGE": return new X(Lit(F.CaughtError?.Message), SqlType.NVarChar4000);
-				case "ERROR_NUMBER": return new X(F.CaughtError?.Number.ToString() ?? "NULL", SqlType.Int);
-				case "ERROR_SEVERITY": return new X(F.CaughtError?.Class.ToString() ?? "NULL", SqlType.Int);
-				case "ERROR_STATE": return new X(F.CaughtError?.State.ToString() ?? "NULL", SqlType.Int);
-				case "ERROR_LINE": return new X(F.CaughtError != null ? "1" : "NULL", SqlType.Int);
-				case "ERROR_PROCEDURE": return new X(Lit(F.CaughtError?.Procedure), SqlType.SysName);
-				case "XACT_STATE": return new X(S.TranCount > 0 ? "1" : "0", SqlType.SmallInt);
+				case "ERROR_MESSAGE": return new TypedSql(Lit(F.CaughtError?.Message), SqlType.NVarChar4000);
+				case "ERROR_NUMBER": return new TypedSql(F.CaughtError?.Number.ToString() ?? "NULL", SqlType.Int);
+				case "ERROR_SEVERITY": return new TypedSql(F.CaughtError?.Class.ToString() ?? "NULL", SqlType.Int);
+				case "ERROR_STATE": return new TypedSql(F.CaughtError?.State.ToString() ?? "NULL", SqlType.Int);
+				case "ERROR_LINE": return new TypedSql(F.CaughtError != null ? "1" : "NULL", SqlType.Int);
+				case "ERROR_PROCEDURE": return new TypedSql(Lit(F.CaughtError?.Procedure), SqlType.SysName);
+				case "XACT_STATE": return new TypedSql(S.TranCount > 0 ? "1" : "0", SqlType.SmallInt);
 				case "COUNT": case "COUNT_BIG":
 					{
 						var t = name == "COUNT" ? SqlType.Int : SqlType.BigInt;
-						if (ps.Count == 1 && ps[0] is ColumnReferenceExpression cr && cr.ColumnType == ColumnType.Wildcard) return new X("count(*)", t);
-						return new X($"count({(fc.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "")}{A(0).Sql})" + Over(fc, scope), t);
+						if (ps.Count == 1 && ps[0] is ColumnReferenceExpression cr && cr.ColumnType == ColumnType.Wildcard) return new TypedSql("count(*)", t);
+						return new TypedSql($"count({(fc.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "")}{A(0).Sql})" + Over(fc, scope), t);
 					}
 				case "SUM": case "AVG": case "MIN": case "MAX":
 					{
@@ -134,16 +134,16 @@ public sealed partial class Translator
 						if (name == "AVG" && t != null && t.IsInteger) sql = $"CAST({sql} AS INTEGER)";
 						if (name == "AVG" && t != null && (t.Name is "decimal" or "numeric")) t = new SqlType("numeric", 0, 38, (byte)Math.Max(6, (int)t.Scale));
 						if (fc.OverClause != null) sql = $"{name.ToLowerInvariant()}({a.Sql})" + Over(fc, scope);
-						return new X(sql, t);
+						return new TypedSql(sql, t);
 					}
-				case "STRING_AGG": return new X($"group_concat({A(0).Sql}, {A(1).Sql})", SqlType.NVarCharMax);
-				case "ROW_NUMBER": case "RANK": case "DENSE_RANK": return new X(name.ToLowerInvariant() + "()" + Over(fc, scope), SqlType.BigInt);
-				case "NTILE": return new X($"ntile({A(0).Sql})" + Over(fc, scope), SqlType.BigInt);
-				case "LAG": case "LEAD": { var a = A(0); return new X($"{name.ToLowerInvariant()}({Args()})" + Over(fc, scope), a.Type); }
-				case "FORMAT": return new X($"tsql_format({Args()})", SqlType.NVarCharMax);
-				case "QUOTENAME": return new X($"tsql_quotename({Args()})", new SqlType("nvarchar", 258));
-				case "CHECKSUM": case "BINARY_CHECKSUM": return new X($"tsql_checksum({Args()})", SqlType.Int);
-				case "TEXTPTR": return new X(A(0).Sql, SqlType.VarBinaryMax);
+				case "STRING_AGG": return new TypedSql($"group_concat({A(0).Sql}, {A(1).Sql})", SqlType.NVarCharMax);
+				case "ROW_NUMBER": case "RANK": case "DENSE_RANK": return new TypedSql(name.ToLowerInvariant() + "()" + Over(fc, scope), SqlType.BigInt);
+				case "NTILE": return new TypedSql($"ntile({A(0).Sql})" + Over(fc, scope), SqlType.BigInt);
+				case "LAG": case "LEAD": { var a = A(0); return new TypedSql($"{name.ToLowerInvariant()}({Args()})" + Over(fc, scope), a.Type); }
+				case "FORMAT": return new TypedSql($"tsql_format({Args()})", SqlType.NVarCharMax);
+				case "QUOTENAME": return new TypedSql($"tsql_quotename({Args()})", new SqlType("nvarchar", 258));
+				case "CHECKSUM": case "BINARY_CHECKSUM": return new TypedSql($"tsql_checksum({Args()})", SqlType.Int);
+				case "TEXTPTR": return new TypedSql(A(0).Sql, SqlType.VarBinaryMax);
 			}
 		}
 		// user-defined scalar function
@@ -157,11 +157,11 @@ public sealed partial class Translator
 			if (inline != null)
 			{
 				subst.Add(map);
-				try { var x = Expr(inline, new Scope(null)); return new X(Coerced(x, rt), rt); }
+				try { var x = Expr(inline, new Scope(null)); return new TypedSql(Coerced(x, rt), rt); }
 				finally { subst.RemoveAt(subst.Count - 1); }
 			}
 			var args = fn.Parameters.Select(p => map[p.VariableName.Value].Sql);
-			return new X($"tsql_udf({Lit(r.Name)}{string.Concat(args.Select(a => ", " + a))})", rt);
+			return new TypedSql($"tsql_udf({Lit(r.Name)}{string.Concat(args.Select(a => ", " + a))})", rt);
 		}
 		throw new SqlError(195, 15, qualified ? $"Cannot find either column \"{fc.CallTarget}\" or the user-defined function or aggregate \"{fc.FunctionName.Value}\", or the name is ambiguous."
 			: $"'{fc.FunctionName.Value}' is not a recognized built-in function name.");

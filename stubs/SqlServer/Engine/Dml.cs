@@ -295,11 +295,11 @@ public sealed partial class Session
 			var rs = Read(ctes + sql + returning, tr.Params, outCols = lastReturning);
 			var (into, _) = Target(oi.IntoTable, f);
 			var intoCols = oi.IntoTableColumns.Count > 0 ? oi.IntoTableColumns.Select(c => into.Column(c.MultiPartIdentifier.Identifiers.Last().Value)).ToList() : into.Columns.Where(c => !c.Identity).ToList();
-			string ins2 = $"INSERT INTO {Translator.Q(into.Name)} ({string.Join(", ", intoCols.Select(c => Translator.Q(c.Name)))}) VALUES ({string.Join(", ", intoCols.Select((c, i) => "@p" + i))})";
+			string intoInsert = $"INSERT INTO {Translator.Q(into.Name)} ({string.Join(", ", intoCols.Select(c => Translator.Q(c.Name)))}) VALUES ({string.Join(", ", intoCols.Select((c, i) => "@p" + i))})";
 			foreach (var row in rs.raw)
 			{
-				using var c2 = Command(ins2, row.Select((v, i) => Values.Coerce(v, intoCols[i].SqlType, -1, rs.types[i])).ToList());
-				c2.ExecuteNonQuery();
+				using var intoCommand = Command(intoInsert, row.Select((v, i) => Values.Coerce(v, intoCols[i].SqlType, -1, rs.types[i])).ToList());
+				intoCommand.ExecuteNonQuery();
 			}
 			return rs.raw.Count;
 		}

@@ -208,7 +208,7 @@ public sealed partial class Session
 			case BeginTransactionStatement: BeginTransaction(Outputs); return Flow.Normal;
 			case CommitTransactionStatement: CommitTransaction(Outputs, false); return Flow.Normal;
 			case RollbackTransactionStatement rb: RollbackTransaction(Outputs, rb.Name?.Value); return Flow.Normal;
-			case SaveTransactionStatement sv2: SaveTransaction(sv2.Name.Value); return Flow.Normal;
+			case SaveTransactionStatement save: SaveTransaction(save.Name.Value); return Flow.Normal;
 			case UseStatement u:
 				{
 					string before = Database;

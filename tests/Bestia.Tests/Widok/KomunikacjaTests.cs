@@ -325,7 +325,7 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Propozycja zmiany działu z jego ekranu (Administracja > Klasyfikacja > Działy, Edytuj; polecenie "Proponuj zmiany"
-		/// pierwszy commit ukrywa, test wywołuje jego obsługę na ekranie): propozycja w zakładce z symbolem i tekstem działu;
+		/// program ukrywa, test wywołuje jego obsługę na ekranie): propozycja w zakładce z symbolem i tekstem działu;
 		/// bez symbolu Edycja > "Przygotuj do wysłania" odmawia komunikatem propozycji przy polu, z symbolem otwiera paczkę do
 		/// DFST MF: Do nadawczej, Wyślij. MF (jednostka DFST MF) ją odbiera: składnik paczki pokazuje propozycję z wpisanymi
 		/// wartościami, Przetwórz przenosi wiadomość do przetworzonych. Adres DFST MF jest w programie stały, a stand-in

@@ -340,7 +340,7 @@ namespace Bestia.Tests.Widok
 				INNER JOIN uch_WPFSzablonyImportowZalacznika w ON w.siz_ID = s.siz_Wzorzec_siz_ID WHERE s.siz_ID = @id", "@id", szablon));
 			Zaznacz(lista, "siz_Nazwa", "Prognoza z arkusza");
 
-			// Test data: the commune's WPF document (its own screen is another job).
+			// Test data: the commune's WPF document.
 			SlownikHelper slownik = SlownikHelper.GetInstance();
 			Dokument dokument = new Dokument(Guid.Empty);
 			dokument.RokBudzetowy = 2024;
@@ -397,7 +397,7 @@ namespace Bestia.Tests.Widok
 			Polecenie(ekran, "_uiZapisz");
 			Assert.Equal(2L, TestServer.Wartosc("SELECT rk_AtrybutWykonujDlaTypowJednostek FROM ad_RegulaKontrolna WHERE rk_ID = @id", "@id", ((BestiaDetailedContent)ekran).Element.ID));
 
-			// Test data: the reports with their row (their screens' rows are another job).
+			// Test data: the reports with their row.
 			Guid typ = Pozycja(SlownikHelper.Kod.sprawozdania, "Rb-27s");
 			Klasyfikacja k = Klasyfikacja.GetInstance(new DateTime(2024, 12, 31));
 			foreach (var (jednostka, bledy) in new[] { (_jednostka, new[] { "DW większe niż PL" }), (szkola, new string[0]) })

@@ -440,7 +440,7 @@ namespace Bestia.Tests.Widok
 			RegulyISzablonyImportuTests.WypelnijRegule(regula, "PL zgodny z planem uchwał", "Test28();");
 			Polecenie(regula, "_uiZapisz");
 
-			// Test data: the report with its rows (their screens' rows are another job).
+			// Test data: the report with its rows.
 			Klasyfikacja k = Klasyfikacja.GetInstance(new DateTime(2026, 12, 31));
 			global::Model.Sprawozdania.Sprawozdanie rb = global::Model.Sprawozdania.Sprawozdanie.DzialajNaSprawozdaniu(new DateTime(2026, 12, 31), Guid.NewGuid(),
 				new global::Model.Sprawozdania.SprawozdanieParameters { Okres_ID = okres, Jst_ID = gmina }, SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"),

@@ -389,7 +389,7 @@ namespace Bestia.Tests.Model.Sprawozdania
 		{
 			Guid typ = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-30s");
 			Rb30s rb = Assert.IsType<Rb30s>(Nowe(typ));
-			DataTable pozycje = rb.DetailDataSourceList[0].DetailDataTable;
+			DataTable pozycje = rb.DetailDataSourceList[Rb30s.DDSL_PRZYCHODY_POZYCJE].DetailDataTable;
 			DataRow pozycja = pozycje.NewRow();
 			pozycja[NameFactory.sb_Rb30sa1.dz_ID] = Klasyfikacja.GetInstance().PodajGuidDzialu("756");
 			pozycja[NameFactory.sb_Rb30sa1.roz_ID] = Klasyfikacja.GetInstance().PodajGuidRozdzialu("75621");
@@ -404,7 +404,7 @@ namespace Bestia.Tests.Model.Sprawozdania
 
 			Rb30s nowe = Assert.IsType<Rb30s>(Nowe(typ));
 			nowe.ImportXML(plik);
-			Assert.Equal(321m, Assert.Single(nowe.DetailDataSourceList[0].DetailDataTable.Rows.Cast<DataRow>())[NameFactory.sb_Rb30sa1.P]);
+			Assert.Equal(321m, Assert.Single(nowe.DetailDataSourceList[Rb30s.DDSL_PRZYCHODY_POZYCJE].DetailDataTable.Rows.Cast<DataRow>())[NameFactory.sb_Rb30sa1.P]);
 		}
 
 		/// <summary>
@@ -424,7 +424,7 @@ namespace Bestia.Tests.Model.Sprawozdania
 			dbf.Rows.Add("801", "80101", "G", "0830", 100m, 90m, 0m);
 			dbf.Rows.Add("801", "80101", "G", "0970", 200m, 150m, 0m);
 			rb.ImportujSprawozdanieDBF(dbf, "R0201011.dbf", Path.GetTempPath());
-			Assert.Equal(new[] { 100m, 200m }, rb.DetailDataSourceList[0].DetailDataTable.Rows.Cast<DataRow>().Select(w => (decimal)w[NameFactory.sb_Rb33a1.P]).OrderBy(p => p));
+			Assert.Equal(new[] { 100m, 200m }, rb.DetailDataSourceList[Rb33.DDSL_PRZYCHODY_POZYCJE].DetailDataTable.Rows.Cast<DataRow>().Select(w => (decimal)w[NameFactory.sb_Rb33a1.P]).OrderBy(p => p));
 		}
 
 		/// <summary>

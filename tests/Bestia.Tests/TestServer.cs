@@ -59,7 +59,7 @@ namespace Bestia.Tests
 		public static void OdlaczZamknieteOkna()
 		{
 			global::PelveVia.Ui.AbstractMainForm[] okna = Application.OpenForms.OfType<global::PelveVia.Ui.AbstractMainForm>().ToArray();
-			HashSet<object> drzewka = new HashSet<object>(okna.OfType<global::Bestia.MainForm>().SelectMany(o => o.Nawigatory).Select(n => (object)n.Drzewko));
+			HashSet<object> drzewka = new HashSet<object>(okna.OfType<global::Bestia.MainForm>().SelectMany(o => o.Nawigatory).Select(n => n.Drzewko));
 			Func<object, bool> zamkniete = o => o is global::Model.Common.AbstractDrzewko && !drzewka.Contains(o) || o is global::Model.Common.Lista && okna.Length == 0;
 			foreach (Type typ in typeof(global::Model.Common.AbstractDrzewko).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
 				foreach (FieldInfo pole in typ.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))

@@ -11,7 +11,7 @@ using Model.Administracja;
 using Bestia.Tests.Model;
 using Model.Common;
 using Xunit;
-using W = Bestia.Tests.Widok.WysylkaSprawozdanTests;
+using Wysylka = Bestia.Tests.Widok.WysylkaSprawozdanTests;
 
 namespace Bestia.Tests.Widok
 {
@@ -23,17 +23,17 @@ namespace Bestia.Tests.Widok
 	[Collection("Database")]
 	public class JednostkaJOTests : IDisposable
 	{
-		private readonly W _w = new W();
+		private readonly Wysylka _wysylka = new Wysylka();
 		private readonly Guid _gmina = Guid.NewGuid(), _szkola = Guid.NewGuid();
 
 		public JednostkaJOTests()
 		{
-			_w._odpowiedzi.Interval = 10;
+			_wysylka._odpowiedzi.Interval = 10;
 		}
 
 		public void Dispose()
 		{
-			_w.Dispose();
+			_wysylka.Dispose();
 			// Import JO z pliku, gdy klucz nie daje skrótu licencji (dane testu), zostawia wersje JST na następny start programu.
 			File.Delete(Application.StartupPath + @"\NowaJednostkaM.dat");
 		}
@@ -71,9 +71,9 @@ namespace Bestia.Tests.Widok
 		{
 			TestServer.CreateProgramDatabase("jo_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(gmina, nazwa, "JST", atrybut: 28);
-			_w.Otworz(gmina, Licencja.TypJednostkiEnum.JO, new JoFactory());
+			_wysylka.Otworz(gmina, Licencja.TypJednostkiEnum.JO, new JoFactory());
 			KluczLicencji(gmina, klucz, Licencja.TypJednostkiEnum.JO);
-			return _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			return _wysylka.Kliknij("Administracja", "Lista jednostek", "Jednostki");
 		}
 
 		/// <summary>
@@ -85,34 +85,34 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void JST_eksportuje_jednostke_do_pliku_a_JO_swojej_JST_ja_importuje_a_innej_nie()
 		{
-			_w._plik = Path.Combine(Path.GetTempPath(), "jednostka_" + Guid.NewGuid().ToString("N") + ".xml");
+			_wysylka._plik = Path.Combine(Path.GetTempPath(), "jednostka_" + Guid.NewGuid().ToString("N") + ".xml");
 			BazaJednostek("jst", _gmina, _szkola);
-			_w.Otworz(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			_wysylka.Otworz(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			KluczLicencji(_gmina, "klucz gminy", Licencja.TypJednostkiEnum.JST);
-			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			Control lista = _wysylka.Kliknij("Administracja", "Lista jednostek", "Jednostki");
 			Assert.DoesNotContain("_uiPlikXML,ImportXML", Polecenia(lista));
-			W.Wybierz(TestServer.Siatka(lista), w => _gmina.Equals(w["jst_ConstID"]));
-			W.Polecenie(lista, "_uiPlikXML,EksportXML");
-			Assert.Equal("Eksportowi podlegają jedynie jednostki organizacyjne.", _w._komunikaty.Last());
-			Assert.False(File.Exists(_w._plik));
-			W.Wybierz(TestServer.Siatka(lista), w => _szkola.Equals(w["jst_ConstID"]));
-			W.Polecenie(lista, "_uiPlikXML,EksportXML");
-			Assert.Equal("Operacja zakończyła się prawidłowo.", _w._komunikaty.Last());
+			Wysylka.Wybierz(TestServer.Siatka(lista), w => _gmina.Equals(w["jst_ConstID"]));
+			Wysylka.Polecenie(lista, "_uiPlikXML,EksportXML");
+			Assert.Equal("Eksportowi podlegają jedynie jednostki organizacyjne.", _wysylka._komunikaty.Last());
+			Assert.False(File.Exists(_wysylka._plik));
+			Wysylka.Wybierz(TestServer.Siatka(lista), w => _szkola.Equals(w["jst_ConstID"]));
+			Wysylka.Polecenie(lista, "_uiPlikXML,EksportXML");
+			Assert.Equal("Operacja zakończyła się prawidłowo.", _wysylka._komunikaty.Last());
 			System.Xml.XmlDocument plik = new System.Xml.XmlDocument();
-			plik.Load(_w._plik);
+			plik.Load(_wysylka._plik);
 			plik.Schemas.Add(System.Xml.Schema.XmlSchema.Read(global::Resources.ResourceManager.GetResource("XML.Administracja.JednostkaOrganizacyjna.xsd"), null));
 			plik.Validate(null);
 
 			lista = ListaJO(Guid.NewGuid(), "Gmina sąsiednia", "klucz gminy sąsiedniej");
 			Assert.DoesNotContain("_uiPlikXML,EksportXML", Polecenia(lista));
-			W.Polecenie(lista, "_uiPlikXML,ImportXML");
-			Assert.StartsWith("System nie może obsługiwać jednostek organizacyjnych dwóch różnych jednostek macierzystych.", _w._komunikaty.Last());
+			Wysylka.Polecenie(lista, "_uiPlikXML,ImportXML");
+			Assert.StartsWith("System nie może obsługiwać jednostek organizacyjnych dwóch różnych jednostek macierzystych.", _wysylka._komunikaty.Last());
 			Assert.Equal(0, TestServer.Wartosc("SELECT COUNT(*) FROM ad_Jednostka WHERE jst_ConstID = @id", _szkola));
 
 			lista = ListaJO(_gmina, "Gmina testowa", "klucz gminy");
-			W.Polecenie(lista, "_uiPlikXML,ImportXML");
-			Assert.StartsWith("Plik zawiera następujące dane:", _w._komunikaty.Last());
-			Assert.Contains("Szkoła Podstawowa", _w._komunikaty.Last());
+			Wysylka.Polecenie(lista, "_uiPlikXML,ImportXML");
+			Assert.StartsWith("Plik zawiera następujące dane:", _wysylka._komunikaty.Last());
+			Assert.Contains("Szkoła Podstawowa", _wysylka._komunikaty.Last());
 			Assert.Equal(_gmina, TestServer.Wartosc("SELECT jst_JednostkaNadrzedna_jst_ID FROM ad_Jednostka WHERE jst_ConstID = @id", _szkola));
 			Assert.Equal(2, TestServer.Wartosc("SELECT COUNT(*) FROM ad_JednostkaOdbiorca WHERE jo_Jednostka_jst_ConstID = @jo AND jo_Odbiorca_jst_ConstID = @jst OR jo_Jednostka_jst_ConstID = @jst AND jo_Odbiorca_jst_ConstID = @jo",
 				"@jo", _szkola, "@jst", _gmina));
@@ -123,7 +123,7 @@ namespace Bestia.Tests.Widok
 		internal static void Status(Control ekran, string kod, bool zaznacz = true)
 		{
 			GridEX statusy = TestServer.Siatka(ekran, "_uiCechyGrid");
-			W.Wybierz(statusy, w => (string)w["slo_Kod"] == kod);
+			Wysylka.Wybierz(statusy, w => (string)w["slo_Kod"] == kod);
 			statusy.SetValue("Zaznacz", zaznacz);
 			statusy.UpdateData();
 			Application.DoEvents();
@@ -132,9 +132,9 @@ namespace Bestia.Tests.Widok
 		/// <summary>Na liście okresów (Sprawozdania > Wszystko > "Lista okresów sprawozdawczych") "Dodaj": rok i okres (tekst pozycji listy) wybrane, OK.</summary>
 		private Control DodajOkres(Control okresy, int rok, string okres)
 		{
-			_w.Zakladki.SelectedTab = (TabPage)okresy.Parent;
+			_wysylka.Zakladki.SelectedTab = (TabPage)okresy.Parent;
 			TestServer.Przycisk(okresy, "uiDodajButton");
-			Control ekran = _w.Ekran;
+			Control ekran = _wysylka.Ekran;
 			TestServer.Kontrolka<IntegerUpDown>(ekran, "_uiRokIntegerUpDown").Value = rok;
 			Janus.Windows.EditControls.UIComboBox lista = TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(ekran, "_uiOkresComboBox");
 			lista.SelectedValue = ((DataView)lista.DataSource).Cast<DataRowView>().Single(w => (string)w["slo_Nazwa"] == okres)["slo_ID"];
@@ -145,13 +145,13 @@ namespace Bestia.Tests.Widok
 		/// <summary>MF: IV kwartał 2025 dodany na liście okresów i wysłany jednostkom zaznaczonym w panelu (Komunikacja > "Wyślij").</summary>
 		private void WyslijKwartalZMF()
 		{
-			Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+			Control okresy = _wysylka.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
 			DodajOkres(okresy, 2025, "IV Kwartał");
-			_w.Zakladki.SelectedTab = (TabPage)okresy.Parent;
-			W.Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
-			W.Polecenie(okresy, "_uiWyslijListe,Wyslij");
-			TestServer.Przycisk(_w.Ekran, "_uiDoNadawczejButton");
-			W.Polecenie(_w._okno, "_uiWyslij");
+			_wysylka.Zakladki.SelectedTab = (TabPage)okresy.Parent;
+			Wysylka.Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
+			Wysylka.Polecenie(okresy, "_uiWyslijListe,Wyslij");
+			TestServer.Przycisk(_wysylka.Ekran, "_uiDoNadawczejButton");
+			Wysylka.Polecenie(_wysylka._okno, "_uiWyslij");
 		}
 
 		/// <summary>Baza MF z gminą: IV kwartał 2025 dodany i wysłany gminie.</summary>
@@ -161,7 +161,7 @@ namespace Bestia.Tests.Widok
 			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF", atrybut: 28);
 			TestServer.Jednostka(_gmina, "Gmina testowa", "JST", atrybut: 28);
-			_w.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			_wysylka.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { _gmina });
 			WyslijKwartalZMF();
 		}
@@ -170,7 +170,7 @@ namespace Bestia.Tests.Widok
 		internal static void DodajPozycje(Control ekran, string tabela, string kolumna, string pozycja)
 		{
 			GridEX pozycje = TestServer.Kontrolka<GridEX>(ekran, "_uiPozycjeGrid");
-			W.Polecenie(ekran, "_uiDodajWiersz");
+			Wysylka.Polecenie(ekran, "_uiDodajWiersz");
 			string[] w = pozycja.Split(' ');
 			foreach (string[] komorka in new[] { new[] { "dz_ID", w[0] }, new[] { "roz_ID", w[1] }, new[] { "par_ID", w[2] }, new[] { "fp_ID", w[3] },
 				new[] { "PL", w[4] }, new[] { kolumna, w[5] } })
@@ -200,69 +200,69 @@ namespace Bestia.Tests.Widok
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
 			Guid kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
 			Guid[] typy = { slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s"), slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-28s") };
-			_w.Otworz(_gmina, Licencja.TypJednostkiEnum.JO, new JoFactory());
-			_w.Paczka("Sprawozdania jednostkowe", "JST", "Sprawozdania jednostkowe JO", kwartal, typy);
-			DodajOkres(_w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko"), 2025, "IV Kwartał");
+			_wysylka.Otworz(_gmina, Licencja.TypJednostkiEnum.JO, new JoFactory());
+			_wysylka.Paczka("Sprawozdania jednostkowe", "JST", "Sprawozdania jednostkowe JO", kwartal, typy);
+			DodajOkres(_wysylka.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko"), 2025, "IV Kwartał");
 			Assert.Equal(new[] { "2025 IV Kwartał OkresMF" }, Okresy());
 			Assert.Equal(0, TestServer.Wartosc("SELECT COUNT(*) FROM sb_Sprawozdanie WHERE spr_jst_ConstID = @id", _gmina));
 			Assert.Equal(2, TestServer.Wartosc("SELECT COUNT(*) FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_TypSprawozdania_slo_ID WHERE spr_jst_ConstID = @id AND slo_Kod IN ('Rb-27s', 'Rb-28s')", _szkola));
 
-			Control lista = _w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania jednostkowe");
+			Control lista = _wysylka.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania jednostkowe");
 			var sprawozdania = new Dictionary<string, Guid>();
 			foreach (string[] sprawozdanie in new[] { new[] { "Rb-27s", "rb27s", "DW", "756 75621 001 0 1000,50 900,25", "756 75615 031 0 500 450,75" },
 				new[] { "Rb-28s", "rb28s", "WW", "750 75023 401 0 2000 1800,10", "801 80101 421 0 300 250,40" } })
 			{
 				Guid typ = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, sprawozdanie[0]);
-				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
-				W.Wybierz(TestServer.Siatka(lista), w => typ.Equals(w["spr_TypSprawozdania_slo_ID"]));
+				_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				Wysylka.Wybierz(TestServer.Siatka(lista), w => typ.Equals(w["spr_TypSprawozdania_slo_ID"]));
 				sprawozdania[sprawozdanie[0]] = (Guid)((DataRowView)TestServer.Siatka(lista).GetRow().DataRow)["spr_ID"];
 				TestServer.Przycisk(lista, "uiEdytujButton");
-				Control ekran = _w.Ekran;
+				Control ekran = _wysylka.Ekran;
 				foreach (string pozycja in sprawozdanie.Skip(3))
 					DodajPozycje(ekran, sprawozdanie[1], sprawozdanie[2], pozycja);
 				if (sprawozdanie[0] == "Rb-28s")
 					TestServer.Kontrolka<CheckBox>(ekran, "_uiGrupyParagrafowCheckBox").CheckState = CheckState.Checked;
-				W.Polecenie(ekran, "_uiZapisz");
+				Wysylka.Polecenie(ekran, "_uiZapisz");
 				Status(ekran, "DoWyslania");
-				_w._komunikaty.Clear();
+				_wysylka._komunikaty.Clear();
 				Status(ekran, "DoWyslania", false);
-				Assert.Contains(_w._komunikaty, k => k.Contains("status 'Do wysłania' jest nieodwracalny"));
+				Assert.Contains(_wysylka._komunikaty, k => k.Contains("status 'Do wysłania' jest nieodwracalny"));
 			}
-			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
-			W.Polecenie(lista, "_uiPrzygotujDoWyslania");
-			Control paczka = _w.Ekran;
+			_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			Wysylka.Polecenie(lista, "_uiPrzygotujDoWyslania");
+			Control paczka = _wysylka.Ekran;
 			Assert.Equal(new[] { "Gmina testowa" }, TestServer.Siatka(paczka, "_uiNaglowkiGrid").GetRows().Select(w => w.GetValue("Nazwa")));
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
-			W.Polecenie(_w._okno, "_uiWyslij");
-			Assert.Equal("Wysłano wiadomości: 1.", _w._komunikaty.Last());
+			Wysylka.Polecenie(_wysylka._okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 1.", _wysylka._komunikaty.Last());
 			Assert.Equal("Wyslane", TestServer.Wartosc("SELECT slo_Kod FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID WHERE spr_ID = @id", sprawozdania["Rb-28s"]));
 
 			KwartalZMFGminie();
 
 			BazaJednostek("jst", _gmina, _szkola);
-			_w.Otworz(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			_w.Paczka("Sprawozdania jednostkowe", "JST", "Sprawozdania jednostkowe JO", kwartal, typy);
-			W.Polecenie(_w._okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 2.", _w._komunikaty.Last());
-			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
-			W.Wybierz(TestServer.Siatka(odebrane), w => (string)w["dn_Opis"] == "Sprawozdania jednostkowe IV Kwartał 2025  -  0201011 Szkoła Podstawowa");
-			W.Polecenie(odebrane, "_uiPrzetworz");
+			_wysylka.Otworz(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			_wysylka.Paczka("Sprawozdania jednostkowe", "JST", "Sprawozdania jednostkowe JO", kwartal, typy);
+			Wysylka.Polecenie(_wysylka._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 2.", _wysylka._komunikaty.Last());
+			Control odebrane = _wysylka.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			Wysylka.Wybierz(TestServer.Siatka(odebrane), w => (string)w["dn_Opis"] == "Sprawozdania jednostkowe IV Kwartał 2025  -  0201011 Szkoła Podstawowa");
+			Wysylka.Polecenie(odebrane, "_uiPrzetworz");
 			Guid okresGminy = (Guid)TestServer.Wartosc("SELECT oks_ID FROM sb_OkresSprawozdawczy WHERE oks_Rok = 2025 AND oks_Okres_slo_ID = @id", kwartal);
 			foreach (Guid id in sprawozdania.Values)
 				Assert.Equal(okresGminy, TestServer.Wartosc("SELECT spr_oks_ID FROM sb_Sprawozdanie WHERE spr_ID = @id AND spr_jst_ConstID = @jo", "@id", id, "@jo", _szkola));
 
-			lista = _w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania jednostkowe");
+			lista = _wysylka.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania jednostkowe");
 			foreach (var sprawozdanie in new[] { new { Typ = "Rb-27s", Kolumna = "rb27s_DW", Wartosci = "900,25 450,75" }, new { Typ = "Rb-28s", Kolumna = "rb28s_WW", Wartosci = "1800,10 250,40" } })
 			{
-				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
-				W.Wybierz(TestServer.Siatka(lista), w => sprawozdania[sprawozdanie.Typ].Equals(w["spr_ID"]));
+				_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				Wysylka.Wybierz(TestServer.Siatka(lista), w => sprawozdania[sprawozdanie.Typ].Equals(w["spr_ID"]));
 				TestServer.Przycisk(lista, "uiEdytujButton");
-				Control ekran = _w.Ekran;
+				Control ekran = _wysylka.Ekran;
 				Assert.Equal(sprawozdanie.Wartosci, string.Join(" ", TestServer.Kontrolka<GridEX>(ekran, "_uiPozycjeGrid").GetRows()
 					.Select(w => ((decimal)w.GetValue(sprawozdanie.Kolumna)).ToString("0.00")).OrderByDescending(w => decimal.Parse(w))));
 				Status(ekran, "DoPodpisu");
 			}
-			W.Polecenie(_w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
+			Wysylka.Polecenie(_wysylka.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
 			Assert.Equal(1351m, TestServer.Wartosc(@"SELECT SUM(rb27s_DW) FROM sb_Rb27s INNER JOIN sb_Sprawozdanie ON spr_ID = rb27s_spr_ID
 				WHERE spr_jst_ConstID = @id AND spr_Jednostkowe = 0", _gmina));
 			Assert.Equal(2050.5m, TestServer.Wartosc(@"SELECT SUM(rb28s_WW) FROM sb_Rb28s INNER JOIN sb_Sprawozdanie ON spr_ID = rb28s_spr_ID
@@ -280,9 +280,9 @@ namespace Bestia.Tests.Widok
 		public void Okres_JO_drugi_raz_miesiac_styczen_po_2013_albo_pozniejszy_niz_w_serwisie_nie_zapisuje_sie_a_nastepny_kwartal_tak()
 		{
 			BazaJednostek("jo", _gmina, _szkola);
-			_w.Otworz(_gmina, Licencja.TypJednostkiEnum.JO, new JoFactory());
-			W.Polecenie(_w._okno, "_uiUstawieniaKomunikacji");
-			Control ustawienia = _w.Ekran;
+			_wysylka.Otworz(_gmina, Licencja.TypJednostkiEnum.JO, new JoFactory());
+			Wysylka.Polecenie(_wysylka._okno, "_uiUstawieniaKomunikacji");
+			Control ustawienia = _wysylka.Ekran;
 			Action<string> przycisk = tekst =>
 			{
 				Button b = TestServer.Potomne(ustawienia).OfType<Button>().Single(p => p.Text == tekst);
@@ -296,8 +296,8 @@ namespace Bestia.Tests.Widok
 			try
 			{
 				przycisk("Ustaw okres do otwarcia");
-				Assert.Equal("Ustawiono okres dostępny do otwarcia: I Kwartał 2026.", _w._komunikaty.Last());
-				Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+				Assert.Equal("Ustawiono okres dostępny do otwarcia: I Kwartał 2026.", _wysylka._komunikaty.Last());
+				Control okresy = _wysylka.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
 				DodajOkres(okresy, 2025, "IV Kwartał");
 				Control ekran = DodajOkres(okresy, 2025, "IV Kwartał");
 				Assert.Contains("Okres już istnieje!", ((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList.Cast<Error>().Select(b => b.ErrorMessage));
@@ -311,7 +311,7 @@ namespace Bestia.Tests.Widok
 				Assert.Equal(new[] { "2025 IV Kwartał OkresMF", "2026 I Kwartał OkresMF" }, Okresy());
 
 				Exception blad;
-				_w.Zakladki.SelectedTab = (TabPage)ustawienia.Parent;
+				_wysylka.Zakladki.SelectedTab = (TabPage)ustawienia.Parent;
 				przycisk("Wyłącz usługę");
 				Assert.False(global::Model.Komunikacja.KomunikacjaSD.Instance.SprawdzStan(new global::Model.Komunikacja.KomSerwSettings(), out blad));
 				przycisk("Włącz usługę");
@@ -334,39 +334,39 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void MF_zmienia_gmine_bez_nadpisywania_w_nowej_wersji_od_podanej_daty()
 		{
-			JednostkaOrganizacyjna gmina = _w.RejestrGminyZMF(Guid.NewGuid(), false, out _);
-			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
-			W.Wybierz(TestServer.Siatka(lista), w => gmina.ConstID.Equals(w["jst_ConstID"]));
+			JednostkaOrganizacyjna gmina = _wysylka.RejestrGminyZMF(Guid.NewGuid(), false, out _);
+			Control lista = _wysylka.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			Wysylka.Wybierz(TestServer.Siatka(lista), w => gmina.ConstID.Equals(w["jst_ConstID"]));
 			TestServer.Przycisk(lista, "uiEdytujButton");
-			Control ekran = _w.Ekran;
+			Control ekran = _wysylka.Ekran;
 			CheckBox nadpisz = TestServer.Dostepne<CheckBox>(ekran, "Nadpisz");
 			Assert.True(nadpisz.Visible && nadpisz.Checked);
 			TestServer.Wpisz(ekran, "Nazwa", "Gmina Testowo-Zdrój");
 			TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2026, 7, 1);
 			nadpisz.Checked = false;
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(((global::Widok.Common.BestiaDetailedContent)ekran).Element.ErrorList);
 			Func<string> wersje = () => string.Join("; ", UchwalyUzycieTests.Wiersze(
 				"SELECT jst_Wersja, jst_Nazwa, jst_DataOd, jst_DataDo FROM ad_Jednostka WHERE jst_ConstID = @id ORDER BY jst_Wersja", "@id", gmina.ConstID).Rows.Cast<DataRow>()
 				.Select(w => w[0] + " " + w[1] + " " + ((DateTime)w[2]).ToString("yyyy-MM-dd") + " " + (w[3] is DateTime ? ((DateTime)w[3]).ToString("yyyy-MM-dd") : "-")));
 			Assert.Equal("0 Gmina testowa 2020-01-01 2026-06-30; 1 Gmina Testowo-Zdrój 2026-07-01 -", wersje());
 			Assert.Equal(gmina.ID, TestServer.Wartosc("SELECT jst_PoprzedniaWersja_jst_ID FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_Wersja = 1", gmina.ConstID));
-			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
 			Assert.Equal(new object[] { "Gmina Testowo-Zdrój" }, TestServer.Siatka(lista).GetRows().Select(w => ((DataRowView)w.DataRow).Row)
 				.Where(w => gmina.ConstID.Equals(w["jst_ConstID"])).Select(w => w["jst_Nazwa"]));
 
-			_w._komunikaty.Clear();
-			_w.Zakladki.SelectedTab = (TabPage)ekran.Parent;
-			W.Polecenie(ekran, "_uiZamknij");
-			Assert.Empty(_w._komunikaty);
+			_wysylka._komunikaty.Clear();
+			_wysylka.Zakladki.SelectedTab = (TabPage)ekran.Parent;
+			Wysylka.Polecenie(ekran, "_uiZamknij");
+			Assert.Empty(_wysylka._komunikaty);
 			ekran = Edytuj(lista, gmina.ConstID);
 			TestServer.Dostepne<CheckBox>(ekran, "Nadpisz").Checked = false;
 			TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2026, 10, 1);
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			TestServer.Wpisz(ekran, "Telefon", "71 340 60 00");
 			TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2027, 1, 1);
-			W.Polecenie(ekran, "_uiZamknij");
-			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?" }, _w._komunikaty);
+			Wysylka.Polecenie(ekran, "_uiZamknij");
+			Assert.Equal(new[] { "Czy zapisać wprowadzone zmiany?" }, _wysylka._komunikaty);
 			Assert.Equal("0 Gmina testowa 2020-01-01 2026-06-30; 1 Gmina Testowo-Zdrój 2026-07-01 2026-09-30; 2 Gmina Testowo-Zdrój 2026-10-01 2026-12-31; "
 				+ "3 Gmina Testowo-Zdrój 2027-01-01 -", wersje());
 			Assert.Equal("71 340 60 00", TestServer.Wartosc("SELECT jst_AdrTelefon FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_Wersja = 3", gmina.ConstID));
@@ -375,10 +375,10 @@ namespace Bestia.Tests.Widok
 		/// <summary>Jednostka otwarta z listy jednostek (jej zakładka wybrana znów) przyciskiem Edytuj; zwraca jej ekran.</summary>
 		private Control Edytuj(Control lista, Guid jednostka)
 		{
-			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
-			W.Wybierz(TestServer.Siatka(lista), w => jednostka.Equals(w["jst_ConstID"]));
+			_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			Wysylka.Wybierz(TestServer.Siatka(lista), w => jednostka.Equals(w["jst_ConstID"]));
 			TestServer.Przycisk(lista, "uiEdytujButton");
-			return _w.Ekran;
+			return _wysylka.Ekran;
 		}
 
 		/// <summary>
@@ -394,27 +394,27 @@ namespace Bestia.Tests.Widok
 			TestServer.Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
 			// Kody terytorialne MF, jakie zostawia krok licencji.
 			TestServer.Sql("UPDATE ad_Jednostka SET jst_KodGUS = N'1465011', jst_WK = N'14', jst_PK = N'65', jst_GK = N'01', jst_GT = N'1', jst_PT = N'1' WHERE jst_ID = @mf", "@mf", ministerstwo);
-			_w.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
-			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			_wysylka.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			Control lista = _wysylka.Kliknij("Administracja", "Lista jednostek", "Jednostki");
 			string[] kody = { "Kod województwa", "Kod powiatu", "Kod gminy", "Typ gminy", "Typ powiatu" };
 			var dysponenci = new Dictionary<Guid, string>();
 			foreach (string[] dysponent in new[] { new[] { "Wojewoda Dolnośląski", "000123464", "02 00 00 0 0" }, new[] { "Wojewoda Mazowiecki", "000123518", "16 00 00 0 0" } })
 			{
-				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
 				TestServer.Przycisk(lista, "uiDodajButton");
-				Control ekran = _w.Ekran;
+				Control ekran = _wysylka.Ekran;
 				Wybierz(ekran, "Typ odbiorcy", "JO");
 				Wybierz(ekran, "Typ", "JB");
 				foreach (string[] pole in new[] { new[] { "Nazwa", dysponent[0] }, new[] { "REGON", dysponent[1] }, new[] { "Adresat", dysponent[0] }, new[] { "Kod pocztowy", "00-001" },
 					new[] { "Miejscowość", "Warszawa" }, new[] { "Adres", "ul. Testowa 1" } }.Concat(kody.Zip(dysponent[2].Split(' '), (k, w) => new[] { k, w })))
 					TestServer.Wpisz(ekran, pole[0], pole[1]);
 				TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2024, 1, 1);
-				W.Polecenie(ekran, "_uiZapisz");
+				Wysylka.Polecenie(ekran, "_uiZapisz");
 				Assert.Empty(Bledy(ekran));
 				dysponenci.Add(((JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element).ConstID, dysponent[2]);
-				W.Polecenie(ekran, "_uiZamknij");
+				Wysylka.Polecenie(ekran, "_uiZamknij");
 			}
-			_w._komunikaty.Clear();
+			_wysylka._komunikaty.Clear();
 			foreach (var dysponent in dysponenci)
 			{
 				Control ekran = Edytuj(lista, dysponent.Key);
@@ -423,11 +423,11 @@ namespace Bestia.Tests.Widok
 				{
 					TestServer.Wpisz(ekran, "Telefon", "22 695 00 00");
 					TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2025, 1, 1);
-					W.Polecenie(ekran, "_uiZapisz");
+					Wysylka.Polecenie(ekran, "_uiZapisz");
 					Assert.Empty(Bledy(ekran));
 				}
-				W.Polecenie(ekran, "_uiZamknij");
-				Assert.Empty(_w._komunikaty);
+				Wysylka.Polecenie(ekran, "_uiZamknij");
+				Assert.Empty(_wysylka._komunikaty);
 				Assert.Equal(dysponent.Value, TestServer.Wartosc("SELECT jst_WK + ' ' + jst_PK + ' ' + jst_GK + ' ' + jst_GT + ' ' + jst_PT FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_DataDo IS NULL", dysponent.Key));
 			}
 			Assert.Equal("1 22 695 00 00", TestServer.Wartosc("SELECT CONVERT(nvarchar(2), jst_Wersja) + ' ' + jst_AdrTelefon FROM ad_Jednostka WHERE jst_ConstID = @id AND jst_DataDo IS NULL", dysponenci.Keys.Last()));
@@ -444,10 +444,10 @@ namespace Bestia.Tests.Widok
 			Guid ministerstwo = Guid.NewGuid();
 			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF");
-			_w.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
-			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			_wysylka.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			Control lista = _wysylka.Kliknij("Administracja", "Lista jednostek", "Jednostki");
 			TestServer.Przycisk(lista, "uiDodajButton");
-			Control ekran = _w.Ekran;
+			Control ekran = _wysylka.Ekran;
 			Wybierz(ekran, "Typ odbiorcy", "JO");
 			Wybierz(ekran, "Typ", "JB");
 			foreach (string[] pole in new[] { new[] { "Nazwa", "Wojewoda Dolnośląski" }, new[] { "REGON", "000123464" }, new[] { "Adresat", "Wojewoda" }, new[] { "Kod pocztowy", "00-001" },
@@ -455,33 +455,33 @@ namespace Bestia.Tests.Widok
 				new[] { "Typ gminy", "0" }, new[] { "Typ powiatu", "0" } })
 				TestServer.Wpisz(ekran, pole[0], pole[1]);
 			TestServer.Dostepne<DateTimePicker>(ekran, "Data od").Value = new DateTime(2024, 1, 1);
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			Guid wojewoda = ((JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element).ConstID;
-			W.Polecenie(ekran, "_uiZamknij");
-			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
-			W.Wybierz(TestServer.Siatka(lista), w => wojewoda.Equals(w["jst_ConstID"]));
+			Wysylka.Polecenie(ekran, "_uiZamknij");
+			_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			Wysylka.Wybierz(TestServer.Siatka(lista), w => wojewoda.Equals(w["jst_ConstID"]));
 			TestServer.Przycisk(lista, "uiUsunButton");
-			ekran = _w.Ekran;
+			ekran = _wysylka.Ekran;
 			TestServer.Dostepne<DateTimePicker>(ekran, "Data do").Value = new DateTime(2025, 12, 31);
 			TestServer.Wpisz(ekran, "Data likwidacji", "2025-11-15");
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(Bledy(ekran));
 			Func<object> dataDo = () => TestServer.Wartosc("SELECT jst_DataDo FROM ad_Jednostka WHERE jst_ConstID = @id", wojewoda);
 			Assert.Equal(new DateTime(2025, 12, 31), dataDo());
 
-			_w._komunikaty.Clear();
-			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			_wysylka._komunikaty.Clear();
+			_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
 			GridEX siatka = TestServer.Siatka(lista);
 			siatka.GetRows().Single(w => Guid.Empty.Equals(((DataRowView)w.DataRow)["jst_ID"])).Expanded = true;
 			siatka.MoveTo(Enumerable.Range(0, siatka.RowCount).Single(i => wojewoda.Equals(((DataRowView)siatka.GetRow(i).DataRow)["jst_ConstID"])));
-			W.Polecenie(lista, "_uiKreator,Model.Administracja.Kreatory.PrzywrocJednostkeKreator");
-			Assert.Equal(new[] { "Czy na pewno przywrócić wybraną jednostkę?" }, _w._komunikaty);
-			ekran = _w.Ekran;
+			Wysylka.Polecenie(lista, "_uiKreator,Model.Administracja.Kreatory.PrzywrocJednostkeKreator");
+			Assert.Equal(new[] { "Czy na pewno przywrócić wybraną jednostkę?" }, _wysylka._komunikaty);
+			ekran = _wysylka.Ekran;
 			TestServer.Dostepne<DateTimePicker>(ekran, "Data do").Value = new DateTime(2026, 12, 30);
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			Assert.Equal(new[] { "Jednostka może zostać zdezaktywowana tylko w dniu 31 grudnia." }, Bledy(ekran));
 			TestServer.Dostepne<DateTimePicker>(ekran, "Data do").Value = new DateTime(2026, 12, 31);
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(Bledy(ekran));
 			Assert.Equal(new DateTime(2026, 12, 31), dataDo());
 		}
@@ -489,9 +489,9 @@ namespace Bestia.Tests.Widok
 		/// <summary>Na liście jednostek "Dodaj": typ wybrany (lista w fokusie, jak myszą); zwraca ekran jednostki.</summary>
 		private Control NowaJednostka(Control jednostki, string typ)
 		{
-			_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+			_wysylka.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
 			TestServer.Przycisk(jednostki, "uiDodajButton");
-			Control ekran = _w.Ekran;
+			Control ekran = _wysylka.Ekran;
 			Wybierz(ekran, "Typ", typ);
 			return ekran;
 		}
@@ -514,7 +514,7 @@ namespace Bestia.Tests.Widok
 			RadioButton wybor = TestServer.Potomne(ekran).OfType<RadioButton>().Single(r => r.Text == "Rachunek, o którym mowa w art. 223");
 			Assert.True(wybor.Visible);
 			wybor.PerformClick();
-			W.Polecenie(ekran, "_uiDodajWiersz");
+			Wysylka.Polecenie(ekran, "_uiDodajWiersz");
 			DataGridView tabela = TestServer.Potomne(ekran).OfType<DataGridView>().Single();
 			TestServer.Wpisz(tabela, tabela.CurrentCell.RowIndex, "or_RokOd", rokOd);
 			TestServer.Wpisz(tabela, tabela.CurrentCell.RowIndex, "or_OkresOd_slo_ID", okresOd);
@@ -542,28 +542,28 @@ namespace Bestia.Tests.Widok
 
 			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(_gmina, "Gmina testowa", "JST", atrybut: 28);
-			_w.Otworz(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			_wysylka.Otworz(_gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
 			Guid rbN = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-N");
 			Guid instytucjaKultury = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.jednostkiZOsobowosciaPrawna, "IK");
-			Control definicje = _w.Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Sprawozdanie-Okres");
-			W.Wybierz(TestServer.Siatka(definicje), w => rbN.Equals(w["so_TypSprawozdania_slo_ID"]) && slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4").Equals(w["so_Okres_slo_ID"]));
+			Control definicje = _wysylka.Kliknij("Administracja", "Lista", "Konfiguracja sprawozdań", "Sprawozdanie-Okres");
+			Wysylka.Wybierz(TestServer.Siatka(definicje), w => rbN.Equals(w["so_TypSprawozdania_slo_ID"]) && slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4").Equals(w["so_Okres_slo_ID"]));
 			TestServer.Przycisk(definicje, "uiEdytujButton");
-			TestServer.Zaznacz(_w.Ekran, "_uiJednostkiAttributeViewerControl", "JOP");
-			TestServer.Przycisk(_w.Ekran, "uiOKButton");
+			TestServer.Zaznacz(_wysylka.Ekran, "_uiJednostkiAttributeViewerControl", "JOP");
+			TestServer.Przycisk(_wysylka.Ekran, "uiOKButton");
 
-			Control jednostki = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			Control jednostki = _wysylka.Kliknij("Administracja", "Lista jednostek", "Jednostki");
 			Control ekran = NowaJednostka(jednostki, "JB");
 			TestServer.Wpisz(ekran, "REGON", "990001010");
-			W.Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+			Wysylka.Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
 			DataGridView okresy = OkresRachunku(ekran, "2022", "I Kwartał");
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			string blad = "Wartość w kolumnie 'Rok od' musi być wieksza lub równa 2023";
 			Assert.Equal(new[] { blad }, Bledy(ekran));
 			Assert.Equal(blad, okresy.Rows[0].Cells["or_RokOd"].ErrorText);
 			Assert.Equal(0, TestServer.Wartosc("SELECT COUNT(*) FROM ad_Jednostka WHERE jst_Regon = N'990001010'"));
 			TestServer.Wpisz(okresy, 0, "or_RokOd", "2025");
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(Bledy(ekran));
 			Guid szkola = ((JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element).ConstID;
 			Assert.Equal(new object[] { 2025, slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1") }, new[] { "or_RokOd", "or_OkresOd_slo_ID" }
@@ -572,47 +572,47 @@ namespace Bestia.Tests.Widok
 			foreach (string[] pole in new[] { new[] { "Nazwa", "Gminny Ośrodek Kultury w Testowie" }, new[] { "Nazwa skrócona", "GOK Testowo" }, new[] { "REGON", "990001040" },
 				new[] { "Adresat", "Gminny Ośrodek Kultury" }, new[] { "Kod pocztowy", "05-900" }, new[] { "Miejscowość", "Testowo" }, new[] { "Adres", "ul. Rynek 1" } })
 				TestServer.Wpisz(ekran, pole[0], pole[1]);
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			Assert.Equal(new[] { "Podaj podtyp" }, Bledy(ekran));
 			Wybierz(ekran, "Podtyp", "Instytucja kultury");
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(Bledy(ekran));
 			Guid jop = ((JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element).ConstID;
-			_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
-			W.Wybierz(TestServer.Siatka(jednostki), w => jop.Equals(w["jst_ConstID"]));
+			_wysylka.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+			Wysylka.Wybierz(TestServer.Siatka(jednostki), w => jop.Equals(w["jst_ConstID"]));
 			TestServer.Przycisk(jednostki, "uiEdytujButton");
-			Assert.Equal("Instytucja kultury", TestServer.Pole(_w.Ekran, "Podtyp").Text);
+			Assert.Equal("Instytucja kultury", TestServer.Pole(_wysylka.Ekran, "Podtyp").Text);
 
-			W.Polecenie(_w._okno, "_uiOdbierz");
+			Wysylka.Polecenie(_wysylka._okno, "_uiOdbierz");
 			Guid kwartal = (Guid)TestServer.Wartosc("SELECT oks_ID FROM sb_OkresSprawozdawczy WHERE oks_Rok = 2025");
 			Func<object> symbolJOP = () => TestServer.Wartosc("SELECT spr_SymbolJOP_slo_ID FROM sb_Sprawozdanie WHERE spr_jst_ConstID = @jop AND spr_TypSprawozdania_slo_ID = @rbn",
 				"@jop", jop, "@rbn", rbN);
 			Assert.Equal(instytucjaKultury, symbolJOP());
 			Assert.Contains("B-Jed", SprawozdaniaPoleceniaTests.Sprawozdania(kwartal, szkola));
 
-			_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
-			W.Wybierz(TestServer.Siatka(jednostki), w => szkola.Equals(w["jst_ConstID"]));
+			_wysylka.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+			Wysylka.Wybierz(TestServer.Siatka(jednostki), w => szkola.Equals(w["jst_ConstID"]));
 			TestServer.Przycisk(jednostki, "uiUsunButton");
-			Assert.Equal("Ustaw datę końca obowiązywania danych jednostki.", _w._komunikaty.Last());
-			ekran = _w.Ekran;
+			Assert.Equal("Ustaw datę końca obowiązywania danych jednostki.", _wysylka._komunikaty.Last());
+			ekran = _wysylka.Ekran;
 			Assert.Equal(new DateTime(2025, 12, 31), ((DateTimePicker)TestServer.Pole(ekran, "Data do")).Value);
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			Assert.Equal(new[] { "Data faktycznej likwidacji jednostki nie może pusta!" }, Bledy(ekran));
 			TestServer.Wpisz(ekran, "Data likwidacji", "2025-11-15");
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			Assert.Empty(Bledy(ekran));
 			Assert.Equal(new object[] { new DateTime(2025, 12, 31), new DateTime(2025, 11, 15) }, new[] { "jst_DataDo", "jst_DataLikwidacji" }
 				.Select(k => TestServer.Wartosc("SELECT " + k + " FROM ad_Jednostka WHERE jst_ConstID = @id", szkola)));
-			_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+			_wysylka.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
 			GridEX lista = TestServer.Siatka(jednostki);
 			lista.GetRows().Single(w => Guid.Empty.Equals(((DataRowView)w.DataRow)["jst_ID"])).Expanded = true;
 			lista.MoveTo(Enumerable.Range(0, lista.RowCount).Single(i => szkola.Equals(((DataRowView)lista.GetRow(i).DataRow)["jst_ConstID"])));
 			TestServer.Przycisk(jednostki, "uiEdytujButton");
-			Assert.Equal("2025-11-15", TestServer.Pole(_w.Ekran, "Data likwidacji").Text);
+			Assert.Equal("2025-11-15", TestServer.Pole(_wysylka.Ekran, "Data likwidacji").Text);
 
-			W.Polecenie(_w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.UsunSprawozdania");
+			Wysylka.Polecenie(_wysylka.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.UsunSprawozdania");
 			Assert.Empty(SprawozdaniaPoleceniaTests.Sprawozdania(kwartal, szkola));
-			_w.Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2025", "IV Kwartał");
+			_wysylka.Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2025", "IV Kwartał");
 			string[] sprawozdaniaSzkoly = SprawozdaniaPoleceniaTests.Sprawozdania(kwartal, szkola);
 			Assert.Contains("Rb-27s", sprawozdaniaSzkoly);
 			Assert.Empty(sprawozdaniaSzkoly.Where(k => k.StartsWith("B-") || k.StartsWith("F-")));

@@ -20,7 +20,7 @@ using Velletec.Library.UserAccess;
 using Widok.Common;
 using Xunit;
 using NameFactory = DBWrapper.NameFactory;
-using W = Bestia.Tests.Widok.WysylkaSprawozdanTests;
+using Wysylka = Bestia.Tests.Widok.WysylkaSprawozdanTests;
 
 namespace Bestia.Tests.Widok
 {
@@ -349,7 +349,7 @@ namespace Bestia.Tests.Widok
 		/// </summary>
 		private void OkresRachunkuSzkoly(Guid szkola, string rok)
 		{
-			W.Wybierz(TestServer.Siatka(Otworz("Administracja", "Jednostki")), r => szkola.Equals(r["jst_ConstID"]));
+			Wysylka.Wybierz(TestServer.Siatka(Otworz("Administracja", "Jednostki")), r => szkola.Equals(r["jst_ConstID"]));
 			Kliknij(Zakladki.SelectedTab.Controls[0], "Edytuj");
 			Control jb = Zakladki.SelectedTab.Controls[0];
 			JednostkaJOTests.OkresRachunku(jb, rok, "I Kwartał");
@@ -807,33 +807,33 @@ namespace Bestia.Tests.Widok
 		{
 			_odpowiedzi.Stop();
 			_okno.Dispose();
-			using (W w = new W())
+			using (Wysylka wysylka = new Wysylka())
 			{
-				w._odpowiedzi.Interval = 10;
-				global::Model.Administracja.JednostkaOrganizacyjna gmina = w.RejestrGminyZMF(Guid.NewGuid(), false, out global::Model.Administracja.JednostkaOrganizacyjna rio);
+				wysylka._odpowiedzi.Interval = 10;
+				global::Model.Administracja.JednostkaOrganizacyjna gmina = wysylka.RejestrGminyZMF(Guid.NewGuid(), false, out global::Model.Administracja.JednostkaOrganizacyjna rio);
 				Assert.NotEqual(gmina.ID, gmina.ConstID);
 				jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.ID, rio.ID });
 				SlownikHelper sh = SlownikHelper.GetInstance();
 				Guid kwartal = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4"), rb30s = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-30s"),
 					rb34s = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-34s");
-				Control okresy = w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+				Control okresy = wysylka.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
 				TestServer.Przycisk(okresy, "uiDodajButton");
-				TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(w.Ekran, "_uiRokIntegerUpDown").Value = 2025;
-				TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(w.Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
-				TestServer.Przycisk(w.Ekran, "uiOKButton");
-				W.Wybierz(TestServer.Siatka(okresy), r => Convert.ToInt32(r["oks_Rok"]) == 2025);
-				W.Polecenie(okresy, "_uiWyslijListe,Wyslij");
-				TestServer.Przycisk(w.Ekran, "_uiDoNadawczejButton");
-				W.Polecenie(w._okno, "_uiWyslij");
+				TestServer.Kontrolka<Janus.Windows.GridEX.EditControls.IntegerUpDown>(wysylka.Ekran, "_uiRokIntegerUpDown").Value = 2025;
+				TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(wysylka.Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
+				TestServer.Przycisk(wysylka.Ekran, "uiOKButton");
+				Wysylka.Wybierz(TestServer.Siatka(okresy), r => Convert.ToInt32(r["oks_Rok"]) == 2025);
+				Wysylka.Polecenie(okresy, "_uiWyslijListe,Wyslij");
+				TestServer.Przycisk(wysylka.Ekran, "_uiDoNadawczejButton");
+				Wysylka.Polecenie(wysylka._okno, "_uiWyslij");
 
 				TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 				TestServer.Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
 				TestServer.Jednostka(rio.ConstID, "Regionalna Izba Obrachunkowa", "RIO");
-				w.Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
-				_okno = w._okno;
-				w.Paczka("Sprawozdania budżetowe", "RIO", "Sprawozdania budżetowe JST", kwartal, rb30s);
-				W.Polecenie(_okno, "_uiOdbierz");
-				Assert.Equal("Odebrano wiadomości: 2.", w._komunikaty.Last());
+				wysylka.Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
+				_okno = wysylka._okno;
+				wysylka.Paczka("Sprawozdania budżetowe", "RIO", "Sprawozdania budżetowe JST", kwartal, rb30s);
+				Wysylka.Polecenie(_okno, "_uiOdbierz");
+				Assert.Equal("Odebrano wiadomości: 2.", wysylka._komunikaty.Last());
 				Guid szkola = JednostkaZEkranu(NowaJednostka("JB"), "990001010").ConstID, zaklad = JednostkaZEkranu(NowaJednostka("ZB"), "990001027").ConstID;
 				OkresRachunkuSzkoly(szkola, "2025");
 				Control lista = Uzupelnij("2025");
@@ -865,7 +865,7 @@ namespace Bestia.Tests.Widok
 				Control rb27sSzkoly = OtworzZListy(lista, (Guid)TestServer.Wartosc(spr, "@okres", okres, "@jst", szkola, "@typ", rb27s, "@jednostkowe", true));
 				JednostkaJOTests.DodajPozycje(rb27sSzkoly, "rb27s", "DW", "756 75621 001 0 1000 900,25");
 				Polecenie(rb27sSzkoly, "_uiZapisz");
-				W.Polecenie(w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
+				Wysylka.Polecenie(wysylka.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
 				Assert.Equal(DBNull.Value, TestServer.Wartosc(@"SELECT SUM(rb27s_DW) FROM sb_Rb27s INNER JOIN sb_Sprawozdanie ON spr_ID = rb27s_spr_ID
 					WHERE spr_jst_ConstID = @id AND spr_Jednostkowe = 0", gmina.ConstID));
 
@@ -883,21 +883,21 @@ namespace Bestia.Tests.Widok
 				Control rb30sGminy = OtworzZListy(lista, zbiorcze);
 				Status(rb30sGminy, "Do wysłania");
 				Polecenie(rb30sGminy, "_uiZapisz");
-				Control paczka = w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe");
-				W.Polecenie(paczka, "_uiPrzygotujDoWyslania");
-				TestServer.Przycisk(w.Ekran, "_uiDoNadawczejButton");
-				W.Polecenie(_okno, "_uiWyslij");
-				Assert.Equal("Wysłano wiadomości: 1.", w._komunikaty.Last());
+				Control paczka = wysylka.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe");
+				Wysylka.Polecenie(paczka, "_uiPrzygotujDoWyslania");
+				TestServer.Przycisk(wysylka.Ekran, "_uiDoNadawczejButton");
+				Wysylka.Polecenie(_okno, "_uiWyslij");
+				Assert.Equal("Wysłano wiadomości: 1.", wysylka._komunikaty.Last());
 
 				TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 				TestServer.Jednostka(rio.ConstID, "Regionalna Izba Obrachunkowa", "RIO");
-				w.Otworz(rio.ConstID, Licencja.TypJednostkiEnum.RIO, new RioFactory());
-				_okno = w._okno;
-				w.Paczka("Sprawozdania budżetowe", "RIO", "Sprawozdania budżetowe JST", kwartal, rb30s);
-				W.Polecenie(_okno, "_uiOdbierz");
-				Control odebrane = w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
-				W.Wybierz(TestServer.Siatka(odebrane), r => ((string)r["dn_Opis"]).Contains("Gmina testowa"));
-				W.Polecenie(odebrane, "_uiPrzetworz");
+				wysylka.Otworz(rio.ConstID, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+				_okno = wysylka._okno;
+				wysylka.Paczka("Sprawozdania budżetowe", "RIO", "Sprawozdania budżetowe JST", kwartal, rb30s);
+				Wysylka.Polecenie(_okno, "_uiOdbierz");
+				Control odebrane = wysylka.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+				Wysylka.Wybierz(TestServer.Siatka(odebrane), r => ((string)r["dn_Opis"]).Contains("Gmina testowa"));
+				Wysylka.Polecenie(odebrane, "_uiPrzetworz");
 				Assert.Equal(sumy.Concat(new[] { "Koszty ogółem 8000,00 6950,50" }), kwoty("Rb30sb", zbiorcze));
 			}
 		}

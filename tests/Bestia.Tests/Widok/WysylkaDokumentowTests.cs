@@ -9,7 +9,7 @@ using Model.Administracja;
 using Model.Common;
 using Xunit;
 using NameFactory = DBWrapper.NameFactory;
-using W = Bestia.Tests.Widok.WysylkaSprawozdanTests;
+using Wysylka = Bestia.Tests.Widok.WysylkaSprawozdanTests;
 
 namespace Bestia.Tests.Widok
 {
@@ -22,7 +22,7 @@ namespace Bestia.Tests.Widok
 	[Collection("Database")]
 	public class WysylkaDokumentowTests : IDisposable
 	{
-		private readonly W _w = new W();
+		private readonly Wysylka _wysylka = new Wysylka();
 		private Exception _blad;
 		private X509Certificate2 _certyfikat;
 
@@ -38,7 +38,7 @@ namespace Bestia.Tests.Widok
 				TestServer.UsunCertyfikaty(new[] { _certyfikat });
 				TestServer.Zaufane(zaufane => zaufane.Remove(_certyfikat));
 			}
-			_w.Dispose();
+			_wysylka.Dispose();
 			Application.ThreadException -= ZapiszBlad;
 		}
 
@@ -56,17 +56,17 @@ namespace Bestia.Tests.Widok
 			TestServer.Sql(@"INSERT INTO ad_JednostkaOdbiorca (jo_Jednostka_jst_ConstID, jo_Odbiorca_jst_ConstID) VALUES (@gmina, @rio);
 				INSERT INTO uch_RokBudzetowy (rb_ID, rb_Rok) VALUES (NEWID(), 2021);
 				INSERT INTO uch_RokBazowyWPF (rbwpf_ID, rbwpf_Rok) VALUES (NEWID(), 2020)", "@gmina", gmina, "@rio", rio);
-			_w.Otworz(jednostka, edycja, fabryka);
+			_wysylka.Otworz(jednostka, edycja, fabryka);
 		}
 
 		/// <summary>Polecenie menu ekranu (klucz albo tekst) w jego zakładce kliknięte jak myszą; zwraca ekran wybranej potem zakładki.</summary>
 		private Control Polecenie(Control ekran, string klucz)
 		{
 			if (ekran.Parent is TabPage zakladka)
-				_w.Zakladki.SelectedTab = zakladka;
+				_wysylka.Zakladki.SelectedTab = zakladka;
 			TestServer.Potomne(ekran).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).First(p => p.Name == klucz || p.Text == klucz).PerformClick();
 			Application.DoEvents();
-			return _w.Ekran;
+			return _wysylka.Ekran;
 		}
 
 		/// <summary>Status dokumentu zaznaczony w siatce statusów jego ekranu.</summary>
@@ -100,7 +100,7 @@ namespace Bestia.Tests.Widok
 		/// <summary>Tekst załącznika tekstowego (Objasnienia, Tekst) dokumentu o numerze, otwartego z Edytuj listy: wpisany i zapisany (null: nic), ekran zamknięty; zwraca pokazany.</summary>
 		private string Tekst(Control lista, string numer, string zalacznik, string tekst = null)
 		{
-			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
 			TestServer.Siatka(lista).MoveTo(Array.IndexOf(Numery(lista), numer));
 			Application.DoEvents();
 			Control ekran = Zalacznik(lista, zalacznik);
@@ -133,8 +133,8 @@ namespace Bestia.Tests.Widok
 		{
 			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
 			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			Polecenie(_w.Kliknij("Uchwały", "Konfiguruj układ dokumentów", "Budżet", "2021", "Uchwały i zarządzenia"), "_uiZamknij");
-			Control uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			Polecenie(_wysylka.Kliknij("Uchwały", "Konfiguruj układ dokumentów", "Budżet", "2021", "Uchwały i zarządzenia"), "_uiZamknij");
+			Control uchwaly = _wysylka.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
 			Control uchwala = Polecenie(uchwaly, "Uchwała budżetowa");
 			TestServer.Kontrolka<Control>(uchwala, "uiNumerTxt").Text = "I/1/2021";
 			foreach (string zalacznik in new[] { "Dochody", "Wydatki" })
@@ -143,34 +143,34 @@ namespace Bestia.Tests.Widok
 			UchwalyUzycieTests.WpiszPozycje(uchwala, "Dochody", "075", "1500.50");
 			UchwalyUzycieTests.WpiszPozycje(uchwala, "Wydatki", "421", "700");
 			Polecenie(uchwala, "_uiPrzygotujDoWyslania");
-			Assert.Equal("Przygotowanie dokumentu nie powiodło się: Status tego dokumentu nie pozwala na jego wysłanie.", _w._komunikaty.Last());
-			Assert.Same(uchwala, _w.Ekran);
+			Assert.Equal("Przygotowanie dokumentu nie powiodło się: Status tego dokumentu nie pozwala na jego wysłanie.", _wysylka._komunikaty.Last());
+			Assert.Same(uchwala, _wysylka.Ekran);
 			UstawStatus(uchwala, "Uchwalony");
 			Polecenie(uchwala, "_uiZamknij");
 			Control paczka = Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
 			Assert.Equal("PaczkaKomunikacyjnaContent", paczka.GetType().Name);
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
 
-			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			Control wpfy = _wysylka.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
 			Polecenie(NowyWPF(wpfy), "_uiZamknij");
 			WpiszWPF(wpfy, "WPF", "Prognoza2020", "1=1000", "2=700");
 			WpiszWPF(wpfy, "PrzedsiewzieciaWPF", "Limit2020", "1.1=60");
 			Control wpf = Polecenie(wpfy, "Właściwości dokumentu");
 			UstawStatus(wpf, "Uchwalony");
 			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
-			TestServer.Podpisz(wpf, _certyfikat, _w._odpowiedzi);
+			TestServer.Podpisz(wpf, _certyfikat, _wysylka._odpowiedzi);
 			paczka = Polecenie(wpf, "_uiPrzygotujDoWyslania");
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
-			Polecenie(_w._okno, "_uiWyslij");
+			Polecenie(_wysylka._okno, "_uiWyslij");
 			Assert.Null(_blad);
-			Assert.Equal("Wysłano wiadomości: 2.", _w._komunikaty.Last());
+			Assert.Equal("Wysłano wiadomości: 2.", _wysylka._komunikaty.Last());
 			Assert.Equal("I/1/2021 WyslanyDoRio True | XII/1/2019 WyslanyDoRio True", KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, slo_Kod, CASE WHEN pl_DataWyslaniaJST IS NULL THEN 'False' ELSE 'True' END
 				FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID ORDER BY pl_Numer"));
 
 			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
-			Polecenie(_w._okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 2.", _w._komunikaty.Last());
-			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			Polecenie(_wysylka._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 2.", _wysylka._komunikaty.Last());
+			Control odebrane = _wysylka.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
 			foreach (string opis in new[] { "Uchwała budżetowa", "WPF" })
 			{
 				GridEX skrzynka = TestServer.Siatka(odebrane);
@@ -180,12 +180,12 @@ namespace Bestia.Tests.Widok
 			}
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
 			Assert.Null(_blad);
-			uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			uchwaly = _wysylka.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
 			Assert.Equal(new[] { "I/1/2021" }, Numery(uchwaly));
 			TestServer.Siatka(uchwaly).MoveFirst();
 			Application.DoEvents();
 			Assert.Equal(new object[] { 1500.50m }, TestServer.Kontrolka<GridEX>(Zalacznik(uchwaly, "Dochody"), "uiPozycjeGrid").GetRows().Select(w => w.Cells[NameFactory.uch_Pozycja.Wartosc].Value));
-			Assert.Equal(new[] { "XII/1/2019" }, Numery(_w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020")));
+			Assert.Equal(new[] { "XII/1/2019" }, Numery(_wysylka.Kliknij("WPF", "Lista dokumentów", "WPF", "2020")));
 			Assert.Equal("801 80101 075 1500.5000 | 801 80101 421 700.0000", KreatoryDokumentowTests.Wiersze(@"SELECT poz_Dzial, poz_Rozdzial, poz_Paragraf, poz_Wartosc
 				FROM uch_Pozycja INNER JOIN uch_Plan ON pl_ID = poz_pl_ID WHERE pl_Numer = N'I/1/2021' ORDER BY poz_Paragraf"));
 			Assert.Equal("1 2020 1000.0000 | 2 2020 700.0000 | 3 2020 300.0000", KreatoryDokumentowTests.Wiersze(@"SELECT wpfpw_Symbol, wpfr_Rok, wpfr_Prognoza FROM uch_WPFPozycja
@@ -205,9 +205,9 @@ namespace Bestia.Tests.Widok
 			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
 			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
-			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020");
+			Control wpfy = _wysylka.Kliknij("WPF", "Lista dokumentów", "WPF", "2020");
 			Control wpf = NowyWPF(wpfy, numer: "");
-			Assert.Equal("Nie wszystkie wymagane pola są wypełnione poprawnie.", _w._komunikaty.Last());
+			Assert.Equal("Nie wszystkie wymagane pola są wypełnione poprawnie.", _wysylka._komunikaty.Last());
 			Control numer = TestServer.Kontrolka<Control>(wpf, "uiNumerTxt");
 			Assert.True(numer.Enabled);
 			numer.Text = "XII/1/2019";
@@ -230,13 +230,13 @@ namespace Bestia.Tests.Widok
 		{
 			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
 			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			Control zrodlo = _w.Kliknij("Uchwały", "Dodaj zrodloprzychodowrozchodow", "Słowniki", "Źródła przychodów i rozchodów");
+			Control zrodlo = _wysylka.Kliknij("Uchwały", "Dodaj zrodloprzychodowrozchodow", "Słowniki", "Źródła przychodów i rozchodów");
 			TestServer.Wpisz(zrodlo, "Symbol", "K1");
 			TestServer.Wpisz(zrodlo, "Nazwa", "Kredyt długoterminowy");
 			TestServer.Wpisz(zrodlo, "Rok od", "2021");
 			Polecenie(zrodlo, "_uiZapisz");
-			Polecenie(_w.Kliknij("Uchwały", "Konfiguruj układ dokumentów", "Budżet", "2021", "Uchwały i zarządzenia"), "_uiZamknij");
-			Control uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			Polecenie(_wysylka.Kliknij("Uchwały", "Konfiguruj układ dokumentów", "Budżet", "2021", "Uchwały i zarządzenia"), "_uiZamknij");
+			Control uchwaly = _wysylka.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
 			string[][] dokumenty = { new[] { "I/1/2021", "Uchwała budżetowa", "952=1000", "950=300" }, new[] { "II/2/2021", "Uchwała zmieniająca", "952=250" } };
 			for (int i = 0; i < dokumenty.Length; i++)
 			{
@@ -249,25 +249,25 @@ namespace Bestia.Tests.Widok
 				UstawStatus(dokument, "Uchwalony");
 				Polecenie(dokument, "_uiZamknij");
 				TestServer.Przycisk(Polecenie(uchwaly, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
-				Polecenie(_w._okno, "_uiWyslij");
+				Polecenie(_wysylka._okno, "_uiWyslij");
 				if (i > 0)
 					continue;
-				Control zrodla = _w.Kliknij("Uchwały", "Lista źródeł przychodów i rozchodów", "Słowniki", "Źródła przychodów i rozchodów");
+				Control zrodla = _wysylka.Kliknij("Uchwały", "Lista źródeł przychodów i rozchodów", "Słowniki", "Źródła przychodów i rozchodów");
 				GridEX siatka = TestServer.Siatka(zrodla);
 				siatka.MoveTo(Array.FindIndex(siatka.GetRows(), w => (string)((DataRowView)w.DataRow)[NameFactory.uch_Zadanie.Nazwa] == "Kredyt długoterminowy"));
 				TestServer.Przycisk(zrodla, "uiEdytujButton");
-				Control kredyt = _w.Ekran;
+				Control kredyt = _wysylka.Ekran;
 				TestServer.Wpisz(kredyt, "Nazwa", "Kredyt z 2021");
 				Polecenie(kredyt, "_uiZapisz");
-				_w.Zakladki.SelectedTab = (TabPage)uchwaly.Parent;
+				_wysylka.Zakladki.SelectedTab = (TabPage)uchwaly.Parent;
 			}
 			const string pozycje = @"SELECT pl_Numer, par_Symbol, zad_Nazwa, poz_Wartosc FROM uch_Pozycja INNER JOIN uch_Plan ON pl_ID = poz_pl_ID
 				INNER JOIN ad_Paragraf ON par_ID = poz_par_ID INNER JOIN uch_Zadanie ON zad_ID = poz_tyt_ID ORDER BY pl_Numer, par_Symbol";
 			string gminy = KreatoryDokumentowTests.Wiersze(pozycje);
 
 			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
-			Polecenie(_w._okno, "_uiOdbierz");
-			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			Polecenie(_wysylka._okno, "_uiOdbierz");
+			Control odebrane = _wysylka.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
 			foreach (string opis in new[] { "Uchwała budżetowa nr: I/1/2021", "Uchwała zmieniająca nr: II/2/2021" })
 			{
 				GridEX skrzynka = TestServer.Siatka(odebrane);
@@ -278,7 +278,7 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("I/1/2021 950 Kredyt z 2021 300.0000 | I/1/2021 952 Kredyt z 2021 1000.0000 | II/2/2021 952 Kredyt z 2021 250.0000", gminy);
 			Assert.Equal(gminy, KreatoryDokumentowTests.Wiersze(pozycje));
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
-			uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			uchwaly = _wysylka.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
 			TestServer.Siatka(uchwaly).MoveTo(Array.IndexOf(Numery(uchwaly), "II/2/2021"));
 			Application.DoEvents();
 			Assert.Equal(new[] { "952 Kredyt z 2021 1000 250 1250" }, TestServer.Kontrolka<GridEX>(Zalacznik(uchwaly, "Przychody"), "uiPozycjeGrid").GetRows().Select(r => r.Cells[NameFactory.uch_Pozycja.par_ID].Text + " "
@@ -310,8 +310,8 @@ namespace Bestia.Tests.Widok
 		/// <summary>Uchwalony dokument WPF podpisany na swoim ekranie, ekran zamknięty.</summary>
 		private void Podpisz(Control wpf)
 		{
-			_w.Zakladki.SelectedTab = (TabPage)wpf.Parent;
-			TestServer.Podpisz(wpf, _certyfikat, _w._odpowiedzi);
+			_wysylka.Zakladki.SelectedTab = (TabPage)wpf.Parent;
+			TestServer.Podpisz(wpf, _certyfikat, _wysylka._odpowiedzi);
 			Polecenie(wpf, "_uiZamknij");
 		}
 
@@ -328,8 +328,8 @@ namespace Bestia.Tests.Widok
 		{
 			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
 			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			Polecenie(_w.Kliknij("Uchwały", "Konfiguruj układ dokumentów", "Budżet", "2021", "Uchwały i zarządzenia"), "_uiZamknij");
-			Control uchwaly = _w.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
+			Polecenie(_wysylka.Kliknij("Uchwały", "Konfiguruj układ dokumentów", "Budżet", "2021", "Uchwały i zarządzenia"), "_uiZamknij");
+			Control uchwaly = _wysylka.Kliknij("Uchwały", "Lista dokumentów", "Budżet", "2021");
 			Control uchwala = Nowy(uchwaly, "Uchwała budżetowa", "I/1/2021", 1);
 			TestServer.Zaznacz(uchwala, "uiZalacznikiAtr", "Dochody");
 			Polecenie(uchwala, "_uiZapisz");
@@ -338,13 +338,13 @@ namespace Bestia.Tests.Widok
 			Polecenie(uchwala, "_uiZamknij");
 			TestServer.Przycisk(Polecenie(uchwaly, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
 
-			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			Control wpfy = _wysylka.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
 			Control wpf = NowyWPF(wpfy);
 			UstawStatus(wpf, "Zatwierdzony");
 			Control zmianaWPF = NowyWPF(wpfy, "Zmiana WPF", "XII/2/2019", 2);
 			UstawStatus(zmianaWPF, "Uchwalony");
 			Polecenie(zmianaWPF, "_uiZamknij");
-			_w.Zakladki.SelectedTab = (TabPage)wpfy.Parent;
+			_wysylka.Zakladki.SelectedTab = (TabPage)wpfy.Parent;
 			TestServer.Siatka(wpfy).MoveTo(Array.IndexOf(Numery(wpfy), "XII/2/2019"));
 			Application.DoEvents();
 			zmianaWPF = Polecenie(wpfy, "Właściwości dokumentu");
@@ -354,42 +354,42 @@ namespace Bestia.Tests.Widok
 			UstawStatus(wpf, "Uchwalony");
 			Polecenie(wpf, "_uiZapisz");
 			Polecenie(wpfy, "_uiPrzygotujDoWyslania");
-			Assert.Equal("Przygotowanie dokumentu nie powiodło się: Dokument musi zawierać przynajmniej jeden podpis elektroniczny.", _w._komunikaty.Last());
+			Assert.Equal("Przygotowanie dokumentu nie powiodło się: Dokument musi zawierać przynajmniej jeden podpis elektroniczny.", _wysylka._komunikaty.Last());
 			Assert.Null(_blad);
 			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
 			Podpisz(wpf);
 			Control paczka = Polecenie(wpfy, "_uiPrzygotujDoWyslania");
 			Assert.StartsWith("WPF nr: XII/1/2019", TestServer.Kontrolka<Control>(paczka, "_uiOpisEditBox").Text);
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
-			Polecenie(_w._okno, "_uiWyslij");
-			Assert.Equal("Wysłano wiadomości: 2.", _w._komunikaty.Last());
+			Polecenie(_wysylka._okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 2.", _wysylka._komunikaty.Last());
 
-			_w.Zakladki.SelectedTab = (TabPage)uchwaly.Parent;
+			_wysylka.Zakladki.SelectedTab = (TabPage)uchwaly.Parent;
 			Control zmiana = Nowy(uchwaly, "Uchwała zmieniająca", "II/2/2021", 2);
 			Polecenie(zmiana, "_uiZapisz");
 			Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
-			Assert.Equal("Brak dokumentów do wysłania.", _w._komunikaty.Last());
+			Assert.Equal("Brak dokumentów do wysłania.", _wysylka._komunikaty.Last());
 			UstawStatus(zmiana, "Uchwalony");
 			Polecenie(zmiana, "_uiZamknij");
 			paczka = Polecenie(uchwaly, "_uiPrzygotujDoWyslania");
 			Assert.StartsWith("Uchwała zmieniająca nr: II/2/2021", TestServer.Kontrolka<Control>(paczka, "_uiOpisEditBox").Text);
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
-			_w.Zakladki.SelectedTab = (TabPage)wpfy.Parent;
+			_wysylka.Zakladki.SelectedTab = (TabPage)wpfy.Parent;
 			UstawStatus(zmianaWPF, "Uchwalony");
 			Podpisz(zmianaWPF);
 			paczka = Polecenie(wpfy, "_uiPrzygotujDoWyslania");
 			Assert.StartsWith("Zmiana WPF nr: XII/2/2019", TestServer.Kontrolka<Control>(paczka, "_uiOpisEditBox").Text);
 			TestServer.Przycisk(paczka, "_uiDoNadawczejButton");
-			Polecenie(_w._okno, "_uiWyslij");
+			Polecenie(_wysylka._okno, "_uiWyslij");
 			Assert.Null(_blad);
-			Assert.Equal("Wysłano wiadomości: 2.", _w._komunikaty.Last());
+			Assert.Equal("Wysłano wiadomości: 2.", _wysylka._komunikaty.Last());
 			Assert.Equal("I/1/2021 WyslanyDoRio | II/2/2021 WyslanyDoRio | XII/1/2019 WyslanyDoRio | XII/2/2019 WyslanyDoRio", KreatoryDokumentowTests.Wiersze(@"SELECT pl_Numer, slo_Kod
 				FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID ORDER BY pl_Numer"));
 
 			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
-			Polecenie(_w._okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 4.", _w._komunikaty.Last());
-			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			Polecenie(_wysylka._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 4.", _wysylka._komunikaty.Last());
+			Control odebrane = _wysylka.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
 			Assert.Equal(new[] { "Uchwała budżetowa nr: I/1/2021", "Uchwała zmieniająca nr: II/2/2021", "WPF nr: XII/1/2019", "Zmiana WPF nr: XII/2/2019" }, TestServer.Siatka(odebrane)
 				.GetRows().Select(w => System.Text.RegularExpressions.Regex.Match((string)((DataRowView)w.DataRow)["dn_Opis"], @"^.* nr: \S+").Value).OrderBy(o => o));
 			foreach (string opis in new[] { "WPF nr: XII/1/2019", "Zmiana WPF nr: XII/2/2019" })
@@ -416,9 +416,9 @@ namespace Bestia.Tests.Widok
 		{
 			Guid gmina = Guid.NewGuid(), rio = Guid.NewGuid();
 			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			_w._certyfikaty.Add(TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika));
-			_w._certyfikaty.Add(TestServer.DodajCertyfikat(W.PfxWojta));
-			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			_wysylka._certyfikaty.Add(TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika));
+			_wysylka._certyfikaty.Add(TestServer.DodajCertyfikat(Wysylka.PfxWojta));
+			Control wpfy = _wysylka.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
 			string[][] dokumenty = { new[] { "WPF", "XII/1/2019", "Objaśnienia WPF: zażółć gęślą jaźń", "Uchwała w sprawie WPF" },
 				new[] { "Zmiana WPF", "XII/2/2019", "Objaśnienia zmiany WPF", "Uchwała zmieniająca WPF" } };
 			for (int i = 0; i < dokumenty.Length; i++)
@@ -430,13 +430,13 @@ namespace Bestia.Tests.Widok
 					WpiszWPF(wpfy, "WPF", "Prognoza2020", "1=1000", "2=700");
 				Control wpf = Polecenie(wpfy, "Właściwości dokumentu");
 				UstawStatus(wpf, "Uchwalony");
-				TestServer.Podpisz(wpf, _w._certyfikaty[0], _w._odpowiedzi);
+				TestServer.Podpisz(wpf, _wysylka._certyfikaty[0], _wysylka._odpowiedzi);
 				if (i == 1)
-					TestServer.Podpisz(wpf, _w._certyfikaty[1], _w._odpowiedzi, "Kierownik Jednostki");
+					TestServer.Podpisz(wpf, _wysylka._certyfikaty[1], _wysylka._odpowiedzi, "Kierownik Jednostki");
 				Polecenie(wpf, "_uiZamknij");
 				TestServer.Przycisk(Polecenie(wpfy, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
-				Polecenie(_w._okno, "_uiWyslij");
-				Assert.Equal("Wysłano wiadomości: 1.", _w._komunikaty.Last());
+				Polecenie(_wysylka._okno, "_uiWyslij");
+				Assert.Equal("Wysłano wiadomości: 1.", _wysylka._komunikaty.Last());
 			}
 			Assert.Null(_blad);
 			const string podpisane = @"SELECT pl_Numer, pl_WyeksportowanyXml FROM uch_Plan ORDER BY pl_Numer";
@@ -447,9 +447,9 @@ namespace Bestia.Tests.Widok
 			Assert.Contains("XII/2/2019 1 2020 1000.0000", kwotyGminy);
 
 			Baza("rio", gmina, rio, rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
-			Polecenie(_w._okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 2.", _w._komunikaty.Last());
-			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			Polecenie(_wysylka._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 2.", _wysylka._komunikaty.Last());
+			Control odebrane = _wysylka.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
 			foreach (string[] dokument in dokumenty)
 			{
 				GridEX skrzynka = TestServer.Siatka(odebrane);
@@ -459,7 +459,7 @@ namespace Bestia.Tests.Widok
 			}
 			Assert.Null(_blad);
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
-			wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020");
+			wpfy = _wysylka.Kliknij("WPF", "Lista dokumentów", "WPF", "2020");
 			foreach (string[] dokument in dokumenty)
 			{
 				Assert.Equal(dokument[2], Tekst(wpfy, dokument[1], "Objasnienia"));
@@ -492,19 +492,19 @@ namespace Bestia.Tests.Widok
 			TestServer.CreateProgramDatabase("mf_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(ministerstwo, "Ministerstwo Finansów", "DFST MF", atrybut: 28);
 			TestServer.Jednostka(gmina, "Gmina testowa", "JST", atrybut: 28);
-			_w.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
+			_wysylka.Otworz(ministerstwo, Licencja.TypJednostkiEnum.MF, new MfFactory());
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina });
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
 			Guid kwartal = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "1"), rb27s = slowniki.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s");
-			_w.KwartalZMF(kwartal, 2026);
+			_wysylka.KwartalZMF(kwartal, 2026);
 
 			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			_w._certyfikaty.Add(TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika));
-			_w._certyfikaty.Add(TestServer.DodajCertyfikat(W.PfxWojta));
-			_w.PaczkaDoRIO(rb27s, kwartal);
-			Polecenie(_w._okno, "_uiOdbierz");
-			TestServer.Przycisk(_w.Kliknij("Administracja", "Lista jednostek", "Jednostki"), "uiDodajButton");
-			Control ekran = _w.Ekran;
+			_wysylka._certyfikaty.Add(TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika));
+			_wysylka._certyfikaty.Add(TestServer.DodajCertyfikat(Wysylka.PfxWojta));
+			_wysylka.PaczkaDoRIO(rb27s, kwartal);
+			Polecenie(_wysylka._okno, "_uiOdbierz");
+			TestServer.Przycisk(_wysylka.Kliknij("Administracja", "Lista jednostek", "Jednostki"), "uiDodajButton");
+			Control ekran = _wysylka.Ekran;
 			ComboBox typ = TestServer.Dostepne<ComboBox>(ekran, "Typ");
 			typ.SelectedIndex = typ.FindStringExact("JB");
 			TestServer.Wpisz(ekran, "REGON", "990001010");
@@ -512,13 +512,13 @@ namespace Bestia.Tests.Widok
 			Polecenie(ekran, "_uiZapisz");
 			JednostkaOrganizacyjna szkola = (JednostkaOrganizacyjna)((global::Widok.Common.BestiaDetailedContent)ekran).Element;
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina, szkola.ID });
-			Control lista = _w.Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2026", "I Kwartał");
+			Control lista = _wysylka.Kliknij("Sprawozdania", "Uzupełnij sprawozdania", "Wszystko", "2026", "I Kwartał");
 			foreach (Guid jednostka in new[] { szkola.ConstID, gmina })
 			{
-				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
-				W.Wybierz(TestServer.Siatka(lista), w => jednostka.Equals(w["spr_jst_ConstID"]) && rb27s.Equals(w["spr_TypSprawozdania_slo_ID"]) && (bool)w["spr_Jednostkowe"] == (jednostka != gmina));
+				_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				Wysylka.Wybierz(TestServer.Siatka(lista), w => jednostka.Equals(w["spr_jst_ConstID"]) && rb27s.Equals(w["spr_TypSprawozdania_slo_ID"]) && (bool)w["spr_Jednostkowe"] == (jednostka != gmina));
 				TestServer.Przycisk(lista, "uiEdytujButton");
-				Control rb = _w.Ekran;
+				Control rb = _wysylka.Ekran;
 				if (jednostka != gmina)
 				{
 					JednostkaJOTests.DodajPozycje(rb, "rb27s", "DW", "756 75621 001 0 2000 1500,50");
@@ -527,29 +527,29 @@ namespace Bestia.Tests.Widok
 					umiejscowienie.SelectedIndex = umiejscowienie.FindStringExact("Nie");
 					Polecenie(rb, "_uiZapisz");
 					JednostkaJOTests.Status(rb, "DoWyslania");
-					Polecenie(_w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2026", "I Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
+					Polecenie(_wysylka.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2026", "I Kwartał"), "_uiKreator,Model.Sprawozdania.Kreatory.AgregujSprawozdania");
 					continue;
 				}
 				JednostkaJOTests.Status(rb, "DoPodpisu");
-				TestServer.Podpisz(rb, _w._certyfikaty[0], _w._odpowiedzi);
-				TestServer.Podpisz(rb, _w._certyfikaty[1], _w._odpowiedzi, "Kierownik Jednostki");
+				TestServer.Podpisz(rb, _wysylka._certyfikaty[0], _wysylka._odpowiedzi);
+				TestServer.Podpisz(rb, _wysylka._certyfikaty[1], _wysylka._odpowiedzi, "Kierownik Jednostki");
 				JednostkaJOTests.Status(rb, "DoWyslania");
 				Polecenie(rb, "_uiZapisz");
 			}
-			TestServer.Przycisk(Polecenie(_w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2026", "I Kwartał", "Sprawozdania budżetowe"), "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
+			TestServer.Przycisk(Polecenie(_wysylka.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2026", "I Kwartał", "Sprawozdania budżetowe"), "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
 
-			Control wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			Control wpfy = _wysylka.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
 			Polecenie(NowyWPF(wpfy), "_uiZamknij");
 			Tekst(wpfy, "XII/1/2019", "Objasnienia", "Objaśnienia WPF: zażółć gęślą jaźń");
 			Tekst(wpfy, "XII/1/2019", "Tekst", "Uchwała w sprawie WPF");
 			WpiszWPF(wpfy, "WPF", "Prognoza2020", "1=1000", "2=700");
 			Control wpf = Polecenie(wpfy, "Właściwości dokumentu");
 			UstawStatus(wpf, "Uchwalony");
-			TestServer.Podpisz(wpf, _w._certyfikaty[0], _w._odpowiedzi);
+			TestServer.Podpisz(wpf, _wysylka._certyfikaty[0], _wysylka._odpowiedzi);
 			Polecenie(wpf, "_uiZamknij");
 			TestServer.Przycisk(Polecenie(wpfy, "_uiPrzygotujDoWyslania"), "_uiDoNadawczejButton");
-			Polecenie(_w._okno, "_uiWyslij");
-			Assert.Equal("Wysłano wiadomości: 2.", _w._komunikaty.Last());
+			Polecenie(_wysylka._okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 2.", _wysylka._komunikaty.Last());
 			// Czas wysłania sprawozdania: u gminy po wysłaniu spr_DataWyslaniaDoRIO, po odzyskaniu spr_DataWyslaniaJST.
 			const string wyslane = @"SELECT pl_Numer, slo_Kod, pl_DataWyslaniaJST, pl_WyeksportowanyXml FROM uch_Plan INNER JOIN ad_Slownik ON slo_ID = pl_Status_slo_ID
 				UNION ALL SELECT jst_Nazwa + ' ' + CONVERT(nvarchar(10), oks_Rok), slo_Kod, {0}, spr_WyeksportowanyXml FROM sb_Sprawozdanie INNER JOIN ad_Slownik ON slo_ID = spr_Status_slo_ID
@@ -563,26 +563,26 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("1 2020.0000 1000.0000 | 2 2020.0000 700.0000 | 3 2020.0000 300.0000 | 75615 500.0000 450.7500 | 75615 500.0000 450.7500 | 75621 2000.0000 1500.5000 | 75621 2000.0000 1500.5000", KreatoryDokumentowTests.Wiersze(kwoty));
 
 			Baza("jst", gmina, rio, gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			Polecenie(_w._okno, "_uiOdbierz");
-			Assert.StartsWith("Nieważny bilet komunikacyjny.", _w._komunikaty.Last());
-			Polecenie(_w._okno, "_uiOdzyskajWiadomosci");
-			Assert.Equal("Odzyskano wiadomości.", _w._komunikaty.Last());
+			Polecenie(_wysylka._okno, "_uiOdbierz");
+			Assert.StartsWith("Nieważny bilet komunikacyjny.", _wysylka._komunikaty.Last());
+			Polecenie(_wysylka._okno, "_uiOdzyskajWiadomosci");
+			Assert.Equal("Odzyskano wiadomości.", _wysylka._komunikaty.Last());
 			Assert.Null(_blad);
 			Assert.Equal(przedUtrata.Rows.Cast<DataRow>().Select(w => w.ItemArray), UchwalyUzycieTests.Wiersze(string.Format(wyslane, "spr_DataWyslaniaJST"), "@typ", rb27s).Rows.Cast<DataRow>().Select(w => w.ItemArray));
 			Assert.Equal("1 2020.0000 1000.0000 | 2 2020.0000 700.0000 | 3 2020.0000 300.0000 | 75615 500.0000 450.7500 | 75615 500.0000 450.7500 | 75621 2000.0000 1500.5000 | 75621 2000.0000 1500.5000", KreatoryDokumentowTests.Wiersze(kwoty));
 			Assert.Equal("Kierownik Jednostki Rb-27S | Skarbnik Rb-27S | Skarbnik WPF", KreatoryDokumentowTests.Wiersze(podpisy));
-			wpfy = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020");
+			wpfy = _wysylka.Kliknij("WPF", "Lista dokumentów", "WPF", "2020");
 			Assert.Equal(new[] { "XII/1/2019" }, Numery(wpfy));
 			Assert.Equal("Objaśnienia WPF: zażółć gęślą jaźń", Tekst(wpfy, "XII/1/2019", "Objasnienia"));
 			Assert.Equal("Uchwała w sprawie WPF", Tekst(wpfy, "XII/1/2019", "Tekst"));
 			Polecenie(wpfy, "_uiWeryfikacjaPodpisuWszystkie");
-			Assert.Equal("Status dokumentu nie pozwala na zarządzanie jego podpisami.", _w._komunikaty.Last());
+			Assert.Equal("Status dokumentu nie pozwala na zarządzanie jego podpisami.", _wysylka._komunikaty.Last());
 			global::Model.Uchwaly.Dokument wpfOdzyskany = new global::Model.Uchwaly.Dokument((Guid)TestServer.Wartosc("SELECT pl_ID FROM uch_Plan WHERE pl_Numer = @n", "@n", "XII/1/2019"));
 			PodpisXades podpis = wpfOdzyskany.ListaPodpisow.Single();
 			wpfOdzyskany.VerifySignature(podpis, true);
 			Assert.Equal("Jan Skarbnik True", podpis.SubjectShort + " " + podpis.Poprawny);
-			Polecenie(_w._okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 0.", _w._komunikaty.Last());
+			Polecenie(_wysylka._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 0.", _wysylka._komunikaty.Last());
 			Assert.Null(_blad);
 		}
 	}

@@ -11,7 +11,7 @@ using Velletec.Library.DbWrapper;
 using Widok.Common;
 using Xunit;
 using JednostkaOrganizacyjna = Model.Administracja.JednostkaOrganizacyjna;
-using W = Bestia.Tests.Widok.WysylkaSprawozdanTests;
+using Wysylka = Bestia.Tests.Widok.WysylkaSprawozdanTests;
 
 namespace Bestia.Tests.Widok
 {
@@ -23,12 +23,12 @@ namespace Bestia.Tests.Widok
 	[Collection("Database")]
 	public class ZadaniaRIOTests : IDisposable
 	{
-		private readonly W _w = new W();
+		private readonly Wysylka _wysylka = new Wysylka();
 		private X509Certificate2 _certyfikat;
 
 		public void Dispose()
 		{
-			_w.Dispose();
+			_wysylka.Dispose();
 			if (_certyfikat == null)
 				return;
 			TestServer.UsunCertyfikaty(new[] { _certyfikat });
@@ -50,7 +50,7 @@ namespace Bestia.Tests.Widok
 			GridEX statusy = TestServer.Siatka(ekran, "_uiCechyGrid");
 			// Lista statusów widoczna na ekranie: ma miejsce na nagłówek i wiersz.
 			Assert.True(statusy.Visible && statusy.Height > 2 * statusy.Font.Height, "wysokość listy statusów " + statusy.Height);
-			W.Wybierz(statusy, w => (string)w["slo_Kod"] == kod);
+			Wysylka.Wybierz(statusy, w => (string)w["slo_Kod"] == kod);
 			statusy.SetValue("Zaznacz", true);
 			Assert.True(statusy.UpdateData());
 			Application.DoEvents();
@@ -60,10 +60,10 @@ namespace Bestia.Tests.Widok
 		private void StatusZPaczka(Control ekran, string kod)
 		{
 			Status(ekran, kod);
-			Control paczka = _w.Ekran;
-			_w.Zakladki.SelectedTab = (TabPage)ekran.Parent;
-			W.Polecenie(ekran, "_uiZapisz");
-			_w.Zakladki.SelectedTab = (TabPage)paczka.Parent;
+			Control paczka = _wysylka.Ekran;
+			_wysylka.Zakladki.SelectedTab = (TabPage)ekran.Parent;
+			Wysylka.Polecenie(ekran, "_uiZapisz");
+			_wysylka.Zakladki.SelectedTab = (TabPage)paczka.Parent;
 			Wyslij();
 		}
 
@@ -82,47 +82,47 @@ namespace Bestia.Tests.Widok
 		{
 			if (lista != null)
 			{
-				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
-				W.Polecenie(lista, "_uiPrzygotujDoWyslania");
+				_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				Wysylka.Polecenie(lista, "_uiPrzygotujDoWyslania");
 			}
-			Assert.Equal("PaczkaKomunikacyjnaContent", _w.Ekran.GetType().Name);
-			TestServer.Przycisk(_w.Ekran, "_uiDoNadawczejButton");
-			W.Polecenie(_w._okno, "_uiWyslij");
-			Assert.Equal("Wysłano wiadomości: 1.", _w._komunikaty.Last());
+			Assert.Equal("PaczkaKomunikacyjnaContent", _wysylka.Ekran.GetType().Name);
+			TestServer.Przycisk(_wysylka.Ekran, "_uiDoNadawczejButton");
+			Wysylka.Polecenie(_wysylka._okno, "_uiWyslij");
+			Assert.Equal("Wysłano wiadomości: 1.", _wysylka._komunikaty.Last());
 		}
 
 		/// <summary>RIO po Komunikacja > "Odbierz" przetwarza ze skrzynki odbiorczej paczkę gminy.</summary>
 		private void PrzetworzPaczkeGminy()
 		{
-			W.Polecenie(_w._okno, "_uiOdbierz");
-			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
-			W.Wybierz(TestServer.Siatka(odebrane), w => ((string)w["dn_Opis"]).Contains("Gmina testowa"));
-			W.Polecenie(odebrane, "_uiPrzetworz");
+			Wysylka.Polecenie(_wysylka._okno, "_uiOdbierz");
+			Control odebrane = _wysylka.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			Wysylka.Wybierz(TestServer.Siatka(odebrane), w => ((string)w["dn_Opis"]).Contains("Gmina testowa"));
+			Wysylka.Polecenie(odebrane, "_uiPrzetworz");
 		}
 
 		/// <summary>MF: kwartał 2025 dodany na liście okresów i wysłany jednostkom zaznaczonym w panelu.</summary>
 		private void KwartalZMF(Guid kwartal)
 		{
-			Control okresy = _w.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
+			Control okresy = _wysylka.Kliknij("Sprawozdania", "Lista okresów sprawozdawczych", "Wszystko");
 			TestServer.Przycisk(okresy, "uiDodajButton");
-			TestServer.Kontrolka<IntegerUpDown>(_w.Ekran, "_uiRokIntegerUpDown").Value = 2025;
-			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(_w.Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
-			TestServer.Przycisk(_w.Ekran, "uiOKButton");
-			W.Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
-			W.Polecenie(okresy, "_uiWyslijListe,Wyslij");
+			TestServer.Kontrolka<IntegerUpDown>(_wysylka.Ekran, "_uiRokIntegerUpDown").Value = 2025;
+			TestServer.Kontrolka<Janus.Windows.EditControls.UIComboBox>(_wysylka.Ekran, "_uiOkresComboBox").SelectedValue = kwartal;
+			TestServer.Przycisk(_wysylka.Ekran, "uiOKButton");
+			Wysylka.Wybierz(TestServer.Siatka(okresy), w => Convert.ToInt32(w["oks_Rok"]) == 2025);
+			Wysylka.Polecenie(okresy, "_uiWyslijListe,Wyslij");
 			Wyslij();
 		}
 
 		/// <summary>Na liście jednostek gminy "Dodaj": typ wybrany, dane z REGON (Edycja > Kreatory), zapisana.</summary>
 		private JednostkaOrganizacyjna JednostkaZREGON(Control jednostki, string typ, string regon)
 		{
-			_w.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
+			_wysylka.Zakladki.SelectedTab = (TabPage)jednostki.Parent;
 			TestServer.Przycisk(jednostki, "uiDodajButton");
-			Control ekran = _w.Ekran;
+			Control ekran = _wysylka.Ekran;
 			TestServer.Wybierz(ekran, "Typ", typ);
 			TestServer.Wpisz(ekran, "REGON", regon);
-			W.Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiKreator,Model.Administracja.Kreatory.PobierzDaneJednostkiZAPIRegonKreator");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			return (JednostkaOrganizacyjna)((BestiaDetailedContent)ekran).Element;
 		}
 
@@ -135,13 +135,13 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void RIO_widzi_jednostki_podlegle_gminy_zaznaczonej_w_panelu()
 		{
-			JednostkaOrganizacyjna testowa = _w.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
+			JednostkaOrganizacyjna testowa = _wysylka.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
 			Guid rio = rioMF.ConstID;
-			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
-			JednostkaOrganizacyjna debowa = _w.JednostkaZEkranu(lista, "Gmina Dębowa", "JST", "G", "000123501", odbiorca: "Regionalna Izba Obrachunkowa we Wrocławiu");
-			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
-			W.Wybierz(TestServer.Siatka(lista), w => debowa.ConstID.Equals(w["jst_ConstID"]));
-			W.Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
+			Control lista = _wysylka.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			JednostkaOrganizacyjna debowa = _wysylka.JednostkaZEkranu(lista, "Gmina Dębowa", "JST", "G", "000123501", odbiorca: "Regionalna Izba Obrachunkowa we Wrocławiu");
+			_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			Wysylka.Wybierz(TestServer.Siatka(lista), w => debowa.ConstID.Equals(w["jst_ConstID"]));
+			Wysylka.Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
 			Wyslij();
 
 			foreach (var gmina in new[] { new { Jednostka = testowa, Nazwa = "Gmina testowa", Regony = new[] { "JB 990001010", "ZB 990001027" } },
@@ -150,36 +150,36 @@ namespace Bestia.Tests.Widok
 				TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 				TestServer.Jednostka(gmina.Jednostka.ID, gmina.Nazwa, "JST", gmina.Jednostka.ConstID);
 				TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
-				_w.Otworz(gmina.Jednostka.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
-				W.Polecenie(_w._okno, "_uiOdbierz");
-				lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+				_wysylka.Otworz(gmina.Jednostka.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
+				Wysylka.Polecenie(_wysylka._okno, "_uiOdbierz");
+				lista = _wysylka.Kliknij("Administracja", "Lista jednostek", "Jednostki");
 				foreach (string[] jednostka in gmina.Regony.Select(r => r.Split(' ')))
 					JednostkaZREGON(lista, jednostka[0], jednostka[1]);
-				_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
-				W.Wybierz(TestServer.Siatka(lista), w => gmina.Jednostka.ConstID.Equals(w["jst_ConstID"]));
-				W.Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
+				_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
+				Wysylka.Wybierz(TestServer.Siatka(lista), w => gmina.Jednostka.ConstID.Equals(w["jst_ConstID"]));
+				Wysylka.Polecenie(lista, "_uiWyslijListe,PrzygotujDoWyslania");
 				Wyslij();
 			}
 
 			TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
-			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
-			W.Polecenie(_w._okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 4.", _w._komunikaty.Last());
-			Control odebrane = _w.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
+			_wysylka.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			Wysylka.Polecenie(_wysylka._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 4.", _wysylka._komunikaty.Last());
+			Control odebrane = _wysylka.Kliknij("Komunikacja", "Pokaż skrzynkę", "Skrzynka odbiorcza");
 			foreach (string gmina in new[] { "Gmina testowa", "Gmina Dębowa" })
 			{
-				_w.Zakladki.SelectedTab = (TabPage)odebrane.Parent;
-				W.Wybierz(TestServer.Siatka(odebrane), w => ((string)w["jst_Nazwa"]).StartsWith(gmina) && (string)w["dn_Opis"] == "Aktualizacja słownika jednostek podległych JST");
-				W.Polecenie(odebrane, "_uiPrzetworz");
+				_wysylka.Zakladki.SelectedTab = (TabPage)odebrane.Parent;
+				Wysylka.Wybierz(TestServer.Siatka(odebrane), w => ((string)w["jst_Nazwa"]).StartsWith(gmina) && (string)w["dn_Opis"] == "Aktualizacja słownika jednostek podległych JST");
+				Wysylka.Polecenie(odebrane, "_uiPrzetworz");
 			}
-			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			_wysylka.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
 			foreach (var gmina in new[] { new { Jednostka = testowa, Nazwy = new[] { "ZAKŁAD GOSPODARKI KOMUNALNEJ W TESTOWIE", "ZESPÓŁ SZKÓŁ W GMINIE TESTOWEJ" } },
 				new { Jednostka = debowa, Nazwy = new[] { "URZĄD GMINY TESTOWO" } } })
 			{
 				jstSelector.GetInstance().OdznaczWszystkie();
 				jstSelector.GetInstance().ZaznaczJednostki(new[] { gmina.Jednostka.ID });
-				Control podlegle = _w.Kliknij("Administracja", "Lista jednostek podleglych", "Jednostki podległe");
+				Control podlegle = _wysylka.Kliknij("Administracja", "Lista jednostek podleglych", "Jednostki podległe");
 				Assert.Equal(gmina.Nazwy, TestServer.Siatka(podlegle).GetRows().Select(w => (string)w.GetValue("jst_Nazwa")).OrderBy(n => n));
 			}
 		}
@@ -191,20 +191,20 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void Gmina_usuwa_z_listy_jednostke_bez_sprawozdan()
 		{
-			JednostkaOrganizacyjna gmina = _w.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
+			JednostkaOrganizacyjna gmina = _wysylka.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
 			TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(gmina.ID, "Gmina testowa", "JST", gmina.ConstID);
 			TestServer.Jednostka(rioMF.ConstID, "Regionalna Izba Obrachunkowa", "RIO");
-			_w.Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			W.Polecenie(_w._okno, "_uiOdbierz");
-			Control lista = _w.Kliknij("Administracja", "Lista jednostek", "Jednostki");
+			_wysylka.Otworz(gmina.ConstID, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Wysylka.Polecenie(_wysylka._okno, "_uiOdbierz");
+			Control lista = _wysylka.Kliknij("Administracja", "Lista jednostek", "Jednostki");
 			JednostkaOrganizacyjna zaklad = JednostkaZREGON(lista, "ZB", "990001027");
-			_w.Zakladki.SelectedTab = (TabPage)lista.Parent;
-			W.Wybierz(TestServer.Siatka(lista), w => zaklad.ConstID.Equals(w["jst_ConstID"]));
-			_w._komunikaty.Clear();
+			_wysylka.Zakladki.SelectedTab = (TabPage)lista.Parent;
+			Wysylka.Wybierz(TestServer.Siatka(lista), w => zaklad.ConstID.Equals(w["jst_ConstID"]));
+			_wysylka._komunikaty.Clear();
 			TestServer.Przycisk(lista, "uiUsunButton");
 			Assert.Equal(0, TestServer.Wartosc("SELECT COUNT(*) FROM ad_Jednostka WHERE jst_ConstID = @id", zaklad.ConstID));
-			Assert.Equal(new[] { "Czy na pewno usunąć jednostkę", "Usunięto jednostkę." }, _w._komunikaty);
+			Assert.Equal(new[] { "Czy na pewno usunąć jednostkę", "Usunięto jednostkę." }, _wysylka._komunikaty);
 			Assert.DoesNotContain(TestServer.Siatka(lista).GetRows(), w => zaklad.ConstID.Equals(w.GetValue("jst_ConstID")));
 		}
 
@@ -217,7 +217,7 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void RIO_zada_korekty_sprawozdania_z_uwagami_a_gmina_wysyla_korekte()
 		{
-			JednostkaOrganizacyjna jednostka = _w.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
+			JednostkaOrganizacyjna jednostka = _wysylka.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
 			Guid gmina = jednostka.ConstID, rio = rioMF.ConstID;
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { jednostka.ID, rioMF.ID });
 			SlownikHelper slowniki = SlownikHelper.GetInstance();
@@ -227,31 +227,31 @@ namespace Bestia.Tests.Widok
 			string bazaGminy = TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(jednostka.ID, "Gmina testowa", "JST", gmina);
 			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
-			_w.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			_w.PaczkaDoRIO(rb27s, kwartal);
-			W.Polecenie(_w._okno, "_uiOdbierz");
-			Control lista = _w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe");
-			W.Wybierz(TestServer.Siatka(lista), w => gmina.Equals(w["spr_jst_ConstID"]) && rb27s.Equals(w["spr_TypSprawozdania_slo_ID"]) && (bool)w["spr_Jednostkowe"]);
+			_wysylka.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			_wysylka.PaczkaDoRIO(rb27s, kwartal);
+			Wysylka.Polecenie(_wysylka._okno, "_uiOdbierz");
+			Control lista = _wysylka.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe");
+			Wysylka.Wybierz(TestServer.Siatka(lista), w => gmina.Equals(w["spr_jst_ConstID"]) && rb27s.Equals(w["spr_TypSprawozdania_slo_ID"]) && (bool)w["spr_Jednostkowe"]);
 			Guid sprawozdanie = (Guid)((DataRowView)TestServer.Siatka(lista).GetRow().DataRow)["spr_ID"];
 			TestServer.Przycisk(lista, "uiEdytujButton");
-			Control ekran = _w.Ekran;
+			Control ekran = _wysylka.Ekran;
 			GridEX pozycje = TestServer.Kontrolka<GridEX>(ekran, "_uiPozycjeGrid");
-			W.Polecenie(ekran, "_uiDodajWiersz");
+			Wysylka.Polecenie(ekran, "_uiDodajWiersz");
 			foreach (string[] komorka in new[] { new[] { "dz_ID", "756" }, new[] { "roz_ID", "75621" }, new[] { "par_ID", "001" }, new[] { "fp_ID", "0" }, new[] { "PL", "1000" }, new[] { "DW", "900" } })
 				TestServer.Wpisz(pozycje, "rb27s_" + komorka[0], komorka[1]);
-			W.Polecenie(ekran, "_uiZapisz");
+			Wysylka.Polecenie(ekran, "_uiZapisz");
 			Status(ekran, "DoWyslania");
 			Wyslij(lista);
 
 			string bazaRIO = TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
-			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
-			_w.PaczkaDoRIO(rb27s, kwartal);
+			_wysylka.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			_wysylka.PaczkaDoRIO(rb27s, kwartal);
 			PrzetworzPaczkeGminy();
-			lista = _w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał");
-			W.Wybierz(TestServer.Siatka(lista), w => sprawozdanie.Equals(w["spr_ID"]));
+			lista = _wysylka.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał");
+			Wysylka.Wybierz(TestServer.Siatka(lista), w => sprawozdanie.Equals(w["spr_ID"]));
 			TestServer.Przycisk(lista, "uiEdytujButton");
-			ekran = _w.Ekran;
+			ekran = _wysylka.Ekran;
 			pozycje = TestServer.Kontrolka<GridEX>(ekran, "_uiPozycjeGrid");
 			pozycje.MoveTo(0);
 			pozycje.CurrentColumn = pozycje.RootTable.Columns["rb27s_DW"];
@@ -266,32 +266,32 @@ namespace Bestia.Tests.Widok
 			Assert.Equal("Popraw dochody", TestServer.Wartosc("SELECT spr_UwagaRIO FROM sb_Sprawozdanie WHERE spr_ID = @id", sprawozdanie));
 
 			Baza(bazaGminy);
-			_w.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			W.Polecenie(_w._okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 1.", _w._komunikaty.Last());
+			_wysylka.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Wysylka.Polecenie(_wysylka._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 1.", _wysylka._komunikaty.Last());
 			Assert.Equal("DoSkorygowania", StatusSprawozdania(sprawozdanie));
 			Assert.Equal("Popraw dochody", TestServer.Wartosc("SELECT spr_UwagaRIO FROM sb_Sprawozdanie WHERE spr_ID = @id", sprawozdanie));
 			Assert.Equal("Dochód za niski", TestServer.Wartosc("SELECT rb27s_UwagaRIO FROM sb_Rb27s WHERE rb27s_spr_ID = @id", sprawozdanie));
-			lista = _w.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe");
-			W.Wybierz(TestServer.Siatka(lista), w => sprawozdanie.Equals(w["spr_ID"]));
+			lista = _wysylka.Kliknij("Sprawozdania", "Lista sprawozdań", "Wszystko", "2025", "IV Kwartał", "Sprawozdania budżetowe");
+			Wysylka.Wybierz(TestServer.Siatka(lista), w => sprawozdanie.Equals(w["spr_ID"]));
 			TestServer.Przycisk(lista, "uiEdytujButton");
-			ekran = _w.Ekran;
+			ekran = _wysylka.Ekran;
 			uwagi = TestServer.Kontrolka<EditBox>(ekran, "_uiUwagiRIOEditBox");
 			Assert.Equal("Popraw dochody", uwagi.Text);
 			Assert.True(uwagi.ReadOnly);
-			W.Polecenie(ekran, "_uiKorekta");
-			Control korekta = _w.Ekran;
+			Wysylka.Polecenie(ekran, "_uiKorekta");
+			Control korekta = _wysylka.Ekran;
 			Assert.NotSame(ekran, korekta);
 			pozycje = TestServer.Kontrolka<GridEX>(korekta, "_uiPozycjeGrid");
 			pozycje.MoveTo(0);
 			TestServer.Wpisz(pozycje, "rb27s_DW", "950");
-			W.Polecenie(korekta, "_uiZapisz");
+			Wysylka.Polecenie(korekta, "_uiZapisz");
 			Status(korekta, "DoWyslania");
 			Guid wersja1 = ((BestiaDetailedContent)korekta).Element.ID;
 			Wyslij(lista);
 
 			Baza(bazaRIO);
-			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			_wysylka.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
 			PrzetworzPaczkeGminy();
 			Assert.Equal(1, TestServer.Wartosc("SELECT spr_Wersja FROM sb_Sprawozdanie WHERE spr_ID = @id", wersja1));
 			Assert.Equal(950m, TestServer.Wartosc("SELECT rb27s_DW FROM sb_Rb27s WHERE rb27s_spr_ID = @id", wersja1));
@@ -307,69 +307,69 @@ namespace Bestia.Tests.Widok
 		[Fact]
 		public void RIO_udziela_zgody_na_sprostowanie_WPF_a_gmina_je_tworzy()
 		{
-			JednostkaOrganizacyjna jednostka = _w.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
+			JednostkaOrganizacyjna jednostka = _wysylka.RejestrGminyZMF(Guid.NewGuid(), false, out JednostkaOrganizacyjna rioMF);
 			Guid gmina = jednostka.ConstID, rio = rioMF.ConstID;
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { jednostka.ID, rioMF.ID });
-			Control bazowe = _w.Kliknij("WPF", "Lista lat bazowych WPF", "WPF");
-			for (int i = 0; i < 30 && !_w.Wezel("WPF", "WPF").Nodes.Cast<TreeNode>().Any(w => w.Text == "2020"); i++)
+			Control bazowe = _wysylka.Kliknij("WPF", "Lista lat bazowych WPF", "WPF");
+			for (int i = 0; i < 30 && !_wysylka.Wezel("WPF", "WPF").Nodes.Cast<TreeNode>().Any(w => w.Text == "2020"); i++)
 				TestServer.Przycisk(bazowe, "uiDodajButton");
-			W.Wybierz(TestServer.Siatka(bazowe), w => Convert.ToInt32(w["rbwpf_Rok"]) == 2020);
-			W.Polecenie(bazowe, "_uiWyslijListe,Wyslij");
+			Wysylka.Wybierz(TestServer.Siatka(bazowe), w => Convert.ToInt32(w["rbwpf_Rok"]) == 2020);
+			Wysylka.Polecenie(bazowe, "_uiWyslijListe,Wyslij");
 			Wyslij();
 			string bazaRIO = TestServer.CreateProgramDatabase("rio_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
-			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
-			W.Polecenie(_w._okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 2.", _w._komunikaty.Last());
+			_wysylka.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			Wysylka.Polecenie(_wysylka._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 2.", _wysylka._komunikaty.Last());
 
 			string bazaGminy = TestServer.CreateProgramDatabase("jst_" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			TestServer.Jednostka(jednostka.ID, "Gmina testowa", "JST", gmina);
 			TestServer.Jednostka(rio, "Regionalna Izba Obrachunkowa", "RIO");
-			_w.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			W.Polecenie(_w._okno, "_uiOdbierz");
-			UchwalyUzycieTests.Polecenie(_w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe"), "WPF");
-			Control wpf = _w.Ekran;
+			_wysylka.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Wysylka.Polecenie(_wysylka._okno, "_uiOdbierz");
+			UchwalyUzycieTests.Polecenie(_wysylka.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe"), "WPF");
+			Control wpf = _wysylka.Ekran;
 			TestServer.Kontrolka<Control>(wpf, "uiNumerTxt").Text = "XII/1/2019";
 			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiKolejnosc").Value = 1;
 			foreach (string[] pole in new[] { new[] { "uiOrganCombo", "Rada" }, new[] { "uiPodstawaPrawnaProcNaprawczejWPFCombo", "0" } })
 				TestServer.Kontrolka<ComboBox>(wpf, pole[0]).SelectedIndex = TestServer.Kontrolka<ComboBox>(wpf, pole[0]).FindStringExact(pole[1]);
 			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokLimituWydatkow").Value = 2026;
 			TestServer.Kontrolka<IntegerUpDown>(wpf, "uiOstRokPrognozyDlugu").Value = 2030;
-			W.Polecenie(wpf, "_uiZapisz");
+			Wysylka.Polecenie(wpf, "_uiZapisz");
 			Status(wpf, "Uchwalony");
 			Guid dokument = ((BestiaDetailedContent)wpf).Element.ID;
 			_certyfikat = TestServer.DodajCertyfikat(SprawozdaniaPoleceniaTests.PfxSkarbnika);
-			TestServer.Podpisz(wpf, _certyfikat, _w._odpowiedzi);
-			W.Polecenie(wpf, "_uiPrzygotujDoWyslania");
+			TestServer.Podpisz(wpf, _certyfikat, _wysylka._odpowiedzi);
+			Wysylka.Polecenie(wpf, "_uiPrzygotujDoWyslania");
 			Wyslij();
 			Assert.Equal("WyslanyDoRio", StatusDokumentu(dokument));
-			_w.Zakladki.SelectedTab = (TabPage)wpf.Parent;
-			W.Polecenie(wpf, "_uiSprostuj");
-			Assert.Equal("Nie można stworzyć sprostowania dokumentu ponieważ jego status na to nie pozwala!", _w._komunikaty.Last());
-			Assert.Same(wpf, _w.Ekran);
+			_wysylka.Zakladki.SelectedTab = (TabPage)wpf.Parent;
+			Wysylka.Polecenie(wpf, "_uiSprostuj");
+			Assert.Equal("Nie można stworzyć sprostowania dokumentu ponieważ jego status na to nie pozwala!", _wysylka._komunikaty.Last());
+			Assert.Same(wpf, _wysylka.Ekran);
 
 			Baza(bazaRIO);
-			_w.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
+			_wysylka.Otworz(rio, Licencja.TypJednostkiEnum.RIO, new RioFactory());
 			PrzetworzPaczkeGminy();
 			jstSelector.GetInstance().ZaznaczJednostki(new[] { jednostka.ID });
-			Control lista = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
-			W.Wybierz(TestServer.Siatka(lista), w => dokument.Equals(w["pl_ID"]));
+			Control lista = _wysylka.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			Wysylka.Wybierz(TestServer.Siatka(lista), w => dokument.Equals(w["pl_ID"]));
 			UchwalyUzycieTests.Polecenie(lista, "Właściwości dokumentu");
-			wpf = _w.Ekran;
+			wpf = _wysylka.Ekran;
 			StatusZPaczka(wpf, "UdzielonoZgodyNaSprostowanie");
 			Assert.Equal("ZgodaNaSprostowanieWyslana", StatusDokumentu(dokument));
 
 			Baza(bazaGminy);
-			_w.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
-			W.Polecenie(_w._okno, "_uiOdbierz");
-			Assert.Equal("Odebrano wiadomości: 1.", _w._komunikaty.Last());
+			_wysylka.Otworz(gmina, Licencja.TypJednostkiEnum.JST, new JstFactory());
+			Wysylka.Polecenie(_wysylka._okno, "_uiOdbierz");
+			Assert.Equal("Odebrano wiadomości: 1.", _wysylka._komunikaty.Last());
 			Assert.Equal("DoSprostowania", StatusDokumentu(dokument));
-			lista = _w.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
-			W.Wybierz(TestServer.Siatka(lista), w => dokument.Equals(w["pl_ID"]));
+			lista = _wysylka.Kliknij("WPF", "Lista dokumentów", "WPF", "2020", "Wieloletnie prognozy finansowe");
+			Wysylka.Wybierz(TestServer.Siatka(lista), w => dokument.Equals(w["pl_ID"]));
 			UchwalyUzycieTests.Polecenie(lista, "Właściwości dokumentu");
-			wpf = _w.Ekran;
-			W.Polecenie(wpf, "_uiSprostuj");
-			Control sprostowanie = _w.Ekran;
+			wpf = _wysylka.Ekran;
+			Wysylka.Polecenie(wpf, "_uiSprostuj");
+			Control sprostowanie = _wysylka.Ekran;
 			Assert.NotSame(wpf, sprostowanie);
 			Guid wersja1 = ((BestiaDetailedContent)sprostowanie).Element.ID;
 			Assert.Equal("XII/1/2019 1", TestServer.Wartosc("SELECT pl_Numer + ' ' + CAST(pl_Wersja AS nvarchar(10)) FROM uch_Plan WHERE pl_ID = @id AND pl_ConstID = (SELECT pl_ConstID FROM uch_Plan WHERE pl_ID = @dokument)", "@id", wersja1, "@dokument", dokument));

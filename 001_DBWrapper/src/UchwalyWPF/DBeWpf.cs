@@ -74,9 +74,10 @@ namespace DBWrapper.UchwalyWPF
         {
             SimpleParameterCollection spc = new SimpleParameterCollection();
             spc.Add(new SimpleParameter("dokID", dokID));
-            // Rows[0] throws when no text row exists for the document, and only the first row is
-            // used if there are several.
-            return GetExtendedTable(spc, "Tekst").Rows[0][0].ToString();        
+            // Only the first row is used if there are several; a document without a text row has
+            // an empty text.
+            DataTable dt = GetExtendedTable(spc, "Tekst");
+            return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : string.Empty;
         }
 
         /// <summary>
@@ -88,9 +89,9 @@ namespace DBWrapper.UchwalyWPF
         {
             SimpleParameterCollection spc = new SimpleParameterCollection();
             spc.Add(new SimpleParameter("dokID", dokID));
-            // Same rule as the text: a document without an explanation row throws instead of
-            // returning an empty string.
-            return GetExtendedTable(spc, "Objasnienie").Rows[0][0].ToString();
+            // Same rule as the text: a document without an explanation row has an empty explanation.
+            DataTable dt = GetExtendedTable(spc, "Objasnienie");
+            return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : string.Empty;
         }
 
         /// <summary>

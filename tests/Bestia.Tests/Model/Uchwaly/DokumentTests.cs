@@ -171,5 +171,23 @@ namespace Bestia.Tests.Model.Uchwaly
 				lista.Close();
 			}
 		}
+
+		/// <summary>The e-WPF print's text and explanation of a resolution saved without attachments: empty.</summary>
+		[Fact]
+		public void Dokument_bez_zalacznikow_ma_pusty_tekst_i_objasnienie_wydruku()
+		{
+			Dokument dokument = new Dokument(Guid.Empty);
+			dokument.RokBudzetowy = 2024;
+			dokument.Typ = Pozycja(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala");
+			dokument.Kategoria = Pozycja(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaBudzetowa");
+			dokument.UstawDomyslneWartosciDlaNowego();
+			dokument.Numer = "XII/14/2023";
+			dokument.JstID = _jst;
+			Assert.True(dokument.ZapiszDane(), Bledy(dokument));
+
+			global::Model.UchwalyWPF.eWpf wydruk = new global::Model.UchwalyWPF.eWpf(dokument);
+			Assert.Equal("", wydruk.Objasnienie);
+			Assert.Equal("", wydruk.Tekst);
+		}
 	}
 }

@@ -51,6 +51,13 @@ namespace Model.Uchwaly
                 _sourceDataTable = ((DBWrapper.Uchwaly.DBBudzet)this.dbWrapper).PodajListeBudzetow(param);
         }
 
+        public override void Close()
+        {
+            Budzet.budzetChanged -= new DomainObjectChangedEventHandler(DatabaseChanged);
+            jstSelector.SelectionChanged -= new SelectionChangedEventHandler(jstSelector_SelectionChanged);
+            base.Close();
+        }
+
         void jstSelector_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             ((DBWrapper.Uchwaly.DBBudzet)this.dbWrapper).OdswiezListeBudzetow(_sourceDataTable, _rok);

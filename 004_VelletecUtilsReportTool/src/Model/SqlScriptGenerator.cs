@@ -56,7 +56,7 @@ namespace Velletec.Utils.ReportTool.Model
 			foreach (DataColumn col in table.PrimaryKey)
 			{
 				if (cond != "") cond += " and ";
-				cond += col.ColumnName + " = @p" + (col.Ordinal + 1);
+				cond += col.ColumnName + " = @p" + (getParameterIndex (command2, col) + 1);
 			}
 			sql2 += cond;
 
@@ -94,12 +94,15 @@ namespace Velletec.Utils.ReportTool.Model
 
 				for (int i = 0; i < table.Columns.Count; i++)
 				{
-					if (i != 0) write (", ");
-					param = command2.Parameters[i];
+					//kolumny bez parametru w insert (identity, timestamp) pomin
+					int paramNo = getParameterIndex (command2, table.Columns[i]);
+					if (paramNo < 0) continue;
+					if (paramNo != 0) write (", ");
+					param = command2.Parameters[paramNo];
 
 					bool imageColumn;
 
-					write ("@p" + (i + 1) + " = " + getParameterValue (param, row[i], out imageColumn));
+					write ("@p" + (paramNo + 1) + " = " + getParameterValue (param, row[i], out imageColumn));
 
 					//jesli duza biblioteka to dodaj komendy do skryptu
 					if (imageColumn)
@@ -122,7 +125,7 @@ namespace Velletec.Utils.ReportTool.Model
 						foreach (DataColumn col in table.PrimaryKey)
 						{
 							if (whereCond != "") whereCond += " and ";
-							param = command2.Parameters[col.Ordinal];
+							param = command2.Parameters[getParameterIndex (command2, col)];
 							bool dummyImg;
 							whereCond += col.ColumnName + " = " + getParameterValue (param, row[col], out dummyImg);
 						}
@@ -130,7 +133,7 @@ namespace Velletec.Utils.ReportTool.Model
 						writeLine ("GO");
 						writeLine ("-- duze dane binarne: " + columnName + "  --");
 
-						param = command2.Parameters[columnIndex];
+						param = command2.Parameters[getParameterIndex (command2, table.Columns[columnIndex])];
 						byte[] binaryData = null;
 						bool isRTFData = false;
 
@@ -271,6 +274,16 @@ namespace Velletec.Utils.ReportTool.Model
 			}
 
 			return builder.ToString ();
+		}
+
+		//indeks parametru polecenia dla kolumny, -1 gdy kolumna nie ma parametru
+		private int getParameterIndex (SqlCommand command, DataColumn column)
+		{
+			for (int i = 0; i < command.Parameters.Count; i++)
+			{
+				if (command.Parameters[i].SourceColumn == column.ColumnName) return i;
+			}
+			return -1;
 		}
 
 		//get parameter declaration

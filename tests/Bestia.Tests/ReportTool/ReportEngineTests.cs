@@ -262,6 +262,25 @@ namespace Bestia.Tests.ReportTool
 		}
 
 		/// <summary>
+		/// The SQL script of a table's rows (as the list's "copy SQL" makes), run on the changed row, restores it: a table with an
+		/// identity column, which the script's insert leaves out.
+		/// </summary>
+		[Fact]
+		public void SkryptTabeliZKolumnaIdentityOdtwarzaWiersz()
+		{
+			BazaProgramu();
+			Guid id = Guid.NewGuid();
+			TestServer.Sql(@"CREATE TABLE test_licznik (nr int IDENTITY(1,1) NOT NULL, id uniqueidentifier NOT NULL PRIMARY KEY, nazwa nvarchar(50) NULL, kwota int NULL);
+				INSERT INTO test_licznik (id, nazwa, kwota) VALUES (@id, N'Kwoty', 7)", "@id", id);
+			SqlScriptGenerator generator = new SqlScriptGenerator();
+			generator.GenerateTableScript("test_licznik", "");
+			TestServer.Sql("UPDATE test_licznik SET nazwa = N'Inne', kwota = 1");
+			TestServer.Sql(generator.Script);
+			Assert.Equal(1, TestServer.Wartosc("SELECT COUNT(*) FROM test_licznik"));
+			Assert.Equal("Kwoty", TestServer.Wartosc("SELECT nazwa FROM test_licznik WHERE id = @id AND kwota = 7", id));
+		}
+
+		/// <summary>
 		/// The tool on a PostgreSQL database with the shipped rt_* script (where .ci/run started Debian's PostgreSQL and
 		/// set BESTIA_PG_PORT): a report saved, run on the filter value, renamed in place.
 		/// </summary>

@@ -289,10 +289,10 @@ namespace Velletec.Utils.ReportTool.Model
 		//get parameter declaration
 		private string getParamDeclaration (SqlParameter param)
 		{
-			//zmien deklaracje nvarchar, varchar, nchar i char na poprawesy rozmiar
+			//zmien deklaracje nvarchar, varchar, nchar, char i varbinary na poprawesy rozmiar
 			if (param.SqlDbType == SqlDbType.NVarChar)
 			{
-				return SqlDbType.NVarChar.ToString () + "(4000)";
+				return SqlDbType.NVarChar.ToString () + "(max)";
 			}
 			if (param.SqlDbType == SqlDbType.VarChar)
 			{
@@ -305,6 +305,10 @@ namespace Velletec.Utils.ReportTool.Model
 			if (param.SqlDbType == SqlDbType.Char)
 			{
 				return SqlDbType.VarChar.ToString () + "(8000)";
+			}
+			if (param.SqlDbType == SqlDbType.VarBinary)
+			{
+				return SqlDbType.VarBinary.ToString () + "(max)";
 			}
 			return param.SqlDbType.ToString ();
 		}

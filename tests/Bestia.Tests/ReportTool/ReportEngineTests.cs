@@ -280,6 +280,20 @@ namespace Bestia.Tests.ReportTool
 			Assert.Equal("Kwoty", TestServer.Wartosc("SELECT nazwa FROM test_licznik WHERE id = @id AND kwota = 7", id));
 		}
 
+		/// <summary>The script of a report's version whose filter form is longer than 4000 characters restores the whole form.</summary>
+		[Fact]
+		public void SkryptWersjiOdtwarzaCalyDlugiFiltr()
+		{
+			BazaProgramu();
+			Guid reportId = SaveReport(SaveGroup(), "Kwoty wg roku", "[#Rok]" + new string(' ', 4000));
+			string filtr = (string)TestServer.Wartosc("SELECT rv_filter FROM rt_report_version WHERE rv_report_rp_ID = @id", reportId);
+			SqlScriptGenerator generator = new SqlScriptGenerator();
+			generator.GenerateTableScript("rt_report_version", " WHERE rv_report_rp_ID = '" + reportId + "'");
+			TestServer.Sql("DELETE FROM rt_report_version");
+			TestServer.Sql(generator.Script);
+			Assert.Equal(filtr, TestServer.Wartosc("SELECT rv_filter FROM rt_report_version WHERE rv_report_rp_ID = @id", reportId));
+		}
+
 		/// <summary>
 		/// The tool on a PostgreSQL database with the shipped rt_* script (where .ci/run started Debian's PostgreSQL and
 		/// set BESTIA_PG_PORT): a report saved, run on the filter value, renamed in place.

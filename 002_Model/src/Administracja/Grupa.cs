@@ -39,11 +39,10 @@ namespace Model.Administracja
 			// already hold one, or the Guid parse throws.
 			ListaGrup lg = new ListaGrup(new Grupowanie(new System.Guid(Row[DBWrapper.NameFactory.ad_Grupa.gjd_ID].ToString())));
 			lg.PobierzDane();
-			// The group's own row is not excluded, so re-validating a group already in the table
-			// finds its own name.
+			// The group's own row is skipped, so a saved group keeps its name.
 			foreach (DataRow row in lg.Tabela.Rows)
 			{
-				if (row[DBWrapper.NameFactory.ad_Grupa.Nazwa].ToString() == Nazwa)
+				if (row[DBWrapper.NameFactory.ad_Grupa.Nazwa].ToString() == Nazwa && !ID.Equals(row[DBWrapper.NameFactory.ad_Grupa.ID]))
 				{
 					ErrorList.Add(new Error("Już istnieje grupa o nazwie " + Nazwa, "Nazwa"));
 					break;

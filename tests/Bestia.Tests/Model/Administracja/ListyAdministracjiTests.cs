@@ -155,5 +155,36 @@ namespace Bestia.Tests.Model.Administracja
 
 			Assert.Equal(0, new SqlCommand("SELECT COUNT(*) FROM #zaznaczoneJst", AbstractMSSQLWrapper.Connection).ExecuteScalar());
 		}
+
+		/// <summary>A saved group of units opened again and saved with its name unchanged saves; another group of that name is still refused.</summary>
+		[Fact]
+		public void Grupa_zapisana_zapisuje_sie_ponownie_z_ta_sama_nazwa()
+		{
+			LicencjaTestowa.UstawJednostke(global::Model.Common.Licencja.TypJednostkiEnum.JST, "G");
+			global::Model.Common.SubSystemFactory poprzednia = LicencjaTestowa.UstawFabryke(new global::Model.Common.JstFactory());
+			Grupowanie grupowanie = new Grupowanie(Guid.Empty);
+			grupowanie.Nazwa = "Gminy grupowane";
+			ListaGrup grupy = null;
+			try
+			{
+				Assert.True(grupowanie.ZapiszDane());
+				grupy = grupowanie.Grupy();
+				Grupa grupa = (Grupa)grupy.Dodaj();
+				grupa.Nazwa = "Północ";
+				Assert.True(grupa.ZapiszDane());
+
+				Assert.True(grupy.Edytuj(grupa.ID).ZapiszDane());
+				Grupa druga = (Grupa)grupy.Dodaj();
+				druga.Nazwa = "Północ";
+				Assert.False(druga.ZapiszDane());
+			}
+			finally
+			{
+				if (grupy != null)
+					grupy.Close();
+				LicencjaTestowa.UstawFabryke(poprzednia);
+			}
+		}
+
 	}
 }

@@ -73,9 +73,9 @@ namespace Model.Administracja
 
         public void OdswiezPozycje()
         {
+            tabela = PodajListe();
             if (DataSourceChanged != null)
             {
-                tabela = PodajListe();
                 this.onDataSourceChanged();
             }
         }

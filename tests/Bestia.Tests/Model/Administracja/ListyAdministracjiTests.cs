@@ -186,5 +186,24 @@ namespace Bestia.Tests.Model.Administracja
 			}
 		}
 
+		/// <summary>The subordinate units of the ticked unit, read again for another date, are those in force on it.</summary>
+		[Fact]
+		public void Jednostki_podlegle_na_inny_dzien_sa_z_tego_dnia()
+		{
+			Guid jst = Guid.NewGuid(), jo = Guid.NewGuid();
+			new global::DBWrapper.Administracja.jstSelectorDB(DateTime.Today);
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_DataOd) VALUES (@jst, @jst, N'Gmina Nadrzędna', '20000101');
+				INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_DataOd, jst_Aktywna, jst_JednostkaNadrzedna_jst_ID) VALUES (@jo, @jo, N'Szkoła od 2090', '20900101', 1, @jst);
+				INSERT INTO #zaznaczoneJst (jst_ID, jst_ConstId) VALUES (@jst, @jst);", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@jst", jst);
+			cmd.Parameters.AddWithValue("@jo", jo);
+			cmd.ExecuteNonQuery();
+
+			ListaJednostekPodleglych lista = new ListaJednostekPodleglych();
+			Assert.Empty(lista.Pozycje.Table.Rows);
+			lista.StanNa = new DateTime(2090, 6, 1);
+			Assert.Equal(jo, Assert.Single(lista.Pozycje.Table.Rows.Cast<DataRow>())[global::DBWrapper.NameFactory.ad_Jednostka.ID]);
+		}
+
 	}
 }

@@ -668,8 +668,10 @@ namespace Model.Common
 				{
 					_sourceDataTable.Columns.Add("WybierzWiersz", typeof(bool));
 					_sourceDataTable.RowChanged += new DataRowChangeEventHandler(_sourceDataTable_RowChanged);
-					// Starts every row unticked (false, not DBNull).
-					OznaczWszystkie(false);
+					// Starts every row of this table unticked (false, not DBNull); the view may still
+					// show the previous table, or none yet.
+					foreach (DataRow wiersz in _sourceDataTable.Select())
+						wiersz["WybierzWiersz"] = false;
 					onSelectorHasBeenRefreshed();
 				}
 			}

@@ -205,5 +205,23 @@ namespace Bestia.Tests.Model.Administracja
 			Assert.Equal(jo, Assert.Single(lista.Pozycje.Table.Rows.Cast<DataRow>())[global::DBWrapper.NameFactory.ad_Jednostka.ID]);
 		}
 
+		/// <summary>A choice list loaded again starts with every row of the new table unticked.</summary>
+		[Fact]
+		public void Lista_wyboru_wczytana_ponownie_ma_wiersze_nowej_tabeli_nie_zaznaczone()
+		{
+			new SprawozdanieAgregacja { Rok = 2031 }.ZapiszDane();
+			ListaSprawozdanieAgregacja lista = new ListaSprawozdanieAgregacja();
+			try
+			{
+				lista.RodzajListy = global::Model.Common.RodzajListy.wyborWielokrotny;
+				lista.PobierzDane();
+				Assert.NotEmpty(lista.Tabela.Rows);
+				Assert.All(lista.Tabela.Rows.Cast<DataRow>(), w => Assert.Equal(false, w["WybierzWiersz"]));
+			}
+			finally
+			{
+				lista.Close();
+			}
+		}
 	}
 }

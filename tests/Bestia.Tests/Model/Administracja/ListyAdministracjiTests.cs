@@ -155,5 +155,73 @@ namespace Bestia.Tests.Model.Administracja
 
 			Assert.Equal(0, new SqlCommand("SELECT COUNT(*) FROM #zaznaczoneJst", AbstractMSSQLWrapper.Connection).ExecuteScalar());
 		}
+
+		/// <summary>A saved group of units opened again and saved with its name unchanged saves; another group of that name is still refused.</summary>
+		[Fact]
+		public void Grupa_zapisana_zapisuje_sie_ponownie_z_ta_sama_nazwa()
+		{
+			LicencjaTestowa.UstawJednostke(global::Model.Common.Licencja.TypJednostkiEnum.JST, "G");
+			global::Model.Common.SubSystemFactory poprzednia = LicencjaTestowa.UstawFabryke(new global::Model.Common.JstFactory());
+			Grupowanie grupowanie = new Grupowanie(Guid.Empty);
+			grupowanie.Nazwa = "Gminy grupowane";
+			ListaGrup grupy = null;
+			try
+			{
+				Assert.True(grupowanie.ZapiszDane());
+				grupy = grupowanie.Grupy();
+				Grupa grupa = (Grupa)grupy.Dodaj();
+				grupa.Nazwa = "Północ";
+				Assert.True(grupa.ZapiszDane());
+
+				Assert.True(grupy.Edytuj(grupa.ID).ZapiszDane());
+				Grupa druga = (Grupa)grupy.Dodaj();
+				druga.Nazwa = "Północ";
+				Assert.False(druga.ZapiszDane());
+			}
+			finally
+			{
+				if (grupy != null)
+					grupy.Close();
+				LicencjaTestowa.UstawFabryke(poprzednia);
+			}
+		}
+
+		/// <summary>The subordinate units of the ticked unit, read again for another date, are those in force on it.</summary>
+		[Fact]
+		public void Jednostki_podlegle_na_inny_dzien_sa_z_tego_dnia()
+		{
+			Guid jst = Guid.NewGuid(), jo = Guid.NewGuid();
+			new global::DBWrapper.Administracja.jstSelectorDB(DateTime.Today);
+			SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_DataOd) VALUES (@jst, @jst, N'Gmina Nadrzędna', '20000101');
+				INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_DataOd, jst_Aktywna, jst_JednostkaNadrzedna_jst_ID) VALUES (@jo, @jo, N'Szkoła od 2090', '20900101', 1, @jst);
+				INSERT INTO #zaznaczoneJst (jst_ID, jst_ConstId) VALUES (@jst, @jst);", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@jst", jst);
+			cmd.Parameters.AddWithValue("@jo", jo);
+			cmd.ExecuteNonQuery();
+
+			ListaJednostekPodleglych lista = new ListaJednostekPodleglych();
+			Assert.Empty(lista.Pozycje.Table.Rows);
+			lista.StanNa = new DateTime(2090, 6, 1);
+			Assert.Equal(jo, Assert.Single(lista.Pozycje.Table.Rows.Cast<DataRow>())[global::DBWrapper.NameFactory.ad_Jednostka.ID]);
+		}
+
+		/// <summary>A choice list loaded again starts with every row of the new table unticked.</summary>
+		[Fact]
+		public void Lista_wyboru_wczytana_ponownie_ma_wiersze_nowej_tabeli_nie_zaznaczone()
+		{
+			new SprawozdanieAgregacja { Rok = 2031 }.ZapiszDane();
+			ListaSprawozdanieAgregacja lista = new ListaSprawozdanieAgregacja();
+			try
+			{
+				lista.RodzajListy = global::Model.Common.RodzajListy.wyborWielokrotny;
+				lista.PobierzDane();
+				Assert.NotEmpty(lista.Tabela.Rows);
+				Assert.All(lista.Tabela.Rows.Cast<DataRow>(), w => Assert.Equal(false, w["WybierzWiersz"]));
+			}
+			finally
+			{
+				lista.Close();
+			}
+		}
 	}
 }

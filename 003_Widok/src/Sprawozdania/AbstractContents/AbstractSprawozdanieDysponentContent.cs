@@ -490,7 +490,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			// 
 			// _uiDataOstatniegoWyslaniaTrezorCalendar
 			// 
-			this._uiDataOstatniegoWyslaniaTrezorCalendar.Location = new System.Drawing.Point(264, 140);
+			this._uiDataOstatniegoWyslaniaTrezorCalendar.Location = new System.Drawing.Point(264, 166);
 			this._uiDataOstatniegoWyslaniaTrezorCalendar.Name = "_uiDataOstatniegoWyslaniaTrezorCalendar";
 			this._uiDataOstatniegoWyslaniaTrezorCalendar.ReadOnly = true;
 			this._uiDataOstatniegoWyslaniaTrezorCalendar.Size = new System.Drawing.Size(128, 20);

@@ -68,9 +68,10 @@ namespace Widok.Sprawozdania
 			_uiDataZamknieciaLabel.DataBindings.Add("Visible",_element,"DataZamknieciaVisible");
 			_uiDataZamknieciaCalendar.DataBindings.Add("Visible",_element,"DataZamknieciaVisible");
 			_uiDataZamknieciaCalendar.DataBindings.Add("Value",_element,"DataZamkniecia");
-			// Set after the bindings, so the default closing date replaces whatever the Value
-			// binding has just loaded.
-			_uiDataZamknieciaCalendar.Value = (_element as Okres).DataZamknieciaDomyslna;			
+			// Set after the bindings, and only when the period has no closing date of its own, so
+			// a stored closing date is kept.
+			if ((_element as Okres).CzyNull((_element as Okres).DataZamkniecia))
+				_uiDataZamknieciaCalendar.Value = (_element as Okres).DataZamknieciaDomyslna;			
 		}
 
 

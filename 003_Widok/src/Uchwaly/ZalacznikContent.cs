@@ -716,7 +716,11 @@ namespace Widok.Uchwaly
                     }
                 case "_uiZadaniaWydatkowe":
                     {
-                        BestiaObjectViewer.DisplayObject(((Zalacznik)_element).PodajZadaniaBiezace(), this);
+                        // All expense task types, as the "Zadania wydatkowe" tree item lists them.
+                        System.Collections.ArrayList typy = new System.Collections.ArrayList();
+                        foreach (System.Data.DataRowView wiersz in SlownikHelper.GetInstance().PodajSlownik(SlownikHelper.Kod.typyZadanWydatkowych))
+                            typy.Add(wiersz[NameFactory.ad_Slownik.ID]);
+                        BestiaObjectViewer.DisplayObject(new ListaZadan(typy), this);
                         break;
                     }
                 case "_uiPorownanieZPlanem":

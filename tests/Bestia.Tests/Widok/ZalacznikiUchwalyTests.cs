@@ -384,7 +384,8 @@ namespace Bestia.Tests.Widok
 		/// <summary>
 		/// Zadania wydatkowe, dochodowe i źródła przychodów i rozchodów dodane z drzewka (Uchwały / Słowniki): bez nazwy
 		/// i z symbolem już użytym w typie się nie zapisują; z nazwą wracają z bazy, stoją na swojej liście i otwierają się
-		/// z niej; zadanie inwestycyjne i źródło przychodów wybrane w widocznej kolumnie zadania załącznika uchwały zapisują się w pozycji.
+		/// z niej; zadanie inwestycyjne i źródło przychodów wybrane w widocznej kolumnie zadania załącznika uchwały zapisują się w pozycji,
+		/// a Słowniki > „Zadania wydatkowe” załącznika pokazuje zadanie inwestycyjne.
 		/// </summary>
 		[Fact]
 		public void Zadania_ze_slownikow_bez_nazwy_i_z_powtorzonym_symbolem_nie_zapisuja_sie_a_zapisane_sa_na_liscie_i_w_zalaczniku()
@@ -457,6 +458,12 @@ namespace Bestia.Tests.Widok
 				Assert.Equal(new[] { "605 Remont szkoły 1000.00", "952 Kredyt długoterminowy 1000.00" }, UchwalyUzycieTests.Wiersze(@"SELECT par_Symbol, zad_Nazwa, poz_Wartosc FROM uch_Pozycja
 					INNER JOIN ad_Paragraf ON par_ID = poz_par_ID INNER JOIN uch_Zadanie ON zad_ID = poz_tyt_ID WHERE poz_pl_ID = @pl ORDER BY par_Symbol", "@pl", uchwala.ID)
 					.Rows.Cast<DataRow>().Select(w => w[0] + " " + w[1] + " " + ((decimal)w[2]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+
+				// Słowniki > „Zadania wydatkowe” załącznika: lista zadań wydatkowych, z zadaniem inwestycyjnym.
+				Control wydatki = Otworz(okno, uchwala, "WydatkiInwestycyjne");
+				TestServer.Potomne(wydatki).OfType<ToolStrip>().SelectMany(t => TestServer.Pozycje(t.Items)).Single(p => p.Name == "_uiZadaniaWydatkowe").PerformClick();
+				Application.DoEvents();
+				Assert.Equal("Remont szkoły", ((DataRowView)Assert.Single(TestServer.Siatka(zakladki.SelectedTab.Controls[0]).GetRows()).DataRow)[NameFactory.uch_Zadanie.Nazwa]);
 			}
 		}
 	}

@@ -72,11 +72,10 @@ namespace Widok.Uchwaly
             uiDataOdCal.DataBindings.Add("Value", ZrodloFinansowaniaInwestycji, "DataOd");
             uiDataDoCal.DataBindings.Add("Value", ZrodloFinansowaniaInwestycji, "DataDo");
 
-            //Pozycje nadrzedne
+            //Pozycje nadrzedne: słownik źródeł finansowania inwestycji (jego mslo_ID, jak w DBZrodloFinansowaniaInwestycji)
             Model.Administracja.ListaPozycjiSlownika pozycjeSlownika =
                 new Model.Administracja.ListaPozycjiSlownika(
-                    Model.Administracja.SlownikHelper.GetInstance().PodajGiudDlaMetaslownika(
-                        Model.Administracja.SlownikHelper.Kod.RodzajJednostki));
+                    new Guid("1B3F3D37-0ED3-415B-AF66-88F51A0F4361"));
 
             // Sorting the view rather than the table keeps the parent list in name order while the
             // combo shows the same rows, so the dropdown order follows slo_Nazwa.

@@ -409,12 +409,15 @@ namespace Bestia.Tests.Widok
 
 		/// <summary>
 		/// Źródło finansowania inwestycji dodane z listy (Uchwały / Słowniki): bez nazwy i pozycji nadrzędnej się nie zapisuje; z nimi
-		/// (jednostka, jedyna zaznaczona, podana przez ekran) wraca z bazy, stoi na liście i otwiera się z niej.
+		/// (pozycja nadrzędna ze słownika źródeł finansowania inwestycji, jednostka, jedyna zaznaczona, podana przez ekran) wraca
+		/// z bazy, stoi na liście i otwiera się z niej.
 		/// </summary>
 		[Fact]
 		public void Zrodlo_finansowania_inwestycji_bez_nazwy_nie_zapisuje_sie_a_z_nazwa_wraca_z_bazy_i_z_listy()
 		{
 			Guid gmina = Gmina("Gmina sąsiednia");
+			TestServer.Sql(@"INSERT INTO ad_Slownik (slo_ID, slo_mslo_ID, slo_Kod, slo_Nazwa, slo_Kolejnosc, slo_WartoscBitowa, slo_Atrybut, slo_Atrybut2, slo_DataOd)
+				SELECT NEWID(), mslo_ID, N'Wlasne', N'Środki własne', 1, 1, 0, 0, '20000101' FROM ad_MetaSlownik WHERE mslo_Kod = 'zrodlaFinansowaniaInwestycji'");
 			Control lista = Otworz("Słowniki/Słownik źródeł finansowania inwestycji", "Lista pozycji ", "Uchwały");
 			TabControl zakladki = _okno.Controls.OfType<TabControl>().Single();
 			TabPage zakladkaListy = zakladki.SelectedTab;
@@ -427,7 +430,7 @@ namespace Bestia.Tests.Widok
 			Assert.Null(TestServer.Wartosc("SELECT zfi_Nazwa FROM uch_ZrodlaFinInwest WHERE zfi_ID = @id", zrodlo.ID));
 
 			ComboBox nadrzedna = TestServer.Kontrolka<ComboBox>(ekran, "uiPozycjaNadrzednaComboBox");
-			nadrzedna.SelectedValue = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.RodzajJednostki, "JST");
+			nadrzedna.SelectedIndex = nadrzedna.FindStringExact("Środki własne");
 			TestServer.Kontrolka<Control>(ekran, "uiNazwaEditBox").Text = "Fundusz sołecki";
 			Zapisz(ekran);
 			Assert.Equal("Fundusz sołecki", TestServer.Wartosc("SELECT zfi_Nazwa FROM uch_ZrodlaFinInwest WHERE zfi_ID = @id", zrodlo.ID));

@@ -973,9 +973,12 @@ namespace Bestia.Tests.Widok
 			nawigator.PodajMenu(nawigator.PodajPozycje(wezel)).Items.Cast<ToolStripItem>().Single(p => p.Text == "Dodaj sprawozdanie Rb-ZN").PerformClick();
 			Application.DoEvents();
 			Control ekran = Assert.IsType<global::Widok.Sprawozdania.AbstractContents.AbstractSprawozdanieDysponentContent>(Zakladki.SelectedTab.Controls[0]);
-			// Data ostatniej wysyłki do Trezoru widoczna: żadna kontrolka nad nią jej nie zasłania.
-			Control ostatnia = TestServer.Kontrolka<Control>(ekran, "_uiDataOstatniegoWyslaniaTrezorCalendar");
-			Assert.DoesNotContain(ostatnia.Parent.Controls.Cast<Control>().TakeWhile(c => c != ostatnia), c => c.Visible && c.Bounds.IntersectsWith(ostatnia.Bounds));
+			// Data ostatniej wysyłki do Trezoru i „Pobierz UPO” widoczne: żadna kontrolka nad nimi ich nie zasłania.
+			foreach (string nazwa in new[] { "_uiDataOstatniegoWyslaniaTrezorCalendar", "_uiBtnGetUPOTrezor" })
+			{
+				Control kontrolka = TestServer.Kontrolka<Control>(ekran, nazwa);
+				Assert.DoesNotContain(kontrolka.Parent.Controls.Cast<Control>().TakeWhile(c => c != kontrolka), c => c.Visible && c.Bounds.IntersectsWith(kontrolka.Bounds));
+			}
 			Polecenie(ekran, "_uiZapisz");
 			ErrorProvider ikonki = TestServer.Kontrolka<ErrorProvider>(ekran, "_uiErrorProvider");
 			Assert.Equal("Dysponent musi być określony !", ikonki.GetError(TestServer.Kontrolka<Control>(ekran, "_uiDysponentMultiColumnCombo")));

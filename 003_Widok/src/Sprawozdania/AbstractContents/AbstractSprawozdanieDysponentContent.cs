@@ -566,7 +566,7 @@ namespace Widok.Sprawozdania.AbstractContents
 			// 
 			// _uiBtnGetUPOTrezor
 			// 
-			this._uiBtnGetUPOTrezor.Location = new System.Drawing.Point(8, 333);
+			this._uiBtnGetUPOTrezor.Location = new System.Drawing.Point(145, 333);
 			this._uiBtnGetUPOTrezor.Name = "_uiBtnGetUPOTrezor";
 			this._uiBtnGetUPOTrezor.Size = new System.Drawing.Size(129, 23);
 			this._uiBtnGetUPOTrezor.TabIndex = 40;

@@ -532,6 +532,9 @@ namespace Model.Administracja {
                 }
                 catch (Exception ex)
                 {
+                    // A rule that fails is recorded as its own result, so a blocking rule still
+                    // blocks the document.
+                    DodajBlad(_obiekt.ID, null, string.Empty, "Reguła nie została wykonana ze względu na błąd: " + ex.Message, string.Empty, r);
                 }
             }
         }

@@ -745,7 +745,7 @@ namespace Model.Administracja
             roznica = kwotaSprawozRocznego - kwotaSprawozKwartalnego;
             if (roznica != 0)
             {
-                this.DodajBlad(guidSprawozRocznego[0],
+                this.DodajBlad(NullIfEmpty(guidSprawozRocznego),
                     "Tytuły dłużne",
                     "Tab. C3 poz. Ogółem kol. 4 <> Tab. A poz. E2 kol. (11)",
                     DBWrapper.NameFactory.sb_RbZtk.INF, roznica);
@@ -776,7 +776,7 @@ namespace Model.Administracja
             roznica = kwotaSprawozRocznego - kwotaSprawozKwartalnego;
             if (roznica != 0)
             {
-                this.DodajBlad(guidSprawozRocznego[0],
+                this.DodajBlad(NullIfEmpty(guidSprawozRocznego),
                     "Tytuły dłużne",
                     "Tab. C3 poz. Ogółem kol. 6 <> Tab. A poz. E2 kol. (12)",
                     DBWrapper.NameFactory.sb_RbZtk.PN, roznica);
@@ -811,7 +811,7 @@ namespace Model.Administracja
             roznica = kwotaSprawozRocznego - (kwotaSprawozKwartalnegoKW + kwotaSprawozKwartalnegoGD + kwotaSprawozKwartalnegoIN);
             if (roznica != 0)
             {
-                this.DodajBlad(guidSprawozRocznego[0],
+                this.DodajBlad(NullIfEmpty(guidSprawozRocznego),
                     "Tytuły dłużne",
                     "Tab. C3 poz. Ogółem kol. 7 <> Tab. A poz. E2 kol. (4)+(13)+(14)",
                     DBWrapper.NameFactory.sb_RbZtk.PW, roznica);
@@ -1408,10 +1408,10 @@ namespace Model.Administracja
 
             if (roznica != 0)
             {
-                // The error is attached to the first report row with this symbol. Wystapienia must
-                // return at least one ID here.
+                // The error is attached to the first report row with this symbol, or to the
+                // document when the report has no such row.
                 Guid[] pozycjaRbkid = this.Tabela("Rb-NDS_Pozycje").Wystapienia("sw_Symbol = '" + symbol + "'");
-                this.DodajBlad(pozycjaRbkid[0], "", "Kwota rozchodów w pozycji '" + symbol + "' niezgodna z uchwalonym planem", DBWrapper.NameFactory.sb_RbNDS.P, roznica);
+                this.DodajBlad(NullIfEmpty(pozycjaRbkid), "", "Kwota rozchodów w pozycji '" + symbol + "' niezgodna z uchwalonym planem", DBWrapper.NameFactory.sb_RbNDS.P, roznica);
             }
         }
 
@@ -1448,7 +1448,7 @@ namespace Model.Administracja
             if (roznica != 0)
             {
                 Guid[] pozycjaRbkid = this.Tabela("Rb-NDS_Pozycje").Wystapienia("sw_Symbol = '" + symbol + "'");
-                this.DodajBlad(pozycjaRbkid[0], "", "Kwota rozchodów w pozycji '" + symbol + "' niezgodna z uchwalonym planem", DBWrapper.NameFactory.sb_RbNDS.P, roznica);
+                this.DodajBlad(NullIfEmpty(pozycjaRbkid), "", "Kwota rozchodów w pozycji '" + symbol + "' niezgodna z uchwalonym planem", DBWrapper.NameFactory.sb_RbNDS.P, roznica);
             }
         }
 

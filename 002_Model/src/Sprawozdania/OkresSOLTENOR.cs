@@ -171,9 +171,8 @@ namespace Model.Sprawozdania
 
                 string nrMiesaca = string.Empty;
                 int kod_db = 0;
-                // Only the M prefix is stripped here, unlike the chosen period which also accepts
-                // Z.
-                if (okres_dt.Rows[0]["slo_Kod"].ToString().StartsWith("M"))
+                // The M and Z prefixes are stripped as for the chosen period.
+                if (okres_dt.Rows[0]["slo_Kod"].ToString().StartsWith("M") || okres_dt.Rows[0]["slo_Kod"].ToString().StartsWith("Z"))
                     kod_db = Convert.ToInt32(okres_dt.Rows[0]["slo_Kod"].ToString().Substring(1));
                 else
                     kod_db = Convert.ToInt32(okres_dt.Rows[0]["slo_Kod"]);

@@ -1,8 +1,10 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using Model.Administracja;
 using Model.Common;
 using Model.Sprawozdania;
+using Velletec.Library.DbWrapper;
 using Xunit;
 
 namespace Bestia.Tests.Model.Sprawozdania
@@ -41,6 +43,31 @@ namespace Bestia.Tests.Model.Sprawozdania
 			{
 				LicencjaTestowa.UstawFabryke(poprzednia);
 			}
+		}
+
+		/// <summary>
+		/// A JO's period of the year whose first period is "Zlikwidowane" (code Z1) is compared with that first period.
+		/// </summary>
+		[Fact]
+		public void Okres_roku_zaczetego_okresem_Zlikwidowane_porownuje_sie_z_nim()
+		{
+			TestServer.CreateProgramDatabase("okresy_" + Guid.NewGuid().ToString("N"));
+			SlownikHelper.Odswiez();
+			LicencjaTestowa.UstawJednostke(Licencja.TypJednostkiEnum.JST, "G");
+			Assert.True(global::DBWrapper.ACL.Manager.LoginUser("sysadmin", "Bestia2026!"));
+			SlownikHelper sh = SlownikHelper.GetInstance();
+			SqlCommand cmd = new SqlCommand("INSERT INTO sb_OkresSprawozdawczy (oks_ID, oks_Rok, oks_Okres_slo_ID, oks_TypOkresu_slo_ID) VALUES (NEWID(), 2024, @okres, @typ)", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@okres", sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "Z1"));
+			cmd.Parameters.AddWithValue("@typ", sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF"));
+			cmd.ExecuteNonQuery();
+
+			OkresSOLTENOR kwartal = new OkresSOLTENOR();
+			kwartal.Rok = 2024;
+			kwartal.OkresSpr = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
+			kwartal.TypOkresu = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyOkresowSprawozdawczych, "OkresMF");
+			kwartal.WeryfikujDane();
+			Assert.DoesNotContain("Nie można założyć okresu sprawozdawczego wcześniejszego niż ten który był zainicjowany jako pierwszy!",
+				kwartal.ErrorList.Cast<Error>().Select(e => e.ErrorMessage));
 		}
 	}
 }

@@ -251,9 +251,10 @@ namespace Model.Sprawozdania
             // The four renames form a chain: Z becomes A, A becomes K, K becomes E, and E becomes
             // L. Each step checks only the letter left by the previous step. For example,
             // "Z123.DBF" is read as "A123.DBF", then "K123.DBF", "E123.DBF" and "L123.DBF". A name
-            // starting with A enters the chain at the second step. The check is case-sensitive and
-            // throws on an empty filename.
-            if (filename[0].ToString() == "Z")
+            // starting with A enters the chain at the second step. The first step also takes a
+            // lower-case z, as the name check does; the later ones are case-sensitive. An empty
+            // filename throws.
+            if (filename[0].ToString().ToUpper() == "Z")
             {
                 filename = filename.Remove(0, 1);
                 filename = "A" + filename;

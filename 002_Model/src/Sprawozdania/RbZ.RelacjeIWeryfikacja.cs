@@ -751,11 +751,11 @@ namespace Model.Sprawozdania
             }
 
             //A.DBF 
-            if (filename[0].ToString() == "Z")
+            if (filename[0].ToString().ToUpper() == "Z")
             {
                 // The A file name is built from the data file name by swapping the leading letter.
-                // Example: "Z1234.DBF" becomes "A1234.DBF". This happens only when the first
-                // character is an upper-case "Z"; otherwise the name is passed on unchanged.
+                // Example: "Z1234.DBF" or "z1234.DBF" becomes "A1234.DBF". A name starting with
+                // any other letter is passed on unchanged.
                 filename = filename.Remove(0, 1);
                 filename = "A" + filename;
             }

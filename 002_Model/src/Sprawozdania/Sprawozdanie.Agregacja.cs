@@ -404,9 +404,9 @@ namespace Model.Sprawozdania
 
         public virtual void WyzerujDaneSprawozdania()
         {
-            if (_agregator != null)
+            if (Agregator != null)
             {
-                _agregator.WyczyscTabeleAgregacji();
+                Agregator.WyczyscTabeleAgregacji();
             }
         }
 

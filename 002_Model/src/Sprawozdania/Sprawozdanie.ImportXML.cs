@@ -390,9 +390,9 @@ namespace Model.Sprawozdania
 								}
 							}
 						}
-						if (this._agregator != null)
+						if (this.Agregator != null)
 						{
-							this._agregator.DodajRekDo_sb_Agregacja(elem.spr_ID, elem.Wersja, elem.Regon);
+							this.Agregator.DodajRekDo_sb_Agregacja(elem.spr_ID, elem.Wersja, elem.Regon);
 						}
 					}
 				}

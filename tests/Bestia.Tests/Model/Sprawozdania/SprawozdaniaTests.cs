@@ -304,6 +304,143 @@ namespace Bestia.Tests.Model.Sprawozdania
 			}
 		}
 
+		/// <summary>An active control rule of a form whose error blocks the approval, run for a commune and its organ.</summary>
+		private static RegulaKontrolna BlokujacaRegula(string forma, string algorytm)
+		{
+			SlownikHelper sh = SlownikHelper.GetInstance();
+			RegulaKontrolna regula = new RegulaKontrolna(Guid.Empty);
+			regula.Nazwa = "Reguła blokująca";
+			regula.Kategoria = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.kategorieRegulKontrolnych, "rachunkowa");
+			regula.Status = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.statusyRegulKontrolnych, "Aktywna");
+			regula.TypWyniku = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyWynikowWeryfikacji, "Blad");
+			regula.TypObiektuID = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.obiektyPodlegajaceWeryfikacji, forma);
+			regula.DataOd = new DateTime(2000, 1, 1);
+			regula.AtrybutWykonujDlaTypowJednostek = sh.PodajWartoscBitowaPozycjiSlownika(SlownikHelper.Kod.typyJst, "G") | sh.PodajWartoscBitowaPozycjiSlownika(SlownikHelper.Kod.typyJst, "ORG");
+			regula.Atrybut = sh.PodajWartoscBitowaPozycjiSlownika(SlownikHelper.Kod.atrybutyRegulKontrolnych, "WymaganyPozytywnyWynikAbyZatwierdzicDokument");
+			regula.Algorytm = algorytm;
+			Assert.True(regula.ZapiszDane(), string.Join("; ", regula.ErrorList.Cast<Error>().Select(e => e.ErrorMessage)));
+			return regula;
+		}
+
+		private static void UsunRegule(RegulaKontrolna regula)
+		{
+			SqlCommand cmd = new SqlCommand("DELETE FROM ad_RegulaKontrolna WHERE rk_ID = @id", AbstractMSSQLWrapper.Connection);
+			cmd.Parameters.AddWithValue("@id", regula.ID);
+			cmd.ExecuteNonQuery();
+		}
+
+		/// <summary>
+		/// A blocking rule that fails on the report (it reads the first position of a report without positions) is
+		/// recorded as the rule's result, so the report keeps a blocking error.
+		/// </summary>
+		[Fact]
+		public void A_blocking_rule_that_fails_on_the_report_blocks_it()
+		{
+			RegulaKontrolna regula = BlokujacaRegula("rb27s", @"DataRow w = ((Sprawozdanie)Obiekt).DetailDataSourceList[Rb27s.DDSL_POZYCJE].DetailDataTable.Rows[0];
+				if ((decimal)w[sb_Rb27s.DW] > (decimal)w[sb_Rb27s.PL]) DodajBlad(""DW większe niż PL"");");
+			try
+			{
+				Rb27s rb = Assert.IsType<Rb27s>(Nowe(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s")));
+				rb.Weryfikuj(true);
+				Assert.Single(rb.Weryfikator.TabelaBledow.Select("NazwaReguly = 'Reguła blokująca'"));
+				Assert.True(rb.Weryfikator.PosiadaBlokujaceBledy);
+			}
+			finally
+			{
+				UsunRegule(regula);
+			}
+		}
+
+		/// <summary>
+		/// The Rb-Z check of the annual attachment's total against the quarterly E2 (the sample rule Test3) records its
+		/// error when the attachment has no total row.
+		/// </summary>
+		[Fact]
+		public void RbZ_E2_check_records_its_error_without_the_annual_total_row()
+		{
+			RegulaKontrolna regula = BlokujacaRegula("rbZ", "Test3();");
+			try
+			{
+				RbZ rb = Assert.IsType<RbZ>(Nowe(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-Z")));
+				// An attachment of row definitions without the total row.
+				DataTable roczny = rb.DetailDataSourceList[RbZ.DDSL_TYTULY_DLUZNE_KREDYTY_POZYCZKI].DetailDataTable;
+				roczny.Rows.Remove(Assert.Single(roczny.Select("sw_Symbol IS NULL")));
+				rb.DetailDataSourceList[RbZ.DDSL_TYTULY_DLUZNE].DetailDataTable.Select("sw_Symbol = 'E2.1'")[0][NameFactory.sb_RbZtd.KIF] = 100m;
+				rb.Weryfikuj(true);
+				Assert.Equal("Tab. C3 poz. Ogółem kol. 4 <> Tab. A poz. E2 kol. (11)",
+					Assert.Single(rb.Weryfikator.TabelaBledow.Select("NazwaReguly = 'Reguła blokująca'"))[NameFactory.ad_WynikWeryfikacji.Komunikat]);
+			}
+			finally
+			{
+				UsunRegule(regula);
+			}
+		}
+
+		/// <summary>
+		/// The list of reports that a report was summed from comes with its file, added to a new report and over its own list.
+		/// </summary>
+		[Fact]
+		public void The_aggregation_list_of_a_report_is_imported_with_its_file()
+		{
+			Guid typ = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-27s");
+			Sprawozdanie rb = Nowe(typ);
+			rb.Agregator.DodajRekDo_sb_Agregacja(rb.ID, 1, "000123457");
+			Assert.True(rb.ZapiszDane());
+			string plik = Path.Combine(Path.GetTempPath(), "spr_" + Guid.NewGuid().ToString("N") + ".xml");
+			rb.EksportXML(plik);
+			foreach (var (cel, dodawanie) in new[] { (Nowe(typ), true), (Sprawozdanie.PodajKonkretneSprawozdanie(new DateTime(2024, 12, 31), rb.ID, typ), false) })
+			{
+				cel.ImportXML(plik, dodawanie);
+				Assert.Equal("000123457", Assert.Single(cel.Agregator.TabelaAgregacja.Select())[NameFactory.sb_Agregacja.Regon]);
+			}
+		}
+
+		/// <summary>A dBASE file of numeric fields, without records.</summary>
+		private static void ZapiszDbf(string plik, params string[] pola)
+		{
+			byte[] dane = new byte[33 + 32 * pola.Length];
+			dane[0] = 3;
+			BitConverter.GetBytes((ushort)dane.Length).CopyTo(dane, 8);
+			BitConverter.GetBytes((ushort)(1 + 10 * pola.Length)).CopyTo(dane, 10);
+			for (int i = 0; i < pola.Length; i++)
+			{
+				System.Text.Encoding.ASCII.GetBytes(pola[i]).CopyTo(dane, 32 + 32 * i);
+				dane[43 + 32 * i] = (byte)'N';
+				dane[48 + 32 * i] = 10;
+			}
+			dane[dane.Length - 1] = 0x0D;
+			File.WriteAllBytes(plik, dane);
+		}
+
+		/// <summary>
+		/// The structure of an Rb-Z DBF data file named with a lower-case z, which the name check accepts, is checked in
+		/// it and in its A, K, E and L files.
+		/// </summary>
+		[Fact]
+		public void RbZ_DBF_file_named_with_a_lower_case_z_is_checked_with_its_A_K_E_and_L_files()
+		{
+			RbZ rb = Assert.IsType<RbZ>(Nowe(SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-Z")));
+			string katalog = Path.Combine(Path.GetTempPath(), "rbz_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(katalog);
+			try
+			{
+				ZapiszDbf(Path.Combine(katalog, "z0201011.dbf"), new[] { "E", "E1", "E11", "E2", "E21", "E3", "E4" }
+					.SelectMany(e => new[] { "", "KO", "KF", "KR", "KP", "KS", "KU", "KC", "KK", "ZO", "ZZ", "ZF" }.Select(k => e + k))
+					.Concat(new[] { "F2", "F2R", "F2P", "F2S", "F2U" })
+					.Concat(new[] { "F7", "F8", "F9", "F10", "F11", "F12" }.SelectMany(f => new[] { "", "F", "R", "P", "S", "U" }.Select(k => f + k))).ToArray());
+				ZapiszDbf(Path.Combine(katalog, "A0201011.dbf"), "LP PI PWN PWE PDE PDW".Split(' '));
+				ZapiszDbf(Path.Combine(katalog, "K0201011.dbf"), "LP KZN KZW KZO KDZ KDS".Split(' '));
+				ZapiszDbf(Path.Combine(katalog, "E0201011.dbf"), "LP KPB KPBD KPI KPID KPB1 KPB1D KPI1 KPI1D KPB2 KPB2D KPI2 KPI2D".Split(' '));
+				ZapiszDbf(Path.Combine(katalog, "L0201011.dbf"), "LP ZBAN ZBAP ZBAS ZBAZ ZBAU ZBBN ZBBP ZBBS ZBBZ ZBBU".Split(' '));
+				rb.SprawdzNazwePlikuDBF("z0201011.dbf", katalog);
+				rb.SprawdzStrukturePlikuDBF(new DbfHandler(katalog).PodajDataTable("z0201011.dbf", true), "z0201011.dbf", katalog);
+			}
+			finally
+			{
+				Directory.Delete(katalog, true);
+			}
+		}
+
 		[Fact]
 		public void A_quarter_is_opened_after_the_quarter_before_it()
 		{

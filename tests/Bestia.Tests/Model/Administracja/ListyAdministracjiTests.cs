@@ -160,6 +160,7 @@ namespace Bestia.Tests.Model.Administracja
 		[Fact]
 		public void Grupa_zapisana_zapisuje_sie_ponownie_z_ta_sama_nazwa()
 		{
+			global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
 			LicencjaTestowa.UstawJednostke(global::Model.Common.Licencja.TypJednostkiEnum.JST, "G");
 			global::Model.Common.SubSystemFactory poprzednia = LicencjaTestowa.UstawFabryke(new global::Model.Common.JstFactory());
 			Grupowanie grupowanie = new Grupowanie(Guid.Empty);

@@ -63,7 +63,6 @@ namespace Model.Administracja
 
             StanNa = DateTime.Now;
             this.tabela_Dv = new DataView(tabela);
-            tabela = PodajListe();
         }
 
         private DataTable PodajListe()

@@ -716,11 +716,8 @@ namespace Widok.Uchwaly
                     }
                 case "_uiZadaniaWydatkowe":
                     {
-                        // All expense task types, as the "Zadania wydatkowe" tree item lists them.
-                        System.Collections.ArrayList typy = new System.Collections.ArrayList();
-                        foreach (System.Data.DataRowView wiersz in SlownikHelper.GetInstance().PodajSlownik(SlownikHelper.Kod.typyZadanWydatkowych))
-                            typy.Add(wiersz[NameFactory.ad_Slownik.ID]);
-                        BestiaObjectViewer.DisplayObject(new ListaZadan(typy), this);
+                        // All expense task types: the list of the "Zadania wydatkowe" tree item.
+                        BestiaObjectViewer.DisplayObject(new Model.Uchwaly.Drzewko.PozycjaZadaniaWydatkowe().WykonajMenu(new ElementMenu("lista", "lista")), this);
                         break;
                     }
                 case "_uiPorownanieZPlanem":

@@ -322,13 +322,6 @@ namespace Bestia.Tests.Model.Sprawozdania
 			return regula;
 		}
 
-		private static void UsunRegule(RegulaKontrolna regula)
-		{
-			SqlCommand cmd = new SqlCommand("DELETE FROM ad_RegulaKontrolna WHERE rk_ID = @id", AbstractMSSQLWrapper.Connection);
-			cmd.Parameters.AddWithValue("@id", regula.ID);
-			cmd.ExecuteNonQuery();
-		}
-
 		/// <summary>
 		/// A blocking rule that fails on the report (it reads the first position of a report without positions) is
 		/// recorded as the rule's result, so the report keeps a blocking error.
@@ -347,7 +340,7 @@ namespace Bestia.Tests.Model.Sprawozdania
 			}
 			finally
 			{
-				UsunRegule(regula);
+				TestServer.Sql("DELETE FROM ad_RegulaKontrolna WHERE rk_ID = @id", "@id", regula.ID);
 			}
 		}
 
@@ -372,7 +365,7 @@ namespace Bestia.Tests.Model.Sprawozdania
 			}
 			finally
 			{
-				UsunRegule(regula);
+				TestServer.Sql("DELETE FROM ad_RegulaKontrolna WHERE rk_ID = @id", "@id", regula.ID);
 			}
 		}
 

@@ -102,10 +102,7 @@ namespace Model.Uchwaly {
                 zalaczniki += Model.Administracja.SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajPozycjeSlownika(Model.Administracja.SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "WPF").WartoscBitowa;
                 zalaczniki += Model.Administracja.SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajPozycjeSlownika(Model.Administracja.SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "PrzedsiewzieciaWPF").WartoscBitowa;
                 zalaczniki += Model.Administracja.SlownikHelper.GetInstance(StanSlownikaNaDzien).PodajPozycjeSlownika(Model.Administracja.SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, "Objasnienia").WartoscBitowa;
-                // The bit values are added, not OR-ed, so calling this when any of these
-                // attachments is already marked would corrupt the mask; it relies on being called
-                // once per date change.
-                Row[NameFactory.uch_Plan.Zalaczniki] = (Int64)Row[NameFactory.uch_Plan.Zalaczniki] + zalaczniki;
+                Row[NameFactory.uch_Plan.Zalaczniki] = (Int64)Row[NameFactory.uch_Plan.Zalaczniki] | zalaczniki;
             }
         }
 

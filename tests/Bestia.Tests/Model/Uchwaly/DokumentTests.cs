@@ -172,6 +172,26 @@ namespace Bestia.Tests.Model.Uchwaly
 			}
 		}
 
+		/// <summary>
+		/// A new WPF document turned into a "Zmiana WPF" one (as the wizard "WPF na podstawie symulacji WPF" does when the year
+		/// has only a change project): its default attachments stay marked once.
+		/// </summary>
+		[Fact]
+		public void Nowa_WPF_zmieniona_na_zmiane_WPF_ma_domyslne_zalaczniki_raz()
+		{
+			Dokument dokument = new Dokument(Guid.Empty);
+			dokument.RokBudzetowy = 2020;
+			dokument.JstID = _jst;
+			dokument.Typ = Pozycja(SlownikHelper.Kod.typyDokumentowPlanistycznych, "WPF");
+			dokument.DataWejscia = new DateTime(2020, 1, 1);
+			dokument.Kategoria = Pozycja(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "WPF");
+			dokument.Kategoria = Pozycja(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "ZmianaWPF");
+
+			long domyslne = new[] { "Tekst", "WPF", "PrzedsiewzieciaWPF", "Objasnienia" }.Sum(kod => SlownikHelper.GetInstance()
+				.PodajPozycjeSlownika(SlownikHelper.Kod.zalacznikiDokumentowPlanistycznych, kod).WartoscBitowa);
+			Assert.Equal(domyslne, dokument.Zalaczniki);
+		}
+
 		/// <summary>The e-WPF print's text and explanation of a resolution saved without attachments: empty.</summary>
 		[Fact]
 		public void Dokument_bez_zalacznikow_ma_pusty_tekst_i_objasnienie_wydruku()

@@ -426,11 +426,8 @@ namespace Model.Uchwaly {
         }
         public void ZapiszPodpisy(List<PodpisXades> podpisy, Guid oldId, Guid newId) {
             foreach (var item in podpisy) {
-                try {
-                    item.PlanID = newId;
-                    item.ZapiszDane();
-                }
-                catch { }
+                item.PlanID = newId;
+                item.ZapiszDane();
             }
         }
         public int PodajLiczbePodpisow() {

@@ -720,8 +720,8 @@ namespace Model.Uchwaly
 
         /// <summary>
         /// Marks rows that have errors with an "ikona" value from the error table, matching on the
-        /// primary key, and filters to them when the checkbox is on. Deleted error rows are
-        /// skipped.
+        /// primary key, and filters to them when the checkbox is on. Deleted rows of either table
+        /// are skipped.
         /// </summary>
         public void PozycjeTylkoBledneWlaczony(DataTable tabelaBledow,bool zanaczonyCheckbox)
         {
@@ -733,7 +733,7 @@ namespace Model.Uchwaly
                 }
                 foreach (System.Data.DataRow drErrors in tabelaBledow.Rows)
                 {
-                    if (drErrors.RowState != DataRowState.Deleted && drPozycja[_sourceDataTable.PrimaryKey[0].ColumnName].ToString() == drErrors["ww_IdPozycji"].ToString())
+                    if (drErrors.RowState != DataRowState.Deleted && drPozycja.RowState != DataRowState.Deleted && drPozycja[_sourceDataTable.PrimaryKey[0].ColumnName].ToString() == drErrors["ww_IdPozycji"].ToString())
                     {
                         drPozycja["ikona"] = drErrors["ikonka"];
                     }
@@ -761,12 +761,14 @@ namespace Model.Uchwaly
         /// <summary>
         /// Carried-over rows cannot be deleted (see _sourceDataTable_RowDeleting), so their change
         /// is set to zero instead. Rows marked deleted stay in Rows, so counting up by index still
-        /// visits each row.
+        /// visits each row; rows already deleted are skipped.
         /// </summary>
         public override void KasujDane()
         {
             for (int i = 0; i < _sourceDataTable.Rows.Count; i++)
             {
+                if (_sourceDataTable.Rows[i].RowState == DataRowState.Deleted)
+                    continue;
                 if ((bool)_sourceDataTable.Rows[i]["WynikaZPoprzedniego"] == true)
                 {
                     _sourceDataTable.Rows[i][DBWrapper.NameFactory.uch_Pozycja.Wartosc] = 0;
@@ -1041,13 +1043,14 @@ namespace Model.Uchwaly
         }
 
         /// <summary>
-        /// Merging sets dodawajTeSamePozycje for good, so matching items are summed. Duplicates
-        /// throw ExistingRowException from RowChanging; that is caught and written to the console,
-        /// so the loop keeps going.
+        /// Merging sets dodawajTeSamePozycje and PozycjeAktualizowaneZKreatoraLubImportowane for
+        /// good, so matching items are summed. Duplicates throw ExistingRowException from
+        /// RowChanging; that is caught and written to the console, so the loop keeps going.
         /// </summary>
         public void PolaczPozycje(Pozycje pozycje)
         {
             dodawajTeSamePozycje = true;
+            PozycjeAktualizowaneZKreatoraLubImportowane = true;
             foreach (DataRowView dr in pozycje.TabelaPozycji.DefaultView)
             {
                 DataRow r = _sourceDataTable.NewRow();
@@ -1339,6 +1342,7 @@ namespace Model.Uchwaly
                     {
                         dr.BeginEdit();
                         dr[DBWrapper.NameFactory.uch_Pozycja.Wartosc] = 0;
+                        dr.EndEdit();
                         throw new ExistingRowException("istnijacyWiersz");
                     }
                 }

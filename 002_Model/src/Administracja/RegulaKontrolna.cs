@@ -1047,9 +1047,9 @@ namespace Model.Administracja
 
             foreach (DataRow row in Tabela("Rb-Z_Jednostki").Rows)
             {
-                // Only row 1.1 is checked. REGONs are compared with all spaces removed, so "123
-                // 456" equals "123456".
-                if (row["rbzjo_LP"].Equals("1.1") && 
+                // Deleted rows are skipped, and only row 1.1 is checked. REGONs are compared with
+                // all spaces removed, so "123 456" equals "123456".
+                if (row.RowState != DataRowState.Deleted && row["rbzjo_LP"].Equals("1.1") && 
                     !jenostkaSporzadzajacaSprawozdanie.Regon.Replace(" ", "").Equals(row["rbzjo_REGON"].ToString().Replace(" ", ""))) 
                 {
                     // Switches the result type of the rule being processed before the entry is

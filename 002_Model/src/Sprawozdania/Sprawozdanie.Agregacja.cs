@@ -351,11 +351,11 @@ namespace Model.Sprawozdania
             foreach (string s in aAggregatingCols)
             {
 
-                // When either cell is DBNull the target keeps its current value and the source
-                // amount is dropped. A null never turns into zero here.
-                if (drMain[s] != DBNull.Value && drSource[s] != DBNull.Value)
+                // A DBNull source cell adds nothing, and a DBNull target cell takes the source
+                // amount.
+                if (drSource[s] != DBNull.Value)
                 {
-                    drMain[s] = (decimal)drMain[s] + (decimal)drSource[s];
+                    drMain[s] = (drMain[s] == DBNull.Value ? 0m : (decimal)drMain[s]) + (decimal)drSource[s];
                 }
             }
 

@@ -13,7 +13,8 @@ namespace Bestia.Tests.Model.Sprawozdania
 {
 	/// <summary>
 	/// The report list's aggregation: the Rb-27S of two units, ready to be signed, summed into the commune's
-	/// summary Rb-27S of the quarter, which keeps which reports it took.
+	/// summary Rb-27S of the quarter, which keeps which reports it took; in the summary Rb-Z a contract's amount
+	/// that only one unit filled in is kept.
 	/// </summary>
 	[Collection("Database")]
 	public class AgregacjaTests
@@ -36,8 +37,8 @@ namespace Bestia.Tests.Model.Sprawozdania
 				Guid[] jednostki = { Guid.NewGuid(), Guid.NewGuid(), gmina };
 				foreach (Guid jednostka in jednostki)
 				{
-					SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Regon, jst_Typ_slo_ID, jst_DataOd)
-						SELECT @jst, @jst, N'Szkoła', N'000123457', @typ, '20000101' WHERE @jst <> @gmina;
+					SqlCommand cmd = new SqlCommand(@"INSERT INTO ad_Jednostka (jst_ID, jst_ConstID, jst_Nazwa, jst_Regon, jst_Typ_slo_ID, jst_DataOd, jst_Atrybut)
+						SELECT @jst, @jst, N'Szkoła', N'000123457', @typ, '20000101', 0 WHERE @jst <> @gmina;
 						UPDATE ad_Jednostka SET jst_TypOdbiorcy_slo_ID = @odbiorca WHERE jst_ID = @jst", AbstractMSSQLWrapper.Connection);
 					cmd.Parameters.AddWithValue("@gmina", gmina);
 					cmd.Parameters.AddWithValue("@jst", jednostka);
@@ -49,8 +50,22 @@ namespace Bestia.Tests.Model.Sprawozdania
 				global::DBWrapper.CacheManager.JednostkaCache.Instance.StworzListe();
 				OkresMF okres = new OkresMF();
 				okres.Rok = 2024;
-				okres.OkresSpr = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "4");
+				okres.OkresSpr = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.okresyMF, "2");
 				Assert.True(okres.ZapiszDane());
+				Guid typZ = sh.PodajGuidPozycjiSlownika(SlownikHelper.Kod.sprawozdania, "Rb-Z");
+				for (int i = 0; i < 2; i++)
+				{
+					// A contract of the Rb-Z with only one of its two amounts filled in.
+					Sprawozdanie rbz = Nowe(okres.ID, jednostki[i], true, typZ);
+					DataTable umowy = rbz.DetailDataSourceList[RbZ.DDSL_ZAWARTE_UMOWY].DetailDataTable;
+					DataRow umowa = umowy.NewRow();
+					umowa[i == 0 ? NameFactory.sb_RbZzu.BWN : NameFactory.sb_RbZzu.IWN] = 40m;
+					umowy.Rows.Add(umowa);
+					rbz.StatusManager.UstawODanymKodzie("DoPodpisu");
+					Assert.True(rbz.ZapiszDane());
+				}
+				Sprawozdanie zbiorczeZ = Nowe(okres.ID, gmina, false, typZ);
+				Assert.True(zbiorczeZ.ZapiszDane());
 				for (int i = 0; i < 2; i++)
 				{
 					decimal dw = i == 0 ? 100m : 250m;
@@ -77,6 +92,9 @@ namespace Bestia.Tests.Model.Sprawozdania
 				Assert.Equal(2000m, suma[NameFactory.sb_Rb27s.PL]);
 				Assert.Equal(350m, suma[NameFactory.sb_Rb27s.DW]);
 				Assert.Equal(2, odczytane.Agregator.TabelaAgregacja.Rows.Count);
+				DataRow umowaZ = Assert.Single(Sprawozdanie.PodajKonkretneSprawozdanie(new DateTime(2024, 12, 31), zbiorczeZ.ID, typZ).DetailDataSourceList[RbZ.DDSL_ZAWARTE_UMOWY].DetailDataTable.Select());
+				Assert.Equal(40m, umowaZ[NameFactory.sb_RbZzu.BWN]);
+				Assert.Equal(40m, umowaZ[NameFactory.sb_RbZzu.IWN]);
 			}
 			finally
 			{

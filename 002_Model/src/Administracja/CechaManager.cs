@@ -175,8 +175,7 @@ namespace Model.Administracja
 		}
 
 		/// <summary>
-		/// Errors from the database write are written to the console and not passed on. Callers
-		/// cannot tell that saving failed.
+		/// Errors from the database write are written to the console and passed on to the caller.
 		/// </summary>
 		public void ZapiszCechy()
 		{
@@ -187,6 +186,7 @@ namespace Model.Administracja
 			catch (Exception e)
 			{
 				Console.Write(e);
+				throw;
 			}
 		}
 

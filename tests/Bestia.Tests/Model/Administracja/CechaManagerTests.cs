@@ -1,7 +1,5 @@
-using System;
 using System.Data;
 using Bestia.Tests.Model.Uchwaly;
-using global::Model.Administracja;
 using global::Model.Uchwaly;
 using Xunit;
 
@@ -22,15 +20,8 @@ namespace Bestia.Tests.Model.Administracja
 		public void Uwaga_do_statusu_zdjetego_przez_innego_uzytkownika_nie_zapisuje_sie_po_cichu()
 		{
 			DokumentTests.Zaloguj();
-			Guid jednostka = DokumentTests.Jednostka();
-			Dokument dokument = new Dokument(Guid.Empty);
-			dokument.RokBudzetowy = 2025;
-			dokument.Typ = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala");
-			dokument.Kategoria = SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaBudzetowa");
-			dokument.UstawDomyslneWartosciDlaNowego();
-			dokument.Numer = "XII/15/2024";
-			dokument.JstID = jednostka;
-			Assert.True(dokument.ZapiszDane(), DokumentTests.Bledy(dokument));
+			DokumentTests.Jednostka();
+			Dokument dokument = DokumentTests.ZapisanaUchwala(2025, "XII/15/2024");
 			dokument.CichaZmianaStatusu = true;
 			dokument.StatusManager.UstawODanymKodzie("Zatwierdzony");
 			Assert.True(dokument.StatusManager.SprawdzCecheDanymKodzie("Zatwierdzony"));

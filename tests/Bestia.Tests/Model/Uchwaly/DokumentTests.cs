@@ -68,6 +68,20 @@ namespace Bestia.Tests.Model.Uchwaly
 			return SlownikHelper.GetInstance().PodajGuidPozycjiSlownika(slownik, kod);
 		}
 
+		/// <summary>A budget resolution of the given year and number of the licensed unit, saved.</summary>
+		internal static Dokument ZapisanaUchwala(int rok, string numer)
+		{
+			Dokument dokument = new Dokument(Guid.Empty);
+			dokument.RokBudzetowy = rok;
+			dokument.Typ = Pozycja(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala");
+			dokument.Kategoria = Pozycja(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaBudzetowa");
+			dokument.UstawDomyslneWartosciDlaNowego();
+			dokument.Numer = numer;
+			dokument.JstID = _jst;
+			Assert.True(dokument.ZapiszDane(), Bledy(dokument));
+			return dokument;
+		}
+
 		internal static string Bledy(AbstractDomainClass obiekt)
 		{
 			return string.Join("; ", obiekt.ErrorList.Cast<Error>().Select(e => e.ErrorMessage));
@@ -105,14 +119,7 @@ namespace Bestia.Tests.Model.Uchwaly
 		[Fact]
 		public void Uwagi_RIO_przetworzone_u_odbiorcy_niosa_dane_rozstrzygniecia()
 		{
-			Dokument dokument = new Dokument(Guid.Empty);
-			dokument.RokBudzetowy = 2024;
-			dokument.Typ = Pozycja(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala");
-			dokument.Kategoria = Pozycja(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaBudzetowa");
-			dokument.UstawDomyslneWartosciDlaNowego();
-			dokument.Numer = "XII/13/2023";
-			dokument.JstID = _jst;
-			Assert.True(dokument.ZapiszDane(), Bledy(dokument));
+			Dokument dokument = ZapisanaUchwala(2024, "XII/13/2023");
 
 			Dokument uRIO = new Dokument(dokument.ID);
 			uRIO.NumerRozstrzygniecia = "KI-411/5/2024";
@@ -196,14 +203,7 @@ namespace Bestia.Tests.Model.Uchwaly
 		[Fact]
 		public void Dokument_bez_zalacznikow_ma_pusty_tekst_i_objasnienie_wydruku()
 		{
-			Dokument dokument = new Dokument(Guid.Empty);
-			dokument.RokBudzetowy = 2024;
-			dokument.Typ = Pozycja(SlownikHelper.Kod.typyDokumentowPlanistycznych, "Uchwala");
-			dokument.Kategoria = Pozycja(SlownikHelper.Kod.kategorieDokumentowPlanistycznych, "UchwalaBudzetowa");
-			dokument.UstawDomyslneWartosciDlaNowego();
-			dokument.Numer = "XII/14/2023";
-			dokument.JstID = _jst;
-			Assert.True(dokument.ZapiszDane(), Bledy(dokument));
+			Dokument dokument = ZapisanaUchwala(2024, "XII/14/2023");
 
 			global::Model.UchwalyWPF.eWpf wydruk = new global::Model.UchwalyWPF.eWpf(dokument);
 			Assert.Equal("", wydruk.Objasnienie);
